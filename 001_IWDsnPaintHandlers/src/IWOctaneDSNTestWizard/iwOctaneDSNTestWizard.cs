@@ -1,0 +1,466 @@
+namespace IWOctaneDSNTestWizard {
+  using Borland.Vcl;
+  using Borland.Vcl.Design;
+  using Borland.Vcl.Units.System;
+  using Borland.Vcl.Units.Borlndmm;
+  
+  using Borland.Studio.ToolsAPI;
+  using Borland.Studio.Vcl.Design;
+  using Borland.Vcl.Design.Standard;
+  using Borland.Delphi;
+  using System.Runtime.InteropServices;
+  using IWOctaneDSNTestWizard.Units;
+
+  [TUnitNameAttribute("IWOctaneDSNTestWizard")]
+  public partial class TIWTestUnitCreator : IOTACreator, IOTAModuleCreator {
+    /// <summary>
+    /// Project that becomes the new unit's owner module; set once by the constructor and returned
+    /// as-is from get_Owner, so it may be null if the caller passes null.
+    /// </summary>
+    internal IOTAProject FOwner;
+    public string get_CreatorType() {
+      // Asks the IDE for a plain source unit, so only NewImplSource supplies content and the form
+      // and interface hooks may return null.
+      string Result = OTACreatorTypes.sUnit;
+      return Result;
+    }
+
+    public bool get_Existing() {
+      bool Result = false;
+      return Result;
+    }
+
+    public string get_FileSystem() {
+      string Result = "";
+      return Result;
+    }
+
+    public IOTAModule get_Owner() {
+      IOTAModule Result = FOwner;
+      return Result;
+    }
+
+    /// <summary>
+    /// True lets the IDE treat the unit as not yet saved, so the path from get_ImplFileName is a
+    /// starting name rather than an existing file.
+    /// </summary>
+    public bool get_Unnamed() {
+      bool Result = true;
+      return Result;
+    }
+
+    public string get_AncestorName() {
+      string Result = "";
+      return Result;
+    }
+
+    public string get_ImplFileName() {
+      // Path is GetProjectPath() joined directly with FormFile and ".pas"; no separator is added
+      // here, so GetProjectPath must end with one. With FormFile "Unit1" the result ends in
+      // "Unit1.pas".
+      string Result = IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.GetProjectPath() + IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.ProjectOptions.FormFile + ".pas";
+      return Result;
+    }
+
+    public string get_IntfFileName() {
+      string Result = "";
+      return Result;
+    }
+
+    public string get_FormName() {
+      string Result = "";
+      return Result;
+    }
+
+    public bool get_MainForm() {
+      bool Result = false;
+      return Result;
+    }
+
+    public bool get_ShowForm() {
+      bool Result = true;
+      return Result;
+    }
+
+    public bool get_ShowSource() {
+      bool Result = true;
+      return Result;
+    }
+
+    public IOTAFile NewFormFile(string FormIdent, string AncestorIdent) {
+      IOTAFile Result = null;
+      return Result;
+    }
+
+    /// <summary>
+    /// Builds the unit text from the "IW_TEST_UNIT" template. Each placeholder is replaced
+    /// everywhere and case-insensitively, so "%Unit%" and "%UNIT%" match as well.
+    /// </summary>
+    public IOTAFile NewImplSource(string ModuleIdent, string FormIdent, string AncestorIdent) {
+      IOTAFile Result;
+      string S = IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.GetText("IW_TEST_UNIT");
+      // Replacement runs in sequence on the result of the step before, so a value that itself
+      // contains a later placeholder such as "%unit%" would be replaced again.
+      S = Borland.Vcl.Units.SysUtils.StringReplace(S, "%project%", IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.ProjectOptions.ProjectFile, TReplaceFlags.rfReplaceAll | TReplaceFlags.rfIgnoreCase);
+      S = Borland.Vcl.Units.SysUtils.StringReplace(S, "%unit%", IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.ProjectOptions.FormUnit, TReplaceFlags.rfReplaceAll | TReplaceFlags.rfIgnoreCase);
+      // Class placeholder gets a "T" prefix; with FormClass "IWTestCase1" the template receives
+      // "TIWTestCase1".
+      S = Borland.Vcl.Units.SysUtils.StringReplace(S, "%classname%", "T" + IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.ProjectOptions.FormClass, TReplaceFlags.rfReplaceAll | TReplaceFlags.rfIgnoreCase);
+      Result = new OTAFile(S);
+      return Result;
+    }
+
+    public IOTAFile NewIntfSource(string ModuleIdent, string FormIdent, string AncestorIdent) {
+      IOTAFile Result = null;
+      return Result;
+    }
+
+    /// <summary>
+    /// AProject becomes the owner returned by get_Owner; the creator keeps a reference and nothing
+    /// else.
+    /// </summary>
+    public TIWTestUnitCreator(IOTAProject AProject) : base() {
+      FOwner = AProject;
+    }
+
+    public void Free() {
+      TObjectHelper.Free(this);
+    }
+
+    [ return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
+    public __na21253d601aa31a4612b438b ClassType() {
+      return TObjectHelper.ClassType(this);
+    }
+
+    [ TMethodAttribute(4)]
+    public static string ClassName(cm Self) {
+      return TObjectHelper.ClassName(Self);
+    }
+
+    [ TMethodAttribute(4)]
+    public static bool ClassNameIs(cm Self, [In] string Name) {
+      return TObjectHelper.ClassNameIs(Self, Name);
+    }
+
+    [ TMethodAttribute(4)][ return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
+    public static __na21253d601aa31a4612b438b ClassParent(cm Self) {
+      return TObjectHelper.ClassParent(Self);
+    }
+
+    [ TMethodAttribute(4)]
+    public static System.Type ClassInfo(cm Self) {
+      return TObjectHelper.ClassInfo(Self);
+    }
+
+    [ TMethodAttribute(4)]
+    public static bool InheritsFrom(cm Self, __na21253d601aa31a4612b438b AClass) {
+      return TObjectHelper.InheritsFrom(Self, AClass);
+    }
+
+    [ TMethodAttribute(4)]
+    public static System.Reflection.MemberInfo MethodAddress(cm Self, [In] string AName) {
+      return TObjectHelper.MethodAddress(Self, AName);
+    }
+
+    [ TMethodAttribute(4)]
+    public static string MethodName(cm Self, System.Reflection.MemberInfo ACode) {
+      return TObjectHelper.MethodName(Self, ACode);
+    }
+
+    public object FieldAddress([In] string AName) {
+      return TObjectHelper.FieldAddress(this, AName);
+    }
+
+    public void Dispatch(ref object Message) {
+      TObjectHelper.Dispatch(this, ref Message);
+    }
+    /// <summary>
+    /// Forces the static initialiser of the shared unit class to run before this type is used, so
+    /// ProjectOptions and the helper members exist by the first call.
+    /// </summary>
+    static TIWTestUnitCreator() {
+      System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard).TypeHandle);
+    }
+
+  }
+
+  [ TUnitNameAttribute("IWOctaneDSNTestWizard")]
+  public partial class TIWTestDeployCreator : IOTACreator, IOTAModuleCreator {
+    public string get_CreatorType() {
+      string Result = OTACreatorTypes.sText;
+      return Result;
+    }
+
+    public bool get_Existing() {
+      bool Result = false;
+      return Result;
+    }
+
+    public string get_FileSystem() {
+      string Result = "";
+      return Result;
+    }
+
+    public IOTAModule get_Owner() {
+      // Owner is the shared LProject, not a project passed in, so LProject must be set before the
+      // IDE runs this creator.
+      IOTAModule Result = IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.LProject;
+      return Result;
+    }
+
+    public bool get_Unnamed() {
+      // False together with a fixed file name means the file is created under that exact name
+      // instead of a generated one.
+      bool Result = false;
+      return Result;
+    }
+
+    public string get_AncestorName() {
+      string Result = "";
+      return Result;
+    }
+
+    public string get_ImplFileName() {
+      // Fixed name "IntraWeb.bdsdeploy" in the project folder; as with the unit creator,
+      // GetProjectPath must supply the trailing separator.
+      string Result = IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.GetProjectPath() + "IntraWeb.bdsdeploy";
+      return Result;
+    }
+
+    public string get_IntfFileName() {
+      string Result = "";
+      return Result;
+    }
+
+    public string get_FormName() {
+      string Result = "";
+      return Result;
+    }
+
+    public bool get_MainForm() {
+      bool Result = false;
+      return Result;
+    }
+
+    public bool get_ShowForm() {
+      bool Result = false;
+      return Result;
+    }
+
+    public bool get_ShowSource() {
+      bool Result = false;
+      return Result;
+    }
+
+    public IOTAFile NewFormFile(string FormIdent, string AncestorIdent) {
+      IOTAFile Result = null;
+      return Result;
+    }
+
+    public IOTAFile NewImplSource(string ModuleIdent, string FormIdent, string AncestorIdent) {
+      IOTAFile Result;
+      // "exe" is the only argument given to Format, so the "DEPLOY" template may hold at most one
+      // format specifier and it must accept a string; any other specifier makes Format fail.
+      string C = "exe";
+      string S = IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.GetText("DEPLOY");
+      Result = new OTAFile(Borland.Vcl.Units.SysUtils.Format(S, new object[] { C }));
+      return Result;
+    }
+
+    public IOTAFile NewIntfSource(string ModuleIdent, string FormIdent, string AncestorIdent) {
+      IOTAFile Result = null;
+      return Result;
+    }
+
+    public void Free() {
+      TObjectHelper.Free(this);
+    }
+
+    [ return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
+    public __na21253d601aa31a4612b438b ClassType() {
+      return TObjectHelper.ClassType(this);
+    }
+
+    [ TMethodAttribute(4)]
+    public static string ClassName(cn Self) {
+      return TObjectHelper.ClassName(Self);
+    }
+
+    [ TMethodAttribute(4)]
+    public static bool ClassNameIs(cn Self, [In] string Name) {
+      return TObjectHelper.ClassNameIs(Self, Name);
+    }
+
+    [ TMethodAttribute(4)][ return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
+    public static __na21253d601aa31a4612b438b ClassParent(cn Self) {
+      return TObjectHelper.ClassParent(Self);
+    }
+
+    [ TMethodAttribute(4)]
+    public static System.Type ClassInfo(cn Self) {
+      return TObjectHelper.ClassInfo(Self);
+    }
+
+    [ TMethodAttribute(4)]
+    public static bool InheritsFrom(cn Self, __na21253d601aa31a4612b438b AClass) {
+      return TObjectHelper.InheritsFrom(Self, AClass);
+    }
+
+    [ TMethodAttribute(4)]
+    public static System.Reflection.MemberInfo MethodAddress(cn Self, [In] string AName) {
+      return TObjectHelper.MethodAddress(Self, AName);
+    }
+
+    [ TMethodAttribute(4)]
+    public static string MethodName(cn Self, System.Reflection.MemberInfo ACode) {
+      return TObjectHelper.MethodName(Self, ACode);
+    }
+
+    public object FieldAddress([In] string AName) {
+      return TObjectHelper.FieldAddress(this, AName);
+    }
+
+    public void Dispatch(ref object Message) {
+      TObjectHelper.Dispatch(this, ref Message);
+    }
+    static TIWTestDeployCreator() {
+      System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard).TypeHandle);
+    }
+
+    public TIWTestDeployCreator() {
+    }
+
+  }
+
+  [TUnitNameAttribute("IWOctaneDSNTestWizard")]
+  public partial class TIWTestUnitWizard : IOTAWizard, IOTAFormWizard, IOTARepositoryWizard {
+    /// <summary>
+    /// IDE identifier for this wizard; changing it makes the IDE treat it as a different wizard.
+    /// </summary>
+    public string get_IDString() {
+      string Result = "Torrerix.IWTestUnitWizard.NET";
+      return Result;
+    }
+
+    public string get_Name() {
+      string Result = "VCL for the Web for .NET Test";
+      return Result;
+    }
+
+    public string get_Author() {
+      string Result = "Torrerix Software";
+      return Result;
+    }
+
+    public string get_Comment() {
+      string Result = "Add a new test to your test application.";
+      return Result;
+    }
+
+    public global::System.IntPtr get_Glyph() {
+      global::System.IntPtr Result = IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.GetGlyph("GLYPH_FORM");
+      return Result;
+    }
+
+    public string get_Designer() {
+      string Result = OTADesignerTypes.dDotNet;
+      return Result;
+    }
+
+    public IOTAGalleryCategory get_GalleryCategory() {
+      // Puts this item in the shared category object rather than a default gallery page, which
+      // groups the test items together.
+      IOTAGalleryCategory Result = IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.IntraWebGalleryCategory;
+      return Result;
+    }
+
+    public string get_Personality() {
+      string Result = OTAIDEPersonalities.sDelphiDotNetPersonality;
+      return Result;
+    }
+
+    /// <summary>
+    /// Does nothing when there is no current project, so ProjectOptions is left untouched in that
+    /// case.
+    /// </summary>
+    public void Execute() {
+      IOTAProject Project = IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.GetCurrentProject();
+      if (Project != null) {
+        IOTAModuleServices ModuleServices = BorlandIDE.GetService(typeof(IOTAModuleServices)) as IOTAModuleServices;
+        // Base names are reset on every run before they are made unique, so a name left over from
+        // an earlier run never carries over.
+        IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.ProjectOptions.FormUnit = "Unit";
+        IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.ProjectOptions.FormClass = "IWTestCase";
+        IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.ProjectOptions.FormFile = "Unit";
+        // Updates FormFile, FormUnit and FormClass in place through ref, and the names must be
+        // final before CreateModule, because the creator reads them while the unit is being built.
+        IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.GetUniqueModuleNames(Project, ref IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.ProjectOptions.FormFile, ref IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.ProjectOptions.FormUnit, ref IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.ProjectOptions.FormClass);
+        // Result of the service lookup is used without a null check, so this assumes the IDE
+        // module service is always available.
+        ModuleServices.CreateModule(new TIWTestUnitCreator(Project));
+      }
+    }
+
+    public void Destroyed() {
+    }
+
+    public void Free() {
+      TObjectHelper.Free(this);
+    }
+
+    [ return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
+    public __na21253d601aa31a4612b438b ClassType() {
+      return TObjectHelper.ClassType(this);
+    }
+
+    [ TMethodAttribute(4)]
+    public static string ClassName(co Self) {
+      return TObjectHelper.ClassName(Self);
+    }
+
+    [ TMethodAttribute(4)]
+    public static bool ClassNameIs(co Self, [In] string Name) {
+      return TObjectHelper.ClassNameIs(Self, Name);
+    }
+
+    [ TMethodAttribute(4)][ return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
+    public static __na21253d601aa31a4612b438b ClassParent(co Self) {
+      return TObjectHelper.ClassParent(Self);
+    }
+
+    [ TMethodAttribute(4)]
+    public static System.Type ClassInfo(co Self) {
+      return TObjectHelper.ClassInfo(Self);
+    }
+
+    [ TMethodAttribute(4)]
+    public static bool InheritsFrom(co Self, __na21253d601aa31a4612b438b AClass) {
+      return TObjectHelper.InheritsFrom(Self, AClass);
+    }
+
+    [ TMethodAttribute(4)]
+    public static System.Reflection.MemberInfo MethodAddress(co Self, [In] string AName) {
+      return TObjectHelper.MethodAddress(Self, AName);
+    }
+
+    [ TMethodAttribute(4)]
+    public static string MethodName(co Self, System.Reflection.MemberInfo ACode) {
+      return TObjectHelper.MethodName(Self, ACode);
+    }
+
+    public object FieldAddress([In] string AName) {
+      return TObjectHelper.FieldAddress(this, AName);
+    }
+
+    public void Dispatch(ref object Message) {
+      TObjectHelper.Dispatch(this, ref Message);
+    }
+    static TIWTestUnitWizard() {
+      System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard).TypeHandle);
+    }
+
+    public TIWTestUnitWizard() {
+    }
+  }
+
+}

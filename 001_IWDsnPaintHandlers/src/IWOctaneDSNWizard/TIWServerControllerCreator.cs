@@ -1,0 +1,195 @@
+using System;
+using System.ComponentModel.Design;
+using System.Reflection;
+using Borland.Studio.ToolsAPI;
+using Borland.Studio.ToolsAPI.ProjectWizard;
+using Borland.Studio.ToolsAPI.BorlandProject;
+using Borland.Studio.ToolsAPI.DragAndDrop;
+using Borland.Vcl;
+using Borland.Vcl.Design.DesignEditors;
+using Borland.Vcl.Design.DesignIntf;
+using Borland.Vcl.Db;
+
+namespace IWOctaneDSNWizard
+{
+    /// <summary>
+    /// Creates ServerController.pas; its owner is the shared wizard project rather than one passed
+    /// in.
+    /// </summary>
+    public class TIWServerControllerCreator : IOTACreator, IOTAModuleCreator
+    {
+        public String get_CreatorType()
+        {
+            String result = OTACreatorTypes.sForm;
+            return result;
+        }
+
+        public Boolean get_Existing()
+        {
+            Boolean result = false;
+            return result;
+        }
+
+        public String get_FileSystem()
+        {
+            String result = "";
+            return result;
+        }
+
+        public IOTAModule get_Owner()
+        {
+            // Relies on the wizard having set LProject before this creator runs; there is no
+            // per-instance owner.
+            IOTAModule result = Units.IWOctaneDSNWizard.LProject;
+            return result;
+        }
+
+        public Boolean get_Unnamed()
+        {
+            Boolean result = true;
+            return result;
+        }
+
+        public String get_AncestorName()
+        {
+            String result = "IWServerControllerBase";
+            return result;
+        }
+
+        public String get_ImplFileName()
+        {
+            // The file name is fixed, so the generated unit is always ServerController.pas in the
+            // project folder.
+            String result = Units.IWOctaneDSNWizard.GetProjectPath() + "ServerController.pas";
+            return result;
+        }
+
+        public String get_IntfFileName()
+        {
+            String result = "";
+            return result;
+        }
+
+        public String get_FormName()
+        {
+            // This form name is fixed and does not come from the project options.
+            String result = "IWServerController";
+            return result;
+        }
+
+        public Boolean get_MainForm()
+        {
+            Boolean result = false;
+            return result;
+        }
+
+        /// <summary>
+        /// Neither the form nor the source is opened in the editor after creation.
+        /// </summary>
+        public Boolean get_ShowForm()
+        {
+            Boolean result = false;
+            return result;
+        }
+
+        public Boolean get_ShowSource()
+        {
+            Boolean result = false;
+            return result;
+        }
+
+        public IOTAFile NewFormFile(String FormIdent, String AncestorIdent)
+        {
+            IOTAFile result = null;
+            return result;
+        }
+
+        /// <summary>
+        /// The template choice follows CreateSession, so the server controller matches whether a
+        /// user session unit is also generated.
+        /// </summary>
+        public IOTAFile NewImplSource(String ModuleIdent, String FormIdent, String AncestorIdent)
+        {
+            IOTAFile result;
+            // CreateSession is read at generation time, so the option must be settled before this
+            // creator is handed to the IDE.
+            if (Units.IWOctaneDSNWizard.ProjectOptions.CreateSession)
+            {
+                result = new OTAFile(Units.IWOctaneDSNWizard.GetText("SERVER_CONTROLLER_USERSESSION"));
+            }
+            else
+            {
+                result = new OTAFile(Units.IWOctaneDSNWizard.GetText("SERVER_CONTROLLER"));
+            }
+
+            return result;
+        }
+
+        public IOTAFile NewIntfSource(String ModuleIdent, String FormIdent, String AncestorIdent)
+        {
+            IOTAFile result = null;
+
+            return result;
+        }
+
+
+
+        /// <summary>
+        /// Frees through the Delphi object helper.
+        /// </summary>
+        public void Free()
+        {
+            Borland.Delphi.TObjectHelper.Free(this);
+        }
+
+        public TObject_ClassType ClassType()
+        {
+            return Borland.Delphi.TObjectHelper.ClassType(this);
+        }
+
+        public static String ClassName(TIWServerControllerCreator Self)
+        {
+            return TObject.ClassName(Self);
+        }
+
+        public static Boolean ClassNameIs(TIWServerControllerCreator Self, String Name)
+        {
+            return TObject.ClassNameIs(Self, Name);
+        }
+
+        public static TObject_ClassType ClassParent(TIWServerControllerCreator Self)
+        {
+            return TObject.ClassParent(Self);
+        }
+
+        public static System.Type ClassInfo(TIWServerControllerCreator Self)
+        {
+            return TObject.ClassInfo(Self);
+        }
+
+        public static Boolean InheritsFrom(TIWServerControllerCreator Self, TObject_ClassType AClass)
+        {
+            return TObject.InheritsFrom(Self, AClass);
+        }
+
+        public static MemberInfo MethodAddress(TIWServerControllerCreator Self, String AName)
+        {
+            return TObject.MethodAddress(Self, AName);
+        }
+
+        public static String MethodName(TIWServerControllerCreator Self, MemberInfo ACode)
+        {
+            return TObject.MethodName(Self, ACode);
+        }
+
+        public object FieldAddress(String AName)
+        {
+            return Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
+        }
+
+        public void Dispatch(ref object Message)
+        {
+            Borland.Delphi.TObjectHelper.Dispatch(this, ref Message);
+        }
+    }
+}

@@ -1,0 +1,257 @@
+using System;
+using System.ComponentModel.Design;
+using System.Reflection;
+using Borland.Studio.ToolsAPI;
+using Borland.Studio.ToolsAPI.ProjectWizard;
+using Borland.Studio.ToolsAPI.BorlandProject;
+using Borland.Studio.ToolsAPI.DragAndDrop;
+using Borland.Vcl;
+using Borland.Vcl.Design.DesignEditors;
+using Borland.Vcl.Design.DesignIntf;
+using Borland.Vcl.Db;
+
+namespace IWOctaneDSNWizard
+{
+    /// <summary>
+    /// Creates the Pascal unit for an application or page form; the form type picks the ancestor
+    /// class and whether a main-form registration is emitted.
+    /// </summary>
+    public class TIWUnitCreator : IOTACreator, IOTAModuleCreator
+    {
+        internal IOTAProject FOwner;
+        internal Boolean FIsMainForm;
+        internal TIWFormType FFormType;
+
+        public String get_CreatorType()
+        {
+            String result = OTACreatorTypes.sForm;
+            return result;
+        }
+
+        public Boolean get_Existing()
+        {
+            Boolean result = false;
+            return result;
+        }
+
+        public String get_FileSystem()
+        {
+            String result = "";
+            return result;
+        }
+
+        public IOTAModule get_Owner()
+        {
+            IOTAModule result = FOwner;
+            return result;
+        }
+
+        public Boolean get_Unnamed()
+        {
+            Boolean result = true;
+            return result;
+        }
+
+        /// <summary>
+        /// Returns null for any form type not listed here, which would leave the ancestor empty in
+        /// the generated unit.
+        /// </summary>
+        public String get_AncestorName()
+        {
+            String result = null;
+            switch (FFormType)
+            {
+                case TIWFormType.ftApp:
+                    result = "IWAppForm";
+                    break;
+                case TIWFormType.ftApp32:
+                    result = "IWAppForm32";
+                    break;
+                case TIWFormType.ftAppWap:
+                    result = "IWAppFormWAP";
+                    break;
+                case TIWFormType.ftPage:
+                    result = "IWPageForm";
+                    break;
+                case TIWFormType.ftPage32:
+                    result = "IWPageForm32";
+                    break;
+            }
+
+            return result;
+        }
+
+        public String get_ImplFileName()
+        {
+            // The file name comes from the project options, so every instance of this creator
+            // targets the same unit file regardless of form type.
+            String result = Units.IWOctaneDSNWizard.GetProjectPath() + Units.IWOctaneDSNWizard.ProjectOptions.FormFile + ".pas";
+            return result;
+        }
+
+        public String get_IntfFileName()
+        {
+            String result = "";
+            return result;
+        }
+
+        public String get_FormName()
+        {
+            String result = Units.IWOctaneDSNWizard.ProjectOptions.FormClass;
+            return result;
+        }
+
+        public Boolean get_MainForm()
+        {
+            Boolean result = FIsMainForm;
+            return result;
+        }
+
+        public Boolean get_ShowForm()
+        {
+            Boolean result = true;
+            return result;
+        }
+
+        public Boolean get_ShowSource()
+        {
+            Boolean result = true;
+            return result;
+        }
+
+        public IOTAFile NewFormFile(String FormIdent, String AncestorIdent)
+        {
+            IOTAFile result = null;
+
+            return result;
+        }
+
+        /// <summary>
+        /// Fills the NEW_UNIT template in a fixed order: unit name, uses entry, form class,
+        /// ancestor, then the main-form initialization block.
+        /// </summary>
+        public IOTAFile NewImplSource(String ModuleIdent, String FormIdent, String AncestorIdent)
+        {
+            String MainFormCode = null;
+            // Page forms get no SetAsMainForm call even when marked as main form, so MainFormCode
+            // stays null for them.
+            if (FIsMainForm)
+            {
+                switch (FFormType)
+                {
+                    case TIWFormType.ftPage:
+                    case TIWFormType.ftPage32:
+                        break;
+                    default:
+                        // The class name is prefixed with T both for the call and inside typeof,
+                        // so FormClass must be given without the prefix; for example FormClass
+                        // "IWForm1" yields "TIWForm1.SetAsMainForm(typeof(TIWForm1));".
+                        MainFormCode = "initialization\r\n" +
+                                       "  T" + Units.IWOctaneDSNWizard.ProjectOptions.FormClass + ".SetAsMainForm(typeof(T" + Units.IWOctaneDSNWizard.ProjectOptions.FormClass + "));" + "\r\n";
+                        break;
+                }
+            }
+            else
+            {
+                MainFormCode = "";
+            }
+            String Where;
+            // Page forms share one uses entry, IWNetPageForms, while application forms use their
+            // ancestor name as the unit to include.
+            switch (FFormType)
+            {
+                case TIWFormType.ftPage:
+                case TIWFormType.ftPage32:
+                    Where = "IWNetPageForms";
+                    break;
+                default:
+                    Where = get_AncestorName();
+                    break;
+            }
+
+            // The template must take exactly five placeholders matching this argument order, or
+            // Format fails or misplaces values.
+            IOTAFile result = new OTAFile(Borland.Vcl.Units.SysUtils.Format(Units.IWOctaneDSNWizard.GetText("NEW_UNIT"), new object[] { Units.IWOctaneDSNWizard.ProjectOptions.FormUnit, Where,
+                                                                                        Units.IWOctaneDSNWizard.ProjectOptions.FormClass, get_AncestorName(), MainFormCode }));
+            return result;
+        }
+
+        public IOTAFile NewIntfSource(String ModuleIdent, String FormIdent, String AncestorIdent)
+        {
+            IOTAFile result = null;
+
+            return result;
+        }
+
+
+
+        /// <summary>
+        /// AIsMainForm defaults to false, so only callers that pass true get the main-form
+        /// initialization section.
+        /// </summary>
+        public TIWUnitCreator(IOTAProject AProject, TIWFormType AFormType, Boolean AIsMainForm = false)
+        {
+            FOwner = AProject;
+            FFormType = AFormType;
+            FIsMainForm = AIsMainForm;
+        }
+
+        /// <summary>
+        /// Frees through the Delphi object helper.
+        /// </summary>
+        public void Free()
+        {
+            Borland.Delphi.TObjectHelper.Free(this);
+        }
+
+        public TObject_ClassType ClassType()
+        {
+            return Borland.Delphi.TObjectHelper.ClassType(this);
+        }
+
+        public static String ClassName(TIWUnitCreator Self)
+        {
+            return TObject.ClassName(Self);
+        }
+
+        public static Boolean ClassNameIs(TIWUnitCreator Self, String Name)
+        {
+            return TObject.ClassNameIs(Self, Name);
+        }
+
+        public static TObject_ClassType ClassParent(TIWUnitCreator Self)
+        {
+            return TObject.ClassParent(Self);
+        }
+
+        public static System.Type ClassInfo(TIWUnitCreator Self)
+        {
+            return TObject.ClassInfo(Self);
+        }
+
+        public static Boolean InheritsFrom(TIWUnitCreator Self, TObject_ClassType AClass)
+        {
+            return TObject.InheritsFrom(Self, AClass);
+        }
+
+        public static MemberInfo MethodAddress(TIWUnitCreator Self, String AName)
+        {
+            return TObject.MethodAddress(Self, AName);
+        }
+
+        public static String MethodName(TIWUnitCreator Self, MemberInfo ACode)
+        {
+            return TObject.MethodName(Self, ACode);
+        }
+
+        public object FieldAddress(String AName)
+        {
+            return Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
+        }
+
+        public void Dispatch(ref object Message)
+        {
+            Borland.Delphi.TObjectHelper.Dispatch(this, ref Message);
+        }
+    }
+}

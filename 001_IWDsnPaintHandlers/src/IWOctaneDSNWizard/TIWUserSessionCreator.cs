@@ -1,0 +1,181 @@
+using System;
+using System.ComponentModel.Design;
+using System.Reflection;
+using Borland.Studio.ToolsAPI;
+using Borland.Studio.ToolsAPI.ProjectWizard;
+using Borland.Studio.ToolsAPI.BorlandProject;
+using Borland.Studio.ToolsAPI.DragAndDrop;
+using Borland.Vcl;
+using Borland.Vcl.Design.DesignEditors;
+using Borland.Vcl.Design.DesignIntf;
+using Borland.Vcl.Db;
+
+namespace IWOctaneDSNWizard
+{
+    /// <summary>
+    /// Creates UserSessionUnit.pas; used alongside the server controller variant that expects a
+    /// user session.
+    /// </summary>
+    public class TIWUserSessionCreator : IOTACreator, IOTAModuleCreator
+    {
+        public String get_CreatorType()
+        {
+            String result = OTACreatorTypes.sForm;
+            return result;
+        }
+
+        public Boolean get_Existing()
+        {
+            Boolean result = false;
+            return result;
+        }
+
+        public String get_FileSystem()
+        {
+            String result = "";
+            return result;
+        }
+
+        public IOTAModule get_Owner()
+        {
+            // Relies on the wizard having set LProject before this creator runs.
+            IOTAModule result = Units.IWOctaneDSNWizard.LProject;
+            return result;
+        }
+
+        public Boolean get_Unnamed()
+        {
+            Boolean result = true;
+            return result;
+        }
+
+        public String get_AncestorName()
+        {
+            // The ancestor must match the base class named in the USER_SESSION template.
+            String result = "IWUserSessionBase";
+            return result;
+        }
+
+        public String get_ImplFileName()
+        {
+            // The file name is fixed, so the server controller template can refer to this unit by
+            // a known name.
+            String result = Units.IWOctaneDSNWizard.GetProjectPath() + "UserSessionUnit.pas";
+            return result;
+        }
+
+        public String get_IntfFileName()
+        {
+            String result = "";
+            return result;
+        }
+
+        public String get_FormName()
+        {
+            // This form name is fixed and does not come from the project options.
+            String result = "IWUserSession";
+            return result;
+        }
+
+        public Boolean get_MainForm()
+        {
+            Boolean result = false;
+            return result;
+        }
+
+        public Boolean get_ShowForm()
+        {
+            Boolean result = false;
+            return result;
+        }
+
+        public Boolean get_ShowSource()
+        {
+            Boolean result = false;
+            return result;
+        }
+
+        public IOTAFile NewFormFile(String FormIdent, String AncestorIdent)
+        {
+            IOTAFile result = null;
+            return result;
+        }
+
+        /// <summary>
+        /// The template text is used unchanged, with no substitution from the project options.
+        /// </summary>
+        public IOTAFile NewImplSource(String ModuleIdent, String FormIdent, String AncestorIdent)
+        {
+            IOTAFile result = new OTAFile(Units.IWOctaneDSNWizard.GetText("USER_SESSION"));
+
+            return result;
+        }
+
+        public IOTAFile NewIntfSource(String ModuleIdent, String FormIdent, String AncestorIdent)
+        {
+            IOTAFile result = null;
+
+            return result;
+        }
+
+
+
+        /// <summary>
+        /// Frees through the Delphi object helper.
+        /// </summary>
+        public void Free()
+        {
+            Borland.Delphi.TObjectHelper.Free(this);
+        }
+
+        public TObject_ClassType ClassType()
+        {
+            return Borland.Delphi.TObjectHelper.ClassType(this);
+        }
+
+        public static String ClassName(TIWUserSessionCreator Self)
+        {
+            return TObject.ClassName(Self);
+        }
+
+        public static Boolean ClassNameIs(TIWUserSessionCreator Self, String Name)
+        {
+            return TObject.ClassNameIs(Self, Name);
+        }
+
+        public static TObject_ClassType ClassParent(TIWUserSessionCreator Self)
+        {
+            return TObject.ClassParent(Self);
+        }
+
+        public static System.Type ClassInfo(TIWUserSessionCreator Self)
+        {
+            return TObject.ClassInfo(Self);
+        }
+
+        public static Boolean InheritsFrom(TIWUserSessionCreator Self, TObject_ClassType AClass)
+        {
+            return TObject.InheritsFrom(Self, AClass);
+        }
+
+        public static MemberInfo MethodAddress(TIWUserSessionCreator Self, String AName)
+        {
+            return TObject.MethodAddress(Self, AName);
+        }
+
+        public static String MethodName(TIWUserSessionCreator Self, MemberInfo ACode)
+        {
+            return TObject.MethodName(Self, ACode);
+        }
+
+        public object FieldAddress(String AName)
+        {
+            return Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
+        }
+
+        public void Dispatch(ref object Message)
+        {
+            Borland.Delphi.TObjectHelper.Dispatch(this, ref Message);
+        }
+    }
+}

@@ -1,0 +1,185 @@
+using System;
+using System.ComponentModel.Design;
+using System.Reflection;
+using Borland.Studio.ToolsAPI;
+using Borland.Studio.ToolsAPI.ProjectWizard;
+using Borland.Studio.ToolsAPI.BorlandProject;
+using Borland.Studio.ToolsAPI.DragAndDrop;
+using Borland.Vcl;
+using Borland.Vcl.Design.DesignEditors;
+using Borland.Vcl.Design.DesignIntf;
+using Borland.Vcl.Db;
+
+namespace IWOctaneDSNWizard
+{
+    /// <summary>
+    /// Creates web.config as a plain text module rather than a form, so it has no ancestor, form
+    /// name or form file.
+    /// </summary>
+    public class TIWWebConfigCreator : IOTACreator, IOTAModuleCreator
+    {
+        public String get_CreatorType()
+        {
+            // The text creator type keeps the IDE from treating web.config as a form unit.
+            String result = OTACreatorTypes.sText;
+            return result;
+        }
+
+        public Boolean get_Existing()
+        {
+            Boolean result = false;
+            return result;
+        }
+
+        public String get_FileSystem()
+        {
+            String result = "";
+            return result;
+        }
+
+        public IOTAModule get_Owner()
+        {
+            IOTAModule result = Units.IWOctaneDSNWizard.LProject;
+            return result;
+        }
+
+        public Boolean get_Unnamed()
+        {
+            Boolean result = true;
+            return result;
+        }
+
+        /// <summary>
+        /// Empty because a text module has no ancestor class.
+        /// </summary>
+        public String get_AncestorName()
+        {
+            String result = "";
+            return result;
+        }
+
+        public String get_ImplFileName()
+        {
+            // Always written as web.config in the project folder.
+            String result = Units.IWOctaneDSNWizard.GetProjectPath() + "web.config";
+            return result;
+        }
+
+        public String get_IntfFileName()
+        {
+            String result = "";
+            return result;
+        }
+
+        public String get_FormName()
+        {
+            String result = "";
+            return result;
+        }
+
+        public Boolean get_MainForm()
+        {
+            Boolean result = false;
+            return result;
+        }
+
+        public Boolean get_ShowForm()
+        {
+            Boolean result = false;
+            return result;
+        }
+
+        public Boolean get_ShowSource()
+        {
+            Boolean result = false;
+            return result;
+        }
+
+        public IOTAFile NewFormFile(String FormIdent, String AncestorIdent)
+        {
+            IOTAFile result = null;
+            return result;
+        }
+
+        /// <summary>
+        /// Every literal "Project1" in the template is replaced, not just the first one, so the
+        /// template must not use that text for anything but the project name; for example
+        /// ProjectFile "Shop" turns "Project1.dll" into "Shop.dll".
+        /// </summary>
+        public IOTAFile NewImplSource(String ModuleIdent, String FormIdent, String AncestorIdent)
+        {
+            // The replacement is case-sensitive, so only the exact spelling "Project1" is
+            // substituted.
+            IOTAFile result = new OTAFile(Units.IWOctaneDSNWizard.GetText("WEB_CONFIG").Replace("Project1", Units.IWOctaneDSNWizard.ProjectOptions.ProjectFile));
+
+            return result;
+        }
+
+        public IOTAFile NewIntfSource(String ModuleIdent, String FormIdent, String AncestorIdent)
+        {
+            IOTAFile result = null;
+
+            return result;
+        }
+
+
+
+        /// <summary>
+        /// Frees through the Delphi object helper.
+        /// </summary>
+        public void Free()
+        {
+            Borland.Delphi.TObjectHelper.Free(this);
+        }
+
+        public TObject_ClassType ClassType()
+        {
+            return Borland.Delphi.TObjectHelper.ClassType(this);
+        }
+
+        public static String ClassName(TIWWebConfigCreator Self)
+        {
+            return TObject.ClassName(Self);
+        }
+
+        public static Boolean ClassNameIs(TIWWebConfigCreator Self, String Name)
+        {
+            return TObject.ClassNameIs(Self, Name);
+        }
+
+        public static TObject_ClassType ClassParent(TIWWebConfigCreator Self)
+        {
+            return TObject.ClassParent(Self);
+        }
+
+        public static System.Type ClassInfo(TIWWebConfigCreator Self)
+        {
+            return TObject.ClassInfo(Self);
+        }
+
+        public static Boolean InheritsFrom(TIWWebConfigCreator Self, TObject_ClassType AClass)
+        {
+            return TObject.InheritsFrom(Self, AClass);
+        }
+
+        public static MemberInfo MethodAddress(TIWWebConfigCreator Self, String AName)
+        {
+            return TObject.MethodAddress(Self, AName);
+        }
+
+        public static String MethodName(TIWWebConfigCreator Self, MemberInfo ACode)
+        {
+            return TObject.MethodName(Self, ACode);
+        }
+
+        public object FieldAddress(String AName)
+        {
+            return Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
+        }
+
+        public void Dispatch(ref object Message)
+        {
+            Borland.Delphi.TObjectHelper.Dispatch(this, ref Message);
+        }
+    }
+}

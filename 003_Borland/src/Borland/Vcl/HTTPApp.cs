@@ -1,0 +1,1066 @@
+namespace Borland.Vcl
+{
+	using System;
+	using System.ComponentModel;
+	using System.Runtime.InteropServices;
+	using Borland.Delphi;
+	using Borland.Vcl.Units;
+	
+	[Borland.Delphi.TUnitName("Borland.Vcl.HTTPApp")]
+	public abstract partial class TWebRequest : IDisposable
+	{
+		internal TAbstractContentParser FContentParser;
+		internal TMethodType FMethodType;
+		internal TStrings FContentFields;
+		internal TStrings FCookieFields;
+		internal TStrings FQueryFields;
+		protected internal bool Disposed_;
+		#region Unit forwards
+		/// <summary>
+		/// Each header property reads a fixed index, and derived requests must use the same
+		/// mapping. String indices are 0-6, 8-10, 12-15, 17-18 and 20-23, then 25 for Content, 26
+		/// for Connection, 27 for Cookie and 28 for Authorization. Date indices are 7, 11 and 19.
+		/// Integer indices are 16 for ContentLength and 24 for ServerPort.
+		/// </summary>
+		protected internal abstract string GetStringVariable(int Index);
+		protected internal abstract TDateTime GetDateVariable(int Index);
+		protected internal abstract int GetIntegerVariable(int Index);
+		public abstract int ReadClient(ref byte[] Buffer, int Count);
+		public abstract string ReadString(int Count);
+		public abstract string TranslateURI([In] string URI);
+		public abstract int WriteClient(ref object Buffer, int Count);
+		public abstract bool WriteString([In] string AString);
+		public abstract bool WriteHeaders(int StatusCode, [In] string ReasonString, [In] string Headers);
+		public abstract string GetFieldByName([In] string Name);
+		/// <summary>
+		/// Returns this request's content parser, creating it on first use. ContentFields and Files
+		/// both go through this method, so the parser chosen here decides how the request body is
+		/// read.
+		/// </summary>
+		internal TAbstractContentParser GetContentParser()
+		{
+			TAbstractContentParser result = default(TAbstractContentParser);
+			int I = 0;
+			TAbstractContentParser.at ParserClass = default(TAbstractContentParser.at);
+			// The parser is chosen only once per request. Once FContentParser is set, later calls
+			// return the same instance, even if the registry changes afterwards.
+			if (this.FContentParser == null)
+			{
+				I = Borland.Vcl.Units.HTTPApp.ContentParsers().Count - 1;
+				if (I >= 0)
+					do
+					{
+						ParserClass = Borland.Vcl.Units.HTTPApp.ContentParsers()[I] as TAbstractContentParser.at;
+						if (ParserClass.CanParse(this))
+						{
+							this.FContentParser = ParserClass.Create(this) as TAbstractContentParser;
+							break;
+						}
+						I--;
+					} while (!(I == -1));
+			}
+			if (this.FContentParser == null)
+			{
+				this.FContentParser = new TContentParser(this);
+			}
+			result = this.FContentParser;
+			return result;
+		}
+		
+		internal TStrings GetContentFields()
+		{
+			TStrings result = default(TStrings);
+			result = this.ContentParser.GetContentFields();
+			return result;
+		}
+		
+		internal TStrings GetCookieFields()
+		{
+			TStrings result = default(TStrings);
+			// Cookie fields are parsed on the first read and cached. Later reads return the same
+			// list, and it is not rebuilt if the underlying Cookie header value would differ.
+			if (this.FCookieFields == null)
+			{
+				this.FCookieFields = new TStringList();
+				this.ExtractCookieFields(this.FCookieFields);
+			}
+			result = this.FCookieFields;
+			return result;
+		}
+		
+		internal TStrings GetQueryFields()
+		{
+			TStrings result = default(TStrings);
+			// Query fields are parsed once, the same way as the cookie fields, into a list that
+			// this request owns and frees in Dispose.
+			if (this.FQueryFields == null)
+			{
+				this.FQueryFields = new TStringList();
+				this.ExtractQueryFields(this.FQueryFields);
+			}
+			result = this.FQueryFields;
+			return result;
+		}
+		
+		internal TAbstractWebRequestFiles GetFiles()
+		{
+			TAbstractWebRequestFiles result = default(TAbstractWebRequestFiles);
+			result = this.ContentParser.GetFiles();
+			return result;
+		}
+		
+		/// <summary>
+		/// Virtual so that derived requests can supply a different internal path. By default it is
+		/// simply PathInfo, and InternalScriptName likewise defaults to ScriptName.
+		/// </summary>
+		protected internal virtual string GetInternalPathInfo()
+		{
+			string result = default(string);
+			result = this.PathInfo;
+			return result;
+		}
+		
+		protected internal virtual string GetInternalScriptName()
+		{
+			string result = default(string);
+			result = this.ScriptName;
+			return result;
+		}
+		
+		protected internal void UpdateMethodType()
+		{
+			// The comparison ignores case, so "get" and "GET" both map to mtGet. Any method other
+			// than these four leaves FMethodType as it was, which is the enum's default unless set
+			// earlier.
+			if (Borland.Vcl.Units.SysUtils.CompareText(this.Method, "GET") == 0)
+			{
+				this.FMethodType = TMethodType.mtGet;
+			}
+			else if (Borland.Vcl.Units.SysUtils.CompareText(this.Method, "PUT") == 0)
+			{
+				this.FMethodType = TMethodType.mtPut;
+			}
+			else if (Borland.Vcl.Units.SysUtils.CompareText(this.Method, "POST") == 0)
+			{
+				this.FMethodType = TMethodType.mtPost;
+			}
+			else if (Borland.Vcl.Units.SysUtils.CompareText(this.Method, "HEAD") == 0)
+			{
+				this.FMethodType = TMethodType.mtHead;
+			}
+		}
+
+		public TWebRequest()
+		{
+			// This runs inside the base constructor, so it reaches the derived class's
+			// GetStringVariable before the derived constructor body has run. Overrides of
+			// GetStringVariable must therefore already answer index 0 (Method) at that point.
+			this.UpdateMethodType();
+		}
+
+		public virtual void Dispose()
+		{
+			// The Disposed_ flag makes a second Dispose call do nothing, so the cached lists and
+			// the parser are freed at most once.
+			if (!this.Disposed_)
+			{
+				this.FContentFields.Free();
+				this.FCookieFields.Free();
+				this.FQueryFields.Free();
+				// The parser is freed along with the request, because the request created it in
+				// GetContentParser and owns it.
+				this.FContentParser.Free();
+				this.Disposed_ = true;
+			}
+		}
+		
+		public void ExtractFields(byte[] Separators, byte[] WhiteSpace, string Content, TStrings Strings)
+		{
+			// Thin wrapper that passes false as the final argument to ExtractHTTPFields. The split
+			// is controlled entirely by the Separators and WhiteSpace byte sets passed in.
+			Borland.Vcl.Units.HTTPApp.ExtractHTTPFields(Separators, WhiteSpace, Content, Strings, false);
+		}
+		#endregion
+		#region Unit routines
+		[Browsable(false)]
+		public TMethodType MethodType
+		{
+			get
+			{
+				TMethodType result = this.FMethodType;
+				return result;
+			}
+		}
+		
+		[Browsable(false)]
+		public TAbstractContentParser ContentParser
+		{
+			get
+			{
+				TAbstractContentParser result = this.GetContentParser();
+				return result;
+			}
+		}
+		
+		[Browsable(false)]
+		public TStrings ContentFields
+		{
+			get
+			{
+				TStrings result = this.GetContentFields();
+				return result;
+			}
+		}
+		
+		[Browsable(false)]
+		public TStrings CookieFields
+		{
+			get
+			{
+				TStrings result = this.GetCookieFields();
+				return result;
+			}
+		}
+		
+		[Browsable(false)]
+		public TStrings QueryFields
+		{
+			get
+			{
+				TStrings result = this.GetQueryFields();
+				return result;
+			}
+		}
+		
+		[Browsable(false)]
+		public string Method
+		{
+			get
+			{
+				string result = this.GetStringVariable(0);
+				return result;
+			}
+		}
+		
+		[Browsable(false)]
+		public string ProtocolVersion
+		{
+			get
+			{
+				string result = this.GetStringVariable(1);
+				return result;
+			}
+		}
+		
+		[Browsable(false)]
+		public string URL
+		{
+			get
+			{
+				string result = this.GetStringVariable(2);
+				return result;
+			}
+		}
+		
+		[Browsable(false)]
+		public string Query
+		{
+			get
+			{
+				string result = this.GetStringVariable(3);
+				return result;
+			}
+		}
+		
+		[Browsable(false)]
+		public string PathInfo
+		{
+			get
+			{
+				string result = this.GetStringVariable(4);
+				return result;
+			}
+		}
+		
+		[Browsable(false)]
+		public string PathTranslated
+		{
+			get
+			{
+				string result = this.GetStringVariable(5);
+				return result;
+			}
+		}
+		
+		[Browsable(false)]
+		public string Authorization
+		{
+			get
+			{
+				string result = this.GetStringVariable(28);
+				return result;
+			}
+		}
+		
+		[Browsable(false)]
+		public string CacheControl
+		{
+			get
+			{
+				string result = this.GetStringVariable(6);
+				return result;
+			}
+		}
+		
+		[Browsable(false)]
+		public string Cookie
+		{
+			get
+			{
+				string result = this.GetStringVariable(27);
+				return result;
+			}
+		}
+		
+		[Browsable(false)]
+		public TDateTime Date
+		{
+			get
+			{
+				TDateTime result = this.GetDateVariable(7);
+				return result;
+			}
+		}
+		
+		[Browsable(false)]
+		public string Accept
+		{
+			get
+			{
+				string result = this.GetStringVariable(8);
+				return result;
+			}
+		}
+		
+		[Browsable(false)]
+		public string From
+		{
+			get
+			{
+				string result = this.GetStringVariable(9);
+				return result;
+			}
+		}
+		
+		[Browsable(false)]
+		public string Host
+		{
+			get
+			{
+				string result = this.GetStringVariable(10);
+				return result;
+			}
+		}
+		
+		[Browsable(false)]
+		public TDateTime IfModifiedSince
+		{
+			get
+			{
+				TDateTime result = this.GetDateVariable(11);
+				return result;
+			}
+		}
+		
+		[Browsable(false)]
+		public string Referer
+		{
+			get
+			{
+				string result = this.GetStringVariable(12);
+				return result;
+			}
+		}
+		
+		[Browsable(false)]
+		public string UserAgent
+		{
+			get
+			{
+				string result = this.GetStringVariable(13);
+				return result;
+			}
+		}
+		
+		[Browsable(false)]
+		public string ContentEncoding
+		{
+			get
+			{
+				string result = this.GetStringVariable(14);
+				return result;
+			}
+		}
+		
+		[Browsable(false)]
+		public string ContentType
+		{
+			get
+			{
+				string result = this.GetStringVariable(15);
+				return result;
+			}
+		}
+		
+		[Browsable(false)]
+		public int ContentLength
+		{
+			get
+			{
+				int result = this.GetIntegerVariable(16);
+				return result;
+			}
+		}
+		
+		[Browsable(false)]
+		public string ContentVersion
+		{
+			get
+			{
+				string result = this.GetStringVariable(17);
+				return result;
+			}
+		}
+		
+		[Browsable(false)]
+		public string Content
+		{
+			get
+			{
+				string result = this.GetStringVariable(25);
+				return result;
+			}
+		}
+		
+		[Browsable(false)]
+		public string Connection
+		{
+			get
+			{
+				string result = this.GetStringVariable(26);
+				return result;
+			}
+		}
+		
+		[Browsable(false)]
+		public string DerivedFrom
+		{
+			get
+			{
+				string result = this.GetStringVariable(18);
+				return result;
+			}
+		}
+		
+		[Browsable(false)]
+		public TDateTime Expires
+		{
+			get
+			{
+				TDateTime result = this.GetDateVariable(19);
+				return result;
+			}
+		}
+		
+		[Browsable(false)]
+		public string Title
+		{
+			get
+			{
+				string result = this.GetStringVariable(20);
+				return result;
+			}
+		}
+		
+		[Browsable(false)]
+		public string RemoteAddr
+		{
+			get
+			{
+				string result = this.GetStringVariable(21);
+				return result;
+			}
+		}
+		
+		[Browsable(false)]
+		public string RemoteHost
+		{
+			get
+			{
+				string result = this.GetStringVariable(22);
+				return result;
+			}
+		}
+		
+		[Browsable(false)]
+		public string ScriptName
+		{
+			get
+			{
+				string result = this.GetStringVariable(23);
+				return result;
+			}
+		}
+		
+		[Browsable(false)]
+		public int ServerPort
+		{
+			get
+			{
+				int result = this.GetIntegerVariable(24);
+				return result;
+			}
+		}
+		
+		[Browsable(false)]
+		public string InternalPathInfo
+		{
+			get
+			{
+				string result = this.GetInternalPathInfo();
+				return result;
+			}
+		}
+		
+		[Browsable(false)]
+		public string InternalScriptName
+		{
+			get
+			{
+				string result = this.GetInternalScriptName();
+				return result;
+			}
+		}
+		
+		[Browsable(false)]
+		public TAbstractWebRequestFiles Files
+		{
+			get
+			{
+				TAbstractWebRequestFiles result = this.GetFiles();
+				return result;
+			}
+		}
+		public void Free()
+		{
+			TObjectHelper.Free((object)this);
+		}
+
+		[return: TAliasType(typeof(Borland.Delphi.TClass))]
+		public Borland.Delphi.TClass ClassType()
+		{
+			return TObjectHelper.ClassType((object)this);
+		}
+
+		[TMethod(4u)]
+		public static string ClassName(TWebRequest.ar Self)
+		{
+			return TObjectHelper.ClassName((Borland.Delphi.TClass)Self);
+		}
+
+		[TMethod(4u)]
+		public static bool ClassNameIs(TWebRequest.ar Self, [In] string Name)
+		{
+			return TObjectHelper.ClassNameIs((Borland.Delphi.TClass)Self, Name);
+		}
+
+		[TMethod(4u)]
+		[return: TAliasType(typeof(Borland.Delphi.TClass))]
+		public static Borland.Delphi.TClass ClassParent(TWebRequest.ar Self)
+		{
+			return TObjectHelper.ClassParent((Borland.Delphi.TClass)Self);
+		}
+
+		[TMethod(4u)]
+		public static Type ClassInfo(TWebRequest.ar Self)
+		{
+			return TObjectHelper.ClassInfo((Borland.Delphi.TClass)Self);
+		}
+
+		[TMethod(4u)]
+		public static bool InheritsFrom(TWebRequest.ar Self, Borland.Delphi.TClass AClass)
+		{
+			return TObjectHelper.InheritsFrom((Borland.Delphi.TClass)Self, AClass);
+		}
+
+		[TMethod(4u)]
+		public static System.Reflection.MemberInfo MethodAddress(TWebRequest.ar Self, [In] string AName)
+		{
+			return TObjectHelper.MethodAddress((Borland.Delphi.TClass)Self, AName);
+		}
+
+		[TMethod(4u)]
+		public static string MethodName(TWebRequest.ar Self, System.Reflection.MemberInfo ACode)
+		{
+			return TObjectHelper.MethodName((Borland.Delphi.TClass)Self, ACode);
+		}
+
+		public object FieldAddress([In] string AName)
+		{
+			return TObjectHelper.FieldAddress((object)this, AName);
+		}
+
+		public void Dispatch(ref object Message)
+		{
+			TObjectHelper.Dispatch((object)this, ref Message);
+		}
+		#endregion
+		#region Type initializer
+
+
+		static TWebRequest()
+		{
+			// Forces the HTTPApp unit's type initializer to run before this type is first used, so
+			// the unit-level state is set up before any request touches it. That state includes
+			// the ContentParsers registry that GetContentParser reads.
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.HTTPApp).TypeHandle);
+		}
+		#endregion
+	}
+	
+	[Borland.Delphi.TUnitName("Borland.Vcl.HTTPApp")]
+	public abstract class TAbstractContentParser
+	{
+		internal TWebRequest FWebRequest;
+		#region Unit forwards
+		/// <summary>
+		/// Concrete parsers supply the form fields and uploaded files for the request they were
+		/// created for. The request reads them only through these two methods.
+		/// </summary>
+		protected internal abstract TStrings GetContentFields();
+		protected internal abstract TAbstractWebRequestFiles GetFiles();
+		#endregion
+		protected internal TWebRequest WebRequest
+		{
+			get
+			{
+				TWebRequest result = this.FWebRequest;
+				return result;
+			}
+		}
+
+
+		/// <summary>
+		/// A parser is tied to a single request for its whole lifetime. Registered parser classes
+		/// are created with the request passed to CanParse.
+		/// </summary>
+		public TAbstractContentParser(TWebRequest AWebRequest)
+		{
+			this.FWebRequest = AWebRequest;
+		}
+		public void Free()
+		{
+			TObjectHelper.Free((object)this);
+		}
+
+		[return: TAliasType(typeof(Borland.Delphi.TClass))]
+		public Borland.Delphi.TClass ClassType()
+		{
+			return TObjectHelper.ClassType((object)this);
+		}
+
+		[TMethod(4u)]
+		public static string ClassName(TAbstractContentParser.at Self)
+		{
+			return TObjectHelper.ClassName((Borland.Delphi.TClass)Self);
+		}
+
+		[TMethod(4u)]
+		public static bool ClassNameIs(TAbstractContentParser.at Self, [In] string Name)
+		{
+			return TObjectHelper.ClassNameIs((Borland.Delphi.TClass)Self, Name);
+		}
+
+		[TMethod(4u)]
+		[return: TAliasType(typeof(Borland.Delphi.TClass))]
+		public static Borland.Delphi.TClass ClassParent(TAbstractContentParser.at Self)
+		{
+			return TObjectHelper.ClassParent((Borland.Delphi.TClass)Self);
+		}
+
+		[TMethod(4u)]
+		public static Type ClassInfo(TAbstractContentParser.at Self)
+		{
+			return TObjectHelper.ClassInfo((Borland.Delphi.TClass)Self);
+		}
+
+		[TMethod(4u)]
+		public static bool InheritsFrom(TAbstractContentParser.at Self, Borland.Delphi.TClass AClass)
+		{
+			return TObjectHelper.InheritsFrom((Borland.Delphi.TClass)Self, AClass);
+		}
+
+		[TMethod(4u)]
+		public static System.Reflection.MemberInfo MethodAddress(TAbstractContentParser.at Self, [In] string AName)
+		{
+			return TObjectHelper.MethodAddress((Borland.Delphi.TClass)Self, AName);
+		}
+
+		[TMethod(4u)]
+		public static string MethodName(TAbstractContentParser.at Self, System.Reflection.MemberInfo ACode)
+		{
+			return TObjectHelper.MethodName((Borland.Delphi.TClass)Self, ACode);
+		}
+
+		public object FieldAddress([In] string AName)
+		{
+			return TObjectHelper.FieldAddress((object)this, AName);
+		}
+
+		public void Dispatch(ref object Message)
+		{
+			TObjectHelper.Dispatch((object)this, ref Message);
+		}
+		#region Type initializer
+
+
+		static TAbstractContentParser()
+		{
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.HTTPApp).TypeHandle);
+		}
+		#endregion
+	}
+	
+	[Borland.Delphi.TUnitName("Borland.Vcl.HTTPApp")]
+	public abstract class TAbstractWebRequestFiles
+	{
+		#region Unit forwards
+		protected internal abstract int GetCount();
+		protected internal abstract TAbstractWebRequestFile GetItem(int I);
+		#endregion
+		/// <summary>
+		/// The indexer and Count forward to GetItem and GetCount, so subclasses decide the valid
+		/// index range and what is returned outside it.
+		/// </summary>
+		[System.Runtime.CompilerServices.IndexerName("Items")]
+		[Browsable(false)]
+		public TAbstractWebRequestFile this[int I]
+		{
+			get
+			{
+				TAbstractWebRequestFile result = this.GetItem(I);
+				return result;
+			}
+		}
+		
+		[Browsable(false)]
+		public int Count
+		{
+			get
+			{
+				int result = this.GetCount();
+				return result;
+			}
+		}
+
+		#region Constructor & Destructor
+		public TAbstractWebRequestFiles()
+		{
+		}
+		
+		#endregion
+		public void Free()
+		{
+			TObjectHelper.Free((object)this);
+		}
+
+		[return: TAliasType(typeof(Borland.Delphi.TClass))]
+		public Borland.Delphi.TClass ClassType()
+		{
+			return TObjectHelper.ClassType((object)this);
+		}
+
+		[TMethod(4u)]
+		public static string ClassName(TAbstractWebRequestFiles.au Self)
+		{
+			return TObjectHelper.ClassName((Borland.Delphi.TClass)Self);
+		}
+
+		[TMethod(4u)]
+		public static bool ClassNameIs(TAbstractWebRequestFiles.au Self, [In] string Name)
+		{
+			return TObjectHelper.ClassNameIs((Borland.Delphi.TClass)Self, Name);
+		}
+
+		[TMethod(4u)]
+		[return: TAliasType(typeof(Borland.Delphi.TClass))]
+		public static Borland.Delphi.TClass ClassParent(TAbstractWebRequestFiles.au Self)
+		{
+			return TObjectHelper.ClassParent((Borland.Delphi.TClass)Self);
+		}
+
+		[TMethod(4u)]
+		public static Type ClassInfo(TAbstractWebRequestFiles.au Self)
+		{
+			return TObjectHelper.ClassInfo((Borland.Delphi.TClass)Self);
+		}
+
+		[TMethod(4u)]
+		public static bool InheritsFrom(TAbstractWebRequestFiles.au Self, Borland.Delphi.TClass AClass)
+		{
+			return TObjectHelper.InheritsFrom((Borland.Delphi.TClass)Self, AClass);
+		}
+
+		[TMethod(4u)]
+		public static System.Reflection.MemberInfo MethodAddress(TAbstractWebRequestFiles.au Self, [In] string AName)
+		{
+			return TObjectHelper.MethodAddress((Borland.Delphi.TClass)Self, AName);
+		}
+
+		[TMethod(4u)]
+		public static string MethodName(TAbstractWebRequestFiles.au Self, System.Reflection.MemberInfo ACode)
+		{
+			return TObjectHelper.MethodName((Borland.Delphi.TClass)Self, ACode);
+		}
+
+		public object FieldAddress([In] string AName)
+		{
+			return TObjectHelper.FieldAddress((object)this, AName);
+		}
+
+		public void Dispatch(ref object Message)
+		{
+			TObjectHelper.Dispatch((object)this, ref Message);
+		}
+		#region Type initializer
+
+
+		static TAbstractWebRequestFiles()
+		{
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.HTTPApp).TypeHandle);
+		}
+		#endregion
+	}
+	
+	[Borland.Delphi.TUnitName("Borland.Vcl.HTTPApp")]
+	public abstract class TAbstractWebRequestFile
+	{
+		#region Unit forwards
+		protected internal abstract string GetFieldName();
+		protected internal abstract string GetFileName();
+		protected internal abstract TStream GetStream();
+		protected internal abstract string GetContentType();
+		#endregion
+		[Browsable(false)]
+		public string FieldName
+		{
+			get
+			{
+				string result = this.GetFieldName();
+				return result;
+			}
+		}
+		
+		[Browsable(false)]
+		public string FileName
+		{
+			get
+			{
+				string result = this.GetFileName();
+				return result;
+			}
+		}
+		
+		[Browsable(false)]
+		public TStream Stream
+		{
+			get
+			{
+				TStream result = this.GetStream();
+				return result;
+			}
+		}
+		
+		[Browsable(false)]
+		public string ContentType
+		{
+			get
+			{
+				string result = this.GetContentType();
+				return result;
+			}
+		}
+
+		#region Constructor & Destructor
+		public TAbstractWebRequestFile()
+		{
+		}
+		
+		#endregion
+		public void Free()
+		{
+			TObjectHelper.Free((object)this);
+		}
+
+		[return: TAliasType(typeof(Borland.Delphi.TClass))]
+		public Borland.Delphi.TClass ClassType()
+		{
+			return TObjectHelper.ClassType((object)this);
+		}
+
+		[TMethod(4u)]
+		public static string ClassName(TAbstractWebRequestFile.av Self)
+		{
+			return TObjectHelper.ClassName((Borland.Delphi.TClass)Self);
+		}
+
+		[TMethod(4u)]
+		public static bool ClassNameIs(TAbstractWebRequestFile.av Self, [In] string Name)
+		{
+			return TObjectHelper.ClassNameIs((Borland.Delphi.TClass)Self, Name);
+		}
+
+		[TMethod(4u)]
+		[return: TAliasType(typeof(Borland.Delphi.TClass))]
+		public static Borland.Delphi.TClass ClassParent(TAbstractWebRequestFile.av Self)
+		{
+			return TObjectHelper.ClassParent((Borland.Delphi.TClass)Self);
+		}
+
+		[TMethod(4u)]
+		public static Type ClassInfo(TAbstractWebRequestFile.av Self)
+		{
+			return TObjectHelper.ClassInfo((Borland.Delphi.TClass)Self);
+		}
+
+		[TMethod(4u)]
+		public static bool InheritsFrom(TAbstractWebRequestFile.av Self, Borland.Delphi.TClass AClass)
+		{
+			return TObjectHelper.InheritsFrom((Borland.Delphi.TClass)Self, AClass);
+		}
+
+		[TMethod(4u)]
+		public static System.Reflection.MemberInfo MethodAddress(TAbstractWebRequestFile.av Self, [In] string AName)
+		{
+			return TObjectHelper.MethodAddress((Borland.Delphi.TClass)Self, AName);
+		}
+
+		[TMethod(4u)]
+		public static string MethodName(TAbstractWebRequestFile.av Self, System.Reflection.MemberInfo ACode)
+		{
+			return TObjectHelper.MethodName((Borland.Delphi.TClass)Self, ACode);
+		}
+
+		public object FieldAddress([In] string AName)
+		{
+			return TObjectHelper.FieldAddress((object)this, AName);
+		}
+
+		public void Dispatch(ref object Message)
+		{
+			TObjectHelper.Dispatch((object)this, ref Message);
+		}
+		#region Type initializer
+
+
+		static TAbstractWebRequestFile()
+		{
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.HTTPApp).TypeHandle);
+		}
+		#endregion
+	}
+	
+	/// <summary>
+	/// Plain default parser. Fields come from the request's own ExtractContentFields, and the file
+	/// list is always empty.
+	/// </summary>
+	[Borland.Delphi.TUnitName("Borland.Vcl.HTTPApp")]
+	public class TContentParser : TAbstractContentParser, IDisposable
+	{
+		internal TStrings FContentFields;
+		internal TAbstractWebRequestFiles FFiles;
+		protected internal bool Disposed_;
+		#region Unit forwards
+		protected internal override TStrings GetContentFields()
+		{
+			TStrings result = default(TStrings);
+			// Content fields are extracted from the request on first access only. The list is
+			// owned by this parser and freed in its Dispose.
+			if (this.FContentFields == null)
+			{
+				this.FContentFields = new TStringList();
+				this.WebRequest.ExtractContentFields(this.FContentFields);
+			}
+			result = this.FContentFields;
+			return result;
+		}
+		
+		protected internal override TAbstractWebRequestFiles GetFiles()
+		{
+			TAbstractWebRequestFiles result = default(TAbstractWebRequestFiles);
+			// The default parser never reports uploads. It returns a shared empty collection,
+			// created lazily and kept for the parser's lifetime.
+			if (this.FFiles == null)
+			{
+				this.FFiles = new TEmptyWebRequestFiles();
+			}
+			result = this.FFiles;
+			return result;
+		}
+		#endregion
+
+		public TContentParser(TWebRequest AWebRequest)
+			: base(AWebRequest)
+		{
+		}
+		
+		public virtual void Dispose()
+		{
+			// Guarded by Disposed_ so that repeat calls do nothing. The parser owns both the field
+			// list and the files collection it created.
+			if (!this.Disposed_)
+			{
+				this.FContentFields.Free();
+				this.FFiles.Free();
+				this.Disposed_ = true;
+			}
+		}
+		#region Type initializer
+
+
+		static TContentParser()
+		{
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.HTTPApp).TypeHandle);
+		}
+		#endregion
+	}
+	
+	internal class TEmptyWebRequestFiles : TAbstractWebRequestFiles
+	{
+		#region Unit forwards
+		protected internal override int GetCount()
+		{
+			int result = default(int);
+			// Always reports zero files, so loops over Count never reach GetItem.
+			result = 0;
+			return result;
+		}
+		
+		protected internal override TAbstractWebRequestFile GetItem(int I)
+		{
+			TAbstractWebRequestFile result = default(TAbstractWebRequestFile);
+			// Returns null for every index, including negative ones. No range check is made here.
+			result = null;
+			return result;
+		}
+		#endregion
+		#region Type initializer
+
+
+		static TEmptyWebRequestFiles()
+		{
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.HTTPApp).TypeHandle);
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,9 @@
+namespace IWBaseHTMLControl.Units
+{
+    /// <summary>
+    /// Sealed with no members; it cannot serve as a base class.
+    /// </summary>
+    public sealed class IWBaseHTMLControl
+    {
+    }
+}

@@ -1,0 +1,60 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Borland.Delphi;
+using Borland.Delphi.System;
+using Borland.Vcl;
+
+namespace IWCompCalendar
+{
+    /// <summary>
+    /// Class: IWCompCalendar.TIWCalendarCells
+    /// Base Class: Borland.Vcl.TOwnedCollection
+    /// </summary>
+    [TUnitName("IWCompCalendar")]
+    public class TIWCalendarCells : TOwnedCollection
+    {
+        public TIWCalendarCell Add()
+        {
+            TIWCalendarCell Result = base.Add() as IWCompCalendar.TIWCalendarCell;
+            return Result;
+        }
+
+        public MarshalByRefObject Owner()
+        {
+            MarshalByRefObject Result = base.GetOwner();
+            return Result;
+        }
+
+        static TIWCalendarCells()
+        {
+            RuntimeHelpers.RunClassConstructor(typeof(IWCompCalendar.Units.IWCompCalendar).TypeHandle);
+        }
+
+        public TIWCalendarCells(MarshalByRefObject AOwner, [TAliasType(typeof(TCollectionItem.__n60825413b35711fca7359582))] TCollectionItem.__n60825413b35711fca7359582 ItemClass) : base(AOwner, ItemClass)
+        { }
+
+        [ComVisible(false)]
+        [CLSCompliant(false)]
+        public partial class TIWCalendarCellsMeta : TOwnedCollection.__n8a68af197ef94bce945cea73
+        {
+            public TIWCalendarCellsMeta()
+            {
+                FInstanceTypeHandle = typeof(TIWCalendarCells).TypeHandle;
+                FClassParent = TOwnedCollection.__n8a68af197ef94bce945cea73.__nb235c1e93c71e7796b98d39c;
+            }
+
+            static TIWCalendarCellsMeta()
+            {
+                bvc = new IWCompCalendar.TIWCalendarCells.TIWCalendarCellsMeta();
+                RuntimeHelpers.RunClassConstructor(typeof(TIWCalendarCells).TypeHandle);
+            }
+
+            public virtual object __n44d8890f883820620ec58307(MarshalByRefObject AOwner, [TAliasType(typeof(TCollectionItem.__n60825413b35711fca7359582))] TCollectionItem.__n60825413b35711fca7359582 ItemClass)
+            {
+                object Result = new TIWCalendarCells(AOwner, ItemClass);
+                return Result;
+            }
+        }
+    }
+}

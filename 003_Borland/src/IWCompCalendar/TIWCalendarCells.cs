@@ -1,0 +1,49 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Borland.Delphi;
+using Borland.Vcl;
+
+namespace IWCompCalendar
+{
+	[TUnitNameAttribute("IWCompCalendar")]
+	public partial class TIWCalendarCells : TOwnedCollection
+	{
+		[ComVisible(false)]
+		[CLSCompliant(false)]
+		public partial class TIWCalendarCellsClass : TOwnedCollection.__n8a68af197ef94bce945cea73 {
+			public TIWCalendarCellsClass() {
+				FInstanceTypeHandle = typeof(TIWCalendarCells).TypeHandle;
+				FClassParent = TOwnedCollection.__n8a68af197ef94bce945cea73.__nb235c1e93c71e7796b98d39c;
+			}
+			static TIWCalendarCellsClass() {
+				Instance = new TIWCalendarCells.TIWCalendarCellsClass();
+				RuntimeHelpers.RunClassConstructor(typeof(TIWCalendarCells).TypeHandle);
+			}
+			public virtual object __n44d8890f883820620ec58307(MarshalByRefObject AOwner, TCollectionItem.__n60825413b35711fca7359582 ItemClass) {
+				object result = new TIWCalendarCells(AOwner, ItemClass);
+				return result;
+			}
+		}
+
+		public new TIWCalendarCell Add()
+		{
+			TIWCalendarCell result = default(TIWCalendarCell);
+			result = base.Add() as TIWCalendarCell;
+			return result;
+		}
+		public new MarshalByRefObject Owner()
+		{
+			MarshalByRefObject result = default(MarshalByRefObject);
+			result = base.GetOwner();
+			return result;
+		}
+		static TIWCalendarCells()
+		{
+			RuntimeHelpers.RunClassConstructor(typeof(Units.IWCompCalendar).TypeHandle);
+		}
+		public TIWCalendarCells(MarshalByRefObject AOwner, TCollectionItem.__n60825413b35711fca7359582 ItemClass) : base(AOwner, ItemClass)
+		{
+		}
+	}
+}

@@ -1,0 +1,46 @@
+using System;
+using Borland.Vcl;
+using Borland.Vcl.Design.DesignerSupportTypeInfo;
+using System.Web.UI;
+using Borland.Delphi.System;
+using Borland.Delphi;
+using Borland.Delphi.Classes;
+
+namespace IWCompListBoxWAP
+{
+	[Borland.Delphi.TUnitNameAttribute("IWCompListBoxWAP")]
+	public partial class TIWComboBoxWAP : TIWCustomComboBoxWAP
+	{
+		[System.Runtime.InteropServices.ComVisible(false)]
+		[System.CLSCompliant(false)]
+		new public partial class TIWComboBoxWAPClassType : TIWCustomComboBoxWAP.TIWCustomComboBoxWAPClassType
+		{
+			/// <summary>
+			/// Class reference for TIWComboBoxWAP. Its parent is the custom combo box reference.
+			/// </summary>
+			public TIWComboBoxWAPClassType()
+			  : base()
+			{
+				FInstanceTypeHandle = typeof(TIWComboBoxWAP).TypeHandle;
+				FClassParent = TIWCustomComboBoxWAP.TIWCustomComboBoxWAPClassType.ClassInstance;
+			}
+			
+			static TIWComboBoxWAPClassType()
+			{
+				// The one shared reference for this class.
+				ClassInstance = new TIWComboBoxWAPClassType();
+				// Runs the static constructor once.
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWComboBoxWAP).TypeHandle);
+			}
+			
+			/// <summary>
+			/// Creates a TIWComboBoxWAP for AOwner.
+			/// </summary>
+			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			{
+				System.Object Result = new TIWComboBoxWAP(AOwner);
+				return Result;
+			}
+		}
+	}
+}

@@ -1,0 +1,49 @@
+using System;
+using Borland.Vcl;
+using Borland.Vcl.Design.DesignerSupportTypeInfo;
+using System.Web.UI;
+using Borland.Delphi.System;
+using Borland.Delphi;
+using Borland.Delphi.Classes;
+using IWBaseInterfaces;
+
+namespace IWCompListBoxWAP
+{
+	[Borland.Delphi.TUnitNameAttribute("IWCompListBoxWAP")]
+	public partial class TIWCustomComboBoxWAP : TIWCustomListComboWAP, IIWInputControl
+	{
+		[System.Runtime.InteropServices.ComVisible(false)]
+		[System.CLSCompliant(false)]
+		new public partial class TIWCustomComboBoxWAPClassType : TIWCustomListComboWAP.TIWCustomListComboWAPClassType
+		{
+			/// <summary>
+			/// Class reference for TIWCustomComboBoxWAP. It chains to the list/combo reference.
+			/// </summary>
+			public TIWCustomComboBoxWAPClassType()
+			  : base()
+			{
+				FInstanceTypeHandle = typeof(TIWCustomComboBoxWAP).TypeHandle;
+				FClassParent = TIWCustomListComboWAP.TIWCustomListComboWAPClassType.ClassInstance;
+			}
+			
+			static TIWCustomComboBoxWAPClassType()
+			{
+				// TIWComboBoxWAP's class reference reads this instance as its parent.
+				ClassInstance = new TIWCustomComboBoxWAPClassType();
+				// Runs static initialization once.
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWCustomComboBoxWAP).TypeHandle);
+			}
+			
+			/// <summary>
+			/// Creates a custom combo box owned by AOwner.
+			/// </summary>
+			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			{
+				System.Object Result = new TIWCustomComboBoxWAP(AOwner);
+				return Result;
+			}
+		}
+		
+	}
+	
+}

@@ -1,0 +1,50 @@
+using System;
+using Borland.Vcl;
+using Borland.Vcl.Design.DesignerSupportTypeInfo;
+using System.Web.UI;
+using Borland.Delphi.System;
+using Borland.Delphi;
+using Borland.Delphi.Classes;
+using IWBaseInterfaces;
+
+namespace IWCompListBoxWAP
+{
+	[Borland.Delphi.TUnitNameAttribute("IWCompListBoxWAP")]
+	public partial class TIWCustomListBoxWAP : TIWCustomListComboWAP, IIWInputControl
+	{
+		[System.Runtime.InteropServices.ComVisible(false)]
+		[System.CLSCompliant(false)]
+		new public partial class TIWCustomListBoxWAPClassType : TIWCustomListComboWAP.TIWCustomListComboWAPClassType
+		{
+			/// <summary>
+			/// Class reference for TIWCustomListBoxWAP. It is a sibling of the combo box reference
+			/// under the list/combo reference.
+			/// </summary>
+			public TIWCustomListBoxWAPClassType()
+			  : base()
+			{
+				FInstanceTypeHandle = typeof(TIWCustomListBoxWAP).TypeHandle;
+				FClassParent = TIWCustomListComboWAP.TIWCustomListComboWAPClassType.ClassInstance;
+			}
+			
+			static TIWCustomListBoxWAPClassType()
+			{
+				// TIWListBoxWAP's class reference reads this instance as its parent.
+				ClassInstance = new TIWCustomListBoxWAPClassType();
+				// Runs static initialization once.
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWCustomListBoxWAP).TypeHandle);
+			}
+			
+			/// <summary>
+			/// Creates a custom list box owned by AOwner.
+			/// </summary>
+			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			{
+				System.Object Result = new TIWCustomListBoxWAP(AOwner);
+				return Result;
+			}
+		}
+		
+	}
+	
+}

@@ -1,0 +1,56 @@
+using System;
+using Borland.Vcl;
+using Borland.Vcl.Design.DesignerSupportTypeInfo;
+using System.Web.UI;
+using Borland.Delphi.System;
+using Borland.Delphi;
+using Borland.Delphi.Classes;
+using IWControlWAP;
+using IWBaseInterfaces;
+using IWBaseForm;
+using IWBaseRenderContext;
+using IWRenderContext;
+using IWHTMLControls;
+using IWAppCachedInterface;
+using IW.Browser;
+
+namespace IWCompListBoxWAP
+{
+	[Borland.Delphi.TUnitNameAttribute("IWCompListBoxWAP")]
+	public partial class TIWCustomListComboWAP : TIWCustomControlWAP, IIWTabOrder
+	{
+		[System.CLSCompliant(false)]
+		[System.Runtime.InteropServices.ComVisible(false)]
+		new public partial class TIWCustomListComboWAPClassType : TIWCustomControlWAP.TIWCustomControlWAPClassType
+		{
+			/// <summary>
+			/// Class reference for TIWCustomListComboWAP, the shared parent of the combo box and
+			/// list box references.
+			/// </summary>
+			public TIWCustomListComboWAPClassType()
+			  : base()
+			{
+				FInstanceTypeHandle = typeof(TIWCustomListComboWAP).TypeHandle;
+				FClassParent = TIWCustomControlWAP.TIWCustomControlWAPClassType.ClassInstance;
+			}
+			
+			static TIWCustomListComboWAPClassType()
+			{
+				// The combo box and list box references both read this shared instance as their
+				// parent.
+				ClassInstance = new TIWCustomListComboWAPClassType();
+				// Runs the type's static constructor once.
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWCustomListComboWAP).TypeHandle);
+			}
+			
+			/// <summary>
+			/// Creates a TIWCustomListComboWAP owned by AOwner.
+			/// </summary>
+			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			{
+				System.Object Result = new TIWCustomListComboWAP(AOwner);
+				return Result;
+			}
+		}
+	}
+}

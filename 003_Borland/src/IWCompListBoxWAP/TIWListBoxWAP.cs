@@ -1,0 +1,46 @@
+using System;
+using Borland.Vcl;
+using Borland.Vcl.Design.DesignerSupportTypeInfo;
+using System.Web.UI;
+using Borland.Delphi.System;
+using Borland.Delphi;
+using Borland.Delphi.Classes;
+
+namespace IWCompListBoxWAP
+{
+	[Borland.Delphi.TUnitNameAttribute("IWCompListBoxWAP")]
+	public partial class TIWListBoxWAP : TIWCustomListBoxWAP
+	{
+		[System.Runtime.InteropServices.ComVisible(false)]
+		[System.CLSCompliant(false)]
+		new public partial class TIWListBoxWAPClassType : TIWCustomListBoxWAP.TIWCustomListBoxWAPClassType
+		{
+			/// <summary>
+			/// Class reference for TIWListBoxWAP. Its parent is the custom list box reference.
+			/// </summary>
+			public TIWListBoxWAPClassType()
+			  : base()
+			{
+				FInstanceTypeHandle = typeof(TIWListBoxWAP).TypeHandle;
+				FClassParent = TIWCustomListBoxWAP.TIWCustomListBoxWAPClassType.ClassInstance;
+			}
+			
+			static TIWListBoxWAPClassType()
+			{
+				// The one shared reference for this class.
+				ClassInstance = new TIWListBoxWAPClassType();
+				// Runs the static constructor once.
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWListBoxWAP).TypeHandle);
+			}
+			
+			/// <summary>
+			/// Creates a TIWListBoxWAP for AOwner.
+			/// </summary>
+			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			{
+				System.Object Result = new TIWListBoxWAP(AOwner);
+				return Result;
+			}
+		}
+	}
+}

@@ -1,0 +1,58 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using IWBaseInterfaces;
+
+using Borland.Delphi;
+
+namespace IWCompOrderedListbox
+{
+	#region Class declarations
+
+	[TUnitName("IWCompOrderedListbox")]
+	public partial class TIWOrderedListbox : IWControl.TIWCustomControl, IIWSubmitControl, IIWInputControl
+	{
+		[CLSCompliant(false)]
+		[ComVisible(false)]
+		public new partial class ra : IWControl.TIWCustomControl.kv
+		{
+			#region Constructors
+
+			/// <summary>
+			/// Class reference for the ordered list box, parented directly on the control base aty,
+			/// not on the list/combo chain.
+			/// </summary>
+			public ra()
+			{
+				FInstanceTypeHandle = typeof(TIWOrderedListbox).TypeHandle;
+				FClassParent = IWControl.TIWCustomControl.kv.aty;
+			}
+			#endregion
+
+			/// <summary>
+			/// bab is created once and then the control's static constructor is run.
+			/// </summary>
+			static ra()
+			{
+				bab = new TIWOrderedListbox.ra();
+				RuntimeHelpers.RunClassConstructor(typeof(TIWOrderedListbox).TypeHandle);
+			}
+
+			#region Method dummy stubs
+
+			/// <summary>
+			/// Returns a new ordered list box owned by AOwner.
+			/// </summary>
+			public override Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			{
+				Object result = new TIWOrderedListbox(AOwner);
+				return result;
+			}
+			#endregion
+		}
+	}
+
+
+	#endregion
+
+}

@@ -1,0 +1,257 @@
+using Borland.Delphi;
+using Borland.Vcl;
+using Borland.Vcl.Units;
+using IWBaseControl;
+using IWBaseInterfaces;
+using IWBaseLayoutComposite;
+using IWBaseWAPControl;
+using IWCompListBoxWAP;
+using IWHTMLControls;
+using IWGlobal;
+using IWMarkupLanguageTag;
+using IWNETFileParser;
+using IWTypes;
+using IWTypes.Units;
+using IWWapTag;
+using IWWAPControls;
+using IWWAPRenderContext;
+using IWControlWAP;
+using IWCompCheckBoxWAP;
+using IWCompRadioButtonWAP;
+using IWCompRadioButtonWAP.Units;
+using System.ComponentModel;
+using System.Runtime.InteropServices;
+using System.Web.UI;
+
+namespace IWCompRadioButtonWAP
+{
+	/// <summary>
+	///  Class TIWCustomRadioButtonWAP
+	/// </summary>
+	[TUnitName("IWCompRadioButtonWAP")]
+	public class TIWCustomRadioButtonWAP: TIWCustomControlWAP, IWBaseInterfaces.IIWInputControl
+	{
+		/// <summary>
+		/// Unlike the checkbox, this state is not cleared after rendering.
+		/// </summary>
+		protected internal bool FChecked;
+
+		protected internal virtual void SetValue([In] string AValue)
+		{
+			if (IWBaseInterfaces.Units.IWBaseInterfaces.RequiresUpdateNotification(Parent))
+			{
+				IWBaseInterfaces.Units.IWBaseInterfaces.UpdateNotifiedInterface(Parent).NotifyUpdate(this, AValue);
+			}
+			// Only "checked", compared without regard to case, means checked. The "on" and "0"
+			// values that the checkbox accepts leave a radio button unchecked.
+			FChecked = SysUtils.AnsiSameText(AValue, "checked");
+			Invalidate();
+		}
+		void IWBaseInterfaces.IIWInputControl.SetValue(string AValue)
+		{
+			this.SetValue(AValue);
+		}
+
+		protected internal void SetChecked([In] bool AValue)
+		{
+			FChecked = AValue;
+			Invalidate();
+		}
+
+		protected internal override void InitControl()
+		{
+			base.InitControl();
+			Height = 21;
+			Width = 121;
+		}
+
+		/// <summary>
+		/// XHTML-MP renders a native radio input. Every other output type is handed to the base
+		/// control's rendering.
+		/// </summary>
+		public override TIWWAPTag RenderWAP(TIWBaseWAPComponentContext AContext)
+		{
+			TIWWAPTag Result = null;
+
+			// Special case rendering for XHTMLMP which has native
+			// unstyled radio input tags.
+			if (AContext.PageContext.OutputTagType == TIWWAPOutputTagType.wotXHTMLMP)
+			{
+				Result = new TIWWAPTag("input", null, TIWMarkupLanguageTag.xq.ccNative);
+				try
+				{
+					Result.AddStringParam("type", "radio");
+					Result.AddStringParam("title", TextToXHTMLMP(Caption, true, false));
+					Result.AddStringParam("name", Name);
+					// Adds a raw checked="checked" attribute only when the button is checked, and
+					// an empty string when it is not.
+					Result.Add(SWSystem.Units.SWSystem.iif(FChecked, "checked=\"checked\"", ""));
+				}
+				catch
+				{
+					object TagObject = Result;
+					SysUtils.FreeAndNil(ref TagObject);
+					Result = (TIWWAPTag)TagObject;
+					throw;
+				}
+			}
+			else
+			{
+				Result = base.RenderWAP(AContext);
+			}
+			return Result;
+		}
+		
+		[Browsable(false)]
+		public bool Checked
+		{
+			get
+			{
+				bool Result = FChecked;
+				return Result;
+			}
+
+			[param: In]
+			set
+			{
+				SetChecked(value);
+			}
+		}
+
+		static TIWCustomRadioButtonWAP()
+		{
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IWCompRadioButtonWAP.Units.IWCompRadioButtonWAP).TypeHandle);
+		}
+
+		public TIWCustomRadioButtonWAP(Component AOwner): base(AOwner)
+		{
+		}
+		
+		/// <exclude/>
+		protected internal IWTypes.TIWControlEncode get_ControlEncode()
+		{
+			IWTypes.TIWControlEncode Result = base.ControlEncode;
+			return Result;
+		}
+
+		/// <exclude/>
+		protected internal void set_ControlEncode(IWTypes.TIWControlEncode AValue)
+		{
+			base.ControlEncode = AValue;
+		}
+
+		/// <exclude/>
+		protected internal void SetFileValue(IWNETFileParser.THTTPFile AFile)
+		{
+			base.SetFileValue(AFile);
+		}
+		void IWBaseInterfaces.IIWInputControl.SetFileValue(IWNETFileParser.THTTPFile AFile)
+		{
+			this.SetFileValue(AFile);
+		}
+
+		/// <exclude/>
+		protected internal bool get_Editable()
+		{
+			bool Result = base.Editable;
+			return Result;
+		}
+
+		protected internal override void set_Editable(bool aValue)
+		{
+			base.Editable = aValue;
+		}
+
+		/// <exclude/>
+		protected internal bool get_NonEditableAsLabel()
+		{
+			bool Result = base.NonEditableAsLabel;
+			return Result;
+		}
+
+		/// <exclude/>
+		protected internal void set_NonEditableAsLabel(bool AValue)
+		{
+			base.NonEditableAsLabel = AValue;
+		}
+		
+		/// <exclude/>
+		protected internal void GetInputControlNames(Borland.Vcl.TStringList ANames)
+		{
+			base.GetInputControlNames(ANames);
+		}
+		void IWBaseInterfaces.IIWInputControl.GetInputControlNames(Borland.Vcl.TStringList ANames)
+		{
+			this.GetInputControlNames(ANames);
+		}
+
+		/// <exclude/>
+		protected internal bool IsForThisControl(string AName)
+		{
+			bool Result = base.IsForThisControl(AName);
+			return Result;
+		}
+		bool IWBaseInterfaces.IIWInputControl.IsForThisControl(string AName)
+		{
+			return this.IsForThisControl(AName);
+		}
+	}
+
+	/// <summary>
+	///  Class TIWRadioButtonWAP
+	/// </summary>
+	[TUnitName("IWCompRadioButtonWAP")]
+	public class TIWRadioButtonWAP: TIWCustomRadioButtonWAP
+	{
+		/// <exclude/>
+		[System.Runtime.CompilerServices.SpecialName]
+		[return: TCaption]
+		public string get_Caption()
+		{
+			string Result = base.Caption;
+			return Result;
+		}
+
+		/// <exclude/>
+		[System.Runtime.CompilerServices.SpecialName]
+		public void set_Caption([In] [TCaption] string Value)
+		{
+			base.Caption = Value;
+		}
+		
+		/// <exclude/>
+		public bool stored_Caption()
+		{
+			bool Result = base.stored_Caption();
+			return Result;
+		}
+
+		/// <exclude/>
+		[Browsable(true)]
+		public bool Checked
+		{
+			get
+			{
+				bool Result = base.Checked;
+				return Result;
+			}
+
+			[param: In]
+			set
+			{
+				base.Checked = value;
+			}
+		}
+
+		/// <exclude/>
+		static TIWRadioButtonWAP()
+		{
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IWCompRadioButtonWAP.Units.IWCompRadioButtonWAP).TypeHandle);
+		}
+
+		/// <exclude/>
+		public TIWRadioButtonWAP(Component AOwner): base(AOwner)
+		{
+		}
+	}
+}

@@ -1,0 +1,95 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using IWControl32;
+
+using Borland.Delphi;
+
+namespace IWCompText32
+{
+	#region Class declarations
+
+	[TUnitName("IWCompText32")]
+	public partial class TIWCustomText32 : IWControl32.TIWCustomControl32
+	{
+		[CLSCompliant(false)]
+		[ComVisible(false)]
+		public new partial class rg : IWControl32.TIWCustomControl32.re
+		{
+			#region Constructors
+
+			/// <summary>
+			/// Custom text is parented on the 3.2 control reference baf, so type checks against the
+			/// base 3.2 control accept it.
+			/// </summary>
+			public rg()
+			{
+				FInstanceTypeHandle = typeof(TIWCustomText32).TypeHandle;
+				FClassParent = IWControl32.TIWCustomControl32.re.baf;
+			}
+			#endregion
+
+			/// <summary>
+			/// bah is the parent link read by TIWText32's reference.
+			/// </summary>
+			static rg()
+			{
+				bah = new TIWCustomText32.rg();
+				RuntimeHelpers.RunClassConstructor(typeof(TIWCustomText32).TypeHandle);
+			}
+
+			#region Method dummy stubs
+
+			public override Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			{
+				Object result = new TIWCustomText32(AOwner);
+				return result;
+			}
+			#endregion
+		}
+	}
+
+
+	[TUnitName("IWCompText32")]
+	public partial class TIWText32 : TIWCustomText32
+	{
+		[ComVisible(false)]
+		[CLSCompliant(false)]
+		public new partial class rh : TIWCustomText32.rg
+		{
+			#region Constructors
+
+			/// <summary>
+			/// The chain is TIWText32, then TIWCustomText32, then TIWCustomControl32.
+			/// </summary>
+			public rh()
+			{
+				FInstanceTypeHandle = typeof(TIWText32).TypeHandle;
+				FClassParent = TIWCustomText32.rg.bah;
+			}
+			#endregion
+
+			static rh()
+			{
+				bai = new TIWText32.rh();
+				RuntimeHelpers.RunClassConstructor(typeof(TIWText32).TypeHandle);
+			}
+
+			#region Method dummy stubs
+
+			/// <summary>
+			/// Returns a new text control owned by AOwner.
+			/// </summary>
+			public override Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			{
+				Object result = new TIWText32(AOwner);
+				return result;
+			}
+			#endregion
+		}
+	}
+
+
+	#endregion
+
+}

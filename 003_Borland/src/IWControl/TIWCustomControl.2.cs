@@ -1,0 +1,40 @@
+using System;
+using Borland.Delphi;
+using IWBaseHTMLControl;
+using syscon=System.Console;
+using System.ComponentModel;
+using System.Runtime.InteropServices;
+using IWHTML40Interfaces;
+using IWBaseStyles;
+using IWBaseRenderContextInterface;
+using IWBaseHTMLInterfaces;
+using IWBaseInterfaces;
+using IWHTMLTag;
+using IWHTMLControl;
+
+namespace IWControl {
+  [Borland.Delphi.TUnitNameAttribute("IWControl")]
+  public class TIWCustomControl : TIWBaseHTMLControl, IWHTML40Interfaces.IIWHTML40Control, IWHTML40Interfaces.IIWHTML40Component, IWBaseInterfaces.IIWBaseComponent, IWBaseHTMLInterfaces.IIWBaseHTMLComponent, IWBaseHTMLInterfaces.IIWBaseHTMLControl {
+    [System.Runtime.InteropServices.ComVisible(false)]
+    [System.CLSCompliant(false)]
+    public class kv : kg {
+      public kv() {
+        // Records TIWCustomControl as the type this kv instantiates.
+        FInstanceTypeHandle = typeof(IWControl.TIWCustomControl).TypeHandle;
+        FClassParent = IWBaseHTMLControl.TIWBaseHTMLControl.kg.atj;
+      }
+      /// <summary>
+      /// Every call builds a new TIWCustomControl owned by AOwner.
+      /// </summary>
+      public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+        return (new IWControl.TIWCustomControl(AOwner));
+      }
+      static kv() {
+        aty = new IWControl.TIWCustomControl.kv();
+        // aty is assigned before TIWCustomControl's static constructor is forced to run, so that
+        // constructor already sees aty set.
+        System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IWControl.TIWCustomControl).TypeHandle);
+      }
+    }
+  }
+}

@@ -1,0 +1,32 @@
+using System;
+
+namespace IWDataModulePool
+{
+  [Borland.Delphi.TUnitName("IWDataModulePool")]
+  public partial class TObjectPool : IDisposable
+  {
+    [System.CLSCompliant(false), System.Runtime.InteropServices.ComVisible(false)]
+    public class ur : Borland.Delphi.__na21253d601aa31a4612b438b
+    {
+      public ur()
+      {
+        FInstanceTypeHandle = typeof(TObjectPool).TypeHandle;
+      }
+
+      static ur()
+      {
+        bds = new ur();
+        // Runs TObjectPool's static constructor before any instance is created through this
+        // reference.
+        System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TObjectPool).TypeHandle);
+      }
+
+        public virtual object __n44d8890f883820620ec58307()
+        {
+          // Every call creates a new pool.
+          var o = new TObjectPool();
+          return o;
+        }
+    }
+  }
+}

@@ -1,0 +1,434 @@
+using System;
+using System.ComponentModel;
+using Borland.Delphi;
+using Borland.Vcl;
+using IWControl;
+using IWClientSideDatasetBase;
+using IWHTMLTag;
+using IWMarkupLanguageTag;
+using IWRenderContext;
+namespace IWDynGrid
+{
+	[TUnitName("IWDynGrid")]
+	public partial class TIWCustomDynGrid : IWControl.TIWCustomControl 
+	{
+		internal Borland.Vcl.TColor FBGColor;
+		internal int FBorderSize;
+		internal bool FWrapTitles;
+
+		public TIWCustomDynGrid(System.ComponentModel.Component AOwner) : base(AOwner) 
+		{
+		}
+
+		internal void SetBGColor(Borland.Vcl.TColor Value) 
+		{
+			FBGColor = Value;
+		}
+		/// <summary>
+		/// Registers for free notification so Notification can drop the reference when the dataset
+		/// is destroyed.
+		/// </summary>
+		internal new void SetData(IWClientSideDatasetBase.TIWClientSideDatasetBase Value) 
+		{
+			FData = Value;
+			if (FData != null) 
+			{
+				FData.FreeNotification(this);
+			}
+		}
+		/// <summary>
+		/// Assign copies the colours into the grid's own object, so the caller keeps ownership of
+		/// the value it passed in.
+		/// </summary>
+		internal void SetBorderColors(TIWDynGridBorderColors Value) 
+		{
+			FBorderColors.Assign(Value);
+		}
+		/// <summary>
+		/// Unlike border colours, the cell property objects are replaced by reference, and Destroy
+		/// later frees whichever object the field holds, including one supplied by the caller.
+		/// </summary>
+		internal void SetDataCellProperties(TIWDefaultDynGridCell Value) 
+		{
+			FDataCellProperties = Value;
+		}
+		internal void SetFilterCellProperties(TIWDefaultDynGridCell Value) 
+		{
+			FFilterCellProperties = Value;
+		}
+		internal void SetTitelCellProperties(TIWDefaultDynGridCell Value) 
+		{
+			FTitleCellProperties = Value;
+		}
+
+		protected internal override void Notification(System.ComponentModel.Component AComponent, Borland.Vcl.TOperation AOperation) 
+		{
+			base.Notification(AComponent, AOperation);
+			if (AOperation == Borland.Vcl.TOperation.opRemove && object.ReferenceEquals(AComponent, FData)) 
+			{
+				FData = null;
+			}
+		}
+		
+		/// <summary>
+		/// The edition check comes after the size defaults but before any owned objects are
+		/// created, so a refused grid allocates no cell or border objects.
+		/// </summary>
+		protected internal override void InitControl() 
+		{
+			base.InitControl();
+			base.Width = (int) 200;
+			base.Height = (int) 150;
+			if (! IWKlooch.Units.IWKlooch.GLicense.CanIDoThis(IWKlooch.TLicenseAbility.laDynGrid)) 
+			{
+				InException.EInException.Toss(IWException.EIWException.cb.alj, "Dynamic Grids are not available in this edition of IntraWeb");
+			}
+			FTitleCellProperties = new TIWDefaultDynGridCell(this);
+			FDataCellProperties = new TIWDefaultDynGridCell(this);
+			FFilterCellProperties = new TIWDefaultDynGridCell(this);
+			FBorderColors = new TIWDynGridBorderColors();
+			base.RenderSize = true;
+			// The background defaults to clNone, passed through fromTColor.
+			FBGColor = IWColor.Units.IWColor.fromTColor(Borland.Vcl.TColor.clNone);
+			FWrapTitles = false;
+		}
+		/// <summary>
+		/// The three cell property objects and the border colours are owned by the grid and freed
+		/// here once, guarded by Disposed_.
+		/// </summary>
+		public override void Destroy() 
+		{
+			if (! Disposed_) 
+			{
+				FTitleCellProperties.Free();
+				FDataCellProperties.Free();
+				FFilterCellProperties.Free();
+				FBorderColors.Free();
+				base.Destroy();
+				Disposed_ = true;
+			}
+		}
+		
+		public override IWHTMLTag.TIWHTMLTag RenderHTML(IWRenderContext.TIWBaseHTMLComponentContext AContext) 
+		{
+			IWHTMLTag.TIWHTMLTag __result = null;
+			
+			IWRenderContext.TIWComponent40Context Context;
+			// Without a dataset no script is emitted, but an empty DIV is still returned.
+			if (FData != null) 
+			{
+				// Border, border colour and border light/dark attributes appear only when
+				// BorderSize is above zero; with 0 the table has only the background colour and
+				// collapse styling.
+				string TableLook = "<TABLE" + SWSystem.Units.SWSystem.iif((BorderSize > 0), " Border=" + Borland.Vcl.Units.SysUtils.IntToStr(BorderSize), "") + IWColor.Units.IWColor.HTMLColor(this.BGColor, "BGCOLOR") + SWSystem.Units.SWSystem.iif((BorderSize > 0), IWColor.Units.IWColor.HTMLColor(this.BorderColors.Color, "BORDERCOLOR") + IWColor.Units.IWColor.HTMLColor(this.BorderColors.Light, "BORDERCOLORLIGHT") + IWColor.Units.IWColor.HTMLColor(this.BorderColors.Dark, "BORDERCOLORDARK"), "") + " CELLPADDING=\"0\"" + " CELLSPACING=\"0\"" + " WIDTH=\"100%\"" + " style=\"border-collapse: collapse\">";
+				// The markup is placed inside single-quoted JavaScript strings, so a single quote
+				// in the table or cell markup would end the string early.
+				string LScript = "var " + base.HTMLName + "_TableLook = '" + TableLook + "';" + "\r\n" + "var " + base.HTMLName + "_DataLook = '" + FDataCellProperties.CellView + "';" + "\r\n" + "var " + base.HTMLName + "_TitleLook = '" + FTitleCellProperties.CellView + "';" + "\r\n" + "var " + base.HTMLName + "_TitleView = '" + FTitleCellProperties.InternalView + "';" + "\r\n" + "var " + base.HTMLName + "_FilterLook = '" + FFilterCellProperties.CellView + "';" + "\r\n" + "var " + base.HTMLName + ";";
+				Context = (IWRenderContext.TIWComponent40Context)(AContext);
+				Context.AddToJavaScriptOnce(LScript);
+				// Each image is cached under GImageCache_<HTMLName>_<suffix>, and the init code
+				// below reads those names back, so the suffixes must match.
+				Context.CacheImage(base.HTMLName + "_ImgUp", Context.WebApplication.InternalURLBase + "/gfx/SB_VUP2.gif");
+				Context.CacheImage(base.HTMLName + "_ImgDown", Context.WebApplication.InternalURLBase + "/gfx/SB_VDOWN2.gif");
+				Context.CacheImage(base.HTMLName + "_ImgBlank", Context.WebApplication.InternalURLBase + "/gfx/Tp.gif");
+				Context.AddScriptFile("/js/IWDynGridScript.js");
+				// The dataset's script variables are referenced by the names CSDSFieldNames_ and
+				// CSDSDataArray_ plus the dataset's HTMLName. Titles get "nowrap" unless
+				// WrapTitles is true.
+				Context.AddToInitProc(base.HTMLName + " = new DefineDynGrid(\"" + base.HTMLName + "\", \"" + base.HTMLName + "\", " + base.HTMLName + "_TableLook, " + base.HTMLName + "_DataLook, " + base.HTMLName + "_TitleLook, " + base.HTMLName + "_FilterLook, CSDSFieldNames_" + FData.HTMLName + ", CSDSDataArray_" + FData.HTMLName + ", " + SWSystem.Units.SWSystem.iif(FWrapTitles, "\"\"", "\"nowrap\"") + ")" + "\r\n" + base.HTMLName + ".ImgUp = GImageCache_" + base.HTMLName + "_ImgUp;" + "\r\n" + base.HTMLName + ".ImgDown = GImageCache_" + base.HTMLName + "_ImgDown;" + "\r\n" + base.HTMLName + ".ImgBlank = GImageCache_" + base.HTMLName + "_ImgBlank;" + "\r\n" + base.HTMLName + ".InitTable();" + "\r\n" + base.HTMLName + ".RenderTable();");
+			}
+			__result = new IWHTMLTag.TIWHTMLTag("DIV", null, default(IWMarkupLanguageTag.TIWMarkupLanguageTag.xq));
+			try 
+			{
+				__result.AddStringParam("NAME", base.HTMLName);
+				__result.Contents.AddText("&nbsp;", false);
+			}
+			catch (Exception L__exception)
+			{
+				object StopException = L__exception is System.Runtime.CompilerServices.RuntimeWrappedException?((System.Runtime.CompilerServices.RuntimeWrappedException) L__exception).WrappedException:L__exception;
+				Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = StopException;
+				object TempTag = __result;
+				Borland.Vcl.Units.SysUtils.FreeAndNil(ref TempTag);
+				__result = TempTag as IWHTMLTag.TIWHTMLTag;
+				throw;
+			}
+			
+			return __result;
+		}
+		[Browsable(false)]
+		public TIWDynGridBorderColors BorderColors 
+		{
+			get 
+			{
+				TIWDynGridBorderColors __result = FBorderColors;
+				return __result;
+			}
+			set 
+			{ SetBorderColors(value); }
+		}
+		
+		[Browsable(false)]
+		public Borland.Vcl.TColor BGColor 
+		{
+			get 
+			{
+				Borland.Vcl.TColor __result = FBGColor;
+				return __result;
+			}
+			set 
+			{ SetBGColor(value); }
+		}
+		
+		[Browsable(false)]
+		public TIWDefaultDynGridCell TitleCell 
+		{
+			get 
+			{
+				TIWDefaultDynGridCell __result = FTitleCellProperties;
+				return __result;
+			}
+			set 
+			{ SetTitelCellProperties(value); }
+		}
+		
+		[Browsable(false)]
+		public TIWDefaultDynGridCell FilterCell 
+		{
+			get 
+			{
+				TIWDefaultDynGridCell __result = FFilterCellProperties;
+				return __result;
+			}
+			set 
+			{ SetFilterCellProperties(value); }
+		}
+		
+		[Browsable(false)]
+		public TIWDefaultDynGridCell DataCell 
+		{
+			get 
+			{
+				TIWDefaultDynGridCell __result = FDataCellProperties;
+				return __result;
+			}
+			set 
+			{ SetDataCellProperties(value); }
+		}
+		
+		[Browsable(false)]
+		public new IWClientSideDatasetBase.TIWClientSideDatasetBase Data 
+		{
+			get 
+			{
+				IWClientSideDatasetBase.TIWClientSideDatasetBase __result = FData;
+				return __result;
+			}
+			set 
+			{ SetData(value); }
+		}
+		
+		[Browsable(false)]
+		public int BorderSize 
+		{
+			get 
+			{
+				int __result = FBorderSize;
+				return __result;
+			}
+			set 
+			{ FBorderSize = value; }
+		}
+		
+		[Browsable(false)]
+		public bool WrapTitles 
+		{
+			get 
+			{
+				bool __result = FWrapTitles;
+				return __result;
+			}
+			set 
+			{ FWrapTitles = value; }
+		}
+
+	}
+	[TUnitName("IWDynGrid")]
+	public class TIWDynGrid : TIWCustomDynGrid 
+	{
+		public TIWDynGrid(System.ComponentModel.Component AOwner) : base(AOwner) 
+		{
+		}
+		
+		[Browsable(true)]
+		public new TIWDynGridBorderColors BorderColors 
+		{
+			get 
+			{
+				TIWDynGridBorderColors __result = base.BorderColors;
+				return __result;
+			}
+			set 
+			{ base.BorderColors = value; }
+		}
+		
+		[Browsable(true)]
+		public new Borland.Vcl.TColor BGColor 
+		{
+			get 
+			{
+				Borland.Vcl.TColor __result = base.BGColor;
+				return __result;
+			}
+			set 
+			{ base.BGColor = value; }
+		}
+		
+		[Browsable(true)]
+		public new TIWDefaultDynGridCell TitleCell 
+		{
+			get 
+			{
+				TIWDefaultDynGridCell __result = base.TitleCell;
+				return __result;
+			}
+			set 
+			{ base.TitleCell = value; }
+		}
+		
+		[Browsable(true)]
+		public new TIWDefaultDynGridCell FilterCell 
+		{
+			get 
+			{
+				TIWDefaultDynGridCell __result = base.FilterCell;
+				return __result;
+			}
+			set 
+			{ base.FilterCell = value; }
+		}
+		
+		[Browsable(true)]
+		public new TIWDefaultDynGridCell DataCell 
+		{
+			get 
+			{
+				TIWDefaultDynGridCell __result = base.DataCell;
+				return __result;
+			}
+			set 
+			{ base.DataCell = value; }
+		}
+		
+		[Browsable(true)]
+		public new IWClientSideDatasetBase.TIWClientSideDatasetBase Data 
+		{
+			get 
+			{
+				IWClientSideDatasetBase.TIWClientSideDatasetBase __result = base.Data;
+				return __result;
+			}
+			set 
+			{ base.Data = value; }
+		}
+		
+		[Browsable(true)]
+		public new int BorderSize 
+		{
+			get 
+			{
+				int __result = base.BorderSize;
+				return __result;
+			}
+			set 
+			{ base.BorderSize = value; }
+		}
+		
+		[Browsable(true)]
+		public new string FriendlyName 
+		{
+			get 
+			{
+				string __result = base.FriendlyName;
+				return __result;
+			}
+			set 
+			{ base.FriendlyName = value; }
+		}
+		
+		[Browsable(true)]
+		public new int Height 
+		{
+			get 
+			{
+				int __result = base.Height;
+				return __result;
+			}
+			set 
+			{ base.Height = value; }
+		}
+		
+		[Browsable(true)]
+		public new int Left 
+		{
+			get 
+			{
+				int __result = base.Left;
+				return __result;
+			}
+			set 
+			{ base.Left = value; }
+		}
+		
+		[Browsable(true)]
+		public new int Width 
+		{
+			get 
+			{
+				int __result = base.Width;
+				return __result;
+			}
+			set 
+			{ base.Width = value; }
+		}
+		
+		[Browsable(true)]
+		public new int Top 
+		{
+			get 
+			{
+				int __result = base.Top;
+				return __result;
+			}
+			set 
+			{ base.Top = value; }
+		}
+		
+		/// <summary>
+		/// The default value is written as short -1, which is not the bool type of the property.
+		/// </summary>
+		[Browsable(true), DefaultValue((short) -1)]
+		public override bool Visible 
+		{
+			get 
+			{
+				bool __result = base.Visible;
+				return __result;
+			}
+			set 
+			{ base.Visible = value; }
+		}
+		
+		[Browsable(true)]
+		public new bool WrapTitles 
+		{
+			get 
+			{
+				bool __result = base.WrapTitles;
+				return __result;
+			}
+			set 
+			{ base.WrapTitles = value; }
+		}
+
+	}
+}

@@ -1,0 +1,67 @@
+using System;
+using Borland.Vcl;
+using Borland.Vcl.Design.DesignerSupportTypeInfo;
+using System.Web.UI;
+using Borland.Delphi.Classes;
+using Borland.Delphi.System;
+using Borland.Delphi;
+using IWControl;
+using IWBaseInterfaces;
+using IWBaseForm;
+using IWBaseRenderContext;
+using IWRenderContext;
+using IWHTMLControls;
+using IWHTMLTag;
+using IWHTMLContainer;
+using IWBaseHTMLComp;
+using IWCompButton;
+using IWTypes;
+using IWCompEdit;
+using IWCompCheckbox;
+using IWWebGrid2;
+using IWCompLabel;
+using IWCompExtCtrls;
+using IWClientCommonDefs;
+using IWDBCommonDefs;
+using IWDynGridInterfaces;
+
+namespace IWDynGrid
+{
+	[Borland.Delphi.TUnitNameAttribute("IWDynGrid")]
+	public partial class TIWCustomDynGrid : TIWCustomControl
+	{
+		[System.Runtime.InteropServices.ComVisible(false)]
+		[System.CLSCompliant(false)]
+		new public partial class TIWCustomDynGridClassType : TIWCustomControl.TIWCustomControlClassType
+		{
+			/// <summary>
+			/// Class reference for TIWCustomDynGrid, linked to TIWCustomControl's reference as its
+			/// parent.
+			/// </summary>
+			public TIWCustomDynGridClassType()
+			  : base()
+			{
+				FInstanceTypeHandle = typeof(TIWCustomDynGrid).TypeHandle;
+				FClassParent = TIWCustomControl.TIWCustomControlClassType.ClassInstance;
+			}
+			
+			static TIWCustomDynGridClassType()
+			{
+				// TIWDynGrid's class reference reads this shared instance as its parent, so it
+				// must be set before that reference is built.
+				ClassInstance = new TIWCustomDynGridClassType();
+				// Runs the grid type's static constructor once.
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWCustomDynGrid).TypeHandle);
+			}
+			
+			/// <summary>
+			/// Creates a custom dynamic grid owned by AOwner.
+			/// </summary>
+			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			{
+				System.Object Result = new TIWCustomDynGrid(AOwner);
+				return Result;
+			}
+		}
+	}
+}

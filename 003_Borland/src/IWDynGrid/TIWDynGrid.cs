@@ -1,0 +1,46 @@
+using System;
+using Borland.Vcl;
+using Borland.Vcl.Design.DesignerSupportTypeInfo;
+using System.Web.UI;
+using Borland.Delphi.Classes;
+using Borland.Delphi.System;
+using Borland.Delphi;
+
+namespace IWDynGrid
+{
+	[Borland.Delphi.TUnitNameAttribute("IWDynGrid")]
+	public partial class TIWDynGrid : TIWCustomDynGrid
+	{
+		[System.CLSCompliant(false)]
+		[System.Runtime.InteropServices.ComVisible(false)]
+		new public partial class TIWDynGridClassType : TIWCustomDynGrid.TIWCustomDynGridClassType
+		{
+			/// <summary>
+			/// Class reference for TIWDynGrid. Its parent is the custom grid reference.
+			/// </summary>
+			public TIWDynGridClassType()
+			  : base()
+			{
+				FInstanceTypeHandle = typeof(TIWDynGrid).TypeHandle;
+				FClassParent = TIWCustomDynGrid.TIWCustomDynGridClassType.ClassInstance;
+			}
+			
+			static TIWDynGridClassType()
+			{
+				// The one shared reference for this class.
+				ClassInstance = new TIWDynGridClassType();
+				// Runs static initialization once.
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWDynGrid).TypeHandle);
+			}
+			
+			/// <summary>
+			/// Creates a TIWDynGrid for AOwner.
+			/// </summary>
+			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			{
+				System.Object Result = new TIWDynGrid(AOwner);
+				return Result;
+			}
+		}
+	}
+}

@@ -1,0 +1,38 @@
+using System.Drawing.Imaging;
+using Borland.Delphi;
+using Borland.Vcl;
+using IWBaseHTMLInterfaces;
+using IWBaseInterfaces;
+using IWBaseRenderContext;
+using IWClasses;
+using IWCompGraph;
+using IWCompImage;
+using IWCompLabel;
+using IWControl;
+using IWDispatcher;
+using IWForm;
+using IWGIF;
+using IWHTMLConst;
+using IWHTMLControl;
+using IWHTMLTag;
+using IWInit;
+using IWLayoutMgr;
+using IWNETJpeg;
+using IWRenderContext;
+using IWServerController;
+using IWServerControllerTypes;
+using IWSystem;
+using IWTypes;
+
+namespace IWExtCtrls
+{
+  /// <summary>
+  /// AX and AY are the mouse coordinates passed for the image.
+  /// </summary>
+  public delegate void TIWImageOnMouseDown(object ASender, int AX, int AY);
+
+  /// <summary>
+  /// ioJPEG = 0 is the default output.
+  /// </summary>
+  public enum TIWImageOutput : byte { ioJPEG, ioGIF };
+}

@@ -1,0 +1,71 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using IWBaseForm;
+using IWBaseHTMLForm;
+using IWBaseInterfaces;
+using IWHTML32Interfaces;
+
+using Borland.Delphi;
+
+namespace IWForm32
+{
+	#region Class declarations
+
+	[TUnitName("IWForm32")]
+	public partial class TIWForm32 : IWBaseHTMLForm.TIWBaseHTMLForm, IIWHTML32Container, IIWHTML32Form, IIWBaseContainer
+	{
+		[CLSCompliant(false)]
+		[ComVisible(false)]
+		public new partial class rc : IWBaseHTMLForm.TIWBaseHTMLForm.js
+		{
+			#region Constructors
+
+			/// <summary>
+			/// Class reference for TIWForm32, parented on the base HTML form reference asv.
+			/// </summary>
+			public rc()
+			{
+				FInstanceTypeHandle = typeof(TIWForm32).TypeHandle;
+				FClassParent = IWBaseHTMLForm.TIWBaseHTMLForm.js.asv;
+			}
+			#endregion
+
+			/// <summary>
+			/// bad is the parent link for TIWAppForm32's reference and must exist before that
+			/// reference is built.
+			/// </summary>
+			static rc()
+			{
+				bad = new TIWForm32.rc();
+				RuntimeHelpers.RunClassConstructor(typeof(TIWForm32).TypeHandle);
+			}
+
+			#region Method dummy stubs
+
+			/// <summary>
+			/// Single-argument form creation with owner only.
+			/// </summary>
+			public override Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			{
+				Object result = new TIWForm32(AOwner);
+				return result;
+			}
+
+			/// <summary>
+			/// Three-argument creation form; when a caller omits the arguments, ADummy defaults to
+			/// 0 and c to the form kind's default value.
+			/// </summary>
+			public override Object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [In] [DefaultParameterValue(0)] int ADummy, [In] [DefaultParameterValue(TIWBaseForm.xs.@default)] TIWBaseForm.xs c)
+			{
+				Object result = new TIWForm32(AOwner, ADummy, c);
+				return result;
+			}
+			#endregion
+		}
+	}
+
+
+	#endregion
+
+}

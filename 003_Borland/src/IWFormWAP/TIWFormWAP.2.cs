@@ -1,0 +1,65 @@
+using System;
+using Borland.Vcl;
+using Borland.Vcl.Design.DesignerSupportTypeInfo;
+using System.Web.UI;
+using Borland.Delphi.System;
+using Borland.Delphi;
+using Borland.Delphi.Classes;
+using IWBaseWAPForm;
+using IWWapInterfaces;
+using IWBaseInterfaces;
+using IWApplication;
+using IWBaseForm;
+using IW.Browser;
+using System.ComponentModel;
+
+namespace IWFormWAP
+{
+	[Borland.Delphi.TUnitNameAttribute("IWFormWAP")]
+	public partial class TIWFormWAP : TIWBaseWAPForm, IIWWapForm, IIWWapContainer, IIWBaseContainer
+	{
+		[System.Runtime.InteropServices.ComVisible(false)]
+		[System.CLSCompliant(false)]
+		new public partial class TIWFormWAPClassType : TIWBaseWAPForm.TIWBaseWAPFormClassType
+		{
+			/// <summary>
+			/// Class reference for TIWFormWAP. It chains to TIWBaseWAPForm's reference, so the base
+			/// form's class reference must already exist when this constructor runs.
+			/// </summary>
+			public TIWFormWAPClassType()
+			  : base()
+			{
+				FInstanceTypeHandle = typeof(TIWFormWAP).TypeHandle;
+				FClassParent = TIWBaseWAPForm.TIWBaseWAPFormClassType.ClassInstance;
+			}
+			
+			static TIWFormWAPClassType()
+			{
+				// Publishes the shared instance. TIWAppFormWAP's class reference reads it as its
+				// parent.
+				ClassInstance = new TIWFormWAPClassType();
+				// Triggers TIWFormWAP's static initialization once.
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWFormWAP).TypeHandle);
+			}
+			
+			/// <summary>
+			/// Builds a TIWFormWAP owned by AOwner.
+			/// </summary>
+			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			{
+				System.Object Result = new TIWFormWAP(AOwner);
+				return Result;
+			}
+			
+			/// <summary>
+			/// The three-argument form of creation. ADummy and cr are forwarded unchanged, with
+			/// defaults of 0 and cfoNormal.
+			/// </summary>
+			public override System.Object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue(0)] System.Int32 ADummy, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue(IWBaseForm.TIWBaseForm.TCreateFormOption.cfoNormal)] IWBaseForm.TIWBaseForm.TCreateFormOption cr)
+			{
+				System.Object Result = new TIWFormWAP(AOwner, ADummy, cr);
+				return Result;
+			}
+		}
+	}
+}

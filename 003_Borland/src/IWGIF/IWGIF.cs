@@ -1,0 +1,7 @@
+using System.Drawing.Imaging;
+using Borland.Vcl;
+using IWNETFileParser;
+
+namespace IWGIF
+{
+}

@@ -1,0 +1,141 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using IWBaseInterfaces;
+using IWHTML40Interfaces;
+
+using Borland.Delphi;
+
+namespace IWGrids
+{
+	#region Class declarations
+
+	[TUnitName("IWGrids")]
+	public partial class TIWGridCell : Borland.Vcl.TCollectionItem
+	{
+		[CLSCompliant(false)]
+		[ComVisible(false)]
+		public new partial class qw : Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582
+		{
+			#region Constructors
+
+			/// <summary>
+			/// Class reference for grid cells, which are collection items rather than controls.
+			/// </summary>
+			public qw()
+			{
+				FInstanceTypeHandle = typeof(TIWGridCell).TypeHandle;
+				FClassParent = Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582.__nb235c1e93c71e7796b98d39c;
+			}
+			#endregion
+
+			static qw()
+			{
+				azx = new TIWGridCell.qw();
+				RuntimeHelpers.RunClassConstructor(typeof(TIWGridCell).TypeHandle);
+			}
+
+			#region Method dummy stubs
+
+			/// <summary>
+			/// A cell is created inside ACollection, not under a component owner.
+			/// </summary>
+			public override Object __n44d8890f883820620ec58307(Borland.Vcl.TCollection ACollection)
+			{
+				Object result = new TIWGridCell(ACollection);
+				return result;
+			}
+			#endregion
+		}
+	}
+
+
+	[TUnitName("IWGrids")]
+	public abstract partial class TIWCustomGrid : IWControl.TIWCustomControl, IIWBaseContainer, IIWHTML40Container, IIWFreeNotification
+	{
+		[CLSCompliant(false)]
+		[ComVisible(false)]
+		public new partial class qx : IWControl.TIWCustomControl.kv
+		{
+			#region Constructors
+
+			/// <summary>
+			/// Reference for the abstract grid base; it can be used for type checks and as a parent
+			/// link.
+			/// </summary>
+			public qx()
+			{
+				FInstanceTypeHandle = typeof(TIWCustomGrid).TypeHandle;
+				FClassParent = IWControl.TIWCustomControl.kv.aty;
+			}
+			#endregion
+
+			/// <summary>
+			/// azy is set even though the type cannot be instantiated, because TIWGrid uses it as
+			/// its parent.
+			/// </summary>
+			static qx()
+			{
+				azy = new TIWCustomGrid.qx();
+				RuntimeHelpers.RunClassConstructor(typeof(TIWCustomGrid).TypeHandle);
+			}
+
+			#region Method dummy stubs
+
+			/// <summary>
+			/// Always returns null: the abstract class cannot be constructed, so callers that
+			/// create through this reference get no instance and must handle null.
+			/// </summary>
+			public override Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			{
+				Object result = null;
+				return result;
+			}
+			#endregion
+		}
+	}
+
+
+	[TUnitName("IWGrids")]
+	public partial class TIWGrid : TIWCustomGrid, IIWSubmitControl
+	{
+		[CLSCompliant(false)]
+		[ComVisible(false)]
+		public new partial class qz : TIWCustomGrid.qx
+		{
+			#region Constructors
+
+			/// <summary>
+			/// TIWGrid supplies the concrete factory that its abstract parent lacks.
+			/// </summary>
+			public qz()
+			{
+				FInstanceTypeHandle = typeof(TIWGrid).TypeHandle;
+				FClassParent = TIWCustomGrid.qx.azy;
+			}
+			#endregion
+
+			static qz()
+			{
+				baa = new TIWGrid.qz();
+				RuntimeHelpers.RunClassConstructor(typeof(TIWGrid).TypeHandle);
+			}
+
+			#region Method dummy stubs
+
+			/// <summary>
+			/// Creating by this reference yields a real grid owned by AOwner.
+			/// </summary>
+			public override Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			{
+				Object result = new TIWGrid(AOwner);
+				return result;
+			}
+			#endregion
+		}
+	}
+
+
+	#endregion
+
+}

@@ -1,0 +1,119 @@
+using System;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+using Borland.Delphi;
+using Borland.Vcl;
+using IWBaseLayout;
+using IWControl32;
+using IWBaseInterfaces;
+
+namespace IWGrids32
+{
+	[TUnitNameAttribute("IWGrids32")]
+	public partial class TIWGridCell32: TCollectionItem
+	{
+		[CLSCompliant(false)]
+		[ComVisible(false)]
+		public partial class TIWGridCell32Meta: TCollectionItem.__n60825413b35711fca7359582
+		{
+			/// <summary>
+			/// Collection-item metaclass. It creates cells from a collection rather than from an
+			/// owner component.
+			/// </summary>
+			public TIWGridCell32Meta()
+			  : base()
+			{
+				FInstanceTypeHandle = typeof(TIWGridCell32).TypeHandle;
+				// The parent is the shared metaclass of the collection item.
+				FClassParent = TCollectionItem.__n60825413b35711fca7359582.__nb235c1e93c71e7796b98d39c;
+			}
+
+			static TIWGridCell32Meta()
+			{
+				bcs = new TIWGridCell32Meta();
+				RuntimeHelpers.RunClassConstructor(typeof(TIWGridCell32).TypeHandle);
+			}
+
+			/// <summary>
+			/// The new cell is created inside the given collection.
+			/// </summary>
+			public override object __n44d8890f883820620ec58307(TCollection ACollection)
+			{
+				var c = new TIWGridCell32(ACollection);
+				return c;
+			}
+		}
+	}
+
+	[TUnitNameAttribute("IWGrids32")]
+	public abstract partial class TIWCustomGrid32: TIWCustomControl32
+	{
+		[CLSCompliant(false)]
+		[ComVisible(false)]
+		public partial class TIWCustomGrid32Meta: TIWCustomControl32.re
+		{
+			/// <summary>
+			/// The grid class is abstract, so this metaclass creates no instance.
+			/// </summary>
+			public TIWCustomGrid32Meta()
+			  : base()
+			{
+				FInstanceTypeHandle = typeof(TIWCustomGrid32).TypeHandle;
+				FClassParent = TIWCustomControl32.re.baf;
+			}
+
+			static TIWCustomGrid32Meta()
+			{
+				// The shared instance is still needed as the parent of TIWGrid32Meta.
+				bct = new TIWCustomGrid32Meta();
+				RuntimeHelpers.RunClassConstructor(typeof(TIWCustomGrid32).TypeHandle);
+			}
+
+			/// <summary>
+			/// Always returns null because an abstract class cannot be instantiated. Callers must
+			/// handle the null result.
+			/// </summary>
+			public override object __n44d8890f883820620ec58307(Component AOwner)
+			{
+				object c = null;
+				return c;
+			}
+		}
+	}
+
+	[TUnitNameAttribute("IWGrids32")]
+	public partial class TIWGrid32: TIWCustomGrid32, IIWSubmitControl
+	{
+		[CLSCompliant(false)]
+		[ComVisible(false)]
+		public partial class TIWGrid32Meta: TIWCustomGrid32.TIWCustomGrid32Meta
+		{
+			/// <summary>
+			/// Concrete grid metaclass, chained to the abstract grid metaclass.
+			/// </summary>
+			public TIWGrid32Meta()
+			  : base()
+			{
+				FInstanceTypeHandle = typeof(TIWGrid32).TypeHandle;
+				FClassParent = TIWCustomGrid32.TIWCustomGrid32Meta.bct;
+			}
+
+			static TIWGrid32Meta()
+			{
+				bcv = new TIWGrid32Meta();
+				RuntimeHelpers.RunClassConstructor(typeof(TIWGrid32).TypeHandle);
+			}
+
+			/// <summary>
+			/// Unlike its abstract parent, this metaclass creates a real grid for the owner.
+			/// </summary>
+			public override object __n44d8890f883820620ec58307(Component AOwner)
+			{
+				var c = new TIWGrid32(AOwner);
+				return c;
+			}
+		}
+	}
+}

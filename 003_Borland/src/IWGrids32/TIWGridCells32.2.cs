@@ -1,0 +1,60 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Borland.Delphi;
+using Borland.Delphi.System;
+using Borland.Vcl;
+
+namespace IWGrids32
+{
+    /// <summary>
+    /// Class: IWGrids32.TIWGridCells32
+    /// Base Class: Borland.Vcl.TOwnedCollection
+    /// </summary>
+    [TUnitName("IWGrids32")]
+    public class TIWGridCells32 : TOwnedCollection
+    {
+        public TIWGridCell32 Add()
+        {
+            TIWGridCell32 Result = base.Add() as IWGrids32.TIWGridCell32;
+            return Result;
+        }
+
+        public MarshalByRefObject Owner()
+        {
+            MarshalByRefObject Result = base.GetOwner();
+            return Result;
+        }
+
+        static TIWGridCells32()
+        {
+            RuntimeHelpers.RunClassConstructor(typeof(IWGrids32.Units.IWGrids32).TypeHandle);
+        }
+
+        public TIWGridCells32(MarshalByRefObject AOwner, [TAliasType(typeof(TCollectionItem.__n60825413b35711fca7359582))] TCollectionItem.__n60825413b35711fca7359582 ItemClass) : base(AOwner, ItemClass)
+        { }
+
+        [ComVisible(false)]
+        [CLSCompliant(false)]
+        public partial class TIWGridCells32Meta : TOwnedCollection.__n8a68af197ef94bce945cea73
+        {
+            public TIWGridCells32Meta()
+            {
+                FInstanceTypeHandle = typeof(TIWGridCells32).TypeHandle;
+                FClassParent = TOwnedCollection.__n8a68af197ef94bce945cea73.__nb235c1e93c71e7796b98d39c;
+            }
+
+            static TIWGridCells32Meta()
+            {
+                bwu = new IWGrids32.TIWGridCells32.TIWGridCells32Meta();
+                RuntimeHelpers.RunClassConstructor(typeof(TIWGridCells32).TypeHandle);
+            }
+
+            public virtual object __n44d8890f883820620ec58307(MarshalByRefObject AOwner, [TAliasType(typeof(TCollectionItem.__n60825413b35711fca7359582))] TCollectionItem.__n60825413b35711fca7359582 ItemClass)
+            {
+                object Result = new TIWGridCells32(AOwner, ItemClass);
+                return Result;
+            }
+        }
+    }
+}

@@ -1,0 +1,49 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Borland.Delphi;
+using Borland.Vcl;
+
+namespace IWGrids32
+{
+	[TUnitNameAttribute("IWGrids32")]
+	public partial class TIWGridCells32 : TOwnedCollection
+	{
+		[ComVisible(false)]
+		[CLSCompliant(false)]
+		public partial class TIWGridCells32Class : TOwnedCollection.__n8a68af197ef94bce945cea73 {
+			public TIWGridCells32Class() {
+				FInstanceTypeHandle = typeof(TIWGridCells32).TypeHandle;
+				FClassParent = TOwnedCollection.__n8a68af197ef94bce945cea73.__nb235c1e93c71e7796b98d39c;
+			}
+			static TIWGridCells32Class() {
+				Instance = new TIWGridCells32.TIWGridCells32Class();
+				RuntimeHelpers.RunClassConstructor(typeof(TIWGridCells32).TypeHandle);
+			}
+			public virtual object __n44d8890f883820620ec58307(MarshalByRefObject AOwner, TCollectionItem.__n60825413b35711fca7359582 ItemClass) {
+				object result = new TIWGridCells32(AOwner, ItemClass);
+				return result;
+			}
+		}
+
+		public new TIWGridCell32 Add()
+		{
+			TIWGridCell32 result = default(TIWGridCell32);
+			result = base.Add() as TIWGridCell32;
+			return result;
+		}
+		public new MarshalByRefObject Owner()
+		{
+			MarshalByRefObject result = default(MarshalByRefObject);
+			result = base.GetOwner();
+			return result;
+		}
+		static TIWGridCells32()
+		{
+			RuntimeHelpers.RunClassConstructor(typeof(Units.IWGrids32).TypeHandle);
+		}
+		public TIWGridCells32(MarshalByRefObject AOwner, TCollectionItem.__n60825413b35711fca7359582 ItemClass) : base(AOwner, ItemClass)
+		{
+		}
+	}
+}

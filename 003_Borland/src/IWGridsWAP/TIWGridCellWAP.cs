@@ -1,0 +1,56 @@
+using System;
+using Borland.Vcl;
+using Borland.Vcl.Design.DesignerSupportTypeInfo;
+using System.Web.UI;
+using Borland.Delphi.Classes;
+using Borland.Delphi.System;
+using Borland.Delphi;
+using IWControlWAP;
+using IWBaseInterfaces;
+using IWBaseForm;
+using IWBaseRenderContext;
+using IWRenderContext;
+using IWTypes;
+using IWWapInterfaces;
+using IWBaseWAPInterfaces;
+using IW.Browser;
+
+namespace IWGridsWAP
+{
+	[Borland.Delphi.TUnitNameAttribute("IWGridsWAP")]
+	public partial class TIWGridCellWAP : Borland.Vcl.TCollectionItem
+	{
+		[System.Runtime.InteropServices.ComVisible(false)]
+		[System.CLSCompliant(false)]
+		new public partial class TIWGridCellWAPClassType : Borland.Vcl.TCollectionItem.TCollectionItemClassType
+		{
+			/// <summary>
+			/// Class reference for a grid cell, which is a collection item rather than a component.
+			/// </summary>
+			public TIWGridCellWAPClassType()
+			  : base()
+			{
+				FInstanceTypeHandle = typeof(TIWGridCellWAP).TypeHandle;
+				FClassParent = Borland.Vcl.TCollectionItem.TCollectionItemClassType.ClassInstance;
+			}
+			
+			static TIWGridCellWAPClassType()
+			{
+				// The one shared reference for grid cells.
+				ClassInstance = new TIWGridCellWAPClassType();
+				// Runs the cell type's static constructor once.
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWGridCellWAP).TypeHandle);
+			}
+			
+			/// <summary>
+			/// A cell is created inside ACollection instead of under an owner component.
+			/// </summary>
+			public override System.Object __n44d8890f883820620ec58307(Borland.Vcl.TCollection ACollection)
+			{
+				System.Object Result = new TIWGridCellWAP(ACollection);
+				return Result;
+			}
+		}
+	}
+	
+}

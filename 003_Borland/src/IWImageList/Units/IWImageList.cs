@@ -1,0 +1,9 @@
+namespace IWImageList.Units
+{
+    /// <summary>
+    /// Sealed with no members; it cannot serve as a base class.
+    /// </summary>
+    public sealed class IWImageList
+    {
+    }
+}

@@ -1,0 +1,16 @@
+using Borland.Delphi;
+using Borland.Vcl;
+
+namespace IWMarkupLanguageTag
+{
+	[TUnitNameAttribute("IWMarkupLanguageTag")]
+	public class TIWMarkupLanguageTagCollection : TList
+	{
+		/// <summary>
+		/// Takes the parent element and tag class, but stores nothing in the shown body.
+		/// </summary>
+		public TIWMarkupLanguageTagCollection(TIWMarkupLanguageElement AParentElement, TIWMarkupLanguageTag.TIWMarkupLanguageTagClass ATagClass)
+		{
+		}
+	}
+}

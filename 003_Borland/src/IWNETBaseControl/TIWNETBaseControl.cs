@@ -1,0 +1,63 @@
+using System;
+using Borland.Vcl;
+using Borland.Vcl.Design.DesignerSupportTypeInfo;
+using System.Web.UI;
+using Borland.Delphi.System;
+using Borland.Delphi;
+using Borland.Delphi.Classes;
+using IWNetComponent;
+using Borland.Vcl.Win;
+using IWAppCachedInterface;
+using IWExtCtrls;
+using System.ComponentModel;
+
+namespace IWNETBaseControl
+{
+	[Borland.Delphi.TUnitNameAttribute("IWNETBaseControl")]
+	[Designer("Torrerix.Intraweb.Design.IWControlDesigner, Torrerix.Intraweb.Design", typeof(System.ComponentModel.Design.IDesigner))]
+	[DefaultEvent("OnClick")]
+	public partial class TIWNETBaseControl : TPlatformComponent
+	{
+		[System.Runtime.InteropServices.ComVisible(false)]
+		[System.CLSCompliant(false)]
+		new public partial class TIWNETBaseControlClassType : TPlatformComponent.TPlatformComponentClassType
+		{
+			/// <summary>
+			/// Class reference for TIWNETBaseControl. It chains to TPlatformComponent's reference.
+			/// </summary>
+			public TIWNETBaseControlClassType()
+			  : base()
+			{
+				FInstanceTypeHandle = typeof(TIWNETBaseControl).TypeHandle;
+				FClassParent = TPlatformComponent.TPlatformComponentClassType.ClassInstance;
+			}
+			
+			static TIWNETBaseControlClassType()
+			{
+				// TIWBaseContainer's class reference reads this instance as its parent.
+				ClassInstance = new TIWNETBaseControlClassType();
+				// Forces the control's static constructor to run once.
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWNETBaseControl).TypeHandle);
+			}
+			
+			/// <summary>
+			/// Creates a control without an owner.
+			/// </summary>
+			public override System.Object __n44d8890f883820620ec58307()
+			{
+				System.Object Result = new TIWNETBaseControl();
+				return Result;
+			}
+			
+			/// <summary>
+			/// Creates a control owned by a TPlatformComponent.
+			/// </summary>
+			public override System.Object __n44d8890f883820620ec58307(IWNetComponent.TPlatformComponent AOwner)
+			{
+				System.Object Result = new TIWNETBaseControl(AOwner);
+				return Result;
+			}
+		}
+	}
+	
+}

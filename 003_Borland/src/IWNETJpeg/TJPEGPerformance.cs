@@ -1,0 +1,12 @@
+using Borland.Delphi;
+using Borland.Vcl;
+using System.Drawing.Imaging;
+using IWSiteController;
+
+namespace IWNETJpeg
+{
+  /// <summary>
+  /// jpBestQuality = 0 is the default.
+  /// </summary>
+  public enum TJPEGPerformance : byte { jpBestQuality, jpBestSpeed };
+}

@@ -1,0 +1,162 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.ComponentModel;
+using System.ComponentModel.Design;
+using System.Runtime.InteropServices;
+using Borland.Delphi;
+using Borland.Vcl;
+using IWBaseForm;
+using IWForm;
+using IWForm32;
+
+namespace IWNETPageForms {
+    public partial class TIWPageForm : TIWForm {
+
+        [ComVisible(false)]
+        [CLSCompliant(false)]
+        public class xi : TIWForm.el {
+
+            public xi()
+                : base() {
+                // Records which form type this helper describes, so run-time creation and the
+                // designer resolve to TIWPageForm.
+                this.FInstanceTypeHandle = typeof(TIWPageForm).TypeHandle;
+                // Linking to the TIWForm helper lets class-level lookups walk up to the parent
+                // form type.
+                this.FClassParent = TIWForm.el.bhq;
+            }
+
+            static xi() {
+                // The single shared helper instance is created first, because EndFormClassType
+                // returns it and the form's own initialization may reach it.
+                IWNETPageForms.TIWPageForm.xi.cah = new xi();
+                // Touching the form type's type handle forces its static constructor to run once
+                // the singleton exists, so the form class is initialized before any instance is
+                // built through this helper.
+                RuntimeHelpers.RunClassConstructor(typeof(TIWPageForm).TypeHandle);
+            }
+
+            [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
+            protected internal override __na21253d601aa31a4612b438b EndFormClassType() {
+                __na21253d601aa31a4612b438b result;
+                // Always returns the shared singleton, never a new helper, so every caller sees
+                // the same class reference.
+                result = IWNETPageForms.TIWPageForm.xi.cah;
+                return result;
+            }
+
+            public override object __n44d8890f883820620ec58307(Component AOwner) {
+                object result;
+                result = new IWNETPageForms.TIWPageForm(AOwner);
+                return result;
+            }
+
+            /// <summary>
+            /// The owner, dummy and c arguments are passed through unchanged to the matching
+            /// TIWPageForm constructor.
+            /// </summary>
+            public override object __n031d950c2947446590b0e203(Component AOwner, [In] [DefaultParameterValue(0)] int ADummy, [In] [DefaultParameterValue(default(TIWBaseForm.xs))] TIWBaseForm.xs c) {
+                object result;
+                result = new IWNETPageForms.TIWPageForm(AOwner, ADummy, c);
+                return result;
+            }
+        }
+    }
+}
+
+namespace IWNETPageForms {
+    [TUnitName("IWNETPageForms")]
+    [ToolboxItem(false)]
+    [DesignerAttribute("Atozed.Intraweb.Design.FormDesigner, Atozed.Intraweb.Design", typeof(IRootDesigner))]
+    [DesignerCategory("Form")]
+    public partial class TIWPageForm : TIWForm {
+    }
+}
+
+namespace IWNETPageForms {
+    [TUnitName("IWNETPageForms")]
+    [ToolboxItem(false)]
+    [DesignerAttribute("Atozed.Intraweb.Design.Form32Designer, Atozed.Intraweb.Design", typeof(IRootDesigner))]
+    [DesignerCategory("Form")]
+    public partial class TIWPageForm32 : TIWForm32 {
+
+        [ComVisible(false)]
+        [CLSCompliant(false)]
+        public class xj : TIWForm32.rd {
+
+            public xj()
+                : base() {
+                this.FInstanceTypeHandle = typeof(TIWPageForm32).TypeHandle;
+                // Links to the TIWForm32 helper so parent-class lookups reach the layout form
+                // base.
+                this.FClassParent = TIWForm32.rd.bud;
+            }
+
+            static xj() {
+                IWNETPageForms.TIWPageForm32.xj.cai = new xj();
+                // Same order as the page form helper: the singleton is assigned before the
+                // TIWPageForm32 static constructor is forced to run.
+                RuntimeHelpers.RunClassConstructor(typeof(TIWPageForm32).TypeHandle);
+            }
+
+            [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
+            protected internal override __na21253d601aa31a4612b438b EndFormClassType() {
+                __na21253d601aa31a4612b438b result;
+                result = IWNETPageForms.TIWPageForm32.xj.cai;
+                return result;
+            }
+
+            public override object __n44d8890f883820620ec58307(Component AOwner) {
+                object result;
+                result = new IWNETPageForms.TIWPageForm32(AOwner);
+                return result;
+            }
+
+            public override object __n031d950c2947446590b0e203(Component AOwner, [In] [DefaultParameterValue(0)] int ADummy, [In] [DefaultParameterValue(default(TIWBaseForm.xs))] TIWBaseForm.xs c) {
+                object result;
+                result = new IWNETPageForms.TIWPageForm32(AOwner, ADummy, c);
+                return result;
+            }
+        }
+    }
+}
+
+namespace IWNETPageModeWebDispatcherModule {
+    [TUnitName("IWNETPageModeWebDispatcherModule")]
+    public partial class TIWPageModeWebDispatcherModule : TCustomWebDispatcher {
+
+        [ComVisible(false)]
+        [CLSCompliant(false)]
+        public class xk : TCustomWebDispatcher.bh {
+
+            public xk()
+                : base() {
+                this.FInstanceTypeHandle = typeof(TIWPageModeWebDispatcherModule).TypeHandle;
+                this.FClassParent = TCustomWebDispatcher.bh.ber;
+            }
+
+            static xk() {
+                IWNETPageModeWebDispatcherModule.TIWPageModeWebDispatcherModule.xk.caj = new xk();
+                // Forces the dispatcher module's static initialization after the shared helper
+                // exists.
+                RuntimeHelpers.RunClassConstructor(typeof(TIWPageModeWebDispatcherModule).TypeHandle);
+            }
+
+            public override object __n44d8890f883820620ec58307(Component AOwner) {
+                object result;
+                result = new IWNETPageModeWebDispatcherModule.TIWPageModeWebDispatcherModule(AOwner);
+                return result;
+            }
+
+            /// <summary>
+            /// Dummy has no [In] attribute here, unlike the form helpers; arguments still pass
+            /// straight to the module constructor.
+            /// </summary>
+            public override object __n031d950c2947446590b0e203(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In] [DefaultParameterValue(default(TDataModule.__nd1a772a4158d8e747f033a34))] TDataModule.__nd1a772a4158d8e747f033a34 c) {
+                object result;
+                result = new IWNETPageModeWebDispatcherModule.TIWPageModeWebDispatcherModule(AOwner, Dummy, c);
+                return result;
+            }
+        }
+    }
+}

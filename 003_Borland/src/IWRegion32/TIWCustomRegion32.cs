@@ -1,0 +1,619 @@
+namespace IWRegion32 {
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Borland.Delphi;
+using Borland.Delphi.Units;
+using Borland.Vcl;
+using Borland.Vcl.Units;
+using IWApplication;
+using IWBaseContainerLayout;
+using IWBaseControl;
+using IWBaseHTMLControl;
+using IWBaseHTMLInterfaces;
+using IWBaseInterfaces;
+using IWBaseRenderContext;
+using IWContainer32Layout;
+using IWControl32;
+using IWFont;
+using IWHTML32Interfaces;
+using IWHTMLContainer;
+using IWHTMLTag;
+using IWMarkupLanguageTag;
+using IWRenderContext;
+using IWStreams;
+using IWVertFlowLayoutMgr;
+
+[Borland.Delphi.TUnitNameAttribute("IWRegion32")]
+public partial class TIWCustomRegion32 : IWHTMLContainer.TIWHTMLContainer, IIWHTML32Container, IIWBaseControl, IIWBaseComponent, IIWBaseHTMLComponent, IIWBaseHTMLControl, IIWHTML32Control, IIWHTML32Component, IIWTabOrder, IIWBaseContainer 
+{
+
+	internal IWControl32.TIWHTML32ControlImplementation FIWControl32Implementation;
+	internal IWBaseControl.TIWBaseControlImplementation FIWBaseControlImplementation;
+
+	internal int FBorderWidth;
+
+	internal void SetBorderWidth([In] int Value) {
+		FBorderWidth = Value;
+		Invalidate();
+	}
+
+	protected internal override void SetName([In][TComponentName] string AValue) {
+		base.SetName(AValue);
+		// A region named exactly "IWFrameRegion" fills its parent client area.
+		if (TSystemBridgeRT.StringCompare(AValue, "IWFrameRegion") == 0) {
+			base.Align = TAlign.alClient;
+		}
+	}
+
+	/// <summary>
+	/// Picks the layout manager for one render. A missing manager, or one whose Able() check fails
+	/// once bound to this region, falls back to vertical flow layout. Every path ends bound to this
+	/// container.
+	/// </summary>
+	protected internal override TIWContainerContext InitContainerContext(TIWApplication AWebApplication) {
+		TIWBaseContainerLayout result;
+		TIWContainerContext container;
+
+		container = new TIWContainerContext(AWebApplication);
+
+		result = LayoutMgr;
+		if (result == null) {
+			result = new TIWVertFlowLayoutMgr(this);
+		}
+		else {
+			// The manager is bound before Able() runs, since that check may depend on the
+			// container.
+			result.SetContainer(this);
+			if (!result.Able()) {
+				result = new TIWVertFlowLayoutMgr(this);
+			}
+		}
+		result.SetContainer(this);
+
+		container.LayoutManager = result;
+		return container;
+	}
+
+	protected internal TIWBaseComponentContext.ImplementationType ComponentContextClass() {
+		TIWBaseComponentContext.ImplementationType result = TIWComponent32Context.FactoryField.Implementation;
+		return result;
+	}
+
+	TIWBaseComponentContext.ImplementationType IIWBaseComponent.ComponentContextClass() {
+		return this.ComponentContextClass();
+	}
+
+	protected internal override TIWPaintHandler InitPaintHandler() {
+		TIWPaintHandler result = TIWBaseControl.CreatePaintHandler(TIWBaseControl.TPaintHandlerKind.phkImage, TControl.ClassName(TUnitBridgeRT.As<TControl.__Intf4ca8c4fc9c8d6b046098b255>(TUnitBridgeRT.AsInstance<TIWCustomRegion32>(this))), this);
+		return result;
+	}
+
+	/// <summary>
+	/// Shrinks the client area on each side by BorderWidth, so child layout stays inside the
+	/// border. For example, width 200 and border 2 leave 196.
+	/// </summary>
+	protected internal override void AdjustClientRect(ref TRect Rect) {
+		base.AdjustClientRect(ref Rect);
+		checked {
+			Windows.InflateRect(ref Rect, 0 - BorderWidth, 0 - BorderWidth);
+		}
+	}
+
+	/// <summary>
+	/// OnCreate fires only at run time, never in the designer.
+	/// </summary>
+	protected internal void DoCreate() {
+		if (get_OnCreate() != null && !IsDesignMode) {
+			get_OnCreate().Invoke(this);
+		}
+	}
+
+	protected internal override void InitDesignTime() {
+		base.InitDesignTime();
+		if (IsDesignMode) {
+			base.ControlState = TControlState.csCustomPaint;
+		}
+	}
+
+	protected internal override void Loaded() {
+		base.Loaded();
+		DoCreate();
+	}
+
+	/// <summary>
+	/// Child markup goes into the single TD cell created by RenderHTML, so RenderHTML must run
+	/// first. The buffer is added and freed even when layout fails, and the manager is unbound
+	/// after a successful pass.
+	/// </summary>
+	protected internal override void RenderComponents(TIWContainerContext AContainerContext, TIWBasePageContext APageContext) {
+		TIWRenderStream buffer;
+		TIWContainer32Layout mgr;
+
+		base.RenderComponents(AContainerContext, APageContext);
+
+		buffer = new TIWRenderStream();
+		// The cast yields null when the context holds a different layout type.
+		mgr = AContainerContext.LayoutManager as TIWContainer32Layout;
+		try {
+			mgr.Process(buffer, AContainerContext, APageContext);
+			mgr.SetContainer(null);
+		}
+		finally {
+			FTDTag.Contents.AddBuffer(buffer, false);
+			buffer.Free();
+		}
+	}
+
+	/// <summary>
+	/// A region never asks for a surrounding form tag of its own.
+	/// </summary>
+	protected internal bool NeedsFormTag() {
+		bool result = false;
+		return result;
+	}
+
+	bool IIWBaseHTMLComponent.NeedsFormTag() {
+		return this.NeedsFormTag();
+	}
+
+	/// <summary>
+	/// Renders the region as a one-cell table sized to the control. BorderWidth becomes the table
+	/// border, and padding and spacing are zero so children line up with the designed positions.
+	/// </summary>
+	protected internal override TIWHTMLTag RenderHTML(TIWBaseHTMLComponentContext AContext) {
+		TIWHTMLTag result;
+		TIWHTMLTag ptr;
+
+		result = new TIWHTMLTag("TABLE");
+		try {
+			result.AddIntegerParam("WIDTH", base.Width);
+			result.AddIntegerParam("HEIGHT", base.Height);
+			result.AddIntegerParam("BORDER", BorderWidth);
+			result.AddIntegerParam("CELLPADDING", 0);
+			result.AddIntegerParam("CELLSPACING", 0);
+			ptr = result.Contents.AddTag("TR", false);
+			// Keeps the cell in FTDTag as the target for RenderComponents.
+			FTDTag = ptr.Contents.AddTag("TD", false);
+		}
+		catch {
+			object tempRef_result = result;
+			SysUtils.FreeAndNil(ref tempRef_result);
+			result = tempRef_result as TIWHTMLTag;
+			throw;
+		}
+		return result;
+	}
+
+	protected internal void DoHTMLTag(TIWHTMLTag ATag) {
+		FIWControl32Implementation.DoHTMLTag(ATag);
+	}
+
+	void IIWBaseHTMLComponent.DoHTMLTag(TIWHTMLTag ATag) {
+		this.DoHTMLTag(ATag);
+	}
+
+	protected internal bool SupportsSubmit() {
+		bool result = FIWControl32Implementation.SupportsSubmit();
+		return result;
+	}
+
+	bool IIWBaseComponent.SupportsSubmit() {
+		return this.SupportsSubmit();
+	}
+
+	protected internal bool SupportsInput() {
+		bool result = FIWControl32Implementation.SupportsInput();
+		return result;
+	}
+
+	bool IIWBaseComponent.SupportsInput() {
+		return this.SupportsInput();
+	}
+
+	protected internal void AddFreeNotifier(object AObject) {
+		ControlImplementation.AddFreeNotifier(AObject);
+	}
+
+	void IIWBaseComponent.AddFreeNotifier(object AObject) {
+		this.AddFreeNotifier(AObject);
+	}
+
+	protected internal void RemoveFreeNotifier(object AObject) {
+		ControlImplementation.RemoveFreeNotifier(AObject);
+	}
+
+	void IIWBaseComponent.RemoveFreeNotifier(object AObject) {
+		this.RemoveFreeNotifier(AObject);
+	}
+
+	protected internal void MakeHTMLTag(TIWHTMLTag ATag, TIWRenderStream ABuffer) {
+		FIWControl32Implementation.MakeHTMLTag(ATag, ABuffer);
+	}
+
+	void IIWBaseHTMLComponent.MakeHTMLTag(TIWHTMLTag ATag, TIWRenderStream ABuffer) {
+		this.MakeHTMLTag(ATag, ABuffer);
+	}
+
+	/// <summary>
+	/// Renders a tag to a string through a temporary buffer that is freed even when rendering
+	/// throws.
+	/// </summary>
+	protected internal string MakeHTMLTag(TIWHTMLTag ATag) {
+		TIWRenderStream ABuffer;
+
+		ABuffer = new TIWRenderStream();
+		try {
+			MakeHTMLTag(ATag, ABuffer);
+			return ABuffer.Extract();
+		}
+		finally {
+			ABuffer.Free();
+		}
+	}
+
+	string IIWBaseHTMLComponent.MakeHTMLTag(TIWHTMLTag ATag) {
+		return this.MakeHTMLTag(ATag);
+	}
+
+	protected internal void set_WebFont(IWFont.TIWFont AValue) {
+		FIWControl32Implementation.Font = AValue;
+	}
+
+	protected internal IWFont.TIWFont get_WebFont() {
+		IWFont.TIWFont result = FIWControl32Implementation.Font;
+		return result;
+	}
+
+	protected internal override TCanvas get_Canvas() {
+		TCanvas result = FIWBaseControlImplementation.GetCanvas();
+		return result;
+	}
+
+	protected internal void PaintTo(TCanvas ACanvas) {
+		FIWBaseControlImplementation.PaintTo(ACanvas);
+	}
+
+	void IIWBaseControl.PaintTo(TCanvas ACanvas) {
+		this.PaintTo(ACanvas);
+	}
+
+	protected internal IIWBaseContainer ParentContainer() {
+		IIWBaseContainer result = FIWBaseControlImplementation.ParentContainer();
+		return result;
+	}
+
+	IIWBaseContainer IIWBaseControl.ParentContainer() {
+		return this.ParentContainer();
+	}
+
+	protected internal int get_HTMLWidth() {
+		int result = FIWControl32Implementation.HTMLWidth;
+		return result;
+	}
+
+	protected internal int get_HTMLHeight() {
+		int result = FIWControl32Implementation.HTMLHeight;
+		return result;
+	}
+
+	protected internal string get_ComponentName() {
+		string result = HTMLName;
+		return result;
+	}
+
+	protected internal override TTabOrder getTabOrder() {
+		TTabOrder result = FIWControl32Implementation.getTabOrder();
+		return result;
+	}
+
+	protected internal override void setTabOrder(TTabOrder AValue) {
+		FIWControl32Implementation.setTabOrder(AValue);
+	}
+
+	protected internal TIWHTML32ControlImplementation ControlImplementation {
+		get {
+			TIWHTML32ControlImplementation result = FIWControl32Implementation;
+			return result;
+		}
+	}
+
+	/// <summary>
+	/// The layout manager is detached first, so it drops its container link and free notification
+	/// before the base teardown. The implementation helpers are freed only on explicit disposal.
+	/// </summary>
+	protected override void Dispose(bool ADispose) {
+		LayoutMgr = null;
+		base.Dispose(ADispose);
+		if (ADispose) {
+			object tempRef_FIWControl32Implementation = FIWControl32Implementation;
+			SysUtils.FreeAndNil(ref tempRef_FIWControl32Implementation);
+			FIWControl32Implementation = tempRef_FIWControl32Implementation as TIWHTML32ControlImplementation;
+			object tempRef_FIWBaseControlImplementation = FIWBaseControlImplementation;
+			SysUtils.FreeAndNil(ref tempRef_FIWBaseControlImplementation);
+			FIWBaseControlImplementation = tempRef_FIWBaseControlImplementation as TIWBaseControlImplementation;
+		}
+	}
+
+	[SpecialName]
+	public string get_HTMLName() {
+		string result = ((TIWBaseHTMLControlImplementation) FIWControl32Implementation).getHTMLName();
+		return result;
+	}
+
+	/// <summary>
+	/// The container context is not kept on the control; the getter always returns null and the
+	/// setter ignores its value.
+	/// </summary>
+	[SpecialName]
+	public TIWContainerContext get_ContainerContext() {
+		TIWContainerContext result = null;
+		return result;
+	}
+
+	[SpecialName]
+	public void set_ContainerContext([In] TIWContainerContext Value) {
+	}
+
+	[SpecialName]
+	public TStringList get_ExtraTagParams() {
+		TStringList result;
+		result = FIWControl32Implementation.ExtraTagParams;
+		return result;
+	}
+
+	[SpecialName]
+	public void set_ExtraTagParams([In] TStringList Value) {
+		FIWControl32Implementation.ExtraTagParams = Value;
+	}
+
+	public TIWOnHTMLTag get_OnHTMLTag() {
+		TIWOnHTMLTag result = FIWControl32Implementation.get_OnHTMLTag();
+		return result;
+	}
+
+	public void set_OnHTMLTag(TIWOnHTMLTag AValue) {
+		FIWControl32Implementation.setOnHTMLTag(AValue);
+	}
+
+	/// <summary>
+	/// Swapping managers unbinds the old one and removes its free notification before binding the
+	/// new one. Passing null only detaches.
+	/// </summary>
+	[SpecialName]
+	public void set_LayoutMgr(TIWContainer32Layout Value) {
+		if (FLayoutMgr != null) {
+			FLayoutMgr.SetContainer(null);
+			FLayoutMgr.RemoveFreeNotification(this);
+		}
+		FLayoutMgr = Value;
+		if (FLayoutMgr != null) {
+			FLayoutMgr.FreeNotification(this);
+			FLayoutMgr.SetContainer(this);
+		}
+	}
+
+	[SpecialName]
+	public TIWContainer32Layout get_LayoutMgr() {
+		TIWContainer32Layout result = FLayoutMgr as TIWContainer32Layout;
+		return result;
+	}
+
+	[SpecialName]
+	public TTabOrder get_TabOrder() {
+		TTabOrder result = getTabOrder();
+		return result;
+	}
+
+	[SpecialName]
+	public void set_TabOrder(TTabOrder AValue) {
+		setTabOrder(AValue);
+	}
+
+	[Browsable(true)]
+	public int BorderWidth {
+		get {
+			int result = FBorderWidth;
+			return result;
+		}
+		set {
+			SetBorderWidth(value);
+		}
+	}
+
+	/// <summary>
+	/// Only one handler is held at a time: adding replaces it, and removing clears it whatever
+	/// delegate is passed.
+	/// </summary>
+	public event TIWOnHTMLTag OnHTMLTag {
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		add {
+			set_OnHTMLTag(value);
+		}
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		remove {
+			set_OnHTMLTag(null);
+		}
+	}
+
+	internal Borland.Vcl.TNotifyEvent FOnCreate;
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	public TNotifyEvent get_OnCreate() {
+		TNotifyEvent result = FOnCreate;
+		return result;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	public void set_OnCreate(TNotifyEvent Value) {
+		FOnCreate = Value;
+	}
+
+	/// <summary>
+	/// Single-handler event like OnHTMLTag: adding replaces, removing clears.
+	/// </summary>
+	public event TNotifyEvent OnCreate {
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		add {
+			set_OnCreate(value);
+		}
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		remove {
+			set_OnCreate(null);
+		}
+	}
+
+	[SpecialName]
+	public override bool get_Visible() {
+		bool result = base.Visible;
+		return result;
+	}
+
+	[SpecialName]
+	public override void set_Visible(bool Value) {
+		base.Visible = Value;
+	}
+
+	static TIWCustomRegion32() {
+		RuntimeHelpers.RunClassConstructor(typeof(IWRegion32.Units.IWRegion32).TypeHandle);
+	}
+
+	public TIWCustomRegion32(Component AOwner) : base(AOwner) {
+	}
+
+	protected internal string ContainerName() {
+		string result = base.ContainerName();
+		return result;
+	}
+
+	string IIWBaseContainer.ContainerName() {
+		return this.ContainerName();
+	}
+
+	protected internal override string ContainerPrefix() {
+		string result = base.ContainerPrefix();
+		return result;
+	}
+
+	protected internal string ContainerClassname() {
+		string result = base.ContainerClassname();
+		return result;
+	}
+
+	string IIWBaseContainer.ContainerClassname() {
+		return this.ContainerClassname();
+	}
+
+	protected internal override void DoRender() {
+		base.DoRender();
+	}
+
+	protected internal Component InterfaceInstance() {
+		Component result = base.InterfaceInstance();
+		return result;
+	}
+
+	Component IIWBaseContainer.InterfaceInstance() {
+		return this.InterfaceInstance();
+	}
+
+	Component IIWBaseComponent.InterfaceInstance() {
+		return this.InterfaceInstance();
+	}
+
+	protected internal void IWAddComponent(Component AComponent) {
+		base.IWAddComponent(AComponent);
+	}
+
+	void IIWBaseContainer.IWAddComponent(Component AComponent) {
+		this.IWAddComponent(AComponent);
+	}
+
+	protected internal void IWRemoveComponent(Component AComponent) {
+		base.IWRemoveComponent(AComponent);
+	}
+
+	void IIWBaseContainer.IWRemoveComponent(Component AComponent) {
+		this.IWRemoveComponent(AComponent);
+	}
+
+	protected internal int IWFindComponent(Component AComponent) {
+		int result = base.IWFindComponent(AComponent);
+		return result;
+	}
+
+	int IIWBaseContainer.IWFindComponent(Component AComponent) {
+		return this.IWFindComponent(AComponent);
+	}
+
+	protected internal Component FindComponentByName(string AControl) {
+		Component result = base.FindComponentByName(AControl);
+		return result;
+	}
+
+	Component IIWBaseContainer.FindComponentByName(string AControl) {
+		return this.FindComponentByName(AControl);
+	}
+
+	public Component get_Component(int AIndex) {
+		Component result = base.get_Component(AIndex);
+		return result;
+	}
+
+	public int get_IWComponentsCount() {
+		int result = base.IWComponentsCount;
+		return result;
+	}
+
+	protected internal override bool CheckComponentForRender(Component AComponent) {
+		bool result = base.CheckComponentForRender(AComponent);
+		return result;
+	}
+
+	protected internal TTabOrder get_RealTabOrder() {
+		TTabOrder result = base.get_RealTabOrder();
+		return result;
+	}
+
+	protected internal override bool get_ShouldRenderTabOrder() {
+		bool result = base.ShouldRenderTabOrder;
+		return result;
+	}
+
+	public override bool get_HasTabOrder() {
+		bool result = base.HasTabOrder;
+		return result;
+	}
+
+	protected internal override void set_WebColor(TColor Value) {
+		base.WebColor = Value;
+	}
+
+	protected internal override TColor get_WebColor() {
+		TColor result = base.WebColor;
+		return result;
+	}
+
+	protected internal override TIWMarkupLanguageTag RenderMarkupLanguageTag(TIWBaseComponentContext AContext) {
+		TIWMarkupLanguageTag result = base.RenderMarkupLanguageTag(AContext);
+		return result;
+	}
+
+	protected internal override void ParentChanging(Component AOldParent, Component AParent) {
+		base.ParentChanging(AOldParent, AParent);
+	}
+
+	protected internal override void Paint() {
+		base.Paint();
+	}
+
+	public override void Invalidate() {
+		base.Invalidate();
+	}
+
+	public override void SetBounds(int ALeft, int ATop, int AWidth, int AHeight) {
+		base.SetBounds(ALeft, ATop, AWidth, AHeight);
+	}
+}
+
+}

@@ -1,0 +1,6 @@
+namespace IWServer
+{
+	public partial class TIWServer
+	{
+	}
+}

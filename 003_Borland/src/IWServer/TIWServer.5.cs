@@ -1,0 +1,9 @@
+using System;
+
+namespace IWServer
+{
+	public partial class TIWServer
+	{
+		protected internal String FLogMsg = null;
+	}
+}

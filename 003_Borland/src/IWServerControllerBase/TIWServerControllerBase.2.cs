@@ -1,0 +1,38 @@
+#pragma warning disable 1591
+namespace IWServerControllerBase {
+	using Borland.Delphi;
+	using Borland.Vcl;
+	using System;
+	using System.ComponentModel;
+	using System.Windows.Forms;
+	[Borland.Delphi.TUnitName("IWServerControllerBase")]
+	public partial class TIWServerControllerBase : IWVCLComponent.TIWVCLDataModule {
+		[System.Runtime.InteropServices.ComVisible(false)]
+		[System.CLSCompliant(false)]
+		public class mm : IWVCLComponent.TIWVCLDataModule.ap {
+			public mm() : base() {
+				FInstanceTypeHandle = typeof(TIWServerControllerBase).TypeHandle;
+				FClassParent = IWVCLComponent.TIWVCLDataModule.ap.ajz;
+			}
+			static mm() {
+				avp = new TIWServerControllerBase.mm();
+				// Forces the static constructor of TIWServerControllerBase to run now. The runtime
+				// runs it at most once, so this does nothing if it has already run.
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWServerControllerBase).TypeHandle);
+			}
+			public override object  __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+					object c=new TIWServerControllerBase(AOwner);
+				return c ;
+			}
+			/// <summary>
+			/// Only callers that honour DefaultParameterValue get the defaults: Dummy is 0 and the
+			/// creation mode is dmNone.
+			/// </summary>
+			public override object  __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy, [System.Runtime.InteropServices.DefaultParameterValue(Borland.Vcl.TDataModule.__nd1a772a4158d8e747f033a34.dmNone)][System.Runtime.InteropServices.In()] Borland.Vcl.TDataModule.__nd1a772a4158d8e747f033a34 c) {
+					object l=new TIWServerControllerBase(AOwner,Dummy,c);
+				return l ;
+			}
+		}
+	}
+}
+#pragma warning restore 1591

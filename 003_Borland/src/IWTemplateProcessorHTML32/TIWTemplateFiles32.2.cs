@@ -1,0 +1,199 @@
+using System;
+using System.ComponentModel;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using Borland.Delphi;
+using Borland.Vcl;
+
+
+namespace IWTemplateProcessorHTML32  {
+
+	[TUnitNameAttribute("IWTemplateProcessorHTML32")]
+	public partial class TIWTemplateFiles32 : MarshalByRefObject, __n55dcf512b8b3d981086a5e3e {
+
+		protected internal virtual void AssignTo(MarshalByRefObject ADest) {
+			if (ADest is TIWTemplateFiles32) {
+				TIWTemplateFiles32  Source = (TIWTemplateFiles32)(object)ADest as TIWTemplateFiles32;
+				TIWTemplateFiles32  self = Source;
+				self.Default = Default;
+			}
+			else {
+				TPersistentHelper.AssignTo(this, ADest);
+			}
+		}
+
+		void __n55dcf512b8b3d981086a5e3e.AssignTo(MarshalByRefObject ADest) {
+			this.AssignTo(ADest);
+		}
+
+		[BrowsableAttribute(true)]
+		public string Default {
+			get {
+				{
+				string  result = FDefault;
+				return result;
+				}
+			}
+			set { 
+				 FDefault = (string)value; }
+		}
+
+		protected internal virtual void DefineProperties(TFiler Filer) {
+			TPersistentHelper.DefineProperties(this, Filer);
+		}
+
+		void __n55dcf512b8b3d981086a5e3e.DefineProperties(TFiler Filer) {
+			this.DefineProperties(Filer);
+		}
+
+		protected internal virtual MarshalByRefObject GetOwner() {
+			{
+			MarshalByRefObject  result = TPersistentHelper.GetOwner(this);
+			return result;
+			}
+		}
+
+		MarshalByRefObject __n55dcf512b8b3d981086a5e3e.GetOwner() {
+			return this.GetOwner();
+		}
+		// Constructors
+
+		public TIWTemplateFiles32() {
+			TPersistentHelper.Create(this);
+		}
+
+		public TIWTemplateFiles32(string ADefault) {
+			TPersistentHelper.Create(this);
+			 FDefault = ADefault;
+		}
+		// Methods
+
+		public virtual void Assign(MarshalByRefObject Source) {
+			TPersistentHelper.Assign(this, Source);
+		}
+
+		public virtual string GetNamePath() {
+			{
+			string  result = TPersistentHelper.GetNamePath(this);
+			return result;
+			}
+		}
+
+		public virtual IDesignerNotify GetRootDesigner() {
+			{
+			IDesignerNotify  result = TPersistentHelper.GetRootDesigner(this);
+			return result;
+			}
+		}
+
+		public void Free() {
+			TObjectHelper.Free(this);
+		}
+
+		[return: TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
+		public Borland.Delphi.__na21253d601aa31a4612b438b ClassType() {
+			{
+			Borland.Delphi.__na21253d601aa31a4612b438b  result = TObjectHelper.ClassType(this);
+			return result;
+			}
+		}
+
+		[TMethodAttribute(4)]
+		public static string ClassName(rl Self) {
+			{
+			string  result2 = TObjectHelper.ClassName(Self);
+			return result2;
+			}
+		}
+
+		[TMethodAttribute(4)]
+		public static bool ClassNameIs(rl Self, [System.Runtime.InteropServices.In] string Name) {
+			{
+			bool  result3 = TObjectHelper.ClassNameIs(Self, Name);
+			return result3;
+			}
+		}
+
+		[TMethodAttribute(4)]
+		[return: TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
+		public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(rl Self) {
+			{
+			Borland.Delphi.__na21253d601aa31a4612b438b  result4 = TObjectHelper.ClassParent(Self);
+			return result4;
+			}
+		}
+
+		[TMethodAttribute(4)]
+		public static System.Type ClassInfo(rl Self) {
+			{
+			System.Type  result5 = TObjectHelper.ClassInfo(Self);
+			return result5;
+			}
+		}
+
+		[TMethodAttribute(4)]
+		public static bool InheritsFrom(rl Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass) {
+			{
+			bool  result6 = TObjectHelper.InheritsFrom(Self, AClass);
+			return result6;
+			}
+		}
+
+		[TMethodAttribute(4)]
+		public static MemberInfo MethodAddress(rl Self, [System.Runtime.InteropServices.In] string AName) {
+			{
+			MemberInfo  result7 = TObjectHelper.MethodAddress(Self, AName);
+			return result7;
+			}
+		}
+
+		[TMethodAttribute(4)]
+		public static string MethodName(rl Self, MemberInfo ACode) {
+			{
+			string  result8 = TObjectHelper.MethodName(Self, ACode);
+			return result8;
+			}
+		}
+
+		public object FieldAddress([System.Runtime.InteropServices.In] string AName) {
+			{
+			object  result9 = TObjectHelper.FieldAddress(this, AName);
+			return result9;
+			}
+		}
+
+		public void Dispatch(ref object Message) {
+			TObjectHelper.Dispatch(this, ref Message);
+		}
+
+		// Class/type variables
+
+		static TIWTemplateFiles32() {
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Units.IWTemplateProcessorHTML32).TypeHandle);
+		}
+		// Class Trailer
+
+		[ComVisibleAttribute(false)]
+		[CLSCompliantAttribute(false)]
+		public partial class rl : Borland.Delphi.__na21253d601aa31a4612b438b {
+
+			public rl() : base() {
+				FInstanceTypeHandle = typeof(TIWTemplateFiles32).TypeHandle;
+			}
+			static rl() {
+				bul = new rl();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWTemplateFiles32).TypeHandle);
+			}
+			public virtual object __n44d8890f883820620ec58307(string ADefault) {
+				object result;
+				result = new TIWTemplateFiles32(ADefault);
+				return result;
+			}
+			public virtual object __n44d8890f883820620ec58307() {
+				object result;
+				result = new TIWTemplateFiles32();
+				return result;
+			}
+		}
+	}
+}

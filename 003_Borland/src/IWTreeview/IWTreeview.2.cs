@@ -1,0 +1,117 @@
+using System;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+using Borland.Delphi;
+using Borland.Vcl;
+using IWHTMLControl;
+using IWControl;
+using IWBaseLayout;
+using IWBaseHTMLControl;
+using IWBaseControl;
+using IWBaseInterfaces;
+
+namespace IWTreeview
+{
+	[TUnitNameAttribute("IWTreeview")]
+	public partial class TIWTreeViewItem: TCollectionItem
+	{
+		[ComVisible(false)]
+		[CLSCompliant(false)]
+		public partial class TIWTreeViewItemMeta: TCollectionItem.__n60825413b35711fca7359582
+		{
+			/// <summary>
+			/// Metaclass for the tree-view item. Items are created within a collection, not for an
+			/// owner component.
+			/// </summary>
+			public TIWTreeViewItemMeta()
+			  : base()
+			{
+				FInstanceTypeHandle = typeof(TIWTreeViewItem).TypeHandle;
+				FClassParent = TCollectionItem.__n60825413b35711fca7359582.__nb235c1e93c71e7796b98d39c;
+			}
+
+			static TIWTreeViewItemMeta()
+			{
+				bdo = new TIWTreeViewItemMeta();
+				RuntimeHelpers.RunClassConstructor(typeof(TIWTreeViewItem).TypeHandle);
+			}
+
+			/// <summary>
+			/// The new item is created inside the given collection.
+			/// </summary>
+			public override object __n44d8890f883820620ec58307(TCollection ACollection)
+			{
+				var c = new TIWTreeViewItem(ACollection);
+				return c;
+			}
+		}
+	}
+
+	[TUnitNameAttribute("IWTreeview")]
+	public partial class TIWTreeView: TIWCustomControl, IIWInputControl, IIWSubmitControl
+	{
+		[ComVisible(false)]
+		[CLSCompliant(false)]
+		public partial class TIWTreeViewMeta: TIWCustomControl.kv
+		{
+			/// <summary>
+			/// Metaclass for the tree view, parented to the shared metaclass of the base control.
+			/// </summary>
+			public TIWTreeViewMeta()
+			  : base()
+			{
+				FInstanceTypeHandle = typeof(TIWTreeView).TypeHandle;
+				FClassParent = TIWCustomControl.kv.aty;
+			}
+
+			static TIWTreeViewMeta()
+			{
+				bdp = new TIWTreeViewMeta();
+				RuntimeHelpers.RunClassConstructor(typeof(TIWTreeView).TypeHandle);
+			}
+
+			public override object __n44d8890f883820620ec58307(Component AOwner)
+			{
+				var c = new TIWTreeView(AOwner);
+				return c;
+			}
+		}
+	}
+
+	[TUnitNameAttribute("IWTreeview")]
+	public partial class TIWTreeViewItems: TOwnedCollection
+	{
+		[ComVisible(false)]
+		[CLSCompliant(false)]
+		public partial class TIWTreeViewItemsMeta: TOwnedCollection.__n8a68af197ef94bce945cea73
+		{
+			/// <summary>
+			/// Metaclass for the item collection. Its parent is the owned-collection metaclass.
+			/// </summary>
+			public TIWTreeViewItemsMeta()
+			  : base()
+			{
+				FInstanceTypeHandle = typeof(TIWTreeViewItems).TypeHandle;
+				FClassParent = TOwnedCollection.__n8a68af197ef94bce945cea73.__nb235c1e93c71e7796b98d39c;
+			}
+
+			static TIWTreeViewItemsMeta()
+			{
+				bdq = new TIWTreeViewItemsMeta();
+				RuntimeHelpers.RunClassConstructor(typeof(TIWTreeViewItems).TypeHandle);
+			}
+
+			/// <summary>
+			/// Declared virtual, not override, and takes a MarshalByRefObject owner. It therefore
+			/// adds a new slot instead of replacing a base factory method.
+			/// </summary>
+			public virtual object __n44d8890f883820620ec58307(MarshalByRefObject AOwner)
+			{
+				var c = new TIWTreeViewItems(AOwner);
+				return c;
+			}
+		}
+	}
+}

@@ -1,0 +1,323 @@
+namespace IWTypes
+{
+  using System;
+  using System.Web;
+  using System.ComponentModel;
+  using System.IO;
+  using System.Reflection;
+  using System.Runtime.InteropServices;
+  using Borland.Vcl;
+
+  [Borland.Delphi.TUnitNameAttribute("IWTypes")]
+  public class TIWStyleRenderOptions: System.MarshalByRefObject, Borland.Vcl.__n55dcf512b8b3d981086a5e3e
+  {
+    /// <summary>
+    /// This nested type serves as the class reference for the options type, and is passed as Self
+    /// to the static class helpers below.
+    /// </summary>
+    [CLSCompliant(false), ComVisible(false)]
+    public class bo: Borland.Delphi.__na21253d601aa31a4612b438b
+    {
+      public static TIWStyleRenderOptions.bo Instance;
+
+      public bo()
+      {
+        // The type handle ties this class reference to the outer options type, so CreateInstance
+        // and the class helpers resolve to it.
+        FInstanceTypeHandle = typeof(TIWStyleRenderOptions).TypeHandle;
+      }
+
+      /// <summary>
+      /// The static constructor creates the shared Instance first and then forces the outer type's
+      /// static constructor to run, so the unit's initialisation has happened before the class
+      /// reference is used.
+      /// </summary>
+      static bo()
+      {
+        Instance = new TIWStyleRenderOptions.bo();
+        System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWStyleRenderOptions).TypeHandle);
+      }
+
+      /// <summary>
+      /// A new object from here always carries the defaults, with every render flag true.
+      /// </summary>
+      public virtual object CreateInstance()
+      {
+        object Result = new TIWStyleRenderOptions();
+
+        return Result;
+      }
+    }
+
+    /// <summary>
+    /// Each flag selects one style aspect for rendering; all seven start true in the constructor,
+    /// so a fresh instance renders every aspect until a flag is cleared.
+    /// </summary>
+    private bool FRenderSize;
+    private bool FRenderPosition;
+    private bool FRenderFont;
+    private bool FRenderZIndex;
+    private bool FRenderVisibility;
+    private bool FRenderStatus;
+    private bool FRenderAbsolute;
+
+    public TIWStyleRenderOptions()
+    {
+      // Base persistent setup runs before the defaults are set, so nothing the helper does can
+      // overwrite the seven flags.
+      TPersistentHelper.Create(this);
+      FRenderSize = true;
+      FRenderPosition = true;
+      FRenderFont = true;
+      FRenderZIndex = true;
+      FRenderVisibility = true;
+      FRenderStatus = true;
+      FRenderAbsolute = true;
+    }
+
+    public virtual void Assign(System.MarshalByRefObject Source)
+    {
+      // Only a source of this exact kind, or a subclass, is copied field by field; any other
+      // source, including null, goes to the shared persistent helper instead.
+      if (Source is TIWStyleRenderOptions)
+      {
+        // The values are read through the public getters, so a subclass that overrides nothing
+        // still yields the stored flags.
+        TIWStyleRenderOptions Src = (TIWStyleRenderOptions)Source;
+        FRenderSize = Src.RenderSize;
+        FRenderPosition = Src.RenderPosition;
+        FRenderFont = Src.RenderFont;
+        FRenderZIndex = Src.RenderZIndex;
+        FRenderVisibility = Src.RenderVisibility;
+        FRenderStatus = Src.RenderStatus;
+        FRenderAbsolute = Src.RenderAbsolute;
+      }
+      else
+        TPersistentHelper.Assign(this, Source);
+    }
+
+    [Browsable(true)]
+    public bool RenderSize
+    {
+      get
+      {
+        bool Result = FRenderSize;
+        return Result;
+      }
+      set
+      {
+        FRenderSize = value;
+      }
+    }
+
+    [Browsable(true)]
+    public bool RenderPosition
+    {
+      get
+      {
+        bool Result = FRenderPosition;
+        return Result;
+      }
+      set
+      {
+        FRenderPosition = value;
+      }
+    }
+
+    [Browsable(true)]
+    public bool RenderFont
+    {
+      get
+      {
+        bool Result = FRenderFont;
+        return Result;
+      }
+      set
+      {
+        FRenderFont = value;
+      }
+    }
+
+    [Browsable(true)]
+    public bool RenderZIndex
+    {
+      get
+      {
+        bool Result = FRenderZIndex;
+        return Result;
+      }
+      set
+      {
+        FRenderZIndex = value;
+      }
+    }
+
+    [Browsable(true)]
+    public bool RenderVisibility
+    {
+      get
+      {
+        bool Result = FRenderVisibility;
+        return Result;
+      }
+      set
+      {
+        FRenderVisibility = value;
+      }
+    }
+
+    [Browsable(true)]
+    public bool RenderStatus
+    {
+      get
+      {
+        bool Result = FRenderStatus;
+        return Result;
+      }
+      set
+      {
+        FRenderStatus = value;
+      }
+    }
+
+    [Browsable(true)]
+    public bool RenderAbsolute
+    {
+      get
+      {
+        bool Result = FRenderAbsolute;
+        return Result;
+      }
+      set
+      {
+        FRenderAbsolute = value;
+      }
+    }
+
+    /// <summary>
+    /// Called when another object is asked to copy from this one; the work is left to the
+    /// persistent helper.
+    /// </summary>
+    protected internal virtual void AssignTo(System.MarshalByRefObject Dest)
+    {
+      TPersistentHelper.AssignTo(this, Dest);
+    }
+
+    /// <summary>
+    /// Explicit interface members forward to the protected virtual methods, so an override in a
+    /// subclass is also reached through the interface.
+    /// </summary>
+    void Borland.Vcl.__n55dcf512b8b3d981086a5e3e.AssignTo(System.MarshalByRefObject Dest)
+    {
+      this.AssignTo(Dest);
+    }
+
+    /// <summary>
+    /// No extra streamed properties are added here; the seven flags are published through the
+    /// browsable properties instead.
+    /// </summary>
+    protected internal virtual void DefineProperties(Borland.Vcl.TFiler Filer)
+    {
+      TPersistentHelper.DefineProperties(this, Filer);
+    }
+
+    void Borland.Vcl.__n55dcf512b8b3d981086a5e3e.DefineProperties(Borland.Vcl.TFiler Filer)
+    {
+      this.DefineProperties(Filer);
+    }
+
+    protected internal virtual System.MarshalByRefObject GetOwner()
+    {
+      return TPersistentHelper.GetOwner(this);
+    }
+
+    System.MarshalByRefObject Borland.Vcl.__n55dcf512b8b3d981086a5e3e.GetOwner()
+    {
+      return this.GetOwner();
+    }
+
+    public virtual string GetNamePath()
+    {
+      return TPersistentHelper.GetNamePath(this);
+    }
+
+    public virtual Borland.Vcl.IDesignerNotify GetRootDesigner()
+    {
+      return TPersistentHelper.GetRootDesigner(this);
+    }
+
+    public void Free()
+    {
+      Borland.Delphi.TObjectHelper.Free(this);
+    }
+
+    [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
+    public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
+    {
+      return Borland.Delphi.TObjectHelper.ClassType(this);
+    }
+
+    /// <summary>
+    /// These static members take the class reference explicitly and hand it on to the object
+    /// helper.
+    /// </summary>
+    [Borland.Delphi.TMethodAttribute(0x4)]
+    public static string ClassName(bo Self)
+    {
+      return Borland.Delphi.TObjectHelper.ClassName(Self);
+    }
+
+    [Borland.Delphi.TMethodAttribute(0x4)]
+    public static bool ClassNameIs(bo Self, [In] string Name)
+    {
+      return Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
+    }
+
+    [Borland.Delphi.TMethodAttribute(0x4)]
+    [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
+    public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(bo Self)
+    {
+      return Borland.Delphi.TObjectHelper.ClassParent(Self);
+    }
+
+    [Borland.Delphi.TMethodAttribute(0x4)]
+    public static Type ClassInfo(bo Self)
+    {
+      return Borland.Delphi.TObjectHelper.ClassInfo(Self);
+    }
+
+    [Borland.Delphi.TMethodAttribute(0x4)]
+    public static bool InheritsFrom(bo Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
+    {
+      return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
+    }
+
+    [Borland.Delphi.TMethodAttribute(0x4)]
+    public static MemberInfo MethodAddress(bo Self, [In] string AName)
+    {
+      return Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
+    }
+
+    [Borland.Delphi.TMethodAttribute(0x4)]
+    public static string MethodName(bo Self, MemberInfo ACode)
+    {
+      return Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
+    }
+
+    public object FieldAddress([In] string AName)
+    {
+      return Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
+    }
+
+    public void Dispatch(ref object Message)
+    {
+      Borland.Delphi.TObjectHelper.Dispatch(this, ref Message);
+    }
+
+    static TIWStyleRenderOptions()
+    {
+      // Runs the unit's static initialisation before this type is first used.
+      System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IWTypes.Units.IWTypes).TypeHandle);
+    }
+  }
+}

@@ -1,0 +1,632 @@
+using System;
+using System.Collections;
+using Borland.Delphi;
+using Borland.Vcl;
+namespace InStackDotNet
+{
+	[Borland.Delphi.TUnitName("InStackDotNet")]
+	public partial class TIdSocketListDotNet: InStack.TIdSocketList
+	{
+		[global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
+		[global::System.CLSCompliant(false)]
+        new public partial class di: InStack.TIdSocketList.dj
+		{
+			/// <summary>
+			/// Binds this instance to TIdSocketListDotNet and links it to the single dj instance
+			/// held in amq as its parent.
+			/// </summary>
+			public di()
+			{
+				base.FInstanceTypeHandle = typeof(TIdSocketListDotNet).TypeHandle;
+				// dj's static constructor has already run when this line executes, because the
+				// base constructor dj() runs first, so amq is set rather than null.
+				base.FClassParent = InStack.TIdSocketList.dj.amq;
+			}
+
+			/// <summary>
+			/// Creates the single instance kept in amp, then forces TIdSocketListDotNet's own
+			/// static constructor to run, so both are initialized together.
+			/// </summary>
+			static di()
+			{
+				InStackDotNet.TIdSocketListDotNet.di.amp = new InStackDotNet.TIdSocketListDotNet.di();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIdSocketListDotNet).TypeHandle);
+			}
+
+            /// <summary>
+            /// Factory used in place of a direct constructor call, and it always yields a new
+            /// TIdSocketListDotNet.
+            /// </summary>
+            public override object __n44d8890f883820620ec58307()
+            {
+                object result = new InStackDotNet.TIdSocketListDotNet();
+                return result;
+            }
+
+			/// <summary>
+			/// Waits on the three lists and then replaces each non-null list's FSockets with the
+			/// collection agr filled. ATimeout of -2, the default, means no limit. Other values are
+			/// multiplied by 1000 before reaching agr. Zero or a negative value other than -2 makes
+			/// no call and returns false.
+			/// </summary>
+			public override bool Select(InStack.TIdSocketList AReadList, InStack.TIdSocketList AWriteList, InStack.TIdSocketList AExceptList,[global::System.Runtime.InteropServices.InAttribute()][global::System.Runtime.InteropServices.DefaultParameterValueAttribute(-2)]int ATimeout)
+			{
+				// agr receives the three lists together by ref, and the replacement below reads
+				// them back from this same value.
+				i lists;
+				lists.AExceptList=AExceptList;
+				lists.AWriteList=AWriteList;
+				lists.AReadList=AReadList;
+				bool result = false;
+				int remaining = 0;
+				System.Exception error;
+				// agr fills these by ref, and they stay null when no call is made.
+				System.Collections.ArrayList readSockets = default(System.Collections.ArrayList), writeSockets = default(System.Collections.ArrayList), 
+		exceptSockets = default(System.Collections.ArrayList);
+                try
+                {
+                    if (ATimeout == -2)
+                    {
+                        // With no limit, the call is repeated at int.MaxValue, and the loop exits
+                        // only when agr returns true or throws.
+                        do
+                        {
+                            result = TIdSocketListDotNet.agr(ref lists, ref readSockets, ref writeSockets, ref exceptSockets,
+                                                        int.MaxValue);
+                        } while (!result);
+                    }
+                    else
+                    {
+                        // The loop leaves remaining below 2147483 before the multiply, so the
+                        // checked product cannot overflow. The subtraction only runs while
+                        // remaining is at least 2147483, so it never goes below zero.
+                        checked
+                        {
+                            remaining = ATimeout;
+                            // 2147483 is the largest count whose product with 1000 still fits in
+                            // an int: 2147483 * 1000 = 2147483000, below int.MaxValue of
+                            // 2147483647. Longer timeouts are spent in chunks of that size. For
+                            // example, 5000000 becomes two calls with 2147483000 and then a final
+                            // call with 705034000.
+                            if (remaining >= 2147483)
+                            {
+                                do
+                                {
+                                    result = TIdSocketListDotNet.agr(ref lists, ref readSockets, ref writeSockets, ref exceptSockets,
+                                                                2147483000);
+                                    // A true result ends the chunked wait early and also skips the
+                                    // final call below.
+                                    if (result)
+                                        break;
+                                    remaining -= 2147483;
+                                } while (remaining >= 2147483);
+                            }
+                            // This covers both the tail left after chunking and a timeout shorter
+                            // than one chunk. A remainder of exactly zero makes no extra call.
+                            if (!result && remaining > 0)
+                                result = TIdSocketListDotNet.agr(ref lists, ref readSockets, ref writeSockets, ref exceptSockets, remaining * 1000);
+                        }
+                    }
+                    if (lists.AReadList != null)
+                    {
+                        // The old collection is freed before the new one is installed. Each
+                        // non-null list must be a TIdSocketListDotNet. For any other type the
+                        // as-cast yields null, and the resulting exception is rethrown through the
+                        // general handler below.
+                        TObjectHelper.Free((lists.AReadList as TIdSocketListDotNet).FSockets);
+                        (lists.AReadList as TIdSocketListDotNet).FSockets = readSockets;
+                    }
+                    if (lists.AWriteList != null)
+                    {
+                        TObjectHelper.Free((lists.AWriteList as TIdSocketListDotNet).FSockets);
+                        (lists.AWriteList as TIdSocketListDotNet).FSockets = writeSockets;
+                    }
+                    if (lists.AExceptList != null)
+                    {
+                        TObjectHelper.Free((lists.AExceptList as TIdSocketListDotNet).FSockets);
+                        (lists.AExceptList as TIdSocketListDotNet).FSockets = exceptSockets;
+                    }
+                }
+                catch (ArgumentNullException e)
+                {
+                    // An ArgumentNullException does not propagate, and Select returns false
+                    // instead. The exception is held in __n27183e02080b4dd4d85181a9 only while
+                    // this handler runs.
+                    Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = e;
+                    result = false;
+                    Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = null;
+                }
+                catch (Exception ex)
+                {
+                    // Every other failure, including one from the replacement step above, leaves
+                    // as the exception BuildException makes from GDotNETStack and the original.
+                    Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = ex;
+                    error = ex;
+                    throw Units.InStackDotNet.BuildException(Units.InStackDotNet.GDotNETStack, error);
+                }
+				return result;
+			}
+		}
+	}
+}
+namespace InStack
+{
+	[Borland.Delphi.TUnitName("InStack")]
+	public abstract partial class TIdSocketList: System.IDisposable
+	{
+		[global::System.CLSCompliant(false)]
+		[global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
+        new public partial class dj: Borland.Delphi.__na21253d601aa31a4612b438b
+		{
+			/// <summary>
+			/// FClassParent is not assigned here, unlike in the derived registrations that point at
+			/// amq.
+			/// </summary>
+			public dj()
+			{
+				base.FInstanceTypeHandle = typeof(TIdSocketList).TypeHandle;
+			}
+
+			static dj()
+			{
+				InStack.TIdSocketList.dj.amq = new InStack.TIdSocketList.dj();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIdSocketList).TypeHandle);
+			}
+
+            /// <summary>
+            /// TIdSocketList is abstract, so its factory yields null, and di overrides it.
+            /// </summary>
+            public virtual object __n44d8890f883820620ec58307()
+            {
+                object result = null;
+                return result;
+            }
+
+			/// <summary>
+			/// The base version never waits and always returns false, and di overrides it.
+			/// </summary>
+			public virtual bool Select(InStack.TIdSocketList AReadList, InStack.TIdSocketList AWriteList, InStack.TIdSocketList AExceptList,[global::System.Runtime.InteropServices.InAttribute()][global::System.Runtime.InteropServices.DefaultParameterValueAttribute(-2)]int ATimeout)
+			{
+				bool result = default(bool);
+				return result;
+			}
+		}
+	}
+}
+namespace IWApplication
+{
+	[Borland.Delphi.TUnitName("IWApplication")]
+	public partial class TIWFlexLock: Borland.Vcl.TCriticalSection
+	{
+		[global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
+		[global::System.CLSCompliant(false)]
+        new public partial class dk: Borland.Vcl.TCriticalSection.__n58ff10b6af08fea6a3aa6513
+		{
+			/// <summary>
+			/// Same registration pattern: the parent is the single instance held by the
+			/// TCriticalSection registration.
+			/// </summary>
+			public dk()
+			{
+				base.FInstanceTypeHandle = typeof(TIWFlexLock).TypeHandle;
+				base.FClassParent = Borland.Vcl.TCriticalSection.__n58ff10b6af08fea6a3aa6513.__nb235c1e93c71e7796b98d39c;
+			}
+
+			static dk()
+			{
+				IWApplication.TIWFlexLock.dk.amr = new IWApplication.TIWFlexLock.dk();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWFlexLock).TypeHandle);
+			}
+
+            public virtual object __n44d8890f883820620ec58307()
+            {
+                object result = new IWApplication.TIWFlexLock();
+                return result;
+            }
+		}
+	}
+}
+namespace InBuffer
+{
+	[Borland.Delphi.TUnitName("InBuffer")]
+	public partial class TInBuffer: System.IDisposable
+	{
+		[global::System.CLSCompliant(false)]
+		[global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
+        new public partial class dt: Borland.Delphi.__na21253d601aa31a4612b438b
+		{
+			public dt()
+			{
+				base.FInstanceTypeHandle = typeof(TInBuffer).TypeHandle;
+			}
+
+			static dt()
+			{
+				InBuffer.TInBuffer.dt.amz = new InBuffer.TInBuffer.dt();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TInBuffer).TypeHandle);
+			}
+
+            /// <summary>
+            /// The TInBuffer factories mirror its four constructors one to one.
+            /// </summary>
+            public virtual object __n44d8890f883820620ec58307()
+            {
+                object result = new InBuffer.TInBuffer();
+                return result;
+            }
+
+            public virtual object __n44d8890f883820620ec58307(
+					InBuffer.TInBufferBytesRemoved AOnBytesRemoved)
+            {
+                object result = new InBuffer.TInBuffer(AOnBytesRemoved);
+                return result;
+            }
+
+            public virtual object __n44d8890f883820620ec58307(int AGrowthFactor)
+            {
+                object result = new InBuffer.TInBuffer(AGrowthFactor);
+                return result;
+            }
+
+            /// <summary>
+            /// ALength defaults to -1 when omitted, and both values reach the constructor
+            /// unchanged.
+            /// </summary>
+            public virtual object __n44d8890f883820620ec58307(
+					[global::System.Runtime.InteropServices.InAttribute()]byte[] ABytes,
+					[global::System.Runtime.InteropServices.InAttribute()][global::System.Runtime.InteropServices.DefaultParameterValueAttribute(-1)]int ALength)
+            {
+                object result = new InBuffer.TInBuffer(ABytes, ALength);
+                return result;
+            }
+		}
+	}
+
+
+
+	[Borland.Delphi.TUnitName("InBuffer")]
+	public partial class EIdTooMuchDataInBuffer: InException.EInException
+	{
+		[global::System.CLSCompliant(false)]
+		[global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
+        new public partial class du: InException.EInException.bp
+		{
+			public du()
+			{
+				base.FInstanceTypeHandle = typeof(EIdTooMuchDataInBuffer).TypeHandle;
+				base.FClassParent = InException.EInException.bp.aky;
+			}
+
+			static du()
+			{
+				InBuffer.EIdTooMuchDataInBuffer.du.ana = new InBuffer.EIdTooMuchDataInBuffer.du();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(EIdTooMuchDataInBuffer).TypeHandle);
+			}
+
+            /// <summary>
+            /// This message overload overrides the one in bp. The parameterless and
+            /// message-plus-inner overloads are new virtual members matching the constructors of
+            /// the same shape.
+            /// </summary>
+            public override object __n44d8890f883820620ec58307(
+					[global::System.Runtime.InteropServices.InAttribute()]string AMsg)
+            {
+                object result = new InBuffer.EIdTooMuchDataInBuffer(AMsg);
+                return result;
+            }
+
+            public virtual object __n44d8890f883820620ec58307()
+            {
+                object result = new InBuffer.EIdTooMuchDataInBuffer();
+                return result;
+            }
+
+            public virtual object __n44d8890f883820620ec58307(string message, System.Exception innerException)
+            {
+                object result = new InBuffer.EIdTooMuchDataInBuffer(message, innerException);
+                return result;
+            }
+		}
+	}
+
+	[Borland.Delphi.TUnitName("InBuffer")]
+	public partial class EIdNotEnoughDataInBuffer: InException.EInException
+	{
+		[global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
+		[global::System.CLSCompliant(false)]
+        new public partial class dv: InException.EInException.bp
+		{
+			public dv()
+			{
+				base.FInstanceTypeHandle = typeof(EIdNotEnoughDataInBuffer).TypeHandle;
+				base.FClassParent = InException.EInException.bp.aky;
+			}
+
+			static dv()
+			{
+				InBuffer.EIdNotEnoughDataInBuffer.dv.anb = new InBuffer.EIdNotEnoughDataInBuffer.dv();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(EIdNotEnoughDataInBuffer).TypeHandle);
+			}
+
+            public override object __n44d8890f883820620ec58307(
+					[global::System.Runtime.InteropServices.InAttribute()]string AMsg)
+            {
+                object result = new InBuffer.EIdNotEnoughDataInBuffer(AMsg);
+                return result;
+            }
+
+            public virtual object __n44d8890f883820620ec58307()
+            {
+                object result = new InBuffer.EIdNotEnoughDataInBuffer();
+                return result;
+            }
+
+            public virtual object __n44d8890f883820620ec58307(string message, System.Exception innerException)
+            {
+                object result = new InBuffer.EIdNotEnoughDataInBuffer(message, innerException);
+                return result;
+            }
+		}
+	}
+}
+namespace InSocketHandle
+{
+	[Borland.Delphi.TUnitName("InSocketHandle")]
+	public partial class TInSocketHandle: Borland.Vcl.TCollectionItem
+	{
+		[global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
+		[global::System.CLSCompliant(false)]
+        new public partial class eo: Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582
+		{
+			public eo()
+			{
+				base.FInstanceTypeHandle = typeof(TInSocketHandle).TypeHandle;
+				base.FClassParent = Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582.__nb235c1e93c71e7796b98d39c;
+			}
+
+			static eo()
+			{
+				InSocketHandle.TInSocketHandle.eo.ant = new InSocketHandle.TInSocketHandle.eo();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TInSocketHandle).TypeHandle);
+			}
+
+            public override object __n44d8890f883820620ec58307(
+					Borland.Vcl.TCollection ACollection)
+            {
+                object result = new InSocketHandle.TInSocketHandle(ACollection);
+                return result;
+            }
+		}
+	}
+
+
+
+
+
+	[Borland.Delphi.TUnitName("InSocketHandle")]
+	public partial class TInSocketHandles: Borland.Vcl.TOwnedCollection
+	{
+		[global::System.CLSCompliant(false)]
+		[global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
+        new public partial class ep: Borland.Vcl.TOwnedCollection.__n8a68af197ef94bce945cea73
+		{
+			public ep()
+			{
+				base.FInstanceTypeHandle = typeof(TInSocketHandles).TypeHandle;
+				base.FClassParent = Borland.Vcl.TOwnedCollection.__n8a68af197ef94bce945cea73.__nb235c1e93c71e7796b98d39c;
+			}
+
+			static ep()
+			{
+				InSocketHandle.TInSocketHandles.ep.anu = new InSocketHandle.TInSocketHandles.ep();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TInSocketHandles).TypeHandle);
+			}
+
+            /// <summary>
+            /// The owner component is passed straight to the TInSocketHandles constructor.
+            /// </summary>
+            public virtual object __n44d8890f883820620ec58307(
+					System.ComponentModel.Component AOwner)
+            {
+                object result = new InSocketHandle.TInSocketHandles(AOwner);
+                return result;
+            }
+		}
+	}
+}
+namespace InCustomTransparentProxy
+{
+	[Borland.Delphi.TUnitName("InCustomTransparentProxy")]
+	public partial class EIdTransparentProxyCircularLink: InException.EInException
+	{
+		[global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
+		[global::System.CLSCompliant(false)]
+        new public partial class er: InException.EInException.bp
+		{
+			public er()
+			{
+				base.FInstanceTypeHandle = typeof(EIdTransparentProxyCircularLink).TypeHandle;
+				base.FClassParent = InException.EInException.bp.aky;
+			}
+
+			static er()
+			{
+				InCustomTransparentProxy.EIdTransparentProxyCircularLink.er.anw = new InCustomTransparentProxy.EIdTransparentProxyCircularLink.er();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(EIdTransparentProxyCircularLink).TypeHandle);
+			}
+
+            public override object __n44d8890f883820620ec58307(
+					[global::System.Runtime.InteropServices.InAttribute()]string AMsg)
+            {
+                object result = new InCustomTransparentProxy.EIdTransparentProxyCircularLink(AMsg);
+                return result;
+            }
+
+            public virtual object __n44d8890f883820620ec58307()
+            {
+                object result = new InCustomTransparentProxy.EIdTransparentProxyCircularLink();
+                return result;
+            }
+
+            public virtual object __n44d8890f883820620ec58307(string message, System.Exception innerException)
+            {
+                object result = new InCustomTransparentProxy.EIdTransparentProxyCircularLink(message, innerException);
+                return result;
+            }
+		}
+	}
+
+	[Borland.Delphi.TUnitName("InCustomTransparentProxy")]
+	public partial class EIdTransparentProxyUDPNotSupported: InException.EInException
+	{
+		[global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
+		[global::System.CLSCompliant(false)]
+        new public partial class es: InException.EInException.bp
+		{
+			public es()
+			{
+				base.FInstanceTypeHandle = typeof(EIdTransparentProxyUDPNotSupported).TypeHandle;
+				base.FClassParent = InException.EInException.bp.aky;
+			}
+
+			static es()
+			{
+				InCustomTransparentProxy.EIdTransparentProxyUDPNotSupported.es.anx = new InCustomTransparentProxy.EIdTransparentProxyUDPNotSupported.es();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(EIdTransparentProxyUDPNotSupported).TypeHandle);
+			}
+
+            public override object __n44d8890f883820620ec58307(
+					[global::System.Runtime.InteropServices.InAttribute()]string AMsg)
+            {
+                object result = new InCustomTransparentProxy.EIdTransparentProxyUDPNotSupported(AMsg);
+                return result;
+            }
+
+            public virtual object __n44d8890f883820620ec58307()
+            {
+                object result = new InCustomTransparentProxy.EIdTransparentProxyUDPNotSupported();
+                return result;
+            }
+
+            public virtual object __n44d8890f883820620ec58307(string message, System.Exception innerException)
+            {
+                object result = new InCustomTransparentProxy.EIdTransparentProxyUDPNotSupported(message, innerException);
+                return result;
+            }
+		}
+	}
+}
+namespace InExceptionCore
+{
+	[Borland.Delphi.TUnitName("InExceptionCore")]
+	public partial class EIdTransparentProxyCantBind: InException.EInException
+	{
+		[global::System.CLSCompliant(false)]
+		[global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
+        new public partial class et: InException.EInException.bp
+		{
+			public et()
+			{
+				base.FInstanceTypeHandle = typeof(EIdTransparentProxyCantBind).TypeHandle;
+				base.FClassParent = InException.EInException.bp.aky;
+			}
+
+			static et()
+			{
+				InExceptionCore.EIdTransparentProxyCantBind.et.any = new InExceptionCore.EIdTransparentProxyCantBind.et();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(EIdTransparentProxyCantBind).TypeHandle);
+			}
+
+            public override object __n44d8890f883820620ec58307(
+					[global::System.Runtime.InteropServices.InAttribute()]string AMsg)
+            {
+                object result = new InExceptionCore.EIdTransparentProxyCantBind(AMsg);
+                return result;
+            }
+
+            public virtual object __n44d8890f883820620ec58307()
+            {
+                object result = new InExceptionCore.EIdTransparentProxyCantBind();
+                return result;
+            }
+
+            public virtual object __n44d8890f883820620ec58307(string message, System.Exception innerException)
+            {
+                object result = new InExceptionCore.EIdTransparentProxyCantBind(message, innerException);
+                return result;
+            }
+		}
+	}
+}
+namespace InIPAddress
+{
+	[Borland.Delphi.TUnitName("InIPAddress")]
+	public partial class TInIPAddress
+	{
+		[global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
+		[global::System.CLSCompliant(false)]
+        new public partial class ev: Borland.Delphi.__na21253d601aa31a4612b438b
+		{
+			public ev()
+			{
+				base.FInstanceTypeHandle = typeof(TInIPAddress).TypeHandle;
+			}
+
+			static ev()
+			{
+				InIPAddress.TInIPAddress.ev.aoa = new InIPAddress.TInIPAddress.ev();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TInIPAddress).TypeHandle);
+			}
+
+            public virtual object __n44d8890f883820620ec58307()
+            {
+                object result = new InIPAddress.TInIPAddress();
+                return result;
+            }
+		}
+	}
+}
+namespace InExceptionCore
+{
+	[Borland.Delphi.TUnitName("InExceptionCore")]
+	public partial class EInSocksServerRespondError: EInSocksError
+	{
+		[global::System.CLSCompliant(false)]
+		[global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
+        new public partial class ew: EInSocksError.ex
+		{
+			public ew()
+			{
+				base.FInstanceTypeHandle = typeof(EInSocksServerRespondError).TypeHandle;
+				// The parent is EInSocksError's instance aoc rather than bp.aky, following this
+				// class's direct base.
+				base.FClassParent = EInSocksError.ex.aoc;
+			}
+
+			static ew()
+			{
+				InExceptionCore.EInSocksServerRespondError.ew.aob = new InExceptionCore.EInSocksServerRespondError.ew();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(EInSocksServerRespondError).TypeHandle);
+			}
+
+            public override object __n44d8890f883820620ec58307(
+					[global::System.Runtime.InteropServices.InAttribute()]string AMsg)
+            {
+                object result = new InExceptionCore.EInSocksServerRespondError(AMsg);
+                return result;
+            }
+
+            public virtual object __n44d8890f883820620ec58307()
+            {
+                object result = new InExceptionCore.EInSocksServerRespondError();
+                return result;
+            }
+
+            public virtual object __n44d8890f883820620ec58307(string message, System.Exception innerException)
+            {
+                object result = new InExceptionCore.EInSocksServerRespondError(message, innerException);
+                return result;
+            }
+		}
+	}
+}

@@ -1,0 +1,88 @@
+namespace Borland.Vcl
+{
+    using System;
+    using System.ComponentModel;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+    using Borland.Delphi;
+    using Borland.Vcl.Units;
+
+    [TUnitName("Borland.Vcl.HTTPApp")]
+    public class TCookieCollection : TCollection
+    {
+        private TWebResponse webResponse;
+
+        protected internal TCookie GetCookie(int Index)
+        {
+            return (base[Index] as TCookie);
+        }
+
+        protected internal void SetCookie(int Index, TCookie Cookie)
+        {
+            this[Index].Assign(Cookie);
+        }
+
+        public TCookieCollection(TWebResponse WebResponse, [TAliasTypeAttribute(typeof(TCollectionItem.__n60825413b35711fca7359582))] TCollectionItem.__n60825413b35711fca7359582 ItemClass)
+            : base(ItemClass)
+        {
+            this.webResponse = WebResponse;
+        }
+
+        public TCookie Add()
+        {
+            return (base.Add() as TCookie);
+        }
+
+        [Browsable(false)]
+        public TWebResponse WebResponse
+        {
+            get
+            {
+                return webResponse;
+            }
+        }
+
+        [IndexerName("Items")]
+        [Browsable(false)]
+        public TCookie this[int Index]
+        {
+            get
+            {
+                return GetCookie(Index);
+            }
+            set
+            {
+                SetCookie(Index, value);
+            }
+        }
+
+        static TCookieCollection()
+        {
+            RuntimeHelpers.RunClassConstructor(typeof(HTTPApp).TypeHandle);
+        }
+
+        [ComVisible(false)]
+        [CLSCompliant(false)]
+        public class TCookieCollectionMeta : TCollection.__n9b6f30f05d18bef4c68d63d9
+        {
+            internal static TCookieCollectionMeta Instance;
+
+            public TCookieCollectionMeta()
+            {
+                base.FInstanceTypeHandle = typeof(TCookieCollection).TypeHandle;
+                base.FClassParent = TCollection.__n9b6f30f05d18bef4c68d63d9.__nb235c1e93c71e7796b98d39c;
+            }
+
+            static TCookieCollectionMeta()
+            {
+                TCookieCollection.TCookieCollectionMeta.Instance = new TCookieCollection.TCookieCollectionMeta();
+                RuntimeHelpers.RunClassConstructor(typeof(TCookieCollection).TypeHandle);
+            }
+
+            public override object __n44d8890f883820620ec58307(TWebResponse WebResponse, [TAliasTypeAttribute(typeof(TCollectionItem.__n60825413b35711fca7359582))] TCollectionItem.__n60825413b35711fca7359582 ItemClass)
+            {
+                return new TCookieCollection(WebResponse, ItemClass);
+            }
+        }
+    }
+}

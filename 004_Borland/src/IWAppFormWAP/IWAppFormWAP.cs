@@ -1,0 +1,102 @@
+namespace IWAppFormWAP {
+	using System;
+	using System.ComponentModel;
+	using System.Runtime.CompilerServices;
+	using System.Runtime.InteropServices;
+	using System.Security;
+	using System.Web;
+	using System.Web.UI;
+	using System.Web.UI.HtmlControls;
+	using System.Web.SessionState;
+	using Borland.Delphi;
+	using Borland.Delphi.System;
+	using IWBaseComponent;
+	using IWBaseForm;
+	using IWBaseInterfaces;
+	using IWBaseWAPComponent;
+	using IWBaseWAPForm;
+	using IWFormWAP;
+	using IWModTypes;
+	using IWTypes;
+	using IWWapInterfaces;
+
+	// // Delphi-Style Unit "IWAppFormWAP"
+	[Borland.Delphi.TUnitNameAttribute("IWAppFormWAP")]
+	public partial class TIWAppFormWAP : TIWFormWAP {
+		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
+		[CLSCompliant(false)]
+		new public partial class vm : TIWFormWAP.ve {
+			/// <summary>
+			/// The app form descriptor links to ve.bye, so it inherits the WAP form's descriptor
+			/// chain.
+			/// </summary>
+			public vm() {
+				FInstanceTypeHandle = typeof(TIWAppFormWAP).TypeHandle;
+				FClassParent = ve.bye;
+			}
+			static vm() {
+				bym = new TIWAppFormWAP.vm();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWAppFormWAP).TypeHandle);
+			}
+			/// <summary>
+			/// Returns bym, the app form's own descriptor, whatever derived descriptor it is called
+			/// on; TIWShowMessageWAP's descriptor therefore also reports bym.
+			/// </summary>
+			[return: Borland.Delphi.TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
+			protected internal override Borland.Delphi.__na21253d601aa31a4612b438b EndFormClassType() {
+				Borland.Delphi.__na21253d601aa31a4612b438b result = bym;
+				return result;
+			}
+			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+				System.Object s;
+				s = new TIWAppFormWAP(AOwner);
+				return s;
+			}
+			/// <summary>
+			/// All form descriptors override this three-argument factory; leaving one out would
+			/// make that path build the parent class.
+			/// </summary>
+			public override System.Object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.DefaultParameterValue(0)] System.Int32 ADummy, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.DefaultParameterValue(default(xn))] xn c) {
+				System.Object s;
+				s = new TIWAppFormWAP(AOwner, ADummy, c);
+				return s;
+			}
+		}
+	}
+
+	// // Delphi-Style Unit "IWAppFormWAP"
+	[Borland.Delphi.TUnitNameAttribute("IWAppFormWAP")]
+	public partial class TIWShowMessageWAP : TIWAppFormWAP, IIWMessageForm {
+		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
+		[CLSCompliant(false)]
+		new public partial class vn : TIWAppFormWAP.vm {
+			/// <summary>
+			/// Linking to vm.bym forces the app form descriptor to exist first, and places the
+			/// message form under it in the chain.
+			/// </summary>
+			public vn() {
+				FInstanceTypeHandle = typeof(TIWShowMessageWAP).TypeHandle;
+				FClassParent = vm.bym;
+			}
+			static vn() {
+				byn = new TIWShowMessageWAP.vn();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWShowMessageWAP).TypeHandle);
+			}
+			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+				System.Object s;
+				s = new TIWShowMessageWAP(AOwner);
+				return s;
+			}
+			/// <summary>
+			/// The message form forwards ADummy and c unchanged, like every other form descriptor
+			/// here.
+			/// </summary>
+			public override System.Object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.DefaultParameterValue(0)] System.Int32 ADummy, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.DefaultParameterValue(default(xn))] xn c) {
+				System.Object s;
+				s = new TIWShowMessageWAP(AOwner, ADummy, c);
+				return s;
+			}
+		}
+	}
+
+} // IWAppFormWAP

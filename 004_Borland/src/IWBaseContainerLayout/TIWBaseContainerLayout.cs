@@ -1,0 +1,125 @@
+using System;
+using System.ComponentModel;
+using Borland.Delphi;
+using Borland.Vcl;
+using IWBaseLayoutComponent;
+using IWBaseRenderContext;
+using IWBaseInterfaces;
+using IWHTML40Interfaces;
+using System.Runtime.InteropServices;
+namespace IWBaseContainerLayout
+{
+    [Borland.Delphi.TUnitNameAttribute("IWBaseContainerLayout")]
+    public abstract class TIWBaseContainerLayout : IWBaseLayoutComponent.TIWBaseLayoutComponent
+    {
+        private IWBaseInterfaces.IIWBaseContainer FContainer;
+        private string FHeadContent;
+        internal IWBaseInterfaces.IIWBaseContainer GetContainer()
+        {
+            IWBaseInterfaces.IIWBaseContainer Result = FContainer;
+            return Result;
+        }
+        internal bool GetNoFormTag()
+        {
+            bool Result = false;
+            if (FContainer != null)
+            {
+                Result = ParentHasTemplate((object)FContainer.InterfaceInstance() as Borland.Vcl.TControl);
+            }
+            return Result;
+        }
+        protected internal override void InitControl()
+        {
+            base.InitControl();
+            FHeadContent = "";
+        }
+        protected internal IWBaseInterfaces.IIWBaseContainer Container
+        {
+            get
+            {
+                IWBaseInterfaces.IIWBaseContainer Result = GetContainer();
+                return Result;
+            }
+        }
+        public void SetContainer(IWBaseInterfaces.IIWBaseContainer AContainer)
+        {
+            FContainer = AContainer;
+        }
+        public override void Dispose()
+        {
+            if (!Disposed_)
+            {
+                FContainer = null;
+                base.Dispose();
+                Disposed_ = true;
+            }
+        }
+        [System.ComponentModel.BrowsableAttribute(false)]
+        public string HeadContent
+        {
+            get
+            {
+                string Result = FHeadContent;
+                return Result;
+            }
+            set
+            {
+                FHeadContent = value;
+            }
+        }
+        [System.ComponentModel.BrowsableAttribute(false)]
+        public bool NoFormTag
+        {
+            get
+            {
+                bool Result = GetNoFormTag();
+                return Result;
+            }
+        }
+        static TIWBaseContainerLayout()
+        {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IWBaseContainerLayout.Units.IWBaseContainerLayout).TypeHandle);
+        }
+        public TIWBaseContainerLayout(System.ComponentModel.Component AOnwer) : base(AOnwer)
+        {
+        }
+        private static bool ParentHasTemplate(Borland.Vcl.TControl AControl)
+        {
+            bool Result = false;
+            if ((object)AControl != null && (object)AControl.Parent != null)
+            {
+                IWHTML40Interfaces.IIWHTML40Container AParentContainerLayout = IWHTML40Interfaces.Units.IWHTML40Interfaces.HTML40ContainerInterface(AControl.Parent);
+                if (AParentContainerLayout != null && (object)AParentContainerLayout.LayoutMgr != null && (object)AParentContainerLayout.LayoutMgr is IWTemplateProcessorHTML.TIWTemplateProcessorHTML && ((object)AParentContainerLayout.LayoutMgr as IWTemplateProcessorHTML.TIWTemplateProcessorHTML).Able())
+                {
+                    Result = true;
+                }
+                else
+                {
+                    Result = ParentHasTemplate(AControl.Parent);
+                }
+            }
+            return Result;
+        }
+        [System.CLSCompliantAttribute(false)]
+        [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+        public class MetaClass : IWBaseLayoutComponent.TIWBaseLayoutComponent.cy
+        {
+            public static MetaClass Instance;
+            public MetaClass()
+            {
+                FInstanceTypeHandle = typeof(TIWBaseContainerLayout).TypeHandle;
+                FClassParent = IWBaseLayoutComponent.TIWBaseLayoutComponent.cy.bgg;
+            }
+            static MetaClass()
+            {
+                Instance = new TIWBaseContainerLayout.MetaClass();
+                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWBaseContainerLayout).TypeHandle);
+            }
+            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOnwer)
+            {
+                object Result = System.Activator.CreateInstance(typeof(TIWBaseContainerLayout), new object[] { AOnwer });
+                return Result;
+            }
+        }
+    }
+}

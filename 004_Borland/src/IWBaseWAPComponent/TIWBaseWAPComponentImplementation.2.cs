@@ -1,0 +1,52 @@
+namespace IWBaseWAPComponent {
+	using System;
+	using System.ComponentModel;
+	using System.Runtime.CompilerServices;
+	using System.Runtime.InteropServices;
+	using System.Security;
+	using System.Web;
+	using System.Web.UI;
+	using System.Web.UI.HtmlControls;
+	using System.Web.SessionState;
+	using Borland.Delphi;
+	using Borland.Delphi.System;
+	using IWBaseComponent;
+	using IWBaseForm;
+	using IWBaseHTMLInterfaces;
+	using IWBaseInterfaces;
+	using IWBaseWAPForm;
+	using IWModTypes;
+	using IWTypes;
+	using IWWapInterfaces;
+
+	// // Delphi-Style Unit "IWBaseWAPComponent"
+	[Borland.Delphi.TUnitNameAttribute("IWBaseWAPComponent")]
+	public partial class TIWBaseWAPComponentImplementation : TIWBaseComponentImplementation {
+		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
+		[CLSCompliant(false)]
+		new public partial class ux : TIWBaseComponentImplementation.eg {
+			/// <summary>
+			/// The WAP component implementation hangs under the base implementation descriptor
+			/// eg.bhl, so both share one creation path.
+			/// </summary>
+			public ux() {
+				FInstanceTypeHandle = typeof(TIWBaseWAPComponentImplementation).TypeHandle;
+				FClassParent = eg.bhl;
+			}
+			static ux() {
+				bxx = new TIWBaseWAPComponentImplementation.ux();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWBaseWAPComponentImplementation).TypeHandle);
+			}
+			/// <summary>
+			/// The argument is the component being implemented, not an owner; it is passed
+			/// unchanged to the constructor.
+			/// </summary>
+			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AComponent) {
+				System.Object s;
+				s = new TIWBaseWAPComponentImplementation(AComponent);
+				return s;
+			}
+		}
+}
+
+} // IWBaseWAPComponent

@@ -1,0 +1,82 @@
+namespace IWBaseWAPControl {
+	using System;
+	using System.ComponentModel;
+	using System.Runtime.CompilerServices;
+	using System.Runtime.InteropServices;
+	using System.Security;
+	using System.Web;
+	using System.Web.UI;
+	using System.Web.UI.HtmlControls;
+	using System.Web.SessionState;
+	using Borland.Delphi;
+	using Borland.Delphi.System;
+	using IWBaseComponent;
+	using IWBaseControl;
+	using IWBaseForm;
+	using IWBaseHTMLInterfaces;
+	using IWBaseInterfaces;
+	using IWBaseWAPComponent;
+	using IWBaseWAPForm;
+	using IWBaseWAPInterfaces;
+	using IWCompLabel;
+	using IWModTypes;
+	using IWTypes;
+	using IWWapInterfaces;
+
+	// // Delphi-Style Unit "IWBaseWAPControl"
+	[Borland.Delphi.TUnitNameAttribute("IWBaseWAPControl")]
+	public partial class TIWBaseWAPControlImplementation : TIWBaseWAPComponentImplementation {
+		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
+		[CLSCompliant(false)]
+		new public partial class uz : TIWBaseWAPComponentImplementation.ux {
+			/// <summary>
+			/// Reading ux.bxx forces the WAP component descriptor to exist first, so the control
+			/// implementation links to a ready parent.
+			/// </summary>
+			public uz() {
+				FInstanceTypeHandle = typeof(TIWBaseWAPControlImplementation).TypeHandle;
+				FClassParent = ux.bxx;
+			}
+			static uz() {
+				bxz = new TIWBaseWAPControlImplementation.uz();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWBaseWAPControlImplementation).TypeHandle);
+			}
+			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AComponent) {
+				System.Object s;
+				s = new TIWBaseWAPControlImplementation(AComponent);
+				return s;
+			}
+		}
+	}
+
+	// // Delphi-Style Unit "IWBaseWAPControl"
+	[Borland.Delphi.TUnitNameAttribute("IWBaseWAPControl")]
+	public partial class TIWBaseWAPControl : TIWBaseControl, IIWBaseWAPComponent, IIWBaseWAPControl {
+		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
+		[CLSCompliant(false)]
+		new public partial class va : TIWBaseControl.ea {
+			/// <summary>
+			/// TIWBaseWAPControl links to the base control descriptor, not to the WAP
+			/// implementation descriptors; the two hierarchies stay separate.
+			/// </summary>
+			public va() {
+				FInstanceTypeHandle = typeof(TIWBaseWAPControl).TypeHandle;
+				FClassParent = ea.bhf;
+			}
+			/// <summary>
+			/// bya is set before the static constructor of TIWBaseWAPControl is forced, so that
+			/// constructor can read the descriptor.
+			/// </summary>
+			static va() {
+				bya = new TIWBaseWAPControl.va();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWBaseWAPControl).TypeHandle);
+			}
+			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+				System.Object s;
+				s = new TIWBaseWAPControl(AOwner);
+				return s;
+			}
+		}
+	}
+
+} // IWBaseWAPControl

@@ -1,0 +1,55 @@
+namespace IWBaseWAPForm {
+	using System;
+	using System.ComponentModel;
+	using System.Runtime.CompilerServices;
+	using System.Runtime.InteropServices;
+	using System.Security;
+	using System.Web;
+	using System.Web.UI;
+	using System.Web.UI.HtmlControls;
+	using System.Web.SessionState;
+	using Borland.Delphi;
+	using Borland.Delphi.System;
+	using IWBaseComponent;
+	using IWBaseForm;
+	using IWBaseInterfaces;
+	using IWModTypes;
+	using IWTypes;
+	using IWWapInterfaces;
+
+	// // Delphi-Style Unit "IWBaseWAPForm"
+	[Borland.Delphi.TUnitNameAttribute("IWBaseWAPForm")]
+	public partial class TIWBaseWAPForm : TIWBaseForm {
+		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
+		[CLSCompliant(false)]
+		new public partial class vc : TIWBaseForm.gq {
+			/// <summary>
+			/// WAP forms link to the base form descriptor gq.bjv, so they share creation with every
+			/// other form type.
+			/// </summary>
+			public vc() {
+				FInstanceTypeHandle = typeof(TIWBaseWAPForm).TypeHandle;
+				FClassParent = gq.bjv;
+			}
+			static vc() {
+				byc = new TIWBaseWAPForm.vc();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWBaseWAPForm).TypeHandle);
+			}
+			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+				System.Object s;
+				s = new TIWBaseWAPForm(AOwner);
+				return s;
+			}
+			/// <summary>
+			/// Second form constructor: ADummy and c default to 0 and default(xn) when omitted, and
+			/// both are passed on unchanged.
+			/// </summary>
+			public override System.Object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.DefaultParameterValue(0)] System.Int32 ADummy, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.DefaultParameterValue(default(xn))] xn c) {
+				System.Object s;
+				s = new TIWBaseWAPForm(AOwner, ADummy, c);
+				return s;
+			}
+		}
+	}
+
+} // IWBaseWAPForm

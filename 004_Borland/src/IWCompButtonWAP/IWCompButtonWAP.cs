@@ -1,0 +1,79 @@
+namespace IWCompButtonWAP {
+	using System;
+	using System.ComponentModel;
+	using System.Runtime.CompilerServices;
+	using System.Runtime.InteropServices;
+	using System.Security;
+	using System.Web;
+	using System.Web.UI;
+	using System.Web.UI.HtmlControls;
+	using System.Web.SessionState;
+	using Borland.Delphi;
+	using Borland.Delphi.System;
+	using IWBaseComponent;
+	using IWBaseControl;
+	using IWBaseForm;
+	using IWBaseInterfaces;
+	using IWBaseWAPControl;
+	using IWControlWAP;
+	using IWModTypes;
+	using IWTypes;
+	using IWWapInterfaces;
+
+	// // Delphi-Style Unit "IWCompButtonWAP"
+	[Borland.Delphi.TUnitNameAttribute("IWCompButtonWAP")]
+	public partial class TIWCustomButtonWAP : TIWCustomControlWAP, IIWSubmitControl {
+		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
+		[CLSCompliant(false)]
+		new public partial class vk : TIWCustomControlWAP.vh {
+			/// <summary>
+			/// Buttons share vh.byh as their parent with labels, since both derive straight from
+			/// TIWCustomControlWAP.
+			/// </summary>
+			public vk() {
+				FInstanceTypeHandle = typeof(TIWCustomButtonWAP).TypeHandle;
+				FClassParent = vh.byh;
+			}
+			static vk() {
+				byk = new TIWCustomButtonWAP.vk();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWCustomButtonWAP).TypeHandle);
+			}
+			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+				System.Object s;
+				s = new TIWCustomButtonWAP(AOwner);
+				return s;
+			}
+		}
+	}
+
+	// // Delphi-Style Unit "IWCompButtonWAP"
+	[Borland.Delphi.TUnitNameAttribute("IWCompButtonWAP")]
+	public partial class TIWButtonWAP : TIWCustomButtonWAP {
+		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
+		[CLSCompliant(false)]
+		new public partial class vl : TIWCustomButtonWAP.vk {
+			/// <summary>
+			/// Linking to vk.byk places the concrete button one step under the custom button in the
+			/// descriptor chain.
+			/// </summary>
+			public vl() {
+				FInstanceTypeHandle = typeof(TIWButtonWAP).TypeHandle;
+				FClassParent = vk.byk;
+			}
+			/// <summary>
+			/// byl is set before TIWButtonWAP's static constructor is forced, so the descriptor is
+			/// never null when that constructor reads it.
+			/// </summary>
+			static vl() {
+				byl = new TIWButtonWAP.vl();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWButtonWAP).TypeHandle);
+			}
+			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+				System.Object s;
+				s = new TIWButtonWAP(AOwner);
+				return s;
+			}
+		}
+	}
+
+} // IWCompButtonWAP

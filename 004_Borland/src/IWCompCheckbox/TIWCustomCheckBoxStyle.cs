@@ -1,0 +1,6 @@
+namespace IWCompCheckbox {
+    public enum TIWCustomCheckBoxStyle : byte {
+        stNormal,
+        stCool,
+    }
+}

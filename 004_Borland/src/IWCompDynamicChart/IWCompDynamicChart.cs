@@ -1,0 +1,77 @@
+namespace IWCompDynamicChart {
+	using System;
+	using System.ComponentModel;
+	using System.Runtime.CompilerServices;
+	using System.Runtime.InteropServices;
+	using System.Security;
+	using System.Web;
+	using System.Web.UI;
+	using System.Web.UI.HtmlControls;
+	using Borland.Delphi;
+	using Borland.Delphi.System;
+	using Borland.Vcl;
+	using IWBaseForm;
+	using IWBaseHTMLInterfaces;
+	using IWBaseInterfaces;
+	using IWCompGraphSupport;
+	using IWControl;
+	using IWHTML32Interfaces;
+	using IWHTMLContainer;
+	using IWHTMLControls;
+	using IWModTypes;
+	using IWNetControls;
+	using IWTypes;
+
+	// // Delphi-Style Unit "IWCompDynamicChart"
+	[Borland.Delphi.TUnitNameAttribute("IWCompDynamicChart")]
+	public partial class TIWCustomDynamicChart : TIWCustomControl {
+		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
+		[CLSCompliant(false)]
+		new public partial class vt : TIWCustomControl.ew {
+			/// <summary>
+			/// The chart's descriptor has ew.bib as its parent, so charts are created through the
+			/// same chain as other custom controls.
+			/// </summary>
+			public vt() {
+				FInstanceTypeHandle = typeof(TIWCustomDynamicChart).TypeHandle;
+				FClassParent = ew.bib;
+			}
+			static vt() {
+				byt = new TIWCustomDynamicChart.vt();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWCustomDynamicChart).TypeHandle);
+			}
+			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+				System.Object s;
+				s = new TIWCustomDynamicChart(AOwner);
+				return s;
+			}
+		}
+	}
+
+	// // Delphi-Style Unit "IWCompDynamicChart"
+	[Borland.Delphi.TUnitNameAttribute("IWCompDynamicChart")]
+	public partial class TIWDynamicChart : TIWCustomDynamicChart {
+		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
+		[CLSCompliant(false)]
+		new public partial class vu : TIWCustomDynamicChart.vt {
+			/// <summary>
+			/// Linking to vt.byt places the concrete chart one step under the custom chart in the
+			/// descriptor chain.
+			/// </summary>
+			public vu() {
+				FInstanceTypeHandle = typeof(TIWDynamicChart).TypeHandle;
+				FClassParent = vt.byt;
+			}
+			static vu() {
+				byu = new TIWDynamicChart.vu();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWDynamicChart).TypeHandle);
+			}
+			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+				System.Object s;
+				s = new TIWDynamicChart(AOwner);
+				return s;
+			}
+		}
+	}
+
+} // IWCompDynamicChart

@@ -1,0 +1,80 @@
+namespace IWCompDynamicChartLegend {
+	using System;
+	using System.ComponentModel;
+	using System.Runtime.CompilerServices;
+	using System.Runtime.InteropServices;
+	using System.Security;
+	using System.Web;
+	using System.Web.UI;
+	using System.Web.UI.HtmlControls;
+	using Borland.Delphi;
+	using Borland.Delphi.System;
+	using Borland.Vcl;
+	using IWBaseForm;
+	using IWBaseHTMLInterfaces;
+	using IWBaseInterfaces;
+	using IWControl;
+	using IWHTML32Interfaces;
+	using IWHTMLContainer;
+	using IWHTMLControls;
+	using IWModTypes;
+	using IWNetControls;
+	using IWTypes;
+
+	// // Delphi-Style Unit "IWCompDynamicChartLegend"
+	[Borland.Delphi.TUnitNameAttribute("IWCompDynamicChartLegend")]
+	public partial class TIWCustomDynamicChartLegend : TIWCustomControl {
+		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
+		[CLSCompliant(false)]
+		new public partial class vr : TIWCustomControl.ew {
+			/// <summary>
+			/// The legend links to ew.bib, the custom control descriptor it shares with the chart
+			/// and the tree view.
+			/// </summary>
+			public vr() {
+				FInstanceTypeHandle = typeof(TIWCustomDynamicChartLegend).TypeHandle;
+				FClassParent = ew.bib;
+			}
+			/// <summary>
+			/// byr is assigned before the instance class's static constructor is forced, so that
+			/// constructor never reads a null descriptor.
+			/// </summary>
+			static vr() {
+				byr = new TIWCustomDynamicChartLegend.vr();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWCustomDynamicChartLegend).TypeHandle);
+			}
+			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+				System.Object s;
+				s = new TIWCustomDynamicChartLegend(AOwner);
+				return s;
+			}
+		}
+	}
+
+	// // Delphi-Style Unit "IWCompDynamicChartLegend"
+	[Borland.Delphi.TUnitNameAttribute("IWCompDynamicChartLegend")]
+	public partial class TIWDynamicChartLegend : TIWCustomDynamicChartLegend {
+		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
+		[CLSCompliant(false)]
+		new public partial class vs : TIWCustomDynamicChartLegend.vr {
+			/// <summary>
+			/// Reading vr.byr first runs the custom legend's static constructor, so this descriptor
+			/// links to a ready parent.
+			/// </summary>
+			public vs() {
+				FInstanceTypeHandle = typeof(TIWDynamicChartLegend).TypeHandle;
+				FClassParent = vr.byr;
+			}
+			static vs() {
+				bys = new TIWDynamicChartLegend.vs();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWDynamicChartLegend).TypeHandle);
+			}
+			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+				System.Object s;
+				s = new TIWDynamicChartLegend(AOwner);
+				return s;
+			}
+		}
+	}
+
+} // IWCompDynamicChartLegend

@@ -1,0 +1,88 @@
+using System;
+using System.ComponentModel;
+using Borland.Delphi;
+using Borland.Vcl;
+
+namespace IWCompDynamicChartLegend
+{
+    [TUnitName("IWCompDynamicChartLegend")]
+    public class TIWCustomDynamicChartLegend : IWControl.TIWCustomControl
+    {
+        protected internal override void InitControl()
+        {
+            base.InitControl();
+            if (!IWKlooch.Units.IWKlooch.GLicense.CanIDoThis(IWKlooch.TLicenseAbility.laDynChart))
+            {
+                InException.EInException.Toss(IWException.EIWException.bt.bfd, Convert.ToString("This component is not licensed for the version of DynChart"));
+            }
+            set_Clip(true);
+            RenderSize = true;
+            base.Height = 80;
+            base.Width = 200;
+            return;
+        }
+        public override IWHTMLTag.TIWHTMLTag RenderHTML(IWRenderContext.TIWBaseHTMLComponentContext AContext)
+        {
+            IWHTMLTag.TIWHTMLTag c;
+            c = new IWHTMLTag.TIWHTMLTag(Convert.ToString("input"), (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, (IWMarkupLanguageTag.xm)(byte)0);
+            try
+            {
+                c.AddStringParam(Convert.ToString("name"), HTMLName);
+                c.Contents.AddText(Convert.ToString("</input>"), false);
+            }
+            catch (Exception __exception_1)
+            {
+                object _e;
+                object s;
+                _e = (__exception_1 is System.Runtime.CompilerServices.RuntimeWrappedException ? ((System.Runtime.CompilerServices.RuntimeWrappedException)__exception_1).WrappedException : __exception_1);
+                Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = _e;
+                s = c;
+                Borland.Vcl.Units.SysUtils.FreeAndNil(ref s);
+                c = s as IWHTMLTag.TIWHTMLTag;
+                throw;
+            }
+            return c;
+        }
+        static TIWCustomDynamicChartLegend()
+        {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IWCompDynamicChartLegend.Units.IWCompDynamicChartLegend).TypeHandle);
+            return;
+        }
+
+        public TIWCustomDynamicChartLegend(Component AOwner) : base(AOwner)
+        {
+            return;
+        }
+    }
+
+    [TUnitName("IWCompDynamicChartLegend")]
+    public class TIWDynamicChartLegend : TIWCustomDynamicChartLegend
+    {
+        [Browsable(true)]
+        public string FriendlyName
+        {
+            get
+            {
+                string c;
+                c = base.FriendlyName;
+                return c;
+            }
+
+            set
+            {
+                base.FriendlyName = value;
+            }
+        }
+
+        static TIWDynamicChartLegend()
+        {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IWCompDynamicChartLegend.Units.IWCompDynamicChartLegend).TypeHandle);
+            return;
+        }
+
+        public TIWDynamicChartLegend(Component AOwner) : base(AOwner)
+        {
+            return;
+        }
+    }
+}

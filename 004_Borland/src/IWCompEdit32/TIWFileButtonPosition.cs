@@ -1,0 +1,6 @@
+namespace IWCompEdit32 {
+    public enum TIWFileButtonPosition : byte {
+        ubpBelowEdit,
+        ubpNextToBrowse,
+    }
+}

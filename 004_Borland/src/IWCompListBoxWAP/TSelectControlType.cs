@@ -1,0 +1,7 @@
+namespace IWCompListBoxWAP {
+    public enum TSelectControlType : byte {
+        sctListbox,
+        sctCombobox,
+        sctCheckBox,
+    }
+}

@@ -1,0 +1,27 @@
+namespace IWCompMPEG {
+    using System;
+    
+    [Borland.Delphi.TUnitNameAttribute("IWCompMPEG")]
+    public partial class TIWMPEG : IWCompObject.TIWCustomObject {
+        [System.CLSCompliantAttribute(false)]
+        [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+        public partial class th : IWCompObject.TIWCustomObject.sn {
+            public th() {
+                FInstanceTypeHandle = typeof(TIWMPEG).TypeHandle;
+                // TIWMPEG has no custom intermediate class, so it links directly to the object
+                // control descriptor.
+                FClassParent = IWCompObject.TIWCustomObject.sn.bvn;
+            }
+            static th() {
+                // Single shared descriptor. It is assigned before the control's class constructor
+                // is forced.
+                bwh = new IWCompMPEG.TIWMPEG.th();
+                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWMPEG).TypeHandle);
+            }
+            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+                object c = new TIWMPEG(AOwner);
+                return c;
+            }
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace IWCompObject {
+    public enum TIWObjectParamValueType : byte {
+        vtRef,
+        vtData,
+        vtObject,
+    }
+}

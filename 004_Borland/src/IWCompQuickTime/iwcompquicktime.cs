@@ -1,0 +1,684 @@
+using System.ComponentModel;
+using System.ComponentModel.Design;
+using System.Runtime.InteropServices;
+using Borland.Delphi;
+using Borland.Delphi.Exceptions;
+using Borland.Delphi.Interfaces;
+using Borland.Delphi.System;
+using Borland.Delphi.Locks;
+using Borland.Delphi.SysInit;
+using Borland.Delphi.Classes;
+using System.Runtime.CompilerServices;
+using System.Security;
+using Borland.Vcl;
+using IWTypes;
+using IWColor;
+using IWXMLTag;
+using IWControl;
+using IWCompButton;
+using IWTemplateProcessor;
+using IWHTMLContainer;
+using SWMarkupTagParamList;
+using IWHTMLTag;
+using IWCompGrids;
+using IWMarkupLanguageTag;
+using IWFont;
+using IWApplication;
+using MetaStringList;
+using ClientZlib;
+using IWRenderContext;
+using IWContainer;
+using IWHTML40Container;
+using IWMarkupLanguageRenderer;
+using SWFormProcessor;
+using SWSystem;
+using IWStreamDef;
+using StreamIO;
+using Borland.Delphi.Units;
+using Borland.Vcl.Units;
+using IWCompCheckbox;
+using IWFileReference;
+using IWGlobal;
+using IWCompObject;
+
+namespace IWCompQuickTime 
+{
+	using System.ComponentModel;
+
+	[TUnitName("IWCompQuickTime")]
+	public class TIWCustomQuickTime : TIWCustomObject
+	{
+		protected internal bool FAutoPlay;
+		protected internal TColor FBGColor;
+		protected internal bool FCache;
+		protected internal bool FController;
+		protected internal int FHeight;
+		protected internal bool FHidden;
+		protected internal string FHRef;
+		protected internal bool FKioskMode;
+		protected internal bool FLoop;
+		protected internal string FMovieName;
+		protected internal int FPan;
+		protected internal bool FPlayEveryFrame;
+		protected internal string FScale;
+		protected internal int FVolume;
+		protected internal int FWidth;
+
+		protected internal void SetMovFile([In] TIWFileReference Value)
+		{
+			FMovFile.Assign(Value);
+			FFileReference = Value.Location(IWGlobal.Units.IWGlobal.GServerController.FilesURL);
+		}
+
+		protected internal void DoFileReferenceChage(object Sender)
+		{
+			if ((((int)Borland.Vcl.TComponentHelper.get_ComponentState(this)) & 16) == 0)
+			{
+				CodeBase = IWGlobal.Units.IWGlobal.GServerController.FilesURL;
+				if (CodeBase == string.Empty)
+				{
+					CodeBase = string.Intern("http://www.mediaeventservices.com/qtctrls.cab");
+				}
+
+				if (CodeBase[0] == '/')
+				{
+					CodeBase = CodeBase.Substring(1, CodeBase.Length - 1);
+				}
+
+				if (Borland.Delphi.Units.System.Pos(string.Intern("http:"), CodeBase) != 1)
+				{
+					CodeBase = string.Concat(string.Intern("http://"), CodeBase);
+				}
+
+				Data = string.Concat(CodeBase, SysUtils.ExtractFileName(MovFile.Filename));
+			}
+		}
+
+		[BrowsableAttribute(false)]
+		public bool AutoPlay
+		{
+			get
+			{
+				bool result = FAutoPlay;
+				return result;
+			}
+
+			set
+			{
+				FAutoPlay = value;
+			}
+		}
+
+		[BrowsableAttribute(false)]
+		public TColor BGColor
+		{
+			get
+			{
+				TColor result = FBGColor;
+				return result;
+			}
+
+			set
+			{
+				FBGColor = value;
+			}
+		}
+
+		[BrowsableAttribute(false)]
+		public bool Cache
+		{
+			get
+			{
+				bool result = FCache;
+				return result;
+			}
+
+			set
+			{
+				FCache = value;
+			}
+		}
+
+		[BrowsableAttribute(false)]
+		public bool Controller
+		{
+			get
+			{
+				bool result = FController;
+				return result;
+			}
+
+			set
+			{
+				FController = value;
+			}
+		}
+
+		[BrowsableAttribute(false)]
+		public bool Hidden
+		{
+			get
+			{
+				bool result = FHidden;
+				return result;
+			}
+
+			set
+			{
+				FHidden = value;
+			}
+		}
+
+		[BrowsableAttribute(false)]
+		public string HRef
+		{
+			get
+			{
+				string result = FHRef;
+				return result;
+			}
+
+			set
+			{
+				FHRef = value;
+			}
+		}
+
+		[BrowsableAttribute(false)]
+		public bool KioskMode
+		{
+			get
+			{
+				bool result = FKioskMode;
+				return result;
+			}
+
+			set
+			{
+				FKioskMode = value;
+			}
+		}
+
+		[BrowsableAttribute(false)]
+		public bool Loop
+		{
+			get
+			{
+				bool result = FLoop;
+				return result;
+			}
+
+			set
+			{
+				FLoop = value;
+			}
+		}
+
+		[BrowsableAttribute(false)]
+		public TIWFileReference MovFile
+		{
+			get
+			{
+				TIWFileReference result = FMovFile;
+				return result;
+			}
+
+			[param: In]
+			set
+			{
+				SetMovFile(value);
+			}
+		}
+
+		[BrowsableAttribute(false)]
+		public string MovieName
+		{
+			get
+			{
+				string result = FMovieName;
+				return result;
+			}
+
+			set
+			{
+				FMovieName = value;
+			}
+		}
+
+		[BrowsableAttribute(false)]
+		public int Pan
+		{
+			get
+			{
+				int result = FPan;
+				return result;
+			}
+
+			set
+			{
+				FPan = value;
+			}
+		}
+
+		[BrowsableAttribute(false)]
+		public bool PlayEveryFrame
+		{
+			get
+			{
+				bool result = FPlayEveryFrame;
+				return result;
+			}
+
+			set
+			{
+				FPlayEveryFrame = value;
+			}
+		}
+
+		[BrowsableAttribute(false)]
+		public string Scale
+		{
+			get
+			{
+				string result = FScale;
+				return result;
+			}
+
+			set
+			{
+				FScale = value;
+			}
+		}
+
+		[BrowsableAttribute(false)]
+		public int Volume
+		{
+			get
+			{
+				int result = FVolume;
+				return result;
+			}
+
+			set
+			{
+				FVolume = value;
+			}
+		}
+
+		protected internal override void InitControl()
+		{
+			base.InitControl();
+			FClassID = string.Intern("clsid:02BF25D5-8C17-4B23-BC80-D3488ABDDC6B");
+			FCodeBase = string.Intern("http://www.apple.com/qtactivex/qtplugin.cab#version=5,0,2,0");
+			FPluginsPage = string.Intern("http://www.apple.com/quicktime/download/");
+			FMovFile = new TIWFileReference();
+			FRenderEMBED = true;
+			FHRef = "";
+			FMovieName = "";
+			FScale = "";
+		}
+
+		protected override void Dispose(bool ADispose)
+		{
+			object TempObject = FMovFile;
+			Borland.Vcl.Units.SysUtils.FreeAndNil(ref TempObject);
+			FMovFile = TempObject as TIWFileReference;
+			base.Dispose(ADispose);
+		}
+
+		public override TIWHTMLTag RenderHTML(TIWBaseHTMLComponentContext AContext)
+		{
+			TIWObjectParam NewParam;
+			TIWHTMLTag result;
+			((TCollection)Params).Clear();
+			NewParam = FParams.Add();
+			NewParam.Name = string.Intern("autoplay");
+			NewParam.Value = SWSystem.Units.SWSystem.iif(AutoPlay, string.Intern("true"), string.Intern("false"));
+			NewParam = FParams.Add();
+			NewParam.Name = string.Intern("bgcolor");
+			NewParam.Value = IWColor.Units.IWColor.ColorToRGBString(BGColor);
+			NewParam = FParams.Add();
+			NewParam.Name = string.Intern("cache");
+			NewParam.Value = SWSystem.Units.SWSystem.iif(Cache, string.Intern("True"), string.Intern("false"));
+			NewParam = FParams.Add();
+			NewParam.Name = string.Intern("controller");
+			NewParam.Value = SWSystem.Units.SWSystem.iif(Controller, string.Intern("true"), string.Intern("false"));
+			NewParam = FParams.Add();
+			NewParam.Name = string.Intern("height");
+			NewParam.Value = SysUtils.IntToStr(base.Height);
+			NewParam = FParams.Add();
+			NewParam.Name = string.Intern("hidden");
+			NewParam.Value = SWSystem.Units.SWSystem.iif(Hidden, string.Intern("true"), string.Intern("false"));
+			NewParam = FParams.Add();
+			NewParam.Name = string.Intern("href");
+			NewParam.Value = HRef;
+			NewParam = FParams.Add();
+			NewParam.Name = string.Intern("kioskmode");
+			NewParam.Value = SWSystem.Units.SWSystem.iif(KioskMode, string.Intern("true"), string.Intern("false"));
+			NewParam = FParams.Add();
+			NewParam.Name = string.Intern("loop");
+			NewParam.Value = SWSystem.Units.SWSystem.iif(Loop, string.Intern("true"), string.Intern("false"));
+			FFileReference = MovFile.Location(IWGlobal.Units.IWGlobal.GServerController.FilesURL);
+			NewParam = FParams.Add();
+			NewParam.Name = string.Intern("src");
+			NewParam.Value = FFileReference;
+			NewParam = FParams.Add();
+			NewParam.Name = string.Intern("target");
+			NewParam.Value = MovieName;
+			NewParam = FParams.Add();
+			NewParam.Name = string.Intern("pan");
+			NewParam.Value = SysUtils.IntToStr(Pan);
+			NewParam = FParams.Add();
+			NewParam.Name = string.Intern("playeveryframe");
+			NewParam.Value = SWSystem.Units.SWSystem.iif(PlayEveryFrame, string.Intern("true"), string.Intern("false"));
+			NewParam = FParams.Add();
+			NewParam.Name = string.Intern("scale");
+			NewParam.Value = Scale;
+			NewParam = FParams.Add();
+			NewParam.Name = string.Intern("volume");
+			NewParam.Value = SysUtils.IntToStr(Volume);
+			NewParam = FParams.Add();
+			NewParam.Name = string.Intern("width");
+			NewParam.Value = SysUtils.IntToStr(base.Width);
+			result = base.RenderHTML(AContext);
+			return result;
+		}
+
+		static TIWCustomQuickTime()
+		{
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Units.IWCompQuickTime).TypeHandle);
+		}
+
+		public TIWCustomQuickTime(Component AOwner)
+			: base(AOwner)
+		{
+
+		}
+	}
+
+	[TUnitName("IWCompQuickTime")]
+	public class TIWQuickTime : TIWCustomQuickTime
+	{
+		[BrowsableAttribute(true)]
+		public new bool AutoPlay
+		{
+			get
+			{
+				bool result = base.AutoPlay;
+				return result;
+			}
+
+			set
+			{
+				base.AutoPlay = value;
+			}
+		}
+
+		[BrowsableAttribute(true)]
+		public new TColor BGColor
+		{
+			get
+			{
+				TColor result = base.BGColor;
+				return result;
+			}
+
+			set
+			{
+				base.BGColor = value;
+			}
+		}
+
+		[BrowsableAttribute(true)]
+		public new bool Cache
+		{
+			get
+			{
+				bool result = base.Cache;
+				return result;
+			}
+
+			set
+			{
+				base.Cache = value;
+			}
+		}
+
+		[BrowsableAttribute(true)]
+		public new bool Controller
+		{
+			get
+			{
+				bool result = base.Controller;
+				return result;
+			}
+
+			set
+			{
+				base.Controller = value;
+			}
+		}
+
+		[BrowsableAttribute(true)]
+		public new string FriendlyName
+		{
+			get
+			{
+				string result = base.FriendlyName;
+				return result;
+			}
+
+			set
+			{
+				base.FriendlyName = value;
+			}
+		}
+
+		[BrowsableAttribute(true)]
+		public new int Height
+		{
+			get
+			{
+				int result = base.Height;
+				return result;
+			}
+
+			set
+			{
+				base.Height = value;
+			}
+		}
+
+		[BrowsableAttribute(true)]
+		public new bool Hidden
+		{
+			get
+			{
+				bool result = base.Hidden;
+				return result;
+			}
+
+			set
+			{
+				base.Hidden = value;
+			}
+		}
+
+		[BrowsableAttribute(true)]
+		public new string HRef
+		{
+			get
+			{
+				string result = base.HRef;
+				return result;
+			}
+
+			set
+			{
+				base.HRef = value;
+			}
+		}
+
+		[BrowsableAttribute(true)]
+		public new bool KioskMode
+		{
+			get
+			{
+				bool result = base.KioskMode;
+				return result;
+			}
+
+			set
+			{
+				base.KioskMode = value;
+			}
+		}
+
+		[BrowsableAttribute(true)]
+		public new bool Loop
+		{
+			get
+			{
+				bool result = base.Loop;
+				return result;
+			}
+
+			set
+			{
+				base.Loop = value;
+			}
+		}
+
+		[BrowsableAttribute(true)]
+		public new string PluginsPage
+		{
+			get
+			{
+				string result = base.PluginsPage;
+				return result;
+			}
+
+			set
+			{
+				base.PluginsPage = value;
+			}
+		}
+
+		[BrowsableAttribute(true)]
+		public new TIWFileReference MovFile
+		{
+			get
+			{
+				TIWFileReference result = base.MovFile;
+				return result;
+			}
+
+			[param: In]
+			set
+			{
+				base.MovFile = value;
+			}
+		}
+
+		[BrowsableAttribute(true)]
+		public new string MovieName
+		{
+			get
+			{
+				string result = base.MovieName;
+				return result;
+			}
+
+			set
+			{
+				base.MovieName = value;
+			}
+		}
+
+		[BrowsableAttribute(true)]
+		public new int Pan
+		{
+			get
+			{
+				int result = base.Pan;
+				return result;
+			}
+
+			set
+			{
+				base.Pan = value;
+			}
+		}
+
+		[BrowsableAttribute(true)]
+		public new bool PlayEveryFrame
+		{
+			get
+			{
+				bool result = base.PlayEveryFrame;
+				return result;
+			}
+
+			set
+			{
+				base.PlayEveryFrame = value;
+			}
+		}
+
+		[BrowsableAttribute(true)]
+		public new string Scale
+		{
+			get
+			{
+				string result = base.Scale;
+				return result;
+			}
+
+			set
+			{
+				base.Scale = value;
+			}
+		}
+
+		[BrowsableAttribute(true)]
+		public new int Volume
+		{
+			get
+			{
+				int result = base.Volume;
+				return result;
+			}
+
+			set
+			{
+				base.Volume = value;
+			}
+		}
+
+		[BrowsableAttribute(true)]
+		public new int Width
+		{
+			get
+			{
+				int result = base.Width;
+				return result;
+			}
+
+			set
+			{
+				base.Width = value;
+			}
+		}
+
+		static TIWQuickTime()
+		{
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Units.IWCompQuickTime).TypeHandle);
+		}
+
+		public TIWQuickTime(Component AOwner)
+			: base(AOwner)
+		{
+
+		}
+	}
+}

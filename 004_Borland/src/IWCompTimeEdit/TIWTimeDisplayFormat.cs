@@ -1,0 +1,9 @@
+namespace IWCompTimeEdit {
+    public enum TIWTimeDisplayFormat : byte {
+        dfAuto,
+        dfMinutes,
+        dfHours,
+        dfDays,
+        dfWeeks,
+    }
+}

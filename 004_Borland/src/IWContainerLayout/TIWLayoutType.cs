@@ -1,0 +1,6 @@
+namespace IWContainerLayout {
+    public enum TIWLayoutType : byte {
+        ltGrid,
+        ltFlow,
+    }
+}

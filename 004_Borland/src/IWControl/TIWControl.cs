@@ -1,0 +1,154 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Borland.Delphi;
+using Borland.Delphi.Exceptions;
+using Borland.Vcl;
+using Borland.Vcl.Design;
+using IWBaseComponent;
+using IWBaseControl;
+using IWBaseHTMLControl;
+using IWBaseInterfaces;
+using IWEnhancedRenderAttributes;
+using IWHTML40Interfaces;
+using IWJavaScript;
+using IWMFAux;
+using IWNETFileParser;
+using IWRenderContext;
+using IWTypes;
+
+namespace IWControl
+{
+	[TUnitName("IWControl")]
+	public class TIWControl : TIWCustomControl, IIWInputControl, IIWSubmitControl, IIWInputControl40
+	{
+		/// <summary>
+		/// When the parent asks for update notification, it is told of the new value before the
+		/// control invalidates itself, so the parent sees the change before the next render.
+		/// </summary>
+		protected internal virtual void SetValue([In] string AValue)
+		{
+            if (IWBaseInterfaces.Units.IWBaseInterfaces.RequiresUpdateNotification(Parent))
+            {
+				var c = IWBaseInterfaces.Units.IWBaseInterfaces.UpdateNotifiedInterface(Parent);
+				c.NotifyUpdate(this, AValue);
+            }
+
+			((TIWCustomControl)this).Invalidate();
+        }
+
+		/// <summary>
+		/// Explicit interface forwarding, so calls through IIWInputControl reach the virtual method
+		/// and any override.
+		/// </summary>
+		void IIWInputControl.SetValue(string AValue)
+		{
+			this.SetValue(AValue);
+		}
+
+		protected internal string GetSubmitParam()
+		{
+			// Returns the stored field as is; it may be null or empty if no submit parameter was
+			// ever set.
+			string Result = FSubmitParam;
+			return Result;
+		}
+
+		string IIWSubmitControl.GetSubmitParam()
+		{
+			return this.GetSubmitParam();
+		}
+
+		static TIWControl()
+		{
+			// Runs the unit initialiser first so unit-level state exists before any control is
+			// built.
+			RuntimeHelpers.RunClassConstructor(typeof(IWControl.Units.IWControl).TypeHandle);
+		}
+
+		public TIWControl(System.ComponentModel.Component AOwner)
+			: base(AOwner)
+		{
+		}
+
+		/// <summary>
+		/// The overrides below forward to the base unchanged; they exist to re-expose the members
+		/// at this level.
+		/// </summary>
+		protected internal override bool get_SubmitOnAsyncEvent()
+		{
+			bool Result = base.SubmitOnAsyncEvent;
+			return Result;
+		}
+
+		protected internal override void set_SubmitOnAsyncEvent(bool aValue)
+		{
+			base.SubmitOnAsyncEvent = aValue;
+		}
+
+		protected internal override void Submit([In] string AValue)
+		{
+			base.Submit(AValue);
+		}
+
+		protected internal new TSubmitProc getSubmitProc()
+		{
+			TSubmitProc Result = base.getSubmitProc();
+			return Result;
+		}
+
+		TSubmitProc IIWSubmitControl.getSubmitProc()
+		{
+			return this.getSubmitProc();
+		}
+
+		public TIWControlEncode get_ControlEncode()
+		{
+			TIWControlEncode Result = base.ControlEncode;
+			return Result;
+		}
+
+		public void set_ControlEncode(TIWControlEncode AValue)
+		{
+			base.ControlEncode = AValue;
+		}
+
+		protected internal override void SetFileValue(THTTPFile AFile)
+		{
+			base.SetFileValue(AFile);
+		}
+
+		protected internal bool get_Editable()
+		{
+			bool Result = base.Editable;
+			return Result;
+		}
+
+		protected internal override void set_Editable(bool aValue)
+		{
+			base.set_Editable(aValue);
+		}
+
+		protected internal bool get_NonEditableAsLabel()
+		{
+			bool Result = base.NonEditableAsLabel;
+			return Result;
+		}
+
+		protected internal void set_NonEditableAsLabel(bool AValue)
+		{
+			base.NonEditableAsLabel = AValue;
+		}
+
+		protected internal override void GetInputControlNames(TStringList ANames)
+		{
+			base.GetInputControlNames(ANames);
+		}
+
+		protected internal override bool IsForThisControl(string AName)
+		{
+			// Whether a posted name belongs to this control is decided entirely by the base class.
+			bool Result = base.IsForThisControl(AName);
+			return Result;
+		}
+	}
+}

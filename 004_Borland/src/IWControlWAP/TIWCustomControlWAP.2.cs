@@ -1,0 +1,54 @@
+namespace IWControlWAP {
+	using System;
+	using System.ComponentModel;
+	using System.Runtime.CompilerServices;
+	using System.Runtime.InteropServices;
+	using System.Security;
+	using System.Web;
+	using System.Web.UI;
+	using System.Web.UI.HtmlControls;
+	using System.Web.SessionState;
+	using Borland.Delphi;
+	using Borland.Delphi.System;
+	using IWBaseComponent;
+	using IWBaseControl;
+	using IWBaseForm;
+	using IWBaseInterfaces;
+	using IWBaseWAPControl;
+	using IWCompLabel;
+	using IWCompMemo;
+	using IWModTypes;
+	using IWTypes;
+	using IWWapInterfaces;
+
+	// // Delphi-Style Unit "IWControlWAP"
+	[Borland.Delphi.TUnitNameAttribute("IWControlWAP")]
+	public partial class TIWCustomControlWAP : TIWBaseWAPControl, IIWXHTMLMPComponent {
+		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
+		[CLSCompliant(false)]
+		new public partial class vh : TIWBaseWAPControl.va {
+			/// <summary>
+			/// The custom WAP control links to va.bya, so every WAP control reached through it also
+			/// inherits the base WAP control's creation.
+			/// </summary>
+			public vh() {
+				FInstanceTypeHandle = typeof(TIWCustomControlWAP).TypeHandle;
+				FClassParent = va.bya;
+			}
+			static vh() {
+				byh = new TIWCustomControlWAP.vh();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWCustomControlWAP).TypeHandle);
+			}
+			/// <summary>
+			/// The factory hands the owner to the constructor unchanged; null handling is left to
+			/// that constructor.
+			/// </summary>
+			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+				System.Object s;
+				s = new TIWCustomControlWAP(AOwner);
+				return s;
+			}
+		}
+	}
+
+} // IWControlWAP

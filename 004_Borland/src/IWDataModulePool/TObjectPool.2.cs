@@ -1,0 +1,42 @@
+namespace IWDataModulePool {
+	using System;
+	using System.Runtime.CompilerServices;
+	using System.Runtime.InteropServices;
+	using System.Security;
+	using System.Web;
+	using System.Web.UI;
+	using System.Web.UI.HtmlControls;
+	using System.Web.SessionState;
+	using Borland.Delphi;
+	using Borland.Delphi.System;
+
+	// // Delphi-Style Unit "IWDataModulePool"
+	[Borland.Delphi.TUnitNameAttribute("IWDataModulePool")]
+	public partial class TObjectPool : System.IDisposable {
+		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
+		[CLSCompliant(false)]
+		new public partial class us : Borland.Delphi.__na21253d601aa31a4612b438b {
+			/// <summary>
+			/// FClassParent is not set here because TObjectPool has no descriptor parent in this
+			/// chain, making it a root of its own.
+			/// </summary>
+			public us() {
+				FInstanceTypeHandle = typeof(TObjectPool).TypeHandle;
+			}
+			static us() {
+				bxs = new TObjectPool.us();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TObjectPool).TypeHandle);
+			}
+			/// <summary>
+			/// The factory takes no owner because the pool is created without one; the method is
+			/// virtual rather than an override since nothing above declares it.
+			/// </summary>
+			public virtual System.Object __n44d8890f883820620ec58307() {
+				System.Object s;
+				s = new TObjectPool();
+				return s;
+			}
+		}
+}
+
+} // IWDataModulePool

@@ -1,0 +1,14 @@
+namespace IWException.Units
+{
+	public sealed class IWException
+	{
+		static IWException()
+		{
+			Initialize();
+		}
+
+		public static void Initialize()
+		{
+		}
+	}
+}

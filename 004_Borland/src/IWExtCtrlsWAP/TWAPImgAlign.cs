@@ -1,0 +1,7 @@
+namespace IWExtCtrlsWAP {
+    public enum TWAPImgAlign : byte {
+        twiaTop,
+        twiaBottom,
+        twiaMiddle,
+    }
+}

@@ -1,0 +1,218 @@
+using System;
+using System.ComponentModel;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Borland.Vcl;
+using Borland.Delphi;
+
+namespace IWGridCommon {
+  [TUnitName("IWGridCommon")]
+  public partial class TIWGridBorderColors : MarshalByRefObject, __n529e580687b6b2426e710764 {
+    /// <summary>
+    /// Sentinel colour used as "no colour"; it sits outside the normal range of colour values so it
+    /// cannot collide with a real one.
+    /// </summary>
+    private const TColor ColorNone = (TColor) 0x1FFFFFFF;
+    
+    [CLSCompliant(false)]
+    [ComVisible(false)]
+    public partial class no : __na21253d601aa31a4612b438b {
+      public no () {
+        FInstanceTypeHandle = typeof (TIWGridBorderColors).TypeHandle;
+      }
+      
+      /// <summary>
+      /// Creates the single metaclass instance before the type's own static initialisation is
+      /// triggered.
+      /// </summary>
+      static no () {
+        bqq = new no ();
+        RuntimeHelpers.RunClassConstructor (typeof (TIWGridBorderColors).TypeHandle);
+      }
+      
+      public virtual object __n44d8890f883820620ec58307 () {
+        System.Object c = new TIWGridBorderColors ();
+        return c;
+      }
+      
+      public virtual object __n44d8890f883820620ec58307 (TColor AColor, TColor ALight, TColor ADark) {
+        System.Object c = new TIWGridBorderColors (AColor, ALight, ADark);
+        return c;
+      }
+    }
+    
+    /// <summary>
+    /// With no arguments, all three border colours start at the "no colour" sentinel, which is
+    /// converted through IWColor.fromTColor before it is stored.
+    /// </summary>
+    public TIWGridBorderColors () {
+      TPersistentHelper.Create (this);
+      Color = IWColor.Units.IWColor.fromTColor (ColorNone);
+      Light = IWColor.Units.IWColor.fromTColor (ColorNone);
+      Dark = IWColor.Units.IWColor.fromTColor (ColorNone);
+    }
+    
+    /// <summary>
+    /// The three colours are stored exactly as given, with no fromTColor conversion, unlike the
+    /// sentinel defaults in the parameterless constructor.
+    /// </summary>
+    public TIWGridBorderColors (TColor AColor, TColor ALight, TColor ADark) {
+      TPersistentHelper.Create (this);
+      FColor = AColor;
+      FLight = ALight;
+      FDark = ADark;
+    }
+    
+    [Browsable(true)]
+    public TColor Color {
+      get {
+        TColor c = FColor;
+        return c;
+      }
+      
+      // Plain field write that raises no change notification and does not repaint anything, unlike
+      // TIWBorderOptions.
+      set {
+        FColor = value;
+      }
+    }
+    
+    [Browsable(true)]
+    public TColor Light {
+      get {
+        TColor c = FLight;
+        return c;
+      }
+      
+      set {
+        FLight = value;
+      }
+    }
+    
+    [Browsable(true)]
+    public TColor Dark {
+      get {
+        TColor c = FDark;
+        return c;
+      }
+      
+      set {
+        FDark = value;
+      }
+    }
+    
+    /// <summary>
+    /// No copying specific to this class; all three colours travel only through the shared
+    /// persistent helper.
+    /// </summary>
+    protected internal virtual void AssignTo (MarshalByRefObject Dest) {
+      TPersistentHelper.AssignTo (this, Dest);
+    }
+    
+    void __n529e580687b6b2426e710764.AssignTo (MarshalByRefObject Dest) {
+      AssignTo (Dest);
+    }
+    
+    protected internal virtual void DefineProperties (TFiler Filer) {
+      TPersistentHelper.DefineProperties (this, Filer);
+    }
+    
+    void __n529e580687b6b2426e710764.DefineProperties (TFiler Filer) {
+      DefineProperties (Filer);
+    }
+    
+    protected internal virtual MarshalByRefObject GetOwner () {
+      MarshalByRefObject c = TPersistentHelper.GetOwner (this);
+      return c;
+    }
+    
+    MarshalByRefObject __n529e580687b6b2426e710764.GetOwner () {
+      MarshalByRefObject c = GetOwner ();
+      return c;
+    }
+    
+    public virtual void Assign (MarshalByRefObject Source) {
+      TPersistentHelper.Assign (this, Source);
+    }
+    
+    public virtual string GetNamePath () {
+      string c = TPersistentHelper.GetNamePath (this);
+      return c;
+    }
+    
+    public virtual IDesignerNotify GetRootDesigner () {
+      IDesignerNotify c = TPersistentHelper.GetRootDesigner (this);
+      return c;
+    }
+    
+    public void Free () {
+      TObjectHelper.Free (this);
+    }
+    
+    [return:TAliasType(typeof(__na21253d601aa31a4612b438b))]
+    public __na21253d601aa31a4612b438b ClassType () {
+      __na21253d601aa31a4612b438b c = TObjectHelper.ClassType (this);
+      return c;
+    }
+    
+    [TMethod(4u)]
+    public static string ClassName (no Self) {
+      string c = TObjectHelper.ClassName (Self);
+      return c;
+    }
+    
+    [TMethod(4u)]
+    public static bool ClassNameIs (no Self, [In] string Name) {
+      bool c = TObjectHelper.ClassNameIs (Self, Name);
+      return c;
+    }
+    
+    [TMethod(4u)]
+    [return:TAliasType(typeof(__na21253d601aa31a4612b438b))]
+    public static __na21253d601aa31a4612b438b ClassParent (no Self) {
+      __na21253d601aa31a4612b438b c = TObjectHelper.ClassParent (Self);
+      return c;
+    }
+    
+    [TMethod(4u)]
+    public static Type ClassInfo (no Self) {
+      Type c = TObjectHelper.ClassInfo (Self);
+      return c;
+    }
+    
+    [TMethod(4u)]
+    public static bool InheritsFrom (no Self, __na21253d601aa31a4612b438b AClass) {
+      bool c = TObjectHelper.InheritsFrom (Self, AClass);
+      return c;
+    }
+    
+    [TMethod(4u)]
+    public static MemberInfo MethodAddress (no Self, [In] string AName) {
+      MemberInfo c = TObjectHelper.MethodAddress (Self, AName);
+      return c;
+    }
+    
+    [TMethod(4u)]
+    public static string MethodName (no Self, MemberInfo ACode) {
+      string c = TObjectHelper.MethodName (Self, ACode);
+      return c;
+    }
+    
+    public object FieldAddress ([In] string AName) {
+      object c = TObjectHelper.FieldAddress (this, AName);
+      return c;
+    }
+    
+    public void Dispatch (ref object Message) {
+      TObjectHelper.Dispatch (this, ref Message);
+    }
+    
+    /// <summary>
+    /// Forces the unit's class constructor to run before first use of this type.
+    /// </summary>
+    static TIWGridBorderColors () {
+      RuntimeHelpers.RunClassConstructor (typeof (Units.IWGridCommon).TypeHandle);
+    }
+  }
+}

@@ -1,0 +1,89 @@
+using System;
+using System.ComponentModel;
+using Borland.Delphi;
+using Borland.Vcl;
+
+namespace IWGrids
+{
+	[TUnitNameAttribute("IWGrids")]
+	public class TIWGridCells : TOwnedCollection
+	{
+		private bool FDoRefreshControl;
+
+		public TIWGridCell Add()
+		{
+			// add a new Data_Cell item
+			// the New method will take care of making sure the Data_Cell is assigned to the collection
+			TIWGridCell result = (object)base.Add() as TIWGridCell;
+			return result;
+		}
+		
+		public System.MarshalByRefObject Owner()
+		{
+			// Used by access methods to retrieve the owner component
+			System.MarshalByRefObject result = base.GetOwner();
+			return result;
+		}
+		
+		public void Invalidate()
+		{
+			DoRefreshControl = true;
+			// if already owned, ask the owner to re-render itself, otherwise do nothing
+			if(Owner() != null && Owner() is TControl && (TComponentHelper.get_ComponentState((System.ComponentModel.Component)((Owner() as TControl))) & TComponentState.csDestroying) == 0)
+			{
+				((TControl)Owner()).Invalidate();
+			}
+		}
+		
+		[System.ComponentModel.BrowsableAttribute(false)]
+		public bool DoRefreshControl
+		{
+			get
+			{
+				bool result = FDoRefreshControl;
+				return result;
+			}
+			set
+			{
+				FDoRefreshControl = value;
+			}
+		}
+	
+		static TIWGridCells()
+		{
+			// The static constructor is used to initialize the unit.
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IWGrids.Units.IWGrids).TypeHandle);
+		}
+
+		public TIWGridCells(System.MarshalByRefObject AOwner, [TAliasType(typeof(TCollectionItem.__n60825413b35711fca7359582))] TCollectionItem.__n60825413b35711fca7359582 ItemClass) : base(AOwner, ItemClass)
+		{
+		}
+
+		[CLSCompliant(false)]
+		[System.Runtime.InteropServices.ComVisible(false)]
+		public class MetaTIWGridCells : Borland.Vcl.TOwnedCollection.__n8a68af197ef94bce945cea73
+		{
+			public static MetaTIWGridCells Instance;
+
+			public MetaTIWGridCells() : base()
+			{
+				FInstanceTypeHandle = typeof(TIWGridCells).TypeHandle;
+				FClassParent = Borland.Vcl.TOwnedCollection.__n8a68af197ef94bce945cea73.__nb235c1e93c71e7796b98d39c;
+			}
+			
+			static MetaTIWGridCells() 
+			{
+				// Register the metaclass instance
+				Instance = new TIWGridCells.MetaTIWGridCells();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWGridCells).TypeHandle);
+			}
+			
+			public override object __n44d8890f883820620ec58307(System.MarshalByRefObject AOwner, [TAliasType(typeof(TCollectionItem.__n60825413b35711fca7359582))] TCollectionItem.__n60825413b35711fca7359582 ItemClass)
+			{
+				// 		** Call the Constructor
+				object result = new TIWGridCells(AOwner, ItemClass);
+				return result;
+			}
+		}
+	}
+}

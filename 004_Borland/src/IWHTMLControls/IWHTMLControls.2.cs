@@ -1,0 +1,14 @@
+namespace IWHTMLControls {
+    public enum TIWAppletAlignment : byte {
+        aaTop,
+        aaMiddle,
+        aaBottom,
+        aaLeft,
+        aaRight,
+    }
+    public enum TIWURLWindowScrolling : byte {
+        usYes,
+        usNo,
+        usAuto,
+    }
+}

@@ -1,0 +1,7 @@
+namespace IWHTMLControls32 {
+    public enum TIWHRule23Align : byte {
+        haLeft,
+        haRight,
+        haCenter,
+    }
+}

@@ -1,0 +1,128 @@
+using System;
+using System.ComponentModel;
+using System.Runtime.InteropServices;
+using Borland.Delphi;
+using IWMarkupLanguageTag;
+
+namespace IWHTMLTag
+{
+  [TUnitNameAttribute("IWHTMLTag")] public class TIWHTMLTag : TIWMarkupLanguageTag
+  {
+    private TIWHTMLTagCollection GetContents() 
+{
+  TIWHTMLTagCollection result = base.Contents as TIWHTMLTagCollection;
+  return result;
+}
+
+    [CLSCompliant(false)] [ComVisible(false)] public class TIWHTMLTagClass : IWMarkupLanguageTag.TIWMarkupLanguageTag.cz
+    {
+      public TIWHTMLTagClass() : base()
+      {
+        FInstanceTypeHandle = typeof(TIWHTMLTag).TypeHandle;
+        FClassParent = IWMarkupLanguageTag.TIWMarkupLanguageTag.cz.bgh;
+      }
+
+      static TIWHTMLTagClass() { bgz = new TIWHTMLTagClass(); System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWHTMLTag).TypeHandle); }
+
+      public virtual Object CreateHTMLTag([In] string ATag, [In, Optional, DefaultParameterValue(IWMarkupLanguageTag.TIWCloseTag.cbTrue)] IWMarkupLanguageTag.TIWCloseTag AClosingTag, [In, Optional, DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In, Optional, DefaultParameterValue(default(xo))] xo c)
+      {
+        return new TIWHTMLTag(ATag, AClosingTag, AParentElement, c);
+      }
+
+      public override Object __n1d7dfa90ecd375227e888a14([In] string ATag, [In, Optional, DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In, Optional, DefaultParameterValue(default(IWMarkupLanguageTag.xm))] IWMarkupLanguageTag.xm c)
+      {
+        return new TIWHTMLTag(ATag, AParentElement, c);
+      }
+
+      public override Object __n44d8890f883820620ec58307(IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement)
+      {
+        return new TIWHTMLTag(AParentElement);
+      }
+
+    }
+
+[TIdentifierAttribute("CreateHTMLTag")] public TIWHTMLTag([In] string ATag, [In, Optional, DefaultParameterValue(IWMarkupLanguageTag.TIWCloseTag.cbTrue)] IWMarkupLanguageTag.TIWCloseTag AClosingTag, [In, Optional, DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In, Optional, DefaultParameterValue(default(xo))] xo c) : base(AParentElement)
+{
+  this.FClosingTag = AClosingTag;
+  this.Tag = ATag;
+}
+
+protected internal override void SetTag([In] string Value)
+{
+  base.SetTag(Value);
+  if ((IWHTMLTag.Units.IWHTMLTag.chg.IndexOf(this.Tag) > -1) || (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(this.FTag, "") == 0))
+  {
+    this.FClosingTag = TIWCloseTag.cbFalse;
+  }
+  if (Borland.Vcl.Units.SysUtils.AnsiSameText("PRE", this.Tag))
+  {
+    this.IsPreformated = true;
+  }
+  if (Borland.Vcl.Units.SysUtils.AnsiSameText("", this.Tag))
+  {
+    this.IsPreformated = true;
+  }
+  if (Borland.Vcl.Units.SysUtils.AnsiSameText("", this.Tag))
+  {
+    this.IsPreformated = true;
+  }
+  if (Borland.Vcl.Units.SysUtils.AnsiSameText("", this.Tag))
+  {
+    this.IsPreformated = true;
+  }
+  if (Borland.Vcl.Units.SysUtils.AnsiSameText("", this.Tag))
+  {
+    this.IsPreformated = true;
+  }
+}
+
+[BrowsableAttribute(false)] public IWMarkupLanguageTag.TIWCloseTag ClosingTag
+{
+  get
+  {
+    IWMarkupLanguageTag.TIWCloseTag result = base.ClosingTag;
+    return result;
+  }
+  set
+  {
+    {
+      base.ClosingTag = value;
+    }
+  }
+}
+
+[BrowsableAttribute(false)] public IWHTMLTag.TIWHTMLTagCollection Contents
+{
+  get
+  {
+    IWHTMLTag.TIWHTMLTagCollection result = this.GetContents();
+    return result;
+  }
+}
+
+protected internal override IWMarkupLanguageTag.TIWMarkupLanguageTagCollection.de ContentsClass()
+{
+  IWMarkupLanguageTag.TIWMarkupLanguageTagCollection.de result = TIWHTMLTagCollection.dt.bha;
+  return result;
+}
+
+protected internal override void InitializeElement(IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement)
+{
+  base.InitializeElement(AParentElement);
+}
+
+static TIWHTMLTag()
+{
+  System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IWHTMLTag.Units.IWHTMLTag).TypeHandle);
+}
+
+[TIdentifierAttribute("CreateTag")] public TIWHTMLTag([In] string ATag, [In, Optional, DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In, Optional, DefaultParameterValue(default(IWMarkupLanguageTag.xm))] IWMarkupLanguageTag.xm c) : base(ATag, AParentElement, c)
+{
+}
+
+public TIWHTMLTag(IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement) : base(AParentElement)
+{
+}
+
+  }
+}

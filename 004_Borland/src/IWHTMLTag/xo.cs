@@ -1,0 +1,5 @@
+namespace IWHTMLTag {
+    public enum xo : byte {
+        can,
+    }
+}

@@ -1,0 +1,179 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Security.Permissions;
+using IWNETJpeg;
+using Borland.Delphi;
+using Borland.Vcl;
+
+namespace IWJpegOptions // unit: IntraWeb_90_90_90net/IWJpegOptions/IWJpegOptions.pas
+{
+    [TUnitName("IWJpegOptions")]
+    public partial class TIWJpegOptions : MarshalByRefObject, Borland.Vcl.__n529e580687b6b2426e710764 {
+        protected internal virtual void AssignTo(MarshalByRefObject ADest) {
+            if (ADest is IWJpegOptions.TIWJpegOptions) {
+                IWJpegOptions.TIWJpegOptions c = ADest as IWJpegOptions.TIWJpegOptions;
+                c.CompressionQuality = CompressionQuality;
+                c.Performance = Performance;
+                c.ProgressiveEncoding = ProgressiveEncoding;
+                c.Smoothing = Smoothing;
+            }
+            else if (ADest is TJpegImage) {
+                TJpegImage s = ADest as TJpegImage;
+                s.CompressionQuality = CompressionQuality;
+                Performance = Performance;
+                ProgressiveEncoding = ProgressiveEncoding;
+                Smoothing = Smoothing;
+            }
+            else {
+                TPersistentHelper.AssignTo(this, ADest);
+            }
+        }
+        void Borland.Vcl.__n529e580687b6b2426e710764.AssignTo(MarshalByRefObject ADest) {
+            this.AssignTo( ADest);
+        }
+        
+        public TIWJpegOptions() {
+            TPersistentHelper.Create(this);
+            CompressionQuality = 90;
+            Performance = TJPEGPerformance.jpBestSpeed;
+            Smoothing = true;
+        }
+        
+        public TIWJpegOptions(int ACompressionQuality, TJPEGPerformance APerformance, bool AProgressiveEncoding, bool ASmoothing) {
+            TPersistentHelper.Create(this);
+            FCompressionQuality = ACompressionQuality;
+            FPerformance = APerformance;
+            FProgressiveEncoding = AProgressiveEncoding;
+            FSmoothing = ASmoothing;
+        }
+        [Browsable(true)]
+        public int CompressionQuality {
+            get {
+                int Result = FCompressionQuality;
+                return Result;
+            }
+            set {
+                FCompressionQuality = value;
+            }
+        }
+        [DefaultValue((short)1)]
+        [Browsable(true)]
+        public TJPEGPerformance Performance {
+            get {
+                TJPEGPerformance Result = FPerformance;
+                return Result;
+            }
+            set {
+                FPerformance = value;
+            }
+        }
+        [Browsable(true)]
+        public bool ProgressiveEncoding {
+            get {
+                bool Result = FProgressiveEncoding;
+                return Result;
+            }
+            set {
+                FProgressiveEncoding = value;
+            }
+        }
+        [DefaultValue((short)(-1))]
+        [Browsable(true)]
+        public bool Smoothing {
+            get {
+                bool Result = FSmoothing;
+                return Result;
+            }
+            set {
+                FSmoothing = value;
+            }
+        }
+        protected internal virtual void DefineProperties(TFiler Filer) {
+            TPersistentHelper.DefineProperties(this, Filer);
+        }
+        void Borland.Vcl.__n529e580687b6b2426e710764.DefineProperties(TFiler Filer) {
+            this.DefineProperties( Filer);
+        }
+        protected internal virtual MarshalByRefObject GetOwner() {
+            return TPersistentHelper.GetOwner(this);
+        }
+        MarshalByRefObject Borland.Vcl.__n529e580687b6b2426e710764.GetOwner() {
+            return this.GetOwner();
+        }
+        public virtual void Assign(MarshalByRefObject Source) {
+            TPersistentHelper.Assign(this, Source);
+        }
+        public virtual string GetNamePath() {
+            return TPersistentHelper.GetNamePath(this);
+        }
+        public virtual IDesignerNotify GetRootDesigner() {
+            return TPersistentHelper.GetRootDesigner(this);
+        }
+        public void Free() {
+            TObjectHelper.Free(this);
+        }
+        [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
+        public __na21253d601aa31a4612b438b ClassType() {
+            return TObjectHelper.ClassType(this);
+        }
+        [TMethod(4u)]
+        public static string ClassName(fm Self) {
+            return TObjectHelper.ClassName(Self);
+        }
+        [TMethod(4u)]
+        public static bool ClassNameIs(fm Self, [In] string Name) {
+            return TObjectHelper.ClassNameIs(Self, Name);
+        }
+        [TMethod(4u)]
+        [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
+        public static __na21253d601aa31a4612b438b ClassParent(fm Self) {
+            return TObjectHelper.ClassParent(Self);
+        }
+        [TMethod(4u)]
+        public static Type ClassInfo(fm Self) {
+            return TObjectHelper.ClassInfo(Self);
+        }
+        [TMethod(4u)]
+        public static bool InheritsFrom(fm Self, __na21253d601aa31a4612b438b AClass) {
+            return TObjectHelper.InheritsFrom(Self, AClass);
+        }
+        [TMethod(4u)]
+        public static MemberInfo MethodAddress(fm Self, [In] string AName) {
+            return TObjectHelper.MethodAddress(Self, AName);
+        }
+        [TMethod(4u)]
+        public static string MethodName(fm Self, MemberInfo ACode) {
+            return TObjectHelper.MethodName(Self, ACode);
+        }
+        public object FieldAddress([In] string AName) {
+            return TObjectHelper.FieldAddress(this, AName);
+        }
+        public void Dispatch(ref object Message) {
+            TObjectHelper.Dispatch(this, ref Message);
+        }
+        
+        static TIWJpegOptions() {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IWJpegOptions.Units.IWJpegOptions).TypeHandle);
+        }
+        [ComVisible(false)][CLSCompliant(false)]public partial class fm : __na21253d601aa31a4612b438b {
+            public fm() {
+                FInstanceTypeHandle = typeof(IWJpegOptions.TIWJpegOptions).TypeHandle;
+            }
+            static fm() {
+                bir = new IWJpegOptions.TIWJpegOptions.fm();
+                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IWJpegOptions.TIWJpegOptions).TypeHandle);
+            }
+            public virtual object __n44d8890f883820620ec58307() {
+                object auto__result = new IWJpegOptions.TIWJpegOptions();
+                return auto__result;
+            }
+            public virtual object __n44d8890f883820620ec58307(int ACompressionQuality, TJPEGPerformance APerformance, bool AProgressiveEncoding, bool ASmoothing) {
+                object auto__result = new IWJpegOptions.TIWJpegOptions(ACompressionQuality, APerformance, AProgressiveEncoding, ASmoothing);
+                return auto__result;
+            }
+        }
+    }
+}

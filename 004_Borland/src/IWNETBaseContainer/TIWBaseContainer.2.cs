@@ -1,0 +1,50 @@
+namespace IWNETBaseContainer {
+	using System;
+	using System.Runtime.CompilerServices;
+	using System.Runtime.InteropServices;
+	using System.Security;
+	using System.Web;
+	using System.Web.UI;
+	using System.Web.UI.HtmlControls;
+	using Borland.Delphi;
+	using Borland.Delphi.System;
+	using Borland.Vcl;
+	using IWNetComponent;
+	using IWNETBaseControl;
+
+	// // Delphi-Style Unit "IWNETBaseContainer"
+	[Borland.Delphi.TUnitNameAttribute("IWNETBaseContainer")]
+	public partial class TIWBaseContainer : TIWNETBaseControl, ILoading {
+		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
+		[CLSCompliant(false)]
+		new public partial class vo : TIWNETBaseControl.vp {
+			/// <summary>
+			/// The container descriptor links to vp.byp, so it is one step under the .NET base
+			/// control descriptor.
+			/// </summary>
+			public vo() {
+				FInstanceTypeHandle = typeof(TIWBaseContainer).TypeHandle;
+				FClassParent = vp.byp;
+			}
+			static vo() {
+				byo = new TIWBaseContainer.vo();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWBaseContainer).TypeHandle);
+			}
+			/// <summary>
+			/// Two factories exist because the container can be built with no owner or with a
+			/// TPlatformComponent owner.
+			/// </summary>
+			public override System.Object __n44d8890f883820620ec58307() {
+				System.Object s;
+				s = new TIWBaseContainer();
+				return s;
+			}
+			public override System.Object __n44d8890f883820620ec58307(TPlatformComponent AOwner) {
+				System.Object s;
+				s = new TIWBaseContainer(AOwner);
+				return s;
+			}
+		}
+	}
+
+} // IWNETBaseContainer

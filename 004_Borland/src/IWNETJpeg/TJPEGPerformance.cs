@@ -1,0 +1,6 @@
+namespace IWNETJpeg {
+    public enum TJPEGPerformance : byte {
+        jpBestQuality,
+        jpBestSpeed,
+    }
+}

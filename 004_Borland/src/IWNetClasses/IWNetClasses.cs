@@ -1,0 +1,276 @@
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using System.Runtime.Serialization;
+using Borland.Delphi;
+using Borland.Delphi.Exceptions;
+using Borland.Vcl;
+using Borland.Vcl.Design;
+using Borland.Vcl.Units;
+using IWTypes;
+using IWUiAdapters;
+
+namespace IWNetClasses
+{
+	[Editor("Atozed.Intraweb.Design.StringListEditor, Atozed.Intraweb.Design", typeof(System.Drawing.Design.UITypeEditor))]
+	[TUnitName("IWNetClasses")]
+	public partial class TDotNetStringList : TStringList, IList
+	{
+		/// <summary>
+		/// Adapts the VCL string list to .NET IList so designers and data binding can use it.
+		/// </summary>
+		protected internal new IEnumerator GetEnumerator()
+		{
+			IEnumerator Result = new aa(this);
+			return Result;
+		}
+
+		IEnumerator IEnumerable.GetEnumerator()
+		{
+			return this.GetEnumerator();
+		}
+
+		protected internal new void CopyTo(Array AArray, int AIndex)
+		{
+			if (AArray == null)
+				throw new ArgumentNullException();
+			if (AIndex < 0)
+				throw new ArgumentOutOfRangeException();
+			if (AArray.Rank != 1)
+				throw new ArgumentException();
+			// The copy happens only when the target has room for every string from AIndex on; a
+			// 5-slot array at index 2 takes up to 3 strings.
+			if (AArray.Length > AIndex && checked(AArray.Length - AIndex) >= Count)
+			{
+				for (int I = 0; I <= Count - 1; I += 1)
+				{
+					// Each string is cloned before it is stored in the array.
+					AArray.SetValue(get_Strings(I).Clone(), checked(AIndex + I));
+				}
+			}
+			else if (Count != 0 || AIndex != 0)
+			{
+				throw new ArgumentException();
+			}
+		}
+
+		void ICollection.CopyTo(Array AArray, int AIndex)
+		{
+			this.CopyTo(AArray, AIndex);
+		}
+
+		protected internal new object get_SyncRoot()
+		{
+			object Result = this;
+			return Result;
+		}
+
+		protected internal new bool get_IsSynchronized()
+		{
+			bool Result = false;
+			return Result;
+		}
+
+		protected internal new int get_Count()
+		{
+			int Result = base.Count;
+			return Result;
+		}
+
+		protected internal new int Add(object AObject)
+		{
+			// Non-string objects become null through as and are added as null entries.
+			int Result = base.Add(AObject as string);
+			return Result;
+		}
+
+		int IList.Add(object AObject)
+		{
+			return this.Add(AObject);
+		}
+
+		protected internal new object get_Item(int AIndex)
+		{
+			object Result = base.get_Strings(AIndex).Clone();
+			return Result;
+		}
+
+		protected internal new void set_Item(int AIndex, object AItem)
+		{
+			base.set_Strings(AIndex, AItem as string);
+		}
+
+		protected internal new bool Contains(object value)
+		{
+			bool Result = IndexOf(value) > -1;
+			return Result;
+		}
+
+		bool IList.Contains(object value)
+		{
+			return this.Contains(value);
+		}
+
+		protected internal new int IndexOf(object AObject)
+		{
+			int Result = IndexOf(AObject as string);
+			return Result;
+		}
+
+		int IList.IndexOf(object AObject)
+		{
+			return this.IndexOf(AObject);
+		}
+
+		protected internal new void Insert(int AIndex, object AObject)
+		{
+			Insert(AIndex, AObject as string);
+		}
+
+		void IList.Insert(int AIndex, object AObject)
+		{
+			this.Insert(AIndex, AObject);
+		}
+
+		protected internal new void AddRange(params object[] aValues)
+		{
+			for (int I = 0; I <= ((aValues == null ? 0 : aValues.Length) - 1); I += 1)
+			{
+				Add(aValues[I]);
+			}
+		}
+
+		protected internal new bool get_IsReadOnly()
+		{
+			bool Result = false;
+			return Result;
+		}
+
+		protected internal new bool get_IsFixedSize()
+		{
+			bool Result = false;
+			return Result;
+		}
+
+		protected internal new void Remove(object AObject)
+		{
+			// A missing item gives index -1, which is passed straight to Delete.
+			Delete(IndexOf(AObject as string));
+		}
+
+		void IList.Remove(object AObject)
+		{
+			this.Remove(AObject);
+		}
+
+		protected internal new void RemoveAt(int AIndex)
+		{
+			Delete(AIndex);
+		}
+
+		void IList.RemoveAt(int AIndex)
+		{
+			this.RemoveAt(AIndex);
+		}
+
+		static TDotNetStringList()
+		{
+			RuntimeHelpers.RunClassConstructor(typeof(IWNetClasses.Units.IWNetClasses).TypeHandle);
+		}
+
+		public TDotNetStringList() : base()
+		{
+		}
+
+		public override void Clear()
+		{
+			{ base.Clear(); }
+		}
+	}
+
+	[TUnitName("IWNetClasses")]
+	public class TIWPicture : TPicture, ISerializable
+	{
+		/// <summary>
+		/// Only a non-empty graphic is written; an empty picture adds no "ImageData" entry.
+		/// </summary>
+		public void GetObjectData(SerializationInfo info, StreamingContext context)
+		{
+			byte[] AData = null;
+            if (!Graphic.Empty)
+			{
+				var AStream = new TMemoryStream();
+                try
+				{
+					Graphic.SaveToStream(AStream);
+					// The stream size is cast to int, so the whole image must fit in one array.
+					AData = new byte[(int)AStream.Size];
+					Array.Copy(AStream.Memory, AData, AData.Length);
+					info.AddValue("ImageData", AData);
+                }
+				finally
+				{
+					AStream.Free();
+                }
+            }
+        }
+
+		[Browsable(true)]
+		public new int Width
+		{
+			get
+			{
+				int Result = base.Width;
+				return Result;
+			}
+		}
+
+		[Browsable(true)]
+		public new int Height
+		{
+			get
+			{
+				int Result = base.Height;
+				return Result;
+			}
+		}
+
+		static TIWPicture()
+		{
+			RuntimeHelpers.RunClassConstructor(typeof(IWNetClasses.Units.IWNetClasses).TypeHandle);
+		}
+
+		public TIWPicture() : base()
+		{
+		}
+	}
+
+    /// <summary>
+    /// Attribute naming the tool palette a component belongs to.
+    /// </summary>
+    [TUnitName("IWNetClasses")]
+	public class TIWToolPalette : Attribute
+	{
+		internal string FPaletteName;
+		public TIWToolPalette(string APaletteName)
+		{
+			FPaletteName = APaletteName;
+		}
+
+		[Browsable(false)]
+		public string ToolPaletteName
+		{
+			get
+			{
+				string Result = FPaletteName;
+				return Result;
+			}
+		}
+
+		static TIWToolPalette()
+		{
+			RuntimeHelpers.RunClassConstructor(typeof(IWNetClasses.Units.IWNetClasses).TypeHandle);
+		}
+	}
+}

@@ -1,0 +1,48 @@
+using Borland.Vcl;
+using Borland.Delphi;
+using Borland.Delphi.System;
+
+namespace IWNetClasses {
+#region TStringInterator
+internal partial class TStringInterator : System.Collections.IEnumerator
+{
+	protected internal bool MoveNext()
+	{
+		// ats is one past the index of the current line, so 0 means before the first line; for a
+		// list of 3 lines, MoveNext succeeds for ats 1 to 3.
+		ats = checked( ats + 1 );
+		bool result = ats <= ( (Borland.Vcl.TStrings)att ).Count;
+		return result;
+	}
+
+	bool System.Collections.IEnumerator.MoveNext()
+	{ return MoveNext(); }
+
+	protected internal object Current
+	{
+		get
+		{
+			// Each read returns a clone, so changing the result leaves the list's line untouched.
+			object result = ( (Borland.Vcl.TStrings)att )[checked( ats - 1 )].Clone();
+			return result;
+		}
+	}
+
+	object System.Collections.IEnumerator.Current
+	{
+		get { return Current; }
+	}
+
+	protected internal void Reset()
+	{ ats = 0; }
+
+	void System.Collections.IEnumerator.Reset()
+	{ Reset(); }
+
+	public TStringInterator( TDotNetStringList AStringList )
+	{
+		att = AStringList;
+	}
+}
+#endregion
+}

@@ -1,0 +1,78 @@
+namespace IWNetComponent {
+    using System;
+    
+    [Borland.Delphi.TUnitNameAttribute("IWNetComponent")]
+    public partial class TPlatformComponent : System.ComponentModel.Component, IDisposable {
+        [System.CLSCompliantAttribute(false)]
+        [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+        public partial class sw : Borland.Delphi.__na21253d601aa31a4612b438b {
+            /// <summary>
+            /// Records which component type this descriptor stands for, so code holding only the
+            /// descriptor can tell which class it will build.
+            /// </summary>
+            public sw() {
+                FInstanceTypeHandle = typeof(TPlatformComponent).TypeHandle;
+            }
+            /// <summary>
+            /// Runs once per AppDomain. The shared descriptor is stored before the component's
+            /// class constructor is forced, so that constructor can already read the field.
+            /// </summary>
+            static sw() {
+                bvw = new IWNetComponent.TPlatformComponent.sw();
+                // Forces the component's static initialisation now rather than on its first use,
+                // so it runs in a known order right after the descriptor exists.
+                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TPlatformComponent).TypeHandle);
+            }
+            /// <summary>
+            /// Builds a component with no owner. Each call returns a new instance, typed as object
+            /// so that subclasses can override it with their own type.
+            /// </summary>
+            public virtual object __n44d8890f883820620ec58307() {
+                object c = new TPlatformComponent();
+                return c;
+            }
+            
+            /// <summary>
+            /// Owner overload. The owner is passed straight to the constructor, and nothing here
+            /// checks it for null.
+            /// </summary>
+            public virtual object __n44d8890f883820620ec58307(TPlatformComponent AOwner) {
+                object c = new TPlatformComponent(AOwner);
+                return c;
+            }
+        }
+    }
+    
+    [Borland.Delphi.TUnitNameAttribute("IWNetComponent")]
+    public partial class TIWPlatformComponent : TPlatformComponent, System.ComponentModel.ISupportInitialize {
+        [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+        [System.CLSCompliantAttribute(false)]
+        public partial class sx : TPlatformComponent.sw {
+            public sx() {
+                // Derived descriptors overwrite the handle set by the base constructor, which runs
+                // first, so the most derived type wins.
+                FInstanceTypeHandle = typeof(TIWPlatformComponent).TypeHandle;
+                // Reading the parent's static field triggers the parent descriptor's class
+                // constructor first, so the parent chain is always built from the root down.
+                FClassParent = TPlatformComponent.sw.bvw;
+            }
+            static sx() {
+                bvx = new IWNetComponent.TIWPlatformComponent.sx();
+                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWPlatformComponent).TypeHandle);
+            }
+            /// <summary>
+            /// Overrides the factory so that a call through a base-typed descriptor still builds
+            /// this subclass and not the parent type.
+            /// </summary>
+            public override object __n44d8890f883820620ec58307() {
+                object c = new TIWPlatformComponent();
+                return c;
+            }
+            
+            public override object __n44d8890f883820620ec58307(TPlatformComponent AOwner) {
+                object c = new TIWPlatformComponent(AOwner);
+                return c;
+            }
+        }
+    }
+}

@@ -1,0 +1,1090 @@
+using System.ComponentModel;
+using System.Drawing;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Security;
+using System.Web;
+using System.Web.UI;
+using IWApplication;
+using IWBaseControl;
+using IWBaseHTMLInterfaces;
+using IWBaseInterfaces;
+using IWBaseRenderContext;
+using IWContainer;
+using IWContainerBorderOptions;
+using IWContainerLayout;
+using IWFont;
+using IWGlobal;
+using IWHTML40Container;
+using IWHTML40Interfaces;
+using IWHTMLTag;
+using IWMarkupLanguageTag;
+using IWRegion.Units;
+using IWRenderContext;
+using IWScriptEvents;
+using IWStreams;
+using IWTypes;
+using IWVCLBaseContainer;
+using IWWebException;
+using IWXMLTag;
+using Borland.Delphi;
+using Borland.Vcl;
+
+namespace IWRegion
+{
+	[Borland.Delphi.TUnitNameAttribute("IWRegion")]
+	public partial class TIWCustomRegion : IWHTML40Container.TIWHTML40Container, IIWHTML40Container, IIWBaseComponent, IIWBaseHTMLComponent, IIWBaseControl, IIWBaseHTMLControl, IIWHTML40Control, IIWHTML40Component, IIWBaseContainer
+	{
+		internal IWControl.TIWHTMLControlImplementation FHTMLControlImplementation;
+		internal IWBaseControl.TIWBaseControlImplementation FBaseControlImplementation;
+		internal Borland.Vcl.TNotifyEvent FOnCreate;
+		internal bool FUseFrame;
+		internal void SetBorderOptions([System.Runtime.InteropServices.In] IWContainerBorderOptions.TIWContainerBorderOptions AValue)
+		{
+			apr.Assign(AValue);
+			BorderOptions.Color = apr.Color;
+			BorderOptions.NumericWidth = apr.NumericWidth;
+			BorderOptions.Style = apr.Style;
+			BorderOptions.BorderWidth = apr.BorderWidth;
+			((IWVCLBaseContainer.TIWBaseContainer)this).RequestAlign();
+			Invalidate();
+		}
+		internal void BorderOptionsChanged(object ASender)
+		{
+			var c = checked(base.ControlCount - 1);
+			for (int i = 0; i <= c; ++i)
+			{
+				if (base.get_Controls(i).Left < BorderOptions.PixelWidth)
+				{
+					base.get_Controls(i).Left = BorderOptions.PixelWidth;
+				}
+				if (base.get_Controls(i).Top < BorderOptions.PixelWidth)
+				{
+					base.get_Controls(i).Top = BorderOptions.PixelWidth;
+				}
+			}
+			((IWVCLBaseContainer.TIWBaseContainer)this).RequestAlign();
+			Invalidate();
+		}
+		protected override void Dispose(bool ADispose)
+		{
+			object obj = apr;
+			Borland.Vcl.Units.SysUtils.FreeAndNil(ref obj);
+			apr = obj as IWContainerBorderOptions.TIWContainerBorderOptions;
+			base.LayoutMgr = null;
+			base.Dispose(ADispose);
+			if (ADispose)
+			{
+				object obj2 = FHTMLControlImplementation;
+				Borland.Vcl.Units.SysUtils.FreeAndNil(ref obj2);
+				FHTMLControlImplementation = obj2 as IWControl.TIWHTMLControlImplementation;
+				object obj3 = FBaseControlImplementation;
+				Borland.Vcl.Units.SysUtils.FreeAndNil(ref obj3);
+				FBaseControlImplementation = obj3 as IWBaseControl.TIWBaseControlImplementation;
+			}
+		}
+		protected internal override void AdjustClientRect(ref Borland.Vcl.TRect Rect)
+		{
+			base.AdjustClientRect(ref Rect);
+			if (IsDesignMode)
+			{
+				checked
+				{
+					Borland.Vcl.Units.Types.InflateRect(ref Rect, 0 - apr.PixelWidth, 0 - apr.PixelWidth);
+				}
+			}
+		}
+		protected internal override Borland.Vcl.TRect GetClientRect()
+		{
+			Borland.Vcl.TRect result = base.GetClientRect();
+			if (!IsDesignMode)
+			{
+				checked
+				{
+					Borland.Vcl.Units.Types.InflateRect(ref result, 0 - apr.PixelWidth, 0 - apr.PixelWidth);
+				}
+			}
+			return result;
+		}
+		protected internal override IWBaseControl.TIWPaintHandler InitPaintHandler()
+		{
+			IWBaseControl.TIWPaintHandler result = IWBaseControl.TIWBaseControl.CreatePaintHandler(IWBaseControl.TIWBaseControl.ea.bhf, GetType().Name, this);
+			return result;
+		}
+		protected internal override void Loaded()
+		{
+			base.Loaded();
+			DoCreate();
+		}
+		protected internal override IWBaseRenderContext.TIWContainerContext InitContainerContext(IWApplication.TIWApplication AWebApplication)
+		{
+			IWBaseContainerLayout.TIWBaseContainerLayout iWContainerLayout;
+			IWBaseRenderContext.TIWContainerContext tIWContainerContext = new IWBaseRenderContext.TIWContainerContext(AWebApplication);
+			iWContainerLayout = base.LayoutMgr;
+			if (iWContainerLayout == null)
+			{
+				iWContainerLayout = new IWLayoutMgrForm.TIWLayoutMgrForm(this);
+			}
+			else
+			{
+				iWContainerLayout.SetContainer(this);
+				if (!iWContainerLayout.Able())
+				{
+					iWContainerLayout = new IWLayoutMgrForm.TIWLayoutMgrForm(this);
+				}
+			}
+			iWContainerLayout.SetContainer(this);
+			tIWContainerContext.LayoutManager = iWContainerLayout;
+			return tIWContainerContext;
+		}
+		protected internal int get_HTMLLeft()
+		{
+			int result = FHTMLControlImplementation.GetHTMLLeft();
+			if (base.Parent is TFrame)
+			{
+				result = ((TControl)base.Parent).Left;
+			}
+			return result;
+		}
+		protected internal int get_HTMLTop()
+		{
+			int result = FHTMLControlImplementation.GetHTMLTop();
+			if (base.Parent is TFrame)
+			{
+				result = ((TControl)base.Parent).Top;
+			}
+			return result;
+		}
+		protected internal virtual string RenderCSSClass(IWRenderContext.TIWBaseHTMLComponentContext AComponentContext)
+		{
+			string result = FHTMLControlImplementation.RenderCSSClass(AComponentContext);
+			return result;
+		}
+		string IIWHTML40Component.RenderCSSClass(IWRenderContext.TIWBaseHTMLComponentContext AComponentContext)
+		{
+			return RenderCSSClass(AComponentContext);
+		}
+		protected internal virtual string RenderStyle(IWRenderContext.TIWBaseHTMLComponentContext AComponentContext)
+		{
+			string result = FHTMLControlImplementation.RenderStyle(AComponentContext);
+			return result;
+		}
+		string IIWHTML40Component.RenderStyle(IWRenderContext.TIWBaseHTMLComponentContext AComponentContext)
+		{
+			return RenderStyle(AComponentContext);
+		}
+		protected internal virtual void RenderScripts(IWRenderContext.TIWBaseHTMLComponentContext AComponentContext)
+		{
+			FHTMLControlImplementation.RenderScripts(AComponentContext);
+			if (AComponentContext.ContainerContext.LayoutManager is IWLayoutMgrForm.TIWLayoutMgrForm)
+			{
+				var tIWPageContext = AComponentContext.PageContext as IWRenderContext.TIWPageContext40;
+				tIWPageContext.AddToIWCLInitProc(string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1253247228)) + HTMLName + string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 938431084)));
+				tIWPageContext.AddToIWCLInitProc(HTMLName + "IWCL.BorderWidthPixels = " + Borland.Vcl.Units.SysUtils.IntToStr(apr.PixelWidth) + string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1464882436)));
+				tIWPageContext.AddToIWCLInitProc(string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1048811515)));
+			}
+		}
+		void IIWHTML40Component.RenderScripts(IWRenderContext.TIWBaseHTMLComponentContext AComponentContext)
+		{
+			RenderScripts(AComponentContext);
+		}
+		protected internal override void AddAsyncStyle(IWXMLTag.TIWXMLTag ATag, string AStyle)
+		{
+			FHTMLControlImplementation.AddAsyncStyle(ATag, AStyle);
+		}
+		protected internal bool WantsSubmitValidation()
+		{
+			bool result = FHTMLControlImplementation.WantsSubmitValidation();
+			return result;
+		}
+		bool IIWHTML40Component.WantsSubmitValidation()
+		{
+			return WantsSubmitValidation();
+		}
+		protected internal void set_WebFont(IWFont.TIWFont AValue)
+		{
+			FHTMLControlImplementation.Font = AValue;
+		}
+		protected internal IWFont.TIWFont get_WebFont()
+		{
+			IWFont.TIWFont result = FHTMLControlImplementation.Font;
+			return result;
+		}
+		protected internal override Borland.Vcl.TCanvas get_Canvas()
+		{
+			Borland.Vcl.TCanvas result = FBaseControlImplementation.GetCanvas();
+			return result;
+		}
+		protected internal IWBaseInterfaces.IIWBaseContainer ParentContainer()
+		{
+			IWBaseInterfaces.IIWBaseContainer result = FBaseControlImplementation.ParentContainer();
+			return result;
+		}
+		IWBaseInterfaces.IIWBaseContainer IIWBaseControl.ParentContainer()
+		{
+			return ParentContainer();
+		}
+		protected internal void PaintTo(Borland.Vcl.TCanvas ACanvas)
+		{
+			FBaseControlImplementation.PaintTo(ACanvas);
+		}
+		void IIWBaseControl.PaintTo(Borland.Vcl.TCanvas ACanvas)
+		{
+			PaintTo(ACanvas);
+		}
+		protected internal bool SupportsSubmit()
+		{
+			bool result = FHTMLControlImplementation.SupportsSubmit();
+			return result;
+		}
+		bool IIWBaseComponent.SupportsSubmit()
+		{
+			return SupportsSubmit();
+		}
+		protected internal bool SupportsInput()
+		{
+			bool result = FHTMLControlImplementation.SupportsInput();
+			return result;
+		}
+		bool IIWBaseComponent.SupportsInput()
+		{
+			return SupportsInput();
+		}
+		protected internal void AddFreeNotifier(object AObject)
+		{
+		}
+		void IIWBaseComponent.AddFreeNotifier(object AObject)
+		{
+			AddFreeNotifier(AObject);
+		}
+		protected internal void RemoveFreeNotifier(object AObject)
+		{
+		}
+		void IIWBaseComponent.RemoveFreeNotifier(object AObject)
+		{
+			RemoveFreeNotifier(AObject);
+		}
+		protected internal virtual IWBaseRenderContext.TIWBaseComponentContext.di ComponentContextClass()
+		{
+			IWBaseRenderContext.TIWBaseComponentContext.di result = IWRenderContext.TIWComponent40Context.em.bhr;
+			return result;
+		}
+		IWBaseRenderContext.TIWBaseComponentContext.di IIWBaseComponent.ComponentContextClass()
+		{
+			return ComponentContextClass();
+		}
+		protected internal void MakeHTMLTag(IWHTMLTag.TIWHTMLTag ATag, IWStreams.TIWRenderStream ABuffer)
+		{
+			FHTMLControlImplementation.MakeHTMLTag(ATag, ABuffer);
+			ABuffer.WriteString(ParentContainer().ContainerContext.get_ComponentContext(Name).PostRender);
+		}
+		void IIWBaseHTMLComponent.MakeHTMLTag(IWHTMLTag.TIWHTMLTag ATag, IWStreams.TIWRenderStream ABuffer)
+		{
+			MakeHTMLTag(ATag, ABuffer);
+		}
+		protected internal string MakeHTMLTag(IWHTMLTag.TIWHTMLTag ATag)
+		{
+			IWStreams.TIWRenderStream tIWRenderStream = new IWStreams.TIWRenderStream();
+			try
+			{
+				MakeHTMLTag(ATag, tIWRenderStream);
+				return tIWRenderStream.Extract();
+			}
+			finally
+			{
+				tIWRenderStream.Free();
+			}
+		}
+		string IIWBaseHTMLComponent.MakeHTMLTag(IWHTMLTag.TIWHTMLTag ATag)
+		{
+			return MakeHTMLTag(ATag);
+		}
+		protected internal void DoHTMLTag(IWHTMLTag.TIWHTMLTag ATag)
+		{
+			FHTMLControlImplementation.DoHTMLTag(ATag);
+		}
+		void IIWBaseHTMLComponent.DoHTMLTag(IWHTMLTag.TIWHTMLTag ATag)
+		{
+			DoHTMLTag(ATag);
+		}
+		protected internal void DoCreate()
+		{
+			if (get_OnCreate() != null && !IsDesignMode)
+			{
+				get_OnCreate().Invoke(this);
+			}
+		}
+		protected internal override void InitDesignTime()
+		{
+			base.InitDesignTime();
+			if (IsDesignMode)
+			{
+				base.ControlState = Borland.Vcl.TControlState.csCustomPaint;
+			}
+		}
+		protected internal override void SetName([System.Runtime.InteropServices.In] [Borland.Vcl.TComponentName] string AValue)
+		{
+			if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Name, string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1023693133))) != 0)
+			{
+				base.SetName(AValue);
+			}
+			else
+			{
+				Align = Borland.Vcl.TAlign.alClient;
+			}
+		}
+		protected internal override void RenderComponents(IWBaseRenderContext.TIWContainerContext AContainerContext, IWBaseRenderContext.TIWBasePageContext APageContext)
+		{
+			((IWContainer.TIWContainer)this).ContainerContext = AContainerContext;
+			base.RenderComponents(((IWContainer.TIWContainer)this).ContainerContext, APageContext);
+			(((IWContainer.TIWContainer)this).ContainerContext.LayoutManager as IWContainerLayout.TIWContainerLayout).ProcessControls(((IWContainer.TIWContainer)this).ContainerContext, APageContext as IWRenderContext.TIWBaseHTMLPageContext);
+			IWContainerLayout.TIWContainerLayout iWContainerLayout;
+			IWStreams.TIWRenderStream tIWRenderStream = new IWStreams.TIWRenderStream();
+			try
+			{
+				iWContainerLayout = ((IWContainer.TIWContainer)this).ContainerContext.LayoutManager as IWContainerLayout.TIWContainerLayout;
+				try
+				{
+					iWContainerLayout.Process(tIWRenderStream, ((IWContainer.TIWContainer)this).ContainerContext, APageContext);
+					iWContainerLayout.SetContainer(null);
+				}
+				finally
+				{
+					apv.Contents.AddBuffer(tIWRenderStream, false);
+				}
+			}
+			finally
+			{
+				object obj = tIWRenderStream;
+				Borland.Vcl.Units.SysUtils.FreeAndNil(ref obj);
+				tIWRenderStream = obj as IWStreams.TIWRenderStream;
+			}
+		}
+		protected internal virtual bool NeedsFormTag()
+		{
+			bool result = false;
+			return result;
+		}
+		bool IIWBaseHTMLComponent.NeedsFormTag()
+		{
+			return NeedsFormTag();
+		}
+		protected internal bool get_RenderSize()
+		{
+			bool result = true;
+			return result;
+		}
+		protected internal void set_RenderSize(bool AValue)
+		{
+		}
+		void IIWHTML40Control.set_RenderSize(bool AValue)
+		{
+			set_RenderSize(AValue);
+		}
+		protected internal IWTypes.TIWStyleRenderOptions get_StyleRenderOptions()
+		{
+			IWTypes.TIWStyleRenderOptions result = FHTMLControlImplementation.GetStyleRenderOptions();
+			return result;
+		}
+		protected internal void set_StyleRenderOptions(IWTypes.TIWStyleRenderOptions AValue)
+		{
+		}
+		protected internal IWScriptEvents.TIWScriptEvents get_ScriptEvents()
+		{
+			IWScriptEvents.TIWScriptEvents result = FHTMLControlImplementation.GetScriptEvents();
+			return result;
+		}
+		protected internal void set_ScriptEvents(IWScriptEvents.TIWScriptEvents Value)
+		{
+			FHTMLControlImplementation.SetScriptEvents(Value);
+		}
+		protected internal bool get_Clip()
+		{
+			bool result = FHTMLControlImplementation.getClip();
+			return result;
+		}
+		protected internal void set_Clip(bool AValue)
+		{
+			FHTMLControlImplementation.setClip(AValue);
+		}
+		protected internal string get_Css()
+		{
+			string result = FHTMLControlImplementation.getCss();
+			return result;
+		}
+		protected internal void set_Css(string AValue)
+		{
+			FHTMLControlImplementation.setCss(AValue);
+		}
+		protected internal string get_SkinId()
+		{
+			string result = FHTMLControlImplementation.getSkinId();
+			return result;
+		}
+		protected internal void set_SkinId(string AValue)
+		{
+			FHTMLControlImplementation.setSkinId(AValue);
+		}
+		protected internal string HintEvents(IWHTMLTag.TIWHTMLTag ATag)
+		{
+			if (ShowHint && Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Hint, "") != 0)
+			{
+				ATag.AddStringParam(string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1009346202)), Borland.Vcl.Units.SysUtils.StringReplace(Hint, string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1668618537)), string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1332414549)), Borland.Vcl.TReplaceFlags.rfReplaceAll));
+			}
+			string result = default(string);
+			return result;
+		}
+		string IIWHTML40Control.HintEvents(IWHTMLTag.TIWHTMLTag ATag)
+		{
+			return HintEvents(ATag);
+		}
+		protected internal virtual void HookEvents(IWRenderContext.TIWPageContext40 APageContext, IWScriptEvents.TIWScriptEvents AScriptEvents)
+		{
+		}
+		void IIWHTML40Control.HookEvents(IWRenderContext.TIWPageContext40 APageContext, IWScriptEvents.TIWScriptEvents AScriptEvents)
+		{
+			HookEvents(APageContext, AScriptEvents);
+		}
+		protected internal override bool CheckComponentForRender(System.ComponentModel.Component AComponent)
+		{
+			TWinControl @as = base.Parent;
+			bool result;
+			if (IWBaseInterfaces.Units.IWBaseInterfaces.SupportsInterface(@as, typeof(IWHTML40Interfaces.IIWHTML40Form).TypeHandle))
+			{
+				result = IWHTML40Interfaces.Units.IWHTML40Interfaces.HTML40FormInterface(base.Parent).PageContext.UpdateMode == IWTypes.TIWFormUpdateMode.umPartial;
+			}
+			else
+			{
+				TWinControl by = base.Parent;
+				if (IWBaseInterfaces.Units.IWBaseInterfaces.SupportsInterface(by, typeof(IWHTML40Interfaces.IIWHTML40Container).TypeHandle))
+				{
+					result = IWHTML40Interfaces.Units.IWHTML40Interfaces.HTML40ContainerInterface(base.Parent).CheckComponentForRender(AComponent);
+				}
+				else if (base.Parent is TFrame)
+				{
+					TWinControl winControl = ((TControl)base.Parent).Parent;
+					if (IWBaseInterfaces.Units.IWBaseInterfaces.SupportsInterface(winControl, typeof(IWHTML40Interfaces.IIWHTML40Container).TypeHandle))
+					{
+						result = IWHTML40Interfaces.Units.IWHTML40Interfaces.HTML40ContainerInterface(((TControl)base.Parent).Parent).CheckComponentForRender(AComponent);
+					}
+					else
+					{
+						result = false;
+					}
+				}
+				else
+				{
+					result = false;
+				}
+			}
+			return result;
+		}
+		protected internal override IWMarkupLanguageTag.TIWMarkupLanguageTag DoPostRenderProcessing(IWMarkupLanguageTag.TIWMarkupLanguageTag ATag, IWBaseRenderContext.TIWBaseComponentContext AComponentContext, System.ComponentModel.Component AComponent)
+		{
+			IWMarkupLanguageTag.TIWMarkupLanguageTag tIWMarkupLanguageTag = ATag;
+			IWHTMLTag.TIWHTMLTag tIWHTMLTag = ATag as IWHTMLTag.TIWHTMLTag;
+			if (IWBaseInterfaces.Units.IWBaseInterfaces.SupportsInterface(AComponent, typeof(IWHTML40Interfaces.IIWHTML40Control).TypeHandle))
+			{
+				IWHTML40Interfaces.IIWHTML40Control iIWHTML40Control = IWHTML40Interfaces.Units.IWHTML40Interfaces.HTML40ControlInterface(AComponent);
+				if (iIWHTML40Control.UseFrame && (((IWContainer.TIWContainer)this).ContainerContext.LayoutManager as IWContainerLayout.TIWContainerLayout).AllowFrames)
+				{
+					tIWMarkupLanguageTag = IWContainerBorderOptions.TIWContainerBorderOptions.CreateDefaultFrame(IWContainerBorderOptions.TIWContainerBorderOptions.fc.bih, tIWHTMLTag, AComponentContext.BasePageContext as IWRenderContext.TIWPageContext40, iIWHTML40Control);
+				}
+				AComponentContext.MarkupLanguageTag = tIWMarkupLanguageTag;
+				IWHTML40Interfaces.Units.IWHTML40Interfaces.HTML40ComponentInterface(AComponent).RenderScripts(AComponentContext as IWRenderContext.TIWBaseHTMLComponentContext);
+			}
+			return tIWMarkupLanguageTag;
+		}
+		protected internal override bool CheckUpdateTree(System.ComponentModel.Component AComponent)
+		{
+			bool result = false;
+			if (IWBaseInterfaces.Units.IWBaseInterfaces.SupportsInterface(AComponent, typeof(IWHTML40Interfaces.IIWHTML40Component).TypeHandle))
+			{
+				result = IWHTML40Interfaces.Units.IWHTML40Interfaces.HTML40ComponentInterface(AComponent).DoRefreshControl;
+			}
+			return result;
+		}
+		protected internal string get_ComponentName()
+		{
+			string result = HTMLName;
+			return result;
+		}
+		protected internal bool RequiresRefresh()
+		{
+			bool result = base.DoRefreshControl;
+			return result;
+		}
+		bool IIWHTML40Control.RequiresRefresh()
+		{
+			return RequiresRefresh();
+		}
+		[System.Runtime.CompilerServices.SpecialName]
+		protected internal bool get_SupportsPartial()
+		{
+			bool result = FHTMLControlImplementation.get_SupportsPartial();
+			return result;
+		}
+		[System.Runtime.CompilerServices.SpecialName]
+		protected internal void set_SupportsPartial(bool AValue)
+		{
+			FHTMLControlImplementation.set_SupportsPartial(AValue);
+		}
+		protected internal override Borland.Vcl.TTabOrder getTabOrder()
+		{
+			Borland.Vcl.TTabOrder result;
+			if (base.Parent is TFrame)
+			{
+				result = base.getTabOrder();
+			}
+			else
+			{
+				result = FHTMLControlImplementation.getTabOrder();
+			}
+			return result;
+		}
+		protected internal override void setTabOrder(Borland.Vcl.TTabOrder AValue)
+		{
+			if (base.Parent is TFrame)
+			{
+				if (OwnerForm() != null)
+				{
+					base.FreeNotification(OwnerForm());
+				}
+				base.setTabOrder(AValue);
+			}
+			else
+			{
+				FHTMLControlImplementation.setTabOrder(AValue);
+			}
+		}
+		protected internal IWControl.TIWHTMLControlImplementation ControlImplementation
+		{
+			get
+			{
+				IWControl.TIWHTMLControlImplementation result = FHTMLControlImplementation;
+				return result;
+			}
+		}
+		[System.Runtime.CompilerServices.SpecialName]
+		protected internal IWTypes.TIWCursor get_WebCursor()
+		{
+			IWTypes.TIWCursor result = FHTMLControlImplementation.GetCursor();
+			return result;
+		}
+		[System.Runtime.CompilerServices.SpecialName]
+		protected internal void set_WebCursor(IWTypes.TIWCursor AValue)
+		{
+			FHTMLControlImplementation.SetCursor(AValue);
+		}
+		[System.Runtime.CompilerServices.SpecialName]
+		protected internal Borland.Vcl.TStringList get_ExtraTagParams()
+		{
+			Borland.Vcl.TStringList result = FHTMLControlImplementation.ExtraTagParams;
+			return result;
+		}
+		[System.Runtime.CompilerServices.SpecialName]
+		protected internal void set_ExtraTagParams([System.Runtime.InteropServices.In] Borland.Vcl.TStringList Value)
+		{
+			FHTMLControlImplementation.ExtraTagParams = Value;
+		}
+		protected internal IWBaseHTMLInterfaces.TIWOnHTMLTag get_OnHTMLTag()
+		{
+			IWBaseHTMLInterfaces.TIWOnHTMLTag result = FHTMLControlImplementation.get_OnHTMLTag();
+			return result;
+		}
+		protected internal void set_OnHTMLTag(IWBaseHTMLInterfaces.TIWOnHTMLTag AValue)
+		{
+			FHTMLControlImplementation.setOnHTMLTag(AValue);
+		}
+		[System.Runtime.CompilerServices.SpecialName]
+		protected internal int get_ZIndex()
+		{
+			int result = FHTMLControlImplementation.GetZIndex();
+			return result;
+		}
+		[System.Runtime.CompilerServices.SpecialName]
+		protected internal void set_ZIndex(int AValue)
+		{
+			FHTMLControlImplementation.SetZIndex(AValue);
+		}
+		[System.Runtime.CompilerServices.SpecialName]
+		protected internal Borland.Vcl.TAlign get_Align()
+		{
+			Borland.Vcl.TAlign result = base.Align;
+			return result;
+		}
+		[System.Runtime.CompilerServices.SpecialName]
+		protected internal void set_Align(Borland.Vcl.TAlign Value)
+		{
+			base.Align = Value;
+		}
+		[System.Runtime.CompilerServices.SpecialName]
+		protected internal Borland.Vcl.TAnchors get_Anchors()
+		{
+			Borland.Vcl.TAnchors result = base.Anchors;
+			return result;
+		}
+		[System.Runtime.CompilerServices.SpecialName]
+		protected internal void set_Anchors(Borland.Vcl.TAnchors Value)
+		{
+			base.Anchors = Value;
+		}
+		protected internal bool stored_Anchors()
+		{
+			bool result = base.stored_Anchors();
+			return result;
+		}
+		[System.Runtime.CompilerServices.SpecialName]
+		protected internal override Borland.Vcl.TColor get_WebColor()
+		{
+			Borland.Vcl.TColor result = base.WebColor;
+			return result;
+		}
+		[System.Runtime.CompilerServices.SpecialName]
+		protected internal override void set_WebColor(Borland.Vcl.TColor Value)
+		{
+			base.WebColor = Value;
+		}
+		[System.Runtime.CompilerServices.SpecialName]
+		protected internal bool get_ParentShowHint()
+		{
+			bool result = base.ParentShowHint;
+			return result;
+		}
+		[System.Runtime.CompilerServices.SpecialName]
+		protected internal void set_ParentShowHint(bool Value)
+		{
+			base.ParentShowHint = Value;
+		}
+		[System.Runtime.CompilerServices.SpecialName]
+		protected internal bool get_ShowHint()
+		{
+			bool result = base.ShowHint;
+			return result;
+		}
+		bool IIWHTML40Control.ShowHint
+		{
+			get
+			{
+				return get_ShowHint();
+			}
+			set
+			{
+				set_ShowHint(value);
+			}
+		}
+		bool IIWHTML40Container.ShowHint
+		{
+			get
+			{
+				return get_ShowHint();
+			}
+			set
+			{
+				set_ShowHint(value);
+			}
+		}
+		[System.Runtime.CompilerServices.SpecialName]
+		protected internal void set_ShowHint(bool Value)
+		{
+			base.ShowHint = Value;
+		}
+		protected internal bool stored_ShowHint()
+		{
+			bool result = base.stored_ShowHint();
+			return result;
+		}
+		[System.Runtime.CompilerServices.SpecialName]
+		protected internal string get_Hint()
+		{
+			string result = base.Hint;
+			return result;
+		}
+		[System.Runtime.CompilerServices.SpecialName]
+		protected internal void set_Hint(string Value)
+		{
+			base.Hint = Value;
+		}
+		protected internal bool stored_Hint()
+		{
+			bool result = base.stored_Hint();
+			return result;
+		}
+		protected internal bool ClipRegion
+		{
+			get
+			{
+				bool result = get_Clip();
+				return result;
+			}
+			set
+			{
+				set_Clip(value);
+			}
+		}
+		[System.ComponentModel.BrowsableAttribute(false)]
+		protected internal event IWBaseHTMLInterfaces.TIWOnHTMLTag OnHTMLTag
+		{
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+			add
+			{
+				set_OnHTMLTag(value);
+			}
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+			remove
+			{
+				if (get_OnHTMLTag() == value)
+				{
+					set_OnHTMLTag(null);
+				}
+			}
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+		protected internal Borland.Vcl.TNotifyEvent get_OnCreate()
+		{
+			Borland.Vcl.TNotifyEvent result = FOnCreate;
+			return result;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+		protected internal void set_OnCreate(Borland.Vcl.TNotifyEvent Value)
+		{
+			FOnCreate = Value;
+		}
+		[System.ComponentModel.BrowsableAttribute(false)]
+		protected internal event Borland.Vcl.TNotifyEvent OnCreate
+		{
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+			add
+			{
+				set_OnCreate(value);
+			}
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+			remove
+			{
+				if (get_OnCreate() == value)
+				{
+					set_OnCreate(null);
+				}
+			}
+		}
+		public override void SetBounds(int ALeft, int ATop, int AWidth, int AHeight)
+		{
+			if (base.Parent is TIWCustomRegion && ((base.Parent as TIWCustomRegion).BorderOptions.PixelWidth > ALeft))
+			{
+				ALeft = (base.Parent as TIWCustomRegion).BorderOptions.PixelWidth;
+			}
+			if (base.Parent is TIWCustomRegion && ((base.Parent as TIWCustomRegion).BorderOptions.PixelWidth > ATop))
+			{
+				ATop = (base.Parent as TIWCustomRegion).BorderOptions.PixelWidth;
+			}
+			int num;
+			if (ALeft == base.Left && ATop == base.Top && AWidth == base.Width && AHeight == base.Height && !base.DoRefreshControl)
+			{
+				num = 0;
+			}
+			else
+			{
+				num = 1;
+			}
+			base.DoRefreshControl = (num != 0);
+			base.SetBounds(ALeft, ATop, AWidth, AHeight);
+		}
+		public override void Invalidate()
+		{
+			base.Invalidate();
+			base.DoRefreshControl = true;
+		}
+		[System.Runtime.CompilerServices.SpecialName]
+		public string get_HTMLName()
+		{
+			string result = FHTMLControlImplementation.HTMLName;
+			return result;
+		}
+		[System.Runtime.CompilerServices.SpecialName]
+		public bool get_UseFrame()
+		{
+			bool result = FUseFrame;
+			return result;
+		}
+		[System.Runtime.CompilerServices.SpecialName]
+		public void set_UseFrame(bool AValue)
+		{
+			FUseFrame = AValue;
+		}
+		[System.Runtime.CompilerServices.SpecialName]
+		public int get_HTMLWidth()
+		{
+			int result;
+			if (IsDesignMode)
+			{
+				result = FHTMLControlImplementation.HTMLWidth;
+			}
+			else
+			{
+				result = FHTMLControlImplementation.HTMLWidth;
+				if (apw != null)
+				{
+					int num = result;
+					bool subtractBorder;
+					switch (apw.Browser)
+					{
+					case IWTypes.TIWBrowser.brGecko:
+					case IWTypes.TIWBrowser.brNetscape6:
+						subtractBorder = true;
+						break;
+					default:
+						subtractBorder = false;
+						break;
+					}
+					result = checked(num - SWSystem.Units.SWSystem.iif(subtractBorder, apr.PixelWidth * 2, 0));
+				}
+			}
+			return result;
+		}
+		[System.Runtime.CompilerServices.SpecialName]
+		public int get_HTMLHeight()
+		{
+			int result;
+			if (IsDesignMode)
+			{
+				result = FHTMLControlImplementation.HTMLHeight;
+			}
+			else
+			{
+				result = FHTMLControlImplementation.HTMLHeight;
+				if (apw != null)
+				{
+					int num = result;
+					bool subtractBorder;
+					switch (apw.Browser)
+					{
+					case IWTypes.TIWBrowser.brGecko:
+					case IWTypes.TIWBrowser.brNetscape6:
+						subtractBorder = true;
+						break;
+					default:
+						subtractBorder = false;
+						break;
+					}
+					result = checked(num - SWSystem.Units.SWSystem.iif(subtractBorder, apr.PixelWidth * 2, 0));
+				}
+			}
+			return result;
+		}
+		[System.ComponentModel.BrowsableAttribute(false)]
+		public IWContainerBorderOptions.TIWContainerBorderOptions BorderOptions
+		{
+			get
+			{
+				IWContainerBorderOptions.TIWContainerBorderOptions result = apr;
+				return result;
+			}
+			[param: System.Runtime.InteropServices.In]
+			set
+			{
+				SetBorderOptions(value);
+			}
+		}
+		[System.Runtime.CompilerServices.SpecialName]
+		public override bool get_Visible()
+		{
+			bool result = FHTMLControlImplementation.GetVisible();
+			return result;
+		}
+		[System.Runtime.CompilerServices.SpecialName]
+		public override void set_Visible(bool Value)
+		{
+			base.Visible = Value;
+			FHTMLControlImplementation.SetVisible(Value);
+			if (base.Parent is IWVCLBaseContainer.TIWBaseContainer)
+			{
+				(base.Parent as IWVCLBaseContainer.TIWBaseContainer).ForceAlign();
+			}
+			base.DoRefreshControl = true;
+		}
+		[System.ComponentModel.BrowsableAttribute(true), System.ComponentModel.DefaultValueAttribute((short)-1)]
+		public Borland.Vcl.TTabOrder TabOrder
+		{
+			get
+			{
+				Borland.Vcl.TTabOrder result = ((IWVCLBaseContainer.TIWBaseContainer)this).TabOrder;
+				return result;
+			}
+			set
+			{
+				((IWVCLBaseContainer.TIWBaseContainer)this).TabOrder = value;
+			}
+		}
+		static TIWCustomRegion()
+		{
+			RuntimeHelpers.RunClassConstructor(typeof(IWRegion.Units.IWRegion).TypeHandle);
+		}
+		public TIWCustomRegion(System.ComponentModel.Component AOwner) : base(AOwner)
+		{
+		}
+		protected internal string ContainerName()
+		{
+			string result = base.ContainerName();
+			return result;
+		}
+		string IIWBaseContainer.ContainerName()
+		{
+			return ContainerName();
+		}
+		protected internal override string ContainerPrefix()
+		{
+			string result = base.ContainerPrefix();
+			return result;
+		}
+		protected internal string ContainerClassname()
+		{
+			string result = base.ContainerClassname();
+			return result;
+		}
+		string IIWBaseContainer.ContainerClassname()
+		{
+			return ContainerClassname();
+		}
+		protected internal override void DoRender()
+		{
+			base.DoRender();
+		}
+		protected internal System.ComponentModel.Component InterfaceInstance()
+		{
+			System.ComponentModel.Component result = base.InterfaceInstance();
+			return result;
+		}
+		System.ComponentModel.Component IIWBaseContainer.InterfaceInstance()
+		{
+			return InterfaceInstance();
+		}
+		System.ComponentModel.Component IIWBaseComponent.InterfaceInstance()
+		{
+			return InterfaceInstance();
+		}
+		protected internal void IWAddComponent(System.ComponentModel.Component AComponent)
+		{
+			base.IWAddComponent(AComponent);
+		}
+		void IIWBaseContainer.IWAddComponent(System.ComponentModel.Component AComponent)
+		{
+			IWAddComponent(AComponent);
+		}
+		protected internal void IWRemoveComponent(System.ComponentModel.Component AComponent)
+		{
+			base.IWRemoveComponent(AComponent);
+		}
+		void IIWBaseContainer.IWRemoveComponent(System.ComponentModel.Component AComponent)
+		{
+			IWRemoveComponent(AComponent);
+		}
+		protected internal int IWFindComponent(System.ComponentModel.Component AComponent)
+		{
+			int result = base.IWFindComponent(AComponent);
+			return result;
+		}
+		int IIWBaseContainer.IWFindComponent(System.ComponentModel.Component AComponent)
+		{
+			return IWFindComponent(AComponent);
+		}
+		protected internal System.ComponentModel.Component FindComponentByName(string AControl)
+		{
+			System.ComponentModel.Component result = base.FindComponentByName(AControl);
+			return result;
+		}
+		System.ComponentModel.Component IIWBaseContainer.FindComponentByName(string AControl)
+		{
+			return FindComponentByName(AControl);
+		}
+		public System.ComponentModel.Component get_Component(int AIndex)
+		{
+			System.ComponentModel.Component result = base.get_Component(AIndex);
+			return result;
+		}
+		public int get_IWComponentsCount()
+		{
+			int result = base.get_IWComponentsCount();
+			return result;
+		}
+		public IWBaseRenderContext.TIWContainerContext get_ContainerContext()
+		{
+			IWBaseRenderContext.TIWContainerContext result = base.get_ContainerContext();
+			return result;
+		}
+		public void set_ContainerContext([System.Runtime.InteropServices.In] IWBaseRenderContext.TIWContainerContext AContainerContext)
+		{
+			base.set_ContainerContext(AContainerContext);
+		}
+		public bool get_DoRefreshControl()
+		{
+			bool result = base.DoRefreshControl;
+			return result;
+		}
+		public void set_DoRefreshControl(bool AValue)
+		{
+			base.DoRefreshControl = AValue;
+		}
+		protected internal override IWXMLTag.TIWXMLTag RenderAsyncComponent(IWBaseRenderContext.TIWBaseComponentContext AContext)
+		{
+			IWXMLTag.TIWXMLTag result = base.RenderAsyncComponent(AContext);
+			return result;
+		}
+		protected internal override void ParentChanging(System.ComponentModel.Component AOldParent, System.ComponentModel.Component AParent)
+		{
+			base.ParentChanging(AOldParent, AParent);
+		}
+		protected internal override void Paint()
+		{
+			base.Paint();
+		}
+		protected internal override IWMarkupLanguageTag.TIWMarkupLanguageTag RenderMarkupLanguageTag(IWBaseRenderContext.TIWBaseComponentContext AContext)
+		{
+			IWMarkupLanguageTag.TIWMarkupLanguageTag result = base.RenderMarkupLanguageTag(AContext);
+			return result;
+		}
+		protected internal void SetActiveControl(IWHTML40Interfaces.IIWHTML40Control AControl)
+		{
+			base.SetActiveControl(AControl);
+		}
+		void IIWHTML40Container.SetActiveControl(IWHTML40Interfaces.IIWHTML40Control AControl)
+		{
+			SetActiveControl(AControl);
+		}
+		protected internal void set_LayoutMgr(IWContainerLayout.TIWContainerLayout Value)
+		{
+			base.LayoutMgr = Value;
+		}
+		protected internal IWContainerLayout.TIWContainerLayout get_LayoutMgr()
+		{
+			IWContainerLayout.TIWContainerLayout result = base.LayoutMgr;
+			return result;
+		}
+		protected internal string GenerateControlPositions()
+		{
+			string result = base.GenerateControlPositions();
+			return result;
+		}
+		string IIWHTML40Container.GenerateControlPositions()
+		{
+			return GenerateControlPositions();
+		}
+		protected internal void RenderAsyncComponents(IWBaseRenderContext.TIWContainerContext AContainerContext, IWBaseRenderContext.TIWBasePageContext APAgeContext)
+		{
+			base.RenderAsyncComponents(AContainerContext, APAgeContext);
+		}
+		void IIWHTML40Container.RenderAsyncComponents(IWBaseRenderContext.TIWContainerContext AContainerContext, IWBaseRenderContext.TIWBasePageContext APAgeContext)
+		{
+			RenderAsyncComponents(AContainerContext, APAgeContext);
+		}
+		public int get_Width()
+		{
+			int result = base.get_Width();
+			return result;
+		}
+		public int get_Height()
+		{
+			int result = base.get_Height();
+			return result;
+		}
+	}
+}

@@ -1,0 +1,194 @@
+using System;
+using System.ComponentModel;
+using Borland.Delphi;
+using Borland.Vcl;
+
+namespace IWTemplateProcessorHTML32
+{
+	[TUnitNameAttribute("IWTemplateProcessorHTML32")]
+	public class TIWTemplateFiles32 : System.MarshalByRefObject, Borland.Vcl.__n529e580687b6b2426e710764
+	{
+		private string FDefault;
+
+		protected internal virtual void AssignTo(System.MarshalByRefObject ADest)
+		{
+			if((object)ADest is TIWTemplateFiles32)
+			{
+				TIWTemplateFiles32 c = (object)ADest as TIWTemplateFiles32;
+				c.Default = Default;
+			}
+			else
+			{
+				TPersistentHelper.AssignTo((System.MarshalByRefObject)this, ADest);
+			}
+		}
+		
+		void Borland.Vcl.__n529e580687b6b2426e710764.AssignTo(System.MarshalByRefObject ADest)
+		{
+			this.AssignTo(ADest);
+		}
+		
+		public TIWTemplateFiles32(string ADefault)
+		{
+			TPersistentHelper.Create((System.MarshalByRefObject)this);
+			FDefault = ADefault;
+		}
+		
+		[System.ComponentModel.BrowsableAttribute(true)]
+		public string Default
+		{
+			get
+			{
+				string result = FDefault;
+				return result;
+			}
+			set
+			{
+				FDefault = value;
+			}
+		}
+		
+		protected internal virtual void DefineProperties(TFiler Filer)
+		{
+			TPersistentHelper.DefineProperties((System.MarshalByRefObject)this, Filer);
+		}
+		
+		void Borland.Vcl.__n529e580687b6b2426e710764.DefineProperties(TFiler Filer)
+		{
+			this.DefineProperties(Filer);
+		}
+		
+		protected internal virtual System.MarshalByRefObject GetOwner()
+		{
+			return TPersistentHelper.GetOwner((System.MarshalByRefObject)this);
+		}
+		
+		System.MarshalByRefObject Borland.Vcl.__n529e580687b6b2426e710764.GetOwner()
+		{
+			return this.GetOwner();
+		}
+		
+		public TIWTemplateFiles32()
+		{
+			TPersistentHelper.Create((System.MarshalByRefObject)this);
+		}
+		
+		public virtual void Assign(System.MarshalByRefObject Source)
+		{
+			TPersistentHelper.Assign((System.MarshalByRefObject)this, Source);
+		}
+		
+		public virtual string GetNamePath()
+		{
+			return TPersistentHelper.GetNamePath((System.MarshalByRefObject)this);
+		}
+		
+		public virtual IDesignerNotify GetRootDesigner()
+		{
+			return TPersistentHelper.GetRootDesigner((System.MarshalByRefObject)this);
+		}
+		
+		public void Free()
+		{
+			TObjectHelper.Free((object)this);
+		}
+		
+		[return: TAliasType(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
+		public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
+		{
+			return TObjectHelper.ClassType((object)this);
+		}
+		
+		[TMethod(4u)]
+		public static string ClassName(TIWTemplateFiles32.MetaTIWTemplateFiles32 Self)
+		{
+			return TObjectHelper.ClassName((Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+		}
+		
+		[TMethod(4u)]
+		public static bool ClassNameIs(TIWTemplateFiles32.MetaTIWTemplateFiles32 Self, [System.Runtime.InteropServices.In] string Name)
+		{
+			return TObjectHelper.ClassNameIs((Borland.Delphi.__na21253d601aa31a4612b438b)Self, Name);
+		}
+		
+		[TMethod(4u)]
+		[return: TAliasType(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
+		public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(TIWTemplateFiles32.MetaTIWTemplateFiles32 Self)
+		{
+			return TObjectHelper.ClassParent((Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+		}
+		
+		[TMethod(4u)]
+		public static System.Type ClassInfo(TIWTemplateFiles32.MetaTIWTemplateFiles32 Self)
+		{
+			return TObjectHelper.ClassInfo((Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+		}
+		
+		[TMethod(4u)]
+		public static bool InheritsFrom(TIWTemplateFiles32.MetaTIWTemplateFiles32 Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
+		{
+			return TObjectHelper.InheritsFrom((Borland.Delphi.__na21253d601aa31a4612b438b)Self, AClass);
+		}
+		
+		[TMethod(4u)]
+		public static System.Reflection.MemberInfo MethodAddress(TIWTemplateFiles32.MetaTIWTemplateFiles32 Self, [System.Runtime.InteropServices.In] string AName)
+		{
+			return TObjectHelper.MethodAddress((Borland.Delphi.__na21253d601aa31a4612b438b)Self, AName);
+		}
+		
+		[TMethod(4u)]
+		public static string MethodName(TIWTemplateFiles32.MetaTIWTemplateFiles32 Self, System.Reflection.MemberInfo ACode)
+		{
+			return TObjectHelper.MethodName((Borland.Delphi.__na21253d601aa31a4612b438b)Self, ACode);
+		}
+		
+		public object FieldAddress([System.Runtime.InteropServices.In] string AName)
+		{
+			return TObjectHelper.FieldAddress((object)this, AName);
+		}
+		
+		public void Dispatch(ref System.Object Message)
+		{
+			TObjectHelper.Dispatch((object)this, ref Message);
+		}
+		
+		static TIWTemplateFiles32()
+		{
+			// The static constructor is used to initialize the unit.
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IWTemplateProcessorHTML32.Units.IWTemplateProcessorHTML32).TypeHandle);
+		}
+		
+		[CLSCompliant(false)]
+		[System.Runtime.InteropServices.ComVisible(false)]
+		public class MetaTIWTemplateFiles32 : Borland.Delphi.__na21253d601aa31a4612b438b
+		{
+			public static MetaTIWTemplateFiles32 Instance;
+
+			public MetaTIWTemplateFiles32() : base()
+			{
+				FInstanceTypeHandle = typeof(TIWTemplateFiles32).TypeHandle;
+			}
+			
+			static MetaTIWTemplateFiles32() 
+			{
+				// Register the metaclass instance
+				Instance = new TIWTemplateFiles32.MetaTIWTemplateFiles32();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWTemplateFiles32).TypeHandle);
+			}
+			
+			public virtual object __n44d8890f883820620ec58307(string ADefault)
+			{
+				// 		** Call the Constructor
+				object result = new TIWTemplateFiles32(ADefault);
+				return result;
+			}
+			
+			public virtual object __n44d8890f883820620ec58307()
+			{
+				// 		** Call the Constructor
+				object result = new TIWTemplateFiles32();
+				return result;
+			}
+		}
+	}
+}

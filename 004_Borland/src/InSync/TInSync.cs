@@ -1,0 +1,129 @@
+using System;
+using System.ComponentModel;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Borland.Delphi;
+using Borland.Delphi.Exceptions;
+using Borland.Vcl;
+using IWTypes;
+using InThread;
+using InThreadSafe;
+
+namespace InSync
+{
+	[TUnitName("InSync")]
+	public abstract partial class TInSync
+	{
+		/// <summary>
+		/// Subclasses put the work in DoSynchronize; Synchronize runs it through the thread held
+		/// here.
+		/// </summary>
+		protected internal TInThread FThread;
+		protected internal abstract void DoSynchronize();
+
+		/// <summary>
+		/// The thread must not be null, because Synchronize dereferences it without a check.
+		/// </summary>
+		public TInSync(TInThread AThread)
+			: base()
+		{
+			FThread = AThread;
+		}
+
+		public void Synchronize()
+		{
+			// The bound method is passed to FThread.Synchronize instead of being called directly.
+			FThread.Synchronize(new TThreadMethod(DoSynchronize));
+        }
+
+		[TMethod(TMethodKind.mkAfterConstruction)]
+		public static void SynchronizeMethod(of Self, TThreadMethod AMethod)
+		{
+			Self.Synchronize(AMethod);
+		}
+
+		[Browsable(false)]
+		public TInThread Thread
+		{
+			get
+			{
+				TInThread Result = FThread;
+				return Result;
+			}
+		}
+
+		/// <summary>
+		/// The methods from here on forward TObject-style operations to TObjectHelper for this
+		/// instance.
+		/// </summary>
+		public void Free()
+		{
+			TObjectHelper.Free(this);
+		}
+
+		[return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
+		public __na21253d601aa31a4612b438b ClassType()
+		{
+			return TObjectHelper.ClassType(this);
+		}
+
+		[TMethod(TMethodKind.mkAfterConstruction)]
+		public static string ClassName(of Self)
+		{
+			return TObjectHelper.ClassName(Self);
+		}
+
+		[TMethod(TMethodKind.mkAfterConstruction)]
+		public static bool ClassNameIs(of Self, [In] string Name)
+		{
+			return TObjectHelper.ClassNameIs(Self, Name);
+		}
+
+		[TMethod(TMethodKind.mkAfterConstruction)]
+		[return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
+		public static __na21253d601aa31a4612b438b ClassParent(of Self)
+		{
+			return TObjectHelper.ClassParent(Self);
+		}
+
+		[TMethod(TMethodKind.mkAfterConstruction)]
+		public static Type ClassInfo(of Self)
+		{
+			return TObjectHelper.ClassInfo(Self);
+		}
+
+		[TMethod(TMethodKind.mkAfterConstruction)]
+		public static bool InheritsFrom(of Self, __na21253d601aa31a4612b438b AClass)
+		{
+			return TObjectHelper.InheritsFrom(Self, AClass);
+		}
+
+		[TMethod(TMethodKind.mkAfterConstruction)]
+		public static MemberInfo MethodAddress(of Self, [In] string AName)
+		{
+			return TObjectHelper.MethodAddress(Self, AName);
+		}
+
+		[TMethod(TMethodKind.mkAfterConstruction)]
+		public static string MethodName(of Self, MemberInfo ACode)
+		{
+			return TObjectHelper.MethodName(Self, ACode);
+		}
+
+		public object FieldAddress([In] string AName)
+		{
+			return TObjectHelper.FieldAddress(this, AName);
+		}
+
+		public void Dispatch(ref object Message)
+		{
+			TObjectHelper.Dispatch(this, ref Message);
+		}
+
+		static TInSync()
+		{
+			RuntimeHelpers.RunClassConstructor(typeof(InSync.Units.InSync).TypeHandle);
+		}
+	}
+}

@@ -1,0 +1,58 @@
+using Borland.Delphi;
+
+namespace InSync.Units
+{
+  public sealed class InSync
+  {
+  	private class TypeReferences
+  	{
+  		private TInSync sync;
+  		private TIdNotify notify;
+  		private TIdNotifyMethod notifyMethod;
+  	}
+  	/// <summary>
+  	/// Created lazily; null until CreateNotifyInstance is called.
+  	/// </summary>
+  	internal static o notifyInstance;
+  	static InSync()
+  	{
+  		// Cleared before the dependencies start.
+  		notifyInstance = null;
+  		System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+  		System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Classes).TypeHandle);
+  		System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(InGlobal.Units.InGlobal).TypeHandle);
+  		// Depends on the thread unit, so the main thread is named and the thread counter exists
+  		// before this unit starts.
+  		System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(InThread.Units.InThread).TypeHandle);
+  		System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.SysUtils).TypeHandle);
+  		// Registers cleanup to run at shutdown.
+  		Borland.Delphi.Units.System.__na72c6c8fc57917a5275fac75(new _FinalizeHandler(Finalization));
+  		StaticFlagInitialize();
+  	}
+  	/// <summary>
+  	/// Creates the instance only once; a later call keeps the existing one. There is no lock around
+  	/// the check.
+  	/// </summary>
+  	internal static void CreateNotifyInstance()
+  	{
+  		if ((object)notifyInstance == null)
+  		{
+  			notifyInstance = new o();
+  		}
+  	}
+  	public static void Finalization()
+  	{
+  		try
+  		{
+  			// Frees the notify thread at shutdown.
+  			TIdNotify.FreeThread(TIdNotify.gm.bjr);
+  		}
+  		finally
+  		{
+  		}
+  	}
+  	public static void StaticFlagInitialize()
+  	{
+  	}
+  }
+}

@@ -1,0 +1,144 @@
+namespace IWCSStdCtrls
+{
+    using global::System;
+    using global::System.Collections.Generic;
+    using global::System.Runtime.InteropServices;
+    using global::System.Text;
+    using global::Borland.Compatibility;
+    using global::Borland.Delphi;
+    using global::Borland.Delphi.Classes;
+    using global::Borland.Delphi.Exceptions;
+    using global::Borland.Delphi.Sysutils;
+    using global::Borland.IntraWeb.HTMLTag;
+    using global::Borland.Vcl;
+    using global::Borland.VclRtl;
+    using global::Borland.Vcl.Compctrls;
+    using global::Borland.Vcl.Db;
+    using global::Borland.Vcl.Graphics;
+    using global::Borland.Vcl.Stdctrls;
+    using global::IWAppCache;
+    using global::IWBaseInterfaces;
+    using global::IWBaseLayoutComponent;
+    using global::IWCompEdit;
+    using global::IWCompGrids;
+    using global::IWCompLabel;
+    using global::IWCompListbox;
+    using global::IWCompRectangle;
+    using global::IWExtCtrls;
+    using global::IWControl;
+    using global::IWCore;
+    using global::IWCoreRTLClasses;
+    using global::IWMessages;
+    using IWRes = global::IWResourceStrings.Units.IWResourceStrings;
+    using global::IWDBStdCtrls.Units;
+    [Borland.Delphi.TUnitNameAttribute("IWCSStdCtrls")]
+    public partial class TIWCSLabel : TIWCustomCSLabel
+    {
+        [ComVisible(false)]
+        [CLSCompliant(false)]
+        public partial class TIWCSLabelClass : TIWCustomCSLabel.TIWCustomCSLabelClass
+        {
+
+            /// <summary>
+            /// Derives from the custom CS label class object. Reading ci triggers its static
+            /// constructor, so the parent link is never left unset by ordering alone.
+            /// </summary>
+            public TIWCSLabelClass(  ) : base(   )
+            {
+                FInstanceTypeHandle = typeof(TIWCSLabel).TypeHandle;
+                FClassParent = TIWCustomCSLabel.TIWCustomCSLabelClass.ci;
+            }
+            
+            /// <summary>
+            /// Stores cj before TIWCSLabel is initialised. cj is copied into no parent link here,
+            /// because no derived class object is shown.
+            /// </summary>
+            static TIWCSLabelClass()
+            {
+                cj = new TIWCSLabel.TIWCSLabelClass();
+                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWCSLabel).TypeHandle);
+            }
+
+            /// <summary>
+            /// Overrides the creation entry point again so that creating through this class object
+            /// yields a TIWCSLabel, not the custom base label.
+            /// </summary>
+            public override object __n44d8890f883820620ec58307(     System.ComponentModel.Component AOwner)
+            {
+                object @as = new TIWCSLabel( AOwner);
+                return @as;
+            }
+        }
+        
+    }
+    [Borland.Delphi.TUnitNameAttribute("IWCSStdCtrls")]
+    public partial class TIWCSCustomNavigator : IWControl.TIWCustomControl, IWBaseInterfaces.IIWSubmitControl
+    {
+        [ComVisible(false)]
+        [CLSCompliant(false)]
+        public partial class TIWCSCustomNavigatorClass : IWControl.TIWCustomControl.__n15416377395bd7a723a26bad
+        {
+
+            /// <summary>
+            /// The CS navigator chain starts at the custom control class object, in parallel with
+            /// TIWDBNavigator rather than derived from it.
+            /// </summary>
+            public TIWCSCustomNavigatorClass(  ) : base(   )
+            {
+                FInstanceTypeHandle = typeof(TIWCSCustomNavigator).TypeHandle;
+                FClassParent = IWControl.TIWCustomControl.__n15416377395bd7a723a26bad.__nb235c1e93c71e7796b98d39c;
+            }
+            
+            /// <summary>
+            /// ck must be assigned before TIWCSNavigatorClass reads it as its parent link. Reading
+            /// it from that class triggers this static constructor first.
+            /// </summary>
+            static TIWCSCustomNavigatorClass()
+            {
+                ck = new TIWCSCustomNavigator.TIWCSCustomNavigatorClass();
+                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWCSCustomNavigator).TypeHandle);
+            }
+
+            public override object __n44d8890f883820620ec58307(     System.ComponentModel.Component AOwner)
+            {
+                object @as = new TIWCSCustomNavigator( AOwner);
+                return @as;
+            }
+        }
+        
+    }
+    [Borland.Delphi.TUnitNameAttribute("IWCSStdCtrls")]
+    public partial class TIWCSNavigator : TIWCSCustomNavigator
+    {
+        [ComVisible(false)]
+        [CLSCompliant(false)]
+        public partial class TIWCSNavigatorClass : TIWCSCustomNavigator.TIWCSCustomNavigatorClass
+        {
+
+            public TIWCSNavigatorClass(  ) : base(   )
+            {
+                FInstanceTypeHandle = typeof(TIWCSNavigator).TypeHandle;
+                // The parent link is the custom navigator class object, so class-level
+                // InheritsFrom checks see TIWCSNavigator as a TIWCSCustomNavigator.
+                FClassParent = TIWCSCustomNavigator.TIWCSCustomNavigatorClass.ck;
+            }
+            
+            static TIWCSNavigatorClass()
+            {
+                cl = new TIWCSNavigator.TIWCSNavigatorClass();
+                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWCSNavigator).TypeHandle);
+            }
+
+            /// <summary>
+            /// Creating through this class object produces the concrete navigator and not the
+            /// custom base.
+            /// </summary>
+            public override object __n44d8890f883820620ec58307(     System.ComponentModel.Component AOwner)
+            {
+                object @as = new TIWCSNavigator( AOwner);
+                return @as;
+            }
+        }
+        
+    }
+}

@@ -1,0 +1,83 @@
+namespace IWCSStdCtrls
+{
+    using global::System;
+    using global::System.Collections;
+    using global::System.Collections.Generic;
+    using global::System.Runtime.InteropServices;
+    using global::System.Text;
+    using global::Borland.Compatibility;
+    using global::Borland.Delphi;
+    using global::Borland.Delphi.Classes;
+    using global::Borland.Delphi.Exceptions;
+    using global::Borland.Delphi.Sysutils;
+    using global::Borland.IntraWeb.HTMLTag;
+    using global::Borland.Vcl;
+    using global::Borland.VclRtl;
+    using global::Borland.Vcl.Compctrls;
+    using global::Borland.Vcl.Db;
+    using global::Borland.Vcl.Graphics;
+    using global::Borland.Vcl.Stdctrls;
+    using global::IWAppCache;
+    using global::IWBaseInterfaces;
+    using global::IWBaseLayoutComponent;
+    using global::IWCompEdit;
+    using global::IWCompGrids;
+    using global::IWCompLabel;
+    using global::IWCompListbox;
+    using global::IWCompRectangle;
+    using global::IWExtCtrls;
+    using global::IWControl;
+    using global::IWCore;
+    using global::IWCoreRTLClasses;
+    using global::IWMessages;
+    using IWRes = global::IWResourceStrings.Units.IWResourceStrings;
+    using global::IWDBStdCtrls.Units;
+    [Borland.Delphi.TUnitNameAttribute("IWCSStdCtrls")]
+    public partial class TIWCustomCSLabel : IWCompLabel.TIWCustomLabel
+    {
+        [ComVisible(false)]
+        [CLSCompliant(false)]
+        public partial class TIWCustomCSLabelClass : IWCompLabel.TIWCustomLabel.__nafc68ce755af90b7c83a36fb
+        {
+
+            /// <summary>
+            /// Each nested class object describes one component type: it records the instance type
+            /// and a link to the parent type's class object, so class-level calls can walk up the
+            /// type chain.
+            /// </summary>
+            public TIWCustomCSLabelClass(  ) : base(   )
+            {
+                FInstanceTypeHandle = typeof(TIWCustomCSLabel).TypeHandle;
+                // The parent link reads a static field of the base class object. C# runs that
+                // class's static constructor before the read, so the link is filled in unless the
+                // type initializers refer to each other in a cycle.
+                FClassParent = IWCompLabel.TIWCustomLabel.__nafc68ce755af90b7c83a36fb.__nb235c1e93c71e7796b98d39c;
+            }
+            
+            /// <summary>
+            /// The class object is built here before the label type's own static constructor is
+            /// forced to run. Any code in that static constructor therefore already finds this
+            /// class object.
+            /// </summary>
+            static TIWCustomCSLabelClass()
+            {
+                // There is one class object per type, and it lives for the rest of the
+                // application. Creating it again would replace the reference that derived class
+                // objects have already copied into their parent link.
+                ci = new TIWCustomCSLabel.TIWCustomCSLabelClass();
+                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWCustomCSLabel).TypeHandle);
+            }
+
+            /// <summary>
+            /// This is the virtual creation entry point. A caller that holds only the class object
+            /// still gets a TIWCustomCSLabel bound to AOwner, and each derived class object
+            /// overrides it to return its own type.
+            /// </summary>
+            public override object __n44d8890f883820620ec58307(     System.ComponentModel.Component AOwner)
+            {
+                object @as = new TIWCustomCSLabel( AOwner);
+                return @as;
+            }
+        }
+    }
+}

@@ -1,0 +1,50 @@
+using Borland.Delphi;
+using Borland.Vcl;
+using Db;
+using IWClientSideDataset;
+using IWClientSideDatasetBase;
+using IWCoreConsts;
+using IWCore;
+using IWParts;
+using System;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace IWClientSideDatasetDBLink
+{
+    /// <summary>Represents the Delphi class TIWClientSideDatasetDBLink.</summary>
+    [TUnitNameAttribute("IWClientSideDatasetDBLink")]
+    public partial class TIWClientSideDatasetDBLink : TIWClientSideDatasetBase
+    {
+        [CLSCompliant(false)]
+        [ComVisible(false)]
+        public partial class MetaTIWClientSideDatasetDBLink : TIWClientSideDatasetBase.__nf81f0f8ce281528eb9cdaa98
+        {
+            /// <summary>
+            /// Metaclass for the client-side dataset link; it records the link type.
+            /// </summary>
+            public MetaTIWClientSideDatasetDBLink() : base()
+            {
+                FInstanceTypeHandle = typeof(TIWClientSideDatasetDBLink).TypeHandle;
+                // The parent is taken from a static member of the client-side dataset base
+                // metaclass.
+                FClassParent = TIWClientSideDatasetBase.__nf81f0f8ce281528eb9cdaa98.__nb235c1e93c71e7796b98d39c;
+            }
+            static MetaTIWClientSideDatasetDBLink()
+            {
+                // The shared Instance is set first, then the link type's static constructor is
+                // forced to run.
+                Instance = new TIWClientSideDatasetDBLink.MetaTIWClientSideDatasetDBLink();
+                RuntimeHelpers.RunClassConstructor(typeof(TIWClientSideDatasetDBLink).TypeHandle);
+            }
+            /// <summary>
+            /// Creates a new link owned by AOwner.
+            /// </summary>
+            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+            {
+                return new TIWClientSideDatasetDBLink(AOwner);
+            }
+        }
+    }
+}

@@ -1,0 +1,107 @@
+namespace IWDBExtCtrls
+{
+    using global::System;
+    using global::System.Collections.Generic;
+    using global::System.Runtime.InteropServices;
+    using global::System.Text;
+    using global::Borland.Compatibility;
+    using global::Borland.Delphi;
+    using global::Borland.Delphi.Classes;
+    using global::Borland.Delphi.Exceptions;
+    using global::Borland.Delphi.Sysutils;
+    using global::Borland.IntraWeb.HTMLTag;
+    using global::Borland.Vcl;
+    using global::Borland.VclRtl;
+    using global::Borland.Vcl.Controls;
+    using global::Borland.Vcl.Db;
+    using global::Borland.Vcl.Graphics;
+    using global::IWAppCache;
+    using global::IWBaseControl;
+    using global::IWBaseInterfaces;
+    using global::IWCompEdit;
+    using global::IWControl;
+    using global::IWCore;
+    using global::IWCoreRTLClasses;
+    using global::IWExtCtrls;
+    using global::IWImage;
+    using global::IWMessages;
+    using IWRes = global::IWResourceStrings.Units.IWResourceStrings;
+    [Borland.Delphi.TUnitNameAttribute("IWDBExtCtrls")]
+    public partial class TIWImageDataLink : IWDBStdCtrls.TIWDataLink
+    {
+        [CLSCompliant(false)]
+        [ComVisible(false)]
+        public partial class TIWImageDataLinkClass : IWDBStdCtrls.TIWDataLink.TIWDataLinkClass
+        {
+
+            /// <summary>
+            /// The parent link is the TIWDataLink class object bv. Reading it triggers the
+            /// TIWDataLinkClass static constructor first, so the link is non-null.
+            /// </summary>
+            public TIWImageDataLinkClass(  ) : base(   )
+            {
+                FInstanceTypeHandle = typeof(TIWImageDataLink).TypeHandle;
+                FClassParent = IWDBStdCtrls.TIWDataLink.TIWDataLinkClass.bv;
+            }
+            
+            /// <summary>
+            /// Builds the single class object for the image data link before the link type's own
+            /// static initialisation is forced.
+            /// </summary>
+            static TIWImageDataLinkClass()
+            {
+                cm = new TIWImageDataLink.TIWImageDataLinkClass();
+                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWImageDataLink).TypeHandle);
+            }
+
+            /// <summary>
+            /// Creates the link bound to AControl. This has the same shape as the TIWDataLink
+            /// overload, so a caller holding either class object can create a link for a control.
+            /// </summary>
+            public virtual object __n44d8890f883820620ec58307(     IWBaseControl.TIWBaseControl AControl)
+            {
+                object @as = new TIWImageDataLink( AControl );
+                return @as;
+            }
+        }
+    }
+    [Borland.Delphi.TUnitNameAttribute("IWDBExtCtrls")]
+    public partial class TIWDBImage : IWExtCtrls.TIWDynamicImage
+    {
+        [ComVisible(false)]
+        [CLSCompliant(false)]
+        public partial class TIWDBImageClass : IWExtCtrls.TIWDynamicImage.__ne7155535d7ce23cd5d1d58b7
+        {
+
+            /// <summary>
+            /// The DB image inherits its class chain from the dynamic image class object, so
+            /// class-level queries treat it as a TIWDynamicImage.
+            /// </summary>
+            public TIWDBImageClass(  ) : base(   )
+            {
+                FInstanceTypeHandle = typeof(TIWDBImage).TypeHandle;
+                FClassParent = IWExtCtrls.TIWDynamicImage.__ne7155535d7ce23cd5d1d58b7.__nb235c1e93c71e7796b98d39c;
+            }
+            
+            /// <summary>
+            /// Stores the class object in cn before TIWDBImage is initialised, so that
+            /// initialisation can rely on it.
+            /// </summary>
+            static TIWDBImageClass()
+            {
+                cn = new TIWDBImage.TIWDBImageClass();
+                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWDBImage).TypeHandle);
+            }
+
+            /// <summary>
+            /// Overrides the component creation entry point so that creating through the class
+            /// object yields a TIWDBImage, not the base dynamic image.
+            /// </summary>
+            public override object __n44d8890f883820620ec58307(     System.ComponentModel.Component AOwner)
+            {
+                object @as = new TIWDBImage( AOwner);
+                return @as;
+            }
+        }
+    }
+}

@@ -1,0 +1,80 @@
+using Borland.Delphi;
+using Borland.Vcl;
+using IWBaseControl;
+using IWBaseInterfaces;
+using IWControl;
+using IWGrids;
+using System;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace IWDBGrids
+{
+    /// <summary>Represents the Delphi class TIWDBGridColumn.</summary>
+    [TUnitNameAttribute("IWDBGrids")]
+    public partial class TIWDBGridColumn : TIWGridCell
+    {
+        [ComVisible(false)]
+        [CLSCompliant(false)]
+        public partial class MetaTIWDBGridColumn : TIWGridCell.__n52d7ed982d6e637894450a19
+        {
+            /// <summary>
+            /// Metaclass for grid columns, which are collection items rather than owned components.
+            /// </summary>
+            public MetaTIWDBGridColumn() : base()
+            {
+                FInstanceTypeHandle = typeof(TIWDBGridColumn).TypeHandle;
+                // The parent is taken from a static member of the grid cell metaclass.
+                FClassParent = TIWGridCell.__n52d7ed982d6e637894450a19.__nb235c1e93c71e7796b98d39c;
+            }
+            static MetaTIWDBGridColumn()
+            {
+                // The shared Instance is assigned before the column type's static constructor is
+                // forced to run.
+                Instance = new TIWDBGridColumn.MetaTIWDBGridColumn();
+                RuntimeHelpers.RunClassConstructor(typeof(TIWDBGridColumn).TypeHandle);
+            }
+            /// <summary>
+            /// Columns are created from their collection, so this overload takes a TCollection
+            /// instead of a Component owner.
+            /// </summary>
+            public override object __n44d8890f883820620ec58307(Borland.Vcl.TCollection ACollection)
+            {
+                return new TIWDBGridColumn(ACollection);
+            }
+        }
+    }
+
+    /// <summary>Represents the Delphi class TIWDBGrid.</summary>
+    [TUnitNameAttribute("IWDBGrids")]
+    public partial class TIWDBGrid : TIWCustomGrid, IIWSubmitControl
+    {
+        [CLSCompliant(false)]
+        [ComVisible(false)]
+        public partial class MetaTIWDBGrid : TIWCustomGrid.__n2fa69f1d8c1d601b6a375106
+        {
+            /// <summary>
+            /// Metaclass for TIWDBGrid; it records the grid type and its parent metaclass.
+            /// </summary>
+            public MetaTIWDBGrid() : base()
+            {
+                FInstanceTypeHandle = typeof(TIWDBGrid).TypeHandle;
+                FClassParent = TIWCustomGrid.__n2fa69f1d8c1d601b6a375106.__nb235c1e93c71e7796b98d39c;
+            }
+            static MetaTIWDBGrid()
+            {
+                // The single shared metaclass object is created once, in the static constructor.
+                Instance = new TIWDBGrid.MetaTIWDBGrid();
+                RuntimeHelpers.RunClassConstructor(typeof(TIWDBGrid).TypeHandle);
+            }
+            /// <summary>
+            /// Creates the grid with AOwner as its owning component.
+            /// </summary>
+            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+            {
+                return new TIWDBGrid(AOwner);
+            }
+        }
+    }
+}

@@ -1,0 +1,103 @@
+namespace IWDBGrids32
+{
+    using global::System;
+    using global::System.Collections.Generic;
+    using global::System.Runtime.InteropServices;
+    using global::System.Text;
+    using global::Borland.Compatibility;
+    using global::Borland.Delphi;
+    using global::Borland.Delphi.Classes;
+    using global::Borland.Delphi.Exceptions;
+    using global::Borland.Delphi.Sysutils;
+    using global::Borland.IntraWeb.HTMLTag;
+    using global::Borland.Vcl;
+    using global::Borland.VclRtl;
+    using global::Borland.Vcl.Compctrls;
+    using global::Borland.Vcl.Db;
+    using global::Borland.Vcl.Graphics;
+    using global::Borland.Vcl.Stdctrls;
+    using global::IWAppCache;
+    using global::IWBaseInterfaces;
+    using global::IWCompGrids;
+    using global::IWControl;
+    using global::IWCore;
+    using global::IWCoreRTLClasses;
+    using global::IWMessages;
+    using IWRes = global::IWResourceStrings.Units.IWResourceStrings;
+    using global::IWDBGrids32.Units;
+    [Borland.Delphi.TUnitNameAttribute("IWDBGrids32")]
+    public partial class TIWDBGridColumns32 : Borland.Vcl.TOwnedCollection
+    {
+        /// <summary>
+        /// The setter only stores the reference. The grid that owns this collection must assign
+        /// itself, because nothing here derives the grid from the owner.
+        /// </summary>
+        [System.ComponentModel.Browsable(false)]
+        public TIWDBGrid32 Grid
+        {
+            get
+            {
+                TIWDBGrid32 @as = FGrid;
+                return @as;
+            }
+            set
+            {
+                FGrid = value;
+            }
+        }
+        
+        /// <summary>
+        /// Forces the IWDBGrids32 unit setup to run before the first use of the 32 columns type.
+        /// This mirrors the non-32 collection, and the two units are initialised independently.
+        /// </summary>
+        static TIWDBGridColumns32()
+        {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::IWDBGrids32.Units.IWDBGrids32).TypeHandle);
+        }
+
+
+        /// <summary>
+        /// ItemClass fixes the type of item created by Add. Passing a class that is not a column
+        /// type makes the collection build items of that other type.
+        /// </summary>
+        public TIWDBGridColumns32(System.MarshalByRefObject AOwner,     [TAliasType(typeof(Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582))] Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582 ItemClass) : base(   AOwner,   ItemClass )
+        {
+        }
+
+        [CLSCompliant(false)]
+        [ComVisible(false)]
+        public partial class TIWDBGridColumns32Class : Borland.Vcl.TOwnedCollection.__n8a68af197ef94bce945cea73
+        {
+
+            /// <summary>
+            /// The class object records TIWDBGridColumns32 as its instance type and links to the
+            /// TOwnedCollection class object, the same chain as the non-32 columns.
+            /// </summary>
+            public TIWDBGridColumns32Class(  ) : base(   )
+            {
+                FInstanceTypeHandle = typeof(TIWDBGridColumns32).TypeHandle;
+                FClassParent = Borland.Vcl.TOwnedCollection.__n8a68af197ef94bce945cea73.__nb235c1e93c71e7796b98d39c;
+            }
+            
+            /// <summary>
+            /// The class object must exist before the instance type's static constructor runs, so
+            /// it is stored in df first.
+            /// </summary>
+            static TIWDBGridColumns32Class()
+            {
+                df = new TIWDBGridColumns32.TIWDBGridColumns32Class();
+                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWDBGridColumns32).TypeHandle);
+            }
+
+            /// <summary>
+            /// This is the collection-specific creation overload. It is virtual, not an override,
+            /// because the parameters differ from the component-owner form.
+            /// </summary>
+            public virtual object __n44d8890f883820620ec58307(System.MarshalByRefObject AOwner,     [TAliasType(typeof(Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582))] Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582 ItemClass)
+            {
+                object @as = new TIWDBGridColumns32( AOwner, ItemClass);
+                return @as;
+            }
+        }
+    }
+}

@@ -1,0 +1,602 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.ComponentModel;
+using Borland.Delphi;
+using IWClientSideDatasetBase;
+using IWCompCheckbox;
+using IWCompLabel;
+using IWCompListbox;
+using IWControl;
+using IWHTMLTag;
+using IWFont;
+using IWProxy;
+using IWRenderContext;
+using IWXMLTag;
+using IWTypes;
+using System;
+using IWBaseLayoutComponent;
+using IWColor;
+using IWCompMemo;
+using IWCompText;
+using IWBaseComponent;
+using IWBaseControl;
+using IWBaseInterfaces;
+using IWBaseHTMLInterfaces;
+using IWBaseHTMLComponent;
+using IWRegion;
+using IWApplication;
+using IWBaseForm;
+using IWForm;
+using IWMarkupLanguageTag;
+using IWHTMLControls;
+using IWScriptEvents;
+using IWJSToHTMLObjects;
+using IWClientSideDatasetCommon;
+using IWJSObjects;
+using IWJSBase;
+using IWLayoutMgrForm;
+using IWLayoutMgrHTML;
+using IWUtils;
+using Borland.Vcl;
+
+namespace IWDBStdCtrls
+{
+	[Borland.Delphi.TUnitName("IWDBStdCtrls")]
+	public class TIWDBMemo : IWCompMemo.TIWCustomMemo
+	{
+		internal TIWDataLink FDataLink = default(TIWDataLink);
+		protected internal bool FAutoEditable = false;
+		protected internal string FDataField = "";
+		protected internal Borland.Vcl.TDataSource FDataSource = default(Borland.Vcl.TDataSource);
+		internal void SetDataSource([System.Runtime.InteropServices.In()] Borland.Vcl.TDataSource Value)
+		{
+			FDataSource = Value;
+			// The data link is kept in step with the data source. It is created in InitControl, so
+			// it must exist before this setter runs.
+			FDataLink.DataSource = FDataSource;
+		}
+		
+		protected internal override bool SupportsInput()
+		{
+			bool result = true;
+			return result;
+		}
+		
+		protected internal override void Notification(System.ComponentModel.Component AComponent, Borland.Vcl.TOperation AOperation)
+		{
+			base.Notification(AComponent, AOperation);
+			// Drops the reference when the bound data source is being freed, so no later render or
+			// SetValue reaches a destroyed component.
+			if (AOperation == Borland.Vcl.TOperation.opRemove && object.Equals(FDataSource, AComponent))
+			{
+				FDataSource = null;
+			}
+		}
+		
+		protected internal override void SetValue([System.Runtime.InteropServices.In()] string AValue)
+		{
+			base.SetValue(AValue);
+			{
+				Borland.Vcl.TField field = null;
+				// Writes back only when a bound field exists and its text differs from the new
+				// Text, so re-posting an unchanged value never puts the dataset into edit mode.
+				// The comparison is ordinal and treats null as empty.
+				if (IWDBCommon.Units.IWDBCommon.CheckDataSource(FDataSource, DataField, ref field) && string.CompareOrdinal(IWDBCommon.Units.IWDBCommon.GetFieldText(field) ?? "", Text ?? "") != 0)
+				{
+					// Edit is called before the assignment because a TField can only take a new
+					// value while its dataset is in edit or insert state.
+					FDataSource.Edit();
+					field.AsString = Text;
+				}
+			}
+		}
+		
+		protected internal override void InitControl()
+		{
+			base.InitControl();
+			// The data link is owned by this control and freed in Destroy.
+			FDataLink = new TIWDataLink(this);
+			FDataField = "";
+		}
+		
+		/// <summary>
+		/// Refreshes the displayed lines from the bound field. It is called at the start of both
+		/// render paths, so the page always reflects the current record rather than the value from
+		/// an earlier request.
+		/// </summary>
+		protected internal virtual void CheckData()
+		{
+			Borland.Vcl.TField tfield = null;
+			if (IWDBCommon.Units.IWDBCommon.CheckDataSource(FDataSource, DataField, ref tfield))
+			{
+				((Borland.Vcl.TStrings)FLines).Text = IWDBCommon.Units.IWDBCommon.GetFieldText(tfield);
+				// Records whether assigning the field text to the lines and reading it back gives
+				// the same string. A value that loses or gains a trailing line break in that round
+				// trip sets this to false.
+				FEndsWithCRLF = string.CompareOrdinal(((Borland.Vcl.TStrings)FLines).Text ?? "", IWDBCommon.Units.IWDBCommon.GetFieldText(tfield) ?? "") == 0;
+				if (AutoEditable)
+				{
+					// With AutoEditable on, the memo accepts input exactly while the bound dataset
+					// is in edit mode, and this is re-evaluated on every render.
+					Editable = IWDBCommon.Units.IWDBCommon.InEditMode(FDataSource.DataSet);
+				}
+			}
+			else
+			{
+				// With no usable data source or field, the memo shows nothing, and with
+				// AutoEditable on it also becomes read-only, so a stale value is never shown or
+				// edited.
+				FLines.Clear();
+				if (AutoEditable)
+				{
+					Editable = false;
+				}
+			}
+		}
+		
+		public override void Destroy()
+		{
+			// Guards against a second call, so the data link is freed and the base destructor runs
+			// only once.
+			if (!Disposed_)
+			{
+				// FreeAndNil takes an untyped reference, so the field goes through an object
+				// variable and is read back, leaving it null after the free.
+				object temp = FDataLink;
+				Borland.Vcl.Units.SysUtils.FreeAndNil(ref temp);
+				FDataLink = temp as TIWDataLink;
+				base.Destroy();
+				Disposed_ = true;
+			}
+		}
+		
+		/// <summary>
+		/// Reloads the field value first, so an asynchronous update carries the current record.
+		/// </summary>
+		public override IWXMLTag.TIWXMLTag RenderAsync(IWRenderContext.TIWBaseHTMLComponentContext AContext)
+		{
+			CheckData();
+			IWXMLTag.TIWXMLTag result = base.RenderAsync(AContext);
+			return result;
+		}
+		
+		public override IWHTMLTag.TIWHTMLTag RenderHTML(IWRenderContext.TIWBaseHTMLComponentContext AContext)
+		{
+			CheckData();
+			IWHTMLTag.TIWHTMLTag result = base.RenderHTML(AContext);
+			return result;
+		}
+		[Browsable(true)]
+		public bool AutoEditable
+		{
+			get
+			{
+				bool result = FAutoEditable;
+				return result;
+			}
+			set
+			{
+				FAutoEditable = value;
+			}
+		}
+		
+		[Browsable(true)]
+		public string DataField
+		{
+			get
+			{
+				string result = FDataField;
+				return result;
+			}
+			set
+			{
+				FDataField = value;
+			}
+		}
+		
+		[Browsable(true)]
+		public Borland.Vcl.TDataSource DataSource
+		{
+			get
+			{
+				Borland.Vcl.TDataSource result = FDataSource;
+				return result;
+			}
+			[param: System.Runtime.InteropServices.In()] set
+			{
+				SetDataSource(value);
+			}
+		}
+		[Browsable(true)]
+		public string FriendlyName
+		{
+			get
+			{
+				string result = base.FriendlyName;
+				return result;
+			}
+			set
+			{
+				base.FriendlyName = value;
+			}
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+		public IWControl.TIWAsyncEvent get_OnAsyncClick()
+		{
+			IWControl.TIWAsyncEvent result = base.OnAsyncClick;
+			return result;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+		public void set_OnAsyncClick(IWControl.TIWAsyncEvent Value)
+		{
+			base.OnAsyncClick = Value;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+		public IWControl.TIWAsyncEvent get_OnAsyncDoubleClick()
+		{
+			IWControl.TIWAsyncEvent result = base.OnAsyncDoubleClick;
+			return result;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+		public void set_OnAsyncDoubleClick(IWControl.TIWAsyncEvent Value)
+		{
+			base.OnAsyncDoubleClick = Value;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+		public IWControl.TIWAsyncEvent get_OnAsyncChange()
+		{
+			IWControl.TIWAsyncEvent result = base.OnAsyncChange;
+			return result;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+		public void set_OnAsyncChange(IWControl.TIWAsyncEvent Value)
+		{
+			base.OnAsyncChange = Value;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+		public IWControl.TIWAsyncEvent get_OnAsyncEnter()
+		{
+			IWControl.TIWAsyncEvent result = base.OnAsyncEnter;
+			return result;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+		public void set_OnAsyncEnter(IWControl.TIWAsyncEvent Value)
+		{
+			base.OnAsyncEnter = Value;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+		public IWControl.TIWAsyncEvent get_OnAsyncExit()
+		{
+			IWControl.TIWAsyncEvent result = base.OnAsyncExit;
+			return result;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+		public void set_OnAsyncExit(IWControl.TIWAsyncEvent Value)
+		{
+			base.OnAsyncExit = Value;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+		public IWControl.TIWAsyncEvent get_OnAsyncKeyDown()
+		{
+			IWControl.TIWAsyncEvent result = base.OnAsyncKeyDown;
+			return result;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+		public void set_OnAsyncKeyDown(IWControl.TIWAsyncEvent Value)
+		{
+			base.OnAsyncKeyDown = Value;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+		public IWControl.TIWAsyncEvent get_OnAsyncKeyUp()
+		{
+			IWControl.TIWAsyncEvent result = base.OnAsyncKeyUp;
+			return result;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+		public void set_OnAsyncKeyUp(IWControl.TIWAsyncEvent Value)
+		{
+			base.OnAsyncKeyUp = Value;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+		public IWControl.TIWAsyncEvent get_OnAsyncKeyPress()
+		{
+			IWControl.TIWAsyncEvent result = base.OnAsyncKeyPress;
+			return result;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+		public void set_OnAsyncKeyPress(IWControl.TIWAsyncEvent Value)
+		{
+			base.OnAsyncKeyPress = Value;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+		public IWControl.TIWAsyncEvent get_OnAsyncMouseDown()
+		{
+			IWControl.TIWAsyncEvent result = base.OnAsyncMouseDown;
+			return result;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+		public void set_OnAsyncMouseDown(IWControl.TIWAsyncEvent Value)
+		{
+			base.OnAsyncMouseDown = Value;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+		public IWControl.TIWAsyncEvent get_OnAsyncMouseMove()
+		{
+			IWControl.TIWAsyncEvent result = base.OnAsyncMouseMove;
+			return result;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+		public void set_OnAsyncMouseMove(IWControl.TIWAsyncEvent Value)
+		{
+			base.OnAsyncMouseMove = Value;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+		public IWControl.TIWAsyncEvent get_OnAsyncMouseOver()
+		{
+			IWControl.TIWAsyncEvent result = base.OnAsyncMouseOver;
+			return result;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+		public void set_OnAsyncMouseOver(IWControl.TIWAsyncEvent Value)
+		{
+			base.OnAsyncMouseOver = Value;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+		public IWControl.TIWAsyncEvent get_OnAsyncMouseOut()
+		{
+			IWControl.TIWAsyncEvent result = base.OnAsyncMouseOut;
+			return result;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+		public void set_OnAsyncMouseOut(IWControl.TIWAsyncEvent Value)
+		{
+			base.OnAsyncMouseOut = Value;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+		public IWControl.TIWAsyncEvent get_OnAsyncMouseUp()
+		{
+			IWControl.TIWAsyncEvent result = base.OnAsyncMouseUp;
+			return result;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+		public void set_OnAsyncMouseUp(IWControl.TIWAsyncEvent Value)
+		{
+			base.OnAsyncMouseUp = Value;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+		public IWControl.TIWAsyncEvent get_OnAsyncSelect()
+		{
+			IWControl.TIWAsyncEvent result = base.OnAsyncSelect;
+			return result;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+		public void set_OnAsyncSelect(IWControl.TIWAsyncEvent Value)
+		{
+			base.OnAsyncSelect = Value;
+		}
+
+		/// <summary>
+		/// Forces the unit's static initialisation to run before this class is first used.
+		/// </summary>
+		static TIWDBMemo()
+		{
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IWDBStdCtrls.Units.IWDBStdCtrls).TypeHandle);
+		}
+		
+		public TIWDBMemo(System.ComponentModel.Component AOwner)
+			: base(AOwner)
+		{
+		}
+	}
+	
+	[Borland.Delphi.TUnitName("IWDBStdCtrls")]
+	public class TIWDBText : IWCompText.TIWCustomText
+	{
+		internal TIWDataLink FDataLink = default(TIWDataLink);
+		protected internal string FDataField = "";
+		protected internal Borland.Vcl.TDataSource FDataSource = default(Borland.Vcl.TDataSource);
+		internal void SetDataSource([System.Runtime.InteropServices.In()] Borland.Vcl.TDataSource Value)
+		{
+			FDataSource = Value;
+			FDataLink.DataSource = FDataSource;
+		}
+		
+		protected internal override void Notification(System.ComponentModel.Component AComponent, Borland.Vcl.TOperation AOperation)
+		{
+			base.Notification(AComponent, AOperation);
+			// Clears the reference when the bound data source is freed, so CheckData sees no data
+			// source instead of a destroyed one.
+			if (AOperation == Borland.Vcl.TOperation.opRemove && object.Equals(FDataSource, AComponent))
+			{
+				FDataSource = null;
+			}
+		}
+		
+		protected internal override void InitControl()
+		{
+			base.InitControl();
+			FDataLink = new TIWDataLink(this);
+			FDataField = "";
+		}
+		
+		/// <summary>
+		/// Loads the bound field's text into the lines. It runs before each render, so an HTML or
+		/// asynchronous update reflects the current record.
+		/// </summary>
+		protected internal virtual void CheckData()
+		{
+			Borland.Vcl.TField tfield = null;
+			if (IWDBCommon.Units.IWDBCommon.CheckDataSource(FDataSource, DataField, ref tfield))
+			{
+				Borland.Vcl.TFieldType varFieldType = tfield.DataType;
+				// Date, time and date-time fields use DisplayText, so the field's display format
+				// applies. Every other type goes through GetFieldText.
+				if (!(varFieldType == Borland.Vcl.TFieldType.ftDate | varFieldType == Borland.Vcl.TFieldType.ftTime | varFieldType == Borland.Vcl.TFieldType.ftDateTime))
+				{
+					((Borland.Vcl.TStrings)FLines).Text = IWDBCommon.Units.IWDBCommon.GetFieldText(tfield);
+				}
+				else
+				{
+					((Borland.Vcl.TStrings)FLines).Text = tfield.DisplayText;
+				}
+			}
+			else
+			{
+				// With no usable data source or field, the text is cleared, so it never keeps a
+				// value from a previous record.
+				FLines.Clear();
+			}
+		}
+		
+		public override void Destroy()
+		{
+			if (!Disposed_)
+			{
+				// FreeAndNil needs an untyped reference, so the field goes through a temporary and
+				// ends up null.
+				object temp = FDataLink;
+				Borland.Vcl.Units.SysUtils.FreeAndNil(ref temp);
+				FDataLink = temp as TIWDataLink;
+				base.Destroy();
+				Disposed_ = true;
+			}
+		}
+		
+		public override IWXMLTag.TIWXMLTag RenderAsync(IWRenderContext.TIWBaseHTMLComponentContext AContext)
+		{
+			CheckData();
+			IWXMLTag.TIWXMLTag result = base.RenderAsync(AContext);
+			return result;
+		}
+		
+		public override IWHTMLTag.TIWHTMLTag RenderHTML(IWRenderContext.TIWBaseHTMLComponentContext AContext)
+		{
+			CheckData();
+			IWHTMLTag.TIWHTMLTag result = base.RenderHTML(AContext);
+			return result;
+		}
+		[Browsable(true)]
+		public bool ConvertSpaces
+		{
+			get
+			{
+				bool result = base.ConvertSpaces;
+				return result;
+			}
+			set
+			{
+				base.ConvertSpaces = value;
+			}
+		}
+		
+		[Browsable(true)]
+		public string DataField
+		{
+			get
+			{
+				string result = FDataField;
+				return result;
+			}
+			set
+			{
+				FDataField = value;
+			}
+		}
+		
+		[Browsable(true)]
+		public Borland.Vcl.TDataSource DataSource
+		{
+			get
+			{
+				Borland.Vcl.TDataSource result = FDataSource;
+				return result;
+			}
+			[param: System.Runtime.InteropServices.In()] set
+			{
+				SetDataSource(value);
+			}
+		}
+		[Browsable(true)]
+		public string FriendlyName
+		{
+			get
+			{
+				string result = base.FriendlyName;
+				return result;
+			}
+			set
+			{
+				base.FriendlyName = value;
+			}
+		}
+		
+		[Browsable(true)]
+		public IWFont.TIWFont WebFont
+		{
+			get
+			{
+				IWFont.TIWFont result = base.WebFont;
+				return result;
+			}
+			set
+			{
+				base.WebFont = value;
+			}
+		}
+		
+		[Browsable(true)]
+		public bool RawText
+		{
+			get
+			{
+				bool result = base.RawText;
+				return result;
+			}
+			set
+			{
+				base.RawText = value;
+			}
+		}
+		
+		[Browsable(true)]
+		public bool UseFrame
+		{
+			get
+			{
+				bool result = base.UseFrame;
+				return result;
+			}
+			set
+			{
+				base.UseFrame = value;
+			}
+		}
+		
+		[Browsable(true)]
+		public bool WantReturns
+		{
+			get
+			{
+				bool result = base.WantReturns;
+				return result;
+			}
+			set
+			{
+				base.WantReturns = value;
+			}
+		}
+
+		/// <summary>
+		/// Runs the unit's static initialisation before the class is used.
+		/// </summary>
+		static TIWDBText()
+		{
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IWDBStdCtrls.Units.IWDBStdCtrls).TypeHandle);
+		}
+		
+		public TIWDBText(System.ComponentModel.Component AOwner)
+			: base(AOwner)
+		{
+		}
+	}
+}

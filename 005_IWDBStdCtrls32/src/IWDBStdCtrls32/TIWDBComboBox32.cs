@@ -1,0 +1,50 @@
+using Borland.Delphi;
+using Borland.Vcl;
+using IWBaseControl;
+using IWBaseInterfaces;
+using IWCompListbox32;
+using IWControl;
+using IWCompEdit32;
+using IWHTMLControls;
+using IWScript;
+using System;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace IWDBStdCtrls32
+{
+    /// <summary>Represents the Delphi class TIWDBComboBox32.</summary>
+    [TUnitNameAttribute("IWDBStdCtrls32")]
+    public partial class TIWDBComboBox32 : TIWCustomComboBox32, IIWInputControl
+    {
+        [CLSCompliant(false)]
+        [ComVisible(false)]
+        public partial class MetaTIWDBComboBox32 : TIWCustomComboBox32.__nf0bd6c8e0890d817cb38db0b
+        {
+            /// <summary>
+            /// Metaclass for TIWDBComboBox32. The lookup combo box builds on the same base
+            /// metaclass.
+            /// </summary>
+            public MetaTIWDBComboBox32() : base()
+            {
+                FInstanceTypeHandle = typeof(TIWDBComboBox32).TypeHandle;
+                FClassParent = TIWCustomComboBox32.__nf0bd6c8e0890d817cb38db0b.__nb235c1e93c71e7796b98d39c;
+            }
+            static MetaTIWDBComboBox32()
+            {
+                // The shared Instance is created before the combo box type's static constructor is
+                // forced.
+                Instance = new TIWDBComboBox32.MetaTIWDBComboBox32();
+                RuntimeHelpers.RunClassConstructor(typeof(TIWDBComboBox32).TypeHandle);
+            }
+            /// <summary>
+            /// Creates a combo box owned by AOwner.
+            /// </summary>
+            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+            {
+                return new TIWDBComboBox32(AOwner);
+            }
+        }
+    }
+}

@@ -1,0 +1,46 @@
+using Borland.Delphi;
+using Borland.Vcl;
+using IWBaseControl;
+using IWBaseInterfaces;
+using IWCompListbox32;
+using IWControl;
+using System;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace IWDBStdCtrls32
+{
+    /// <summary>Represents the Delphi class TIWDBListbox32.</summary>
+    [TUnitNameAttribute("IWDBStdCtrls32")]
+    public partial class TIWDBListbox32 : TIWCustomListbox32, IIWInputControl
+    {
+        [ComVisible(false)]
+        [CLSCompliant(false)]
+        public partial class MetaTIWDBListbox32 : TIWCustomListbox32.__na3e18274a62886e9851455e3
+        {
+            /// <summary>
+            /// Metaclass for TIWDBListbox32. The lookup list box builds on the same base metaclass.
+            /// </summary>
+            public MetaTIWDBListbox32() : base()
+            {
+                FInstanceTypeHandle = typeof(TIWDBListbox32).TypeHandle;
+                FClassParent = TIWCustomListbox32.__na3e18274a62886e9851455e3.__nb235c1e93c71e7796b98d39c;
+            }
+            static MetaTIWDBListbox32()
+            {
+                // The shared Instance is set before the list box type's static constructor is
+                // forced.
+                Instance = new TIWDBListbox32.MetaTIWDBListbox32();
+                RuntimeHelpers.RunClassConstructor(typeof(TIWDBListbox32).TypeHandle);
+            }
+            /// <summary>
+            /// Creates a list box owned by AOwner.
+            /// </summary>
+            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+            {
+                return new TIWDBListbox32(AOwner);
+            }
+        }
+    }
+}

@@ -1,0 +1,43 @@
+using Borland.Delphi;
+using Borland.Vcl;
+using IWControl;
+using IWCompText32;
+using System;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace IWDBStdCtrls32
+{
+    /// <summary>Represents the Delphi class TIWDBText32.</summary>
+    [TUnitNameAttribute("IWDBStdCtrls32")]
+    public partial class TIWDBText32 : TIWCustomText32
+    {
+        [ComVisible(false)]
+        [CLSCompliant(false)]
+        public partial class MetaTIWDBText32 : TIWCustomText32.__naa45028f0241631980021e17
+        {
+            /// <summary>
+            /// Metaclass for TIWDBText32, a display-only control.
+            /// </summary>
+            public MetaTIWDBText32() : base()
+            {
+                FInstanceTypeHandle = typeof(TIWDBText32).TypeHandle;
+                FClassParent = TIWCustomText32.__naa45028f0241631980021e17.__nb235c1e93c71e7796b98d39c;
+            }
+            static MetaTIWDBText32()
+            {
+                // Created once; the text type's static constructor is forced to run right after.
+                Instance = new TIWDBText32.MetaTIWDBText32();
+                RuntimeHelpers.RunClassConstructor(typeof(TIWDBText32).TypeHandle);
+            }
+            /// <summary>
+            /// Creates a text control owned by AOwner.
+            /// </summary>
+            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+            {
+                return new TIWDBText32(AOwner);
+            }
+        }
+    }
+}

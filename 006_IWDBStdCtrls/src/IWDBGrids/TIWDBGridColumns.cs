@@ -1,0 +1,106 @@
+namespace IWDBGrids
+{
+	using System;
+	using System.Runtime.InteropServices;
+	using System.Runtime.CompilerServices;
+	using System.ComponentModel;
+	using System.CodeDom;
+	using System.CodeDom.Compiler;
+	using System.Resources;
+	using Borland.Delphi;
+	using Borland.Vcl;
+	using intraweb;
+	using intraweb.db;
+	using intraweb.vcl;
+	using IWBaseControl;
+	using IWControl;
+	using IWBaseHTML40Interfaces;
+	using IWVCLComponent;
+	using IWBaseInterfaces;
+	using IWBaseHTMLControl;
+	using IWHTMLControls;
+	using IWHTML40Controls;
+	using IWCompEdit;
+	using IWHTMLTag;
+	using IWHTML40Tag;
+	using IWBaseHTML40Control;
+	using IWRenderContext;
+	using IWAppCache;
+	using IWBaseRenderContext;
+	using IWInit;
+	using IWTypes;
+	using IWGlobal;
+	using IWBaseLayoutComponent;
+	using IWUtils;
+	using IWAccess;
+	using Db;
+	using DBConsts;
+	using DBGrids;
+	using ThemeMgr;
+	using IWResourceStrings.Units;
+	[TUnitName("IWDBGrids")]
+	public partial class TIWDBGridColumns : Borland.Vcl.TOwnedCollection
+	{
+		[CLSCompliantAttribute(false)]
+		[ComVisibleAttribute(false)]
+		public partial class Meta : Borland.Vcl.TOwnedCollection.__n8a68af197ef94bce945cea73
+		{
+			/// <summary>
+			/// Collection metaclass: its virtual constructor also needs the item class, which
+			/// decides what type of items the collection creates.
+			/// </summary>
+			public Meta()
+			{
+				FInstanceTypeHandle = typeof(TIWDBGridColumns).TypeHandle;
+				FClassParent = Borland.Vcl.TOwnedCollection.__n8a68af197ef94bce945cea73.__nb235c1e93c71e7796b98d39c;
+			}
+			
+			static Meta()
+			{
+				Instance = new TIWDBGridColumns.Meta();
+				RuntimeHelpers.RunClassConstructor(typeof(TIWDBGridColumns).TypeHandle);
+			}
+			
+			public override object __n44d8890f883820620ec58307(System.MarshalByRefObject AOwner, [Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582))] Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582 ItemClass)
+			{
+				object result = new TIWDBGridColumns(AOwner, ItemClass);
+				return result;
+			}
+		}
+		
+		/// <summary>
+		/// Forces the unit class's static constructor before the collection type is first used.
+		/// </summary>
+		static TIWDBGridColumns()
+		{
+			RuntimeHelpers.RunClassConstructor(typeof(IWDBGrids.Units.IWDBGrids).TypeHandle);
+		}
+		
+		/// <summary>
+		/// Owner and item class pass straight to TOwnedCollection, which keeps the owner for name
+		/// paths and persistence.
+		/// </summary>
+		public TIWDBGridColumns(System.MarshalByRefObject AOwner, [Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582))] Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582 ItemClass) : base(AOwner, ItemClass)
+		{
+		}
+		
+		/// <summary>
+		/// Hidden from the designer; the back reference to the grid is set in code, and nothing
+		/// here keeps it in step with the collection owner.
+		/// </summary>
+		[BrowsableAttribute(false)]
+		public TIWDBGrid Grid
+		{
+			get
+			{
+				TIWDBGrid result = default(TIWDBGrid);
+				result = FGrid;
+				return result;
+			}
+			set
+			{
+				FGrid = value;
+			}
+		}
+	}
+}
