@@ -7,7 +7,7 @@ namespace IWDsnPaint
     /// Design-time painter that shows a component as a grey framed box with its icon bitmap centred
     /// inside.
     /// </summary>
-    public class TIWPaintHandlerComponent : TIWPaintHandlerDsn
+    public partial class TIWPaintHandlerComponent : TIWPaintHandlerDsn
     {
         public override void Paint()
         {

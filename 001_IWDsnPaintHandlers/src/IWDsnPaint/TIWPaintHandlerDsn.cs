@@ -10,7 +10,7 @@ namespace IWDsnPaint
     /// <summary>
     /// Base painter for design-time previews; every helper draws on the control's own canvas.
     /// </summary>
-    public class TIWPaintHandlerDsn : TIWPaintHandler
+    public partial class TIWPaintHandlerDsn : TIWPaintHandler
     {
         /// <summary>
         /// Fills the whole control with the background colour and frames it with a one-pixel black

@@ -22,8 +22,7 @@ using System.Runtime.InteropServices;
 
 namespace IWDsnPaintHandlers
 {
-	[TUnitName("IWDsnPaintHandlers")]
-	public class TIWPaintHandlerImageWAP : IWDsnPaint.TIWPaintHandlerDsn
+	public partial class TIWPaintHandlerImageWAP : IWDsnPaint.TIWPaintHandlerDsn
 	{
 		public TIWPaintHandlerImageWAP(Borland.Vcl.TControl AControl)
 			: base(AControl)
@@ -39,7 +38,7 @@ namespace IWDsnPaintHandlers
 	}
 
 	[TUnitName("IWDsnPaintHandlers")]
-	public class TIWPaintHandlerCSNavigator : IWDsnPaint.TIWPaintHandlerDsn
+	public partial class TIWPaintHandlerCSNavigator : IWDsnPaint.TIWPaintHandlerDsn
 	{
 		public override void Paint()
 		{
@@ -234,8 +233,7 @@ namespace IWDsnPaintHandlers
 		}
 	}
 
-	[TUnitName("IWDsnPaintHandlers")]
-	public class TIWPaintHandlerButton32 : IWDsnPaint.TIWPaintHandlerDsn
+	public partial class TIWPaintHandlerButton32 : IWDsnPaint.TIWPaintHandlerDsn
 	{
 		public override void Paint()
 		{
@@ -264,7 +262,7 @@ namespace IWDsnPaintHandlers
 	}
 
 	[TUnitName("IWDsnPaintHandlers")]
-	public class TIWPaintHandlerList32 : IWDsnPaint.TIWPaintHandlerDsn
+	public partial class TIWPaintHandlerList32 : IWDsnPaint.TIWPaintHandlerDsn
 	{
 		public override void Paint()
 		{
@@ -307,8 +305,7 @@ namespace IWDsnPaintHandlers
 		}
 	}
 
-	[TUnitName("IWDsnPaintHandlers")]
-	public class TIWPaintHandlerLink32 : IWDsnPaint.TIWPaintHandlerDsn
+	public partial class TIWPaintHandlerLink32 : IWDsnPaint.TIWPaintHandlerDsn
 	{
 		public override void Paint()
 		{
@@ -335,7 +332,7 @@ namespace IWDsnPaintHandlers
 	}
 
 	[TUnitName("IWDsnPaintHandlers")]
-	public class TIWPaintHandlerRadioButton32 : IWDsnPaint.TIWPaintHandlerDsn
+	public partial class TIWPaintHandlerRadioButton32 : IWDsnPaint.TIWPaintHandlerDsn
 	{
 		public override void Paint()
 		{
@@ -375,7 +372,7 @@ namespace IWDsnPaintHandlers
 	}
 
 	[TUnitName("IWDsnPaintHandlers")]
-	public class TIWPaintHandlerRectangle32 : IWDsnPaint.TIWPaintHandlerDsn
+	public partial class TIWPaintHandlerRectangle32 : IWDsnPaint.TIWPaintHandlerDsn
 	{
 		public override void Paint()
 		{
@@ -442,7 +439,7 @@ namespace IWDsnPaintHandlers
 	}
 
 	[TUnitName("IWDsnPaintHandlers")]
-	public class TIWPaintHandlerFile32 : IWDsnPaint.TIWPaintHandlerDsn
+	public partial class TIWPaintHandlerFile32 : IWDsnPaint.TIWPaintHandlerDsn
 	{
 		public override void Paint()
 		{
@@ -513,7 +510,7 @@ namespace IWDsnPaintHandlers
 	}
 
 	[TUnitName("IWDsnPaintHandlers")]
-	public class TIWPaintHandlerRegion : IWDsnPaint.TIWPaintHandlerDsn
+	public partial class TIWPaintHandlerRegion : IWDsnPaint.TIWPaintHandlerDsn
 	{
 		public override void Paint()
 		{
@@ -634,8 +631,7 @@ namespace IWDsnPaintHandlers
 		}
 	}
 
-	[TUnitName("IWDsnPaintHandlers")]
-	public class TIWPaintHandlerRegion32 : IWDsnPaint.TIWPaintHandlerDsn
+	public partial class TIWPaintHandlerRegion32 : IWDsnPaint.TIWPaintHandlerDsn
 	{
 		public override void Paint()
 		{
@@ -663,7 +659,7 @@ namespace IWDsnPaintHandlers
 	}
 
 	[TUnitName("IWDsnPaintHandlers")]
-	public class TIWPaintHandlerRadioButtonWAP : IWDsnPaint.TIWPaintHandlerDsn
+	public partial class TIWPaintHandlerRadioButtonWAP : IWDsnPaint.TIWPaintHandlerDsn
 	{
 		public override void Paint()
 		{

@@ -15,7 +15,7 @@ public partial class TIWPaintHandlerEdit : IWDsnPaint.TIWPaintHandlerDsn {
 /// of it.
 /// </summary>
 [CLSCompliant(false)][ComVisible(false)]
-public class Meta : IWDsnPaint.TIWPaintHandlerDsn.i {
+public class Meta : IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn {
 /// <summary>
 /// Each Meta instance records which concrete handler type it stands for. The parent link is always
 /// the shared TIWPaintHandlerDsn metaclass held in ek, so every handler in this file sits directly
@@ -26,7 +26,7 @@ public Meta(){
 		// block for a new handler without changing both places would report one type and create
 		// another.
 		FInstanceTypeHandle = typeof(TIWPaintHandlerEdit).TypeHandle;
-		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.i.ek;
+		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
 /// <summary>
 /// The static constructor stores one Meta instance in er before forcing the handler's own static
@@ -49,10 +49,10 @@ public partial class TIWPaintHandlerMemo : IWDsnPaint.TIWPaintHandlerDsn {
 /// static field es and the type it constructs differ.
 /// </summary>
 [CLSCompliant(false)][ComVisible(false)]
-public class Meta : IWDsnPaint.TIWPaintHandlerDsn.i {
+public class Meta : IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn {
 public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerMemo).TypeHandle;
-		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.i.ek;
+		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
 /// <summary>
 /// The metaclass field es has to be set before the handler's static constructor is forced to run.
@@ -67,10 +67,10 @@ public partial class TIWPaintHandlerLink : IWDsnPaint.TIWPaintHandlerDsn {
 /// The link handler's metaclass records TIWPaintHandlerLink and is stored in et.
 /// </summary>
 [CLSCompliant(false)][ComVisible(false)]
-public class Meta : IWDsnPaint.TIWPaintHandlerDsn.i {
+public class Meta : IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn {
 public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerLink).TypeHandle;
-		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.i.ek;
+		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
 static Meta(){et = new TIWPaintHandlerLink.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerLink).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerLink(AControl);return result;}};
@@ -82,10 +82,10 @@ public partial class TIWPaintHandlerText : IWDsnPaint.TIWPaintHandlerDsn {
 /// The text handler's metaclass is stored in eu. Its factory builds TIWPaintHandlerText.
 /// </summary>
 [CLSCompliant(false)][ComVisible(false)]
-public class Meta : IWDsnPaint.TIWPaintHandlerDsn.i {
+public class Meta : IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn {
 public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerText).TypeHandle;
-		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.i.ek;
+		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
 static Meta(){eu = new TIWPaintHandlerText.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerText).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerText(AControl);return result;}};
@@ -97,10 +97,10 @@ public partial class TIWPaintHandlerList : IWDsnPaint.TIWPaintHandlerDsn {
 /// The list handler's metaclass is stored in ev.
 /// </summary>
 [CLSCompliant(false)][ComVisible(false)]
-public class Meta : IWDsnPaint.TIWPaintHandlerDsn.i {
+public class Meta : IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn {
 public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerList).TypeHandle;
-		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.i.ek;
+		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
 static Meta(){ev = new TIWPaintHandlerList.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerList).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerList(AControl);return result;}};
@@ -112,10 +112,10 @@ public partial class TIWPaintHandlerHRule : IWDsnPaint.TIWPaintHandlerDsn {
 /// The horizontal rule handler's metaclass is stored in ew.
 /// </summary>
 [CLSCompliant(false)][ComVisible(false)]
-public class Meta : IWDsnPaint.TIWPaintHandlerDsn.i {
+public class Meta : IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn {
 public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerHRule).TypeHandle;
-		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.i.ek;
+		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
 static Meta(){ew = new TIWPaintHandlerHRule.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerHRule).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerHRule(AControl);return result;}};
@@ -127,387 +127,362 @@ public partial class TIWPaintHandlerImage : IWDsnPaint.TIWPaintHandlerDsn {
 /// The image handler's metaclass is stored in ex.
 /// </summary>
 [CLSCompliant(false)][ComVisible(false)]
-public class Meta : IWDsnPaint.TIWPaintHandlerDsn.i {
+public class Meta : IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn {
 public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerImage).TypeHandle;
-		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.i.ek;
+		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
 static Meta(){ex = new TIWPaintHandlerImage.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerImage).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerImage(AControl);return result;}};
 }
 //#----------------------------------------------------------
-[TUnitName("IWDsnPaintHandlers")]
 public partial class TIWPaintHandlerRadioButton : IWDsnPaint.TIWPaintHandlerDsn {
 /// <summary>
 /// The radio button handler's metaclass is stored in ey.
 /// </summary>
 [CLSCompliant(false)][ComVisible(false)]
-public class Meta : IWDsnPaint.TIWPaintHandlerDsn.i {
+public class Meta : IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn {
 public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerRadioButton).TypeHandle;
-		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.i.ek;
+		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
 static Meta(){ey = new TIWPaintHandlerRadioButton.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerRadioButton).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerRadioButton(AControl);return result;}};
 }
 //#----------------------------------------------------------
-[TUnitName("IWDsnPaintHandlers")]
 public partial class TIWPaintHandlerComboBox : IWDsnPaint.TIWPaintHandlerDsn {
 /// <summary>
 /// The combo box handler's metaclass is stored in ez.
 /// </summary>
 [CLSCompliant(false)][ComVisible(false)]
-public class Meta : IWDsnPaint.TIWPaintHandlerDsn.i {
+public class Meta : IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn {
 public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerComboBox).TypeHandle;
-		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.i.ek;
+		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
 static Meta(){ez = new TIWPaintHandlerComboBox.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerComboBox).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerComboBox(AControl);return result;}};
 }
 //#----------------------------------------------------------
-[TUnitName("IWDsnPaintHandlers")]
 public partial class TIWPaintHandlerListBox : IWDsnPaint.TIWPaintHandlerDsn {
 /// <summary>
 /// The list box handler's metaclass is stored in fa.
 /// </summary>
 [CLSCompliant(false)][ComVisible(false)]
-public class Meta : IWDsnPaint.TIWPaintHandlerDsn.i {
+public class Meta : IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn {
 public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerListBox).TypeHandle;
-		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.i.ek;
+		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
 static Meta(){fa = new TIWPaintHandlerListBox.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerListBox).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerListBox(AControl);return result;}};
 }
 //#----------------------------------------------------------
-[TUnitName("IWDsnPaintHandlers")]
 public partial class TIWPaintHandlerCheckBox : IWDsnPaint.TIWPaintHandlerDsn {
 /// <summary>
 /// The check box handler's metaclass is stored in fb.
 /// </summary>
 [CLSCompliant(false)][ComVisible(false)]
-public class Meta : IWDsnPaint.TIWPaintHandlerDsn.i {
+public class Meta : IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn {
 public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerCheckBox).TypeHandle;
-		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.i.ek;
+		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
 static Meta(){fb = new TIWPaintHandlerCheckBox.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerCheckBox).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerCheckBox(AControl);return result;}};
 }
 //#----------------------------------------------------------
-[TUnitName("IWDsnPaintHandlers")]
 public partial class TIWPaintHandlerProgressBar : IWDsnPaint.TIWPaintHandlerDsn {
 /// <summary>
 /// The progress bar handler's metaclass is stored in fc.
 /// </summary>
 [CLSCompliant(false)][ComVisible(false)]
-public class Meta : IWDsnPaint.TIWPaintHandlerDsn.i {
+public class Meta : IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn {
 public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerProgressBar).TypeHandle;
-		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.i.ek;
+		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
 static Meta(){fc = new TIWPaintHandlerProgressBar.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerProgressBar).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerProgressBar(AControl);return result;}};
 }
 //#----------------------------------------------------------
-[TUnitName("IWDsnPaintHandlers")]
 public partial class TIWPaintHandlerDBNavigator : IWDsnPaint.TIWPaintHandlerDsn {
 /// <summary>
 /// The DB navigator handler's metaclass is stored in fd.
 /// </summary>
 [CLSCompliant(false)][ComVisible(false)]
-public class Meta : IWDsnPaint.TIWPaintHandlerDsn.i {
+public class Meta : IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn {
 public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerDBNavigator).TypeHandle;
-		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.i.ek;
+		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
 static Meta(){fd = new TIWPaintHandlerDBNavigator.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerDBNavigator).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerDBNavigator(AControl);return result;}};
 }
 //#----------------------------------------------------------
-[TUnitName("IWDsnPaintHandlers")]
 public partial class TIWPaintHandlerEdit32 : IWDsnPaint.TIWPaintHandlerDsn {
 /// <summary>
 /// From here on, the handlers with a 32 suffix follow the same pattern. Each has its own metaclass
 /// field, starting with fe for Edit32, and each still uses ek as its parent.
 /// </summary>
 [CLSCompliant(false)][ComVisible(false)]
-public class Meta : IWDsnPaint.TIWPaintHandlerDsn.i {
+public class Meta : IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn {
 public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerEdit32).TypeHandle;
-		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.i.ek;
+		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
 static Meta(){fe = new TIWPaintHandlerEdit32.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerEdit32).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerEdit32(AControl);return result;}};
 }
 //#----------------------------------------------------------
-[TUnitName("IWDsnPaintHandlers")]
 public partial class TIWPaintHandlerComboBox32 : IWDsnPaint.TIWPaintHandlerDsn {
 /// <summary>
 /// The metaclass for ComboBox32 is stored in ff.
 /// </summary>
 [CLSCompliant(false)][ComVisible(false)]
-public class Meta : IWDsnPaint.TIWPaintHandlerDsn.i {
+public class Meta : IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn {
 public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerComboBox32).TypeHandle;
-		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.i.ek;
+		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
 static Meta(){ff = new TIWPaintHandlerComboBox32.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerComboBox32).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerComboBox32(AControl);return result;}};
 }
 //#----------------------------------------------------------
-[TUnitName("IWDsnPaintHandlers")]
 public partial class TIWPaintHandlerCheckBox32 : IWDsnPaint.TIWPaintHandlerDsn {
 /// <summary>
 /// The metaclass for CheckBox32 is stored in fg.
 /// </summary>
 [CLSCompliant(false)][ComVisible(false)]
-public class Meta : IWDsnPaint.TIWPaintHandlerDsn.i {
+public class Meta : IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn {
 public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerCheckBox32).TypeHandle;
-		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.i.ek;
+		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
 static Meta(){fg = new TIWPaintHandlerCheckBox32.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerCheckBox32).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerCheckBox32(AControl);return result;}};
 }
 //#----------------------------------------------------------
-[TUnitName("IWDsnPaintHandlers")]
 public partial class TIWPaintHandlerLabel32 : IWDsnPaint.TIWPaintHandlerDsn {
 /// <summary>
 /// The metaclass for Label32 is stored in fh.
 /// </summary>
 [CLSCompliant(false)][ComVisible(false)]
-public class Meta : IWDsnPaint.TIWPaintHandlerDsn.i {
+public class Meta : IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn {
 public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerLabel32).TypeHandle;
-		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.i.ek;
+		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
 static Meta(){fh = new TIWPaintHandlerLabel32.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerLabel32).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerLabel32(AControl);return result;}};
 }
 //#----------------------------------------------------------
-[TUnitName("IWDsnPaintHandlers")]
 public partial class TIWPaintHandlerListBox32 : IWDsnPaint.TIWPaintHandlerDsn {
 /// <summary>
 /// The metaclass for ListBox32 is stored in fi.
 /// </summary>
 [CLSCompliant(false)][ComVisible(false)]
-public class Meta : IWDsnPaint.TIWPaintHandlerDsn.i {
+public class Meta : IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn {
 public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerListBox32).TypeHandle;
-		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.i.ek;
+		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
 static Meta(){fi = new TIWPaintHandlerListBox32.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerListBox32).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerListBox32(AControl);return result;}};
 }
 //#----------------------------------------------------------
-[TUnitName("IWDsnPaintHandlers")]
 public partial class TIWPaintHandlerMemo32 : IWDsnPaint.TIWPaintHandlerDsn {
 /// <summary>
 /// The metaclass for Memo32 is stored in fj.
 /// </summary>
 [CLSCompliant(false)][ComVisible(false)]
-public class Meta : IWDsnPaint.TIWPaintHandlerDsn.i {
+public class Meta : IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn {
 public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerMemo32).TypeHandle;
-		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.i.ek;
+		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
 static Meta(){fj = new TIWPaintHandlerMemo32.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerMemo32).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerMemo32(AControl);return result;}};
 }
 //#----------------------------------------------------------
-[TUnitName("IWDsnPaintHandlers")]
 public partial class TIWPaintHandlerText32 : IWDsnPaint.TIWPaintHandlerDsn {
 /// <summary>
 /// The metaclass for Text32 is stored in fk.
 /// </summary>
 [CLSCompliant(false)][ComVisible(false)]
-public class Meta : IWDsnPaint.TIWPaintHandlerDsn.i {
+public class Meta : IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn {
 public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerText32).TypeHandle;
-		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.i.ek;
+		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
 static Meta(){fk = new TIWPaintHandlerText32.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerText32).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerText32(AControl);return result;}};
 }
 //#----------------------------------------------------------
-[TUnitName("IWDsnPaintHandlers")]
 public partial class TIWPaintHandlerImage32 : IWDsnPaint.TIWPaintHandlerDsn {
 /// <summary>
 /// The metaclass for Image32 is stored in fl.
 /// </summary>
 [CLSCompliant(false)][ComVisible(false)]
-public class Meta : IWDsnPaint.TIWPaintHandlerDsn.i {
+public class Meta : IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn {
 public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerImage32).TypeHandle;
-		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.i.ek;
+		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
 static Meta(){fl = new TIWPaintHandlerImage32.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerImage32).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerImage32(AControl);return result;}};
 }
 //#----------------------------------------------------------
-[TUnitName("IWDsnPaintHandlers")]
 public partial class TIWPaintHandlerRadioGroup32 : IWDsnPaint.TIWPaintHandlerDsn {
 /// <summary>
 /// The metaclass for RadioGroup32 is stored in fm.
 /// </summary>
 [CLSCompliant(false)][ComVisible(false)]
-public class Meta : IWDsnPaint.TIWPaintHandlerDsn.i {
+public class Meta : IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn {
 public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerRadioGroup32).TypeHandle;
-		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.i.ek;
+		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
 static Meta(){fm = new TIWPaintHandlerRadioGroup32.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerRadioGroup32).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerRadioGroup32(AControl);return result;}};
 }
 //#----------------------------------------------------------
-[TUnitName("IWDsnPaintHandlers")]
 public partial class TIWPaintHandlerLabelWAP : IWDsnPaint.TIWPaintHandlerDsn {
 /// <summary>
 /// The handlers with a WAP suffix follow the same pattern. LabelWAP's metaclass is stored in fn.
 /// </summary>
 [CLSCompliant(false)][ComVisible(false)]
-public class Meta : IWDsnPaint.TIWPaintHandlerDsn.i {
+public class Meta : IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn {
 public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerLabelWAP).TypeHandle;
-		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.i.ek;
+		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
 static Meta(){fn = new TIWPaintHandlerLabelWAP.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerLabelWAP).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerLabelWAP(AControl);return result;}};
 }
 //#----------------------------------------------------------
-[TUnitName("IWDsnPaintHandlers")]
 public partial class TIWPaintHandlerEditWAP : IWDsnPaint.TIWPaintHandlerDsn {
 /// <summary>
 /// The metaclass for EditWAP is stored in fo.
 /// </summary>
 [CLSCompliant(false)][ComVisible(false)]
-public class Meta : IWDsnPaint.TIWPaintHandlerDsn.i {
+public class Meta : IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn {
 public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerEditWAP).TypeHandle;
-		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.i.ek;
+		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
 static Meta(){fo = new TIWPaintHandlerEditWAP.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerEditWAP).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerEditWAP(AControl);return result;}};
 }
 //#----------------------------------------------------------
-[TUnitName("IWDsnPaintHandlers")]
 public partial class TIWPaintHandlerCheckBoxWAP : IWDsnPaint.TIWPaintHandlerDsn {
 /// <summary>
 /// The metaclass for CheckBoxWAP is stored in fp.
 /// </summary>
 [CLSCompliant(false)][ComVisible(false)]
-public class Meta : IWDsnPaint.TIWPaintHandlerDsn.i {
+public class Meta : IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn {
 public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerCheckBoxWAP).TypeHandle;
-		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.i.ek;
+		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
 static Meta(){fp = new TIWPaintHandlerCheckBoxWAP.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerCheckBoxWAP).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerCheckBoxWAP(AControl);return result;}};
 }
 //#----------------------------------------------------------
-[TUnitName("IWDsnPaintHandlers")]
 public partial class TIWPaintHandlerComboBoxWAP : IWDsnPaint.TIWPaintHandlerDsn {
 /// <summary>
 /// The metaclass for ComboBoxWAP is stored in fq.
 /// </summary>
 [CLSCompliant(false)][ComVisible(false)]
-public class Meta : IWDsnPaint.TIWPaintHandlerDsn.i {
+public class Meta : IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn {
 public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerComboBoxWAP).TypeHandle;
-		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.i.ek;
+		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
 static Meta(){fq = new TIWPaintHandlerComboBoxWAP.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerComboBoxWAP).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerComboBoxWAP(AControl);return result;}};
 }
 //#----------------------------------------------------------
-[TUnitName("IWDsnPaintHandlers")]
 public partial class TIWPaintHandlerListBoxWAP : IWDsnPaint.TIWPaintHandlerDsn {
 /// <summary>
 /// The metaclass for ListBoxWAP is stored in fr.
 /// </summary>
 [CLSCompliant(false)][ComVisible(false)]
-public class Meta : IWDsnPaint.TIWPaintHandlerDsn.i {
+public class Meta : IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn {
 public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerListBoxWAP).TypeHandle;
-		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.i.ek;
+		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
 static Meta(){fr = new TIWPaintHandlerListBoxWAP.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerListBoxWAP).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerListBoxWAP(AControl);return result;}};
 }
 //#----------------------------------------------------------
-[TUnitName("IWDsnPaintHandlers")]
 public partial class TIWPaintHandlerImageWAP : IWDsnPaint.TIWPaintHandlerDsn {
 /// <summary>
 /// The metaclass for ImageWAP is stored in fs.
 /// </summary>
 [CLSCompliant(false)][ComVisible(false)]
-public class Meta : IWDsnPaint.TIWPaintHandlerDsn.i {
+public class Meta : IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn {
 public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerImageWAP).TypeHandle;
-		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.i.ek;
+		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
 static Meta(){fs = new TIWPaintHandlerImageWAP.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerImageWAP).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerImageWAP(AControl);return result;}};
 }
 //#----------------------------------------------------------
-[TUnitName("IWDsnPaintHandlers")]
 public partial class TIWPaintHandlerCSNavigator : IWDsnPaint.TIWPaintHandlerDsn {
 /// <summary>
 /// The metaclass for CSNavigator is stored in ft.
 /// </summary>
 [CLSCompliant(false)][ComVisible(false)]
-public class Meta : IWDsnPaint.TIWPaintHandlerDsn.i {
+public class Meta : IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn {
 public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerCSNavigator).TypeHandle;
-		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.i.ek;
+		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
 static Meta(){ft = new TIWPaintHandlerCSNavigator.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerCSNavigator).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerCSNavigator(AControl);return result;}};
 }
 //#----------------------------------------------------------
-[TUnitName("IWDsnPaintHandlers")]
 public partial class TIWPaintHandlerButton32 : IWDsnPaint.TIWPaintHandlerDsn {
 /// <summary>
 /// The metaclass for Button32 is stored in fu.
 /// </summary>
 [CLSCompliant(false)][ComVisible(false)]
-public class Meta : IWDsnPaint.TIWPaintHandlerDsn.i {
+public class Meta : IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn {
 public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerButton32).TypeHandle;
-		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.i.ek;
+		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
 static Meta(){fu = new TIWPaintHandlerButton32.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerButton32).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerButton32(AControl);return result;}};
 }
 //#----------------------------------------------------------
-[TUnitName("IWDsnPaintHandlers")]
 public partial class TIWPaintHandlerList32 : IWDsnPaint.TIWPaintHandlerDsn {
 /// <summary>
 /// The metaclass for List32 is stored in fv.
 /// </summary>
 [CLSCompliant(false)][ComVisible(false)]
-public class Meta : IWDsnPaint.TIWPaintHandlerDsn.i {
+public class Meta : IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn {
 public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerList32).TypeHandle;
-		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.i.ek;
+		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
 static Meta(){fv = new TIWPaintHandlerList32.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerList32).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerList32(AControl);return result;}};
 }
 //#----------------------------------------------------------
-[TUnitName("IWDsnPaintHandlers")]
 public partial class TIWPaintHandlerLink32 : IWDsnPaint.TIWPaintHandlerDsn {
 /// <summary>
 /// The metaclass for Link32 is stored in fw. Every class in this file uses its own field, and no
 /// two metaclasses share one. Reusing a field name would overwrite another handler's metaclass.
 /// </summary>
 [CLSCompliant(false)][ComVisible(false)]
-public class Meta : IWDsnPaint.TIWPaintHandlerDsn.i {
+public class Meta : IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn {
 public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerLink32).TypeHandle;
-		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.i.ek;
+		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
 static Meta(){fw = new TIWPaintHandlerLink32.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerLink32).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerLink32(AControl);return result;}};

@@ -20,7 +20,7 @@ namespace IWDsnPaintHandlers
 		/// </summary>
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[System.CLSCompliantAttribute(false)]
-		public class MetaClass : TIWPaintHandlerDsn.r
+		public class MetaClass : TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn
 		{
 			/// <summary>
 			/// Runs once for the single instance that the static constructor below creates.
@@ -33,7 +33,7 @@ namespace IWDsnPaintHandlers
 				FInstanceTypeHandle = typeof(TIWPaintHandlerRadioButton).TypeHandle;
 				// Every handler in this unit takes the same parent reference, so they all sit as
 				// siblings directly under the design-time base handler.
-				FClassParent = TIWPaintHandlerDsn.r.fz;
+				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
 			/// <summary>
@@ -78,12 +78,12 @@ namespace IWDsnPaintHandlers
 		/// </summary>
 		[System.CLSCompliantAttribute(false)]
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
-		public class MetaClass : TIWPaintHandlerDsn.r
+		public class MetaClass : TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn
 		{
 			public MetaClass() : base()
 			{
 				FInstanceTypeHandle = typeof(TIWPaintHandlerComboBox).TypeHandle;
-				FClassParent = TIWPaintHandlerDsn.r.fz;
+				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
 			static MetaClass()
@@ -117,12 +117,12 @@ namespace IWDsnPaintHandlers
 		/// </summary>
 		[System.CLSCompliantAttribute(false)]
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
-		public class MetaClass : TIWPaintHandlerDsn.r
+		public class MetaClass : TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn
 		{
 			public MetaClass() : base()
 			{
 				FInstanceTypeHandle = typeof(TIWPaintHandlerListBox).TypeHandle;
-				FClassParent = TIWPaintHandlerDsn.r.fz;
+				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
 			static MetaClass()
@@ -152,12 +152,12 @@ namespace IWDsnPaintHandlers
 		/// </summary>
 		[System.CLSCompliantAttribute(false)]
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
-		public class MetaClass : TIWPaintHandlerDsn.r
+		public class MetaClass : TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn
 		{
 			public MetaClass() : base()
 			{
 				FInstanceTypeHandle = typeof(TIWPaintHandlerCheckBox).TypeHandle;
-				FClassParent = TIWPaintHandlerDsn.r.fz;
+				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
 			static MetaClass()
@@ -186,12 +186,12 @@ namespace IWDsnPaintHandlers
 		/// </summary>
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[System.CLSCompliantAttribute(false)]
-		public class MetaClass : TIWPaintHandlerDsn.r
+		public class MetaClass : TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn
 		{
 			public MetaClass() : base()
 			{
 				FInstanceTypeHandle = typeof(TIWPaintHandlerProgressBar).TypeHandle;
-				FClassParent = TIWPaintHandlerDsn.r.fz;
+				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
 			static MetaClass()
@@ -211,7 +211,6 @@ namespace IWDsnPaintHandlers
 		
 	}
 	
-	[TUnitName("IWDsnPaintHandlers")]
 	public partial class TIWPaintHandlerDBNavigator : TIWPaintHandlerDsn
 	{
 		/// <summary>
@@ -219,12 +218,12 @@ namespace IWDsnPaintHandlers
 		/// </summary>
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[System.CLSCompliantAttribute(false)]
-		public class MetaClass : TIWPaintHandlerDsn.r
+		public class MetaClass : TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn
 		{
 			public MetaClass() : base()
 			{
 				FInstanceTypeHandle = typeof(TIWPaintHandlerDBNavigator).TypeHandle;
-				FClassParent = TIWPaintHandlerDsn.r.fz;
+				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
 			static MetaClass()
@@ -254,12 +253,12 @@ namespace IWDsnPaintHandlers
 		/// </summary>
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[System.CLSCompliantAttribute(false)]
-		public class MetaClass : TIWPaintHandlerDsn.r
+		public class MetaClass : TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn
 		{
 			public MetaClass() : base()
 			{
 				FInstanceTypeHandle = typeof(TIWPaintHandlerEdit32).TypeHandle;
-				FClassParent = TIWPaintHandlerDsn.r.fz;
+				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
 			static MetaClass()
@@ -280,7 +279,6 @@ namespace IWDsnPaintHandlers
 		
 	}
 	
-	[TUnitName("IWDsnPaintHandlers")]
 	public partial class TIWPaintHandlerComboBox32 : TIWPaintHandlerDsn
 	{
 		/// <summary>
@@ -289,12 +287,12 @@ namespace IWDsnPaintHandlers
 		/// </summary>
 		[System.CLSCompliantAttribute(false)]
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
-		public class MetaClass : TIWPaintHandlerDsn.r
+		public class MetaClass : TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn
 		{
 			public MetaClass() : base()
 			{
 				FInstanceTypeHandle = typeof(TIWPaintHandlerComboBox32).TypeHandle;
-				FClassParent = TIWPaintHandlerDsn.r.fz;
+				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
 			static MetaClass()
@@ -314,7 +312,6 @@ namespace IWDsnPaintHandlers
 		
 	}
 	
-	[TUnitName("IWDsnPaintHandlers")]
 	public partial class TIWPaintHandlerCheckBox32 : TIWPaintHandlerDsn
 	{
 		/// <summary>
@@ -323,12 +320,12 @@ namespace IWDsnPaintHandlers
 		/// </summary>
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[System.CLSCompliantAttribute(false)]
-		public class MetaClass : TIWPaintHandlerDsn.r
+		public class MetaClass : TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn
 		{
 			public MetaClass() : base()
 			{
 				FInstanceTypeHandle = typeof(TIWPaintHandlerCheckBox32).TypeHandle;
-				FClassParent = TIWPaintHandlerDsn.r.fz;
+				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
 			static MetaClass()
@@ -348,7 +345,6 @@ namespace IWDsnPaintHandlers
 		
 	}
 	
-	[TUnitName("IWDsnPaintHandlers")]
 	public partial class TIWPaintHandlerLabel32 : TIWPaintHandlerDsn
 	{
 		/// <summary>
@@ -356,12 +352,12 @@ namespace IWDsnPaintHandlers
 		/// </summary>
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[System.CLSCompliantAttribute(false)]
-		public class MetaClass : TIWPaintHandlerDsn.r
+		public class MetaClass : TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn
 		{
 			public MetaClass() : base()
 			{
 				FInstanceTypeHandle = typeof(TIWPaintHandlerLabel32).TypeHandle;
-				FClassParent = TIWPaintHandlerDsn.r.fz;
+				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
 			static MetaClass()
@@ -381,7 +377,6 @@ namespace IWDsnPaintHandlers
 		
 	}
 	
-	[TUnitName("IWDsnPaintHandlers")]
 	public partial class TIWPaintHandlerListBox32 : TIWPaintHandlerDsn
 	{
 		/// <summary>
@@ -389,12 +384,12 @@ namespace IWDsnPaintHandlers
 		/// </summary>
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[System.CLSCompliantAttribute(false)]
-		public class MetaClass : TIWPaintHandlerDsn.r
+		public class MetaClass : TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn
 		{
 			public MetaClass() : base()
 			{
 				FInstanceTypeHandle = typeof(TIWPaintHandlerListBox32).TypeHandle;
-				FClassParent = TIWPaintHandlerDsn.r.fz;
+				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
 			static MetaClass()
@@ -422,12 +417,12 @@ namespace IWDsnPaintHandlers
 		/// </summary>
 		[System.CLSCompliantAttribute(false)]
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
-		public class MetaClass : TIWPaintHandlerDsn.r
+		public class MetaClass : TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn
 		{
 			public MetaClass() : base()
 			{
 				FInstanceTypeHandle = typeof(TIWPaintHandlerMemo32).TypeHandle;
-				FClassParent = TIWPaintHandlerDsn.r.fz;
+				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
 			static MetaClass()
@@ -447,7 +442,6 @@ namespace IWDsnPaintHandlers
 		
 	}
 	
-	[TUnitName("IWDsnPaintHandlers")]
 	public partial class TIWPaintHandlerText32 : TIWPaintHandlerDsn
 	{
 		/// <summary>
@@ -455,12 +449,12 @@ namespace IWDsnPaintHandlers
 		/// </summary>
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[System.CLSCompliantAttribute(false)]
-		public class MetaClass : TIWPaintHandlerDsn.r
+		public class MetaClass : TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn
 		{
 			public MetaClass() : base()
 			{
 				FInstanceTypeHandle = typeof(TIWPaintHandlerText32).TypeHandle;
-				FClassParent = TIWPaintHandlerDsn.r.fz;
+				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
 			static MetaClass()
@@ -488,12 +482,12 @@ namespace IWDsnPaintHandlers
 		/// </summary>
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[System.CLSCompliantAttribute(false)]
-		public class MetaClass : TIWPaintHandlerDsn.r
+		public class MetaClass : TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn
 		{
 			public MetaClass() : base()
 			{
 				FInstanceTypeHandle = typeof(TIWPaintHandlerImage32).TypeHandle;
-				FClassParent = TIWPaintHandlerDsn.r.fz;
+				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
 			static MetaClass()
@@ -513,7 +507,6 @@ namespace IWDsnPaintHandlers
 		
 	}
 	
-	[TUnitName("IWDsnPaintHandlers")]
 	public partial class TIWPaintHandlerRadioGroup32 : TIWPaintHandlerDsn
 	{
 		/// <summary>
@@ -521,12 +514,12 @@ namespace IWDsnPaintHandlers
 		/// </summary>
 		[System.CLSCompliantAttribute(false)]
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
-		public class MetaClass : TIWPaintHandlerDsn.r
+		public class MetaClass : TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn
 		{
 			public MetaClass() : base()
 			{
 				FInstanceTypeHandle = typeof(TIWPaintHandlerRadioGroup32).TypeHandle;
-				FClassParent = TIWPaintHandlerDsn.r.fz;
+				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
 			static MetaClass()
@@ -555,12 +548,12 @@ namespace IWDsnPaintHandlers
 		/// </summary>
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[System.CLSCompliantAttribute(false)]
-		public class MetaClass : TIWPaintHandlerDsn.r
+		public class MetaClass : TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn
 		{
 			public MetaClass() : base()
 			{
 				FInstanceTypeHandle = typeof(TIWPaintHandlerLabelWAP).TypeHandle;
-				FClassParent = TIWPaintHandlerDsn.r.fz;
+				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
 			static MetaClass()
@@ -588,12 +581,12 @@ namespace IWDsnPaintHandlers
 		/// </summary>
 		[System.CLSCompliantAttribute(false)]
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
-		public class MetaClass : TIWPaintHandlerDsn.r
+		public class MetaClass : TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn
 		{
 			public MetaClass() : base()
 			{
 				FInstanceTypeHandle = typeof(TIWPaintHandlerEditWAP).TypeHandle;
-				FClassParent = TIWPaintHandlerDsn.r.fz;
+				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
 			static MetaClass()
@@ -613,7 +606,6 @@ namespace IWDsnPaintHandlers
 		
 	}
 	
-	[TUnitName("IWDsnPaintHandlers")]
 	public partial class TIWPaintHandlerCheckBoxWAP : TIWPaintHandlerDsn
 	{
 		/// <summary>
@@ -621,12 +613,12 @@ namespace IWDsnPaintHandlers
 		/// </summary>
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[System.CLSCompliantAttribute(false)]
-		public class MetaClass : TIWPaintHandlerDsn.r
+		public class MetaClass : TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn
 		{
 			public MetaClass() : base()
 			{
 				FInstanceTypeHandle = typeof(TIWPaintHandlerCheckBoxWAP).TypeHandle;
-				FClassParent = TIWPaintHandlerDsn.r.fz;
+				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
 			static MetaClass()
@@ -646,7 +638,6 @@ namespace IWDsnPaintHandlers
 		
 	}
 	
-	[TUnitName("IWDsnPaintHandlers")]
 	public partial class TIWPaintHandlerComboBoxWAP : TIWPaintHandlerDsn
 	{
 		/// <summary>
@@ -654,12 +645,12 @@ namespace IWDsnPaintHandlers
 		/// </summary>
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[System.CLSCompliantAttribute(false)]
-		public class MetaClass : TIWPaintHandlerDsn.r
+		public class MetaClass : TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn
 		{
 			public MetaClass() : base()
 			{
 				FInstanceTypeHandle = typeof(TIWPaintHandlerComboBoxWAP).TypeHandle;
-				FClassParent = TIWPaintHandlerDsn.r.fz;
+				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
 			static MetaClass()
@@ -679,7 +670,6 @@ namespace IWDsnPaintHandlers
 		
 	}
 	
-	[TUnitName("IWDsnPaintHandlers")]
 	public partial class TIWPaintHandlerListBoxWAP : TIWPaintHandlerDsn
 	{
 		/// <summary>
@@ -687,12 +677,12 @@ namespace IWDsnPaintHandlers
 		/// </summary>
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[System.CLSCompliantAttribute(false)]
-		public class MetaClass : TIWPaintHandlerDsn.r
+		public class MetaClass : TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn
 		{
 			public MetaClass() : base()
 			{
 				FInstanceTypeHandle = typeof(TIWPaintHandlerListBoxWAP).TypeHandle;
-				FClassParent = TIWPaintHandlerDsn.r.fz;
+				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
 			static MetaClass()
@@ -720,12 +710,12 @@ namespace IWDsnPaintHandlers
 		/// </summary>
 		[System.CLSCompliantAttribute(false)]
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
-		public class MetaClass : TIWPaintHandlerDsn.r
+		public class MetaClass : TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn
 		{
 			public MetaClass() : base()
 			{
 				FInstanceTypeHandle = typeof(TIWPaintHandlerImageWAP).TypeHandle;
-				FClassParent = TIWPaintHandlerDsn.r.fz;
+				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
 			static MetaClass()
@@ -745,7 +735,6 @@ namespace IWDsnPaintHandlers
 		
 	}
 	
-	[TUnitName("IWDsnPaintHandlers")]
 	public partial class TIWPaintHandlerCSNavigator : TIWPaintHandlerDsn
 	{
 		/// <summary>
@@ -753,12 +742,12 @@ namespace IWDsnPaintHandlers
 		/// </summary>
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[System.CLSCompliantAttribute(false)]
-		public class MetaClass : TIWPaintHandlerDsn.r
+		public class MetaClass : TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn
 		{
 			public MetaClass() : base()
 			{
 				FInstanceTypeHandle = typeof(TIWPaintHandlerCSNavigator).TypeHandle;
-				FClassParent = TIWPaintHandlerDsn.r.fz;
+				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
 			static MetaClass()
@@ -786,12 +775,12 @@ namespace IWDsnPaintHandlers
 		/// </summary>
 		[System.CLSCompliantAttribute(false)]
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
-		public class MetaClass : TIWPaintHandlerDsn.r
+		public class MetaClass : TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn
 		{
 			public MetaClass() : base()
 			{
 				FInstanceTypeHandle = typeof(TIWPaintHandlerButton32).TypeHandle;
-				FClassParent = TIWPaintHandlerDsn.r.fz;
+				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
 			static MetaClass()
@@ -811,7 +800,6 @@ namespace IWDsnPaintHandlers
 		
 	}
 	
-	[TUnitName("IWDsnPaintHandlers")]
 	public partial class TIWPaintHandlerList32 : TIWPaintHandlerDsn
 	{
 		/// <summary>
@@ -820,12 +808,12 @@ namespace IWDsnPaintHandlers
 		/// </summary>
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[System.CLSCompliantAttribute(false)]
-		public class MetaClass : TIWPaintHandlerDsn.r
+		public class MetaClass : TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn
 		{
 			public MetaClass() : base()
 			{
 				FInstanceTypeHandle = typeof(TIWPaintHandlerList32).TypeHandle;
-				FClassParent = TIWPaintHandlerDsn.r.fz;
+				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
 			static MetaClass()
@@ -853,12 +841,12 @@ namespace IWDsnPaintHandlers
 		/// </summary>
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[System.CLSCompliantAttribute(false)]
-		public class MetaClass : TIWPaintHandlerDsn.r
+		public class MetaClass : TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn
 		{
 			public MetaClass() : base()
 			{
 				FInstanceTypeHandle = typeof(TIWPaintHandlerLink32).TypeHandle;
-				FClassParent = TIWPaintHandlerDsn.r.fz;
+				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
 			static MetaClass()
@@ -878,7 +866,6 @@ namespace IWDsnPaintHandlers
 		
 	}
 	
-	[TUnitName("IWDsnPaintHandlers")]
 	public partial class TIWPaintHandlerRadioButton32 : TIWPaintHandlerDsn
 	{
 		/// <summary>
@@ -887,12 +874,12 @@ namespace IWDsnPaintHandlers
 		/// </summary>
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[System.CLSCompliantAttribute(false)]
-		public class MetaClass : TIWPaintHandlerDsn.r
+		public class MetaClass : TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn
 		{
 			public MetaClass() : base()
 			{
 				FInstanceTypeHandle = typeof(TIWPaintHandlerRadioButton32).TypeHandle;
-				FClassParent = TIWPaintHandlerDsn.r.fz;
+				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
 			static MetaClass()
@@ -912,7 +899,6 @@ namespace IWDsnPaintHandlers
 		
 	}
 	
-	[TUnitName("IWDsnPaintHandlers")]
 	public partial class TIWPaintHandlerRectangle32 : TIWPaintHandlerDsn
 	{
 		/// <summary>
@@ -920,12 +906,12 @@ namespace IWDsnPaintHandlers
 		/// </summary>
 		[System.CLSCompliantAttribute(false)]
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
-		public class MetaClass : TIWPaintHandlerDsn.r
+		public class MetaClass : TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn
 		{
 			public MetaClass() : base()
 			{
 				FInstanceTypeHandle = typeof(TIWPaintHandlerRectangle32).TypeHandle;
-				FClassParent = TIWPaintHandlerDsn.r.fz;
+				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
 			static MetaClass()
@@ -945,7 +931,6 @@ namespace IWDsnPaintHandlers
 		
 	}
 	
-	[TUnitName("IWDsnPaintHandlers")]
 	public partial class TIWPaintHandlerFile32 : TIWPaintHandlerDsn
 	{
 		/// <summary>
@@ -953,12 +938,12 @@ namespace IWDsnPaintHandlers
 		/// </summary>
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[System.CLSCompliantAttribute(false)]
-		public class MetaClass : TIWPaintHandlerDsn.r
+		public class MetaClass : TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn
 		{
 			public MetaClass() : base()
 			{
 				FInstanceTypeHandle = typeof(TIWPaintHandlerFile32).TypeHandle;
-				FClassParent = TIWPaintHandlerDsn.r.fz;
+				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
 			static MetaClass()
@@ -978,7 +963,6 @@ namespace IWDsnPaintHandlers
 		
 	}
 	
-	[TUnitName("IWDsnPaintHandlers")]
 	public partial class TIWPaintHandlerRegion : TIWPaintHandlerDsn
 	{
 		/// <summary>
@@ -986,12 +970,12 @@ namespace IWDsnPaintHandlers
 		/// </summary>
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[System.CLSCompliantAttribute(false)]
-		public class MetaClass : TIWPaintHandlerDsn.r
+		public class MetaClass : TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn
 		{
 			public MetaClass() : base()
 			{
 				FInstanceTypeHandle = typeof(TIWPaintHandlerRegion).TypeHandle;
-				FClassParent = TIWPaintHandlerDsn.r.fz;
+				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
 			static MetaClass()
@@ -1020,12 +1004,12 @@ namespace IWDsnPaintHandlers
 		/// </summary>
 		[System.CLSCompliantAttribute(false)]
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
-		public class MetaClass : TIWPaintHandlerDsn.r
+		public class MetaClass : TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn
 		{
 			public MetaClass() : base()
 			{
 				FInstanceTypeHandle = typeof(TIWPaintHandlerRegion32).TypeHandle;
-				FClassParent = TIWPaintHandlerDsn.r.fz;
+				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
 			static MetaClass()
@@ -1045,7 +1029,6 @@ namespace IWDsnPaintHandlers
 		
 	}
 	
-	[TUnitName("IWDsnPaintHandlers")]
 	public partial class TIWPaintHandlerRadioButtonWAP : TIWPaintHandlerDsn
 	{
 		/// <summary>
@@ -1053,12 +1036,12 @@ namespace IWDsnPaintHandlers
 		/// </summary>
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[System.CLSCompliantAttribute(false)]
-		public class MetaClass : TIWPaintHandlerDsn.r
+		public class MetaClass : TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn
 		{
 			public MetaClass() : base()
 			{
 				FInstanceTypeHandle = typeof(TIWPaintHandlerRadioButtonWAP).TypeHandle;
-				FClassParent = TIWPaintHandlerDsn.r.fz;
+				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
 			static MetaClass()

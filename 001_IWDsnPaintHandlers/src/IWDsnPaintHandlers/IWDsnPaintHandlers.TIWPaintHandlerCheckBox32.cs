@@ -8,7 +8,7 @@ using Borland.Vcl;
 namespace IWDsnPaintHandlers
 {
     [TUnitName("IWDsnPaintHandlers")]
-    public class TIWPaintHandlerCheckBox32 : TIWPaintHandlerDsn
+    public partial class TIWPaintHandlerCheckBox32 : TIWPaintHandlerDsn
     {
         /// <summary>
         /// Draws a 15-pixel box at the top left with the caption 20 pixels from the left, leaving a

@@ -8,7 +8,7 @@ using Borland.Vcl;
 namespace IWDsnPaintHandlers
 {
     [TUnitName("IWDsnPaintHandlers")]
-    public class TIWPaintHandlerCheckBoxWAP : TIWPaintHandlerDsn
+    public partial class TIWPaintHandlerCheckBoxWAP : TIWPaintHandlerDsn
     {
         /// <summary>
         /// Draws like the 32 check box but never sets the web font before drawing the caption.

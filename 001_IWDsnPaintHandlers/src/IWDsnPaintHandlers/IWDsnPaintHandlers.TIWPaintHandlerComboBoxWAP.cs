@@ -8,7 +8,7 @@ using Borland.Vcl;
 namespace IWDsnPaintHandlers
 {
     [TUnitName("IWDsnPaintHandlers")]
-    public class TIWPaintHandlerComboBoxWAP : TIWPaintHandlerDsn
+    public partial class TIWPaintHandlerComboBoxWAP : TIWPaintHandlerDsn
     {
         /// <summary>
         /// The drop-down button takes the right 17 pixels, so the text area stops at Width - 18.

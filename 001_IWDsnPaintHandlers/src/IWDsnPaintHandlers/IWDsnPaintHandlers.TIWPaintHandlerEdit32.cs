@@ -7,8 +7,7 @@ using Borland.Vcl;
 
 namespace IWDsnPaintHandlers
 {
-    [TUnitName("IWDsnPaintHandlers")]
-    public class TIWPaintHandlerEdit32 : TIWPaintHandlerDsn
+    public partial class TIWPaintHandlerEdit32 : TIWPaintHandlerDsn
     {
         /// <summary>
         /// Draws a boxed edit with its text inset 2 pixels and clipped to 2 pixels inside the right

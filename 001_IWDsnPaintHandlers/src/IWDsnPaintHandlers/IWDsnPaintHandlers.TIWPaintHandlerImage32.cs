@@ -8,8 +8,7 @@ namespace IWDsnPaintHandlers
     /// <summary>
     /// No Paint override; this class only ties the image control to the base painter.
     /// </summary>
-    [TUnitName("IWDsnPaintHandlers")]
-    public class TIWPaintHandlerImage32 : TIWPaintHandlerDsn
+    public partial class TIWPaintHandlerImage32 : TIWPaintHandlerDsn
     {
         /// <summary>
         /// Running the unit's class constructor first makes sure its setup is done before this

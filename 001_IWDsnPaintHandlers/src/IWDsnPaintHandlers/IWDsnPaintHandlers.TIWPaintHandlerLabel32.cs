@@ -8,7 +8,7 @@ using Borland.Vcl;
 namespace IWDsnPaintHandlers
 {
     [TUnitName("IWDsnPaintHandlers")]
-    public class TIWPaintHandlerLabel32 : TIWPaintHandlerDsn
+    public partial class TIWPaintHandlerLabel32 : TIWPaintHandlerDsn
     {
         /// <summary>
         /// Draws the caption and then resizes the control to exactly the caption's text extent.

@@ -7,8 +7,7 @@ using Borland.Vcl;
 
 namespace IWDsnPaintHandlers
 {
-    [TUnitName("IWDsnPaintHandlers")]
-    public class TIWPaintHandlerLabelWAP : TIWPaintHandlerDsn
+    public partial class TIWPaintHandlerLabelWAP : TIWPaintHandlerDsn
     {
         /// <summary>
         /// Like the 32 label but without setting a font, so the current canvas font is used to

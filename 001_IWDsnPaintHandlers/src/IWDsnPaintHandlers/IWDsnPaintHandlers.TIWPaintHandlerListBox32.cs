@@ -8,7 +8,7 @@ using Borland.Vcl;
 namespace IWDsnPaintHandlers
 {
     [TUnitName("IWDsnPaintHandlers")]
-    public class TIWPaintHandlerListBox32 : TIWPaintHandlerDsn
+    public partial class TIWPaintHandlerListBox32 : TIWPaintHandlerDsn
     {
         /// <summary>
         /// Fills the background, then draws items from the top until the list runs out or the next

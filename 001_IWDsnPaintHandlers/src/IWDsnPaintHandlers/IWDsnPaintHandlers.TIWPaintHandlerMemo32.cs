@@ -7,8 +7,7 @@ using Borland.Vcl;
 
 namespace IWDsnPaintHandlers
 {
-    [TUnitName("IWDsnPaintHandlers")]
-    public class TIWPaintHandlerMemo32 : TIWPaintHandlerDsn
+    public partial class TIWPaintHandlerMemo32 : TIWPaintHandlerDsn
     {
         /// <summary>
         /// Draws the text area, the lines and a scroll bar in the 15 pixels at the right edge.

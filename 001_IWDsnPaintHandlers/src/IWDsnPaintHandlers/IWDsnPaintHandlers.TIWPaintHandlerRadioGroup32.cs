@@ -9,7 +9,7 @@ using Borland.Vcl;
 namespace IWDsnPaintHandlers
 {
     [TUnitName("IWDsnPaintHandlers")]
-    public class TIWPaintHandlerRadioGroup32 : TIWPaintHandlerDsn
+    public partial class TIWPaintHandlerRadioGroup32 : TIWPaintHandlerDsn
     {
         /// <summary>
         /// With no items only a gray outline is drawn; otherwise each item gets a radio image and

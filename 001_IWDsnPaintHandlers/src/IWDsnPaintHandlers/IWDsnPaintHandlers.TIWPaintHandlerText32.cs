@@ -7,7 +7,7 @@ using Borland.Vcl;
 namespace IWDsnPaintHandlers
 {
     [TUnitName("IWDsnPaintHandlers")]
-    public class TIWPaintHandlerText32 : TIWPaintHandlerDsn
+    public partial class TIWPaintHandlerText32 : TIWPaintHandlerDsn
     {
         /// <summary>
         /// An empty text shows a gray outline with a 24-pixel icon centered; otherwise the lines

@@ -9,7 +9,7 @@ namespace IWDsnPaintHandlers
   using Controls = Borland.Vcl;
   using Graphics = Borland.Vcl;
 
-  public class TIWPaintHandlerLabel : IWDsnPaint.TIWPaintHandlerDsn
+  public partial class TIWPaintHandlerLabel : IWDsnPaint.TIWPaintHandlerDsn
   {
     public override void Paint()
     {
@@ -100,7 +100,7 @@ namespace IWDsnPaintHandlers
   }
 
 ;
-  public class TIWPaintHandlerButton : IWDsnPaint.TIWPaintHandlerDsn
+  public partial class TIWPaintHandlerButton : IWDsnPaint.TIWPaintHandlerDsn
   {
     public override void Paint()
     {
@@ -137,7 +137,7 @@ namespace IWDsnPaintHandlers
   }
 
 ;
-  public class TIWPaintHandlerEdit : IWDsnPaint.TIWPaintHandlerDsn
+  public partial class TIWPaintHandlerEdit : IWDsnPaint.TIWPaintHandlerDsn
   {
     public override void Paint()
     {
@@ -208,7 +208,7 @@ namespace IWDsnPaintHandlers
   }
 
 ;
-  public class TIWPaintHandlerMemo : IWDsnPaint.TIWPaintHandlerDsn
+  public partial class TIWPaintHandlerMemo : IWDsnPaint.TIWPaintHandlerDsn
   {
     public override void Paint()
     {
@@ -244,7 +244,7 @@ namespace IWDsnPaintHandlers
   }
 
 ;
-  public class TIWPaintHandlerLink : IWDsnPaint.TIWPaintHandlerDsn
+  public partial class TIWPaintHandlerLink : IWDsnPaint.TIWPaintHandlerDsn
   {
     public override void Paint()
     {
@@ -290,7 +290,7 @@ namespace IWDsnPaintHandlers
   }
 
 ;
-  public class TIWPaintHandlerText : IWDsnPaint.TIWPaintHandlerDsn
+  public partial class TIWPaintHandlerText : IWDsnPaint.TIWPaintHandlerDsn
   {
     public override void Paint()
     {
@@ -337,7 +337,7 @@ namespace IWDsnPaintHandlers
   }
 
 ;
-  public class TIWPaintHandlerList : IWDsnPaint.TIWPaintHandlerDsn
+  public partial class TIWPaintHandlerList : IWDsnPaint.TIWPaintHandlerDsn
   {
     public override void Paint()
     {
@@ -387,7 +387,7 @@ namespace IWDsnPaintHandlers
   }
 
 ;
-  public class TIWPaintHandlerHRule : IWDsnPaint.TIWPaintHandlerDsn
+  public partial class TIWPaintHandlerHRule : IWDsnPaint.TIWPaintHandlerDsn
   {
     public override void Paint()
     {
@@ -409,7 +409,7 @@ namespace IWDsnPaintHandlers
   }
 
 ;
-  public class TIWPaintHandlerImage : IWDsnPaint.TIWPaintHandlerDsn
+  public partial class TIWPaintHandlerImage : IWDsnPaint.TIWPaintHandlerDsn
   {
     static TIWPaintHandlerImage()
     {
@@ -422,7 +422,7 @@ namespace IWDsnPaintHandlers
   }
 
 ;
-  public class TIWPaintHandlerRadioButton : IWDsnPaint.TIWPaintHandlerDsn
+  public partial class TIWPaintHandlerRadioButton : IWDsnPaint.TIWPaintHandlerDsn
   {
     public override void Paint()
     {
@@ -463,7 +463,7 @@ namespace IWDsnPaintHandlers
   }
 
 ;
-  public class TIWPaintHandlerComboBox : IWDsnPaint.TIWPaintHandlerDsn
+  public partial class TIWPaintHandlerComboBox : IWDsnPaint.TIWPaintHandlerDsn
   {
     public override void Paint()
     {
@@ -510,7 +510,7 @@ namespace IWDsnPaintHandlers
   }
 
 ;
-  public class TIWPaintHandlerListBox : IWDsnPaint.TIWPaintHandlerDsn
+  public partial class TIWPaintHandlerListBox : IWDsnPaint.TIWPaintHandlerDsn
   {
     public override void Paint()
     {
@@ -586,7 +586,7 @@ namespace IWDsnPaintHandlers
   }
 
 ;
-  public class TIWPaintHandlerCheckBox : IWDsnPaint.TIWPaintHandlerDsn
+  public partial class TIWPaintHandlerCheckBox : IWDsnPaint.TIWPaintHandlerDsn
   {
     public override void Paint()
     {
@@ -626,7 +626,7 @@ namespace IWDsnPaintHandlers
   }
 
 ;
-  public class TIWPaintHandlerProgressBar : IWDsnPaint.TIWPaintHandlerDsn
+  public partial class TIWPaintHandlerProgressBar : IWDsnPaint.TIWPaintHandlerDsn
   {
     public override void Paint()
     {

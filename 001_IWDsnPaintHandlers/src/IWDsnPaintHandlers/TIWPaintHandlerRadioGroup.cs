@@ -10,7 +10,7 @@ namespace IWDsnPaintHandlers
     /// <summary>
     /// Paints a radio group preview with a checked or unchecked bitmap and the text of each item.
     /// </summary>
-    public class TIWPaintHandlerRadioGroup : TIWPaintHandlerDsn
+    public partial class TIWPaintHandlerRadioGroup : TIWPaintHandlerDsn
     {
         public override void Paint()
         {

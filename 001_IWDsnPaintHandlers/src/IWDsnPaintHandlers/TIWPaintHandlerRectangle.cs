@@ -10,7 +10,7 @@ namespace IWDsnPaintHandlers
     /// <summary>
     /// Paints a rectangle preview: border colour fill, inner fill, then text placed by alignment.
     /// </summary>
-    public class TIWPaintHandlerRectangle : TIWPaintHandlerDsn
+    public partial class TIWPaintHandlerRectangle : TIWPaintHandlerDsn
     {
         public override void Paint()
         {

@@ -10,7 +10,7 @@ namespace IWDsnPaintHandlers
     /// Paints the tab strip: one box per page in tab order, with the active tab left open at the
     /// bottom.
     /// </summary>
-    public class TIWPaintHandlerTabControl : TIWPaintHandlerDsn
+    public partial class TIWPaintHandlerTabControl : TIWPaintHandlerDsn
     {
         public override void Paint()
         {

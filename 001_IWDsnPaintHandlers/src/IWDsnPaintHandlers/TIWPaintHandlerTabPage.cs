@@ -9,7 +9,7 @@ namespace IWDsnPaintHandlers
     /// Paints the page border for the active page only, leaving a gap in the top edge under its
     /// tab.
     /// </summary>
-    public class TIWPaintHandlerTabPage : TIWPaintHandlerDsn
+    public partial class TIWPaintHandlerTabPage : TIWPaintHandlerDsn
     {
         public override void Paint()
         {

@@ -58,7 +58,7 @@ namespace IWAppForm32
 		}
 
 		[TMethod(4u)]
-		public static void SetAsMainForm([In] TIWAppForm32.MetaClass Self)
+		public static void SetAsMainForm([In] TIWAppForm32.rm Self)
 		{
 			IWGlobal.GMainForm32Class = Self;
 		}

@@ -12,16 +12,6 @@ using IWResourceStrings;
 
 namespace IWBaseLayoutComponent
 {
-    namespace Units
-    {
-        /// <summary>
-        /// Delphi unit name: IWBaseLayoutComponent
-        /// </summary>
-        public static class IWBaseLayoutComponent
-        {
-        }
-    }
-
     /// <summary>
     /// Delphi unit: IWBaseLayoutComponent
     /// </summary>

@@ -10,7 +10,6 @@ namespace IWCompButton32
 {
 	#region Class declarations
 
-	[TUnitName("IWCompButton32")]
 	public partial class TIWCustomButton32 : IWControl32.TIWCustomControl32, IIWSubmitControl
 	{
 		[CLSCompliant(false)]
@@ -50,7 +49,6 @@ namespace IWCompButton32
 	}
 
 
-	[TUnitName("IWCompButton32")]
 	public partial class TIWButton32 : TIWCustomButton32
 	{
 		[ComVisible(false)]

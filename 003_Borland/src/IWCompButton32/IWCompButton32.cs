@@ -125,7 +125,7 @@ namespace IWCompButton32
 	}
 
 	[TUnitName("IWCompButton32")]
-	public class TIWButton32 : TIWCustomButton32
+	public partial class TIWButton32 : TIWCustomButton32
 	{
 		[Browsable(true)]
 		public new TIWButtonType ButtonType

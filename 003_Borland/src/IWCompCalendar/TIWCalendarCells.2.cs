@@ -12,28 +12,8 @@ namespace IWCompCalendar
     /// Base Class: Borland.Vcl.TOwnedCollection
     /// </summary>
     [TUnitName("IWCompCalendar")]
-    public class TIWCalendarCells : TOwnedCollection
+    public partial class TIWCalendarCells : TOwnedCollection
     {
-        public TIWCalendarCell Add()
-        {
-            TIWCalendarCell Result = base.Add() as IWCompCalendar.TIWCalendarCell;
-            return Result;
-        }
-
-        public MarshalByRefObject Owner()
-        {
-            MarshalByRefObject Result = base.GetOwner();
-            return Result;
-        }
-
-        static TIWCalendarCells()
-        {
-            RuntimeHelpers.RunClassConstructor(typeof(IWCompCalendar.Units.IWCompCalendar).TypeHandle);
-        }
-
-        public TIWCalendarCells(MarshalByRefObject AOwner, [TAliasType(typeof(TCollectionItem.__n60825413b35711fca7359582))] TCollectionItem.__n60825413b35711fca7359582 ItemClass) : base(AOwner, ItemClass)
-        { }
-
         [ComVisible(false)]
         [CLSCompliant(false)]
         public partial class TIWCalendarCellsMeta : TOwnedCollection.__n8a68af197ef94bce945cea73

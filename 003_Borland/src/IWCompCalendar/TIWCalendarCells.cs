@@ -6,7 +6,6 @@ using Borland.Vcl;
 
 namespace IWCompCalendar
 {
-	[TUnitNameAttribute("IWCompCalendar")]
 	public partial class TIWCalendarCells : TOwnedCollection
 	{
 		[ComVisible(false)]

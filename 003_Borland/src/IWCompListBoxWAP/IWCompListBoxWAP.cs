@@ -9,7 +9,7 @@ using Borland.Vcl.Units;
 namespace IWCompListBoxWAP
 {
   [TUnitName("IWCompListBoxWAP")]
-  public class TIWCustomListComboWAP : IWControlWAP.TIWCustomControlWAP, IWBaseInterfaces.IIWTabOrder
+  public partial class TIWCustomListComboWAP : IWControlWAP.TIWCustomControlWAP, IWBaseInterfaces.IIWTabOrder
   {
 		internal TStringList FItems;
 		protected internal Int32 FItemIndex;
@@ -357,7 +357,7 @@ namespace IWCompListBoxWAP
   }
 
   [TUnitName("IWCompListBoxWAP")]
-  public class TIWCustomComboBoxWAP : TIWCustomListComboWAP, IWBaseInterfaces.IIWInputControl
+  public partial class TIWCustomComboBoxWAP : TIWCustomListComboWAP, IWBaseInterfaces.IIWInputControl
   {
 		protected internal override void InitControl()
 		{
@@ -583,7 +583,7 @@ namespace IWCompListBoxWAP
   }
 
   [TUnitName("IWCompListBoxWAP")]
-  public class TIWCustomListBoxWAP : TIWCustomListComboWAP, IWBaseInterfaces.IIWInputControl
+  public partial class TIWCustomListBoxWAP : TIWCustomListComboWAP, IWBaseInterfaces.IIWInputControl
   {
 		/// <summary>
 		/// This holds the selected item indexes in multi-select mode. It must be kept in step with
@@ -969,7 +969,7 @@ namespace IWCompListBoxWAP
   }
 
   [TUnitName("IWCompListBoxWAP")]
-  public class TIWComboBoxWAP : TIWCustomComboBoxWAP
+  public partial class TIWComboBoxWAP : TIWCustomComboBoxWAP
   {
 		[Browsable(true)]
 		public TStringList Items
@@ -1008,7 +1008,7 @@ namespace IWCompListBoxWAP
   }
 
   [TUnitName("IWCompListBoxWAP")]
-  public class TIWListBoxWAP : TIWCustomListBoxWAP
+  public partial class TIWListBoxWAP : TIWCustomListBoxWAP
   {
 		[Browsable(true)]
 		public TStringList Items

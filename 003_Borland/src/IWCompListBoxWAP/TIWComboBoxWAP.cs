@@ -8,7 +8,6 @@ using Borland.Delphi.Classes;
 
 namespace IWCompListBoxWAP
 {
-	[Borland.Delphi.TUnitNameAttribute("IWCompListBoxWAP")]
 	public partial class TIWComboBoxWAP : TIWCustomComboBoxWAP
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]

@@ -9,7 +9,6 @@ using IWBaseInterfaces;
 
 namespace IWCompListBoxWAP
 {
-	[Borland.Delphi.TUnitNameAttribute("IWCompListBoxWAP")]
 	public partial class TIWCustomComboBoxWAP : TIWCustomListComboWAP, IIWInputControl
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]

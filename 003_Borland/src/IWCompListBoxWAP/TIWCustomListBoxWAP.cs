@@ -9,7 +9,6 @@ using IWBaseInterfaces;
 
 namespace IWCompListBoxWAP
 {
-	[Borland.Delphi.TUnitNameAttribute("IWCompListBoxWAP")]
 	public partial class TIWCustomListBoxWAP : TIWCustomListComboWAP, IIWInputControl
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]

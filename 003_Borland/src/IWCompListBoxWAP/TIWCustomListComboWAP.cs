@@ -16,12 +16,11 @@ using IW.Browser;
 
 namespace IWCompListBoxWAP
 {
-	[Borland.Delphi.TUnitNameAttribute("IWCompListBoxWAP")]
 	public partial class TIWCustomListComboWAP : TIWCustomControlWAP, IIWTabOrder
 	{
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		new public partial class TIWCustomListComboWAPClassType : TIWCustomControlWAP.TIWCustomControlWAPClassType
+		new public partial class TIWCustomListComboWAPClassType : TIWCustomControlWAP.vh
 		{
 			/// <summary>
 			/// Class reference for TIWCustomListComboWAP, the shared parent of the combo box and
@@ -31,7 +30,7 @@ namespace IWCompListBoxWAP
 			  : base()
 			{
 				FInstanceTypeHandle = typeof(TIWCustomListComboWAP).TypeHandle;
-				FClassParent = TIWCustomControlWAP.TIWCustomControlWAPClassType.ClassInstance;
+				FClassParent = TIWCustomControlWAP.vh.byh;
 			}
 			
 			static TIWCustomListComboWAPClassType()

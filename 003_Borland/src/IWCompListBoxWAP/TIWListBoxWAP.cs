@@ -8,7 +8,6 @@ using Borland.Delphi.Classes;
 
 namespace IWCompListBoxWAP
 {
-	[Borland.Delphi.TUnitNameAttribute("IWCompListBoxWAP")]
 	public partial class TIWListBoxWAP : TIWCustomListBoxWAP
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]

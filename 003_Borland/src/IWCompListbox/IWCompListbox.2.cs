@@ -10,7 +10,6 @@ namespace IWCompListbox
 {
 	#region Class declarations
 
-	[TUnitName("IWCompListbox")]
 	public partial class TIWCustomListCombo : IWControl.TIWCustomControl
 	{
 		[CLSCompliant(false)]
@@ -95,7 +94,6 @@ namespace IWCompListbox
 	}
 
 
-	[TUnitName("IWCompListbox")]
 	public partial class TIWCustomListbox : TIWCustomListCombo, IIWInputControl, IIWSubmitControl, IIWInputControl40
 	{
 		[ComVisible(false)]
@@ -135,7 +133,6 @@ namespace IWCompListbox
 	}
 
 
-	[TUnitName("IWCompListbox")]
 	public partial class TIWCustomComboBox : TIWCustomListCombo, IIWInputControl, IIWSubmitControl, IIWInputControl40
 	{
 		[CLSCompliant(false)]
@@ -176,7 +173,6 @@ namespace IWCompListbox
 	}
 
 
-	[TUnitName("IWCompListbox")]
 	public partial class TIWComboBox : TIWCustomComboBox
 	{
 		[ComVisible(false)]
@@ -214,7 +210,6 @@ namespace IWCompListbox
 	}
 
 
-	[TUnitName("IWCompListbox")]
 	public partial class TIWListbox : TIWCustomListbox
 	{
 		[ComVisible(false)]

@@ -19,7 +19,7 @@ namespace IWCompListbox
     /// ItemIndex is -1 when nothing is selected.
     /// </summary>
     [TUnitName("IWCompListbox")]
-    public class TIWCustomListCombo : TIWCustomControl
+    public partial class TIWCustomListCombo : TIWCustomControl
     {
         internal bool FAutoHide;
         /// <summary>

@@ -9,7 +9,7 @@ namespace IWCompListbox
     /// String list that mirrors item moves onto the owning listbox's per-index selected flags,
     /// keeping multi-select state aligned with the items.
     /// </summary>
-    internal class TIWStringList2 : TStringList
+    internal partial class TIWStringList2 : TStringList
     {
         protected internal TIWCustomListCombo FOwner;
 

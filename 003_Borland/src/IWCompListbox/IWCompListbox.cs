@@ -12,7 +12,7 @@ namespace IWCompListbox {
     using System;
     using System.Runtime.InteropServices;
 
-    public class TIWComboBox : TIWCustomComboBox {
+    public partial class TIWComboBox : TIWCustomComboBox {
         [System.ComponentModel.Browsable(true)]
         public int ItemIndex {
             get {
@@ -57,7 +57,7 @@ namespace IWCompListbox {
         public TIWComboBox(System.ComponentModel.Component AOwner) : base(AOwner) {}
     }
 
-    public class TIWListbox : TIWCustomListbox {
+    public partial class TIWListbox : TIWCustomListbox {
         protected internal override void SetRequireSelection([In] bool AValue) {
             if (AValue) {
                 FMultiSelect = false;

@@ -9,7 +9,6 @@ namespace IWCompOrderedListbox
 {
 	#region Class declarations
 
-	[TUnitName("IWCompOrderedListbox")]
 	public partial class TIWOrderedListbox : IWControl.TIWCustomControl, IIWSubmitControl, IIWInputControl
 	{
 		[CLSCompliant(false)]

@@ -15,7 +15,6 @@ using IWHTML40Interfaces;
 
 namespace IWCompRadioButton
 {
-	[TUnitNameAttribute("IWCompRadioButton")]
 	public partial class TIWCustomRadioButton: TIWCustomControl, IIWInputControl, IIWSubmitControl, IIWInputControl40
 	{
 		[ComVisible(false)]
@@ -55,7 +54,6 @@ namespace IWCompRadioButton
 		}
 	}
 
-	[TUnitNameAttribute("IWCompRadioButton")]
 	public partial class TIWRadioButton: TIWCustomRadioButton
 	{
 		[ComVisible(false)]

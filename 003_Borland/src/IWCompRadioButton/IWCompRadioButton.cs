@@ -7,7 +7,7 @@ namespace IWCompRadioButton
 	/// <summary>
 	/// Radio button rendered as an HTML input of a named group.
 	/// </summary>
-	public class TIWCustomRadioButton : IWControl.TIWCustomControl, IWBaseInterfaces.IIWInputControl, IWBaseInterfaces.IIWSubmitControl, IWHTML40Interfaces.IIWInputControl40
+	public partial class TIWCustomRadioButton : IWControl.TIWCustomControl, IWBaseInterfaces.IIWInputControl, IWBaseInterfaces.IIWSubmitControl, IWHTML40Interfaces.IIWInputControl40
 	{
 		protected internal string FSubmitParam;
 		protected internal string FValue;
@@ -404,7 +404,7 @@ namespace IWCompRadioButton
 	/// <summary>
 	/// Radio button with its properties and asynchronous events published.
 	/// </summary>
-	public class TIWRadioButton : TIWCustomRadioButton
+	public partial class TIWRadioButton : TIWCustomRadioButton
 	{
 		[Browsable(true)]
 		public new bool Editable

@@ -17,7 +17,6 @@ using IWBaseInterfaces;
 
 namespace IWCompRadioButton32
 {
-	[TUnitNameAttribute("IWCompRadioButton32")]
 	public partial class TIWCustomRadioButton32: TIWCustomControl32, IIWInputControl
 	{
 		[ComVisible(false)]

@@ -21,7 +21,7 @@ namespace IWCompRadioButton32 {
     /// matches its own Value.
     /// </summary>
     [TUnitName("IWCompRadioButton32")]
-    public class TIWCustomRadioButton32 : IWControl32.TIWCustomControl32, IWBaseInterfaces.IIWInputControl {
+    public partial class TIWCustomRadioButton32 : IWControl32.TIWCustomControl32, IWBaseInterfaces.IIWInputControl {
         [Browsable(false)] public bool Checked {
             get { return this.FChecked; }
             set { this.SetChecked(value); }
@@ -208,8 +208,7 @@ namespace IWCompRadioButton32 {
     /// <summary>
     /// The TIWRadioButton32 component allows the user to input Boolean data. It is implemented with the HTML 4.0 INPUT TYPE RADIO tag.
     /// </summary>
-    [TUnitName("IWCompRadioButton32")]
-    public class TIWRadioButton32 : TIWCustomRadioButton32 {
+    public partial class TIWRadioButton32 : TIWCustomRadioButton32 {
         [Browsable(true)] public bool Checked {
             get { return base.Checked; }
             set { base.Checked = value; }

@@ -9,7 +9,6 @@ namespace IWCompText32
 {
 	#region Class declarations
 
-	[TUnitName("IWCompText32")]
 	public partial class TIWCustomText32 : IWControl32.TIWCustomControl32
 	{
 		[CLSCompliant(false)]
@@ -50,7 +49,6 @@ namespace IWCompText32
 	}
 
 
-	[TUnitName("IWCompText32")]
 	public partial class TIWText32 : TIWCustomText32
 	{
 		[ComVisible(false)]

@@ -233,7 +233,7 @@ namespace IWCompText32
 	}
 
 	[TUnitName("IWCompText32")]
-	public class TIWText32 : TIWCustomText32
+	public partial class TIWText32 : TIWCustomText32
 	{
 		[Browsable(true)]
 		public new bool ConvertSpaces

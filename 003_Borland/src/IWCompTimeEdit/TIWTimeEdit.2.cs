@@ -8,7 +8,6 @@ namespace IWCompTimeEdit
 {
 	#region Class declarations
 
-	[TUnitName("IWCompTimeEdit")]
 	public partial class TIWTimeEdit : IWCompEdit.TIWCustomEdit
 	{
 		[CLSCompliant(false)]

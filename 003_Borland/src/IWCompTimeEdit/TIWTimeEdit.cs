@@ -22,7 +22,7 @@ namespace IWCompTimeEdit
 	/// week for day and week units.
 	/// </summary>
 	[TUnitName("IWCompTimeEdit")]
-	public  class TIWTimeEdit : TIWCustomEdit
+	public  partial class TIWTimeEdit : TIWCustomEdit
 	{
 		internal Int32 FMinutes;
 		internal Int32 FHoursPerDay;

@@ -44,7 +44,6 @@ using IWScriptEngine;
 
 namespace IWControl
 {
-	[Borland.Delphi.TUnitName("IWControl")]
     public partial class TIWCustomControl : IWBaseHTMLControl.TIWBaseHTMLControl, IWHTML40Interfaces.IIWHTML40Control, IWHTML40Interfaces.IIWHTML40Component, IWBaseInterfaces.IIWBaseComponent, IWBaseHTMLInterfaces.IIWBaseHTMLComponent, IWBaseHTMLInterfaces.IIWBaseHTMLControl
     {
 		

@@ -100,7 +100,7 @@ using wwdbgrid;
 /// handler.
 /// </summary>
 [TUnitName("IWControl")]
-public class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, IIWHTML40Component, IIWBaseComponent, IIWBaseHTMLComponent, IIWBaseHTMLControl
+public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, IIWHTML40Component, IIWBaseComponent, IIWBaseHTMLComponent, IIWBaseHTMLControl
 {
    /// <summary>
    /// Order matters here. At design time, mouse capture is released so the designer does not keep a

@@ -12,7 +12,6 @@ namespace IWControl32
 {
 	#region Class declarations
 
-	[TUnitName("IWControl32")]
 	public partial class TIWHTML32ControlImplementation : IWBaseHTMLControl.TIWBaseHTMLControlImplementation
 	{
 		[CLSCompliant(false)]
@@ -56,7 +55,6 @@ namespace IWControl32
 	}
 
 
-	[TUnitName("IWControl32")]
 	public partial class TIWCustomControl32 : IWBaseHTMLControl.TIWBaseHTMLControl, IIWHTML32Control, IIWHTML32Component, IIWTabOrder, IIWBaseHTMLComponent, IIWBaseComponent, IIWBaseHTMLControl
 	{
 		[CLSCompliant(false)]
@@ -97,7 +95,6 @@ namespace IWControl32
 	}
 
 
-	[TUnitName("IWControl32")]
 	public partial class TIWControl32 : TIWCustomControl32, IIWInputControl
 	{
 		[ComVisible(false)]

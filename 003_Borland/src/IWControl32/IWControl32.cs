@@ -29,7 +29,7 @@ namespace IWControl32
 	/// members only forward to the protected methods.
 	/// </summary>
 	[TUnitName("IWControl32")]
-	public class TIWCustomControl32 : TIWBaseHTMLControl, IIWHTML32Control, IIWHTML32Component, IIWTabOrder, IIWBaseHTMLComponent, IIWBaseComponent, IIWBaseHTMLControl
+	public partial class TIWCustomControl32 : TIWBaseHTMLControl, IIWHTML32Control, IIWHTML32Component, IIWTabOrder, IIWBaseHTMLComponent, IIWBaseComponent, IIWBaseHTMLControl
 	{
 		/// <summary>
 		/// The cast holds only while InitializeImplementation returns a
@@ -413,7 +413,7 @@ namespace IWControl32
 	/// notification, and the control then repaints.
 	/// </summary>
 	[TUnitName("IWControl32")]
-	public class TIWControl32 : TIWCustomControl32, IIWInputControl
+	public partial class TIWControl32 : TIWCustomControl32, IIWInputControl
 	{
 		/// <summary>
 		/// The parent is notified before Invalidate, with the new value. When the parent does not

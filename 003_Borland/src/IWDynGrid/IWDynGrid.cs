@@ -253,7 +253,7 @@ namespace IWDynGrid
 
 	}
 	[TUnitName("IWDynGrid")]
-	public class TIWDynGrid : TIWCustomDynGrid 
+	public partial class TIWDynGrid : TIWCustomDynGrid 
 	{
 		public TIWDynGrid(System.ComponentModel.Component AOwner) : base(AOwner) 
 		{

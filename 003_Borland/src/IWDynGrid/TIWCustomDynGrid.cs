@@ -27,7 +27,6 @@ using IWDynGridInterfaces;
 
 namespace IWDynGrid
 {
-	[Borland.Delphi.TUnitNameAttribute("IWDynGrid")]
 	public partial class TIWCustomDynGrid : TIWCustomControl
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]

@@ -8,7 +8,6 @@ using Borland.Delphi;
 
 namespace IWDynGrid
 {
-	[Borland.Delphi.TUnitNameAttribute("IWDynGrid")]
 	public partial class TIWDynGrid : TIWCustomDynGrid
 	{
 		[System.CLSCompliant(false)]

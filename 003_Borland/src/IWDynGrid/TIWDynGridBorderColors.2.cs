@@ -4,7 +4,7 @@ using Borland.Vcl;
 namespace IWDynGrid
 {
     [global::Borland.Delphi.TUnitNameAttribute("IWDynGrid")]
-    public class TIWDynGridBorderColors : IWGridCommon.TIWGridBorderColors
+    public partial class TIWDynGridBorderColors : IWGridCommon.TIWGridBorderColors
     {
         /// <summary>Assign data from ASource to this instance.</summary>
         /// <param name="ASource">Object to be used as the data source.</param>

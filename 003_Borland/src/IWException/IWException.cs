@@ -10,8 +10,7 @@ namespace IWException
     /// Root of the application errors. Because it derives from EInException, a catch of
     /// EInException also catches these, and Toss works with these classes too.
     /// </summary>
-    [TUnitName("IWException")]
-    public class EIWException : InException.EInException
+    public partial class EIWException : InException.EInException
     {
         static EIWException()
         {

@@ -17,7 +17,7 @@ using IWRenderContext;
 namespace IWExtCtrls
 {
     [Borland.Delphi.TUnitName("IWExtCtrls")]
-    public class TIWImage : TIWDynamicImage
+    public partial class TIWImage : TIWDynamicImage
     {
         /// <summary>
         /// The async event accessors only forward to the base class and expose its members

@@ -10,7 +10,6 @@ namespace IWExtCtrls
 {
 	#region Class declarations
 
-	[TUnitName("IWExtCtrls")]
 	public partial class TIWCustomRadioGroup : IWControl.TIWCustomControl, IIWInputControl, IIWSubmitControl, IIWTabOrder, IIWInputControl40
 	{
 		[ComVisible(false)]
@@ -50,7 +49,6 @@ namespace IWExtCtrls
 	}
 
 
-	[TUnitName("IWExtCtrls")]
 	public partial class TIWRadioGroup : TIWCustomRadioGroup
 	{
 		[ComVisible(false)]
@@ -87,7 +85,6 @@ namespace IWExtCtrls
 	}
 
 
-	[TUnitName("IWExtCtrls")]
 	public partial class TIWCustomImage : IWControl.TIWCustomControl, IIWSubmitControl
 	{
 		[ComVisible(false)]
@@ -127,7 +124,6 @@ namespace IWExtCtrls
 	}
 
 
-	[TUnitName("IWExtCtrls")]
 	public partial class TIWDynamicImage : TIWCustomImage
 	{
 		[CLSCompliant(false)]
@@ -168,7 +164,6 @@ namespace IWExtCtrls
 	}
 
 
-	[TUnitName("IWExtCtrls")]
 	public partial class TIWDynamicImageFile : TIWDynamicImage
 	{
 		[ComVisible(false)]
@@ -208,7 +203,6 @@ namespace IWExtCtrls
 	}
 
 
-	[TUnitName("IWExtCtrls")]
 	public partial class TIWImage : TIWDynamicImage
 	{
 		[ComVisible(false)]

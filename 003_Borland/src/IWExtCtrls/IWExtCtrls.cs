@@ -15,7 +15,7 @@ using System.ComponentModel;
 namespace IWExtCtrls
 {
 	[TUnitNameAttribute("IWExtCtrls")]
-	public class TIWCustomRadioGroup : TIWCustomControl, IIWInputControl, IIWSubmitControl, IIWTabOrder, IIWInputControl40
+	public partial class TIWCustomRadioGroup : TIWCustomControl, IIWInputControl, IIWSubmitControl, IIWTabOrder, IIWInputControl40
 	{
 		   protected internal string FSubmitParam;
 		   protected internal int FItemIndex;
@@ -355,7 +355,7 @@ namespace IWExtCtrls
 	/// Published variant that only makes inherited properties browsable in the designer.
 	/// </summary>
 	[TUnitNameAttribute("IWExtCtrls")]
-	public class TIWRadioGroup : TIWCustomRadioGroup
+	public partial class TIWRadioGroup : TIWCustomRadioGroup
 	{
 		   public bool Editable
 		   {

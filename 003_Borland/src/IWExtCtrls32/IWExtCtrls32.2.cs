@@ -15,7 +15,6 @@ using IWBaseInterfaces;
 
 namespace IWExtCtrls32
 {
-	[TUnitNameAttribute("IWExtCtrls32")]
 	public partial class TIWCustomRadioGroup32: TIWCustomControl32, IIWInputControl
 	{
 		[CLSCompliant(false)]
@@ -48,7 +47,6 @@ namespace IWExtCtrls32
 		}
 	}
 
-	[TUnitNameAttribute("IWExtCtrls32")]
 	public partial class TIWRadioGroup32: TIWCustomRadioGroup32
 	{
 		[CLSCompliant(false)]
@@ -79,7 +77,6 @@ namespace IWExtCtrls32
 		}
 	}
 
-	[TUnitNameAttribute("IWExtCtrls32")]
 	public partial class TIWCustomImage32: TIWCustomControl32, IIWSubmitControl
 	{
 		[CLSCompliant(false)]
@@ -112,7 +109,6 @@ namespace IWExtCtrls32
 		}
 	}
 
-	[TUnitNameAttribute("IWExtCtrls32")]
 	public partial class TIWDynamicImage32: TIWCustomImage32
 	{
 		[CLSCompliant(false)]
@@ -176,7 +172,6 @@ namespace IWExtCtrls32
 		}
 	}
 
-	[TUnitNameAttribute("IWExtCtrls32")]
 	public partial class TIWImageFile32: TIWCustomImage32
 	{
 		[CLSCompliant(false)]

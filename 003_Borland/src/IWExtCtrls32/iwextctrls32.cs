@@ -18,7 +18,7 @@ namespace IWExtCtrls32 {
     using IWFileReference;
 
     [TUnitName("IWExtCtrls32")]
-    public class TIWCustomRadioGroup32 : IWControl32.TIWCustomControl32, IWBaseInterfaces.IIWInputControl {
+    public partial class TIWCustomRadioGroup32 : IWControl32.TIWCustomControl32, IWBaseInterfaces.IIWInputControl {
         protected internal int FItemIndex;
 
         protected internal TStringList FItems;
@@ -195,7 +195,7 @@ namespace IWExtCtrls32 {
     }
 
     [TUnitName("IWExtCtrls32")]
-    public class TIWRadioGroup32 : TIWCustomRadioGroup32 {
+    public partial class TIWRadioGroup32 : TIWCustomRadioGroup32 {
         [SpecialName]
         public bool get_Enabled() {
             return base.Enabled;
@@ -243,7 +243,7 @@ namespace IWExtCtrls32 {
     /// without one it renders as a plain IMG.
     /// </summary>
     [TUnitName("IWExtCtrls32")]
-    public class TIWCustomImage32 : IWControl32.TIWCustomControl32, IWBaseInterfaces.IIWSubmitControl {
+    public partial class TIWCustomImage32 : IWControl32.TIWCustomControl32, IWBaseInterfaces.IIWSubmitControl {
         protected internal string FAltText;
 
         protected internal TPicture FPicture;
@@ -487,8 +487,7 @@ namespace IWExtCtrls32 {
         }
     }
 
-    [TUnitName("IWExtCtrls32")]
-    public class TIWImage32 : TIWDynamicImage32 {
+    public partial class TIWImage32 : TIWDynamicImage32 {
         [Browsable(true)] public TPicture Picture {
             get { return base.Picture; }
             set { base.Picture = value; }

@@ -11,7 +11,7 @@ namespace IWExtCtrlsWAP
     /// builds the img tag that subclasses return from RenderWAP.
     /// </summary>
     [Borland.Delphi.TUnitNameAttribute("IWExtCtrlsWAP")]
-    public class TIWCustomImageWAP : IWControlWAP.TIWCustomControlWAP
+    public partial class TIWCustomImageWAP : IWControlWAP.TIWCustomControlWAP
     {
         protected
         internal string FAltText;

@@ -11,7 +11,6 @@ using IWRenderContext;
 
 namespace IWExtCtrlsWAP
 {
-	[Borland.Delphi.TUnitNameAttribute("IWExtCtrlsWAP")]
 	public partial class TIWCustomImageWAP : IWControlWAP.TIWCustomControlWAP
 	{
 		[System.CLSCompliant(false)]

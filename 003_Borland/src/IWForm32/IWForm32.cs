@@ -9,7 +9,7 @@ namespace IWForm32 {
 
   #region TIWForm32.
   [Borland.Delphi.TUnitNameAttribute("IWForm32")]
-  public class TIWForm32 : IWBaseHTMLForm.TIWBaseHTMLForm, IWHTML32Interfaces.IIWHTML32Container, IWHTML32Interfaces.IIWHTML32Form, IWBaseInterfaces.IIWBaseContainer
+  public partial class TIWForm32 : IWBaseHTMLForm.TIWBaseHTMLForm, IWHTML32Interfaces.IIWHTML32Container, IWHTML32Interfaces.IIWHTML32Form, IWBaseInterfaces.IIWBaseContainer
   {
     #region Fields.
     internal IWRenderContext.TIWPageContext32 FPageContext;
@@ -683,7 +683,7 @@ namespace IWForm32 {
 namespace IWControl32 {
   #region TIWHTML32ControlImplementation.
   [Borland.Delphi.TUnitNameAttribute("IWControl32")]
-  public class TIWHTML32ControlImplementation : IWBaseHTMLControl.TIWBaseHTMLControlImplementation
+  public partial class TIWHTML32ControlImplementation : IWBaseHTMLControl.TIWBaseHTMLControlImplementation
   {
     #region Constructors.
     static TIWHTML32ControlImplementation()

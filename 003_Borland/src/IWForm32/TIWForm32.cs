@@ -12,7 +12,6 @@ namespace IWForm32
 {
 	#region Class declarations
 
-	[TUnitName("IWForm32")]
 	public partial class TIWForm32 : IWBaseHTMLForm.TIWBaseHTMLForm, IIWHTML32Container, IIWHTML32Form, IIWBaseContainer
 	{
 		[CLSCompliant(false)]

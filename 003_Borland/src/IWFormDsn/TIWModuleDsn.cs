@@ -4,7 +4,7 @@ using System;
 namespace IWFormDsn
 {
 	[TUnitName("IWFormDsn")]
-	public abstract class TIWModuleDsn : IWContainer.TIWContainer
+	public abstract partial class TIWModuleDsn : IWContainer.TIWContainer
 	{
 		internal Borland.Vcl.TControlCanvas FCanvas;
 

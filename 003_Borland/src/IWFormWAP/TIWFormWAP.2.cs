@@ -15,7 +15,6 @@ using System.ComponentModel;
 
 namespace IWFormWAP
 {
-	[Borland.Delphi.TUnitNameAttribute("IWFormWAP")]
 	public partial class TIWFormWAP : TIWBaseWAPForm, IIWWapForm, IIWWapContainer, IIWBaseContainer
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]

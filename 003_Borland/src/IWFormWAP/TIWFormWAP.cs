@@ -28,7 +28,7 @@ using IWWapInterfaces;
 namespace IWFormWAP
 {
   [TUnitName("IWFormWAP")]
-  public class TIWFormWAP : TIWBaseWAPForm, IIWWapForm, IIWWapContainer, IIWBaseContainer
+  public partial class TIWFormWAP : TIWBaseWAPForm, IIWWapForm, IIWWapContainer, IIWBaseContainer
   {
 
     internal TIWPageContextWAP FPageContext;

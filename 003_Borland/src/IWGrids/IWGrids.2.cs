@@ -50,7 +50,6 @@ namespace IWGrids
 	}
 
 
-	[TUnitName("IWGrids")]
 	public abstract partial class TIWCustomGrid : IWControl.TIWCustomControl, IIWBaseContainer, IIWHTML40Container, IIWFreeNotification
 	{
 		[CLSCompliant(false)]

@@ -19,7 +19,7 @@ using IWHTMLControls;
 
 namespace IWGrids
 {
-	public class TIWGrid : TIWCustomGrid, IIWSubmitControl
+	public partial class TIWGrid : TIWCustomGrid, IIWSubmitControl
 	{
 		protected internal bool FShowEmptyCells;
 		protected internal bool FShowInvisibleRows;

@@ -11,7 +11,6 @@ using IWBaseInterfaces;
 
 namespace IWGrids32
 {
-	[TUnitNameAttribute("IWGrids32")]
 	public partial class TIWGridCell32: TCollectionItem
 	{
 		[CLSCompliant(false)]
@@ -47,7 +46,6 @@ namespace IWGrids32
 		}
 	}
 
-	[TUnitNameAttribute("IWGrids32")]
 	public abstract partial class TIWCustomGrid32: TIWCustomControl32
 	{
 		[CLSCompliant(false)]
@@ -83,7 +81,6 @@ namespace IWGrids32
 		}
 	}
 
-	[TUnitNameAttribute("IWGrids32")]
 	public partial class TIWGrid32: TIWCustomGrid32, IIWSubmitControl
 	{
 		[CLSCompliant(false)]

@@ -11,7 +11,7 @@ using System.Runtime.InteropServices;
 namespace IWGrids32
 {
     [TUnitName("IWGrids32")]
-    public class TIWGrid32 : TIWCustomGrid32, IWBaseInterfaces.IIWSubmitControl
+    public partial class TIWGrid32 : TIWCustomGrid32, IWBaseInterfaces.IIWSubmitControl
     {
         protected internal string FSubmitParam;
         protected internal int FColumnCount;

@@ -11,7 +11,7 @@ using System.Runtime.InteropServices;
 namespace IWGridsWAP
 {
 		[TUnitName("IWGridsWAP")]
-		public class TIWGridWAP : TIWCustomGridWAP, IIWSubmitControl
+		public partial class TIWGridWAP : TIWCustomGridWAP, IIWSubmitControl
 		{
 		protected internal string FSubmitParam;
 		

@@ -16,7 +16,7 @@ using IWControlWAP;
 namespace IWGridsWAP
 {
 	[TUnitName("IWGridsWAP")]
-	public class TIWGridCellWAP : TCollectionItem
+	public partial class TIWGridCellWAP : TCollectionItem
 	{
 		protected internal TIWCustomControlWAP FControl;
 

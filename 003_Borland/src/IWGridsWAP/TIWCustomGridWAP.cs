@@ -16,7 +16,6 @@ using IW.Browser;
 
 namespace IWGridsWAP
 {
-	[Borland.Delphi.TUnitNameAttribute("IWGridsWAP")]
 	public abstract partial class TIWCustomGridWAP : TIWCustomControlWAP
 	{
 		[System.CLSCompliant(false)]

@@ -17,7 +17,6 @@ using IW.Browser;
 
 namespace IWGridsWAP
 {
-	[Borland.Delphi.TUnitNameAttribute("IWGridsWAP")]
 	public partial class TIWGridCellWAP : Borland.Vcl.TCollectionItem
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]

@@ -16,7 +16,6 @@ using IW.Browser;
 
 namespace IWGridsWAP
 {
-	[Borland.Delphi.TUnitNameAttribute("IWGridsWAP")]
 	public partial class TIWGridWAP : TIWCustomGridWAP, IIWSubmitControl
 	{
 		[System.CLSCompliant(false)]

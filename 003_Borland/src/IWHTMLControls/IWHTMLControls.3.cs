@@ -14,7 +14,6 @@ using IWBaseInterfaces;
 
 namespace IWHTMLControls
 {
-	[TUnitNameAttribute("IWHTMLControls")]
 	public partial class TIWHRule: TIWCustomControl
 	{
 		[ComVisible(false)]
@@ -47,7 +46,6 @@ namespace IWHTMLControls
 		}
 	}
 
-	[TUnitNameAttribute("IWHTMLControls")]
 	public partial class TIWList: TIWCustomControl
 	{
 		[ComVisible(false)]
@@ -79,7 +77,6 @@ namespace IWHTMLControls
 		}
 	}
 
-	[TUnitNameAttribute("IWHTMLControls")]
 	public partial class TIWLinkBase: TIWCustomControl, IIWSubmitControl
 	{
 		[ComVisible(false)]
@@ -116,7 +113,6 @@ namespace IWHTMLControls
 		}
 	}
 
-	[TUnitNameAttribute("IWHTMLControls")]
 	public partial class TIWLink: TIWLinkBase
 	{
 		[ComVisible(false)]
@@ -147,7 +143,6 @@ namespace IWHTMLControls
 		}
 	}
 
-	[TUnitNameAttribute("IWHTMLControls")]
 	public partial class TIWCustomURL: TIWLinkBase
 	{
 		[ComVisible(false)]
@@ -180,7 +175,6 @@ namespace IWHTMLControls
 		}
 	}
 
-	[TUnitNameAttribute("IWHTMLControls")]
 	public partial class TIWURL: TIWCustomURL
 	{
 		[ComVisible(false)]
@@ -211,7 +205,6 @@ namespace IWHTMLControls
 		}
 	}
 
-	[TUnitNameAttribute("IWHTMLControls")]
 	public partial class TIWApplet: TIWCustomControl
 	{
 		[ComVisible(false)]
@@ -243,7 +236,6 @@ namespace IWHTMLControls
 		}
 	}
 
-	[TUnitNameAttribute("IWHTMLControls")]
 	public partial class TIWURLWindow: TIWCustomControl
 	{
 		[ComVisible(false)]

@@ -3,7 +3,7 @@ using System.ComponentModel;
 namespace IWHTMLControls
 {
 [Borland.Delphi.TUnitName("IWHTMLControls")]
-public class TIWHRule : IWControl.TIWCustomControl
+public partial class TIWHRule : IWControl.TIWCustomControl
 {
 	protected internal override void
 	InitControl()
@@ -78,7 +78,7 @@ public class TIWHRule : IWControl.TIWCustomControl
 }
 
 [Borland.Delphi.TUnitName("IWHTMLControls")]
-public class TIWList : IWControl.TIWCustomControl
+public partial class TIWList : IWControl.TIWCustomControl
 {
 	protected internal bool FNumbered;
 	protected internal Borland.Vcl.TStringList FItems;
@@ -230,7 +230,7 @@ public class TIWList : IWControl.TIWCustomControl
 }
 
 [Borland.Delphi.TUnitName("IWHTMLControls")]
-public class TIWLinkBase : IWControl.TIWCustomControl, IWBaseInterfaces.IIWSubmitControl
+public partial class TIWLinkBase : IWControl.TIWCustomControl, IWBaseInterfaces.IIWSubmitControl
 {
 	/// <summary>
 	/// This marker colour means "no colour". The link renders no background until WebColor is

@@ -12,7 +12,7 @@ using SWSystem.Units;
 
 namespace IWHTMLControls {
     [Borland.Delphi.TUnitName("IWHTMLControls")]
-    public class TIWApplet : IWControl.TIWCustomControl {
+    public partial class TIWApplet : IWControl.TIWCustomControl {
         protected internal IWHTMLControls.TIWAppletAlignment FAlignment;
         protected internal string FAltText, FAppletName, FArchive, FClassFile, FCodeBase;
         protected internal int FHorizSpace;

@@ -5,7 +5,7 @@ using Borland.Vcl;
 
 namespace IWHTMLControls {
     [Borland.Delphi.TUnitName("IWHTMLControls")]
-    public class TIWURL : TIWCustomURL {
+    public partial class TIWURL : TIWCustomURL {
         [Browsable(true)]
         public new String FriendlyName {
             get {

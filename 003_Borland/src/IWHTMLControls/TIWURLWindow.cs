@@ -14,7 +14,7 @@ using SWSystem.Units;
 
 namespace IWHTMLControls {
     [Borland.Delphi.TUnitName("IWHTMLControls")]
-    public class TIWURLWindow : IWControl.TIWCustomControl {
+    public partial class TIWURLWindow : IWControl.TIWCustomControl {
         protected internal string FURI,FLongDesc;
         protected internal bool FBorder;
         protected internal int FMarginWidth,FMarginHeight;

@@ -11,7 +11,6 @@ using IWBaseInterfaces;
 
 namespace IWHTMLControls32
 {
-	[TUnitNameAttribute("IWHTMLControls32")]
 	public partial class TIWHRule32: TIWCustomControl32
 	{
 		[ComVisible(false)]
@@ -43,7 +42,6 @@ namespace IWHTMLControls32
 		}
 	}
 
-	[TUnitNameAttribute("IWHTMLControls32")]
 	public partial class TIWList32: TIWCustomControl32
 	{
 		[ComVisible(false)]
@@ -74,7 +72,6 @@ namespace IWHTMLControls32
 		}
 	}
 
-	[TUnitNameAttribute("IWHTMLControls32")]
 	public partial class TIWLinkBase32: TIWCustomControl32
 	{
 		[ComVisible(false)]
@@ -107,7 +104,6 @@ namespace IWHTMLControls32
 		}
 	}
 
-	[TUnitNameAttribute("IWHTMLControls32")]
 	public partial class TIWHyperLink32: TIWLinkBase32, IIWSubmitControl
 	{
 		[ComVisible(false)]
@@ -139,7 +135,6 @@ namespace IWHTMLControls32
 		}
 	}
 
-	[TUnitNameAttribute("IWHTMLControls32")]
 	public partial class TIWCustomURL32: TIWLinkBase32
 	{
 		[ComVisible(false)]
@@ -171,7 +166,6 @@ namespace IWHTMLControls32
 		}
 	}
 
-	[TUnitNameAttribute("IWHTMLControls32")]
 	public partial class TIWURL32: TIWCustomURL32
 	{
 		[ComVisible(false)]

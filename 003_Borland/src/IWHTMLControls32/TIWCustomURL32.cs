@@ -18,7 +18,7 @@ using IWRenderContext;
 /// anchor.
 /// </summary>
 [Borland.Delphi.TUnitNameAttribute("IWHTMLControls32")]
-public class TIWCustomURL32 : TIWLinkBase32 
+public partial class TIWCustomURL32 : TIWLinkBase32 
 {
 	protected internal bool FTerminateApp;
 

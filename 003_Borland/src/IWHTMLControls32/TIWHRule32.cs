@@ -7,7 +7,7 @@ using IWRenderContext;
 
 namespace IWHTMLControls32 {
     [Borland.Delphi.TUnitName("IWHTMLControls32")]
-    public class TIWHRule32 : IWControl32.TIWCustomControl32 {
+    public partial class TIWHRule32 : IWControl32.TIWCustomControl32 {
         protected internal bool FPercents;
         protected internal IWHTMLControls32.TIWHRule23Align FAlign;
         protected internal bool FNoShade;

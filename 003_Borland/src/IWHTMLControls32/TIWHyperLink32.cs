@@ -13,7 +13,7 @@ using SWSystem.Units;
 
 namespace IWHTMLControls32 {
     [Borland.Delphi.TUnitName("IWHTMLControls32")]
-    public class TIWHyperLink32 : TIWLinkBase32, IWBaseInterfaces.IIWSubmitControl {
+    public partial class TIWHyperLink32 : TIWLinkBase32, IWBaseInterfaces.IIWSubmitControl {
         protected internal string FSubmitParam;
         protected internal override void Submit([In] string AValue) {
             // Stored before DoClick so OnClick handlers can read it through GetSubmitParam.

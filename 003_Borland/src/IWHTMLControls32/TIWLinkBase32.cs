@@ -3,7 +3,7 @@ using IWBaseHTMLControl;
 
 namespace IWHTMLControls32 {
     [Borland.Delphi.TUnitName("IWHTMLControls32")]
-    public class TIWLinkBase32 : IWControl32.TIWCustomControl32 {
+    public partial class TIWLinkBase32 : IWControl32.TIWCustomControl32 {
         /// <summary>
         /// When true, derived renderers pass the caption through without HTML encoding.
         /// </summary>

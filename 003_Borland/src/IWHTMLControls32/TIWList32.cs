@@ -9,7 +9,7 @@ using SWSystem.Units;
 
 namespace IWHTMLControls32 {
     [Borland.Delphi.TUnitName("IWHTMLControls32")]
-    public class TIWList32 : IWControl32.TIWCustomControl32 {
+    public partial class TIWList32 : IWControl32.TIWCustomControl32 {
         protected internal bool FNumbered;
         protected internal Borland.Vcl.TStringList FItems;
         protected internal void OnItemsChange(object ASender) {

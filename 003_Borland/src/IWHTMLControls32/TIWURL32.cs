@@ -15,7 +15,7 @@ using IWRenderContext;
 /// unchanged.
 /// </summary>
 [Borland.Delphi.TUnitNameAttribute("IWHTMLControls32")]
-public class TIWURL32 : TIWCustomURL32 
+public partial class TIWURL32 : TIWCustomURL32 
 {
 
 	[Browsable(true)]

@@ -15,7 +15,7 @@ namespace IWNETBaseControl
     [TUnitName("IWNETBaseControl")]
     [DefaultEvent("OnClick")]
     [Designer("Torrerix.Intraweb.Design.IWControlDesigner, Torrerix.Intraweb.Design", typeof(IDesigner))]
-    public class TIWNETBaseControl : TPlatformComponent
+    public partial class TIWNETBaseControl : TPlatformComponent
     {
         internal bool FIsInitialWidthSet;
         internal bool FIsInitialHeightSet;
@@ -1559,7 +1559,7 @@ namespace IWNETBaseControl
     /// Canvas that draws onto a System.Drawing Graphics provided for the length of one paint.
     /// </summary>
     [TUnitName("IWNETBaseControl")]
-    public class TIWControlCanvas : Borland.Vcl.TCanvas
+    public partial class TIWControlCanvas : Borland.Vcl.TCanvas
     {
         internal System.Drawing.Graphics FGraphics;
         internal TIWNETBaseControl FControl;

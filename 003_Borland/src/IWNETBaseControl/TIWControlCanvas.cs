@@ -8,7 +8,6 @@ using Borland.Delphi.Classes;
 
 namespace IWNETBaseControl
 {
-	[Borland.Delphi.TUnitNameAttribute("IWNETBaseControl")]
 	public partial class TIWControlCanvas : Borland.Vcl.TCanvas
 	{
 		[System.CLSCompliant(false)]

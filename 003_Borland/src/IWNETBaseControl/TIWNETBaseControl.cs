@@ -13,9 +13,6 @@ using System.ComponentModel;
 
 namespace IWNETBaseControl
 {
-	[Borland.Delphi.TUnitNameAttribute("IWNETBaseControl")]
-	[Designer("Torrerix.Intraweb.Design.IWControlDesigner, Torrerix.Intraweb.Design", typeof(System.ComponentModel.Design.IDesigner))]
-	[DefaultEvent("OnClick")]
 	public partial class TIWNETBaseControl : TPlatformComponent
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]

@@ -15,7 +15,7 @@ using IWForm32;
 namespace IWNETPageForms
 {
     [DesignerCategory("Form"), TUnitNameAttribute("IWNETPageForms"), ToolboxItem(false), Designer("Torrerix.Intraweb.Design.FormDesigner, Torrerix.Intraweb.Design", typeof(System.ComponentModel.Design.IRootDesigner))]
-    public class TIWPageForm : TIWForm
+    public partial class TIWPageForm : TIWForm
     {
         protected internal bool FAutoProcess;
         protected internal bool FPostToSelf;
@@ -171,7 +171,7 @@ namespace IWNETPageForms
     /// not override UpdateMode.
     /// </summary>
     [DesignerCategory("Form"), TUnitNameAttribute("IWNETPageForms"), Designer("Torrerix.Intraweb.Design.Form32Designer, Torrerix.Intraweb.Design", typeof(System.ComponentModel.Design.IRootDesigner)), ToolboxItem(false)]
-    public class TIWPageForm32 : TIWForm32
+    public partial class TIWPageForm32 : TIWForm32
     {
         protected internal bool FAutoProcess;
         protected internal bool FPostToSelf;

@@ -65,19 +65,11 @@ namespace IWNETPageForms {
 }
 
 namespace IWNETPageForms {
-    [TUnitName("IWNETPageForms")]
-    [ToolboxItem(false)]
-    [DesignerAttribute("Atozed.Intraweb.Design.FormDesigner, Atozed.Intraweb.Design", typeof(IRootDesigner))]
-    [DesignerCategory("Form")]
     public partial class TIWPageForm : TIWForm {
     }
 }
 
 namespace IWNETPageForms {
-    [TUnitName("IWNETPageForms")]
-    [ToolboxItem(false)]
-    [DesignerAttribute("Atozed.Intraweb.Design.Form32Designer, Atozed.Intraweb.Design", typeof(IRootDesigner))]
-    [DesignerCategory("Form")]
     public partial class TIWPageForm32 : TIWForm32 {
 
         [ComVisible(false)]
@@ -122,7 +114,6 @@ namespace IWNETPageForms {
 }
 
 namespace IWNETPageModeWebDispatcherModule {
-    [TUnitName("IWNETPageModeWebDispatcherModule")]
     public partial class TIWPageModeWebDispatcherModule : TCustomWebDispatcher {
 
         [ComVisible(false)]

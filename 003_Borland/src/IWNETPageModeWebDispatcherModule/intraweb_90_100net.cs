@@ -1,6 +1,6 @@
 namespace IWNETPageModeWebDispatcherModule {
     [Borland.Delphi.TUnitNameAttribute("IWNETPageModeWebDispatcherModule")]
-    public class TIWPageModeWebDispatcherModule : Borland.Vcl.TCustomWebDispatcher {
+    public partial class TIWPageModeWebDispatcherModule : Borland.Vcl.TCustomWebDispatcher {
         protected override void DoDefaultAction(object Sender, Borland.Vcl.TWebRequest Request, Borland.Vcl.TWebResponse Response, ref bool Handled) {
             System.Type wireType = default;
             int i;

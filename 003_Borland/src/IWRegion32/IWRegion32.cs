@@ -11,7 +11,6 @@ using IWBaseHTMLInterfaces;
 
 namespace IWRegion32
 {
-	[TUnitNameAttribute("IWRegion32")]
 	public partial class TIWCustomRegion32: IWHTMLContainer.TIWHTMLContainer, IIWHTML32Container, IIWBaseControl, IIWBaseComponent, IIWBaseHTMLComponent, IIWBaseHTMLControl, IIWHTML32Control, IIWHTML32Component, IIWTabOrder, IIWBaseContainer
 	{
 		[ComVisible(false)]
@@ -48,7 +47,6 @@ namespace IWRegion32
 		}
 	}
 
-	[TUnitNameAttribute("IWRegion32")]
 	public partial class TIWRegion32: TIWCustomRegion32
 	{
 		[ComVisible(false)]

@@ -11,7 +11,7 @@ using IWBaseInterfaces;
 /// Region whose name prefix comes from its frame, its parent container, or itself.
 /// </summary>
 [Borland.Delphi.TUnitNameAttribute("IWRegion32")]
-public class TIWRegion32 : TIWCustomRegion32 
+public partial class TIWRegion32 : TIWCustomRegion32 
 {
 
 	/// <summary>

@@ -5,14 +5,13 @@ namespace IWServerControllerBase {
 	using System;
 	using System.ComponentModel;
 	using System.Windows.Forms;
-	[Borland.Delphi.TUnitName("IWServerControllerBase")]
 	public partial class TIWServerControllerBase : IWVCLComponent.TIWVCLDataModule {
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
-		public class mm : IWVCLComponent.TIWVCLDataModule.ap {
+		public class mm : IWVCLComponent.TIWVCLDataModule.__ClassType {
 			public mm() : base() {
 				FInstanceTypeHandle = typeof(TIWServerControllerBase).TypeHandle;
-				FClassParent = IWVCLComponent.TIWVCLDataModule.ap.ajz;
+				FClassParent = IWVCLComponent.TIWVCLDataModule.__ClassType.Instance;
 			}
 			static mm() {
 				avp = new TIWServerControllerBase.mm();

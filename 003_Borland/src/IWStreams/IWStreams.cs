@@ -6,27 +6,11 @@ using Borland.Vcl;
 
 namespace IWStreams
 {
-	[TUnitNameAttribute("IWStreams")]
 	public partial class TIWRenderStream : TStream, IDisposable
 	{
-		/// <summary>
-		/// Parameterless, and calls the base stream constructor directly.
-		/// </summary>
-		public TIWRenderStream() : base()
-		{
-		}
 	}
-
-	[TUnitNameAttribute("IWStreams")]
-	public class TTempFileStream : TFileStream
+	public partial class TTempFileStream : TFileStream
 	{
-		/// <summary>
-		/// Each constructor forwards its arguments unchanged to the TFileStream overload with the
-		/// same signature.
-		/// </summary>
-		public TTempFileStream() : base()
-		{
-		}
 
 		public TTempFileStream(String AFileName, UInt16 Mode) : base(AFileName, Mode)
 		{

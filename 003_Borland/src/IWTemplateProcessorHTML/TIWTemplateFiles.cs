@@ -12,7 +12,6 @@ using IWHTML40Interfaces;
 
 namespace IWTemplateProcessorHTML
 {
-	[TUnitName("IWTemplateProcessorHTML")]
 	public partial class TIWTemplateFiles : MarshalByRefObject, __n55dcf512b8b3d981086a5e3e
 	{
 		/// <summary>

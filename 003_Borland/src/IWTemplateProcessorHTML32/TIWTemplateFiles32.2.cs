@@ -7,39 +7,10 @@ using Borland.Vcl;
 
 
 namespace IWTemplateProcessorHTML32  {
-
-	[TUnitNameAttribute("IWTemplateProcessorHTML32")]
 	public partial class TIWTemplateFiles32 : MarshalByRefObject, __n55dcf512b8b3d981086a5e3e {
-
-		protected internal virtual void AssignTo(MarshalByRefObject ADest) {
-			if (ADest is TIWTemplateFiles32) {
-				TIWTemplateFiles32  Source = (TIWTemplateFiles32)(object)ADest as TIWTemplateFiles32;
-				TIWTemplateFiles32  self = Source;
-				self.Default = Default;
-			}
-			else {
-				TPersistentHelper.AssignTo(this, ADest);
-			}
-		}
 
 		void __n55dcf512b8b3d981086a5e3e.AssignTo(MarshalByRefObject ADest) {
 			this.AssignTo(ADest);
-		}
-
-		[BrowsableAttribute(true)]
-		public string Default {
-			get {
-				{
-				string  result = FDefault;
-				return result;
-				}
-			}
-			set { 
-				 FDefault = (string)value; }
-		}
-
-		protected internal virtual void DefineProperties(TFiler Filer) {
-			TPersistentHelper.DefineProperties(this, Filer);
 		}
 
 		void __n55dcf512b8b3d981086a5e3e.DefineProperties(TFiler Filer) {
@@ -56,21 +27,6 @@ namespace IWTemplateProcessorHTML32  {
 		MarshalByRefObject __n55dcf512b8b3d981086a5e3e.GetOwner() {
 			return this.GetOwner();
 		}
-		// Constructors
-
-		public TIWTemplateFiles32() {
-			TPersistentHelper.Create(this);
-		}
-
-		public TIWTemplateFiles32(string ADefault) {
-			TPersistentHelper.Create(this);
-			 FDefault = ADefault;
-		}
-		// Methods
-
-		public virtual void Assign(MarshalByRefObject Source) {
-			TPersistentHelper.Assign(this, Source);
-		}
 
 		public virtual string GetNamePath() {
 			{
@@ -84,10 +40,6 @@ namespace IWTemplateProcessorHTML32  {
 			IDesignerNotify  result = TPersistentHelper.GetRootDesigner(this);
 			return result;
 			}
-		}
-
-		public void Free() {
-			TObjectHelper.Free(this);
 		}
 
 		[return: TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
@@ -160,16 +112,6 @@ namespace IWTemplateProcessorHTML32  {
 			object  result9 = TObjectHelper.FieldAddress(this, AName);
 			return result9;
 			}
-		}
-
-		public void Dispatch(ref object Message) {
-			TObjectHelper.Dispatch(this, ref Message);
-		}
-
-		// Class/type variables
-
-		static TIWTemplateFiles32() {
-			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Units.IWTemplateProcessorHTML32).TypeHandle);
 		}
 		// Class Trailer
 

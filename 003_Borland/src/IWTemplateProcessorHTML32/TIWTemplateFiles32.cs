@@ -10,7 +10,7 @@ namespace IWTemplateProcessorHTML32
 	/// Persistent settings holding the default template file name of a page.
 	/// </summary>
 	[TUnitNameAttribute("IWTemplateProcessorHTML32")]
-	public class TIWTemplateFiles32: System.MarshalByRefObject, Borland.Vcl.__n55dcf512b8b3d981086a5e3e
+	public partial class TIWTemplateFiles32: System.MarshalByRefObject, Borland.Vcl.__n55dcf512b8b3d981086a5e3e
 	{
 		/// <summary>
 		/// Copying to another TIWTemplateFiles32 only transfers Default; any other destination
@@ -74,16 +74,6 @@ namespace IWTemplateProcessorHTML32
         {
             this.DefineProperties(Filer);
         }
-        
-		/// <summary>
-		/// Returns whatever owner the base persistent helper reports; this class does not store an
-		/// owner itself.
-		/// </summary>
-		protected internal virtual System.MarshalByRefObject GetOwner()
-		{
-			System.MarshalByRefObject c = TPersistentHelper.GetOwner(this);
-			return c;
-		} // GetOwner
 		
 		System.MarshalByRefObject Borland.Vcl.__n55dcf512b8b3d981086a5e3e.GetOwner()
         {
@@ -146,18 +136,6 @@ namespace IWTemplateProcessorHTML32
 			TPersistentHelper.Assign(this, Source);
 		}
 		
-		public virtual string GetNamePath()
-		{
-			string c = TPersistentHelper.GetNamePath(this);
-			return c;
-		}
-		
-		public virtual IDesignerNotify GetRootDesigner()
-		{
-			IDesignerNotify c = TPersistentHelper.GetRootDesigner(this);
-			return c;
-		}
-		
 		/// <summary>
 		/// Releases the object through the Delphi object helper instead of waiting for the garbage
 		/// collector.
@@ -165,13 +143,6 @@ namespace IWTemplateProcessorHTML32
 		public void Free()
 		{
 			TObjectHelper.Free(this);
-		}
-		
-		[return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
-		public __na21253d601aa31a4612b438b ClassType()
-		{
-			__na21253d601aa31a4612b438b c = TObjectHelper.ClassType(this);
-			return c;
 		}
 		
 		/// <summary>
@@ -225,12 +196,6 @@ namespace IWTemplateProcessorHTML32
 		public static System.String MethodName(TIWTemplateFiles32.MetaTIWTemplateFiles32 Self, System.Reflection.MemberInfo ACode)
 		{
 			string c = TObjectHelper.MethodName((__na21253d601aa31a4612b438b)Self, ACode);
-			return c;
-		}
-		
-		public System.Object FieldAddress([System.Runtime.InteropServices.In]string AName)
-		{
-			object c = TObjectHelper.FieldAddress(this, AName);
 			return c;
 		}
 		

@@ -25,7 +25,6 @@ using IWBaseRenderContext;
 
 namespace IWTemplateProcessorWAP
 {
-    [TUnitName("IWTemplateProcessorWAP")]
     public partial class TIWTemplateProcessorWAP : IWWapContainerLayout.TIWWapContainerLayout
     {
         private const ushort FileModeReadShareDenyWrite = 0x0020;
@@ -41,12 +40,6 @@ namespace IWTemplateProcessorWAP
             public IWBaseWAPInterfaces.IIWBaseWAPComponent LComponent;
             public TIWWAPTag LPostTag;
         }
-
-        public event IWTypes.TIWUnknownTagEvent OnUnknownTag { [MethodImpl(MethodImplOptions.Synchronized)] add { set_OnUnknownTag(value); } [MethodImpl(MethodImplOptions.Synchronized)] remove { if ((object)get_OnUnknownTag() == (object)value) { set_OnUnknownTag(null); } } }
-
-        public event IWTypes.TIWTemplateProcessEvent OnBeforeProcess { [MethodImpl(MethodImplOptions.Synchronized)] add { set_OnBeforeProcess(value); } [MethodImpl(MethodImplOptions.Synchronized)] remove { if ((object)get_OnBeforeProcess() == (object)value) { set_OnBeforeProcess(null); } } }
-
-        public event IWTypes.TIWTemplateProcessEvent OnAfterProcess { [MethodImpl(MethodImplOptions.Synchronized)] add { set_OnAfterProcess(value); } [MethodImpl(MethodImplOptions.Synchronized)] remove { if ((object)get_OnAfterProcess() == (object)value) { set_OnAfterProcess(null); } } }
         protected internal string DoUnknownTag([In] string AName)
         {
             string result = "";
@@ -57,24 +50,11 @@ namespace IWTemplateProcessorWAP
             return result;
         }
 
-        protected internal void SetTemplates([In] TIWTemplateFilesWAP AValue)
-        {
-            FTemplates.Assign(AValue);
-        }
-
         protected internal override void InitControl()
         {
             base.InitControl();
             FMasterFormTag = true;
             FTemplates = new TIWTemplateFilesWAP();
-        }
-
-        protected override void Dispose(bool ADispose)
-        {
-            object @object = FTemplates;
-            SysUtils.FreeAndNil(ref @object);
-            FTemplates = @object as TIWTemplateFilesWAP;
-            base.Dispose(ADispose);
         }
 
         public override bool Able()
@@ -489,49 +469,6 @@ namespace IWTemplateProcessorWAP
             return IWGlobal.Units.IWGlobal.GServerController.TemplateDir + FTemplates.DefaultXHTML;
         }
 
-        [Browsable(true)]
-        public bool MasterFormTag
-        {
-            get
-            {
-                bool result = FMasterFormTag;
-                return result;
-            }
-            set
-            {
-                FMasterFormTag = value;
-            }
-        }
-
-        [Browsable(true)]
-        public IWTypes.TIWTemplateLayoutWAPTagType TagType
-        {
-            get
-            {
-                TIWTemplateLayoutWAPTagType result = FTagType;
-                return result;
-            }
-            set
-            {
-                FTagType = value;
-            }
-        }
-
-        [Browsable(true)]
-        public TIWTemplateFilesWAP Templates
-        {
-            get
-            {
-                TIWTemplateFilesWAP result = FTemplates;
-                return result;
-            }
-            [param: In]
-            set
-            {
-                SetTemplates(value);
-            }
-        }
-
         [MethodImpl(MethodImplOptions.Synchronized)]
         public IWTypes.TIWUnknownTagEvent get_OnUnknownTag()
         {
@@ -569,10 +506,6 @@ namespace IWTemplateProcessorWAP
         public void set_OnAfterProcess(IWTypes.TIWTemplateProcessEvent Value)
         {
             FOnAfterProcess = Value;
-        }
-
-        public TIWTemplateProcessorWAP(Component AOnwer) : base(AOnwer)
-        {
         }
 
         private static string RenderTag([In] TIWTemplateProcessorWAP processor, [In] ref ProcessStreamState ii, TCopyParser c, [In] char openChar, [In] char closeChar)

@@ -14,7 +14,6 @@ using IWBaseInterfaces;
 
 namespace IWTreeview
 {
-	[TUnitNameAttribute("IWTreeview")]
 	public partial class TIWTreeViewItem: TCollectionItem
 	{
 		[ComVisible(false)]
@@ -48,8 +47,6 @@ namespace IWTreeview
 			}
 		}
 	}
-
-	[TUnitNameAttribute("IWTreeview")]
 	public partial class TIWTreeView: TIWCustomControl, IIWInputControl, IIWSubmitControl
 	{
 		[ComVisible(false)]
@@ -79,8 +76,6 @@ namespace IWTreeview
 			}
 		}
 	}
-
-	[TUnitNameAttribute("IWTreeview")]
 	public partial class TIWTreeViewItems: TOwnedCollection
 	{
 		[ComVisible(false)]

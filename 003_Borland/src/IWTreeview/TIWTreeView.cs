@@ -1,7 +1,7 @@
 namespace IWTreeview
 {
 [Borland.Delphi.TUnitNameAttribute("IWTreeview")]
-public class TIWTreeView : IWControl.TIWCustomControl, IWBaseInterfaces.IIWInputControl, IWBaseInterfaces.IIWSubmitControl
+public partial class TIWTreeView : IWControl.TIWCustomControl, IWBaseInterfaces.IIWInputControl, IWBaseInterfaces.IIWSubmitControl
 {
   private struct TServerSideTreeFrame
   {

@@ -4,8 +4,6 @@ namespace IWVCLComponent {
     using System.Runtime.InteropServices;
     using Borland.Delphi;
     using Borland.Vcl;
-
-    [TUnitName("IWVCLComponent")]
     public partial class TIWVCLDataModule : TDataModule {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : TDataModule.__ClassType {

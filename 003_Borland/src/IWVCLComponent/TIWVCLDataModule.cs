@@ -11,7 +11,7 @@ using IWVCLComponent.Units;
 namespace IWVCLComponent
 {
 	[TUnitName("IWVCLComponent")]
-	public class TIWVCLDataModule : TDataModule
+	public partial class TIWVCLDataModule : TDataModule
 	{
 		#region Unit routines
 		[Browsable(false)]

@@ -24,7 +24,7 @@ namespace IWVertFlowLayoutMgr
 	/// optionally separated by line breaks.
 	/// </summary>
 	[TUnitNameAttribute("IWVertFlowLayoutMgr")]
-	public class TIWVertFlowLayoutMgr : TIWContainer32Layout
+	public partial class TIWVertFlowLayoutMgr : TIWContainer32Layout
 	{
 		protected internal override void InitControl()
 		{

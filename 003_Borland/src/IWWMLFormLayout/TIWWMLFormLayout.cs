@@ -53,7 +53,7 @@ namespace IWWMLFormLayout
 	/// every input control.
 	/// </summary>
 	[TUnitName("IWWMLFormLayout")]
-	public class TIWWMLFormLayout : TIWWMLContainerLayout
+	public partial class TIWWMLFormLayout : TIWWMLContainerLayout
 	{
 		protected internal override void InitControl()
 		{
@@ -190,11 +190,6 @@ namespace IWWMLFormLayout
 			{
 				FNewLineAftereachControl = value;
 			}
-		}
-
-		static TIWWMLFormLayout()
-		{
-			RuntimeHelpers.RunClassConstructor(typeof(IWWMLFormLayout.Units.IWWMLFormLayout).TypeHandle);
 		}
 
 		public TIWWMLFormLayout(Component AOnwer)

@@ -6,34 +6,18 @@ using Borland.Delphi;
 
 namespace IWWapContainerLayout
 {
-	/// <summary>
-	/// Layout that renders its container's contents as WML for WAP phones; the unit attribute ties
-	/// it to the IWWapContainerLayout unit.
-	/// </summary>
-	[TUnitNameAttribute("IWWapContainerLayout")]
-	public class TIWWMLContainerLayout : TIWWapContainerLayout
+	public partial class TIWWMLContainerLayout : TIWWapContainerLayout
 	{
-		/// <summary>
-		/// Forces the unit's class constructor to run first, so unit-level setup exists before any
-		/// instance is built.
-		/// </summary>
-		static TIWWMLContainerLayout()
-		{
-			RuntimeHelpers.RunClassConstructor(typeof(Units.IWWapContainerLayout).TypeHandle);
-		}
-		public TIWWMLContainerLayout(Component AOnwer) : base(AOnwer)
-		{
-		}
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public new class TIWWMLContainerLayoutMeta : TIWWapContainerLayout.uu
+		public new class TIWWMLContainerLayoutMeta : TIWWapContainerLayout.ut
 		{
 			public TIWWMLContainerLayoutMeta()
 			{
 				FInstanceTypeHandle = typeof(TIWWMLContainerLayout).TypeHandle;
 				// The descriptor's parent is the base layout's descriptor, so framework code
 				// walking class parents reaches TIWWapContainerLayout.
-				FClassParent = TIWWapContainerLayout.uu.bxu;
+				FClassParent = TIWWapContainerLayout.ut.bxu;
 			}
 			static TIWWMLContainerLayoutMeta()
 			{
@@ -52,27 +36,16 @@ namespace IWWapContainerLayout
 			}
 		}
 	}
-	/// <summary>
-	/// Same pattern as the WML layout, but for XHTML Mobile Profile output.
-	/// </summary>
-	[TUnitNameAttribute("IWWapContainerLayout")]
-	public class TIWXHTMLMPContainerLayout : TIWWapContainerLayout
+	public partial class TIWXHTMLMPContainerLayout : TIWWapContainerLayout
 	{
-		static TIWXHTMLMPContainerLayout()
-		{
-			RuntimeHelpers.RunClassConstructor(typeof(Units.IWWapContainerLayout).TypeHandle);
-		}
-		public TIWXHTMLMPContainerLayout(Component AOnwer) : base(AOnwer)
-		{
-		}
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public new class TIWXHTMLMPContainerLayoutMeta : TIWWapContainerLayout.uu
+		public new class TIWXHTMLMPContainerLayoutMeta : TIWWapContainerLayout.ut
 		{
 			public TIWXHTMLMPContainerLayoutMeta()
 			{
 				FInstanceTypeHandle = typeof(TIWXHTMLMPContainerLayout).TypeHandle;
-				FClassParent = TIWWapContainerLayout.uu.bxu;
+				FClassParent = TIWWapContainerLayout.ut.bxu;
 			}
 			static TIWXHTMLMPContainerLayoutMeta()
 			{

@@ -47,7 +47,7 @@ namespace IWWapContainerLayout
 	/// layouts can derive from a WML-specific base.
 	/// </summary>
 	[TUnitName("IWWapContainerLayout")]
-	public class TIWWMLContainerLayout : TIWWapContainerLayout
+	public partial class TIWWMLContainerLayout : TIWWapContainerLayout
 	{
 		/// <summary>
 		/// Forces the unit's class constructor to run first, so unit-level state is initialised
@@ -101,7 +101,7 @@ namespace IWWapContainerLayout
 	/// class above.
 	/// </summary>
 	[TUnitName("IWWapContainerLayout")]
-	public class TIWXHTMLMPContainerLayout : TIWWapContainerLayout
+	public partial class TIWXHTMLMPContainerLayout : TIWWapContainerLayout
 	{
 		static TIWXHTMLMPContainerLayout()
 		{

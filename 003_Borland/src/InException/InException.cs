@@ -13,7 +13,7 @@ namespace InException
     /// taking one string, because Toss creates them by reflection with exactly that argument.
     /// </summary>
     [TUnitName("InException")]
-    public class EInException : System.Exception
+    public partial class EInException : System.Exception
     {
 
         public EInException([In] string AMsg) : base(AMsg)
@@ -129,7 +129,7 @@ namespace InException
     /// this branch apart from real failures.
     /// </summary>
     [TUnitName("InException")]
-    public class EIdSilentException : EInException
+    public partial class EIdSilentException : EInException
     {
         static EIdSilentException()
         {
@@ -151,7 +151,7 @@ namespace InException
     /// closing the connection.
     /// </summary>
     [TUnitName("InException")]
-    public class EIdConnClosedGracefully : EIdSilentException
+    public partial class EIdConnClosedGracefully : EIdSilentException
     {
         static EIdConnClosedGracefully()
         {
@@ -172,7 +172,7 @@ namespace InException
     /// Direct child of EInException, outside the socket branch.
     /// </summary>
     [TUnitName("InException")]
-    public class EIdWrapperException : EInException
+    public partial class EIdWrapperException : EInException
     {
         static EIdWrapperException()
         {
@@ -193,7 +193,7 @@ namespace InException
     /// Parent of the socket errors below, so one catch of this type covers all of them.
     /// </summary>
     [TUnitName("InException")]
-    public class EInSocketHandleError : EInException
+    public partial class EInSocketHandleError : EInException
     {
         static EInSocketHandleError()
         {
@@ -211,7 +211,7 @@ namespace InException
     }
 
     [TUnitName("InException")]
-    public class EIdPackageSizeTooBig : EInSocketHandleError
+    public partial class EIdPackageSizeTooBig : EInSocketHandleError
     {
         static EIdPackageSizeTooBig()
         {
@@ -229,7 +229,7 @@ namespace InException
     }
 
     [TUnitName("InException")]
-    public class EIdNotAllBytesSent : EInSocketHandleError
+    public partial class EIdNotAllBytesSent : EInSocketHandleError
     {
         static EIdNotAllBytesSent()
         {
@@ -247,7 +247,7 @@ namespace InException
     }
 
     [TUnitName("InException")]
-    public class EIdCouldNotBindSocket : EInSocketHandleError
+    public partial class EIdCouldNotBindSocket : EInSocketHandleError
     {
         static EIdCouldNotBindSocket()
         {
@@ -265,7 +265,7 @@ namespace InException
     }
 
     [TUnitName("InException")]
-    public class EIdCanNotBindPortInRange : EInSocketHandleError
+    public partial class EIdCanNotBindPortInRange : EInSocketHandleError
     {
         static EIdCanNotBindPortInRange()
         {
@@ -283,7 +283,7 @@ namespace InException
     }
 
     [TUnitName("InException")]
-    public class EIdInvalidPortRange : EInSocketHandleError
+    public partial class EIdInvalidPortRange : EInSocketHandleError
     {
         static EIdInvalidPortRange()
         {
@@ -301,7 +301,7 @@ namespace InException
     }
 
     [TUnitName("InException")]
-    public class EIdCannotSetIPVersionWhenConnected : EInSocketHandleError
+    public partial class EIdCannotSetIPVersionWhenConnected : EInSocketHandleError
     {
         static EIdCannotSetIPVersionWhenConnected()
         {

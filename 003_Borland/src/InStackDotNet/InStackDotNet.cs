@@ -289,7 +289,7 @@ namespace InBuffer
 	{
 		[global::System.CLSCompliant(false)]
 		[global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
-        new public partial class du: InException.EInException.bp
+        new public partial class du: InException.EInException.__ClassType
 		{
 			public du()
 			{
@@ -334,7 +334,7 @@ namespace InBuffer
 	{
 		[global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[global::System.CLSCompliant(false)]
-        new public partial class dv: InException.EInException.bp
+        new public partial class dv: InException.EInException.__ClassType
 		{
 			public dv()
 			{
@@ -441,7 +441,7 @@ namespace InCustomTransparentProxy
 	{
 		[global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[global::System.CLSCompliant(false)]
-        new public partial class er: InException.EInException.bp
+        new public partial class er: InException.EInException.__ClassType
 		{
 			public er()
 			{
@@ -481,7 +481,7 @@ namespace InCustomTransparentProxy
 	{
 		[global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[global::System.CLSCompliant(false)]
-        new public partial class es: InException.EInException.bp
+        new public partial class es: InException.EInException.__ClassType
 		{
 			public es()
 			{
@@ -523,7 +523,7 @@ namespace InExceptionCore
 	{
 		[global::System.CLSCompliant(false)]
 		[global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
-        new public partial class et: InException.EInException.bp
+        new public partial class et: InException.EInException.__ClassType
 		{
 			public et()
 			{

@@ -25,7 +25,7 @@ namespace IWAppFormWAP {
 	public partial class TIWAppFormWAP : TIWFormWAP {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
-		new public partial class vm : TIWFormWAP.ve {
+		new public partial class vm : TIWFormWAP.TIWFormWAPClassType {
 			/// <summary>
 			/// The app form descriptor links to ve.bye, so it inherits the WAP form's descriptor
 			/// chain.

@@ -43,7 +43,7 @@ namespace IWAppFormWAP
 		}
 		
 		[TMethod(4u)]
-		public static void SetAsMainForm(TIWAppFormWAP.MetaClass Self)
+		public static void SetAsMainForm(TIWAppFormWAP.vm Self)
 		{
 			IWGlobal.Units.IWGlobal.GMainFormWAPClass = Self;
 		}

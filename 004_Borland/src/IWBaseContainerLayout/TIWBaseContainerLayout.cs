@@ -102,7 +102,7 @@ namespace IWBaseContainerLayout
         }
         [System.CLSCompliantAttribute(false)]
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-        public class MetaClass : IWBaseLayoutComponent.TIWBaseLayoutComponent.cy
+        public class MetaClass : IWBaseLayoutComponent.TIWBaseLayoutComponent.MetaTIWBaseLayoutComponent
         {
             public static MetaClass Instance;
             public MetaClass()

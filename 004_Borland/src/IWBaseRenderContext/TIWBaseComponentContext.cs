@@ -140,38 +140,38 @@ namespace IWBaseRenderContext {
         }
         
         [TMethod(0x4)]
-        public static string ClassName(TIWBaseComponentContext.MetaTIWBaseComponentContext Self) {
+        public static string ClassName(TIWBaseComponentContext.di Self) {
             return TObjectHelper.ClassName(((TClass)(Self)));
         }
         
         [TMethod(0x4)]
-        public static bool ClassNameIs(TIWBaseComponentContext.MetaTIWBaseComponentContext Self, [In] string Name) {
+        public static bool ClassNameIs(TIWBaseComponentContext.di Self, [In] string Name) {
             return TObjectHelper.ClassNameIs(((TClass)(Self)), Name);
         }
         
         [TMethod(0x4)]
         [return: TAliasType(typeof(TClass))]
-        public static TClass ClassParent(TIWBaseComponentContext.MetaTIWBaseComponentContext Self) {
+        public static TClass ClassParent(TIWBaseComponentContext.di Self) {
             return TObjectHelper.ClassParent(((TClass)(Self)));
         }
         
         [TMethod(0x4)]
-        public static Type ClassInfo(TIWBaseComponentContext.MetaTIWBaseComponentContext Self) {
+        public static Type ClassInfo(TIWBaseComponentContext.di Self) {
             return TObjectHelper.ClassInfo(((TClass)(Self)));
         }
         
         [TMethod(0x4)]
-        public static bool InheritsFrom(TIWBaseComponentContext.MetaTIWBaseComponentContext Self, TClass AClass) {
+        public static bool InheritsFrom(TIWBaseComponentContext.di Self, TClass AClass) {
             return TObjectHelper.InheritsFrom(((TClass)(Self)), AClass);
         }
         
         [TMethod(0x4)]
-        public static MemberInfo MethodAddress(TIWBaseComponentContext.MetaTIWBaseComponentContext Self, [In] string AName) {
+        public static MemberInfo MethodAddress(TIWBaseComponentContext.di Self, [In] string AName) {
             return TObjectHelper.MethodAddress(((TClass)(Self)), AName);
         }
         
         [TMethod(0x4)]
-        public static string MethodName(TIWBaseComponentContext.MetaTIWBaseComponentContext Self, MemberInfo ACode) {
+        public static string MethodName(TIWBaseComponentContext.di Self, MemberInfo ACode) {
             return TObjectHelper.MethodName(((TClass)(Self)), ACode);
         }
         
@@ -234,38 +234,38 @@ namespace IWBaseRenderContext {
         }
         
         [TMethod(0x4)]
-        public static string ClassName(TIWBasePageContext.MetaTIWBasePageContext Self) {
+        public static string ClassName(TIWBasePageContext.dj Self) {
             return TObjectHelper.ClassName(((TClass)(Self)));
         }
         
         [TMethod(0x4)]
-        public static bool ClassNameIs(TIWBasePageContext.MetaTIWBasePageContext Self, [In] string Name) {
+        public static bool ClassNameIs(TIWBasePageContext.dj Self, [In] string Name) {
             return TObjectHelper.ClassNameIs(((TClass)(Self)), Name);
         }
         
         [TMethod(0x4)]
         [return: TAliasType(typeof(TClass))]
-        public static TClass ClassParent(TIWBasePageContext.MetaTIWBasePageContext Self) {
+        public static TClass ClassParent(TIWBasePageContext.dj Self) {
             return TObjectHelper.ClassParent(((TClass)(Self)));
         }
         
         [TMethod(0x4)]
-        public static Type ClassInfo(TIWBasePageContext.MetaTIWBasePageContext Self) {
+        public static Type ClassInfo(TIWBasePageContext.dj Self) {
             return TObjectHelper.ClassInfo(((TClass)(Self)));
         }
         
         [TMethod(0x4)]
-        public static bool InheritsFrom(TIWBasePageContext.MetaTIWBasePageContext Self, TClass AClass) {
+        public static bool InheritsFrom(TIWBasePageContext.dj Self, TClass AClass) {
             return TObjectHelper.InheritsFrom(((TClass)(Self)), AClass);
         }
         
         [TMethod(0x4)]
-        public static MemberInfo MethodAddress(TIWBasePageContext.MetaTIWBasePageContext Self, [In] string AName) {
+        public static MemberInfo MethodAddress(TIWBasePageContext.dj Self, [In] string AName) {
             return TObjectHelper.MethodAddress(((TClass)(Self)), AName);
         }
         
         [TMethod(0x4)]
-        public static string MethodName(TIWBasePageContext.MetaTIWBasePageContext Self, MemberInfo ACode) {
+        public static string MethodName(TIWBasePageContext.dj Self, MemberInfo ACode) {
             return TObjectHelper.MethodName(((TClass)(Self)), ACode);
         }
         

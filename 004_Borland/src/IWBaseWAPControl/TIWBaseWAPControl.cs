@@ -96,14 +96,14 @@ namespace IWBaseWAPControl
 		}
 		
 		
-		protected internal virtual IWBaseRenderContext.TIWBaseComponentContext.Meta ComponentContextClass()
+		protected internal virtual IWBaseRenderContext.TIWBaseComponentContext.di ComponentContextClass()
 		{
 			IWBaseRenderContext.TIWBaseComponentContext.Meta Result;
 			Result = IWWAPRenderContext.TIWBaseWAPComponentContext.Meta.Instance;
 			return Result;
 		}
 		
-		IWBaseRenderContext.TIWBaseComponentContext.Meta IWBaseInterfaces.IIWBaseComponent.ComponentContextClass()
+		IWBaseRenderContext.TIWBaseComponentContext.di IWBaseInterfaces.IIWBaseComponent.ComponentContextClass()
 		{
 			return this.ComponentContextClass();
 		}
@@ -307,7 +307,7 @@ namespace IWBaseWAPControl
 		}
 		
 		[TMethod(4u)]
-		public static string TextToWML(TIWBaseWAPControl.Meta Self, [In] string AText, [In, DefaultParameterValue(true)] bool AConvertEOLs, [In, DefaultParameterValue(false)] bool AConvertSpaces)
+		public static string TextToWML(TIWBaseWAPControl.va Self, [In] string AText, [In, DefaultParameterValue(true)] bool AConvertEOLs, [In, DefaultParameterValue(false)] bool AConvertSpaces)
 		{
 			string Result;
 			Result = AText;
@@ -331,7 +331,7 @@ namespace IWBaseWAPControl
 		}
 		
 		[TMethod(4u)]
-		public static string TextToXHTMLMP(TIWBaseWAPControl.Meta Self, [In] string AText, [In, DefaultParameterValue(true)] bool AConvertEOLs, [In, DefaultParameterValue(false)] bool AConvertSpaces)
+		public static string TextToXHTMLMP(TIWBaseWAPControl.va Self, [In] string AText, [In, DefaultParameterValue(true)] bool AConvertEOLs, [In, DefaultParameterValue(false)] bool AConvertSpaces)
 		{
 			string Result;
 			Result = AText;

@@ -21,7 +21,7 @@ namespace IWBaseWAPControl
     /// WAP implementation for visual controls; size and position come from the wrapped control.
     /// </summary>
     [TUnitName("IWBaseWAPControl")]
-    public class TIWBaseWAPControlImplementation : IWBaseWAPComponent.TIWBaseWAPComponentImplementation
+    public partial class TIWBaseWAPControlImplementation : IWBaseWAPComponent.TIWBaseWAPComponentImplementation
     {
         internal TControl FControl;     // TControl
         internal bool FVisible;

@@ -16,7 +16,7 @@ using IWMarkupLanguageTag;
 namespace IWBaseWAPForm
 {
 	[TUnitName("IWBaseWAPForm")]
-	public class TIWBaseWAPForm : TIWBaseForm
+	public partial class TIWBaseWAPForm : TIWBaseForm
 	{
 		protected internal override void InitControl()
 		{

@@ -21,7 +21,6 @@ namespace IWCompButtonWAP {
 	using IWWapInterfaces;
 
 	// // Delphi-Style Unit "IWCompButtonWAP"
-	[Borland.Delphi.TUnitNameAttribute("IWCompButtonWAP")]
 	public partial class TIWCustomButtonWAP : TIWCustomControlWAP, IIWSubmitControl {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
@@ -47,7 +46,6 @@ namespace IWCompButtonWAP {
 	}
 
 	// // Delphi-Style Unit "IWCompButtonWAP"
-	[Borland.Delphi.TUnitNameAttribute("IWCompButtonWAP")]
 	public partial class TIWButtonWAP : TIWCustomButtonWAP {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]

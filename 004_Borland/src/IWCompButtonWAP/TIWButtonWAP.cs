@@ -10,7 +10,7 @@ namespace IWCompButtonWAP
 	
 
 	[TUnitName("IWCompButtonWAP")]
-	public class TIWButtonWAP : TIWCustomButtonWAP
+	public partial class TIWButtonWAP : TIWCustomButtonWAP
 	{
 		[System.Runtime.CompilerServices.SpecialName]
 		[return: TCaption]

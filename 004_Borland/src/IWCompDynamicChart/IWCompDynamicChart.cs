@@ -23,18 +23,17 @@ namespace IWCompDynamicChart {
 	using IWTypes;
 
 	// // Delphi-Style Unit "IWCompDynamicChart"
-	[Borland.Delphi.TUnitNameAttribute("IWCompDynamicChart")]
 	public partial class TIWCustomDynamicChart : TIWCustomControl {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
-		new public partial class vt : TIWCustomControl.ew {
+		new public partial class vt : TIWCustomControl.kv {
 			/// <summary>
 			/// The chart's descriptor has ew.bib as its parent, so charts are created through the
 			/// same chain as other custom controls.
 			/// </summary>
 			public vt() {
 				FInstanceTypeHandle = typeof(TIWCustomDynamicChart).TypeHandle;
-				FClassParent = ew.bib;
+				FClassParent = kv.aty;
 			}
 			static vt() {
 				byt = new TIWCustomDynamicChart.vt();
@@ -49,7 +48,6 @@ namespace IWCompDynamicChart {
 	}
 
 	// // Delphi-Style Unit "IWCompDynamicChart"
-	[Borland.Delphi.TUnitNameAttribute("IWCompDynamicChart")]
 	public partial class TIWDynamicChart : TIWCustomDynamicChart {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]

@@ -272,7 +272,7 @@ namespace IWCompDynamicChart
     }
 
     [TUnitName("IWCompDynamicChart")]
-    public class TIWDynamicChart : TIWCustomDynamicChart
+    public partial class TIWDynamicChart : TIWCustomDynamicChart
     {
         [Browsable(true)]
         public string FriendlyName

@@ -22,18 +22,17 @@ namespace IWCompDynamicChartLegend {
 	using IWTypes;
 
 	// // Delphi-Style Unit "IWCompDynamicChartLegend"
-	[Borland.Delphi.TUnitNameAttribute("IWCompDynamicChartLegend")]
 	public partial class TIWCustomDynamicChartLegend : TIWCustomControl {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
-		new public partial class vr : TIWCustomControl.ew {
+		new public partial class vr : TIWCustomControl.kv {
 			/// <summary>
 			/// The legend links to ew.bib, the custom control descriptor it shares with the chart
 			/// and the tree view.
 			/// </summary>
 			public vr() {
 				FInstanceTypeHandle = typeof(TIWCustomDynamicChartLegend).TypeHandle;
-				FClassParent = ew.bib;
+				FClassParent = kv.aty;
 			}
 			/// <summary>
 			/// byr is assigned before the instance class's static constructor is forced, so that
@@ -52,7 +51,6 @@ namespace IWCompDynamicChartLegend {
 	}
 
 	// // Delphi-Style Unit "IWCompDynamicChartLegend"
-	[Borland.Delphi.TUnitNameAttribute("IWCompDynamicChartLegend")]
 	public partial class TIWDynamicChartLegend : TIWCustomDynamicChartLegend {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]

@@ -6,7 +6,7 @@ using Borland.Vcl;
 namespace IWCompDynamicChartLegend
 {
     [TUnitName("IWCompDynamicChartLegend")]
-    public class TIWCustomDynamicChartLegend : IWControl.TIWCustomControl
+    public partial class TIWCustomDynamicChartLegend : IWControl.TIWCustomControl
     {
         protected internal override void InitControl()
         {
@@ -56,7 +56,7 @@ namespace IWCompDynamicChartLegend
     }
 
     [TUnitName("IWCompDynamicChartLegend")]
-    public class TIWDynamicChartLegend : TIWCustomDynamicChartLegend
+    public partial class TIWDynamicChartLegend : TIWCustomDynamicChartLegend
     {
         [Browsable(true)]
         public string FriendlyName

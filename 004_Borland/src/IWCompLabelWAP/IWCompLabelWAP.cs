@@ -21,7 +21,6 @@ namespace IWCompLabelWAP {
 	using IWWapInterfaces;
 
 	// // Delphi-Style Unit "IWCompLabelWAP"
-	[Borland.Delphi.TUnitNameAttribute("IWCompLabelWAP")]
 	public partial class TIWCustomLabelWAP : TIWCustomControlWAP {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
@@ -51,7 +50,6 @@ namespace IWCompLabelWAP {
 	}
 
 	// // Delphi-Style Unit "IWCompLabelWAP"
-	[Borland.Delphi.TUnitNameAttribute("IWCompLabelWAP")]
 	public partial class TIWLabelWAP : TIWCustomLabelWAP {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]

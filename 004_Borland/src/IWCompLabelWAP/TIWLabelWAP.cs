@@ -10,7 +10,7 @@ namespace IWCompLabelWAP
 	
 
 	[TUnitName("IWCompLabelWAP")]
-	public class TIWLabelWAP : TIWCustomLabelWAP
+	public partial class TIWLabelWAP : TIWCustomLabelWAP
 	{
 		[System.Runtime.CompilerServices.SpecialName]
 		[return: TCaption]

@@ -1,7 +1,6 @@
 namespace IWCompMPEG {
     using System;
     
-    [Borland.Delphi.TUnitNameAttribute("IWCompMPEG")]
     public partial class TIWMPEG : IWCompObject.TIWCustomObject {
         [System.CLSCompliantAttribute(false)]
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]

@@ -33,7 +33,7 @@ using IWHTMLTag;
 namespace IWCompMPEG
 {
 	[global::Borland.Delphi.TUnitName("IWCompMPEG")]
-	public class TIWMPEG : IWCompObject.TIWCustomObject
+	public partial class TIWMPEG : IWCompObject.TIWCustomObject
 	{
 		internal bool FAutoStart;
 	

@@ -48,7 +48,7 @@ namespace IWCompMemo
 		/// Static holder for this unit. It initialises the control, text, form, resource-string and
 		/// parser units it relies on before its own start-up.
 		/// </summary>
-		public sealed class IWCompMemo
+		public sealed partial class IWCompMemo
 		{
 			/// <summary>
 			/// These run in the order listed. The text and form units are started before this

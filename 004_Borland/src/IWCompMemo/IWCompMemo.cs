@@ -11,7 +11,7 @@ namespace IWCompMemo
 {
 	namespace Units
 	{
-		public sealed class IWCompMemo
+		public sealed partial class IWCompMemo
 		{
 			/* unit IWCompMemo */
 		}

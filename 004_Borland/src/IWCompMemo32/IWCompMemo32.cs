@@ -17,18 +17,17 @@ namespace IWCompMemo32 {
 	using IWTypes;
 
 	// // Delphi-Style Unit "IWCompMemo32"
-	[Borland.Delphi.TUnitNameAttribute("IWCompMemo32")]
 	public partial class TIWCustomMemo32 : TIWCustomControl32, IIWInputControl {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
-		new public partial class vv : TIWCustomControl32.rf {
+		new public partial class vv : TIWCustomControl32.re {
 			/// <summary>
 			/// The memo descends from the 32 control descriptor rf.buf, not from ew.bib, because it
 			/// derives from TIWCustomControl32.
 			/// </summary>
 			public vv() {
 				FInstanceTypeHandle = typeof(TIWCustomMemo32).TypeHandle;
-				FClassParent = rf.buf;
+				FClassParent = re.baf;
 			}
 			/// <summary>
 			/// byv is stored before RunClassConstructor, so TIWCustomMemo32's static constructor
@@ -47,7 +46,6 @@ namespace IWCompMemo32 {
 	}
 
 	// // Delphi-Style Unit "IWCompMemo32"
-	[Borland.Delphi.TUnitNameAttribute("IWCompMemo32")]
 	public partial class TIWMemo32 : TIWCustomMemo32 {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]

@@ -6,7 +6,7 @@ using Borland.Vcl;
 namespace IWCompMemo32
 {
     [TUnitName("IWCompMemo32")]
-    public class TIWCustomMemo32 : IWControl32.TIWCustomControl32, IWBaseInterfaces.IIWInputControl
+    public partial class TIWCustomMemo32 : IWControl32.TIWCustomControl32, IWBaseInterfaces.IIWInputControl
     {
         protected internal TStringList FLines;
         protected internal bool FReadOnly;
@@ -261,7 +261,7 @@ namespace IWCompMemo32
     }
 
     [TUnitName("IWCompMemo32")]
-    public class TIWMemo32 : TIWCustomMemo32
+    public partial class TIWMemo32 : TIWCustomMemo32
     {
         [System.Runtime.CompilerServices.SpecialName]
         public TFont get_Font()

@@ -1,7 +1,6 @@
 namespace IWCompQuickTime {
     using System;
     
-    [Borland.Delphi.TUnitNameAttribute("IWCompQuickTime")]
     public partial class TIWCustomQuickTime : IWCompObject.TIWCustomObject {
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]
         [System.CLSCompliantAttribute(false)]
@@ -25,7 +24,6 @@ namespace IWCompQuickTime {
         }
     }
     
-    [Borland.Delphi.TUnitNameAttribute("IWCompQuickTime")]
     public partial class TIWQuickTime : TIWCustomQuickTime {
         [System.CLSCompliantAttribute(false)]
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]

@@ -46,7 +46,7 @@ namespace IWCompQuickTime
 	using System.ComponentModel;
 
 	[TUnitName("IWCompQuickTime")]
-	public class TIWCustomQuickTime : TIWCustomObject
+	public partial class TIWCustomQuickTime : TIWCustomObject
 	{
 		protected internal bool FAutoPlay;
 		protected internal TColor FBGColor;
@@ -397,7 +397,7 @@ namespace IWCompQuickTime
 	}
 
 	[TUnitName("IWCompQuickTime")]
-	public class TIWQuickTime : TIWCustomQuickTime
+	public partial class TIWQuickTime : TIWCustomQuickTime
 	{
 		[BrowsableAttribute(true)]
 		public new bool AutoPlay

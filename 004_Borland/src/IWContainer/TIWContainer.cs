@@ -11,7 +11,6 @@ namespace IWContainer
 	using IWMarkupLanguageTag;
 	using IWVCLBaseContainer;
 
-	[global::Borland.Delphi.TUnitName("IWContainer")]
 	public abstract partial class TIWContainer : TIWBaseContainer, IIWBaseContainer
 	{
 		internal TNotifyEvent FOnRender;

@@ -22,7 +22,6 @@ namespace IWControlWAP {
 	using IWWapInterfaces;
 
 	// // Delphi-Style Unit "IWControlWAP"
-	[Borland.Delphi.TUnitNameAttribute("IWControlWAP")]
 	public partial class TIWCustomControlWAP : TIWBaseWAPControl, IIWXHTMLMPComponent {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]

@@ -10,7 +10,7 @@ namespace IWControlWAP
 	
 
 	[TUnitName("IWControlWAP")]
-	public class TIWCustomControlWAP : IWBaseWAPControl.TIWBaseWAPControl, IWWapInterfaces.IIWXHTMLMPComponent, IWBaseInterfaces.IIWTabOrder
+	public partial class TIWCustomControlWAP : IWBaseWAPControl.TIWBaseWAPControl, IWWapInterfaces.IIWXHTMLMPComponent, IWBaseInterfaces.IIWTabOrder
 	{
 		internal string FTitle;
 		internal IWTypes.TIWControlEncode FControlEncode;

@@ -11,7 +11,6 @@ namespace IWDataModulePool {
 	using Borland.Delphi.System;
 
 	// // Delphi-Style Unit "IWDataModulePool"
-	[Borland.Delphi.TUnitNameAttribute("IWDataModulePool")]
 	public partial class TObjectPool : System.IDisposable {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]

@@ -528,7 +528,7 @@ namespace IWDataModulePool.Units
     using Borland.Delphi;
     
     [TUnitName("IWDataModulePool")]
-    internal class IWDataModulePool
+    public partial class IWDataModulePool
     {
     }
 } // Units

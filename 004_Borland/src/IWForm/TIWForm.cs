@@ -23,7 +23,7 @@ namespace IWForm
     // TIWForm
     //--------------------------------------------------------------------------------------------------------------------
     [Borland.Delphi.TUnitName("IWForm")]
-    public class TIWForm
+    public partial class TIWForm
         : IWBaseHTMLForm.TIWBaseHTMLForm ,
           IWHTML40Interfaces.IIWHTML40Container ,
           IWHTML40Interfaces.IIWHTML40Form ,

@@ -17,7 +17,7 @@ namespace IWMarkupLanguageTag {
     /// lines match names without regard to case.
     /// </summary>
     [TUnitName("IWMarkupLanguageTag")]
-    public class TIWTagParamsStringList : TStringList {
+    public partial class TIWTagParamsStringList : TStringList {
         
         /// <summary>
         /// Lowers the name before the lookup, so "Width" and "WIDTH" read the same entry stored by

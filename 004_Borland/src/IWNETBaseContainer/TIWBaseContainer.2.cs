@@ -13,7 +13,6 @@ namespace IWNETBaseContainer {
 	using IWNETBaseControl;
 
 	// // Delphi-Style Unit "IWNETBaseContainer"
-	[Borland.Delphi.TUnitNameAttribute("IWNETBaseContainer")]
 	public partial class TIWBaseContainer : TIWNETBaseControl, ILoading {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]

@@ -10,7 +10,7 @@ using Borland.Vcl;
 namespace IWNETBaseContainer
 {
 	[TUnitName("IWNETBaseContainer")]
-	public class TIWBaseContainer : IWNETBaseControl.TIWNETBaseControl, ILoading
+	public partial class TIWBaseContainer : IWNETBaseControl.TIWNETBaseControl, ILoading
 	{
 		internal TColor fColor;
 		internal TColor GetColor()

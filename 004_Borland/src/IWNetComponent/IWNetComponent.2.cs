@@ -1,7 +1,6 @@
 namespace IWNetComponent {
     using System;
     
-    [Borland.Delphi.TUnitNameAttribute("IWNetComponent")]
     public partial class TPlatformComponent : System.ComponentModel.Component, IDisposable {
         [System.CLSCompliantAttribute(false)]
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]

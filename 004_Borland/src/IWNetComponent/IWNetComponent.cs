@@ -12,7 +12,7 @@ using IWBaseInterfaces;
 namespace IWNetComponent
 {
     [TUnitName("IWNetComponent")]
-    public class TPlatformComponent : System.ComponentModel.Component, System.IDisposable
+    public partial class TPlatformComponent : System.ComponentModel.Component, System.IDisposable
     {
         internal string FName;
         internal bool FCreating;
@@ -368,8 +368,7 @@ namespace IWNetComponent
     }
 
 
-    [TUnitName("IWNetComponent")]
-    public class TIWPlatformComponent : TPlatformComponent, ISupportInitialize
+    public partial class TIWPlatformComponent : TPlatformComponent, ISupportInitialize
     {
         public void BeginInit()
         {

@@ -12,7 +12,7 @@ namespace IWVCLBaseContainer
 	using IWUtils;
 
 	[global::Borland.Delphi.TUnitName("IWVCLBaseContainer")]
-	public abstract class TIWBaseContainer : TScrollingWinControl, IIWInvisibleControlRenderer
+	public abstract partial class TIWBaseContainer : TScrollingWinControl, IIWInvisibleControlRenderer
 	{
 		protected internal bool FRenderInvisibleControls;
 		

@@ -31,7 +31,6 @@ namespace IWCSStdCtrls
     using global::IWMessages;
     using IWRes = global::IWResourceStrings.Units.IWResourceStrings;
     using global::IWDBStdCtrls.Units;
-    [Borland.Delphi.TUnitNameAttribute("IWCSStdCtrls")]
     public partial class TIWCSLabel : TIWCustomCSLabel
     {
         [ComVisible(false)]
@@ -71,7 +70,6 @@ namespace IWCSStdCtrls
         }
         
     }
-    [Borland.Delphi.TUnitNameAttribute("IWCSStdCtrls")]
     public partial class TIWCSCustomNavigator : IWControl.TIWCustomControl, IWBaseInterfaces.IIWSubmitControl
     {
         [ComVisible(false)]
@@ -107,7 +105,6 @@ namespace IWCSStdCtrls
         }
         
     }
-    [Borland.Delphi.TUnitNameAttribute("IWCSStdCtrls")]
     public partial class TIWCSNavigator : TIWCSCustomNavigator
     {
         [ComVisible(false)]

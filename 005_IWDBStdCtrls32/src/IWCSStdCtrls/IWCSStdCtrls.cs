@@ -42,7 +42,7 @@ using Borland.Vcl;
 namespace IWCSStdCtrls
 {
 	[Borland.Delphi.TUnitName("IWCSStdCtrls")]
-	public class TIWCustomCSLabel : IWCompLabel.TIWCustomLabel
+	public partial class TIWCustomCSLabel : IWCompLabel.TIWCustomLabel
 	{
 		protected internal IWClientSideDatasetBase.TIWClientSideDatasetBase FCSDataSet = default(IWClientSideDatasetBase.TIWClientSideDatasetBase);
 		protected internal string FFieldName;
@@ -167,7 +167,7 @@ namespace IWCSStdCtrls
 	}
 	
 	[Borland.Delphi.TUnitName("IWCSStdCtrls")]
-	public class TIWCSLabel : TIWCustomCSLabel
+	public partial class TIWCSLabel : TIWCustomCSLabel
 	{
 		[Browsable(true)]
 		public IWClientSideDatasetBase.TIWClientSideDatasetBase ClientSideDataSet

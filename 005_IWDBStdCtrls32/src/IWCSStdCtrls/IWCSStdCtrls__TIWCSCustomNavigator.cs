@@ -526,7 +526,7 @@ namespace IWCSStdCtrls
 	/// accessor only forwards to the base class.
 	/// </summary>
 	[Borland.Delphi.TUnitNameAttribute("IWCSStdCtrls")]
-	public class TIWCSNavigator : IWCSStdCtrls.TIWCSCustomNavigator
+	public partial class TIWCSNavigator : IWCSStdCtrls.TIWCSCustomNavigator
 	{
 		static TIWCSNavigator()
 		{

@@ -32,7 +32,6 @@ namespace IWCSStdCtrls
     using global::IWMessages;
     using IWRes = global::IWResourceStrings.Units.IWResourceStrings;
     using global::IWDBStdCtrls.Units;
-    [Borland.Delphi.TUnitNameAttribute("IWCSStdCtrls")]
     public partial class TIWCustomCSLabel : IWCompLabel.TIWCustomLabel
     {
         [ComVisible(false)]

@@ -14,7 +14,6 @@ using System.Runtime.InteropServices;
 namespace IWClientSideDatasetDBLink
 {
     /// <summary>Represents the Delphi class TIWClientSideDatasetDBLink.</summary>
-    [TUnitNameAttribute("IWClientSideDatasetDBLink")]
     public partial class TIWClientSideDatasetDBLink : TIWClientSideDatasetBase
     {
         [CLSCompliant(false)]

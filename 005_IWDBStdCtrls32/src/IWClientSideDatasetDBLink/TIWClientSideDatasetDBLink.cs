@@ -14,7 +14,7 @@ using SWSystem;                             ///Units
 namespace IWClientSideDatasetDBLink
 {
 	[TUnitName("IWClientSideDatasetDBLink")]
-	public class TIWClientSideDatasetDBLink : TIWClientSideDatasetBase
+	public partial class TIWClientSideDatasetDBLink : TIWClientSideDatasetBase
 	{
 		
 		/// <summary>

@@ -26,7 +26,6 @@ namespace IWDBExtCtrls
     using global::IWImage;
     using global::IWMessages;
     using IWRes = global::IWResourceStrings.Units.IWResourceStrings;
-    [Borland.Delphi.TUnitNameAttribute("IWDBExtCtrls")]
     public partial class TIWImageDataLink : IWDBStdCtrls.TIWDataLink
     {
         [CLSCompliant(false)]
@@ -65,7 +64,6 @@ namespace IWDBExtCtrls
             }
         }
     }
-    [Borland.Delphi.TUnitNameAttribute("IWDBExtCtrls")]
     public partial class TIWDBImage : IWExtCtrls.TIWDynamicImage
     {
         [ComVisible(false)]

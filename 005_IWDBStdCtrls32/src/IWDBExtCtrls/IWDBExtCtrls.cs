@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 namespace IWDBExtCtrls
 {
 	[Borland.Delphi.TUnitNameAttribute("IWDBExtCtrls")]
-	public class TIWDBImage : IWExtCtrls.TIWDynamicImage
+	public partial class TIWDBImage : IWExtCtrls.TIWDynamicImage
 	{
 		internal TIWImageDataLink FDataLink = default;
 		protected internal string FDataField = "";
@@ -537,7 +537,7 @@ namespace IWDBExtCtrls
 namespace IWDBGrids
 {
 	[Borland.Delphi.TUnitNameAttribute("IWDBGrids")]
-	public class TIWDBGridColumn : IWGrids.TIWGridCell
+	public partial class TIWDBGridColumn : IWGrids.TIWGridCell
 	{
 		protected internal int FBlobCharLimit = default;
 		protected internal string FCompareValue = default;

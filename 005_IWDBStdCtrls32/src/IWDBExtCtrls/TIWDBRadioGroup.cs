@@ -23,7 +23,6 @@ using System.Runtime.InteropServices;
 namespace IWDBExtCtrls
 {
     /// <summary>Represents the Delphi class TIWDBRadioGroup.</summary>
-    [TUnitNameAttribute("IWDBExtCtrls")]
     public partial class TIWDBRadioGroup : TIWCustomRadioGroup, IIWInputControl, IIWInputControl40
     {
         [ComVisible(false)]

@@ -8,7 +8,7 @@ using Borland.Vcl.Units;
 namespace IWDBExtCtrls
 {
 	[TUnitName("IWDBExtCtrls")]
-	public class TIWImageDataLink : IWDBStdCtrls.TIWDataLink
+	public partial class TIWImageDataLink : IWDBStdCtrls.TIWDataLink
 	{
 		static TIWImageDataLink()
 		{

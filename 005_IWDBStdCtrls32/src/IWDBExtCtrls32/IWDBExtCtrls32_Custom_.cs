@@ -20,7 +20,7 @@ namespace IWDBExtCtrls32 {
     /// other blob data goes through the picture's own assignment from the field.
     /// </summary>
     [TUnitName("IWDBExtCtrls32")]
-    public class TIWDBImage32 : TIWDynamicImage32 {
+    public partial class TIWDBImage32 : TIWDynamicImage32 {
 
         protected internal string FDataField;
 
@@ -137,7 +137,7 @@ namespace IWDBExtCtrls32 {
     /// no value exists at an index, the item caption itself is stored.
     /// </summary>
     [TUnitName("IWDBExtCtrls32")]
-    public class TIWDBRadioGroup32 : TIWCustomRadioGroup32, IIWInputControl {
+    public partial class TIWDBRadioGroup32 : TIWCustomRadioGroup32, IIWInputControl {
 
         protected internal string FDataField;
 

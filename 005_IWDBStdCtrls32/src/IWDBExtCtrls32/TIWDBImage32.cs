@@ -13,7 +13,6 @@ using System.Runtime.InteropServices;
 namespace IWDBExtCtrls32
 {
     /// <summary>Represents the Delphi class TIWDBImage32.</summary>
-    [TUnitNameAttribute("IWDBExtCtrls32")]
     public partial class TIWDBImage32 : TIWDynamicImage32
     {
         [CLSCompliant(false)]

@@ -12,7 +12,6 @@ using System.Runtime.InteropServices;
 namespace IWDBExtCtrls32
 {
     /// <summary>Represents the Delphi class TIWDBRadioGroup32.</summary>
-    [TUnitNameAttribute("IWDBExtCtrls32")]
     public partial class TIWDBRadioGroup32 : TIWCustomRadioGroup32, IIWInputControl
     {
         [CLSCompliant(false)]

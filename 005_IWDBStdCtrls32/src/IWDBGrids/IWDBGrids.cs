@@ -12,7 +12,6 @@ using System.Runtime.InteropServices;
 namespace IWDBGrids
 {
     /// <summary>Represents the Delphi class TIWDBGridColumn.</summary>
-    [TUnitNameAttribute("IWDBGrids")]
     public partial class TIWDBGridColumn : TIWGridCell
     {
         [ComVisible(false)]
@@ -47,7 +46,6 @@ namespace IWDBGrids
     }
 
     /// <summary>Represents the Delphi class TIWDBGrid.</summary>
-    [TUnitNameAttribute("IWDBGrids")]
     public partial class TIWDBGrid : TIWCustomGrid, IIWSubmitControl
     {
         [CLSCompliant(false)]

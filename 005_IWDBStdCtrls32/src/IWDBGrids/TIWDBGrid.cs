@@ -185,7 +185,7 @@ namespace IWDBGrids
       FRowHeaderColor = TColor.clNone;
       FRowAlternateColor = TColor.clNone;
       FRowCurrentColor = TColor.clNone;
-      FColumns = new TIWDBGridColumns(this, TIWDBGridColumn.TMetaClass.Instance);
+      FColumns = new TIWDBGridColumns(this, TIWDBGridColumn.MetaTIWDBGridColumn.Instance);
       FColumns.Grid = this;
       FRenderBuffer = null;
     } // InitControl

@@ -16,7 +16,7 @@ namespace IWDBGrids32
 	/// A grid column bound to one dataset field by name, with its own title cell that is rendered
 	/// as the header text.
 	/// </summary>
-	public class TIWDBGridColumn32 : TIWGridCell32
+	public partial class TIWDBGridColumn32 : TIWGridCell32
 	{
 		protected internal string FDataField;
 		protected internal bool FRawText;

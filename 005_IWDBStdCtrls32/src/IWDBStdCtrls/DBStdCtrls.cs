@@ -433,7 +433,6 @@ namespace IWDBStdCtrls
         }
     }
     
-    [Borland.Delphi.TUnitNameAttribute("IWDBStdCtrls")]
     public partial class TIWDBNavigator : IWControl.TIWCustomControl, IWBaseInterfaces.IIWSubmitControl
     {
         [ComVisible(false)]
@@ -637,7 +636,6 @@ namespace IWDBStdCtrls
         }
         
     }
-    [Borland.Delphi.TUnitNameAttribute("IWDBStdCtrls")]
     public partial class TIWDBLabel : IWCompLabel.TIWCustomLabel
     {
         [CLSCompliant(false)]
@@ -669,7 +667,6 @@ namespace IWDBStdCtrls
         }
         
     }
-    [Borland.Delphi.TUnitNameAttribute("IWDBStdCtrls")]
     public partial class TIWDBListbox : IWCompListbox.TIWCustomListbox
     {
         [ComVisible(false)]
@@ -697,7 +694,6 @@ namespace IWDBStdCtrls
         }
         
     }
-    [Borland.Delphi.TUnitNameAttribute("IWDBStdCtrls")]
     public partial class TIWDBLookupComboBox : IWCompListbox.TIWCustomComboBox
     {
         [ComVisible(false)]
@@ -729,7 +725,6 @@ namespace IWDBStdCtrls
         }
         
     }
-    [Borland.Delphi.TUnitNameAttribute("IWDBStdCtrls")]
     public partial class TIWDBLookupListBox : IWCompListbox.TIWCustomListbox
     {
         [CLSCompliant(false)]
@@ -761,7 +756,6 @@ namespace IWDBStdCtrls
         }
         
     }
-    [Borland.Delphi.TUnitNameAttribute("IWDBStdCtrls")]
     public partial class TIWDBMemo : IWCompMemo.TIWCustomMemo
     {
         [CLSCompliant(false)]
@@ -789,7 +783,6 @@ namespace IWDBStdCtrls
         }
         
     }
-    [Borland.Delphi.TUnitNameAttribute("IWDBStdCtrls")]
     public partial class TIWDBText : IWCompText.TIWCustomText
     {
         [CLSCompliant(false)]

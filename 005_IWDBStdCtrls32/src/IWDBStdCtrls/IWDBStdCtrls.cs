@@ -42,7 +42,7 @@ using Borland.Vcl;
 namespace IWDBStdCtrls
 {
 	[Borland.Delphi.TUnitName("IWDBStdCtrls")]
-	public class TIWDBMemo : IWCompMemo.TIWCustomMemo
+	public partial class TIWDBMemo : IWCompMemo.TIWCustomMemo
 	{
 		internal TIWDataLink FDataLink = default(TIWDataLink);
 		protected internal bool FAutoEditable = false;
@@ -390,7 +390,7 @@ namespace IWDBStdCtrls
 	}
 	
 	[Borland.Delphi.TUnitName("IWDBStdCtrls")]
-	public class TIWDBText : IWCompText.TIWCustomText
+	public partial class TIWDBText : IWCompText.TIWCustomText
 	{
 		internal TIWDataLink FDataLink = default(TIWDataLink);
 		protected internal string FDataField = "";

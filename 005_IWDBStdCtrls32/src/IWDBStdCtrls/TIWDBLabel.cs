@@ -29,7 +29,7 @@ namespace IWDBStdCtrls
     ///  field type.
     /// </remarks>
     [TUnitName("IWDBStdCtrls")]
-    public class TIWDBLabel : TIWCustomLabel
+    public partial class TIWDBLabel : TIWCustomLabel
     {
 
         /// <summary>

@@ -24,7 +24,7 @@ namespace IWDBStdCtrls
     ///  gets the values for its list items from a database field.
     /// </remarks>
     [TUnitName("IWDBStdCtrls")]
-    public class TIWDBListbox : TIWCustomListbox
+    public partial class TIWDBListbox : TIWCustomListbox
     {
 
         /// <summary>

@@ -33,7 +33,7 @@ namespace IWDBStdCtrls
     ///  existing database values.
     /// </example>
     [TUnitName("IWDBStdCtrls")]
-    public class TIWDBLookupListBox : TIWCustomListbox
+    public partial class TIWDBLookupListBox : TIWCustomListbox
     {
 
         /// <summary>

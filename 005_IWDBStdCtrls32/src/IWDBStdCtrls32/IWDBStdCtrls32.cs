@@ -32,7 +32,7 @@ using IWNETFileParser;                                      ///Units
 namespace IWDBStdCtrls32
 {
 	[TUnitName("IWDBStdCtrls32")]
-	public class TIWDBCheckBox32 : TIWCustomCheckBox32, IIWInputControl
+	public partial class TIWDBCheckBox32 : TIWCustomCheckBox32, IIWInputControl
 	{
 		
 		internal bool FAutoEditable;
@@ -185,7 +185,7 @@ namespace IWDBStdCtrls32
 	}
 	
 	[TUnitName("IWDBStdCtrls32")]
-	public class TIWDBComboBox32 : TIWCustomComboBox32, IIWInputControl
+	public partial class TIWDBComboBox32 : TIWCustomComboBox32, IIWInputControl
 	{
 		
 		internal bool FAutoEditable;
@@ -350,7 +350,7 @@ namespace IWDBStdCtrls32
 	}
 	
 	[TUnitName("IWDBStdCtrls32")]
-	public class TIWDBEdit32 : TIWCustomEdit32, IIWInputControl
+	public partial class TIWDBEdit32 : TIWCustomEdit32, IIWInputControl
 	{
 		
 		internal bool FAutoEditable;
@@ -508,7 +508,7 @@ namespace IWDBStdCtrls32
 	}
 	
 	[TUnitName("IWDBStdCtrls32")]
-	public class TIWDBLabel32 : TIWCustomLabel32
+	public partial class TIWDBLabel32 : TIWCustomLabel32
 	{
 		
 		internal string FDataField;
@@ -605,7 +605,7 @@ namespace IWDBStdCtrls32
 	}
 	
 	[TUnitName("IWDBStdCtrls32")]
-	public class TIWDBListbox32 : TIWCustomListbox32, IIWInputControl
+	public partial class TIWDBListbox32 : TIWCustomListbox32, IIWInputControl
 	{
 		
 		internal bool FAutoEditable;

@@ -21,7 +21,7 @@ namespace IWDBStdCtrls32 {
     /// text in FKeyItems at the same index, and writes the chosen key into DataField of DataSource.
     /// </summary>
     [TUnitName("IWDBStdCtrls32")]
-    public class TIWDBLookupComboBox32 : TIWCustomComboBox32, IIWInputControl {
+    public partial class TIWDBLookupComboBox32 : TIWCustomComboBox32, IIWInputControl {
         
         protected internal bool FAutoEditable;
         
@@ -299,7 +299,7 @@ namespace IWDBStdCtrls32 {
     /// FKeyItems are kept parallel in the same way.
     /// </summary>
     [TUnitName("IWDBStdCtrls32")]
-    public class TIWDBLookupListBox32 : TIWCustomListbox32, IIWInputControl {
+    public partial class TIWDBLookupListBox32 : TIWCustomListbox32, IIWInputControl {
         
         protected internal bool FAutoEditable;
         
@@ -546,7 +546,7 @@ namespace IWDBStdCtrls32 {
     /// shown on render.
     /// </summary>
     [TUnitName("IWDBStdCtrls32")]
-    public class TIWDBMemo32 : TIWCustomMemo32, IIWInputControl {
+    public partial class TIWDBMemo32 : TIWCustomMemo32, IIWInputControl {
         
         protected internal bool FAutoEditable;
         
@@ -709,7 +709,7 @@ namespace IWDBStdCtrls32 {
     /// Read-only text bound to one field. It is rendered on each request and never written back.
     /// </summary>
     [TUnitName("IWDBStdCtrls32")]
-    public class TIWDBText32 : TIWCustomText32 {
+    public partial class TIWDBText32 : TIWCustomText32 {
         
         protected internal string FDataField;
         

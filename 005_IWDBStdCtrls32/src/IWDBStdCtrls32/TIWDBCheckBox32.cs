@@ -19,7 +19,6 @@ using System.Runtime.InteropServices;
 namespace IWDBStdCtrls32
 {
     /// <summary>Represents the Delphi class TIWDBCheckBox32.</summary>
-    [TUnitNameAttribute("IWDBStdCtrls32")]
     public partial class TIWDBCheckBox32 : TIWCustomCheckBox32, IIWInputControl
     {
         [ComVisible(false)]

@@ -15,7 +15,6 @@ using System.Runtime.InteropServices;
 namespace IWDBStdCtrls32
 {
     /// <summary>Represents the Delphi class TIWDBComboBox32.</summary>
-    [TUnitNameAttribute("IWDBStdCtrls32")]
     public partial class TIWDBComboBox32 : TIWCustomComboBox32, IIWInputControl
     {
         [CLSCompliant(false)]

@@ -15,7 +15,6 @@ using System.Runtime.InteropServices;
 namespace IWDBStdCtrls32
 {
     /// <summary>Represents the Delphi class TIWDBEdit32.</summary>
-    [TUnitNameAttribute("IWDBStdCtrls32")]
     public partial class TIWDBEdit32 : TIWCustomEdit32, IIWInputControl
     {
         [CLSCompliant(false)]

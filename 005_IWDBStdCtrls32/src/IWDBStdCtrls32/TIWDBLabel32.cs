@@ -10,7 +10,6 @@ using System.Runtime.InteropServices;
 namespace IWDBStdCtrls32
 {
     /// <summary>Represents the Delphi class TIWDBLabel32.</summary>
-    [TUnitNameAttribute("IWDBStdCtrls32")]
     public partial class TIWDBLabel32 : TIWCustomLabel32
     {
         [CLSCompliant(false)]

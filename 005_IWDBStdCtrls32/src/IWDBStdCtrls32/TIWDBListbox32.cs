@@ -12,7 +12,6 @@ using System.Runtime.InteropServices;
 namespace IWDBStdCtrls32
 {
     /// <summary>Represents the Delphi class TIWDBListbox32.</summary>
-    [TUnitNameAttribute("IWDBStdCtrls32")]
     public partial class TIWDBListbox32 : TIWCustomListbox32, IIWInputControl
     {
         [ComVisible(false)]

@@ -15,7 +15,6 @@ using System.Runtime.InteropServices;
 namespace IWDBStdCtrls32
 {
     /// <summary>Represents the Delphi class TIWDBLookupComboBox32.</summary>
-    [TUnitNameAttribute("IWDBStdCtrls32")]
     public partial class TIWDBLookupComboBox32 : TIWCustomComboBox32, IIWInputControl
     {
         [ComVisible(false)]

@@ -12,7 +12,6 @@ using System.Runtime.InteropServices;
 namespace IWDBStdCtrls32
 {
     /// <summary>Represents the Delphi class TIWDBLookupListBox32.</summary>
-    [TUnitNameAttribute("IWDBStdCtrls32")]
     public partial class TIWDBLookupListBox32 : TIWCustomListbox32, IIWInputControl
     {
         [ComVisible(false)]

@@ -14,7 +14,6 @@ using System.Runtime.InteropServices;
 namespace IWDBStdCtrls32
 {
     /// <summary>Represents the Delphi class TIWDBMemo32.</summary>
-    [TUnitNameAttribute("IWDBStdCtrls32")]
     public partial class TIWDBMemo32 : TIWCustomMemo32, IIWInputControl
     {
         [ComVisible(false)]

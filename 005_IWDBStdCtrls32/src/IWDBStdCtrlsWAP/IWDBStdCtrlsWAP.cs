@@ -10,7 +10,7 @@ namespace IWDBStdCtrlsWAP
 	/// <summary>
 	/// A WAP label that shows the current value of one dataset field.
 	/// </summary>
-	public class TIWDBLabelWAP : IWCompLabelWAP.TIWCustomLabelWAP
+	public partial class TIWDBLabelWAP : IWCompLabelWAP.TIWCustomLabelWAP
 	{
 		protected internal string FDataField;
 		protected internal TDataSource FDataSource;
@@ -100,7 +100,7 @@ namespace IWDBStdCtrlsWAP
 	/// A WAP edit box that shows one field and writes changes back to it when the form is
 	/// submitted.
 	/// </summary>
-	public class TIWDBEditWAP : IWCompEditWAP.TIWCustomEditWAP, IIWInputControl
+	public partial class TIWDBEditWAP : IWCompEditWAP.TIWCustomEditWAP, IIWInputControl
 	{
 		protected internal string FDataField;
 		protected internal TDataSource FDataSource;
@@ -272,7 +272,7 @@ namespace IWDBStdCtrlsWAP
 	/// <summary>
 	/// A WAP checkbox bound to one field, storing ValueChecked or ValueUnchecked as the field text.
 	/// </summary>
-	public class TIWDBCheckBoxWAP : IWCompCheckBoxWAP.TIWCustomCheckBoxWAP, IIWInputControl
+	public partial class TIWDBCheckBoxWAP : IWCompCheckBoxWAP.TIWCustomCheckBoxWAP, IIWInputControl
 	{
 		protected internal string FDataField;
 		protected internal TDataSource FDataSource;

@@ -142,25 +142,25 @@ namespace IWDsnPaintHandlers.Units
 			// Keys are control class names as plain strings and are not checked at compile time. A
 			// name that does not exactly match a control's class name leaves that control without
 			// this painter.
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWTabControl", TIWPaintHandlerTabControl.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWTabPage", TIWPaintHandlerTabPage.Meta.Instance);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWTabControl", TIWPaintHandlerTabControl.MetaTIWPaintHandlerTabControl.Instance);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWTabPage", TIWPaintHandlerTabPage.MetaTIWPaintHandlerTabPage.Instance);
 			// The shared component handler covers controls that have no painter of their own, such
 			// as applets, charts, Flash, grids, timers and tree views. The same instance is
 			// registered under many names.
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWApplet", IWDsnPaint.TIWPaintHandlerComponent.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDynamicChart", IWDsnPaint.TIWPaintHandlerComponent.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWHTMLDynamicChartLegend", IWDsnPaint.TIWPaintHandlerComponent.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWFlash", IWDsnPaint.TIWPaintHandlerComponent.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWHTMLFlash", IWDsnPaint.TIWPaintHandlerComponent.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWGrid", IWDsnPaint.TIWPaintHandlerComponent.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWTimer", IWDsnPaint.TIWPaintHandlerComponent.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWTreeView", IWDsnPaint.TIWPaintHandlerComponent.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWRadioGroup", TIWPaintHandlerRadioGroup.Meta.Instance);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWApplet", IWDsnPaint.TIWPaintHandlerComponent.MetaTIWPaintHandlerComponent.Instance);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDynamicChart", IWDsnPaint.TIWPaintHandlerComponent.MetaTIWPaintHandlerComponent.Instance);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWHTMLDynamicChartLegend", IWDsnPaint.TIWPaintHandlerComponent.MetaTIWPaintHandlerComponent.Instance);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWFlash", IWDsnPaint.TIWPaintHandlerComponent.MetaTIWPaintHandlerComponent.Instance);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWHTMLFlash", IWDsnPaint.TIWPaintHandlerComponent.MetaTIWPaintHandlerComponent.Instance);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWGrid", IWDsnPaint.TIWPaintHandlerComponent.MetaTIWPaintHandlerComponent.Instance);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWTimer", IWDsnPaint.TIWPaintHandlerComponent.MetaTIWPaintHandlerComponent.Instance);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWTreeView", IWDsnPaint.TIWPaintHandlerComponent.MetaTIWPaintHandlerComponent.Instance);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWRadioGroup", TIWPaintHandlerRadioGroup.MetaTIWPaintHandlerRadioGroup.Instance);
 			// Plain and HTML rectangles share one painter.
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWRectangle", TIWPaintHandlerRectangle.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWHTMLRectangle", TIWPaintHandlerRectangle.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWLabel", TIWPaintHandlerLabel.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWButton", TIWPaintHandlerButton.Meta.Instance);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWRectangle", TIWPaintHandlerRectangle.MetaTIWPaintHandlerRectangle.Instance);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWHTMLRectangle", TIWPaintHandlerRectangle.MetaTIWPaintHandlerRectangle.Instance);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWLabel", TIWPaintHandlerLabel.MetaTIWPaintHandlerLabel.Instance);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWButton", TIWPaintHandlerButton.MetaTIWPaintHandlerButton.Instance);
 			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWEdit", TIWPaintHandlerEdit.Meta.Instance);
 			// TIWTimeEdit is drawn with the ordinary edit painter. Any change to
 			// TIWPaintHandlerEdit also changes how time edits look in the designer.
@@ -183,14 +183,14 @@ namespace IWDsnPaintHandlers.Units
 			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWCheckBox", TIWPaintHandlerCheckBox.Meta.Instance);
 			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWProgressBar", TIWPaintHandlerProgressBar.Meta.Instance);
 			// The CS label shares the ordinary label painter.
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWCSLabel", TIWPaintHandlerLabel.Meta.Instance);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWCSLabel", TIWPaintHandlerLabel.MetaTIWPaintHandlerLabel.Instance);
 			// Database-bound controls reuse the painter of the matching unbound control. Here,
 			// TIWDBFile is drawn like TIWFile.
 			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBFile", TIWPaintHandlerFile.Meta.Instance);
 			// The database grid is drawn with the same shared component handler as TIWGrid.
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBGrid", IWDsnPaint.TIWPaintHandlerComponent.Meta.Instance);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBGrid", IWDsnPaint.TIWPaintHandlerComponent.MetaTIWPaintHandlerComponent.Instance);
 			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBEdit", TIWPaintHandlerEdit.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBLabel", TIWPaintHandlerLabel.Meta.Instance);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBLabel", TIWPaintHandlerLabel.MetaTIWPaintHandlerLabel.Instance);
 			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBCheckBox", TIWPaintHandlerCheckBox.Meta.Instance);
 			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBComboBox", TIWPaintHandlerComboBox.Meta.Instance);
 			// Lookup combo and list boxes share the painters of the plain combo and list boxes,
@@ -204,7 +204,7 @@ namespace IWDsnPaintHandlers.Units
 			// TIWDBImage is registered here and again on the line above, with a different handler.
 			// Which one takes effect depends on how IWRegisterPaintHandler treats a name it
 			// already holds, so keep these two lines in this order.
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBImage", IWDsnPaint.TIWPaintHandlerComponent.Meta.Instance);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBImage", IWDsnPaint.TIWPaintHandlerComponent.MetaTIWPaintHandlerComponent.Instance);
 			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBNavigator", TIWPaintHandlerDBNavigator.Meta.Instance);
 			// The 32 database controls map to the *32 painters, not to the plain ones used by the
 			// database controls above.
@@ -233,8 +233,8 @@ namespace IWDsnPaintHandlers.Units
 			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWCSNavigator", TIWPaintHandlerCSNavigator.Meta.Instance);
 			// TIWHTMLDynamicChart and TIWDynamicChartLegend complete the chart name pairs
 			// registered near the top. All four chart names use the shared component handler.
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWHTMLDynamicChart", IWDsnPaint.TIWPaintHandlerComponent.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDynamicChartLegend", IWDsnPaint.TIWPaintHandlerComponent.Meta.Instance);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWHTMLDynamicChart", IWDsnPaint.TIWPaintHandlerComponent.MetaTIWPaintHandlerComponent.Instance);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDynamicChartLegend", IWDsnPaint.TIWPaintHandlerComponent.MetaTIWPaintHandlerComponent.Instance);
 			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWLabel32", TIWPaintHandlerLabel32.Meta.Instance);
 			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWButton32", TIWPaintHandlerButton32.Meta.Instance);
 			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWEdit32", TIWPaintHandlerEdit32.Meta.Instance);
@@ -249,7 +249,7 @@ namespace IWDsnPaintHandlers.Units
 			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWImageFile32", TIWPaintHandlerImage32.Meta.Instance);
 			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWRadioGroup32", TIWPaintHandlerRadioGroup32.Meta.Instance);
 			// TIWGrid32 uses the shared component handler like TIWGrid, not a *32 painter.
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWGrid32", IWDsnPaint.TIWPaintHandlerComponent.Meta.Instance);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWGrid32", IWDsnPaint.TIWPaintHandlerComponent.MetaTIWPaintHandlerComponent.Instance);
 			// TIWURL32 and TIWHyperLink32 share one link painter, just as TIWLink and TIWURL do in
 			// the plain group.
 			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWURL32", TIWPaintHandlerLink32.Meta.Instance);

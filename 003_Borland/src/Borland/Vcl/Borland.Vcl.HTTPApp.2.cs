@@ -10,7 +10,7 @@ namespace Borland.Vcl
     using System.Security.Principal;
 
     [TUnitName("Borland.Vcl.HTTPApp")]
-    public class TDefaultWebAppServices : IWebAppServices
+    public partial class TDefaultWebAppServices : IWebAppServices
     {
 
         internal IWebRequestHandler FRequestHandler;

@@ -119,14 +119,14 @@ namespace Borland.Vcl
 
         
 		[Borland.Delphi.TMethodAttribute(4u)]
-        public static string ClassName(Borland.Vcl.TAbstractWebModuleFactory.bd Self)
+        public static string ClassName(Borland.Vcl.TAbstractWebModuleFactory.__ClassType Self)
 		{
             return TObjectHelper.ClassName(Self);
         }
 
         
 		[Borland.Delphi.TMethodAttribute(4u)]
-        public static bool ClassNameIs(Borland.Vcl.TAbstractWebModuleFactory.bd Self, [System.Runtime.InteropServices.In] string Name)
+        public static bool ClassNameIs(Borland.Vcl.TAbstractWebModuleFactory.__ClassType Self, [System.Runtime.InteropServices.In] string Name)
 		{
             return TObjectHelper.ClassNameIs(Self, Name);
         }
@@ -134,35 +134,35 @@ namespace Borland.Vcl
         
 		[Borland.Delphi.TMethodAttribute(4u)]
 		[return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-        public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(Borland.Vcl.TAbstractWebModuleFactory.bd Self)
+        public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(Borland.Vcl.TAbstractWebModuleFactory.__ClassType Self)
 		{
             return TObjectHelper.ClassParent(Self);
         }
 
         
 		[Borland.Delphi.TMethodAttribute(4u)]
-        public static System.Type ClassInfo(Borland.Vcl.TAbstractWebModuleFactory.bd Self)
+        public static System.Type ClassInfo(Borland.Vcl.TAbstractWebModuleFactory.__ClassType Self)
 		{
             return TObjectHelper.ClassInfo(Self);
         }
 
         
 		[Borland.Delphi.TMethodAttribute(4u)]
-        public static bool InheritsFrom(Borland.Vcl.TAbstractWebModuleFactory.bd Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
+        public static bool InheritsFrom(Borland.Vcl.TAbstractWebModuleFactory.__ClassType Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
 		{
             return TObjectHelper.InheritsFrom(Self, AClass);
         }
 
         
 		[Borland.Delphi.TMethodAttribute(4u)]
-        public static System.Reflection.MemberInfo MethodAddress(Borland.Vcl.TAbstractWebModuleFactory.bd Self, [System.Runtime.InteropServices.In] string AName)
+        public static System.Reflection.MemberInfo MethodAddress(Borland.Vcl.TAbstractWebModuleFactory.__ClassType Self, [System.Runtime.InteropServices.In] string AName)
 		{
             return TObjectHelper.MethodAddress(Self, AName);
         }
 
         
 		[Borland.Delphi.TMethodAttribute(4u)]
-        public static string MethodName(Borland.Vcl.TAbstractWebModuleFactory.bd Self, System.Reflection.MemberInfo ACode)
+        public static string MethodName(Borland.Vcl.TAbstractWebModuleFactory.__ClassType Self, System.Reflection.MemberInfo ACode)
 		{
             return TObjectHelper.MethodName(Self, ACode);
         }
@@ -360,14 +360,14 @@ namespace Borland.Vcl
 
         
 		[Borland.Delphi.TMethodAttribute(4u)]
-        public static string ClassName(Borland.Vcl.TAbstractWebPageInfo.be Self)
+        public static string ClassName(Borland.Vcl.TAbstractWebPageInfo.__ClassType Self)
 		{
             return TObjectHelper.ClassName(Self);
         }
 
         
 		[Borland.Delphi.TMethodAttribute(4u)]
-        public static bool ClassNameIs(Borland.Vcl.TAbstractWebPageInfo.be Self, [System.Runtime.InteropServices.In] string Name)
+        public static bool ClassNameIs(Borland.Vcl.TAbstractWebPageInfo.__ClassType Self, [System.Runtime.InteropServices.In] string Name)
 		{
             return TObjectHelper.ClassNameIs(Self, Name);
         }
@@ -375,35 +375,35 @@ namespace Borland.Vcl
         
 		[Borland.Delphi.TMethodAttribute(4u)]
 		[return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-        public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(Borland.Vcl.TAbstractWebPageInfo.be Self)
+        public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(Borland.Vcl.TAbstractWebPageInfo.__ClassType Self)
 		{
             return TObjectHelper.ClassParent(Self);
         }
 
         
 		[Borland.Delphi.TMethodAttribute(4u)]
-        public static System.Type ClassInfo(Borland.Vcl.TAbstractWebPageInfo.be Self)
+        public static System.Type ClassInfo(Borland.Vcl.TAbstractWebPageInfo.__ClassType Self)
 		{
             return TObjectHelper.ClassInfo(Self);
         }
 
         
 		[Borland.Delphi.TMethodAttribute(4u)]
-        public static bool InheritsFrom(Borland.Vcl.TAbstractWebPageInfo.be Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
+        public static bool InheritsFrom(Borland.Vcl.TAbstractWebPageInfo.__ClassType Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
 		{
             return TObjectHelper.InheritsFrom(Self, AClass);
         }
 
         
 		[Borland.Delphi.TMethodAttribute(4u)]
-        public static System.Reflection.MemberInfo MethodAddress(Borland.Vcl.TAbstractWebPageInfo.be Self, [System.Runtime.InteropServices.In] string AName)
+        public static System.Reflection.MemberInfo MethodAddress(Borland.Vcl.TAbstractWebPageInfo.__ClassType Self, [System.Runtime.InteropServices.In] string AName)
 		{
             return TObjectHelper.MethodAddress(Self, AName);
         }
 
         
 		[Borland.Delphi.TMethodAttribute(4u)]
-        public static string MethodName(Borland.Vcl.TAbstractWebPageInfo.be Self, System.Reflection.MemberInfo ACode)
+        public static string MethodName(Borland.Vcl.TAbstractWebPageInfo.__ClassType Self, System.Reflection.MemberInfo ACode)
 		{
             return TObjectHelper.MethodName(Self, ACode);
         }
@@ -423,7 +423,7 @@ namespace Borland.Vcl
 	}
 
 	[Borland.Delphi.TUnitNameAttribute("Borland.Vcl.HTTPApp")]
-	public abstract class TAbstractWebPageModuleFactory : Borland.Vcl.TAbstractWebModuleFactory, System.IDisposable
+	public abstract partial class TAbstractWebPageModuleFactory : Borland.Vcl.TAbstractWebModuleFactory, System.IDisposable
 	{
 		internal TAbstractWebPageInfo FWebPageInfo;
 		protected internal bool Disposed_;

@@ -17,27 +17,27 @@ namespace Borland.Vcl
         /// helpers, so the exception built matches the class given, not always EWebBrokerException.
         /// </summary>
         [TMethod(4u)]
-        public static Exception CreateFmt(EWebBrokerException.TMetaClass Self, [In] string Msg, [In] params object[] Args)
+        public static Exception CreateFmt(EWebBrokerException.__ClassType Self, [In] string Msg, [In] params object[] Args)
         {
             return ExceptionHelper.CreateFmt(Self, Msg, Args);
         }
         [TMethod(4u)]
-        public static Exception CreateHelp(EWebBrokerException.TMetaClass Self, [In] string Msg, int AHelpContext)
+        public static Exception CreateHelp(EWebBrokerException.__ClassType Self, [In] string Msg, int AHelpContext)
         {
             return ExceptionHelper.CreateHelp(Self, Msg, AHelpContext);
         }
         [TMethod(4u)]
-        public static Exception CreateFmtHelp(EWebBrokerException.TMetaClass Self, [In] string Msg, [In] object[] Args, int AHelpContext)
+        public static Exception CreateFmtHelp(EWebBrokerException.__ClassType Self, [In] string Msg, [In] object[] Args, int AHelpContext)
         {
             return ExceptionHelper.CreateFmtHelp(Self, Msg, Args, AHelpContext);
         }
         [TMethod(4u)]
-        public static Exception CreateRes(EWebBrokerException.TMetaClass Self, [In] string Msg)
+        public static Exception CreateRes(EWebBrokerException.__ClassType Self, [In] string Msg)
         {
             return ExceptionHelper.CreateRes(Self, Msg);
         }
         [TMethod(4u)]
-        public static Exception CreateResFmt(EWebBrokerException.TMetaClass Self, [In] string Msg, [In] params object[] Args)
+        public static Exception CreateResFmt(EWebBrokerException.__ClassType Self, [In] string Msg, [In] params object[] Args)
         {
             return ExceptionHelper.CreateResFmt(Self, Msg, Args);
         }
@@ -54,37 +54,37 @@ namespace Borland.Vcl
             return TObjectHelper.ClassType(this);
         }
         [TMethod(4u)]
-        public static string ClassName(EWebBrokerException.TMetaClass Self)
+        public static string ClassName(EWebBrokerException.__ClassType Self)
         {
             return TObjectHelper.ClassName(Self);
         }
         [TMethod(4u)]
-        public static bool ClassNameIs(EWebBrokerException.TMetaClass Self, [In] string Name)
+        public static bool ClassNameIs(EWebBrokerException.__ClassType Self, [In] string Name)
         {
             return TObjectHelper.ClassNameIs(Self, Name);
         }
         [TMethod(4u)]
-        public static TClass ClassParent(EWebBrokerException.TMetaClass Self)
+        public static TClass ClassParent(EWebBrokerException.__ClassType Self)
         {
             return TObjectHelper.ClassParent(Self);
         }
         [TMethod(4u)]
-        public static Type ClassInfo(EWebBrokerException.TMetaClass Self)
+        public static Type ClassInfo(EWebBrokerException.__ClassType Self)
         {
             return TObjectHelper.ClassInfo(Self);
         }
         [TMethod(4u)]
-        public static bool InheritsFrom(EWebBrokerException.TMetaClass Self, TClass AClass)
+        public static bool InheritsFrom(EWebBrokerException.__ClassType Self, TClass AClass)
         {
             return TObjectHelper.InheritsFrom(Self, AClass);
         }
         [TMethod(4u)]
-        public static MemberInfo MethodAddress(EWebBrokerException.TMetaClass Self, [In] string AName)
+        public static MemberInfo MethodAddress(EWebBrokerException.__ClassType Self, [In] string AName)
         {
             return TObjectHelper.MethodAddress(Self, AName);
         }
         [TMethod(4u)]
-        public static string MethodName(EWebBrokerException.TMetaClass Self, MemberInfo ACode)
+        public static string MethodName(EWebBrokerException.__ClassType Self, MemberInfo ACode)
         {
             return TObjectHelper.MethodName(Self, ACode);
         }

@@ -563,44 +563,44 @@ namespace Borland.Vcl
 		}
 
 		[TMethod(4u)]
-		public static string ClassName(TWebRequest.ar Self)
+		public static string ClassName(TWebRequest.__ClassType Self)
 		{
 			return TObjectHelper.ClassName((Borland.Delphi.TClass)Self);
 		}
 
 		[TMethod(4u)]
-		public static bool ClassNameIs(TWebRequest.ar Self, [In] string Name)
+		public static bool ClassNameIs(TWebRequest.__ClassType Self, [In] string Name)
 		{
 			return TObjectHelper.ClassNameIs((Borland.Delphi.TClass)Self, Name);
 		}
 
 		[TMethod(4u)]
 		[return: TAliasType(typeof(Borland.Delphi.TClass))]
-		public static Borland.Delphi.TClass ClassParent(TWebRequest.ar Self)
+		public static Borland.Delphi.TClass ClassParent(TWebRequest.__ClassType Self)
 		{
 			return TObjectHelper.ClassParent((Borland.Delphi.TClass)Self);
 		}
 
 		[TMethod(4u)]
-		public static Type ClassInfo(TWebRequest.ar Self)
+		public static Type ClassInfo(TWebRequest.__ClassType Self)
 		{
 			return TObjectHelper.ClassInfo((Borland.Delphi.TClass)Self);
 		}
 
 		[TMethod(4u)]
-		public static bool InheritsFrom(TWebRequest.ar Self, Borland.Delphi.TClass AClass)
+		public static bool InheritsFrom(TWebRequest.__ClassType Self, Borland.Delphi.TClass AClass)
 		{
 			return TObjectHelper.InheritsFrom((Borland.Delphi.TClass)Self, AClass);
 		}
 
 		[TMethod(4u)]
-		public static System.Reflection.MemberInfo MethodAddress(TWebRequest.ar Self, [In] string AName)
+		public static System.Reflection.MemberInfo MethodAddress(TWebRequest.__ClassType Self, [In] string AName)
 		{
 			return TObjectHelper.MethodAddress((Borland.Delphi.TClass)Self, AName);
 		}
 
 		[TMethod(4u)]
-		public static string MethodName(TWebRequest.ar Self, System.Reflection.MemberInfo ACode)
+		public static string MethodName(TWebRequest.__ClassType Self, System.Reflection.MemberInfo ACode)
 		{
 			return TObjectHelper.MethodName((Borland.Delphi.TClass)Self, ACode);
 		}
@@ -629,7 +629,7 @@ namespace Borland.Vcl
 	}
 	
 	[Borland.Delphi.TUnitName("Borland.Vcl.HTTPApp")]
-	public abstract class TAbstractContentParser
+	public abstract partial class TAbstractContentParser
 	{
 		internal TWebRequest FWebRequest;
 		#region Unit forwards
@@ -670,44 +670,44 @@ namespace Borland.Vcl
 		}
 
 		[TMethod(4u)]
-		public static string ClassName(TAbstractContentParser.at Self)
+		public static string ClassName(TAbstractContentParser.__ClassType Self)
 		{
 			return TObjectHelper.ClassName((Borland.Delphi.TClass)Self);
 		}
 
 		[TMethod(4u)]
-		public static bool ClassNameIs(TAbstractContentParser.at Self, [In] string Name)
+		public static bool ClassNameIs(TAbstractContentParser.__ClassType Self, [In] string Name)
 		{
 			return TObjectHelper.ClassNameIs((Borland.Delphi.TClass)Self, Name);
 		}
 
 		[TMethod(4u)]
 		[return: TAliasType(typeof(Borland.Delphi.TClass))]
-		public static Borland.Delphi.TClass ClassParent(TAbstractContentParser.at Self)
+		public static Borland.Delphi.TClass ClassParent(TAbstractContentParser.__ClassType Self)
 		{
 			return TObjectHelper.ClassParent((Borland.Delphi.TClass)Self);
 		}
 
 		[TMethod(4u)]
-		public static Type ClassInfo(TAbstractContentParser.at Self)
+		public static Type ClassInfo(TAbstractContentParser.__ClassType Self)
 		{
 			return TObjectHelper.ClassInfo((Borland.Delphi.TClass)Self);
 		}
 
 		[TMethod(4u)]
-		public static bool InheritsFrom(TAbstractContentParser.at Self, Borland.Delphi.TClass AClass)
+		public static bool InheritsFrom(TAbstractContentParser.__ClassType Self, Borland.Delphi.TClass AClass)
 		{
 			return TObjectHelper.InheritsFrom((Borland.Delphi.TClass)Self, AClass);
 		}
 
 		[TMethod(4u)]
-		public static System.Reflection.MemberInfo MethodAddress(TAbstractContentParser.at Self, [In] string AName)
+		public static System.Reflection.MemberInfo MethodAddress(TAbstractContentParser.__ClassType Self, [In] string AName)
 		{
 			return TObjectHelper.MethodAddress((Borland.Delphi.TClass)Self, AName);
 		}
 
 		[TMethod(4u)]
-		public static string MethodName(TAbstractContentParser.at Self, System.Reflection.MemberInfo ACode)
+		public static string MethodName(TAbstractContentParser.__ClassType Self, System.Reflection.MemberInfo ACode)
 		{
 			return TObjectHelper.MethodName((Borland.Delphi.TClass)Self, ACode);
 		}
@@ -732,7 +732,7 @@ namespace Borland.Vcl
 	}
 	
 	[Borland.Delphi.TUnitName("Borland.Vcl.HTTPApp")]
-	public abstract class TAbstractWebRequestFiles
+	public abstract partial class TAbstractWebRequestFiles
 	{
 		#region Unit forwards
 		protected internal abstract int GetCount();
@@ -781,44 +781,44 @@ namespace Borland.Vcl
 		}
 
 		[TMethod(4u)]
-		public static string ClassName(TAbstractWebRequestFiles.au Self)
+		public static string ClassName(TAbstractWebRequestFiles.__ClassType Self)
 		{
 			return TObjectHelper.ClassName((Borland.Delphi.TClass)Self);
 		}
 
 		[TMethod(4u)]
-		public static bool ClassNameIs(TAbstractWebRequestFiles.au Self, [In] string Name)
+		public static bool ClassNameIs(TAbstractWebRequestFiles.__ClassType Self, [In] string Name)
 		{
 			return TObjectHelper.ClassNameIs((Borland.Delphi.TClass)Self, Name);
 		}
 
 		[TMethod(4u)]
 		[return: TAliasType(typeof(Borland.Delphi.TClass))]
-		public static Borland.Delphi.TClass ClassParent(TAbstractWebRequestFiles.au Self)
+		public static Borland.Delphi.TClass ClassParent(TAbstractWebRequestFiles.__ClassType Self)
 		{
 			return TObjectHelper.ClassParent((Borland.Delphi.TClass)Self);
 		}
 
 		[TMethod(4u)]
-		public static Type ClassInfo(TAbstractWebRequestFiles.au Self)
+		public static Type ClassInfo(TAbstractWebRequestFiles.__ClassType Self)
 		{
 			return TObjectHelper.ClassInfo((Borland.Delphi.TClass)Self);
 		}
 
 		[TMethod(4u)]
-		public static bool InheritsFrom(TAbstractWebRequestFiles.au Self, Borland.Delphi.TClass AClass)
+		public static bool InheritsFrom(TAbstractWebRequestFiles.__ClassType Self, Borland.Delphi.TClass AClass)
 		{
 			return TObjectHelper.InheritsFrom((Borland.Delphi.TClass)Self, AClass);
 		}
 
 		[TMethod(4u)]
-		public static System.Reflection.MemberInfo MethodAddress(TAbstractWebRequestFiles.au Self, [In] string AName)
+		public static System.Reflection.MemberInfo MethodAddress(TAbstractWebRequestFiles.__ClassType Self, [In] string AName)
 		{
 			return TObjectHelper.MethodAddress((Borland.Delphi.TClass)Self, AName);
 		}
 
 		[TMethod(4u)]
-		public static string MethodName(TAbstractWebRequestFiles.au Self, System.Reflection.MemberInfo ACode)
+		public static string MethodName(TAbstractWebRequestFiles.__ClassType Self, System.Reflection.MemberInfo ACode)
 		{
 			return TObjectHelper.MethodName((Borland.Delphi.TClass)Self, ACode);
 		}
@@ -843,7 +843,7 @@ namespace Borland.Vcl
 	}
 	
 	[Borland.Delphi.TUnitName("Borland.Vcl.HTTPApp")]
-	public abstract class TAbstractWebRequestFile
+	public abstract partial class TAbstractWebRequestFile
 	{
 		#region Unit forwards
 		protected internal abstract string GetFieldName();
@@ -909,44 +909,44 @@ namespace Borland.Vcl
 		}
 
 		[TMethod(4u)]
-		public static string ClassName(TAbstractWebRequestFile.av Self)
+		public static string ClassName(TAbstractWebRequestFile.__ClassType Self)
 		{
 			return TObjectHelper.ClassName((Borland.Delphi.TClass)Self);
 		}
 
 		[TMethod(4u)]
-		public static bool ClassNameIs(TAbstractWebRequestFile.av Self, [In] string Name)
+		public static bool ClassNameIs(TAbstractWebRequestFile.__ClassType Self, [In] string Name)
 		{
 			return TObjectHelper.ClassNameIs((Borland.Delphi.TClass)Self, Name);
 		}
 
 		[TMethod(4u)]
 		[return: TAliasType(typeof(Borland.Delphi.TClass))]
-		public static Borland.Delphi.TClass ClassParent(TAbstractWebRequestFile.av Self)
+		public static Borland.Delphi.TClass ClassParent(TAbstractWebRequestFile.__ClassType Self)
 		{
 			return TObjectHelper.ClassParent((Borland.Delphi.TClass)Self);
 		}
 
 		[TMethod(4u)]
-		public static Type ClassInfo(TAbstractWebRequestFile.av Self)
+		public static Type ClassInfo(TAbstractWebRequestFile.__ClassType Self)
 		{
 			return TObjectHelper.ClassInfo((Borland.Delphi.TClass)Self);
 		}
 
 		[TMethod(4u)]
-		public static bool InheritsFrom(TAbstractWebRequestFile.av Self, Borland.Delphi.TClass AClass)
+		public static bool InheritsFrom(TAbstractWebRequestFile.__ClassType Self, Borland.Delphi.TClass AClass)
 		{
 			return TObjectHelper.InheritsFrom((Borland.Delphi.TClass)Self, AClass);
 		}
 
 		[TMethod(4u)]
-		public static System.Reflection.MemberInfo MethodAddress(TAbstractWebRequestFile.av Self, [In] string AName)
+		public static System.Reflection.MemberInfo MethodAddress(TAbstractWebRequestFile.__ClassType Self, [In] string AName)
 		{
 			return TObjectHelper.MethodAddress((Borland.Delphi.TClass)Self, AName);
 		}
 
 		[TMethod(4u)]
-		public static string MethodName(TAbstractWebRequestFile.av Self, System.Reflection.MemberInfo ACode)
+		public static string MethodName(TAbstractWebRequestFile.__ClassType Self, System.Reflection.MemberInfo ACode)
 		{
 			return TObjectHelper.MethodName((Borland.Delphi.TClass)Self, ACode);
 		}
@@ -975,7 +975,7 @@ namespace Borland.Vcl
 	/// list is always empty.
 	/// </summary>
 	[Borland.Delphi.TUnitName("Borland.Vcl.HTTPApp")]
-	public class TContentParser : TAbstractContentParser, IDisposable
+	public partial class TContentParser : TAbstractContentParser, IDisposable
 	{
 		internal TStrings FContentFields;
 		internal TAbstractWebRequestFiles FFiles;

@@ -11,7 +11,6 @@ using TComponent = System.ComponentModel.Component;
 namespace Borland.Vcl
 {
     [TUnitName("Borland.Vcl.HTTPApp")]
-    [ToolboxItem(false)]
     public partial class TCustomWebDispatcher : global::Borland.Vcl.TDataModule , IWebRequestHandler, IWebDispatchActions, IWebDispatcherAccess, IMultiModuleSupport, IWebExceptionHandler
     {
         /// <summary>

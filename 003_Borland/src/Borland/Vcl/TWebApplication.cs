@@ -75,7 +75,7 @@ namespace Borland.Vcl
         }
 
         [CLSCompliant(false), ComVisible(false)]
-        public class MetaClass : TWebRequestHandler.ha
+        public class MetaClass : TWebRequestHandler.TWebRequestHandlerMeta
         {
             public MetaClass()
             {

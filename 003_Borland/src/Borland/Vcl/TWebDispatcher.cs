@@ -14,7 +14,7 @@ namespace Borland.Vcl
     /// its base class; it only makes the members public and visible at design time.
     /// </summary>
     [TUnitName("Borland.Vcl.HTTPApp")]
-    public class TWebDispatcher : TCustomWebDispatcher
+    public partial class TWebDispatcher : TCustomWebDispatcher
     {
         /// <summary>
         /// Shown at design time, while the base property stays hidden, so the item list can be

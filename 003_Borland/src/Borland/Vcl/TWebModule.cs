@@ -15,7 +15,7 @@ namespace Borland.Vcl
     /// class and fires its OnCreate event at the end of construction.
     /// </summary>
     [TUnitName("Borland.Vcl.HTTPApp")]
-    public class TWebModule : TCustomWebDispatcher
+    public partial class TWebModule : TCustomWebDispatcher
     {
 
         public TWebModule(TComponent AOwner) : base(AOwner)

@@ -83,7 +83,7 @@ namespace Borland.Vcl {
         }
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public partial class lz : TWebApplication.bo {
+        public partial class lz : TWebApplication.MetaClass {
             public lz() {
                 FInstanceTypeHandle = typeof(TDotNETApplication).TypeHandle;
                 FClassParent = TWebApplication.bo.bey;

@@ -7,7 +7,7 @@ using IWAppForm;
 
 namespace IWDataModulePool.Units
 {
-    public sealed class IWDataModulePool
+    public sealed partial class IWDataModulePool
     {
         public const System.String COMPONENT_VERSION = "2.0.0";
 

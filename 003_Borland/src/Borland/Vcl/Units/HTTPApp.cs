@@ -53,7 +53,7 @@ DaysOfWeek = new String [] {"Sun", "Mon", "Tue", "Wed", "Thu", "Fri", "Sat"};
 			return result;
 		}
 
-		public static void RegisterContentParser(TAbstractContentParser.at AClass)
+		public static void RegisterContentParser(TAbstractContentParser.__ClassType AClass)
 		{
 			ContentParsers().Add(AClass);
 		}

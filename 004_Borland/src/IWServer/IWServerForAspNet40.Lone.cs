@@ -1,0 +1,602 @@
+// The pieces of IWServerForAspNet40.cs (kept out of the build) whose classes are built from part 004 or stand
+// nowhere else, moved here: the companion (metaclass) pieces of EDeviceNotSupported, the InStack,
+// InGlobal and InStackDotNet classes, TIWContainer, TIWBaseContainer, the IWMarkupLanguageTag lists and TIWForm.
+// The render-context and TIWAppForm pieces are in IWServerForAspNet40.C1.cs. Left out (their 003 copies are built):
+// TIWLicense, EIdWrapperException, EIdNotSupportedInMicrosoftNET11, TIdSocketListDotNet, TIdSocketList, TIWModuleDsn,
+// TIWRenderStream, TTempFileStream, TSafePlace.
+// (Companion parents of EIWException/EInException are pointed at their built metaclass __ClassType.)
+using System;
+using System.Runtime.InteropServices;
+using Borland.Delphi;
+
+namespace IWServer
+{
+        public partial class EDeviceNotSupported : IWException.EIWException
+        {
+                /// <summary>
+                /// Companion type for EDeviceNotSupported. It builds instances when the exact
+                /// exception class is only known at run time, and records its parent's companion so
+                /// the class chain can be walked.
+                /// </summary>
+                [ComVisible(false)]
+                [CLSCompliant(false)]
+                public class ce : IWException.EIWException.__ClassType
+                {
+                        public ce()
+                        {
+                                // Tells the companion which concrete type it creates.
+                                FInstanceTypeHandle = typeof(EDeviceNotSupported).TypeHandle;
+                                // Reading the parent's static instance runs the parent companion's
+                                // static constructor first. So the parent chain is always built
+                                // before this one.
+                                FClassParent = IWException.EIWException.__ClassType.Instance;
+                        }
+                        
+                        /// <summary>
+                        /// Creates the single shared companion, then forces the described class's
+                        /// own static constructor to run. That way the class is initialised before
+                        /// any instance is made through the companion.
+                        /// </summary>
+                        static ce()
+                        {
+                                bfn = new EDeviceNotSupported.ce();
+                                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (EDeviceNotSupported).TypeHandle);
+                        }
+                        
+                        /// <summary>
+                        /// Each overload forwards to the exception constructor with the same
+                        /// arguments. Callers holding only the companion can create any of the
+                        /// three shapes.
+                        /// </summary>
+                        public override object __n44d8890f883820620ec58307([In] string AMsg)
+                        {
+                                object instance = new EDeviceNotSupported(AMsg);
+                                return instance;
+                        }
+                        
+                        public override object __n44d8890f883820620ec58307()
+                        {
+                                object instance = new EDeviceNotSupported();
+                                return instance;
+                        }
+                        
+                        public override object __n44d8890f883820620ec58307(string message, System.Exception innerException)
+                        {
+                                object instance = new EDeviceNotSupported(message, innerException);
+                                return instance;
+                        }
+                }
+        }
+}
+
+namespace InStack
+{
+        [TUnitName("InStack")]
+        public abstract partial class TInStack
+        {
+                /// <summary>
+                /// Companion for TInStack. TInStackDotNet's companion uses its shared instance bfp
+                /// as the parent.
+                /// </summary>
+                [ComVisible(false)]
+                [CLSCompliant(false)]
+                public class cg : __na21253d601aa31a4612b438b
+                {
+                        public cg()
+                        {
+                                FInstanceTypeHandle = typeof(TInStack).TypeHandle;
+                        }
+                        
+                        static cg()
+                        {
+                                bfp = new TInStack.cg();
+                                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TInStack).TypeHandle);
+                        }
+                        
+                        /// <summary>
+                        /// Creates the class named here, even though TInStack is declared abstract.
+                        /// </summary>
+                        public virtual object __n44d8890f883820620ec58307()
+                        {
+                                object instance = new TInStack();
+                                return instance;
+                        }
+                }
+        }
+        
+        [TUnitName("InStack")]
+        public partial class EIdIPVersionUnsupported : EInStackError
+        {
+                /// <summary>
+                /// Companion for EIdIPVersionUnsupported. Its parent link is EInStackError's
+                /// companion, bfr.
+                /// </summary>
+                [ComVisible(false)]
+                [CLSCompliant(false)]
+                public class ci : EInStackError.cj
+                {
+                        public ci()
+                        {
+                                FInstanceTypeHandle = typeof(EIdIPVersionUnsupported).TypeHandle;
+                                FClassParent = EInStackError.cj.bfr;
+                        }
+                        
+                        static ci()
+                        {
+                                bfq = new EIdIPVersionUnsupported.ci();
+                                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (EIdIPVersionUnsupported).TypeHandle);
+                        }
+                        
+                        public override object __n44d8890f883820620ec58307([In] string AMsg)
+                        {
+                                object instance = new EIdIPVersionUnsupported(AMsg);
+                                return instance;
+                        }
+                        
+                        public override object __n44d8890f883820620ec58307()
+                        {
+                                object instance = new EIdIPVersionUnsupported();
+                                return instance;
+                        }
+                        
+                        public override object __n44d8890f883820620ec58307(string message, System.Exception innerException)
+                        {
+                                object instance = new EIdIPVersionUnsupported(message, innerException);
+                                return instance;
+                        }
+                }
+        }
+        
+        [TUnitName("InStack")]
+        public partial class EInStackError : InException.EInException
+        {
+                /// <summary>
+                /// Companion for EInStackError. Several stack exceptions, including the one not
+                /// supported on .NET 1.1, point their parent link at bfr.
+                /// </summary>
+                [ComVisible(false)]
+                [CLSCompliant(false)]
+                public class cj : InException.EInException.__ClassType
+                {
+                        public cj()
+                        {
+                                FInstanceTypeHandle = typeof(EInStackError).TypeHandle;
+                                // The parent is the companion of EInException, shared with the
+                                // socket and wrapper exceptions.
+                                FClassParent = InException.EInException.__ClassType.Instance;
+                        }
+                        
+                        static cj()
+                        {
+                                bfr = new EInStackError.cj();
+                                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (EInStackError).TypeHandle);
+                        }
+                        
+                        public override object __n44d8890f883820620ec58307([In] string AMsg)
+                        {
+                                object instance = new EInStackError(AMsg);
+                                return instance;
+                        }
+                        
+                        public override object __n44d8890f883820620ec58307()
+                        {
+                                object instance = new EInStackError();
+                                return instance;
+                        }
+                        
+                        public override object __n44d8890f883820620ec58307(string message, System.Exception innerException)
+                        {
+                                object instance = new EInStackError(message, innerException);
+                                return instance;
+                        }
+                }
+        }
+}
+
+namespace InGlobal
+{
+        [TUnitName("InGlobal")]
+        public partial class TIdCriticalSection : TCriticalSection
+        {
+                /// <summary>
+                /// Companion for TIdCriticalSection, chained to TCriticalSection's companion bft.
+                /// </summary>
+                [ComVisible(false)]
+                [CLSCompliant(false)]
+                public class ck : TCriticalSection.cl
+                {
+                        public ck()
+                        {
+                                FInstanceTypeHandle = typeof(TIdCriticalSection).TypeHandle;
+                                // Accessing bft runs TCriticalSection's companion static
+                                // constructor first, if it has not run yet.
+                                FClassParent = TCriticalSection.cl.bft;
+                        }
+                        
+                        static ck()
+                        {
+                                bfs = new TIdCriticalSection.ck();
+                                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TIdCriticalSection).TypeHandle);
+                        }
+                        
+                        public override object __n44d8890f883820620ec58307()
+                        {
+                                object instance = new TIdCriticalSection();
+                                return instance;
+                        }
+                }
+        }
+        
+        [TUnitName("InGlobal")]
+        public partial class TCriticalSection
+        {
+                /// <summary>
+                /// Root companion for TCriticalSection. It has no parent link.
+                /// </summary>
+                [ComVisible(false)]
+                [CLSCompliant(false)]
+                public class cl : __na21253d601aa31a4612b438b
+                {
+                        public cl()
+                        {
+                                FInstanceTypeHandle = typeof(TCriticalSection).TypeHandle;
+                        }
+                        
+                        static cl()
+                        {
+                                bft = new TCriticalSection.cl();
+                                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TCriticalSection).TypeHandle);
+                        }
+                        
+                        public virtual object __n44d8890f883820620ec58307()
+                        {
+                                object instance = new TCriticalSection();
+                                return instance;
+                        }
+                }
+        }
+}
+
+namespace InStack
+{
+        [TUnitName("InStack")]
+        public partial class EIdNotASocket : EIdSocketError
+        {
+                /// <summary>
+                /// Companion for EIdNotASocket. Besides the three common constructors, it has one
+                /// that takes an error code, a message and a kind.
+                /// </summary>
+                [ComVisible(false)]
+                [CLSCompliant(false)]
+                public class cm : EIdSocketError.cn
+                {
+                        public cm()
+                        {
+                                FInstanceTypeHandle = typeof(EIdNotASocket).TypeHandle;
+                                FClassParent = EIdSocketError.cn.bfv;
+                        }
+                        
+                        static cm()
+                        {
+                                bfu = new EIdNotASocket.cm();
+                                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (EIdNotASocket).TypeHandle);
+                        }
+                        
+                        /// <summary>
+                        /// AKind defaults to 0 when a caller leaves it out.
+                        /// </summary>
+                        public override object __nc50cd31e4c3bc72543aaac65([In] int AErr, [In] string AMsg, [In] [DefaultParameterValue((xl)0)] xl AKind)
+                        {
+                                object instance = new EIdNotASocket(AErr, AMsg, AKind);
+                                return instance;
+                        }
+                        
+                        public override object __n44d8890f883820620ec58307([In] string AMsg)
+                        {
+                                object instance = new EIdNotASocket(AMsg);
+                                return instance;
+                        }
+                        
+                        public override object __n44d8890f883820620ec58307()
+                        {
+                                object instance = new EIdNotASocket();
+                                return instance;
+                        }
+                        
+                        public override object __n44d8890f883820620ec58307(string message, System.Exception innerException)
+                        {
+                                object instance = new EIdNotASocket(message, innerException);
+                                return instance;
+                        }
+                }
+        }
+        
+        [TUnitName("InStack")]
+        public partial class EIdSocketError : InException.EInException
+        {
+                /// <summary>
+                /// Companion for EIdSocketError. This is where the three-argument factory is
+                /// introduced as virtual, so socket-error subclasses can override it.
+                /// </summary>
+                [ComVisible(false)]
+                [CLSCompliant(false)]
+                public class cn : InException.EInException.__ClassType
+                {
+                        public cn()
+                        {
+                                FInstanceTypeHandle = typeof(EIdSocketError).TypeHandle;
+                                FClassParent = InException.EInException.__ClassType.Instance;
+                        }
+                        
+                        static cn()
+                        {
+                                bfv = new EIdSocketError.cn();
+                                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (EIdSocketError).TypeHandle);
+                        }
+                        
+                        /// <summary>
+                        /// Introduced here rather than inherited, since plain stack exceptions have
+                        /// no error-code constructor.
+                        /// </summary>
+                        public virtual object __nc50cd31e4c3bc72543aaac65([In] int AErr, [In] string AMsg, [In] [DefaultParameterValue((xl)0)] xl AKind)
+                        {
+                                object instance = new EIdSocketError(AErr, AMsg, AKind);
+                                return instance;
+                        }
+                        
+                        public override object __n44d8890f883820620ec58307([In] string AMsg)
+                        {
+                                object instance = new EIdSocketError(AMsg);
+                                return instance;
+                        }
+                        
+                        public override object __n44d8890f883820620ec58307()
+                        {
+                                object instance = new EIdSocketError();
+                                return instance;
+                        }
+                        
+                        public override object __n44d8890f883820620ec58307(string message, System.Exception innerException)
+                        {
+                                object instance = new EIdSocketError(message, innerException);
+                                return instance;
+                        }
+                }
+        }
+        
+        [TUnitName("InStack")]
+        public partial class TIdPacketInfo
+        {
+                /// <summary>
+                /// Companion for TIdPacketInfo, a root companion with only a parameterless factory.
+                /// </summary>
+                [ComVisible(false)]
+                [CLSCompliant(false)]
+                public class co : __na21253d601aa31a4612b438b
+                {
+                        public co()
+                        {
+                                FInstanceTypeHandle = typeof(TIdPacketInfo).TypeHandle;
+                        }
+                        
+                        static co()
+                        {
+                                bfw = new TIdPacketInfo.co();
+                                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TIdPacketInfo).TypeHandle);
+                        }
+                        
+                        public virtual object __n44d8890f883820620ec58307()
+                        {
+                                object instance = new TIdPacketInfo();
+                                return instance;
+                        }
+                }
+        }
+}
+
+namespace InStackDotNet
+{
+        [TUnitName("InStackDotNet")]
+        public partial class TInStackDotNet : InStack.TInStack, System.IDisposable
+        {
+                /// <summary>
+                /// Companion for TInStackDotNet, chained to TInStack's companion bfp.
+                /// </summary>
+                [ComVisible(false)]
+                [CLSCompliant(false)]
+                public class cp : InStack.TInStack.cg
+                {
+                        public cp()
+                        {
+                                FInstanceTypeHandle = typeof(TInStackDotNet).TypeHandle;
+                                FClassParent = InStack.TInStack.cg.bfp;
+                        }
+                        
+                        static cp()
+                        {
+                                bfx = new TInStackDotNet.cp();
+                                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TInStackDotNet).TypeHandle);
+                        }
+                        
+                        public override object __n44d8890f883820620ec58307()
+                        {
+                                object instance = new TInStackDotNet();
+                                return instance;
+                        }
+                }
+        }
+}
+
+namespace IWContainer
+{
+        [TUnitName("IWContainer")]
+        public abstract partial class TIWContainer : IWVCLBaseContainer.TIWBaseContainer, IWBaseInterfaces.IIWBaseContainer
+        {
+                /// <summary>
+                /// Companion for TIWContainer. It sits between the module designer and the base
+                /// container in the chain.
+                /// </summary>
+                [ComVisible(false)]
+                [CLSCompliant(false)]
+                public class cv : IWVCLBaseContainer.TIWBaseContainer.cw
+                {
+                        public cv()
+                        {
+                                FInstanceTypeHandle = typeof(TIWContainer).TypeHandle;
+                                FClassParent = IWVCLBaseContainer.TIWBaseContainer.cw.bge;
+                        }
+                        
+                        static cv()
+                        {
+                                bgd = new TIWContainer.cv();
+                                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TIWContainer).TypeHandle);
+                        }
+                        
+                        public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+                        {
+                                object instance = new TIWContainer(AOwner);
+                                return instance;
+                        }
+                }
+        }
+}
+
+namespace IWVCLBaseContainer
+{
+        public abstract partial class TIWBaseContainer : Borland.Vcl.TScrollingWinControl, IWBaseInterfaces.IIWInvisibleControlRenderer
+        {
+                /// <summary>
+                /// Companion for TIWBaseContainer. Its parent is the VCL scrolling control's
+                /// companion, so the chain continues into the VCL classes.
+                /// </summary>
+                [ComVisible(false)]
+                [CLSCompliant(false)]
+                public class cw : Borland.Vcl.TScrollingWinControl.__n49594eaca17dc69cc1f26338
+                {
+                        public cw()
+                        {
+                                FInstanceTypeHandle = typeof(TIWBaseContainer).TypeHandle;
+                                FClassParent = Borland.Vcl.TScrollingWinControl.__n49594eaca17dc69cc1f26338.__nb235c1e93c71e7796b98d39c;
+                        }
+                        
+                        static cw()
+                        {
+                                bge = new TIWBaseContainer.cw();
+                                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TIWBaseContainer).TypeHandle);
+                        }
+                        
+                        public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+                        {
+                                object instance = new TIWBaseContainer(AOwner);
+                                return instance;
+                        }
+                }
+        }
+}
+
+namespace IWMarkupLanguageTag
+{
+        [TUnitName("IWMarkupLanguageTag")]
+        public partial class TIWMarkupLanguageTagCollection : Borland.Vcl.TList, System.IDisposable
+        {
+                /// <summary>
+                /// Companion for TIWMarkupLanguageTagCollection. Its factory takes the parent
+                /// element and the tag class that the collection's items use.
+                /// </summary>
+                [ComVisible(false)]
+                [CLSCompliant(false)]
+                public class de : Borland.Vcl.TList.__n0e4d4525bb9617f3d90c531d
+                {
+                        public de()
+                        {
+                                FInstanceTypeHandle = typeof(TIWMarkupLanguageTagCollection).TypeHandle;
+                                FClassParent = Borland.Vcl.TList.__n0e4d4525bb9617f3d90c531d.__nb235c1e93c71e7796b98d39c;
+                        }
+                        
+                        static de()
+                        {
+                                bgm = new TIWMarkupLanguageTagCollection.de();
+                                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TIWMarkupLanguageTagCollection).TypeHandle);
+                        }
+                        
+                        public override object __n44d8890f883820620ec58307(TIWMarkupLanguageElement AParentElement, TIWMarkupLanguageTag.cz ATagClass)
+                        {
+                                object instance = new TIWMarkupLanguageTagCollection(AParentElement, ATagClass);
+                                return instance;
+                        }
+                }
+        }
+        
+        [TUnitName("IWMarkupLanguageTag")]
+        public partial class TIWTagParamsStringList : Borland.Vcl.TStringList
+        {
+                /// <summary>
+                /// Companion for TIWTagParamsStringList, chained to the VCL string list companion.
+                /// </summary>
+                [ComVisible(false)]
+                [CLSCompliant(false)]
+                public class dh : Borland.Vcl.TStringList.__nc06299aa81f37dc9f40982cd
+                {
+                        public dh()
+                        {
+                                FInstanceTypeHandle = typeof(TIWTagParamsStringList).TypeHandle;
+                                FClassParent = Borland.Vcl.TStringList.__nc06299aa81f37dc9f40982cd.__nb235c1e93c71e7796b98d39c;
+                        }
+                        
+                        static dh()
+                        {
+                                bgp = new TIWTagParamsStringList.dh();
+                                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TIWTagParamsStringList).TypeHandle);
+                        }
+                        
+                        public override object __n44d8890f883820620ec58307()
+                        {
+                                object instance = new TIWTagParamsStringList();
+                                return instance;
+                        }
+                }
+        }
+}
+
+namespace IWForm
+{
+        [TUnitName("IWForm")]
+        public partial class TIWForm : IWBaseHTMLForm.TIWBaseHTMLForm, IWHTML40Interfaces.IIWHTML40Container, IWHTML40Interfaces.IIWHTML40Form, IWBaseInterfaces.IIWBaseContainer
+        {
+                /// <summary>
+                /// Companion for TIWForm. TIWAppForm's companion uses its shared instance bgt as
+                /// the parent.
+                /// </summary>
+                [ComVisible(false)]
+                [CLSCompliant(false)]
+                public class dl : IWBaseHTMLForm.TIWBaseHTMLForm.dn
+                {
+                        public dl()
+                        {
+                                FInstanceTypeHandle = typeof(TIWForm).TypeHandle;
+                                FClassParent = IWBaseHTMLForm.TIWBaseHTMLForm.dn.bgv;
+                        }
+                        
+                        static dl()
+                        {
+                                bgt = new TIWForm.dl();
+                                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TIWForm).TypeHandle);
+                        }
+                        
+                        public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+                        {
+                                object instance = new TIWForm(AOwner);
+                                return instance;
+                        }
+                        
+                        /// <summary>
+                        /// Same three-argument form factory as the subclass, creating a TIWForm.
+                        /// </summary>
+                        public override object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [In] [DefaultParameterValue(0)] int ADummy, [In] [DefaultParameterValue((IWBaseForm.xn)0)] IWBaseForm.xn AOptions)
+                        {
+                                object instance = new TIWForm(AOwner, ADummy, AOptions);
+                                return instance;
+                        }
+                }
+        }
+}
