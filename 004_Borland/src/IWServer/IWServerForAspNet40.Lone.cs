@@ -496,7 +496,6 @@ namespace IWVCLBaseContainer
 
 namespace IWMarkupLanguageTag
 {
-        [TUnitName("IWMarkupLanguageTag")]
         public partial class TIWMarkupLanguageTagCollection : Borland.Vcl.TList, System.IDisposable
         {
                 /// <summary>
@@ -527,7 +526,6 @@ namespace IWMarkupLanguageTag
                 }
         }
         
-        [TUnitName("IWMarkupLanguageTag")]
         public partial class TIWTagParamsStringList : Borland.Vcl.TStringList
         {
                 /// <summary>
@@ -560,7 +558,6 @@ namespace IWMarkupLanguageTag
 
 namespace IWForm
 {
-        [TUnitName("IWForm")]
         public partial class TIWForm : IWBaseHTMLForm.TIWBaseHTMLForm, IWHTML40Interfaces.IIWHTML40Container, IWHTML40Interfaces.IIWHTML40Form, IWBaseInterfaces.IIWBaseContainer
         {
                 /// <summary>
