@@ -17,7 +17,6 @@ namespace IWAppForm32
 	using System.ComponentModel;
 	using System.Runtime.InteropServices;
 
-	[TUnitName("IWAppForm32")]
 	public partial class TIWAppForm32 : IWForm32.TIWForm32
 	{
 		protected internal override void InitControl()
@@ -79,7 +78,6 @@ namespace IWAppForm32
 		}
 	}
 
-	[TUnitName("IWAppForm32")]
 	public partial class TIWShowMessage32 : TIWAppForm32, IIWMessageForm
 	{
 		protected internal void ShowMessageOnClick32(object ASender)

@@ -9,23 +9,11 @@ using Borland.Vcl;
 namespace IWTemplateProcessorHTML32  {
 	public partial class TIWTemplateFiles32 : MarshalByRefObject, __n55dcf512b8b3d981086a5e3e {
 
-		void __n55dcf512b8b3d981086a5e3e.AssignTo(MarshalByRefObject ADest) {
-			this.AssignTo(ADest);
-		}
-
-		void __n55dcf512b8b3d981086a5e3e.DefineProperties(TFiler Filer) {
-			this.DefineProperties(Filer);
-		}
-
 		protected internal virtual MarshalByRefObject GetOwner() {
 			{
 			MarshalByRefObject  result = TPersistentHelper.GetOwner(this);
 			return result;
 			}
-		}
-
-		MarshalByRefObject __n55dcf512b8b3d981086a5e3e.GetOwner() {
-			return this.GetOwner();
 		}
 
 		public virtual string GetNamePath() {

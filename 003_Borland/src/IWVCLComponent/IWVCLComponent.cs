@@ -59,7 +59,6 @@ namespace Borland.Vcl {
     using System.Runtime.InteropServices;
     using Borland.Delphi;
 
-    [TUnitName("Borland.Vcl.HTTPApp")]
     public abstract partial class TWebRequest : System.IDisposable {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : Borland.Delphi.__TClassType {
@@ -84,7 +83,6 @@ namespace Borland.Vcl {
         }
     }
 
-    [TUnitName("Borland.Vcl.HTTPApp")]
     public abstract partial class TAbstractContentParser {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : Borland.Delphi.__TClassType {
@@ -116,7 +114,6 @@ namespace Borland.Vcl {
         }
     }
 
-    [TUnitName("Borland.Vcl.HTTPApp")]
     public abstract partial class TAbstractWebRequestFiles {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : Borland.Delphi.__TClassType {
@@ -138,7 +135,6 @@ namespace Borland.Vcl {
         }
     }
 
-    [TUnitName("Borland.Vcl.HTTPApp")]
     public abstract partial class TAbstractWebRequestFile {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : Borland.Delphi.__TClassType {
@@ -160,7 +156,6 @@ namespace Borland.Vcl {
         }
     }
 
-    [TUnitName("Borland.Vcl.HTTPApp")]
     public partial class TContentParser : TAbstractContentParser, System.IDisposable {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : Borland.Vcl.TAbstractContentParser.__ClassType {
@@ -218,7 +213,6 @@ namespace Borland.Vcl {
         }
     }
 
-    [TUnitName("Borland.Vcl.HTTPApp")]
     public partial class TCookie : TCollectionItem {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : Borland.Vcl.TCollectionItem.__ClassType {
@@ -242,7 +236,6 @@ namespace Borland.Vcl {
         }
     }
 
-    [TUnitName("Borland.Vcl.HTTPApp")]
     public abstract partial class TWebResponse : System.IDisposable {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : Borland.Delphi.__TClassType {
@@ -265,7 +258,6 @@ namespace Borland.Vcl {
         }
     }
 
-    [TUnitName("Borland.Vcl.HTTPApp")]
     public abstract partial class TAbstractWebSession {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : Borland.Delphi.__TClassType {
@@ -287,7 +279,6 @@ namespace Borland.Vcl {
         }
     }
 
-    [TUnitName("Borland.Vcl.HTTPApp")]
     public abstract partial class TAbstractWebModuleList {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : Borland.Delphi.__TClassType {
@@ -309,7 +300,6 @@ namespace Borland.Vcl {
         }
     }
 
-    [TUnitName("Borland.Vcl.HTTPApp")]
     public abstract partial class TAbstractWebModuleFactory {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : Borland.Delphi.__TClassType {
@@ -331,7 +321,6 @@ namespace Borland.Vcl {
         }
     }
 
-    [TUnitName("Borland.Vcl.HTTPApp")]
     public abstract partial class TAbstractWebPageInfo {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : Borland.Delphi.__TClassType {
@@ -353,7 +342,6 @@ namespace Borland.Vcl {
         }
     }
 
-    [TUnitName("Borland.Vcl.HTTPApp")]
     public abstract partial class TAbstractWebPageModuleFactory : TAbstractWebModuleFactory, System.IDisposable {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : Borland.Vcl.TAbstractWebModuleFactory.__ClassType {
@@ -378,7 +366,6 @@ namespace Borland.Vcl {
         }
     }
 
-    [TUnitName("Borland.Vcl.HTTPApp")]
     public partial class TWebActionItem : TCollectionItem {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : Borland.Vcl.TCollectionItem.__ClassType {
@@ -402,7 +389,6 @@ namespace Borland.Vcl {
         }
     }
 
-    [TUnitName("Borland.Vcl.HTTPApp")]
     [ToolboxItem(false)]
     public partial class TCustomWebDispatcher : TDataModule, IWebRequestHandler, IWebDispatchActions, IWebDispatcherAccess, IMultiModuleSupport, IWebExceptionHandler {
         [CLSCompliant(false), ComVisible(false)]
@@ -436,7 +422,6 @@ namespace Borland.Vcl {
         }
     }
 
-    [TUnitName("Borland.Vcl.HTTPApp")]
     public partial class EWebBrokerException : Exception {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : Borland.Delphi.__TClassType {
@@ -473,7 +458,6 @@ namespace Borland.Vcl {
         }
     }
 
-    [TUnitName("Borland.Vcl.HTTPApp")]
     public partial class TWebDispatcher : TCustomWebDispatcher {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : Borland.Vcl.TCustomWebDispatcher.__ClassType {
@@ -502,7 +486,6 @@ namespace Borland.Vcl {
         }
     }
 
-    [TUnitName("Borland.Vcl.HTTPApp")]
     public partial class TWebModule : TCustomWebDispatcher {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : Borland.Vcl.TCustomWebDispatcher.__ClassType {
@@ -531,7 +514,6 @@ namespace Borland.Vcl {
         }
     }
 
-    [TUnitName("Borland.Vcl.HTTPApp")]
     public partial class TDefaultWebAppServices : IWebAppServices {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : Borland.Delphi.__TClassType {
@@ -560,7 +542,6 @@ namespace InException {
     using System.Runtime.InteropServices;
     using Borland.Delphi;
 
-    [TUnitName("InException")]
     public partial class EInException : Exception {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : Borland.Delphi.__TClassType {
@@ -594,7 +575,6 @@ namespace InException {
         }
     }
 
-    [TUnitName("InException")]
     public partial class EIdSilentException : EInException {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : InException.EInException.__ClassType {
@@ -641,7 +621,6 @@ namespace InException {
         }
     }
 
-    [TUnitName("InException")]
     public partial class EIdConnClosedGracefully : EIdSilentException {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : InException.EIdSilentException.__ClassType {
@@ -679,7 +658,6 @@ namespace InException {
         }
     }
 
-    [TUnitName("InException")]
     public partial class EIdWrapperException : EInException {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : InException.EInException.__ClassType {
@@ -712,7 +690,6 @@ namespace InException {
         }
     }
 
-    [TUnitName("InException")]
     public partial class EInSocketHandleError : EInException {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : InException.EInException.__ClassType {
@@ -750,7 +727,6 @@ namespace InException {
         }
     }
 
-    [TUnitName("InException")]
     public partial class EIdPackageSizeTooBig : EInSocketHandleError {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : InException.EInSocketHandleError.__ClassType {
@@ -787,7 +763,6 @@ namespace InException {
         }
     }
 
-    [TUnitName("InException")]
     public partial class EIdNotAllBytesSent : EInSocketHandleError {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : InException.EInSocketHandleError.__ClassType {
@@ -823,7 +798,6 @@ namespace InException {
         }
     }
 
-    [TUnitName("InException")]
     public partial class EIdCouldNotBindSocket : EInSocketHandleError {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : InException.EInSocketHandleError.__ClassType {
@@ -859,7 +833,6 @@ namespace InException {
         }
     }
 
-    [TUnitName("InException")]
     public partial class EIdCanNotBindPortInRange : EInSocketHandleError {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : InException.EInSocketHandleError.__ClassType {
@@ -895,7 +868,6 @@ namespace InException {
         }
     }
 
-    [TUnitName("InException")]
     public partial class EIdInvalidPortRange : EInSocketHandleError {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : InException.EInSocketHandleError.__ClassType {
@@ -931,7 +903,6 @@ namespace InException {
         }
     }
 
-    [TUnitName("InException")]
     public partial class EIdCannotSetIPVersionWhenConnected : EInSocketHandleError {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : InException.EInSocketHandleError.__ClassType {

@@ -10,7 +10,6 @@ namespace IWAppFormWAP
 	
 	
 
-	[TUnitName("IWAppFormWAP")]
 	public partial class TIWAppFormWAP : IWFormWAP.TIWFormWAP
 	{
 		protected internal override void InitControl()

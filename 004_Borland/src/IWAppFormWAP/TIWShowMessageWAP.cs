@@ -10,7 +10,6 @@ namespace IWAppFormWAP
 	
 	
 
-	[TUnitName("IWAppFormWAP")]
 	public partial class TIWShowMessageWAP : TIWAppFormWAP, IWBaseForm.IIWMessageForm
 	{
 		protected internal void ShowMessageOnClickWAPDefaultAction(object ASender)

@@ -14,7 +14,6 @@ using SysUtils = Borland.Vcl.Units.SysUtils;
 
 namespace IWBaseWAPComponent
 {
-    [TUnitName("IWBaseWAPComponent")]
     public partial class TIWBaseWAPComponentImplementation : IWBaseComponent.TIWBaseComponentImplementation
     {
         /// <summary>

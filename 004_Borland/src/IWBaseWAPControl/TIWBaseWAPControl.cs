@@ -29,7 +29,6 @@ using IWWAPRenderContext;
 
 namespace IWBaseWAPControl
 {
-	[TUnitName("IWBaseWAPControl")]
 	public partial class TIWBaseWAPControl : TIWBaseControl, IIWBaseComponent, IIWBaseWAPComponent, IIWBaseWAPControl, IIWTabOrder
 	{
 		internal bool FEditable;

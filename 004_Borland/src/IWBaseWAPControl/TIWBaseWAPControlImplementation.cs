@@ -20,7 +20,6 @@ namespace IWBaseWAPControl
     /// <summary>
     /// WAP implementation for visual controls; size and position come from the wrapped control.
     /// </summary>
-    [TUnitName("IWBaseWAPControl")]
     public partial class TIWBaseWAPControlImplementation : IWBaseWAPComponent.TIWBaseWAPComponentImplementation
     {
         internal TControl FControl;     // TControl

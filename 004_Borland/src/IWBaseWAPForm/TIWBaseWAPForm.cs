@@ -15,7 +15,6 @@ using IWMarkupLanguageTag;
 
 namespace IWBaseWAPForm
 {
-	[TUnitName("IWBaseWAPForm")]
 	public partial class TIWBaseWAPForm : TIWBaseForm
 	{
 		protected internal override void InitControl()

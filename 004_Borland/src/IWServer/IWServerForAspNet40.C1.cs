@@ -7,7 +7,6 @@ using Borland.Delphi;
 
 namespace IWBaseRenderContext
 {
-        [TUnitName("IWBaseRenderContext")]
         public partial class TIWContainerContext : System.IDisposable
         {
                 /// <summary>
@@ -40,7 +39,6 @@ namespace IWBaseRenderContext
 
 namespace IWBaseRenderContext
 {
-        [TUnitName("IWBaseRenderContext")]
         public partial class TIWBaseComponentContext : System.IDisposable
         {
                 /// <summary>
@@ -70,7 +68,6 @@ namespace IWBaseRenderContext
                 }
         }
         
-        [TUnitName("IWBaseRenderContext")]
         public partial class TIWBasePageContext
         {
                 /// <summary>
@@ -102,7 +99,6 @@ namespace IWBaseRenderContext
 
 namespace IWAppForm
 {
-        [TUnitName("IWAppForm")]
         public partial class TIWAppForm : IWForm.TIWForm
         {
                 /// <summary>

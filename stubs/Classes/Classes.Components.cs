@@ -1,0 +1,240 @@
+// Stand-in for the VCL Classes unit's component classes (Borland.Vcl): TDataModule (with its CreateNew
+// markers and class reference) and TBasicAction; both are System.ComponentModel.Component descendants that
+// keep their owner, name and state through TComponentHelper.
+namespace Borland.Vcl
+{
+    using System;
+    using System.ComponentModel;
+    using System.Drawing;
+    using System.Runtime.InteropServices;
+
+    /// <summary>Marker of the CreateNew constructor of TDataModule and its descendants.</summary>
+    public enum __nc9517ec8e1f70ab85f638fd0 { ctNew }
+
+    /// <summary>
+    /// A non-visual container of components. The constructors with a marker argument are CreateNew
+    /// (no form resources are read); the plain one is Create.
+    /// </summary>
+    [ToolboxItem(false)]
+    public class TDataModule : Component, __n540d45434920155a96117943, __n55dcf512b8b3d981086a5e3e
+    {
+        public enum __nd1a772a4158d8e747f033a34 { dmNormal, dmNone }
+        public enum TDataModuleType { dtCreateOrNew, dtCreate, dtCreateNew }
+        public enum TCreateOptions { coNone }
+        public struct TCreateNewMarker { }
+
+        private TNotifyEvent FOnCreate;
+        private TNotifyEvent FOnDestroy;
+        private bool FOldCreateOrder;
+        private Point FDesignOffset;
+        private Point FDesignSize;
+        private bool FDestroyed;
+
+        public TDataModule(Component AOwner) : this(AOwner, 0, default(__nd1a772a4158d8e747f033a34))
+        {
+            DoCreate();
+        }
+
+        public TDataModule(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In, DefaultParameterValue(default(__nd1a772a4158d8e747f033a34))] __nd1a772a4158d8e747f033a34 c)
+        {
+            TComponentHelper.Create(this, AOwner);
+            __n65969f024862edd3609c1a70 add = Borland.Vcl.Units.Classes.AddDataModule;
+            if (add != null) add(this);
+        }
+
+        public TDataModule(Component AOwner, int Dummy, __nc9517ec8e1f70ab85f638fd0 c) : this(AOwner, Dummy, default(__nd1a772a4158d8e747f033a34)) { }
+        public TDataModule(Component AOwner, int Dummy, TDataModuleType c) : this(AOwner, Dummy, default(__nd1a772a4158d8e747f033a34)) { }
+        public TDataModule(Component AOwner, int Dummy, TCreateOptions c) : this(AOwner, Dummy, default(__nd1a772a4158d8e747f033a34)) { }
+        public TDataModule(Component AOwner, int Dummy, TCreateNewMarker c) : this(AOwner, Dummy, default(__nd1a772a4158d8e747f033a34)) { }
+
+        public TNotifyEvent OnCreate { get { return FOnCreate; } set { FOnCreate = value; } }
+        public TNotifyEvent OnDestroy { get { return FOnDestroy; } set { FOnDestroy = value; } }
+        public bool OldCreateOrder { get { return FOldCreateOrder; } set { FOldCreateOrder = value; } }
+        public Point DesignOffset { get { return FDesignOffset; } set { FDesignOffset = value; } }
+        public Point DesignSize { get { return FDesignSize; } set { FDesignSize = value; } }
+
+        [Browsable(false)]
+        public string Name
+        {
+            get { return TComponentHelper.get_Name(this); }
+            set { SetName(value); }
+        }
+
+        public object Tag { get { return TComponentHelper.GetTag(this); } set { TComponentHelper.SetTag(this, value); } }
+        public Component Owner { get { return TComponentHelper.get_Owner(this); } }
+        public int ComponentCount { get { return TComponentHelper.get_ComponentCount(this); } }
+        public TComponentState ComponentState { get { return TComponentHelper.get_ComponentState(this); } }
+        public Component get_Components(int Index) { return TComponentHelper.get_Components(this, Index); }
+
+        protected internal virtual void DoCreate()
+        {
+            if (FOnCreate != null) FOnCreate(this);
+        }
+
+        protected internal virtual void DoDestroy()
+        {
+            if (FOnDestroy != null) FOnDestroy(this);
+        }
+
+        public virtual void AfterConstruction() { }
+        public virtual void BeforeDestruction() { TComponentHelper.Destroying(this); }
+
+        /// <summary>The destructor: OnDestroy, the remove hook, then the owned components go.</summary>
+        public virtual void Destroy()
+        {
+            if (FDestroyed) return;
+            FDestroyed = true;
+            BeforeDestruction();
+            DoDestroy();
+            __n706c23bb272e22e7e1dcca09 remove = Borland.Vcl.Units.Classes.RemoveDataModule;
+            if (remove != null) remove(this);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && !FDestroyed) Destroy();
+            base.Dispose(disposing);
+        }
+
+        // ---- the component "virtuals" ----
+        protected internal virtual void SetName(string NewName) { TComponentHelper.SetName(this, NewName); }
+        protected internal virtual void GetChildren(TGetChildProc Proc, Component Root)
+        {
+            for (int i = 0; i < TComponentHelper.get_ComponentCount(this); i++)
+            {
+                Component c = TComponentHelper.get_Components(this, i);
+                if (TComponentHelper.get_Owner(c) == Root) Proc(c);
+            }
+        }
+        protected internal virtual Component GetChildOwner() { return TComponentHelper.GetChildOwner(this); }
+        protected internal virtual Component GetChildParent() { return TComponentHelper.GetChildParent(this); }
+        protected internal virtual void Loaded() { TComponentHelper.Loaded(this); }
+        protected internal virtual void Notification(Component AComponent, TOperation Operation) { TComponentHelper.Notification(this, AComponent, Operation); }
+        protected internal virtual void PaletteCreated() { }
+        protected internal virtual void ReadState(TReader Reader) { TComponentHelper.ReadState(this, Reader); }
+        protected internal virtual void SetChildOrder(Component Child, int Order) { }
+        protected internal virtual void Updating() { TComponentHelper.Updating(this); }
+        protected internal virtual void Updated() { TComponentHelper.Updated(this); }
+        protected internal virtual void ValidateRename(Component AComponent, string CurName, string NewName) { TComponentHelper.ValidateRename(this, AComponent, CurName, NewName); }
+        protected internal virtual void ValidateContainer(Component AComponent) { TComponentHelper.ValidateContainer(this, AComponent); }
+        protected internal virtual void ValidateInsert(Component AComponent) { }
+        protected internal virtual void WriteState(TWriter Writer) { TComponentHelper.WriteState(this, Writer); }
+        protected internal virtual void AssignTo(MarshalByRefObject Dest) { TPersistentHelper.AssignTo(this, Dest); }
+        protected internal virtual void DefineProperties(TFiler Filer) { }
+        protected internal virtual MarshalByRefObject GetOwner() { return TComponentHelper.get_Owner(this); }
+
+        public virtual void Assign(MarshalByRefObject Source) { TPersistentHelper.Assign(this, Source); }
+        public virtual string GetNamePath() { return TComponentHelper.get_Name(this); }
+        public Component FindComponent(string AName) { return TComponentHelper.FindComponent(this, AName); }
+        public void FreeNotification(Component AComponent) { TComponentHelper.FreeNotification(this, AComponent); }
+        public void RemoveFreeNotification(Component AComponent) { TComponentHelper.RemoveFreeNotification(this, AComponent); }
+        public void InsertComponent(Component AComponent) { TComponentHelper.InsertComponent(this, AComponent); }
+        public void RemoveComponent(Component AComponent) { TComponentHelper.RemoveComponent(this, AComponent); }
+        public void DestroyComponents() { TComponentHelper.DestroyComponents(this); }
+        public TComponentEnumerator GetEnumerator() { return TComponentHelper.GetEnumerator(this); }
+        public void Free() { Dispose(); }
+
+        void __n540d45434920155a96117943.SetName(string NewName) { SetName(NewName); }
+        void __n540d45434920155a96117943.GetChildren(TGetChildProc Proc, Component Root) { GetChildren(Proc, Root); }
+        Component __n540d45434920155a96117943.GetChildOwner() { return GetChildOwner(); }
+        Component __n540d45434920155a96117943.GetChildParent() { return GetChildParent(); }
+        void __n540d45434920155a96117943.Loaded() { Loaded(); }
+        void __n540d45434920155a96117943.Notification(Component AComponent, TOperation Operation) { Notification(AComponent, Operation); }
+        void __n540d45434920155a96117943.PaletteCreated() { PaletteCreated(); }
+        void __n540d45434920155a96117943.ReadState(TReader Reader) { ReadState(Reader); }
+        void __n540d45434920155a96117943.SetChildOrder(Component Child, int Order) { SetChildOrder(Child, Order); }
+        void __n540d45434920155a96117943.Updating() { Updating(); }
+        void __n540d45434920155a96117943.Updated() { Updated(); }
+        void __n540d45434920155a96117943.ValidateRename(Component AComponent, string CurName, string NewName) { ValidateRename(AComponent, CurName, NewName); }
+        void __n540d45434920155a96117943.ValidateContainer(Component AComponent) { ValidateContainer(AComponent); }
+        void __n540d45434920155a96117943.ValidateInsert(Component AComponent) { ValidateInsert(AComponent); }
+        void __n540d45434920155a96117943.WriteState(TWriter Writer) { WriteState(Writer); }
+        void __n55dcf512b8b3d981086a5e3e.AssignTo(MarshalByRefObject Dest) { AssignTo(Dest); }
+        void __n55dcf512b8b3d981086a5e3e.DefineProperties(TFiler Filer) { DefineProperties(Filer); }
+        MarshalByRefObject __n55dcf512b8b3d981086a5e3e.GetOwner() { return GetOwner(); }
+
+        /// <summary>Class reference of TDataModule: the virtual constructors Create and CreateNew.</summary>
+        [CLSCompliant(false)]
+        public class __ClassType : Borland.Delphi.__na21253d601aa31a4612b438b
+        {
+            public static __ClassType Instance = new __ClassType();
+            public static __ClassType __nb235c1e93c71e7796b98d39c { get { return Instance; } }
+
+            public __ClassType()
+            {
+                FInstanceTypeHandle = typeof(TDataModule).TypeHandle;
+            }
+
+            public virtual object Create(Component AOwner)
+            {
+                return Activator.CreateInstance(InstanceType, new object[] { AOwner });
+            }
+
+            public virtual object __n44d8890f883820620ec58307(Component AOwner) { return Create(AOwner); }
+
+            public virtual object CreateNew(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In, DefaultParameterValue((TCreateOptions)0)] TCreateOptions CreateOptions)
+            {
+                return Activator.CreateInstance(InstanceType, new object[] { AOwner, Dummy, CreateOptions });
+            }
+
+            public virtual object __n031d950c2947446590b0e203(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In, DefaultParameterValue(default(__nd1a772a4158d8e747f033a34))] __nd1a772a4158d8e747f033a34 c)
+            {
+                return Activator.CreateInstance(InstanceType, new object[] { AOwner, Dummy, c });
+            }
+
+            public virtual object __n031d950c2947446590b0e203(Component AOwner, int Dummy, __nc9517ec8e1f70ab85f638fd0 c)
+            {
+                return Activator.CreateInstance(InstanceType, new object[] { AOwner, Dummy, c });
+            }
+        }
+    }
+
+    /// <summary>Base of actions: executes/updates itself on a target through OnExecute/OnUpdate.</summary>
+    [ToolboxItem(false)]
+    public class TBasicAction : Component
+    {
+        private TNotifyEvent FOnExecute;
+        private TNotifyEvent FOnUpdate;
+        private TNotifyEvent FOnChange;
+        private Component FActionComponent;
+
+        public TBasicAction(Component AOwner)
+        {
+            TComponentHelper.Create(this, AOwner);
+        }
+
+        public TNotifyEvent OnExecute { get { return FOnExecute; } set { FOnExecute = value; Change(); } }
+        public TNotifyEvent OnUpdate { get { return FOnUpdate; } set { FOnUpdate = value; Change(); } }
+        public TNotifyEvent OnChange { get { return FOnChange; } set { FOnChange = value; } }
+        public Component ActionComponent { get { return FActionComponent; } set { FActionComponent = value; } }
+
+        protected internal virtual void Change()
+        {
+            if (FOnChange != null) FOnChange(this);
+        }
+
+        public virtual bool HandlesTarget(object Target) { return false; }
+        public virtual void ExecuteTarget(object Target) { }
+        public virtual void UpdateTarget(object Target) { }
+
+        public virtual bool Execute()
+        {
+            if (FOnExecute != null)
+            {
+                FOnExecute(this);
+                return true;
+            }
+            return false;
+        }
+
+        public virtual bool Update()
+        {
+            if (FOnUpdate != null)
+            {
+                FOnUpdate(this);
+                return true;
+            }
+            return false;
+        }
+    }
+}
