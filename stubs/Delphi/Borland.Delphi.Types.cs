@@ -50,7 +50,7 @@ namespace Borland.Delphi
         }
     }
 
-    /// <summary>A byte string (one byte a character), the Delphi AnsiString. Data holds the bytes.</summary>
+    /// <summary>A byte string (one byte a character, in the ANSI code page of System.AnsiEncoding), the Delphi AnsiString. Data holds the bytes.</summary>
     [Serializable]
     public struct AnsiString
     {
@@ -62,12 +62,12 @@ namespace Borland.Delphi
 
         public static implicit operator string(AnsiString S)
         {
-            return S.Data == null ? string.Empty : Encoding.Default.GetString(S.Data);
+            return Borland.Delphi.Units.System.AnsiStringToString(S.Data);
         }
 
         public static implicit operator AnsiString(string S)
         {
-            return new AnsiString(S == null ? new byte[0] : Encoding.Default.GetBytes(S));
+            return new AnsiString(Borland.Delphi.Units.System.StringToAnsiString(S));
         }
 
         public override string ToString() { return (string)this; }

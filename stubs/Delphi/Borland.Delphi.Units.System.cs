@@ -148,7 +148,8 @@ namespace Borland.Delphi.Units
 
         /// <summary>
         /// The text of a resource string: Key ("Unit:Name") is looked up in the .resources of the
-        /// unit type's assembly; where it is absent the resource's name stands for it.
+        /// unit type's assembly, then in the unit's own __Texts table (a static dictionary, where the
+        /// unit has one); where it is absent the resource's name stands for it.
         /// </summary>
         public static string LoadResString(Type UnitType, string Key)
         {
@@ -169,6 +170,12 @@ namespace Borland.Delphi.Units
                     }
                     catch (Exception) { }
                 }
+            }
+            if (UnitType != null)
+            {
+                FieldInfo T = UnitType.GetField("__Texts", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
+                global::System.Collections.IDictionary D = T == null ? null : T.GetValue(null) as global::System.Collections.IDictionary;
+                if (D != null && D.Contains(Key)) return (string)D[Key];
             }
             int P = Key.LastIndexOf(':');
             return P >= 0 ? Key.Substring(P + 1) : Key;

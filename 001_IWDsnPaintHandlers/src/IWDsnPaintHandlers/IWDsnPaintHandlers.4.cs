@@ -28,6 +28,7 @@ public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerEdit).TypeHandle;
 		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
+public static Meta er;
 /// <summary>
 /// The static constructor stores one Meta instance in er before forcing the handler's own static
 /// constructor to run. The handler's static initialisation may rely on that metaclass field being
@@ -54,6 +55,7 @@ public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerMemo).TypeHandle;
 		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
+public static Meta es;
 /// <summary>
 /// The metaclass field es has to be set before the handler's static constructor is forced to run.
 /// </summary>
@@ -72,6 +74,7 @@ public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerLink).TypeHandle;
 		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
+public static Meta et;
 static Meta(){et = new TIWPaintHandlerLink.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerLink).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerLink(AControl);return result;}};
 }
@@ -87,6 +90,7 @@ public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerText).TypeHandle;
 		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
+public static Meta eu;
 static Meta(){eu = new TIWPaintHandlerText.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerText).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerText(AControl);return result;}};
 }
@@ -102,6 +106,7 @@ public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerList).TypeHandle;
 		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
+public static Meta ev;
 static Meta(){ev = new TIWPaintHandlerList.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerList).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerList(AControl);return result;}};
 }
@@ -117,6 +122,7 @@ public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerHRule).TypeHandle;
 		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
+public static Meta ew;
 static Meta(){ew = new TIWPaintHandlerHRule.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerHRule).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerHRule(AControl);return result;}};
 }
@@ -132,6 +138,7 @@ public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerImage).TypeHandle;
 		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
+public static Meta ex;
 static Meta(){ex = new TIWPaintHandlerImage.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerImage).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerImage(AControl);return result;}};
 }
@@ -146,6 +153,7 @@ public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerRadioButton).TypeHandle;
 		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
+public static Meta ey;
 static Meta(){ey = new TIWPaintHandlerRadioButton.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerRadioButton).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerRadioButton(AControl);return result;}};
 }
@@ -160,6 +168,7 @@ public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerComboBox).TypeHandle;
 		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
+public static Meta ez;
 static Meta(){ez = new TIWPaintHandlerComboBox.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerComboBox).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerComboBox(AControl);return result;}};
 }
@@ -174,6 +183,7 @@ public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerListBox).TypeHandle;
 		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
+public static Meta fa;
 static Meta(){fa = new TIWPaintHandlerListBox.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerListBox).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerListBox(AControl);return result;}};
 }
@@ -188,6 +198,7 @@ public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerCheckBox).TypeHandle;
 		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
+public static Meta fb;
 static Meta(){fb = new TIWPaintHandlerCheckBox.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerCheckBox).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerCheckBox(AControl);return result;}};
 }
@@ -202,6 +213,7 @@ public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerProgressBar).TypeHandle;
 		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
+public static Meta fc;
 static Meta(){fc = new TIWPaintHandlerProgressBar.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerProgressBar).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerProgressBar(AControl);return result;}};
 }
@@ -216,6 +228,7 @@ public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerDBNavigator).TypeHandle;
 		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
+public static Meta fd;
 static Meta(){fd = new TIWPaintHandlerDBNavigator.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerDBNavigator).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerDBNavigator(AControl);return result;}};
 }
@@ -231,6 +244,7 @@ public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerEdit32).TypeHandle;
 		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
+public static Meta fe;
 static Meta(){fe = new TIWPaintHandlerEdit32.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerEdit32).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerEdit32(AControl);return result;}};
 }
@@ -245,6 +259,7 @@ public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerComboBox32).TypeHandle;
 		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
+public static Meta ff;
 static Meta(){ff = new TIWPaintHandlerComboBox32.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerComboBox32).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerComboBox32(AControl);return result;}};
 }
@@ -259,6 +274,7 @@ public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerCheckBox32).TypeHandle;
 		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
+public static Meta fg;
 static Meta(){fg = new TIWPaintHandlerCheckBox32.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerCheckBox32).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerCheckBox32(AControl);return result;}};
 }
@@ -273,6 +289,7 @@ public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerLabel32).TypeHandle;
 		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
+public static Meta fh;
 static Meta(){fh = new TIWPaintHandlerLabel32.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerLabel32).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerLabel32(AControl);return result;}};
 }
@@ -287,6 +304,7 @@ public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerListBox32).TypeHandle;
 		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
+public static Meta fi;
 static Meta(){fi = new TIWPaintHandlerListBox32.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerListBox32).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerListBox32(AControl);return result;}};
 }
@@ -301,6 +319,7 @@ public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerMemo32).TypeHandle;
 		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
+public static Meta fj;
 static Meta(){fj = new TIWPaintHandlerMemo32.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerMemo32).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerMemo32(AControl);return result;}};
 }
@@ -315,6 +334,7 @@ public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerText32).TypeHandle;
 		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
+public static Meta fk;
 static Meta(){fk = new TIWPaintHandlerText32.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerText32).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerText32(AControl);return result;}};
 }
@@ -329,6 +349,7 @@ public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerImage32).TypeHandle;
 		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
+public static Meta fl;
 static Meta(){fl = new TIWPaintHandlerImage32.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerImage32).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerImage32(AControl);return result;}};
 }
@@ -343,6 +364,7 @@ public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerRadioGroup32).TypeHandle;
 		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
+public static Meta fm;
 static Meta(){fm = new TIWPaintHandlerRadioGroup32.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerRadioGroup32).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerRadioGroup32(AControl);return result;}};
 }
@@ -357,6 +379,7 @@ public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerLabelWAP).TypeHandle;
 		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
+public static Meta fn;
 static Meta(){fn = new TIWPaintHandlerLabelWAP.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerLabelWAP).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerLabelWAP(AControl);return result;}};
 }
@@ -371,6 +394,7 @@ public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerEditWAP).TypeHandle;
 		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
+public static Meta fo;
 static Meta(){fo = new TIWPaintHandlerEditWAP.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerEditWAP).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerEditWAP(AControl);return result;}};
 }
@@ -385,6 +409,7 @@ public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerCheckBoxWAP).TypeHandle;
 		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
+public static Meta fp;
 static Meta(){fp = new TIWPaintHandlerCheckBoxWAP.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerCheckBoxWAP).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerCheckBoxWAP(AControl);return result;}};
 }
@@ -399,6 +424,7 @@ public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerComboBoxWAP).TypeHandle;
 		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
+public static Meta fq;
 static Meta(){fq = new TIWPaintHandlerComboBoxWAP.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerComboBoxWAP).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerComboBoxWAP(AControl);return result;}};
 }
@@ -413,6 +439,7 @@ public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerListBoxWAP).TypeHandle;
 		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
+public static Meta fr;
 static Meta(){fr = new TIWPaintHandlerListBoxWAP.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerListBoxWAP).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerListBoxWAP(AControl);return result;}};
 }
@@ -427,6 +454,7 @@ public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerImageWAP).TypeHandle;
 		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
+public static Meta fs;
 static Meta(){fs = new TIWPaintHandlerImageWAP.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerImageWAP).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerImageWAP(AControl);return result;}};
 }
@@ -441,6 +469,7 @@ public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerCSNavigator).TypeHandle;
 		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
+public static Meta ft;
 static Meta(){ft = new TIWPaintHandlerCSNavigator.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerCSNavigator).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerCSNavigator(AControl);return result;}};
 }
@@ -455,6 +484,7 @@ public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerButton32).TypeHandle;
 		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
+public static Meta fu;
 static Meta(){fu = new TIWPaintHandlerButton32.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerButton32).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerButton32(AControl);return result;}};
 }
@@ -469,6 +499,7 @@ public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerList32).TypeHandle;
 		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
+public static Meta fv;
 static Meta(){fv = new TIWPaintHandlerList32.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerList32).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerList32(AControl);return result;}};
 }
@@ -484,6 +515,7 @@ public Meta(){
 		FInstanceTypeHandle = typeof(TIWPaintHandlerLink32).TypeHandle;
 		FClassParent = IWDsnPaint.TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 }
+public static Meta fw;
 static Meta(){fw = new TIWPaintHandlerLink32.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerLink32).TypeHandle);}
 public override Object __n44d8890f883820620ec58307(TControl AControl){Object result = new TIWPaintHandlerLink32(AControl);return result;}};
 }}

@@ -36,6 +36,7 @@ namespace IWDsnPaintHandlers
 				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
+			public static MetaClass gn;
 			/// <summary>
 			/// The CLR runs this exactly once, before the first use of the metaclass. Publishing
 			/// the instance here means the stored reference exists as soon as anything touches this
@@ -86,6 +87,7 @@ namespace IWDsnPaintHandlers
 				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
+			public static MetaClass go;
 			static MetaClass()
 			{
 				// Published before the handler's class constructor is forced, so the reference is
@@ -125,6 +127,7 @@ namespace IWDsnPaintHandlers
 				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
+			public static MetaClass gp;
 			static MetaClass()
 			{
 				// Published first, then the handler's static initialisation is forced.
@@ -160,6 +163,7 @@ namespace IWDsnPaintHandlers
 				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
+			public static MetaClass gq;
 			static MetaClass()
 			{
 				// Published first, then the handler's static initialisation is forced.
@@ -194,6 +198,7 @@ namespace IWDsnPaintHandlers
 				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
+			public static MetaClass gr;
 			static MetaClass()
 			{
 				gr = new TIWPaintHandlerProgressBar.MetaClass();
@@ -226,6 +231,7 @@ namespace IWDsnPaintHandlers
 				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
+			public static MetaClass gs;
 			static MetaClass()
 			{
 				gs = new TIWPaintHandlerDBNavigator.MetaClass();
@@ -261,6 +267,7 @@ namespace IWDsnPaintHandlers
 				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
+			public static MetaClass gt;
 			static MetaClass()
 			{
 				// Published first, then the handler's static initialisation is forced.
@@ -295,6 +302,7 @@ namespace IWDsnPaintHandlers
 				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
+			public static MetaClass gu;
 			static MetaClass()
 			{
 				gu = new TIWPaintHandlerComboBox32.MetaClass();
@@ -328,6 +336,7 @@ namespace IWDsnPaintHandlers
 				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
+			public static MetaClass gv;
 			static MetaClass()
 			{
 				gv = new TIWPaintHandlerCheckBox32.MetaClass();
@@ -360,6 +369,7 @@ namespace IWDsnPaintHandlers
 				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
+			public static MetaClass gw;
 			static MetaClass()
 			{
 				gw = new TIWPaintHandlerLabel32.MetaClass();
@@ -392,6 +402,7 @@ namespace IWDsnPaintHandlers
 				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
+			public static MetaClass gx;
 			static MetaClass()
 			{
 				gx = new TIWPaintHandlerListBox32.MetaClass();
@@ -425,6 +436,7 @@ namespace IWDsnPaintHandlers
 				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
+			public static MetaClass gy;
 			static MetaClass()
 			{
 				gy = new TIWPaintHandlerMemo32.MetaClass();
@@ -457,6 +469,7 @@ namespace IWDsnPaintHandlers
 				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
+			public static MetaClass gz;
 			static MetaClass()
 			{
 				gz = new TIWPaintHandlerText32.MetaClass();
@@ -490,6 +503,7 @@ namespace IWDsnPaintHandlers
 				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
+			public static MetaClass ha;
 			static MetaClass()
 			{
 				ha = new TIWPaintHandlerImage32.MetaClass();
@@ -522,6 +536,7 @@ namespace IWDsnPaintHandlers
 				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
+			public static MetaClass hb;
 			static MetaClass()
 			{
 				hb = new TIWPaintHandlerRadioGroup32.MetaClass();
@@ -556,6 +571,7 @@ namespace IWDsnPaintHandlers
 				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
+			public static MetaClass hc;
 			static MetaClass()
 			{
 				hc = new TIWPaintHandlerLabelWAP.MetaClass();
@@ -589,6 +605,7 @@ namespace IWDsnPaintHandlers
 				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
+			public static MetaClass hd;
 			static MetaClass()
 			{
 				hd = new TIWPaintHandlerEditWAP.MetaClass();
@@ -621,6 +638,7 @@ namespace IWDsnPaintHandlers
 				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
+			public static MetaClass he;
 			static MetaClass()
 			{
 				he = new TIWPaintHandlerCheckBoxWAP.MetaClass();
@@ -653,6 +671,7 @@ namespace IWDsnPaintHandlers
 				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
+			public static MetaClass hf;
 			static MetaClass()
 			{
 				hf = new TIWPaintHandlerComboBoxWAP.MetaClass();
@@ -685,6 +704,7 @@ namespace IWDsnPaintHandlers
 				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
+			public static MetaClass hg;
 			static MetaClass()
 			{
 				hg = new TIWPaintHandlerListBoxWAP.MetaClass();
@@ -718,6 +738,7 @@ namespace IWDsnPaintHandlers
 				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
+			public static MetaClass hh;
 			static MetaClass()
 			{
 				hh = new TIWPaintHandlerImageWAP.MetaClass();
@@ -750,6 +771,7 @@ namespace IWDsnPaintHandlers
 				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
+			public static MetaClass hi;
 			static MetaClass()
 			{
 				hi = new TIWPaintHandlerCSNavigator.MetaClass();
@@ -783,6 +805,7 @@ namespace IWDsnPaintHandlers
 				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
+			public static MetaClass hj;
 			static MetaClass()
 			{
 				hj = new TIWPaintHandlerButton32.MetaClass();
@@ -816,6 +839,7 @@ namespace IWDsnPaintHandlers
 				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
+			public static MetaClass hk;
 			static MetaClass()
 			{
 				hk = new TIWPaintHandlerList32.MetaClass();
@@ -849,6 +873,7 @@ namespace IWDsnPaintHandlers
 				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
+			public static MetaClass hl;
 			static MetaClass()
 			{
 				hl = new TIWPaintHandlerLink32.MetaClass();
@@ -882,6 +907,7 @@ namespace IWDsnPaintHandlers
 				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
+			public static MetaClass hm;
 			static MetaClass()
 			{
 				hm = new TIWPaintHandlerRadioButton32.MetaClass();
@@ -914,6 +940,7 @@ namespace IWDsnPaintHandlers
 				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
+			public static MetaClass hn;
 			static MetaClass()
 			{
 				hn = new TIWPaintHandlerRectangle32.MetaClass();
@@ -946,6 +973,7 @@ namespace IWDsnPaintHandlers
 				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
+			public static MetaClass ho;
 			static MetaClass()
 			{
 				ho = new TIWPaintHandlerFile32.MetaClass();
@@ -978,6 +1006,7 @@ namespace IWDsnPaintHandlers
 				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
+			public static MetaClass hp;
 			static MetaClass()
 			{
 				hp = new TIWPaintHandlerRegion.MetaClass();
@@ -1012,6 +1041,7 @@ namespace IWDsnPaintHandlers
 				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
+			public static MetaClass hq;
 			static MetaClass()
 			{
 				hq = new TIWPaintHandlerRegion32.MetaClass();
@@ -1044,6 +1074,7 @@ namespace IWDsnPaintHandlers
 				FClassParent = TIWPaintHandlerDsn.MetaTIWPaintHandlerDsn.Instance;
 			}
 			
+			public static MetaClass hr;
 			static MetaClass()
 			{
 				hr = new TIWPaintHandlerRadioButtonWAP.MetaClass();

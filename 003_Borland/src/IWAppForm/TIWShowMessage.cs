@@ -16,7 +16,7 @@ namespace IWAppForm
       activeForm = WebApplication.ActiveForm as TIWAppForm;
       // Only acts when the active form is itself a message form; pressing OK from any other state
       // leaves the form stack alone.
-      if (Borland.Vcl.Units.SysUtils.SameText(Borland.Vcl.TControl.ClassName((Borland.Vcl.TControl.__n4ca8c4fc9c8d6b046098b255)(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(activeForm) as TIWAppForm.MetaClass)), "TIWShowMessage"))
+      if (Borland.Vcl.Units.SysUtils.SameText(Borland.Vcl.TControl.ClassName((Borland.Vcl.TControl.__n4ca8c4fc9c8d6b046098b255)(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(activeForm) as TIWAppForm.dk)), "TIWShowMessage"))
       {
         // Releasing the message form may leave no active form, which is checked next.
         activeForm.Release();
@@ -84,7 +84,7 @@ namespace IWAppForm
     }
 
     [TIdentifierAttribute("CreateNew")]
-    public TIWShowMessage(System.ComponentModel.Component AOwner, [InAttribute] int ADummy = 0, [InAttribute] IWBaseForm.TIWBaseForm.TCreateMode ACreateMode = 0)
+    public TIWShowMessage(System.ComponentModel.Component AOwner, [InAttribute] int ADummy = 0, [InAttribute] IWBaseForm.xn ACreateMode = 0)
       : base(AOwner, ADummy, ACreateMode)
     {
     }

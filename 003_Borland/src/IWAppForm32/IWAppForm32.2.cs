@@ -17,6 +17,7 @@ namespace IWAppForm32
 		[CLSCompliant(false)]
 		public new partial class rm : IWForm32.TIWForm32.rc
 		{
+			public static rm ban;
 			#region Constructors
 
 			/// <summary>
@@ -62,7 +63,7 @@ namespace IWAppForm32
 			/// <summary>
 			/// Same defaults as the TIWForm32 form: ADummy is 0 and c is the form kind's default.
 			/// </summary>
-			public override Object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [In] [DefaultParameterValue(0)] int ADummy, [In] [DefaultParameterValue(TIWBaseForm.xs.@default)] TIWBaseForm.xs c)
+			public override Object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [In] [DefaultParameterValue(0)] int ADummy, [In] [DefaultParameterValue(IWBaseForm.xn.@default)] IWBaseForm.xn c)
 			{
 				Object result = new TIWAppForm32(AOwner, ADummy, c);
 				return result;
@@ -79,6 +80,7 @@ namespace IWAppForm32
 		[ComVisible(false)]
 		public new partial class rn : TIWAppForm32.rm
 		{
+			public static rn bao;
 			#region Constructors
 
 			/// <summary>
@@ -109,7 +111,7 @@ namespace IWAppForm32
 			/// <summary>
 			/// Both creation forms are overridden, so either path yields a TIWShowMessage32.
 			/// </summary>
-			public override Object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [In] [DefaultParameterValue(0)] int ADummy, [In] [DefaultParameterValue(TIWBaseForm.xs.@default)] TIWBaseForm.xs c)
+			public override Object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [In] [DefaultParameterValue(0)] int ADummy, [In] [DefaultParameterValue(IWBaseForm.xn.@default)] IWBaseForm.xn c)
 			{
 				Object result = new TIWShowMessage32(AOwner, ADummy, c);
 				return result;

@@ -40,10 +40,10 @@ namespace IWAppForm32
 			base.GenerateForm(AStream);
 		}
 
-		public override TIWBaseForm.MetaClass MessageForm()
+		public override TIWBaseForm.gq MessageForm()
 		{
-			TIWBaseForm.MetaClass result;
-			result = TIWShowMessage32.MetaClass.Instance;
+			TIWBaseForm.gq result;
+			result = TIWShowMessage32.rn.bao;
 			return result;
 		}
 
@@ -73,7 +73,7 @@ namespace IWAppForm32
 		}
 
 		[TIdentifier("CreateNew")]
-		public TIWAppForm32(System.ComponentModel.Component AOwner, [In, Optional] int ADummy, [In, Optional] TIWBaseForm.ConstructorMarker AMarker) : base(AOwner, ADummy, AMarker)
+		public TIWAppForm32(System.ComponentModel.Component AOwner, [In, Optional] int ADummy, [In, Optional] IWBaseForm.xn AMarker) : base(AOwner, ADummy, AMarker)
 		{
 		}
 	}
@@ -88,7 +88,7 @@ namespace IWAppForm32
 			Self = WebApplication.ActiveForm as TIWAppForm32;
 			// Acts only when the active form is exactly TIWShowMessage32, matched by class name,
 			// so a subclass is not released here.
-			if (SysUtils.SameText(TControl.ClassName((TControl.MetaClass)(Borland.Delphi.Units.System.GetMetaFromObject(Self) as TIWAppForm32.MetaClass)), "TIWShowMessage32"))
+			if (SysUtils.SameText(TControl.ClassName((TControl.MetaClass)(Borland.Delphi.Units.System.GetMetaFromObject(Self) as TIWAppForm32.rm)), "TIWShowMessage32"))
 			{
 				Self.Release();
 				if (WebApplication.ActiveForm == null)
@@ -150,7 +150,7 @@ namespace IWAppForm32
 		}
 
 		[TIdentifier("CreateNew")]
-		public TIWShowMessage32(System.ComponentModel.Component AOwner, [In, Optional] int ADummy, [In, Optional] TIWBaseForm.ConstructorMarker AMarker) : base(AOwner, ADummy, AMarker)
+		public TIWShowMessage32(System.ComponentModel.Component AOwner, [In, Optional] int ADummy, [In, Optional] IWBaseForm.xn AMarker) : base(AOwner, ADummy, AMarker)
 		{
 		}
 	}

@@ -168,7 +168,7 @@ namespace IWApplication
                 // Raises if a session with the same AppID is already stored; the list would reject
                 // the duplicate anyway, but this check gives a clearer error before the session
                 // gets locked.
-                InException.EInException.IfAssigned(IWException.EIWException.EIWExceptionClass.Instance, FSessions.LookUp(ASession.AppID), "An internal error occurred in TIWSessions.AddSession.");
+                InException.EInException.IfAssigned(IWException.EIWException.__ClassType.Instance, FSessions.LookUp(ASession.AppID), "An internal error occurred in TIWSessions.AddSession.");
                 // The session is locked before it becomes visible in the store, so no other thread
                 // can take it first; the caller owns that lock.
                 ASession.Lock();

@@ -271,15 +271,15 @@ namespace IWApplication
             {
                 // A form that requires a secure or non-secure connection raises an exception when
                 // the request does not match.
-                EInException.IfFalse(EIWException.cb.alj, SecureMode, RSSecureModeRequired);
+                EInException.IfFalse(EIWException.__ClassType.Instance, SecureMode, RSSecureModeRequired);
             }
             else if ((s.ConnectionMode == TIWConnectionMode.cmNonSecure))
             {
-                EInException.IfTrue(EIWException.cb.alj, SecureMode, RSNonSecureModeRequired);
+                EInException.IfTrue(EIWException.__ClassType.Instance, SecureMode, RSNonSecureModeRequired);
             }
             else
             {
-                EInException.Toss(EIWException.cb.alj, "Unknown Connection mode");
+                EInException.Toss(EIWException.__ClassType.Instance, "Unknown Connection mode");
             }
 
             if (t)
@@ -297,7 +297,7 @@ namespace IWApplication
                     {
                         // A blank base form is created so that ShowMessage has an active form to
                         // attach to.
-                        SetActiveForm(new TIWBaseForm(this, 0, default(TIWBaseForm.xs)));
+                        SetActiveForm(new TIWBaseForm(this, 0, default(IWBaseForm.xn)));
                     }
                     ShowMessage(l);
                 }
@@ -331,7 +331,7 @@ namespace IWApplication
                 {
                     // The check and the increment happen inside the same critical section, so two
                     // requests cannot both pass at a count of 4.
-                    EInException.IfTrue(EIWException.cb.alj, (GSessionCount >= 5), RSDoodle);
+                    EInException.IfTrue(EIWException.__ClassType.Instance, (GSessionCount >= 5), RSDoodle);
                     GSessionCount++;
                 }
                 finally
@@ -610,7 +610,7 @@ namespace IWApplication
                         break;
                     case TIWUnknownBrowserAction.ubReject:
                         //throw an exception if we don't like this type of browser
-                        EInException.Toss(EIWException.cb.alj, RSUnknownBrowserType);
+                        EInException.Toss(EIWException.__ClassType.Instance, RSUnknownBrowserType);
                         break;
                 }
             }
@@ -1165,7 +1165,7 @@ namespace IWApplication
                     // The message page is a new form created through the active form's message
                     // form class; it uses IWShowMessage.html unless a template is given.
                     // ActiveForm must not be null here.
-                    tmpForm = (ActiveForm as TIWBaseForm).MessageForm().Create(this, -1, default(TIWBaseForm.xs)) as TIWBaseForm;
+                    tmpForm = (ActiveForm as TIWBaseForm).MessageForm().Create(this, -1, default(IWBaseForm.xn)) as TIWBaseForm;
                     IWBaseForm.Units.IWBaseForm.MessageFormInterface(tmpForm).InitializeAndShow(AMsg, ATemplate, AType);
                     break;
             }
@@ -2172,6 +2172,7 @@ namespace IWApplication
         [System.Runtime.InteropServices.ComVisible(false)]
         public partial class MetaTIWApplication : IWVCLComponent.TIWVCLComponent.aq
         {
+            public static MetaTIWApplication amg;
             public MetaTIWApplication() : base()
             {
                 FInstanceTypeHandle = typeof(IWApplication.TIWApplication).TypeHandle;

@@ -125,6 +125,7 @@ namespace IWBaseLayoutComponent
         [ComVisible(false)]
         public partial class MetaTIWBaseLayoutComponent : IWVCLComponent.TIWVCLComponent.aq
         {
+            public static MetaTIWBaseLayoutComponent Instance;
             public MetaTIWBaseLayoutComponent() : base()
             {
                 FInstanceTypeHandle = typeof(TIWBaseLayoutComponent).TypeHandle;

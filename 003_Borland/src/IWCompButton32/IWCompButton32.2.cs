@@ -16,6 +16,7 @@ namespace IWCompButton32
 		[ComVisible(false)]
 		public new partial class ri : IWControl32.TIWCustomControl32.re
 		{
+			public static ri baj;
 			#region Constructors
 
 			/// <summary>
@@ -55,6 +56,7 @@ namespace IWCompButton32
 		[CLSCompliant(false)]
 		public new partial class rj : TIWCustomButton32.ri
 		{
+			public static rj bak;
 			#region Constructors
 
 			/// <summary>

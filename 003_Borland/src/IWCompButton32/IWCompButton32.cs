@@ -57,7 +57,7 @@ namespace IWCompButton32
 			result = new IWHTMLTag.TIWHTMLTag("INPUT", null, IWMarkupLanguageTag.TIWMarkupLanguageTag.ClosingTag.None);
 			try
 			{
-				result.AddStringParam("VALUE", TextToHTML(Borland.Delphi.Units.System.GetMetaFromObject(this) as TIWCustomButton32.MetaClass, Caption, true, false));
+				result.AddStringParam("VALUE", TextToHTML(Borland.Delphi.Units.System.GetMetaFromObject(this) as TIWCustomButton32.ri, Caption, true, false));
 				result.AddStringParam("NAME", HTMLName);
 				switch (ButtonType)
 				{

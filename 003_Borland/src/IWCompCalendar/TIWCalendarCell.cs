@@ -96,7 +96,7 @@ namespace IWCompCalendar
 			// column layout.
 			if (!Visible)
 			{
-				Result = new TIWHTMLTag("TD", (TIWMarkupLanguageElement)null, default(TIWMarkupLanguageTag.xq));
+				Result = new TIWHTMLTag("TD", (TIWMarkupLanguageElement)null, default(IWMarkupLanguageTag.xm));
 				try
 				{
 					Result.Contents.AddText("&nbsp;", false);
@@ -146,7 +146,7 @@ namespace IWCompCalendar
 					{
 						AText = Text;
 					}
-					Result = new TIWHTMLTag(SWSystem.Units.SWSystem.iif(Header, "TH", "TD"), (TIWMarkupLanguageElement)null, default(TIWMarkupLanguageTag.xq));
+					Result = new TIWHTMLTag(SWSystem.Units.SWSystem.iif(Header, "TH", "TD"), (TIWMarkupLanguageElement)null, default(IWMarkupLanguageTag.xm));
 					try
 					{
 						Result.Add(VAlign);

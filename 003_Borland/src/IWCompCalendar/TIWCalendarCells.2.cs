@@ -18,6 +18,7 @@ namespace IWCompCalendar
         [CLSCompliant(false)]
         public partial class TIWCalendarCellsMeta : TOwnedCollection.__n8a68af197ef94bce945cea73
         {
+            public static TIWCalendarCellsMeta bvc;
             public TIWCalendarCellsMeta()
             {
                 FInstanceTypeHandle = typeof(TIWCalendarCells).TypeHandle;

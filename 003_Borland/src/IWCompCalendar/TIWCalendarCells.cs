@@ -11,6 +11,7 @@ namespace IWCompCalendar
 		[ComVisible(false)]
 		[CLSCompliant(false)]
 		public partial class TIWCalendarCellsClass : TOwnedCollection.__n8a68af197ef94bce945cea73 {
+			public static TIWCalendarCellsClass Instance;
 			public TIWCalendarCellsClass() {
 				FInstanceTypeHandle = typeof(TIWCalendarCells).TypeHandle;
 				FClassParent = TOwnedCollection.__n8a68af197ef94bce945cea73.__nb235c1e93c71e7796b98d39c;

@@ -83,7 +83,7 @@ namespace IWCompCheckBoxWAP
 
 			if (AContext.PageContext.OutputTagType == TIWWAPOutputTagType.wotXHTMLMP)
 			{
-				Result = new TIWWAPTag("input", null, TIWMarkupLanguageTag.xq.ccNative);
+				Result = new TIWWAPTag("input", null, IWMarkupLanguageTag.xm.cal);
 				try
 				{
 					Result.AddStringParam("type", "checkbox");

@@ -157,7 +157,7 @@ namespace IWCompCheckbox
         /// </summary>
         protected internal override IWXMLTag.TIWXMLTag RenderAsync(IWRenderContext.TIWBaseHTMLComponentContext AContext)
         {
-            IWXMLTag.TIWXMLTag Result = new IWXMLTag.TIWXMLTag("control", (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, IWMarkupLanguageTag.TIWMarkupLanguageTag.xq.cxOpeningAndClosing);
+            IWXMLTag.TIWXMLTag Result = new IWXMLTag.TIWXMLTag("control", (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, IWMarkupLanguageTag.xm.cal);
             try
             {
                 Result.AddStringParam("id", HTMLName);

@@ -151,7 +151,7 @@ namespace IWCompListBoxWAP
 			// of the current entry.
 			if (Editable == true)
 			{
-				Result = new IWWapTag.TIWWAPTag("select", IWMarkupLanguageTag.TIWCloseTag.Required, null, default(IWWapTag.TIWWAPTag.xu));
+				Result = new IWWapTag.TIWWAPTag("select", IWMarkupLanguageTag.TIWCloseTag.Required, null, default(IWWapTag.xw));
 				try
 				{
 					Result.AddStringParam("name", Name);
@@ -420,7 +420,7 @@ namespace IWCompListBoxWAP
 			}
 			else
 			{
-				Result = new IWWapTag.TIWWAPTag("select", null, default(IWMarkupLanguageTag.TIWMarkupLanguageTag.xq));
+				Result = new IWWapTag.TIWWAPTag("select", null, default(IWMarkupLanguageTag.xm));
 				try
 				{
 					Result.AddStringParam("name", Name);
@@ -458,7 +458,7 @@ namespace IWCompListBoxWAP
 								LLabel.AddStringParam("selected", "selected");
 							}
 							LLabel.AddStringParam("value", S);
-							LLabel.Contents.AddText(IWBaseWAPControl.TIWBaseWAPControl.TextToWML(Borland.Delphi.Units.System.GetMetaFromObject(this) as TIWCustomComboBoxWAP.wf, FValue, true, false), false);
+							LLabel.Contents.AddText(IWBaseWAPControl.TIWBaseWAPControl.TextToWML(Borland.Delphi.Units.System.GetMetaFromObject(this) as TIWCustomComboBoxWAP.TIWCustomComboBoxWAPClassType, FValue, true, false), false);
 						}
 					}
 					else
@@ -765,7 +765,7 @@ namespace IWCompListBoxWAP
 			}
 			else
 			{
-				Result = new IWWapTag.TIWWAPTag("select", null, default(IWMarkupLanguageTag.TIWMarkupLanguageTag.xq));
+				Result = new IWWapTag.TIWWAPTag("select", null, default(IWMarkupLanguageTag.xm));
 				try
 				{
 					Result.AddStringParam("name", Name);
@@ -809,7 +809,7 @@ namespace IWCompListBoxWAP
 								LLabel.AddStringParam("selected", "selected");
 							}
 							LLabel.AddStringParam("value", S);
-							LLabel.Contents.AddText(IWBaseWAPControl.TIWBaseWAPControl.TextToWML(Borland.Delphi.Units.System.GetMetaFromObject(this) as TIWCustomListBoxWAP.wg, FValue, true, false), false);
+							LLabel.Contents.AddText(IWBaseWAPControl.TIWBaseWAPControl.TextToWML(Borland.Delphi.Units.System.GetMetaFromObject(this) as TIWCustomListBoxWAP.TIWCustomListBoxWAPClassType, FValue, true, false), false);
 						}
 					}
 					else

@@ -14,6 +14,7 @@ namespace IWCompListBoxWAP
 		[System.CLSCompliant(false)]
 		new public partial class TIWComboBoxWAPClassType : TIWCustomComboBoxWAP.TIWCustomComboBoxWAPClassType
 		{
+			public static TIWComboBoxWAPClassType ClassInstance;
 			/// <summary>
 			/// Class reference for TIWComboBoxWAP. Its parent is the custom combo box reference.
 			/// </summary>

@@ -15,6 +15,7 @@ namespace IWCompListBoxWAP
 		[System.CLSCompliant(false)]
 		new public partial class TIWCustomComboBoxWAPClassType : TIWCustomListComboWAP.TIWCustomListComboWAPClassType
 		{
+			public static TIWCustomComboBoxWAPClassType ClassInstance;
 			/// <summary>
 			/// Class reference for TIWCustomComboBoxWAP. It chains to the list/combo reference.
 			/// </summary>

@@ -15,6 +15,7 @@ namespace IWCompListBoxWAP
 		[System.CLSCompliant(false)]
 		new public partial class TIWCustomListBoxWAPClassType : TIWCustomListComboWAP.TIWCustomListComboWAPClassType
 		{
+			public static TIWCustomListBoxWAPClassType ClassInstance;
 			/// <summary>
 			/// Class reference for TIWCustomListBoxWAP. It is a sibling of the combo box reference
 			/// under the list/combo reference.

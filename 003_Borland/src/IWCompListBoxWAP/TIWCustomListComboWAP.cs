@@ -22,6 +22,7 @@ namespace IWCompListBoxWAP
 		[System.Runtime.InteropServices.ComVisible(false)]
 		new public partial class TIWCustomListComboWAPClassType : TIWCustomControlWAP.vh
 		{
+			public static TIWCustomListComboWAPClassType ClassInstance;
 			/// <summary>
 			/// Class reference for TIWCustomListComboWAP, the shared parent of the combo box and
 			/// list box references.

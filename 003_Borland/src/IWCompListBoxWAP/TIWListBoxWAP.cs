@@ -14,6 +14,7 @@ namespace IWCompListBoxWAP
 		[System.CLSCompliant(false)]
 		new public partial class TIWListBoxWAPClassType : TIWCustomListBoxWAP.TIWCustomListBoxWAPClassType
 		{
+			public static TIWListBoxWAPClassType ClassInstance;
 			/// <summary>
 			/// Class reference for TIWListBoxWAP. Its parent is the custom list box reference.
 			/// </summary>

@@ -16,6 +16,7 @@ namespace IWCompListbox
 		[ComVisible(false)]
 		public new partial class qq : IWControl.TIWCustomControl.kv
 		{
+			public static qq azr;
 			#region Constructors
 
 			/// <summary>
@@ -59,6 +60,7 @@ namespace IWCompListbox
 		[CLSCompliant(false)]
 		public new partial class qr : Borland.Vcl.TStringList.__nc06299aa81f37dc9f40982cd
 		{
+			public static qr azs;
 			#region Constructors
 
 			/// <summary>
@@ -100,6 +102,7 @@ namespace IWCompListbox
 		[CLSCompliant(false)]
 		public new partial class qs : TIWCustomListCombo.qq
 		{
+			public static qs azt;
 			#region Constructors
 
 			/// <summary>
@@ -139,6 +142,7 @@ namespace IWCompListbox
 		[ComVisible(false)]
 		public new partial class qt : TIWCustomListCombo.qq
 		{
+			public static qt azu;
 			#region Constructors
 
 			/// <summary>
@@ -179,6 +183,7 @@ namespace IWCompListbox
 		[CLSCompliant(false)]
 		public new partial class qu : TIWCustomComboBox.qt
 		{
+			public static qu azv;
 			#region Constructors
 
 			/// <summary>
@@ -216,6 +221,7 @@ namespace IWCompListbox
 		[CLSCompliant(false)]
 		public new partial class qv : TIWCustomListbox.qs
 		{
+			public static qv azw;
 			#region Constructors
 
 			/// <summary>

@@ -309,7 +309,7 @@ namespace IWGrids {
             bool FreeContext;
             if (!Visible) {
                 Self = new IWHTMLTag.TIWHTMLTag("TD", null, 
-                    default(IWMarkupLanguageTag.TIWMarkupLanguageTag.xq));
+                    default(IWMarkupLanguageTag.xm));
                 try {
                     if (Grid is TIWGrid && !((TIWGrid)Grid).ShowEmptyCells) {
                         Self.Contents.AddText("", false);
@@ -391,7 +391,7 @@ namespace IWGrids {
                 }
                 if (!RawText) {
                     AText = TIWBaseHTMLControl.TextToHTML(
-                        TIWBaseHTMLControl.kg.atj, AText, true, false);
+                        TIWBaseHTMLControl.dz.bhe, AText, true, false);
                 }
                 if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(SysUtils.Trim(AText), "") == 0 && 
                         Result == null) {
@@ -401,7 +401,7 @@ namespace IWGrids {
                 }
                 AText = SWSystem.Units.SWSystem.iif(lEmpty, "", AText);
                 Self = new IWHTMLTag.TIWHTMLTag(SWSystem.Units.SWSystem.iif(Header, "TH", "TD"), null, 
-                    default(IWMarkupLanguageTag.TIWMarkupLanguageTag.xq));
+                    default(IWMarkupLanguageTag.xm));
                 if (!(Grid is IWGrids.TIWGrid) || ((IWGrids.TIWGrid)Grid).ShowEmptyCells || !lEmpty) {
                     try {
                         Self.Add(extraAttributes);

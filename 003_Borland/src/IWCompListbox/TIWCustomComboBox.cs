@@ -151,7 +151,7 @@ namespace IWCompListbox {
             TIWMarkupLanguageTag newTag;
             int last;
             TIWMarkupLanguageTag itemsTag;
-            TIWXMLTag Result = new TIWXMLTag("control",null,TIWMarkupLanguageTag.xq.xqmNORMAL);
+            TIWXMLTag Result = new TIWXMLTag("control",null,IWMarkupLanguageTag.xm.cal);
             try {
                 Result.AddStringParam("id",this.HTMLName);
                 Result.AddStringParam("type","IWCOMBOBOX");
@@ -221,7 +221,7 @@ namespace IWCompListbox {
             if (this.Editable || ( !this.NonEditableAsLabel)) {
                 switch (this.FStyle) {
                     case TIWCustomComboBoxStyle.stNormal :
-                        Result = new TIWHTMLTag("SELECT",null,TIWMarkupLanguageTag.xq.xqmNORMAL);
+                        Result = new TIWHTMLTag("SELECT",null,IWMarkupLanguageTag.xm.cal);
                         try {
                             Result.AddStringParam("NAME", this.HTMLName);
                             Result.AddIntegerParam("SIZE",1);
@@ -301,7 +301,7 @@ namespace IWCompListbox {
                     // INPUT carries the posted value under HTMLName, starting from the current
                     // ItemIndex.
                     case TIWCustomComboBoxStyle.stEnhanced :
-                        Result = new TIWHTMLTag("SPAN",null,TIWMarkupLanguageTag.xq.xqmNORMAL);
+                        Result = new TIWHTMLTag("SPAN",null,IWMarkupLanguageTag.xm.cal);
                         try {
                             ctrl = Result.Contents.AddTag("INPUT",false);
                             ctrl.AddStringParam("NAME", this.HTMLName);

@@ -76,6 +76,7 @@ namespace IWCompMenu
 		ComVisible(false)]
 		public partial class lp : __na21253d601aa31a4612b438b
 		{
+			public static lp aus;
 			static lp()
 			{
 				aus = new lp();
@@ -477,6 +478,7 @@ namespace IWCompMenu
 		ComVisible(false)]
 		public partial class lo : TIWMenuStyle.lp
 		{
+			public static lo aur;
 			static lo()
 			{
 				aur = new lo();

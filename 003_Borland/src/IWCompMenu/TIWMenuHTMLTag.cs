@@ -31,17 +31,17 @@ using SWSystem;
 using IWCompMenu;
 namespace IWCompMenu { 
   partial class TIWMenuHTMLTag : IWHTMLTag.TIWHTMLTag {
-    public TIWMenuHTMLTag(TIWMenu AMenu, Borland.Vcl.TMenuItem AMenuItem) : base(string.Intern("table"), null, IWMarkupLanguageTag.TIWMarkupLanguageTag.xm.iwText) {
+    public TIWMenuHTMLTag(TIWMenu AMenu, Borland.Vcl.TMenuItem AMenuItem) : base(string.Intern("table"), null, IWMarkupLanguageTag.xm.cal) {
       FIWMenu = AMenu;
       FMenuItem = AMenuItem;
     }
     
     [Borland.Delphi.TIdentifierAttribute("CreateHTMLTag")]
-    public TIWMenuHTMLTag([In] string ATag, [In, DefaultParameterValue(IWMarkupLanguageTag.TIWCloseTag.cbTrue)] IWMarkupLanguageTag.TIWCloseTag AClosingTag, [In, DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In, DefaultParameterValue(IWHTMLTag.TIWHTMLTag.xt.iwText)] IWHTMLTag.TIWHTMLTag.xt AFormat) : base(ATag, AClosingTag, AParentElement, AFormat) {
+    public TIWMenuHTMLTag([In] string ATag, [In, DefaultParameterValue(IWMarkupLanguageTag.TIWCloseTag.cbTrue)] IWMarkupLanguageTag.TIWCloseTag AClosingTag, [In, DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In, DefaultParameterValue(IWHTMLTag.xo.can)] IWHTMLTag.xo AFormat) : base(ATag, AClosingTag, AParentElement, AFormat) {
     }
     
     [Borland.Delphi.TIdentifierAttribute("CreateTag")]
-    public TIWMenuHTMLTag([In] string ATag, [In, DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In, DefaultParameterValue(IWMarkupLanguageTag.TIWMarkupLanguageTag.xm.iwText)] IWMarkupLanguageTag.TIWMarkupLanguageTag.xm AFormat) : base(ATag, AParentElement, AFormat) {
+    public TIWMenuHTMLTag([In] string ATag, [In, DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In, DefaultParameterValue(IWMarkupLanguageTag.xm.cal)] IWMarkupLanguageTag.xm AFormat) : base(ATag, AParentElement, AFormat) {
     }
     
     public string generateMenu(IWRenderContext.TIWComponent40Context AContext, IWHTMLTag.TIWHTMLTag emptyElement, TIWMenuStyle menuStyle, [DefaultParameterValue(0)] int AIdent) {
@@ -83,7 +83,7 @@ namespace IWCompMenu {
             }
             else {
               if(FIWDivOpenForm == null) {
-                FIWDivOpenForm = new IWHTMLTag.TIWHTMLTag(string.Intern("div"), null, IWMarkupLanguageTag.TIWMarkupLanguageTag.xm.iwText);
+                FIWDivOpenForm = new IWHTMLTag.TIWHTMLTag(string.Intern("div"), null, IWMarkupLanguageTag.xm.cal);
                 Contents.AddTagAsObject(FIWDivOpenForm, false);
               }
               
@@ -101,7 +101,7 @@ namespace IWCompMenu {
         }
         else {
           if(FIWDivOpenForm == null) {
-            FIWDivOpenForm = new IWHTMLTag.TIWHTMLTag(string.Intern("div"), null, IWMarkupLanguageTag.TIWMarkupLanguageTag.xm.iwText);
+            FIWDivOpenForm = new IWHTMLTag.TIWHTMLTag(string.Intern("div"), null, IWMarkupLanguageTag.xm.cal);
             Contents.AddTagAsObject(FIWDivOpenForm, false);
           }
           
@@ -327,11 +327,12 @@ namespace IWCompMenu {
     
     [System.CLSCompliant(false)]
     [System.Runtime.InteropServices.ComVisible(false)]
-    public partial class TIWMenuHTMLTagMeta : IWHTMLTag.TIWHTMLTag.ka {
+    public partial class TIWMenuHTMLTagMeta : IWHTMLTag.TIWHTMLTag.TIWHTMLTagClass {
+      public static TIWMenuHTMLTagMeta bon;
       #region TIWMenuHTMLTagMeta Constructors 
       public TIWMenuHTMLTagMeta()  {
         FInstanceTypeHandle = typeof(TIWMenuHTMLTag).TypeHandle;
-        FClassParent = IWHTMLTag.TIWHTMLTag.ka.bnc;
+        FClassParent = IWHTMLTag.TIWHTMLTag.TIWHTMLTagClass.bgz;
       }
       
       #endregion
@@ -351,13 +352,13 @@ namespace IWCompMenu {
       }
       
       
-      public virtual object CreateHTMLTag([In] string ATag, [In, DefaultParameterValue(IWMarkupLanguageTag.TIWCloseTag.cbTrue)] IWMarkupLanguageTag.TIWCloseTag AClosingTag, [In, DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In, DefaultParameterValue(IWHTMLTag.TIWHTMLTag.xt.iwText)] IWHTMLTag.TIWHTMLTag.xt AFormat) {
+      public virtual object CreateHTMLTag([In] string ATag, [In, DefaultParameterValue(IWMarkupLanguageTag.TIWCloseTag.cbTrue)] IWMarkupLanguageTag.TIWCloseTag AClosingTag, [In, DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In, DefaultParameterValue(IWHTMLTag.xo.can)] IWHTMLTag.xo AFormat) {
         object Result = new TIWMenuHTMLTag(ATag, AClosingTag, AParentElement, AFormat);
         return Result;
       }
       
       
-      public override object __n1d7dfa90ecd375227e888a14([In] string ATag, [In, DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In, DefaultParameterValue(IWMarkupLanguageTag.TIWMarkupLanguageTag.xm.iwText)] IWMarkupLanguageTag.TIWMarkupLanguageTag.xm AFormat) {
+      public override object __n1d7dfa90ecd375227e888a14([In] string ATag, [In, DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In, DefaultParameterValue(IWMarkupLanguageTag.xm.cal)] IWMarkupLanguageTag.xm AFormat) {
         object Result = new TIWMenuHTMLTag(ATag, AParentElement, AFormat);
         return Result;
       }

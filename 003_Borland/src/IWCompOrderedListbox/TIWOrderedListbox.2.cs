@@ -15,6 +15,7 @@ namespace IWCompOrderedListbox
 		[ComVisible(false)]
 		public new partial class ra : IWControl.TIWCustomControl.kv
 		{
+			public static ra bab;
 			#region Constructors
 
 			/// <summary>

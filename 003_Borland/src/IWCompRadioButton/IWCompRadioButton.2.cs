@@ -21,6 +21,7 @@ namespace IWCompRadioButton
 		[CLSCompliant(false)]
 		public partial class TIWCustomRadioButtonMeta: TIWCustomControl.kv
 		{
+			public static TIWCustomRadioButtonMeta bci;
 			/// <summary>
 			/// Each metaclass records the instance type handle and its parent metaclass, so class
 			/// references can walk up the inheritance chain.
@@ -60,6 +61,7 @@ namespace IWCompRadioButton
 		[CLSCompliant(false)]
 		public partial class TIWRadioButtonMeta: TIWCustomRadioButton.TIWCustomRadioButtonMeta
 		{
+			public static TIWRadioButtonMeta bcj;
 			public TIWRadioButtonMeta()
 			  : base()
 			{

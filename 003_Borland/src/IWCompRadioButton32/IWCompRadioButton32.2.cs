@@ -23,6 +23,7 @@ namespace IWCompRadioButton32
 		[CLSCompliant(false)]
 		public partial class TIWCustomRadioButton32Meta: TIWCustomControl32.re
 		{
+			public static TIWCustomRadioButton32Meta bck;
 			/// <summary>
 			/// Metaclass for the 32 variant of the custom radio button. Its parent is the shared
 			/// metaclass of the 32 base control.
@@ -60,6 +61,7 @@ namespace IWCompRadioButton32
 		[CLSCompliant(false)]
 		public partial class TIWRadioButton32Meta: TIWCustomRadioButton32.TIWCustomRadioButton32Meta
 		{
+			public static TIWRadioButton32Meta bcl;
 			public TIWRadioButton32Meta()
 			  : base()
 			{

@@ -10,7 +10,6 @@ namespace IWCompRadioButton32 {
     using IWFont;
     using IWTypes;
     using IWRenderContext;
-    using SWSystem.Units;
     using Borland.Vcl.Units;
     using IWNETFileParser;
     using IWBaseHTMLControl;

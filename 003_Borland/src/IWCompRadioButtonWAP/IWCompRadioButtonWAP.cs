@@ -77,7 +77,7 @@ namespace IWCompRadioButtonWAP
 			// unstyled radio input tags.
 			if (AContext.PageContext.OutputTagType == TIWWAPOutputTagType.wotXHTMLMP)
 			{
-				Result = new TIWWAPTag("input", null, TIWMarkupLanguageTag.xq.ccNative);
+				Result = new TIWWAPTag("input", null, IWMarkupLanguageTag.xm.cal);
 				try
 				{
 					Result.AddStringParam("type", "radio");

@@ -15,6 +15,7 @@ namespace IWCompText32
 		[ComVisible(false)]
 		public new partial class rg : IWControl32.TIWCustomControl32.re
 		{
+			public static rg bah;
 			#region Constructors
 
 			/// <summary>
@@ -55,6 +56,7 @@ namespace IWCompText32
 		[CLSCompliant(false)]
 		public new partial class rh : TIWCustomText32.rg
 		{
+			public static rh bai;
 			#region Constructors
 
 			/// <summary>

@@ -14,6 +14,7 @@ namespace IWCompTimeEdit
 		[ComVisible(false)]
 		public new partial class qp : IWCompEdit.TIWCustomEdit.nt
 		{
+			public static qp azq;
 			#region Constructors
 
 			/// <summary>

@@ -49,8 +49,9 @@ namespace IWContainer32Layout
 
 		[CLSCompliant(false),
 		ComVisible(false)]
-		public partial class lj : TIWBaseContainerLayout.jy
+		public partial class lj : TIWBaseContainerLayout.MetaClass
 		{
+			public static lj aum;
 			static lj()
 			{
 				aum = new lj();
@@ -60,7 +61,7 @@ namespace IWContainer32Layout
 			public lj()
 			{
 				FInstanceTypeHandle = typeof(TIWContainer32Layout).TypeHandle;
-				FClassParent = TIWBaseContainerLayout.jy.atb;
+				FClassParent = TIWBaseContainerLayout.MetaClass.Instance;
 			}
 
 			/// <summary>

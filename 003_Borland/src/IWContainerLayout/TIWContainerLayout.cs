@@ -155,7 +155,7 @@ namespace IWContainerLayout
 								// becomes a JS string literal.
 								while (vBuffer != null && vBuffer.Length > 0)
 								{
-									vText.Add(IWBaseHTMLControl.TIWBaseHTMLControl.TextToJSStringLiteral(IWBaseHTMLControl.TIWBaseHTMLControl.kg.atj, Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(vBuffer, 1, 128)));
+									vText.Add(IWBaseHTMLControl.TIWBaseHTMLControl.TextToJSStringLiteral(IWBaseHTMLControl.TIWBaseHTMLControl.dz.bhe, Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(vBuffer, 1, 128)));
 									Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53(ref vBuffer, 1, 128);
 								}
 								vText2 = "l='";
@@ -353,12 +353,13 @@ namespace IWContainerLayout
 		}
 
 		[CLSCompliant(false), ComVisible(false)]
-		public partial class kt : IWBaseContainerLayout.TIWBaseContainerLayout.jy
+		public partial class kt : IWBaseContainerLayout.TIWBaseContainerLayout.MetaClass
 		{
+			public static kt atw;
 			public kt() : base()
 			{
 				FInstanceTypeHandle = typeof(TIWContainerLayout).TypeHandle;
-				FClassParent = IWBaseContainerLayout.TIWBaseContainerLayout.jy.atb;
+				FClassParent = IWBaseContainerLayout.TIWBaseContainerLayout.MetaClass.Instance;
 			}
 
 			static kt()

@@ -17,10 +17,11 @@ namespace IWControl {
     [System.Runtime.InteropServices.ComVisible(false)]
     [System.CLSCompliant(false)]
     public class kv : kg {
+      public static kv aty;
       public kv() {
         // Records TIWCustomControl as the type this kv instantiates.
         FInstanceTypeHandle = typeof(IWControl.TIWCustomControl).TypeHandle;
-        FClassParent = IWBaseHTMLControl.TIWBaseHTMLControl.kg.atj;
+        FClassParent = IWBaseHTMLControl.TIWBaseHTMLControl.dz.bhe;
       }
       /// <summary>
       /// Every call builds a new TIWCustomControl owned by AOwner.

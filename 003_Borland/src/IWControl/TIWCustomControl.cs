@@ -789,7 +789,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
       return Result;
    }
 
-   protected internal override TIWBaseComponentContext.MetaTIWBaseComponentContext ComponentContextClass()
+   protected internal override TIWBaseComponentContext.di ComponentContextClass()
    {
       /*TIWBaseComponentContextClass*/var Result = TIWComponent40Context.MetaTIWComponent40Context.Instance;
       return Result;

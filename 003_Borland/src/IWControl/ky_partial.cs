@@ -7,12 +7,13 @@ namespace IWControl
 	public partial class TIWCustomControl : IWBaseHTMLControl.TIWBaseHTMLControl, IWHTML40Interfaces.IIWHTML40Control, IWHTML40Interfaces.IIWHTML40Component, IWBaseInterfaces.IIWBaseComponent, IWBaseHTMLInterfaces.IIWBaseHTMLComponent, IWBaseHTMLInterfaces.IIWBaseHTMLControl
     {
 	[System.Runtime.InteropServices.ComVisibleAttribute(false), System.CLSCompliantAttribute(false)]
-	public class ControlFactory : IWBaseHTMLControl.TIWBaseHTMLControl.kf
+	public class ControlFactory : IWBaseHTMLControl.TIWBaseHTMLControl.dz
 	{
+		public static ControlFactory boa;
 		public ControlFactory() : base()
 		{
 			FInstanceTypeHandle = typeof(TIWCustomControl).TypeHandle;
-			FClassParent = IWBaseHTMLControl.TIWBaseHTMLControl.kf.bnh;
+			FClassParent = IWBaseHTMLControl.TIWBaseHTMLControl.dz.bhe;
 		}
 		/// <summary>
 		/// Builds a new control for the given owner on every call. Nothing is cached.

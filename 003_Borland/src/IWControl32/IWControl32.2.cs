@@ -18,6 +18,7 @@ namespace IWControl32
 		[ComVisible(false)]
 		public new partial class rd : IWBaseHTMLControl.TIWBaseHTMLControlImplementation.kk
 		{
+			public static rd bae;
 			#region Constructors
 
 			/// <summary>
@@ -59,8 +60,9 @@ namespace IWControl32
 	{
 		[CLSCompliant(false)]
 		[ComVisible(false)]
-		public new partial class re : IWBaseHTMLControl.TIWBaseHTMLControl.kg
+		public new partial class re : IWBaseHTMLControl.TIWBaseHTMLControl.dz
 		{
+			public static re baf;
 			#region Constructors
 
 			/// <summary>
@@ -70,7 +72,7 @@ namespace IWControl32
 			public re()
 			{
 				FInstanceTypeHandle = typeof(TIWCustomControl32).TypeHandle;
-				FClassParent = IWBaseHTMLControl.TIWBaseHTMLControl.kg.atj;
+				FClassParent = IWBaseHTMLControl.TIWBaseHTMLControl.dz.bhe;
 			}
 			#endregion
 
@@ -101,6 +103,7 @@ namespace IWControl32
 		[CLSCompliant(false)]
 		public new partial class rf : TIWCustomControl32.re
 		{
+			public static rf bag;
 			#region Constructors
 
 			/// <summary>

@@ -149,9 +149,9 @@ namespace IWControl32
 		/// <summary>
 		/// Chooses the component context type used for this control when it is rendered.
 		/// </summary>
-		protected internal override TIWBaseComponentContext.MetaClass ComponentContextClass()
+		protected internal override TIWBaseComponentContext.di ComponentContextClass()
 		{
-			TIWBaseComponentContext.MetaClass result;
+			TIWBaseComponentContext.di result;
 			result = TIWComponent32Context.MetaClass.Instance;
 			return result;
 		}

@@ -81,7 +81,7 @@ namespace IWDynGrid
 			base.Height = (int) 150;
 			if (! IWKlooch.Units.IWKlooch.GLicense.CanIDoThis(IWKlooch.TLicenseAbility.laDynGrid)) 
 			{
-				InException.EInException.Toss(IWException.EIWException.cb.alj, "Dynamic Grids are not available in this edition of IntraWeb");
+				InException.EInException.Toss(IWException.EIWException.__ClassType.Instance, "Dynamic Grids are not available in this edition of IntraWeb");
 			}
 			FTitleCellProperties = new TIWDefaultDynGridCell(this);
 			FDataCellProperties = new TIWDefaultDynGridCell(this);
@@ -137,7 +137,7 @@ namespace IWDynGrid
 				// WrapTitles is true.
 				Context.AddToInitProc(base.HTMLName + " = new DefineDynGrid(\"" + base.HTMLName + "\", \"" + base.HTMLName + "\", " + base.HTMLName + "_TableLook, " + base.HTMLName + "_DataLook, " + base.HTMLName + "_TitleLook, " + base.HTMLName + "_FilterLook, CSDSFieldNames_" + FData.HTMLName + ", CSDSDataArray_" + FData.HTMLName + ", " + SWSystem.Units.SWSystem.iif(FWrapTitles, "\"\"", "\"nowrap\"") + ")" + "\r\n" + base.HTMLName + ".ImgUp = GImageCache_" + base.HTMLName + "_ImgUp;" + "\r\n" + base.HTMLName + ".ImgDown = GImageCache_" + base.HTMLName + "_ImgDown;" + "\r\n" + base.HTMLName + ".ImgBlank = GImageCache_" + base.HTMLName + "_ImgBlank;" + "\r\n" + base.HTMLName + ".InitTable();" + "\r\n" + base.HTMLName + ".RenderTable();");
 			}
-			__result = new IWHTMLTag.TIWHTMLTag("DIV", null, default(IWMarkupLanguageTag.TIWMarkupLanguageTag.xq));
+			__result = new IWHTMLTag.TIWHTMLTag("DIV", null, default(IWMarkupLanguageTag.xm));
 			try 
 			{
 				__result.AddStringParam("NAME", base.HTMLName);

@@ -31,8 +31,9 @@ namespace IWDynGrid
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
-		new public partial class TIWCustomDynGridClassType : TIWCustomControl.TIWCustomControlClassType
+		new public partial class TIWCustomDynGridClassType : TIWCustomControl.kv
 		{
+			public static TIWCustomDynGridClassType ClassInstance;
 			/// <summary>
 			/// Class reference for TIWCustomDynGrid, linked to TIWCustomControl's reference as its
 			/// parent.
@@ -41,7 +42,7 @@ namespace IWDynGrid
 			  : base()
 			{
 				FInstanceTypeHandle = typeof(TIWCustomDynGrid).TypeHandle;
-				FClassParent = TIWCustomControl.TIWCustomControlClassType.ClassInstance;
+				FClassParent = TIWCustomControl.kv.aty;
 			}
 			
 			static TIWCustomDynGridClassType()

@@ -14,6 +14,7 @@ namespace IWDynGrid
 		[System.Runtime.InteropServices.ComVisible(false)]
 		new public partial class TIWDynGridClassType : TIWCustomDynGrid.TIWCustomDynGridClassType
 		{
+			public static TIWDynGridClassType ClassInstance;
 			/// <summary>
 			/// Class reference for TIWDynGrid. Its parent is the custom grid reference.
 			/// </summary>

@@ -39,14 +39,15 @@ namespace IWDynGrid
 
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]
         [System.CLSCompliantAttribute(false)]
-        public class BorderColorsClassInfo : IWGridCommon.TIWGridBorderColors.no
+        public class BorderColorsClassInfo : IWGridCommon.TIWGridBorderColors.nn
         {
+            public static BorderColorsClassInfo byx;
             /// <summary>Initialize an instance of type TIWDynGridBorderColors.BorderColorsClassInfo.</summary>
             public  BorderColorsClassInfo() : base()
             {
                 // Marks TIWDynGridBorderColors as the type this class reference creates.
                 FInstanceTypeHandle = typeof(TIWDynGridBorderColors).TypeHandle;
-                FClassParent = IWGridCommon.TIWGridBorderColors.no.bqq;
+                FClassParent = IWGridCommon.TIWGridBorderColors.nn.awq;
             }
 
             /// <summary>

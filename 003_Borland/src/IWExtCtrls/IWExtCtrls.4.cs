@@ -16,6 +16,7 @@ namespace IWExtCtrls
 		[CLSCompliant(false)]
 		public new partial class ro : IWControl.TIWCustomControl.kv
 		{
+			public static ro bap;
 			#region Constructors
 
 			/// <summary>
@@ -55,6 +56,7 @@ namespace IWExtCtrls
 		[CLSCompliant(false)]
 		public new partial class rp : TIWCustomRadioGroup.ro
 		{
+			public static rp baq;
 			#region Constructors
 
 			/// <summary>
@@ -91,6 +93,7 @@ namespace IWExtCtrls
 		[CLSCompliant(false)]
 		public new partial class rq : IWControl.TIWCustomControl.kv
 		{
+			public static rq bar;
 			#region Constructors
 
 			/// <summary>
@@ -130,6 +133,7 @@ namespace IWExtCtrls
 		[ComVisible(false)]
 		public new partial class rr : TIWCustomImage.rq
 		{
+			public static rr bas;
 			#region Constructors
 
 			/// <summary>
@@ -170,6 +174,7 @@ namespace IWExtCtrls
 		[CLSCompliant(false)]
 		public new partial class rs : TIWDynamicImage.rr
 		{
+			public static rs bat;
 			#region Constructors
 
 			/// <summary>
@@ -209,6 +214,7 @@ namespace IWExtCtrls
 		[CLSCompliant(false)]
 		public new partial class rt : TIWDynamicImage.rr
 		{
+			public static rt bau;
 			#region Constructors
 
 			/// <summary>

@@ -21,6 +21,7 @@ namespace IWExtCtrls32
 		[ComVisible(false)]
 		public partial class TIWCustomRadioGroup32Meta: TIWCustomControl32.re
 		{
+			public static TIWCustomRadioGroup32Meta bcm;
 			/// <summary>
 			/// Metaclass for the custom radio group. Its parent is the shared metaclass of the 32
 			/// base control.
@@ -53,6 +54,7 @@ namespace IWExtCtrls32
 		[ComVisible(false)]
 		public partial class TIWRadioGroup32Meta: TIWCustomRadioGroup32.TIWCustomRadioGroup32Meta
 		{
+			public static TIWRadioGroup32Meta bcn;
 			/// <summary>
 			/// Metaclass for the concrete radio group, chained to the custom radio group metaclass.
 			/// </summary>
@@ -83,6 +85,7 @@ namespace IWExtCtrls32
 		[ComVisible(false)]
 		public partial class TIWCustomImage32Meta: TIWCustomControl32.re
 		{
+			public static TIWCustomImage32Meta bco;
 			/// <summary>
 			/// Image metaclass. TIWDynamicImage32Meta and TIWImageFile32Meta both use its shared
 			/// instance as their parent.
@@ -115,6 +118,7 @@ namespace IWExtCtrls32
 		[ComVisible(false)]
 		public partial class TIWDynamicImage32Meta: TIWCustomImage32.TIWCustomImage32Meta
 		{
+			public static TIWDynamicImage32Meta bcp;
 			/// <summary>
 			/// Dynamic image metaclass. TIWImage32Meta chains to it, so the chain runs image,
 			/// dynamic image, custom image.
@@ -147,6 +151,7 @@ namespace IWExtCtrls32
 		[ComVisible(false)]
 		public partial class TIWImage32Meta: TIWDynamicImage32.TIWDynamicImage32Meta
 		{
+			public static TIWImage32Meta bcq;
 			/// <summary>
 			/// Metaclass for TIWImage32. Its parent is the dynamic image metaclass, not the custom
 			/// image one.
@@ -178,6 +183,7 @@ namespace IWExtCtrls32
 		[ComVisible(false)]
 		public partial class TIWImageFile32Meta: TIWCustomImage32.TIWCustomImage32Meta
 		{
+			public static TIWImageFile32Meta bcr;
 			/// <summary>
 			/// Metaclass for the image-file control. It chains straight to the custom image
 			/// metaclass and skips the dynamic image.

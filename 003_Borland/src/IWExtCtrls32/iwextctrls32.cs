@@ -8,7 +8,6 @@ namespace IWExtCtrls32 {
     using IWGlobal;
     using IWMarkupLanguageTag;
     using System.Runtime.CompilerServices;
-    using SWSystem.Units;
     using Borland.Vcl.Units;
     using IWNETFileParser;
     using IWBaseHTMLControl;

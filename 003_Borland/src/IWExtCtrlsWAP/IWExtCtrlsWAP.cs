@@ -77,7 +77,7 @@ namespace IWExtCtrlsWAP
             if (AContext.PageContext.OutputTagType == IWBaseWAPControl.TIWOutputTagType.ottAuto)
             {
                 c = new IWWapTag.TIWWAPTag("img", null,
-                    IWMarkupLanguageTag.TIWMarkupLanguageTag.xq.xqNone);
+                    IWMarkupLanguageTag.xm.cal);
                 try
                 {
                     c.AddStringParam("src", ASrc);
@@ -126,7 +126,7 @@ namespace IWExtCtrlsWAP
             else
             {
                 c = new IWWapTag.TIWWAPTag("img", null,
-                    IWMarkupLanguageTag.TIWMarkupLanguageTag.xq.xqNone);
+                    IWMarkupLanguageTag.xm.cal);
                 try
                 {
                     c.AddStringParam("src", ASrc);

@@ -15,8 +15,9 @@ namespace IWExtCtrlsWAP
 	{
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		new public partial class TIWCustomImageWAPClassType : IWControlWAP.TIWCustomControlWAP.TIWCustomControlWAPClassType
+		new public partial class TIWCustomImageWAPClassType : IWControlWAP.TIWCustomControlWAP.vh
 		{
+			public static TIWCustomImageWAPClassType ClassInstance;
 			/// <summary>
 			/// Class reference for TIWCustomImageWAP. The names are fully qualified with
 			/// IWControlWAP so the base type resolves to that namespace.
@@ -25,7 +26,7 @@ namespace IWExtCtrlsWAP
 			  : base()
 			{
 				FInstanceTypeHandle = typeof(TIWCustomImageWAP).TypeHandle;
-				FClassParent = IWControlWAP.TIWCustomControlWAP.TIWCustomControlWAPClassType.ClassInstance;
+				FClassParent = IWControlWAP.TIWCustomControlWAP.vh.byh;
 			}
 			
 			static TIWCustomImageWAPClassType()

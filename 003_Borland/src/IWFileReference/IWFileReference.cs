@@ -15,6 +15,7 @@ namespace IWFileReference
         [ComVisible(false)]
         public partial class MetaTIWFileReference : TDelphiClass
         {
+            public static MetaTIWFileReference FileReferenceMeta;
             public MetaTIWFileReference() : base() 
             {
                 FInstanceTypeHandle = typeof(TIWFileReference).TypeHandle;
@@ -383,6 +384,7 @@ namespace IWForm
         [ComVisible(false)]
         public partial class MetaTIWBackground : IWFileReference.TIWFileReference.MetaTIWFileReference
         {
+            public static MetaTIWBackground BackgroundMeta;
             public MetaTIWBackground() : base() 
             {
                 FInstanceTypeHandle = typeof(TIWBackground).TypeHandle;
@@ -472,6 +474,7 @@ namespace IWServerControllerBase
         [ComVisible(false)]
         public partial class MetaTIWReEntryOptions : TDelphiClass
         {
+            public static MetaTIWReEntryOptions ReEntryOptionsMeta;
             public MetaTIWReEntryOptions() : base() 
             {
                 FInstanceTypeHandle = typeof(TIWReEntryOptions).TypeHandle;
@@ -718,6 +721,7 @@ namespace IWTestFramework
         [ComVisible(false)]
         public partial class MetaTIWTestApplication : IWApplication.TIWApplication.MetaTIWApplication
         {
+            public static MetaTIWTestApplication TestApplicationMeta;
             public MetaTIWTestApplication() : base() 
             {
                 FInstanceTypeHandle = typeof(TIWTestApplication).TypeHandle;

@@ -16,8 +16,9 @@ namespace IWForm32
 	{
 		[CLSCompliant(false)]
 		[ComVisible(false)]
-		public new partial class rc : IWBaseHTMLForm.TIWBaseHTMLForm.js
+		public new partial class rc : IWBaseHTMLForm.TIWBaseHTMLForm.dn
 		{
+			public static rc bad;
 			#region Constructors
 
 			/// <summary>
@@ -26,7 +27,7 @@ namespace IWForm32
 			public rc()
 			{
 				FInstanceTypeHandle = typeof(TIWForm32).TypeHandle;
-				FClassParent = IWBaseHTMLForm.TIWBaseHTMLForm.js.asv;
+				FClassParent = IWBaseHTMLForm.TIWBaseHTMLForm.dn.bgv;
 			}
 			#endregion
 
@@ -55,7 +56,7 @@ namespace IWForm32
 			/// Three-argument creation form; when a caller omits the arguments, ADummy defaults to
 			/// 0 and c to the form kind's default value.
 			/// </summary>
-			public override Object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [In] [DefaultParameterValue(0)] int ADummy, [In] [DefaultParameterValue(TIWBaseForm.xs.@default)] TIWBaseForm.xs c)
+			public override Object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [In] [DefaultParameterValue(0)] int ADummy, [In] [DefaultParameterValue(IWBaseForm.xn.@default)] IWBaseForm.xn c)
 			{
 				Object result = new TIWForm32(AOwner, ADummy, c);
 				return result;

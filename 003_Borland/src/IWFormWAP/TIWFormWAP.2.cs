@@ -19,8 +19,9 @@ namespace IWFormWAP
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
-		new public partial class TIWFormWAPClassType : TIWBaseWAPForm.TIWBaseWAPFormClassType
+		new public partial class TIWFormWAPClassType : TIWBaseWAPForm.vc
 		{
+			public static TIWFormWAPClassType ClassInstance;
 			/// <summary>
 			/// Class reference for TIWFormWAP. It chains to TIWBaseWAPForm's reference, so the base
 			/// form's class reference must already exist when this constructor runs.
@@ -29,7 +30,7 @@ namespace IWFormWAP
 			  : base()
 			{
 				FInstanceTypeHandle = typeof(TIWFormWAP).TypeHandle;
-				FClassParent = TIWBaseWAPForm.TIWBaseWAPFormClassType.ClassInstance;
+				FClassParent = TIWBaseWAPForm.vc.byc;
 			}
 			
 			static TIWFormWAPClassType()
@@ -54,7 +55,7 @@ namespace IWFormWAP
 			/// The three-argument form of creation. ADummy and cr are forwarded unchanged, with
 			/// defaults of 0 and cfoNormal.
 			/// </summary>
-			public override System.Object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue(0)] System.Int32 ADummy, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue(IWBaseForm.TIWBaseForm.TCreateFormOption.cfoNormal)] IWBaseForm.TIWBaseForm.TCreateFormOption cr)
+			public override System.Object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue(0)] System.Int32 ADummy, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue(IWBaseForm.xn.cam)] IWBaseForm.xn cr)
 			{
 				System.Object Result = new TIWFormWAP(AOwner, ADummy, cr);
 				return Result;

@@ -123,7 +123,7 @@ namespace IWFormWAP
     }
 
     [TIdentifier("CreateNew")]
-    public TIWFormWAP(System.ComponentModel.Component AOwner, [In] int ADummy = 0, [In] TIWBaseForm.xs AKind = 0) : base(AOwner, ADummy, AKind)
+    public TIWFormWAP(System.ComponentModel.Component AOwner, [In] int ADummy = 0, [In] IWBaseForm.xn AKind = 0) : base(AOwner, ADummy, AKind)
     {
     }
 
@@ -339,7 +339,7 @@ namespace IWFormWAP
             {
               Tag2 = new TIWWAPTag("postfield", TIWCloseTag.tcCloseNoEnd, null, default);
               Tag2.AddStringParam("name", HiddenFields.get_Names(i));
-              Tag2.AddStringParam("value", TIWBaseWAPControl.TextToWML(TIWBaseWAPControl.uz.bea, HiddenFields.get_Values(HiddenFields.get_Names(i)), true, false));
+              Tag2.AddStringParam("value", TIWBaseWAPControl.TextToWML(TIWBaseWAPControl.va.bya, HiddenFields.get_Values(HiddenFields.get_Names(i)), true, false));
               Tag.Contents.AddTagAsObject(Tag2, false);
             }
           }
@@ -359,7 +359,7 @@ namespace IWFormWAP
             Tag5 = Tag4.Contents.AddTag("input", false);
             Tag5.AddStringParam("type", "hidden");
             Tag5.AddStringParam("name", HiddenFields.get_Names(i));
-            Tag5.AddStringParam("value", TIWBaseWAPControl.TextToWML(TIWBaseWAPControl.uz.bea, HiddenFields.get_Values(HiddenFields.get_Names(i)), true, false));
+            Tag5.AddStringParam("value", TIWBaseWAPControl.TextToWML(TIWBaseWAPControl.va.bya, HiddenFields.get_Values(HiddenFields.get_Names(i)), true, false));
           }
 
           Tag6 = Tag4.Contents.AddTag("input", false);

@@ -128,6 +128,7 @@ namespace IWGridCommon {
 		[System.Runtime.InteropServices.ComVisible(false)]
 		public partial class nn : __na21253d601aa31a4612b438b
 		{
+			public static nn awq;
 			
 			/// <summary>
 			/// The shared instance is created first, and then the static setup of

@@ -17,6 +17,7 @@ namespace IWGrids
 		[ComVisible(false)]
 		public new partial class qw : Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582
 		{
+			public static qw azx;
 			#region Constructors
 
 			/// <summary>
@@ -56,6 +57,7 @@ namespace IWGrids
 		[ComVisible(false)]
 		public new partial class qx : IWControl.TIWCustomControl.kv
 		{
+			public static qx azy;
 			#region Constructors
 
 			/// <summary>
@@ -102,6 +104,7 @@ namespace IWGrids
 		[ComVisible(false)]
 		public new partial class qz : TIWCustomGrid.qx
 		{
+			public static qz baa;
 			#region Constructors
 
 			/// <summary>

@@ -481,7 +481,7 @@ namespace IWGrids
         {
             IWXMLTag.TIWXMLTag updateTag;
             IWMarkupLanguageTag.TIWMarkupLanguageTag innerTag = null;
-            IWXMLTag.TIWXMLTag controlTag = new IWXMLTag.TIWXMLTag("control", null, default(IWMarkupLanguageTag.TIWMarkupLanguageTag.xq));
+            IWXMLTag.TIWXMLTag controlTag = new IWXMLTag.TIWXMLTag("control", null, default(IWMarkupLanguageTag.xm));
             try
             {
                 controlTag.AddStringParam("id", HTMLName);
@@ -539,7 +539,7 @@ namespace IWGrids
             IWHTMLTag.TIWHTMLTag result = null;
             try
             {
-                IWHTMLTag.TIWHTMLTag divTag = new IWHTMLTag.TIWHTMLTag("DIV", null, default(IWMarkupLanguageTag.TIWMarkupLanguageTag.xq));
+                IWHTMLTag.TIWHTMLTag divTag = new IWHTMLTag.TIWHTMLTag("DIV", null, default(IWMarkupLanguageTag.xm));
                 RenderInnerHTML(divTag, AContext);
                 if (UseFrame)
                 {

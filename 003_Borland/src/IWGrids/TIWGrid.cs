@@ -278,7 +278,7 @@ namespace IWGrids
 		{
 			base.InitControl();
 			// The grid starts as one row by one column with no cells created.
-			FCellCollection = new TIWGridCells(this, TIWGridCell.MetaClass.Instance);
+			FCellCollection = new TIWGridCells(this, TIWGridCell.qw.azx);
 			FColumnCount = 1;
 			FRowCount = 1;
 			FShowEmptyCells = true;

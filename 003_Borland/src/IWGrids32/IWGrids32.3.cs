@@ -17,6 +17,7 @@ namespace IWGrids32
 		[ComVisible(false)]
 		public partial class TIWGridCell32Meta: TCollectionItem.__n60825413b35711fca7359582
 		{
+			public static TIWGridCell32Meta bcs;
 			/// <summary>
 			/// Collection-item metaclass. It creates cells from a collection rather than from an
 			/// owner component.
@@ -52,6 +53,7 @@ namespace IWGrids32
 		[ComVisible(false)]
 		public partial class TIWCustomGrid32Meta: TIWCustomControl32.re
 		{
+			public static TIWCustomGrid32Meta bct;
 			/// <summary>
 			/// The grid class is abstract, so this metaclass creates no instance.
 			/// </summary>
@@ -87,6 +89,7 @@ namespace IWGrids32
 		[ComVisible(false)]
 		public partial class TIWGrid32Meta: TIWCustomGrid32.TIWCustomGrid32Meta
 		{
+			public static TIWGrid32Meta bcv;
 			/// <summary>
 			/// Concrete grid metaclass, chained to the abstract grid metaclass.
 			/// </summary>

@@ -125,7 +125,7 @@ namespace IWGrids32
         protected internal override void InitControl()
         {
             base.InitControl();
-            FCellCollection = new TIWGridCells32(this, TIWGridCell32.tr.bcs);
+            FCellCollection = new TIWGridCells32(this, TIWGridCell32.TIWGridCell32Meta.bcs);
             // The default size of 1 by 1 matches the single-cell array built in InitDesignTime.
             FColumnCount = 1;
             FRowCount = 1;

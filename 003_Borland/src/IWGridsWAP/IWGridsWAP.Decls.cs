@@ -149,7 +149,7 @@ namespace IWGridsWAP
 		{
 			base.InitControl(  ) ;
 			// A new grid starts as 1x1 with its one cell not yet created.
-			FCellCollection = new TIWGridCellsWAP( this, TIWGridCellWAP.wa.bfb ) ;
+			FCellCollection = new TIWGridCellsWAP( this, TIWGridCellWAP.TIWGridCellWAPClassType.ClassInstance ) ;
 			FColumnCount = 1;
 			FRowCount = 1;
 			Array.Resize<TIWGridCellWAP[]>( ref FCells, 1);

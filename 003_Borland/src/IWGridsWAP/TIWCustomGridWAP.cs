@@ -20,8 +20,9 @@ namespace IWGridsWAP
 	{
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		new public partial class TIWCustomGridWAPClassType : TIWCustomControlWAP.TIWCustomControlWAPClassType
+		new public partial class TIWCustomGridWAPClassType : TIWCustomControlWAP.vh
 		{
+			public static TIWCustomGridWAPClassType ClassInstance;
 			/// <summary>
 			/// Class reference for the abstract TIWCustomGridWAP. It still exists so that
 			/// TIWGridWAP's reference has a parent.
@@ -30,7 +31,7 @@ namespace IWGridsWAP
 			  : base()
 			{
 				FInstanceTypeHandle = typeof(TIWCustomGridWAP).TypeHandle;
-				FClassParent = TIWCustomControlWAP.TIWCustomControlWAPClassType.ClassInstance;
+				FClassParent = TIWCustomControlWAP.vh.byh;
 			}
 			
 			static TIWCustomGridWAPClassType()

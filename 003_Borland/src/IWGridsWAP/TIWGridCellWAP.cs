@@ -23,6 +23,7 @@ namespace IWGridsWAP
 		[System.CLSCompliant(false)]
 		new public partial class TIWGridCellWAPClassType : Borland.Vcl.TCollectionItem.TCollectionItemClassType
 		{
+			public static TIWGridCellWAPClassType ClassInstance;
 			/// <summary>
 			/// Class reference for a grid cell, which is a collection item rather than a component.
 			/// </summary>

@@ -22,6 +22,7 @@ namespace IWGridsWAP
 		[System.Runtime.InteropServices.ComVisible(false)]
 		new public partial class TIWGridWAPClassType : TIWCustomGridWAP.TIWCustomGridWAPClassType
 		{
+			public static TIWGridWAPClassType ClassInstance;
 			/// <summary>
 			/// Class reference for TIWGridWAP. Its parent is the abstract grid reference.
 			/// </summary>

@@ -20,6 +20,7 @@ namespace IWHTMLControls
 		[CLSCompliant(false)]
 		public partial class TIWHRuleMeta: TIWCustomControl.kv
 		{
+			public static TIWHRuleMeta bcw;
 			/// <summary>
 			/// Metaclass for the horizontal rule. Its parent is the shared metaclass of the base
 			/// control.
@@ -52,6 +53,7 @@ namespace IWHTMLControls
 		[CLSCompliant(false)]
 		public partial class TIWListMeta: TIWCustomControl.kv
 		{
+			public static TIWListMeta bcx;
 			/// <summary>
 			/// Metaclass for the list control, parented to the shared metaclass of the base
 			/// control.
@@ -83,6 +85,7 @@ namespace IWHTMLControls
 		[CLSCompliant(false)]
 		public partial class TIWLinkBaseMeta: TIWCustomControl.kv
 		{
+			public static TIWLinkBaseMeta bcy;
 			/// <summary>
 			/// Metaclass for the link base. It is the parent of both TIWLinkMeta and
 			/// TIWCustomURLMeta.
@@ -119,6 +122,7 @@ namespace IWHTMLControls
 		[CLSCompliant(false)]
 		public partial class TIWLinkMeta: TIWLinkBase.TIWLinkBaseMeta
 		{
+			public static TIWLinkMeta bda;
 			/// <summary>
 			/// Metaclass for the link, chained to the link base metaclass.
 			/// </summary>
@@ -149,6 +153,7 @@ namespace IWHTMLControls
 		[CLSCompliant(false)]
 		public partial class TIWCustomURLMeta: TIWLinkBase.TIWLinkBaseMeta
 		{
+			public static TIWCustomURLMeta bdb;
 			/// <summary>
 			/// Metaclass for the custom URL. It also chains to the link base, so it is a sibling of
 			/// TIWLink.
@@ -181,6 +186,7 @@ namespace IWHTMLControls
 		[CLSCompliant(false)]
 		public partial class TIWURLMeta: TIWCustomURL.TIWCustomURLMeta
 		{
+			public static TIWURLMeta bdc;
 			/// <summary>
 			/// The URL metaclass chain runs URL, custom URL, link base.
 			/// </summary>
@@ -211,6 +217,7 @@ namespace IWHTMLControls
 		[CLSCompliant(false)]
 		public partial class TIWAppletMeta: TIWCustomControl.kv
 		{
+			public static TIWAppletMeta bdd;
 			/// <summary>
 			/// Metaclass for the applet, parented directly to the shared metaclass of the base
 			/// control.
@@ -242,6 +249,7 @@ namespace IWHTMLControls
 		[CLSCompliant(false)]
 		public partial class TIWURLWindowMeta: TIWCustomControl.kv
 		{
+			public static TIWURLWindowMeta bde;
 			/// <summary>
 			/// Metaclass for the URL window, parented directly to the shared metaclass of the base
 			/// control.

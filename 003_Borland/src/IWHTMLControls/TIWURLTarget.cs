@@ -13,6 +13,7 @@ namespace IWHTMLControls
 	{
 		[ComVisible(false)][CLSCompliant(false)]
 		public partial class TIWURLTargetClass : Borland.Delphi.__na21253d601aa31a4612b438b {
+			public static TIWURLTargetClass Instance;
 			public TIWURLTargetClass() {
 				FInstanceTypeHandle = typeof(TIWURLTarget).TypeHandle;
 			}

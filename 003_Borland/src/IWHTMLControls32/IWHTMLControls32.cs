@@ -17,6 +17,7 @@ namespace IWHTMLControls32
 		[CLSCompliant(false)]
 		public partial class TIWHRule32Meta: TIWCustomControl32.re
 		{
+			public static TIWHRule32Meta bdf;
 			/// <summary>
 			/// Metaclass for the 32 horizontal rule, parented to the shared metaclass of the 32
 			/// base control.
@@ -48,6 +49,7 @@ namespace IWHTMLControls32
 		[CLSCompliant(false)]
 		public partial class TIWList32Meta: TIWCustomControl32.re
 		{
+			public static TIWList32Meta bdg;
 			/// <summary>
 			/// Metaclass for the 32 list, parented to the shared metaclass of the 32 base control.
 			/// </summary>
@@ -78,6 +80,7 @@ namespace IWHTMLControls32
 		[CLSCompliant(false)]
 		public partial class TIWLinkBase32Meta: TIWCustomControl32.re
 		{
+			public static TIWLinkBase32Meta bdh;
 			/// <summary>
 			/// Metaclass for the 32 link base. It is the parent of both the hyperlink metaclass and
 			/// the custom URL metaclass.
@@ -110,6 +113,7 @@ namespace IWHTMLControls32
 		[CLSCompliant(false)]
 		public partial class TIWHyperLink32Meta: TIWLinkBase32.TIWLinkBase32Meta
 		{
+			public static TIWHyperLink32Meta bdi;
 			/// <summary>
 			/// Metaclass for the hyperlink. In this unit, only the hyperlink adds submit-control
 			/// support on top of the link base.
@@ -141,6 +145,7 @@ namespace IWHTMLControls32
 		[CLSCompliant(false)]
 		public partial class TIWCustomURL32Meta: TIWLinkBase32.TIWLinkBase32Meta
 		{
+			public static TIWCustomURL32Meta bdj;
 			/// <summary>
 			/// Metaclass for the 32 custom URL, a sibling of the hyperlink under the link base.
 			/// </summary>
@@ -172,6 +177,7 @@ namespace IWHTMLControls32
 		[CLSCompliant(false)]
 		public partial class TIWURL32Meta: TIWCustomURL32.TIWCustomURL32Meta
 		{
+			public static TIWURL32Meta bdk;
 			/// <summary>
 			/// The chain runs URL, custom URL, link base, then the 32 base control.
 			/// </summary>

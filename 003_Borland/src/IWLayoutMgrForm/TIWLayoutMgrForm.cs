@@ -294,6 +294,7 @@ namespace IWLayoutMgrForm
 		[CLSCompliant(false), ComVisible(false)]
 		public partial class kx : IWContainerLayout.TIWContainerLayout.kt
 		{
+			public static kx aua;
 			public kx() : base()
 			{
 				FInstanceTypeHandle = typeof(TIWLayoutMgrForm).TypeHandle;

@@ -14,6 +14,7 @@ namespace IWNETBaseControl
 		[System.Runtime.InteropServices.ComVisible(false)]
 		new public partial class TIWControlCanvasClassType : Borland.Vcl.TCanvas.TCanvasClassType
 		{
+			public static TIWControlCanvasClassType ClassInstance;
 			/// <summary>
 			/// Class reference for TIWControlCanvas. Its parent is TCanvas's reference.
 			/// </summary>

@@ -17,8 +17,9 @@ namespace IWNETBaseControl
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
-		new public partial class TIWNETBaseControlClassType : TPlatformComponent.TPlatformComponentClassType
+		new public partial class TIWNETBaseControlClassType : TPlatformComponent.sw
 		{
+			public static TIWNETBaseControlClassType ClassInstance;
 			/// <summary>
 			/// Class reference for TIWNETBaseControl. It chains to TPlatformComponent's reference.
 			/// </summary>
@@ -26,7 +27,7 @@ namespace IWNETBaseControl
 			  : base()
 			{
 				FInstanceTypeHandle = typeof(TIWNETBaseControl).TypeHandle;
-				FClassParent = TPlatformComponent.TPlatformComponentClassType.ClassInstance;
+				FClassParent = TPlatformComponent.sw.bvw;
 			}
 			
 			static TIWNETBaseControlClassType()

@@ -14,7 +14,8 @@ namespace IWNETPageForms {
 
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class xi : TIWForm.el {
+        public class xi : TIWForm.dl {
+            public static xi cah;
 
             public xi()
                 : base() {
@@ -23,7 +24,7 @@ namespace IWNETPageForms {
                 this.FInstanceTypeHandle = typeof(TIWPageForm).TypeHandle;
                 // Linking to the TIWForm helper lets class-level lookups walk up to the parent
                 // form type.
-                this.FClassParent = TIWForm.el.bhq;
+                this.FClassParent = TIWForm.dl.bgt;
             }
 
             static xi() {
@@ -55,7 +56,7 @@ namespace IWNETPageForms {
             /// The owner, dummy and c arguments are passed through unchanged to the matching
             /// TIWPageForm constructor.
             /// </summary>
-            public override object __n031d950c2947446590b0e203(Component AOwner, [In] [DefaultParameterValue(0)] int ADummy, [In] [DefaultParameterValue(default(TIWBaseForm.xs))] TIWBaseForm.xs c) {
+            public override object __n031d950c2947446590b0e203(Component AOwner, [In] [DefaultParameterValue(0)] int ADummy, [In] [DefaultParameterValue(default(IWBaseForm.xn))] IWBaseForm.xn c) {
                 object result;
                 result = new IWNETPageForms.TIWPageForm(AOwner, ADummy, c);
                 return result;
@@ -74,14 +75,15 @@ namespace IWNETPageForms {
 
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class xj : TIWForm32.rd {
+        public class xj : TIWForm32.rc {
+            public static xj cai;
 
             public xj()
                 : base() {
                 this.FInstanceTypeHandle = typeof(TIWPageForm32).TypeHandle;
                 // Links to the TIWForm32 helper so parent-class lookups reach the layout form
                 // base.
-                this.FClassParent = TIWForm32.rd.bud;
+                this.FClassParent = TIWForm32.rc.bad;
             }
 
             static xj() {
@@ -104,7 +106,7 @@ namespace IWNETPageForms {
                 return result;
             }
 
-            public override object __n031d950c2947446590b0e203(Component AOwner, [In] [DefaultParameterValue(0)] int ADummy, [In] [DefaultParameterValue(default(TIWBaseForm.xs))] TIWBaseForm.xs c) {
+            public override object __n031d950c2947446590b0e203(Component AOwner, [In] [DefaultParameterValue(0)] int ADummy, [In] [DefaultParameterValue(default(IWBaseForm.xn))] IWBaseForm.xn c) {
                 object result;
                 result = new IWNETPageForms.TIWPageForm32(AOwner, ADummy, c);
                 return result;
@@ -118,12 +120,13 @@ namespace IWNETPageModeWebDispatcherModule {
 
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class xk : TCustomWebDispatcher.bh {
+        public class xk : TCustomWebDispatcher.__ClassType {
+            public static xk caj;
 
             public xk()
                 : base() {
                 this.FInstanceTypeHandle = typeof(TIWPageModeWebDispatcherModule).TypeHandle;
-                this.FClassParent = TCustomWebDispatcher.bh.ber;
+                this.FClassParent = TCustomWebDispatcher.__ClassType.Instance;
             }
 
             static xk() {

@@ -155,6 +155,7 @@ namespace IWNetClasses {
 		[System.Runtime.InteropServices.ComVisible(false)]
 		public partial class ol : __na21253d601aa31a4612b438b
 		{
+			public static ol axo;
 			
 			/// <summary>
 			/// The shared instance is created before the enumerator's static setup is forced.

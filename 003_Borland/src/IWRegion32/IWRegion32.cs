@@ -17,6 +17,7 @@ namespace IWRegion32
 		[CLSCompliant(false)]
 		public partial class TIWCustomRegion32Meta: IWHTMLContainer.TIWHTMLContainer.kp
 		{
+			public static TIWCustomRegion32Meta bdl;
 			/// <summary>
 			/// Metaclass for the region. Its parent is the HTML container's metaclass rather than a
 			/// control metaclass.
@@ -53,6 +54,7 @@ namespace IWRegion32
 		[CLSCompliant(false)]
 		public partial class TIWRegion32Meta: TIWCustomRegion32.TIWCustomRegion32Meta
 		{
+			public static TIWRegion32Meta bdm;
 			/// <summary>
 			/// Metaclass for the concrete region, chained to the custom region metaclass.
 			/// </summary>

@@ -75,12 +75,12 @@ public partial class TIWCustomRegion32 : IWHTMLContainer.TIWHTMLContainer, IIWHT
 		return container;
 	}
 
-	protected internal TIWBaseComponentContext.ImplementationType ComponentContextClass() {
-		TIWBaseComponentContext.ImplementationType result = TIWComponent32Context.FactoryField.Implementation;
+	protected internal TIWBaseComponentContext.di ComponentContextClass() {
+		TIWBaseComponentContext.di result = TIWComponent32Context.FactoryField.Implementation;
 		return result;
 	}
 
-	TIWBaseComponentContext.ImplementationType IIWBaseComponent.ComponentContextClass() {
+	TIWBaseComponentContext.di IIWBaseComponent.ComponentContextClass() {
 		return this.ComponentContextClass();
 	}
 

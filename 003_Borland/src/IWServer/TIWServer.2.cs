@@ -446,7 +446,7 @@ namespace IWServer
                     LExt = "T" + LExt;
                 }
 
-                IWServer.Units.IWServer.GTemplateReferenceFormClass = (Object)Borland.Vcl.Units.Classes.GetClass(LExt) as IWBaseForm.TIWBaseForm.jt;
+                IWServer.Units.IWServer.GTemplateReferenceFormClass = (Object)Borland.Vcl.Units.Classes.GetClass(LExt) as IWBaseForm.TIWBaseForm.gq;
 
                 if (IWServer.Units.IWServer.GTemplateReferenceFormClass != null)
                 {

@@ -90,7 +90,7 @@ namespace IWServer
 				case IWTypes.TIWBrowser.brWMLTest: Result = IWResourceStrings.Units.IWResourceStrings.RSWMLTest; break;
 				case IWTypes.TIWBrowser.brXHTMLMPTest: Result = IWResourceStrings.Units.IWResourceStrings.RSXHTMLMPTest; break;
 				case IWTypes.TIWBrowser.brSafari: Result = IWResourceStrings.Units.IWResourceStrings.RSSafari; break;
-				default: InException.EInException.Toss(IWException.EIWException.cb.alj, IWResourceStrings.Units.IWResourceStrings.RSUnrecognizable); break;
+				default: InException.EInException.Toss(IWException.EIWException.__ClassType.Instance, IWResourceStrings.Units.IWResourceStrings.RSUnrecognizable); break;
 			}
 
 			return Result;
@@ -278,7 +278,7 @@ namespace IWServer
 
 		public static void Exec(TIWServer.me Self, ref IWApplication.TIWApplication AWebApplication, UInt32 ATrackID, Borland.Vcl.TStrings AParams, String AClientIP, Borland.Vcl.TWebRequest ARequest, Borland.Vcl.TWebResponse AResponse, TCmdCondition ACommand)
 		{
-			InException.EInException.IfNotAssigned(IWException.EIWException.cb.alj, IWGlobal.Units.IWGlobal.GServerController, IWResourceStrings.Units.IWResourceStrings.RSNoServerController);
+			InException.EInException.IfNotAssigned(IWException.EIWException.__ClassType.Instance, IWGlobal.Units.IWGlobal.GServerController, IWResourceStrings.Units.IWResourceStrings.RSNoServerController);
 
 			if (AWebApplication != null)
 			{
@@ -359,7 +359,7 @@ namespace IWServer
 
 			Index = IWServer.Units.IWServer.GInternalFiles.IndexOfName(AName);
 
-			InException.EInException.IfTrue(IWException.EIWException.cb.alj, Index < 0, Borland.Vcl.Units.SysUtils.Format(IWResourceStrings.Units.IWResourceStrings.RSResourceNotFound, new object[] { AName }));
+			InException.EInException.IfTrue(IWException.EIWException.__ClassType.Instance, Index < 0, Borland.Vcl.Units.SysUtils.Format(IWResourceStrings.Units.IWResourceStrings.RSResourceNotFound, new object[] { AName }));
 			LStream = IWServer.Units.IWServer.GInternalFiles.get_Objects(Index) as Borland.Vcl.TStream;
 
 			Result = new Borland.Vcl.TMemoryStream();
@@ -530,10 +530,10 @@ namespace IWServer
 
 			if ((Borland.Vcl.Units.SysUtils.AnsiPos("127.0.0.1", AIP) < 0) && (IWKlooch.Units.IWKlooch.GLicense.CanIDoThis(IWKlooch.TLicenseAbility.laBoundLocalhost)))
 			{
-				InException.EInException.Toss(IWException.EIWException.cb.alj, Borland.Vcl.Units.SysUtils.Format("Evaluation edition only allows 127.0.0.1 as the IP in the URL.\r\n<P>The IP you used was %s.%s", new object[] { AIP, IWKlooch.Units.IWKlooch.GLicense.ThirdPartyHTMLTextVal }));
+				InException.EInException.Toss(IWException.EIWException.__ClassType.Instance, Borland.Vcl.Units.SysUtils.Format("Evaluation edition only allows 127.0.0.1 as the IP in the URL.\r\n<P>The IP you used was %s.%s", new object[] { AIP, IWKlooch.Units.IWKlooch.GLicense.ThirdPartyHTMLTextVal }));
 			}
 
-			InException.EInException.IfTrue(IWException.EIWException.cb.alj, (IWKlooch.Units.IWKlooch.GLicense.LicenseVal == IWKlooch.TLicenseType.ltEval) && (!Borland.Vcl.Units.SysUtils.AnsiSameText("127.0.0.1", ARequest.Host) && !Borland.Vcl.Units.SysUtils.AnsiSameText("localhost", ARequest.Host)), Borland.Vcl.Units.SysUtils.Format("Evaluation edition only allows 127.0.0.1 as the IP in the URL.\r\n<P>The IP you used was %s.%s", new object[] { ARequest.Host, IWKlooch.Units.IWKlooch.GLicense.ThirdPartyHTMLTextVal }));
+			InException.EInException.IfTrue(IWException.EIWException.__ClassType.Instance, (IWKlooch.Units.IWKlooch.GLicense.LicenseVal == IWKlooch.TLicenseType.ltEval) && (!Borland.Vcl.Units.SysUtils.AnsiSameText("127.0.0.1", ARequest.Host) && !Borland.Vcl.Units.SysUtils.AnsiSameText("localhost", ARequest.Host)), Borland.Vcl.Units.SysUtils.Format("Evaluation edition only allows 127.0.0.1 as the IP in the URL.\r\n<P>The IP you used was %s.%s", new object[] { ARequest.Host, IWKlooch.Units.IWKlooch.GLicense.ThirdPartyHTMLTextVal }));
 			LBrowser = DetermineBrowser(Self, AUserAgent);
 			AApplication = new IWApplication.TIWApplication(LBrowser, AUserAgent, AIP, AAuthUsername, AAuthPassword, ARequest.Referer, ARequest.QueryFields, ARequest.ScriptName);
 			LStarted = false;
@@ -565,7 +565,7 @@ namespace IWServer
 						break;
 
 					default:
-						InException.EInException.Toss(IWException.EIWException.cb.alj, IWResourceStrings.Units.IWResourceStrings.RSUnknownSessionMethod);
+						InException.EInException.Toss(IWException.EIWException.__ClassType.Instance, IWResourceStrings.Units.IWResourceStrings.RSUnknownSessionMethod);
 						break;
 				}
 
@@ -595,7 +595,7 @@ namespace IWServer
 					switch (AApplication.ClientType)
 					{
 						case IWTypes.TIWClientType.ctHTML32:
-							InException.EInException.IfTrue(EDeviceNotSupported.mi.avl, (IWGlobal.Units.IWGlobal.GMainForm32Class == null) && (IWGlobal.Units.IWGlobal.GMainForm32Class_NET == null), IWResourceStrings.Units.IWResourceStrings.RSDeviceNotSupported);
+							InException.EInException.IfTrue(EDeviceNotSupported.ce.bfn, (IWGlobal.Units.IWGlobal.GMainForm32Class == null) && (IWGlobal.Units.IWGlobal.GMainForm32Class_NET == null), IWResourceStrings.Units.IWResourceStrings.RSDeviceNotSupported);
 							LPassParams[0] = AApplication;
 							LForm = (IWBaseForm.TIWBaseForm)System.Activator.CreateInstance(IWGlobal.Units.IWGlobal.GMainForm32Class_NET, LPassParams);
 							break;
@@ -615,7 +615,7 @@ namespace IWServer
 								}
 								else
 								{
-									InException.EInException.Toss(EDeviceNotSupported.mi.avl, IWResourceStrings.Units.IWResourceStrings.RSDeviceNotSupported);
+									InException.EInException.Toss(EDeviceNotSupported.ce.bfn, IWResourceStrings.Units.IWResourceStrings.RSDeviceNotSupported);
 								}
 							}
 							else
@@ -626,19 +626,19 @@ namespace IWServer
 							break;
 
 						case IWTypes.TIWClientType.ctWAP:
-							InException.EInException.IfTrue(EDeviceNotSupported.mi.avl, (IWGlobal.Units.IWGlobal.GMainFormWAPClass == null) && (IWGlobal.Units.IWGlobal.GMainFormWAPClass_NET == null), IWResourceStrings.Units.IWResourceStrings.RSDeviceNotSupported);
+							InException.EInException.IfTrue(EDeviceNotSupported.ce.bfn, (IWGlobal.Units.IWGlobal.GMainFormWAPClass == null) && (IWGlobal.Units.IWGlobal.GMainFormWAPClass_NET == null), IWResourceStrings.Units.IWResourceStrings.RSDeviceNotSupported);
 							LPassParams[0] = AApplication;
 							LForm = (IWBaseForm.TIWBaseForm)System.Activator.CreateInstance(IWGlobal.Units.IWGlobal.GMainFormWAPClass_NET, LPassParams);
 							break;
 
 						default:
-							InException.EInException.Toss(IWException.EIWException.cb.alj, IWResourceStrings.Units.IWResourceStrings.RSUnknownClientType);
+							InException.EInException.Toss(IWException.EIWException.__ClassType.Instance, IWResourceStrings.Units.IWResourceStrings.RSUnknownClientType);
 							break;
 					}
 				}
 				else
 				{
-					InException.EInException.IfFalse(IWException.EIWException.cb.alj, IWGlobal.Units.IWGlobal.IsSupportedFormType(LForm), IWResourceStrings.Units.IWResourceStrings.RSMustBeAppForm);
+					InException.EInException.IfFalse(IWException.EIWException.__ClassType.Instance, IWGlobal.Units.IWGlobal.IsSupportedFormType(LForm), IWResourceStrings.Units.IWResourceStrings.RSMustBeAppForm);
 				}
 
 				LForm.Show();
@@ -702,7 +702,7 @@ namespace IWServer
 
 				default:
 					UInt32 LLastError = Borland.Vcl.Units.Windows.GetLastError();
-					InException.EInException.Toss(IWException.EIWException.cb.alj, Borland.Vcl.Units.SysUtils.SysErrorMessage(checked((Int32)LLastError)));
+					InException.EInException.Toss(IWException.EIWException.__ClassType.Instance, Borland.Vcl.Units.SysUtils.SysErrorMessage(checked((Int32)LLastError)));
 					break;
 			}
 
@@ -1302,7 +1302,7 @@ namespace IWServer
 								break;
 
 							default:
-								InException.EInException.Toss(IWException.EIWException.cb.alj, IWResourceStrings.Units.IWResourceStrings.RSUnknownSessionMethod);
+								InException.EInException.Toss(IWException.EIWException.__ClassType.Instance, IWResourceStrings.Units.IWResourceStrings.RSUnknownSessionMethod);
 								break;
 						}
 					}

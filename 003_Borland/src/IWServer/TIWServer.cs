@@ -46,12 +46,12 @@ namespace IWServer
 					Borland.Vcl.Units.Classes.IsUniqueGlobalComponentNameProc = null;
 					if (IWKlooch.Units.IWKlooch.GLicense.CanIDoThis(IWKlooch.TLicenseAbility.laISAPI) || IWKlooch.Units.IWKlooch.GLicense.CanIDoThis(IWKlooch.TLicenseAbility.laDSO))
 					{
-						InException.EInException.IfTrue(IWException.EIWException.cb.alj, (IWKlooch.Units.IWKlooch.GLicense.LicenseVal == IWKlooch.TLicenseType.ltEval) && (Borland.Vcl.Units.SysUtils.AnsiPos("127.0.0.1", LData.Request.RemoteAddr) <= 0), Borland.Vcl.Units.SysUtils.Format("To use VCL for the Web evaluation mode, 127.0.0.1 must be used as the IP in the URL.\r\n<P>The IP you used was %s.%s", new object[] { LData.Request.RemoteAddr, IWKlooch.Units.IWKlooch.GLicense.ThirdPartyHTMLTextVal }));
-						InException.EInException.IfTrue(IWException.EIWException.cb.alj, (IWKlooch.Units.IWKlooch.GLicense.LicenseVal == IWKlooch.TLicenseType.ltEval) && (!Borland.Vcl.Units.SysUtils.AnsiSameText("127.0.0.1", LData.Request.Host) && !Borland.Vcl.Units.SysUtils.AnsiSameText("localhost", LData.Request.Host)), Borland.Vcl.Units.SysUtils.Format("Evaluation edition only allows 127.0.0.1 as the IP of the host.\r\n<P>The IP/Address you used was %s.%s", new object[] { LData.Request.Host, IWKlooch.Units.IWKlooch.GLicense.ThirdPartyHTMLTextVal }));
+						InException.EInException.IfTrue(IWException.EIWException.__ClassType.Instance, (IWKlooch.Units.IWKlooch.GLicense.LicenseVal == IWKlooch.TLicenseType.ltEval) && (Borland.Vcl.Units.SysUtils.AnsiPos("127.0.0.1", LData.Request.RemoteAddr) <= 0), Borland.Vcl.Units.SysUtils.Format("To use VCL for the Web evaluation mode, 127.0.0.1 must be used as the IP in the URL.\r\n<P>The IP you used was %s.%s", new object[] { LData.Request.RemoteAddr, IWKlooch.Units.IWKlooch.GLicense.ThirdPartyHTMLTextVal }));
+						InException.EInException.IfTrue(IWException.EIWException.__ClassType.Instance, (IWKlooch.Units.IWKlooch.GLicense.LicenseVal == IWKlooch.TLicenseType.ltEval) && (!Borland.Vcl.Units.SysUtils.AnsiSameText("127.0.0.1", LData.Request.Host) && !Borland.Vcl.Units.SysUtils.AnsiSameText("localhost", LData.Request.Host)), Borland.Vcl.Units.SysUtils.Format("Evaluation edition only allows 127.0.0.1 as the IP of the host.\r\n<P>The IP/Address you used was %s.%s", new object[] { LData.Request.Host, IWKlooch.Units.IWKlooch.GLicense.ThirdPartyHTMLTextVal }));
 					}
 					else
 					{
-						InException.EInException.Toss(IWException.EIWException.cb.alj, "ISAPI and Apache DSOs are only available in the Enterprise and Evaluation editions.");
+						InException.EInException.Toss(IWException.EIWException.__ClassType.Instance, "ISAPI and Apache DSOs are only available in the Enterprise and Evaluation editions.");
 					}
 
 					GetAuthCredentials(LData.Request, ref LData.LUser, ref LData.LPassword);
@@ -636,7 +636,7 @@ namespace IWServer
 								}
 								else
 								{
-									InException.EInException.Toss(IWException.EIWException.cb.alj, IWResourceStrings.Units.IWResourceStrings.RSLogUnrecognizedCommand + ": " + LCommand + ":" + LData.LAppID);
+									InException.EInException.Toss(IWException.EIWException.__ClassType.Instance, IWResourceStrings.Units.IWResourceStrings.RSLogUnrecognizedCommand + ": " + LCommand + ":" + LData.LAppID);
 								}
 
 								break;
@@ -785,7 +785,7 @@ namespace IWServer
 						}
 						else if (Borland.Delphi.Units.System.StringCompare(IWGlobal.Units.IWGlobal.GServerController.SessionTimeoutURL.Filename, "") != 0)
 						{
-							LData.Response.Content = "<response><execute><literal>window.location.href=\"" + IWApplication.TIWApplication.FullApplicationURL(IWApplication.TIWApplication.cz.amg, LData.Request) + IWGlobal.Units.IWGlobal.GServerController.FilesURL + Borland.Vcl.Units.SysUtils.ExtractFileName(IWGlobal.Units.IWGlobal.GServerController.SessionTimeoutURL.Filename) + "\"</literal></execute></response>";
+							LData.Response.Content = "<response><execute><literal>window.location.href=\"" + IWApplication.TIWApplication.FullApplicationURL(IWApplication.TIWApplication.MetaTIWApplication.amg, LData.Request) + IWGlobal.Units.IWGlobal.GServerController.FilesURL + Borland.Vcl.Units.SysUtils.ExtractFileName(IWGlobal.Units.IWGlobal.GServerController.SessionTimeoutURL.Filename) + "\"</literal></execute></response>";
 						}
 					}
 					else

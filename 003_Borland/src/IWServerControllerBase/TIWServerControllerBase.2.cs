@@ -9,6 +9,7 @@ namespace IWServerControllerBase {
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
 		public class mm : IWVCLComponent.TIWVCLDataModule.__ClassType {
+			public static mm avp;
 			public mm() : base() {
 				FInstanceTypeHandle = typeof(TIWServerControllerBase).TypeHandle;
 				FClassParent = IWVCLComponent.TIWVCLDataModule.__ClassType.Instance;

@@ -10,6 +10,7 @@ using IWTypes;
 using IWUtils;
 using IWVCLComponent;
 using SWSystem;
+using static SWSystem.Units.SWSystem;
 using ZLib;
 using Borland.Delphi;
 using Borland.Vcl;

@@ -15,6 +15,7 @@ namespace IWSilverlight
 		[ComVisible(false)]
 		public new partial class ql : IWControl.TIWCustomControl.kv
 		{
+			public static ql azm;
 			#region Constructors
 
 			/// <summary>

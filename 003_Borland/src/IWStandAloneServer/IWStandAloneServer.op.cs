@@ -14,6 +14,7 @@ namespace IWStandAloneServer
 		[ComVisible(false), CLSCompliant(false)]
 		public partial class Meta : TClass
 		{
+			public static Meta axr;
 			/// <summary>
 			/// Class reference object for TIWStandAloneServer; its Create overloads let code build
 			/// instances from the class reference without naming the type.

@@ -61,6 +61,7 @@ namespace IWTemplateProcessorHTML
 		ComVisible(false)]
 		public partial class li : __na21253d601aa31a4612b438b
 		{
+			public static li aul;
 			/// <summary>
 			/// Builds the single class-reference instance, then forces the static constructor of
 			/// TIWTemplateFiles to run, so the class is ready before the reference is used.

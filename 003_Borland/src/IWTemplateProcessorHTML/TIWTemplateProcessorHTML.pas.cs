@@ -1204,6 +1204,7 @@ namespace IWTemplateProcessorHTML
         [System.CLSCompliant(false)]
         public class lh : IWContainerLayout.TIWContainerLayout.kt
         {
+            public static lh auk;
             public lh()
             {
                 FInstanceTypeHandle = typeof(TIWTemplateProcessorHTML).TypeHandle;

@@ -845,6 +845,7 @@ namespace IWTemplateProcessorHTML32
 		[ComVisible(false)]
 		public partial class MetaClass : TIWContainer32Layout.lj
 		{
+			public static MetaClass bam;
 			public MetaClass()
 			{
 				FInstanceTypeHandle = typeof(TIWTemplateProcessorHTML32).TypeHandle;
@@ -1011,7 +1012,7 @@ namespace IWExtCtrls
 			IWRenderContext.TIWBaseHTMLComponentContext AContext)
 		{
 			TIWXMLTag result = default(TIWXMLTag);
-			TIWXMLTag LCallBackResponseTag = new TIWXMLTag("timer", null, default(IWMarkupLanguageTag.TIWMarkupLanguageTag.xq));
+			TIWXMLTag LCallBackResponseTag = new TIWXMLTag("timer", null, default(IWMarkupLanguageTag.xm));
 			LCallBackResponseTag.Contents.AddText("window." + HTMLName + (SWSystem.Units.SWSystem.iif(Enabled, ".startTimer();", ".stopTimer();")), false);
 			AContext.WebApplication.CallBackResponse.AddTagToExecute(LCallBackResponseTag);
 			result = null;
@@ -1122,12 +1123,13 @@ namespace IWExtCtrls
 		#region Construction/Destruction
 		[CLSCompliant(false)]
 		[ComVisible(false)]
-		public partial class MetaClass : IWBaseHTML40Component.TIWBaseHTML40Component.qo
+		public partial class MetaClass : IWBaseHTML40Component.TIWBaseHTML40Component.MetaTIWBaseHTML40Component
 		{
+			public static MetaClass bax;
 			public MetaClass()
 			{
 				FInstanceTypeHandle = typeof(TIWTimer).TypeHandle;
-				FClassParent = TIWBaseHTML40Component.qo.azp;
+				FClassParent = TIWBaseHTML40Component.MetaTIWBaseHTML40Component.btp;
 			}
 
 			static MetaClass()

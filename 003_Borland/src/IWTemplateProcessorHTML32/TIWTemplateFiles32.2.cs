@@ -106,6 +106,7 @@ namespace IWTemplateProcessorHTML32  {
 		[ComVisibleAttribute(false)]
 		[CLSCompliantAttribute(false)]
 		public partial class rl : Borland.Delphi.__na21253d601aa31a4612b438b {
+			public static rl bul;
 
 			public rl() : base() {
 				FInstanceTypeHandle = typeof(TIWTemplateFiles32).TypeHandle;

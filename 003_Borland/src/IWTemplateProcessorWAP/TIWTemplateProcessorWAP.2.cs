@@ -542,7 +542,7 @@ namespace IWTemplateProcessorWAP
                             {
                                 if (ii.GWML)
                                 {
-                                    ii.LPostTag = new TIWWAPTag("input", TIWCloseTag.cbTrue, null, TIWWAPTag.xw.xgHidden);
+                                    ii.LPostTag = new TIWWAPTag("input", TIWCloseTag.cbTrue, null, IWWapTag.xw.cav);
                                     ii.LPostTag.AddStringParam("title", ii.LComponent.ComponentName);
                                     ii.LPostTag.AddStringParam("name", "IW_PostVariable_" + ii.LComponent.ComponentName);
                                     ii.LContext.FormTag.Contents.AddTagAsObject(ii.LPostTag, false);

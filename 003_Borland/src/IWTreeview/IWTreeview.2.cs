@@ -20,6 +20,7 @@ namespace IWTreeview
 		[CLSCompliant(false)]
 		public partial class TIWTreeViewItemMeta: TCollectionItem.__n60825413b35711fca7359582
 		{
+			public static TIWTreeViewItemMeta bdo;
 			/// <summary>
 			/// Metaclass for the tree-view item. Items are created within a collection, not for an
 			/// owner component.
@@ -53,6 +54,7 @@ namespace IWTreeview
 		[CLSCompliant(false)]
 		public partial class TIWTreeViewMeta: TIWCustomControl.kv
 		{
+			public static TIWTreeViewMeta bdp;
 			/// <summary>
 			/// Metaclass for the tree view, parented to the shared metaclass of the base control.
 			/// </summary>
@@ -82,6 +84,7 @@ namespace IWTreeview
 		[CLSCompliant(false)]
 		public partial class TIWTreeViewItemsMeta: TOwnedCollection.__n8a68af197ef94bce945cea73
 		{
+			public static TIWTreeViewItemsMeta bdq;
 			/// <summary>
 			/// Metaclass for the item collection. Its parent is the owned-collection metaclass.
 			/// </summary>

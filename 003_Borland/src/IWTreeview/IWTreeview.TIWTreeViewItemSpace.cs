@@ -26,6 +26,7 @@ namespace IWTreeview
         [System.Runtime.InteropServices.ComVisible(false)]
         public class MetaTIWTreeViewItemSpace : TClass
         {
+            public static MetaTIWTreeViewItemSpace bdr;
             /// <summary>Constructor</summary>
             public MetaTIWTreeViewItemSpace()
             {

@@ -351,7 +351,7 @@ public partial class TIWTreeView : IWControl.TIWCustomControl, IWBaseInterfaces.
     else
     {
       lFrame.LDivTag = new IWHTMLTag.TIWHTMLTag("DIV", 
-        (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, IWMarkupLanguageTag.TIWMarkupLanguageTag.xq.Create);
+        (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, IWMarkupLanguageTag.xm.cal);
       try
       {
         lFrame.LDivTag.AddStringParam("id", this.HTMLName + "Container");
@@ -364,7 +364,7 @@ public partial class TIWTreeView : IWControl.TIWCustomControl, IWBaseInterfaces.
         throw;
       }
       Result = new IWHTMLTag.TIWHTMLTag("DIV", 
-        (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, IWMarkupLanguageTag.TIWMarkupLanguageTag.xq.Create);
+        (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, IWMarkupLanguageTag.xm.cal);
       try
       {
         // The inner DIV is added as a child of the returned tag, so it is only freed here if
@@ -404,7 +404,7 @@ public partial class TIWTreeView : IWControl.TIWCustomControl, IWBaseInterfaces.
   {
     IWHTMLTag.TIWHTMLTag lStatusTag;
     IWHTMLTag.TIWHTMLTag lContainerTag = new IWHTMLTag.TIWHTMLTag("DIV", 
-      (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, IWMarkupLanguageTag.TIWMarkupLanguageTag.xq.Create);
+      (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, IWMarkupLanguageTag.xm.cal);
     try
     {
       // Items get click links only when a tree-level click handler is assigned.
@@ -426,7 +426,7 @@ public partial class TIWTreeView : IWControl.TIWCustomControl, IWBaseInterfaces.
           lExpanded = lExpanded + "," + this.Items[i].Name + ",";
       }
       lStatusTag = new IWHTMLTag.TIWHTMLTag("input", 
-        (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, IWMarkupLanguageTag.TIWMarkupLanguageTag.xq.Create);
+        (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, IWMarkupLanguageTag.xm.cal);
       try
       {
         lStatusTag.AddStringParam("type", "hidden");
@@ -486,7 +486,7 @@ public partial class TIWTreeView : IWControl.TIWCustomControl, IWBaseInterfaces.
     // The context is stored first because the image location getters read it while rendering.
     this.FContext = (IWRenderContext.TIWComponent40Context)AContext;
     IWXMLTag.TIWXMLTag Result = new IWXMLTag.TIWXMLTag("control", 
-      (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, IWMarkupLanguageTag.TIWMarkupLanguageTag.xq.Create);
+      (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, IWMarkupLanguageTag.xm.cal);
     try
     {
       Result.AddStringParam("id", this.HTMLName);
@@ -552,7 +552,7 @@ public partial class TIWTreeView : IWControl.TIWCustomControl, IWBaseInterfaces.
         else
           this.FContext.AddToUpdateInitProc(lScript);
         Result = new IWHTMLTag.TIWHTMLTag("DIV", 
-          (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, IWMarkupLanguageTag.TIWMarkupLanguageTag.xq.Create);
+          (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, IWMarkupLanguageTag.xm.cal);
         try
         {
           this.RenderInnerHTML(Result);

@@ -16,6 +16,7 @@ namespace IWTreeview
 		[ComVisible(false)]
 		[CLSCompliant(false)]
 		public partial class TIWTreeViewImagesClass : Borland.Delphi.__na21253d601aa31a4612b438b {
+			public static TIWTreeViewImagesClass Instance;
 			public TIWTreeViewImagesClass() {
 				FInstanceTypeHandle = typeof(TIWTreeViewImages).TypeHandle;
 			}

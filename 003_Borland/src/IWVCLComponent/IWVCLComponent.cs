@@ -7,6 +7,7 @@ namespace IWVCLComponent {
     public partial class TIWVCLDataModule : TDataModule {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : TDataModule.__ClassType {
+            public static __ClassType Instance;
             /// <summary>
             /// Binds this metaclass to its instance type and to the parent metaclass, so
             /// class-level queries can walk from this type to its ancestors.
@@ -62,6 +63,7 @@ namespace Borland.Vcl {
     public abstract partial class TWebRequest : System.IDisposable {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : Borland.Delphi.__TClassType {
+            public static __ClassType Instance;
             public __ClassType() {
                 // There is no FClassParent assignment, so this metaclass is a root of its chain,
                 // like the other metaclasses that derive directly from __TClassType.
@@ -86,6 +88,7 @@ namespace Borland.Vcl {
     public abstract partial class TAbstractContentParser {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : Borland.Delphi.__TClassType {
+            public static __ClassType Instance;
             public __ClassType() {
                 FInstanceTypeHandle = typeof(Borland.Vcl.TAbstractContentParser).TypeHandle;
             }
@@ -117,6 +120,7 @@ namespace Borland.Vcl {
     public abstract partial class TAbstractWebRequestFiles {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : Borland.Delphi.__TClassType {
+            public static __ClassType Instance;
             public __ClassType() {
                 FInstanceTypeHandle = typeof(Borland.Vcl.TAbstractWebRequestFiles).TypeHandle;
             }
@@ -138,6 +142,7 @@ namespace Borland.Vcl {
     public abstract partial class TAbstractWebRequestFile {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : Borland.Delphi.__TClassType {
+            public static __ClassType Instance;
             public __ClassType() {
                 FInstanceTypeHandle = typeof(Borland.Vcl.TAbstractWebRequestFile).TypeHandle;
             }
@@ -159,6 +164,7 @@ namespace Borland.Vcl {
     public partial class TContentParser : TAbstractContentParser, System.IDisposable {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : Borland.Vcl.TAbstractContentParser.__ClassType {
+            public static __ClassType Instance;
             public __ClassType() {
                 FInstanceTypeHandle = typeof(Borland.Vcl.TContentParser).TypeHandle;
                 FClassParent = Borland.Vcl.TAbstractContentParser.__ClassType.Instance;
@@ -191,6 +197,7 @@ namespace Borland.Vcl {
     internal partial class d : TAbstractWebRequestFiles {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : Borland.Vcl.TAbstractWebRequestFiles.__ClassType {
+            public static __ClassType Instance;
             public __ClassType() {
                 FInstanceTypeHandle = typeof(Borland.Vcl.d).TypeHandle;
                 FClassParent = Borland.Vcl.TAbstractWebRequestFiles.__ClassType.Instance;
@@ -216,6 +223,7 @@ namespace Borland.Vcl {
     public partial class TCookie : TCollectionItem {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : Borland.Vcl.TCollectionItem.__ClassType {
+            public static __ClassType Instance;
             public __ClassType() {
                 FInstanceTypeHandle = typeof(Borland.Vcl.TCookie).TypeHandle;
                 FClassParent = Borland.Vcl.TCollectionItem.__ClassType.Instance;
@@ -239,6 +247,7 @@ namespace Borland.Vcl {
     public abstract partial class TWebResponse : System.IDisposable {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : Borland.Delphi.__TClassType {
+            public static __ClassType Instance;
             public __ClassType() {
                 FInstanceTypeHandle = typeof(Borland.Vcl.TWebResponse).TypeHandle;
             }
@@ -261,6 +270,7 @@ namespace Borland.Vcl {
     public abstract partial class TAbstractWebSession {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : Borland.Delphi.__TClassType {
+            public static __ClassType Instance;
             public __ClassType() {
                 FInstanceTypeHandle = typeof(Borland.Vcl.TAbstractWebSession).TypeHandle;
             }
@@ -282,6 +292,7 @@ namespace Borland.Vcl {
     public abstract partial class TAbstractWebModuleList {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : Borland.Delphi.__TClassType {
+            public static __ClassType Instance;
             public __ClassType() {
                 FInstanceTypeHandle = typeof(Borland.Vcl.TAbstractWebModuleList).TypeHandle;
             }
@@ -303,6 +314,7 @@ namespace Borland.Vcl {
     public abstract partial class TAbstractWebModuleFactory {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : Borland.Delphi.__TClassType {
+            public static __ClassType Instance;
             public __ClassType() {
                 FInstanceTypeHandle = typeof(Borland.Vcl.TAbstractWebModuleFactory).TypeHandle;
             }
@@ -324,6 +336,7 @@ namespace Borland.Vcl {
     public abstract partial class TAbstractWebPageInfo {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : Borland.Delphi.__TClassType {
+            public static __ClassType Instance;
             public __ClassType() {
                 FInstanceTypeHandle = typeof(Borland.Vcl.TAbstractWebPageInfo).TypeHandle;
             }
@@ -345,6 +358,7 @@ namespace Borland.Vcl {
     public abstract partial class TAbstractWebPageModuleFactory : TAbstractWebModuleFactory, System.IDisposable {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : Borland.Vcl.TAbstractWebModuleFactory.__ClassType {
+            public static __ClassType Instance;
             public __ClassType() {
                 FInstanceTypeHandle = typeof(Borland.Vcl.TAbstractWebPageModuleFactory).TypeHandle;
                 FClassParent = Borland.Vcl.TAbstractWebModuleFactory.__ClassType.Instance;
@@ -369,6 +383,7 @@ namespace Borland.Vcl {
     public partial class TWebActionItem : TCollectionItem {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : Borland.Vcl.TCollectionItem.__ClassType {
+            public static __ClassType Instance;
             public __ClassType() {
                 FInstanceTypeHandle = typeof(Borland.Vcl.TWebActionItem).TypeHandle;
                 FClassParent = Borland.Vcl.TCollectionItem.__ClassType.Instance;
@@ -393,6 +408,7 @@ namespace Borland.Vcl {
     public partial class TCustomWebDispatcher : TDataModule, IWebRequestHandler, IWebDispatchActions, IWebDispatcherAccess, IMultiModuleSupport, IWebExceptionHandler {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : Borland.Vcl.TDataModule.__ClassType {
+            public static __ClassType Instance;
             public __ClassType() {
                 FInstanceTypeHandle = typeof(Borland.Vcl.TCustomWebDispatcher).TypeHandle;
                 FClassParent = Borland.Vcl.TDataModule.__ClassType.Instance;
@@ -425,6 +441,7 @@ namespace Borland.Vcl {
     public partial class EWebBrokerException : Exception {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : Borland.Delphi.__TClassType {
+            public static __ClassType Instance;
             public __ClassType() {
                 FInstanceTypeHandle = typeof(Borland.Vcl.EWebBrokerException).TypeHandle;
             }
@@ -461,6 +478,7 @@ namespace Borland.Vcl {
     public partial class TWebDispatcher : TCustomWebDispatcher {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : Borland.Vcl.TCustomWebDispatcher.__ClassType {
+            public static __ClassType Instance;
             public __ClassType() {
                 FInstanceTypeHandle = typeof(Borland.Vcl.TWebDispatcher).TypeHandle;
                 FClassParent = Borland.Vcl.TCustomWebDispatcher.__ClassType.Instance;
@@ -489,6 +507,7 @@ namespace Borland.Vcl {
     public partial class TWebModule : TCustomWebDispatcher {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : Borland.Vcl.TCustomWebDispatcher.__ClassType {
+            public static __ClassType Instance;
             public __ClassType() {
                 FInstanceTypeHandle = typeof(Borland.Vcl.TWebModule).TypeHandle;
                 FClassParent = Borland.Vcl.TCustomWebDispatcher.__ClassType.Instance;
@@ -517,6 +536,7 @@ namespace Borland.Vcl {
     public partial class TDefaultWebAppServices : IWebAppServices {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : Borland.Delphi.__TClassType {
+            public static __ClassType Instance;
             public __ClassType() {
                 FInstanceTypeHandle = typeof(Borland.Vcl.TDefaultWebAppServices).TypeHandle;
             }
@@ -545,6 +565,7 @@ namespace InException {
     public partial class EInException : Exception {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : Borland.Delphi.__TClassType {
+            public static __ClassType Instance;
             public __ClassType() {
                 FInstanceTypeHandle = typeof(InException.EInException).TypeHandle;
             }
@@ -578,6 +599,7 @@ namespace InException {
     public partial class EIdSilentException : EInException {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : InException.EInException.__ClassType {
+            public static __ClassType Instance;
             /// <summary>
             /// The parent link points at EInException's metaclass, which matches the class's base
             /// type.
@@ -624,6 +646,7 @@ namespace InException {
     public partial class EIdConnClosedGracefully : EIdSilentException {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : InException.EIdSilentException.__ClassType {
+            public static __ClassType Instance;
             /// <summary>
             /// Its parent is EIdSilentException's metaclass, one level below EInException, so
             /// ancestor walks pass through the silent-exception type.
@@ -661,6 +684,7 @@ namespace InException {
     public partial class EIdWrapperException : EInException {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : InException.EInException.__ClassType {
+            public static __ClassType Instance;
             /// <summary>
             /// Its parent is EInException's metaclass directly, a sibling of the silent branch.
             /// </summary>
@@ -693,6 +717,7 @@ namespace InException {
     public partial class EInSocketHandleError : EInException {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : InException.EInException.__ClassType {
+            public static __ClassType Instance;
             /// <summary>
             /// Root of the socket-error branch. The port, bind, send, size and IP-version exception
             /// metaclasses all link their FClassParent here.
@@ -730,6 +755,7 @@ namespace InException {
     public partial class EIdPackageSizeTooBig : EInSocketHandleError {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : InException.EInSocketHandleError.__ClassType {
+            public static __ClassType Instance;
             /// <summary>
             /// Links to EInSocketHandleError's metaclass, so this type ranks as a socket-handle
             /// error in ancestor walks.
@@ -766,6 +792,7 @@ namespace InException {
     public partial class EIdNotAllBytesSent : EInSocketHandleError {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : InException.EInSocketHandleError.__ClassType {
+            public static __ClassType Instance;
             /// <summary>
             /// Links to the socket-handle error metaclass, as its base class does.
             /// </summary>
@@ -801,6 +828,7 @@ namespace InException {
     public partial class EIdCouldNotBindSocket : EInSocketHandleError {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : InException.EInSocketHandleError.__ClassType {
+            public static __ClassType Instance;
             /// <summary>
             /// Links to the socket-handle error metaclass.
             /// </summary>
@@ -836,6 +864,7 @@ namespace InException {
     public partial class EIdCanNotBindPortInRange : EInSocketHandleError {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : InException.EInSocketHandleError.__ClassType {
+            public static __ClassType Instance;
             /// <summary>
             /// Links to the socket-handle error metaclass.
             /// </summary>
@@ -871,6 +900,7 @@ namespace InException {
     public partial class EIdInvalidPortRange : EInSocketHandleError {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : InException.EInSocketHandleError.__ClassType {
+            public static __ClassType Instance;
             /// <summary>
             /// Links to the socket-handle error metaclass.
             /// </summary>
@@ -906,6 +936,7 @@ namespace InException {
     public partial class EIdCannotSetIPVersionWhenConnected : EInSocketHandleError {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : InException.EInSocketHandleError.__ClassType {
+            public static __ClassType Instance;
             /// <summary>
             /// Links to the socket-handle error metaclass.
             /// </summary>
@@ -948,6 +979,7 @@ namespace IWException {
     public partial class EIWException : InException.EInException {
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : InException.EInException.__ClassType {
+            public static __ClassType Instance;
             /// <summary>
             /// This type lives in another unit but still chains to EInException's metaclass. Its
             /// static constructor therefore forces that metaclass to exist first.

@@ -20,11 +20,12 @@ namespace IWVertFlowLayoutMgr  {
 
 		[ComVisibleAttribute(false)]
 		[CLSCompliantAttribute(false)]
-		public partial class rc : TIWContainer32Layout.nh {
+		public partial class rc : TIWContainer32Layout.lj {
+			public static rc buc;
 
 			public rc() : base() {
 				FInstanceTypeHandle = typeof(TIWVertFlowLayoutMgr).TypeHandle;
-				FClassParent = TIWContainer32Layout.nh.bqj;
+				FClassParent = TIWContainer32Layout.lj.aum;
 			}
 			static rc() {
 				buc = new rc();

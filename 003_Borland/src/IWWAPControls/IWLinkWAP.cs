@@ -59,7 +59,7 @@ namespace IWWAPControls
 				if (AContext.PageContext.OutputTagType == TIWWAPOutputTagType.wotWML)
 				{
 					// WML
-					ATag = new TIWWAPTag("anchor", null, TIWMarkupLanguageTag.xq.ccNative);
+					ATag = new TIWWAPTag("anchor", null, IWMarkupLanguageTag.xm.cal);
 					// If any step throws, the partly built tag is freed and the exception is
 					// rethrown, so the caller never receives a half-built tag.
 					try
@@ -70,7 +70,7 @@ namespace IWWAPControls
 						Form = AContext.WebApplication.ActiveForm as IWBaseForm.TIWBaseForm;
 						FormAction = Form.FormAction;
 
-						TIWWAPTag GoTag = new TIWWAPTag("go", null, TIWMarkupLanguageTag.xq.ccNative);
+						TIWWAPTag GoTag = new TIWWAPTag("go", null, IWMarkupLanguageTag.xm.cal);
 
 						// accept-charset is written only when the server controller has a charset
 						// set. With an empty charset the attribute is left off.
@@ -86,12 +86,12 @@ namespace IWWAPControls
 						GoTag.AddStringParam("href", FormAction + "/" + SysUtils.IntToStr((long)(ulong)AContext.WebApplication.TrackID) + "/" + AContext.WebApplication.AppID);
 						GoTag.AddStringParam("method", "post");
 
-						TIWWAPTag postfield = new TIWWAPTag("postfield", TIWCloseTag.icRequired, null, TIWWAPTag.xu.ecClosed);
+						TIWWAPTag postfield = new TIWWAPTag("postfield", TIWCloseTag.icRequired, null, IWWapTag.xw.cav);
 						postfield.AddStringParam("name", "IW_Action");
 						postfield.AddStringParam("value", ComponentName);
 						GoTag.Contents.AddTagAsObject(postfield, false);
 
-						postfield = new TIWWAPTag("postfield", TIWCloseTag.icRequired, null, TIWWAPTag.xu.ecClosed);
+						postfield = new TIWWAPTag("postfield", TIWCloseTag.icRequired, null, IWWapTag.xw.cav);
 						postfield.AddStringParam("name", "IW_FormName");
 						// This fills in a blank Name on the control itself, not on the form. The
 						// IW_FormName postfield below still takes Form.Name.
@@ -102,7 +102,7 @@ namespace IWWAPControls
 						postfield.AddStringParam("value", Form.Name);
 						GoTag.Contents.AddTagAsObject(postfield, false);
 
-						postfield = new TIWWAPTag("postfield", TIWCloseTag.icRequired, null, TIWWAPTag.xu.ecClosed);
+						postfield = new TIWWAPTag("postfield", TIWCloseTag.icRequired, null, IWWapTag.xw.cav);
 						postfield.AddStringParam("name", "IW_FormClass");
 						postfield.AddStringParam("value", Form.ClassName());
 						GoTag.Contents.AddTagAsObject(postfield, false);
@@ -126,7 +126,7 @@ namespace IWWAPControls
 				else
 				{
 					// XHTMLMP
-					ATag = new TIWWAPTag("a", null, TIWMarkupLanguageTag.xq.ccNative);
+					ATag = new TIWWAPTag("a", null, IWMarkupLanguageTag.xm.cal);
 					try
 					{
 						Form = AContext.WebApplication.ActiveForm as IWBaseForm.TIWBaseForm;
@@ -316,7 +316,7 @@ namespace IWWAPControls
 			TIWWAPTag Result = null;
 			if (Enabled)
 			{
-				Result = new TIWWAPTag("a", null, TIWMarkupLanguageTag.xq.ccNative);
+				Result = new TIWWAPTag("a", null, IWMarkupLanguageTag.xm.cal);
 				try
 				{
 					if (TerminateApp)

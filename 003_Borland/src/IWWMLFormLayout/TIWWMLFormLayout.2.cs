@@ -17,6 +17,7 @@ namespace IWWMLFormLayout
 		[CLSCompliant(false), ComVisible(false)]
 		public partial class MetaTIWWMLFormLayout : IWWapContainerLayout.TIWWMLContainerLayout.TIWWMLContainerLayoutMeta 
 		{
+			public static MetaTIWWMLFormLayout Instance;
 			public MetaTIWWMLFormLayout() : base()
 			 {
 				FInstanceTypeHandle = typeof(TIWWMLFormLayout).TypeHandle;

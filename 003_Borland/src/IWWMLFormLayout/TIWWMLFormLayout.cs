@@ -66,6 +66,7 @@ namespace IWWMLFormLayout
 		[ComVisible(false)]
 		public class va : TIWWMLContainerLayout.uu
 		{
+			public static va beb;
 			public va()
 			{
 				FInstanceTypeHandle = typeof(TIWWMLFormLayout).TypeHandle;
@@ -112,7 +113,7 @@ namespace IWWMLFormLayout
 								{
 									tIWWAPTag.AddStringParam("NAME", iIWBaseWAPControl.ComponentName);
 								}
-								TIWWAPTag tIWWAPTag2 = new TIWWAPTag("postfield", TIWCloseTag.ctSimpleClose, null, default(TIWWAPTag.xu));
+								TIWWAPTag tIWWAPTag2 = new TIWWAPTag("postfield", TIWCloseTag.ctSimpleClose, null, default(IWWapTag.xw));
 								tIWWAPTag2.AddStringParam("name", iIWBaseWAPControl.ComponentName);
 								// Posts the value of the WML variable with the same name, e.g.
 								// component Edit1 posts name="Edit1" value="$(Edit1)".

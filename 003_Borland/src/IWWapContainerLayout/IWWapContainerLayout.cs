@@ -42,6 +42,7 @@ namespace IWWapContainerLayout
 		[CLSCompliant(false)]
 		public new class TIWXHTMLMPContainerLayoutMeta : TIWWapContainerLayout.ut
 		{
+			public static TIWXHTMLMPContainerLayoutMeta bxw;
 			public TIWXHTMLMPContainerLayoutMeta()
 			{
 				FInstanceTypeHandle = typeof(TIWXHTMLMPContainerLayout).TypeHandle;

@@ -71,6 +71,7 @@ namespace IWWapContainerLayout
 		[ComVisible(false)]
 		public class uu : TIWWapContainerLayout.ut
 		{
+			public static uu bdv;
 			public uu()
 			{
 				FInstanceTypeHandle = typeof(TIWWMLContainerLayout).TypeHandle;
@@ -117,6 +118,7 @@ namespace IWWapContainerLayout
 		[ComVisible(false)]
 		public class uv : TIWWapContainerLayout.ut
 		{
+			public static uv bdw;
 			public uv()
 			{
 				FInstanceTypeHandle = typeof(TIWXHTMLMPContainerLayout).TypeHandle;

@@ -101,15 +101,16 @@ namespace IWWapContainerLayout
 
         [System.Runtime.InteropServices.ComVisible(false)]
         [CLSCompliant(false)]
-        public class ut:  IWBaseContainerLayout.TIWBaseContainerLayout.jy
+        public class ut:  IWBaseContainerLayout.TIWBaseContainerLayout.MetaClass
         {
+		public static ut bdu;
 
 		public ut()
 		: base()
 		{
 			// Marks TIWWapContainerLayout as the type this class produces.
 			FInstanceTypeHandle = typeof(TIWWapContainerLayout).TypeHandle;
-			FClassParent = IWBaseContainerLayout.TIWBaseContainerLayout.jy.atb;
+			FClassParent = IWBaseContainerLayout.TIWBaseContainerLayout.MetaClass.Instance;
 			}
 
             static ut()

@@ -19,6 +19,7 @@ namespace IWXHTMLMPFormLayout
 		[CLSCompliant(false), ComVisible(false)]
 		public partial class MetaTIWXHTMLMPFormLayout : IWWapContainerLayout.TIWWMLContainerLayout.TIWWMLContainerLayoutMeta 
 		{
+			public static MetaTIWXHTMLMPFormLayout Instance;
 			public MetaTIWXHTMLMPFormLayout() : base()
 			 {
 				FInstanceTypeHandle = typeof(TIWXHTMLMPFormLayout).TypeHandle;

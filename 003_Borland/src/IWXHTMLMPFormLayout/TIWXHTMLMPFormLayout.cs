@@ -64,6 +64,7 @@ namespace IWXHTMLMPFormLayout
 		[ComVisible(false)]
 		public class vc : TIWWMLContainerLayout.uu
 		{
+			public static vc bed;
 			public vc()
 			{
 				FInstanceTypeHandle = typeof(TIWXHTMLMPFormLayout).TypeHandle;

@@ -6,15 +6,16 @@ using Borland.Delphi;
 using IWMarkupLanguageTag;
     public partial class TIWXMLTag : IWMarkupLanguageTag.TIWMarkupLanguageTag {
 		[TIdentifier("CreateTag")]
-		public TIWXMLTag(/* In */ string ATag, /* In , DefaultParameter */ IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement = null, /* In , DefaultParameter */ TIWXMLTag.xu ANodeKind = default(TIWXMLTag.xu)) : base(ATag, AParentElement, (IWMarkupLanguageTag.TIWMarkupLanguageTag.xm)ANodeKind) {
+		public TIWXMLTag(/* In */ string ATag, /* In , DefaultParameter */ IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement = null, /* In , DefaultParameter */ IWMarkupLanguageTag.xm ANodeKind = default(IWMarkupLanguageTag.xm)) : base(ATag, AParentElement, (IWMarkupLanguageTag.xm)ANodeKind) {
 			CheckCDATA();
 		}
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public partial class kn : IWMarkupLanguageTag.TIWMarkupLanguageTag.ea {
+        public partial class kn : IWMarkupLanguageTag.TIWMarkupLanguageTag.TagMeta {
+            public static kn bnp;
             public kn() : base() {
                 FInstanceTypeHandle = typeof(TIWXMLTag).TypeHandle;
-                FClassParent = IWMarkupLanguageTag.TIWMarkupLanguageTag.ea.bhf;
+                FClassParent = IWMarkupLanguageTag.TIWMarkupLanguageTag.TagMeta.TagClassRef;
             }
 
             static kn() {
@@ -27,7 +28,7 @@ using IWMarkupLanguageTag;
                 return result;
             }
 
-            public override object __n1d7dfa90ecd375227e888a14(/* In */ string ATag, /* In , DefaultParameter */ IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement = null, /* In , DefaultParameter */ TIWXMLTag.xu ANodeKind = default(TIWXMLTag.xu)) {
+            public override object __n1d7dfa90ecd375227e888a14(/* In */ string ATag, /* In , DefaultParameter */ IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement = null, /* In , DefaultParameter */ IWMarkupLanguageTag.xm ANodeKind = default(IWMarkupLanguageTag.xm)) {
                 object result = new TIWXMLTag(ATag, AParentElement, ANodeKind);
                 return result;
             }

@@ -64,7 +64,7 @@ namespace IWXMLTag
 		}
 
 		[TIdentifier("CreateTag")]
-		public TIWXMLTag([In] string ATag, [In] [Optional] [DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In] [Optional] [DefaultParameterValue((IWMarkupLanguageTag.TIWMarkupLanguageTag.xq)0)] IWMarkupLanguageTag.TIWMarkupLanguageTag.xq AMode) : base(ATag, AParentElement, AMode)
+		public TIWXMLTag([In] string ATag, [In] [Optional] [DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In] [Optional] [DefaultParameterValue((IWMarkupLanguageTag.xm)0)] IWMarkupLanguageTag.xm AMode) : base(ATag, AParentElement, AMode)
 		{
 			this.CheckCDATA();
 		}
@@ -94,12 +94,13 @@ namespace IWXMLTag
 		}
 
 		[CLSCompliant(false), ComVisible(false)]
-		public partial class ko : IWMarkupLanguageTag.TIWMarkupLanguageTag.jh
+		public partial class ko : IWMarkupLanguageTag.TIWMarkupLanguageTag.TagMeta
 		{
+			public static ko atr;
 			public ko() : base()
 			{
 				FInstanceTypeHandle = typeof(TIWXMLTag).TypeHandle;
-				FClassParent = IWMarkupLanguageTag.TIWMarkupLanguageTag.jh.ask;
+				FClassParent = IWMarkupLanguageTag.TIWMarkupLanguageTag.TagMeta.TagClassRef;
 			}
 
 			static ko()
@@ -121,7 +122,7 @@ namespace IWXMLTag
 			/// <summary>
 			/// Factory override that builds this tag type from a tag name, a parent and a mode.
 			/// </summary>
-			public override object __n1d7dfa90ecd375227e888a14([In] string ATag, [In] [Optional] [DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In] [Optional] [DefaultParameterValue((IWMarkupLanguageTag.TIWMarkupLanguageTag.xq)0)] IWMarkupLanguageTag.TIWMarkupLanguageTag.xq AMode)
+			public override object __n1d7dfa90ecd375227e888a14([In] string ATag, [In] [Optional] [DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In] [Optional] [DefaultParameterValue((IWMarkupLanguageTag.xm)0)] IWMarkupLanguageTag.xm AMode)
 			{
 				object _Result = default(TIWXMLTag);
 				_Result = new TIWXMLTag(ATag, AParentElement, AMode);

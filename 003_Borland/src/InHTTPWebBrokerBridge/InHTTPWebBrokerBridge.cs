@@ -15,6 +15,7 @@ namespace InHTTPWebBrokerBridge
 		[CLSCompliant(false)]
 		public new partial class qg : EWBBException.qa
 		{
+			public static qg azh;
 			#region Constructors
 
 			/// <summary>
@@ -87,6 +88,7 @@ namespace InHTTPWebBrokerBridge
 		[CLSCompliant(false)]
 		public new partial class qh : EWBBException.qa
 		{
+			public static qh azi;
 			#region Constructors
 
 			/// <summary>

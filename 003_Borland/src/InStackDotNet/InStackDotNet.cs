@@ -11,6 +11,7 @@ namespace InStackDotNet
 		[global::System.CLSCompliant(false)]
         new public partial class di: InStack.TIdSocketList.dj
 		{
+			public static di amp;
 			/// <summary>
 			/// Binds this instance to TIdSocketListDotNet and links it to the single dj instance
 			/// held in amq as its parent.
@@ -158,6 +159,7 @@ namespace InStack
 		[global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
         new public partial class dj: Borland.Delphi.__na21253d601aa31a4612b438b
 		{
+			public static dj amq;
 			/// <summary>
 			/// FClassParent is not assigned here, unlike in the derived registrations that point at
 			/// amq.
@@ -202,6 +204,7 @@ namespace IWApplication
 		[global::System.CLSCompliant(false)]
         new public partial class dk: Borland.Vcl.TCriticalSection.__n58ff10b6af08fea6a3aa6513
 		{
+			public static dk amr;
 			/// <summary>
 			/// Same registration pattern: the parent is the single instance held by the
 			/// TCriticalSection registration.
@@ -235,6 +238,7 @@ namespace InBuffer
 		[global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
         new public partial class dt: Borland.Delphi.__na21253d601aa31a4612b438b
 		{
+			public static dt amz;
 			public dt()
 			{
 				base.FInstanceTypeHandle = typeof(TInBuffer).TypeHandle;
@@ -291,10 +295,11 @@ namespace InBuffer
 		[global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
         new public partial class du: InException.EInException.__ClassType
 		{
+			public static du ana;
 			public du()
 			{
 				base.FInstanceTypeHandle = typeof(EIdTooMuchDataInBuffer).TypeHandle;
-				base.FClassParent = InException.EInException.bp.aky;
+				base.FClassParent = InException.EInException.__ClassType.Instance;
 			}
 
 			static du()
@@ -336,10 +341,11 @@ namespace InBuffer
 		[global::System.CLSCompliant(false)]
         new public partial class dv: InException.EInException.__ClassType
 		{
+			public static dv anb;
 			public dv()
 			{
 				base.FInstanceTypeHandle = typeof(EIdNotEnoughDataInBuffer).TypeHandle;
-				base.FClassParent = InException.EInException.bp.aky;
+				base.FClassParent = InException.EInException.__ClassType.Instance;
 			}
 
 			static dv()
@@ -378,6 +384,7 @@ namespace InSocketHandle
 		[global::System.CLSCompliant(false)]
         new public partial class eo: Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582
 		{
+			public static eo ant;
 			public eo()
 			{
 				base.FInstanceTypeHandle = typeof(TInSocketHandle).TypeHandle;
@@ -410,6 +417,7 @@ namespace InSocketHandle
 		[global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
         new public partial class ep: Borland.Vcl.TOwnedCollection.__n8a68af197ef94bce945cea73
 		{
+			public static ep anu;
 			public ep()
 			{
 				base.FInstanceTypeHandle = typeof(TInSocketHandles).TypeHandle;
@@ -443,10 +451,11 @@ namespace InCustomTransparentProxy
 		[global::System.CLSCompliant(false)]
         new public partial class er: InException.EInException.__ClassType
 		{
+			public static er anw;
 			public er()
 			{
 				base.FInstanceTypeHandle = typeof(EIdTransparentProxyCircularLink).TypeHandle;
-				base.FClassParent = InException.EInException.bp.aky;
+				base.FClassParent = InException.EInException.__ClassType.Instance;
 			}
 
 			static er()
@@ -483,10 +492,11 @@ namespace InCustomTransparentProxy
 		[global::System.CLSCompliant(false)]
         new public partial class es: InException.EInException.__ClassType
 		{
+			public static es anx;
 			public es()
 			{
 				base.FInstanceTypeHandle = typeof(EIdTransparentProxyUDPNotSupported).TypeHandle;
-				base.FClassParent = InException.EInException.bp.aky;
+				base.FClassParent = InException.EInException.__ClassType.Instance;
 			}
 
 			static es()
@@ -525,10 +535,11 @@ namespace InExceptionCore
 		[global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
         new public partial class et: InException.EInException.__ClassType
 		{
+			public static et any;
 			public et()
 			{
 				base.FInstanceTypeHandle = typeof(EIdTransparentProxyCantBind).TypeHandle;
-				base.FClassParent = InException.EInException.bp.aky;
+				base.FClassParent = InException.EInException.__ClassType.Instance;
 			}
 
 			static et()
@@ -567,6 +578,7 @@ namespace InIPAddress
 		[global::System.CLSCompliant(false)]
         new public partial class ev: Borland.Delphi.__na21253d601aa31a4612b438b
 		{
+			public static ev aoa;
 			public ev()
 			{
 				base.FInstanceTypeHandle = typeof(TInIPAddress).TypeHandle;
@@ -595,6 +607,7 @@ namespace InExceptionCore
 		[global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
         new public partial class ew: EInSocksError.ex
 		{
+			public static ew aob;
 			public ew()
 			{
 				base.FInstanceTypeHandle = typeof(EInSocksServerRespondError).TypeHandle;

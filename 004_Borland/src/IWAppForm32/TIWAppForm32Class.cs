@@ -14,7 +14,7 @@ namespace IWAppForm32
 		public Type GetOriginalType()
 		{
 			Type result = default(Type);
-			result = typeof(TIWAppForm32.rn);
+			result = typeof(TIWAppForm32.rm);
 			return result;
 		}
 	}

@@ -26,6 +26,7 @@ namespace IWAppFormWAP {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
 		new public partial class vm : TIWFormWAP.TIWFormWAPClassType {
+			public static vm bym;
 			/// <summary>
 			/// The app form descriptor links to ve.bye, so it inherits the WAP form's descriptor
 			/// chain.
@@ -70,6 +71,7 @@ namespace IWAppFormWAP {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
 		new public partial class vn : TIWAppFormWAP.vm {
+			public static vn byn;
 			/// <summary>
 			/// Linking to vm.bym forces the app form descriptor to exist first, and places the
 			/// message form under it in the chain.

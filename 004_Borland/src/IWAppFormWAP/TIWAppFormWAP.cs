@@ -29,9 +29,9 @@ namespace IWAppFormWAP
 			base.GenerateForm(AStream);
 		}
 		
-		public override IWBaseForm.TIWBaseForm.MetaClass MessageForm()
+		public override IWBaseForm.TIWBaseForm.gq MessageForm()
 		{
-			IWBaseForm.TIWBaseForm.MetaClass result = TIWShowMessageWAP.MetaClass.Instance;
+			IWBaseForm.TIWBaseForm.gq result = TIWShowMessageWAP.vn.byn;
 			
 			return result;
 		}

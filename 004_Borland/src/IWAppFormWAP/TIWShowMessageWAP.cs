@@ -22,7 +22,7 @@ namespace IWAppFormWAP
 			TIWAppFormWAP activeForm;
 			object[] args = new object[1];
 			activeForm = this.WebApplication.ActiveForm as TIWAppFormWAP;
-			if (SysUtils.SameText(TControl.ClassName((TControl.MetaClass)((object)Borland.Delphi.Units.System.GetMetaFromObject((object)activeForm) as TIWAppFormWAP.MetaClass)), "TIWShowMessageWAP"))
+			if (SysUtils.SameText(TControl.ClassName((TControl.MetaClass)((object)Borland.Delphi.Units.System.GetMetaFromObject((object)activeForm) as TIWAppFormWAP.vm)), "TIWShowMessageWAP"))
 			{
 				activeForm.Release();
 				if (this.WebApplication.ActiveForm == null)

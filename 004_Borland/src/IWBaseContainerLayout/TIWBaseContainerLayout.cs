@@ -108,7 +108,7 @@ namespace IWBaseContainerLayout
             public MetaClass()
             {
                 FInstanceTypeHandle = typeof(TIWBaseContainerLayout).TypeHandle;
-                FClassParent = IWBaseLayoutComponent.TIWBaseLayoutComponent.cy.bgg;
+                FClassParent = IWBaseLayoutComponent.TIWBaseLayoutComponent.MetaTIWBaseLayoutComponent.Instance;
             }
             static MetaClass()
             {

@@ -240,6 +240,7 @@ namespace IWBaseHTML40Component
     [System.CLSCompliant(false)] 
     [System.Runtime.InteropServices.ComVisible(false)] 
     public class MetaTIWBaseHTML40Component : IWBaseHTMLComponent.TIWBaseHTMLComponent.nx {
+      public static MetaTIWBaseHTML40Component btp;
       public MetaTIWBaseHTML40Component() : base(){
         FInstanceTypeHandle = typeof(IWBaseHTML40Component.TIWBaseHTML40Component).TypeHandle;
         FClassParent = IWBaseHTMLComponent.TIWBaseHTMLComponent.nx.@bqz;

@@ -292,7 +292,7 @@ namespace IWBaseRenderContext {
         }
         
         public Type GetOriginalType() {
-            Type Result = typeof(TIWBaseComponentContext.MetaTIWBaseComponentContext);
+            Type Result = typeof(TIWBaseComponentContext.di);
             return Result;
         }
     }

@@ -25,6 +25,7 @@ namespace IWBaseWAPComponent {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
 		new public partial class ux : TIWBaseComponentImplementation.eg {
+			public static ux bxx;
 			/// <summary>
 			/// The WAP component implementation hangs under the base implementation descriptor
 			/// eg.bhl, so both share one creation path.

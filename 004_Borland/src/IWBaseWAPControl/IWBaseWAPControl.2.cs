@@ -29,6 +29,7 @@ namespace IWBaseWAPControl {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
 		new public partial class uz : TIWBaseWAPComponentImplementation.ux {
+			public static uz bxz;
 			/// <summary>
 			/// Reading ux.bxx forces the WAP component descriptor to exist first, so the control
 			/// implementation links to a ready parent.
@@ -55,6 +56,7 @@ namespace IWBaseWAPControl {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
 		new public partial class va : TIWBaseControl.ea {
+			public static va bya;
 			/// <summary>
 			/// TIWBaseWAPControl links to the base control descriptor, not to the WAP
 			/// implementation descriptors; the two hierarchies stay separate.

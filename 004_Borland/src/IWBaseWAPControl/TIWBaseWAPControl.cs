@@ -97,7 +97,7 @@ namespace IWBaseWAPControl
 		
 		protected internal virtual IWBaseRenderContext.TIWBaseComponentContext.di ComponentContextClass()
 		{
-			IWBaseRenderContext.TIWBaseComponentContext.Meta Result;
+			IWBaseRenderContext.TIWBaseComponentContext.di Result;
 			Result = IWWAPRenderContext.TIWBaseWAPComponentContext.Meta.Instance;
 			return Result;
 		}

@@ -23,6 +23,7 @@ namespace IWBaseWAPForm {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
 		new public partial class vc : TIWBaseForm.gq {
+			public static vc byc;
 			/// <summary>
 			/// WAP forms link to the base form descriptor gq.bjv, so they share creation with every
 			/// other form type.

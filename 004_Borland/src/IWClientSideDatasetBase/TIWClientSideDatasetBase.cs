@@ -88,7 +88,7 @@ namespace IWClientSideDatasetBase
 		: base(AOwner)
 	{
             if (!IWKlooch.Units.IWKlooch.GLicense.CanIDoThis(IWKlooch.TLicenseAbility.laCSDS))
-                InException.EInException.Toss(IWException.EIWException.bt.bfd, "Client side data is only available in this edition.");
+                InException.EInException.Toss(IWException.EIWException.__ClassType.Instance, "Client side data is only available in this edition.");
 	}
 
  }

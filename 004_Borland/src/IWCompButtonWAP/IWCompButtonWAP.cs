@@ -25,6 +25,7 @@ namespace IWCompButtonWAP {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
 		new public partial class vk : TIWCustomControlWAP.vh {
+			public static vk byk;
 			/// <summary>
 			/// Buttons share vh.byh as their parent with labels, since both derive straight from
 			/// TIWCustomControlWAP.
@@ -50,6 +51,7 @@ namespace IWCompButtonWAP {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
 		new public partial class vl : TIWCustomButtonWAP.vk {
+			public static vl byl;
 			/// <summary>
 			/// Linking to vk.byk places the concrete button one step under the custom button in the
 			/// descriptor chain.

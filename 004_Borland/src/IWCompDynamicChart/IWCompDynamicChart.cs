@@ -27,6 +27,7 @@ namespace IWCompDynamicChart {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
 		new public partial class vt : TIWCustomControl.kv {
+			public static vt byt;
 			/// <summary>
 			/// The chart's descriptor has ew.bib as its parent, so charts are created through the
 			/// same chain as other custom controls.
@@ -52,6 +53,7 @@ namespace IWCompDynamicChart {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
 		new public partial class vu : TIWCustomDynamicChart.vt {
+			public static vu byu;
 			/// <summary>
 			/// Linking to vt.byt places the concrete chart one step under the custom chart in the
 			/// descriptor chain.

@@ -33,7 +33,7 @@ namespace IWCompDynamicChart
             base.InitControl();
             if (!IWKlooch.Units.IWKlooch.GLicense.CanIDoThis(IWKlooch.TLicenseAbility.laDynChart))
             {
-                InException.EInException.Toss(IWException.EIWException.bt.bfd, Convert.ToString("This component is not licensed for the version of DynChart"));
+                InException.EInException.Toss(IWException.EIWException.__ClassType.Instance, Convert.ToString("This component is not licensed for the version of DynChart"));
             }
             RenderSize = true;
             FColors = new IWNetClasses.TDotNetStringList();

@@ -26,6 +26,7 @@ namespace IWCompDynamicChartLegend {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
 		new public partial class vr : TIWCustomControl.kv {
+			public static vr byr;
 			/// <summary>
 			/// The legend links to ew.bib, the custom control descriptor it shares with the chart
 			/// and the tree view.
@@ -55,6 +56,7 @@ namespace IWCompDynamicChartLegend {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
 		new public partial class vs : TIWCustomDynamicChartLegend.vr {
+			public static vs bys;
 			/// <summary>
 			/// Reading vr.byr first runs the custom legend's static constructor, so this descriptor
 			/// links to a ready parent.

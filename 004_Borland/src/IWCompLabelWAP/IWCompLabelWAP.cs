@@ -25,6 +25,7 @@ namespace IWCompLabelWAP {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
 		new public partial class vi : TIWCustomControlWAP.vh {
+			public static vi byi;
 			/// <summary>
 			/// Labels descend from the custom WAP control descriptor vh.byh, the same parent the
 			/// WAP buttons use.
@@ -54,6 +55,7 @@ namespace IWCompLabelWAP {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
 		new public partial class vj : TIWCustomLabelWAP.vi {
+			public static vj byj;
 			/// <summary>
 			/// Reading vi.byi first runs the custom label's static constructor, so the parent
 			/// descriptor is ready before this one refers to it.

@@ -5,6 +5,7 @@ namespace IWCompMPEG {
         [System.CLSCompliantAttribute(false)]
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]
         public partial class th : IWCompObject.TIWCustomObject.sn {
+            public static th bwh;
             public th() {
                 FInstanceTypeHandle = typeof(TIWMPEG).TypeHandle;
                 // TIWMPEG has no custom intermediate class, so it links directly to the object

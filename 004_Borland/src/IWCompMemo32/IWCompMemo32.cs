@@ -21,6 +21,7 @@ namespace IWCompMemo32 {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
 		new public partial class vv : TIWCustomControl32.re {
+			public static vv byv;
 			/// <summary>
 			/// The memo descends from the 32 control descriptor rf.buf, not from ew.bib, because it
 			/// derives from TIWCustomControl32.
@@ -50,6 +51,7 @@ namespace IWCompMemo32 {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
 		new public partial class vw : TIWCustomMemo32.vv {
+			public static vw byw;
 			/// <summary>
 			/// Reading vv.byv runs the custom memo's static constructor first, so the parent
 			/// descriptor exists before this link is made.

@@ -335,13 +335,14 @@ namespace IWCompMenu
 		}
 		
 		[ComVisible(false), CLSCompliantAttribute(false)]
-		protected internal class TIWMenuTagMeta : IWHTMLTag.TIWHTMLTag.ds
+		protected internal class TIWMenuTagMeta : IWHTMLTag.TIWHTMLTag.TIWHTMLTagClass
 		{
+			public static TIWMenuTagMeta bio;
 			public TIWMenuTagMeta() : 
 				base()
 			{
 				FInstanceTypeHandle = typeof(TIWMenuTag).TypeHandle;
-				FClassParent = IWHTMLTag.TIWHTMLTag.ds.bgz;
+				FClassParent = IWHTMLTag.TIWHTMLTag.TIWHTMLTagClass.bgz;
 			}
 			
 			static TIWMenuTagMeta()

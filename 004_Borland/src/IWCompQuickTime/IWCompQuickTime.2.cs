@@ -5,6 +5,7 @@ namespace IWCompQuickTime {
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]
         [System.CLSCompliantAttribute(false)]
         public partial class tf : IWCompObject.TIWCustomObject.sn {
+            public static tf bwf;
             public tf() {
                 // Records the custom QuickTime type. Subclass descriptors overwrite this field in
                 // their own constructors.
@@ -28,6 +29,7 @@ namespace IWCompQuickTime {
         [System.CLSCompliantAttribute(false)]
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]
         public partial class tg : TIWCustomQuickTime.tf {
+            public static tg bwg;
             public tg() {
                 FInstanceTypeHandle = typeof(TIWQuickTime).TypeHandle;
                 // Links to the custom QuickTime descriptor, one level up, as the class hierarchy

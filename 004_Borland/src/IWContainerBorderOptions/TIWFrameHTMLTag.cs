@@ -62,7 +62,8 @@ namespace IWContainerBorderOptions {
 
 
 		[ComVisibleAttribute(false), CLSCompliantAttribute(false)]
-		public partial class fd : IWHTMLTag.TIWHTMLTag.ds {
+		public partial class fd : IWHTMLTag.TIWHTMLTag.TIWHTMLTagClass {
+			public static fd bii;
 
 			/// <summary>
 			/// The metaclass points at TIWFrameHTMLTag and names the base tag metaclass as its
@@ -70,7 +71,7 @@ namespace IWContainerBorderOptions {
 			/// </summary>
 			public fd() {
 				FInstanceTypeHandle = typeof(TIWFrameHTMLTag).TypeHandle;
-				FClassParent = IWHTMLTag.TIWHTMLTag.ds.bgz;
+				FClassParent = IWHTMLTag.TIWHTMLTag.TIWHTMLTagClass.bgz;
 			}
 			/// <summary>
 			/// Builds the single shared metaclass instance, then runs the frame tag's own static

@@ -26,6 +26,7 @@ namespace IWControlWAP {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
 		new public partial class vh : TIWBaseWAPControl.va {
+			public static vh byh;
 			/// <summary>
 			/// The custom WAP control links to va.bya, so every WAP control reached through it also
 			/// inherits the base WAP control's creation.

@@ -15,6 +15,7 @@ namespace IWDataModulePool {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
 		new public partial class us : Borland.Delphi.__na21253d601aa31a4612b438b {
+			public static us bxs;
 			/// <summary>
 			/// FClassParent is not set here because TObjectPool has no descriptor parent in this
 			/// chain, making it a root of its own.

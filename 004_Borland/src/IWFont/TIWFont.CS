@@ -23,6 +23,7 @@ namespace IWFont
         [System.Runtime.InteropServices.ComVisible(false)]
         public partial class dw : Borland.Delphi.__na21253d601aa31a4612b438b
         {
+            public static dw bhd;
             public dw()
             {
                 this.FInstanceTypeHandle = typeof(TIWFont).TypeHandle;

@@ -418,7 +418,7 @@ namespace IWForm
             string LFile = default , AHeader , LFooter , LCacheFile = default ;
             if( !lPartial )
             {
-                LCacheFile = IWServerControllerBase.TIWServerControllerBase.NewCacheFile( TObjectHelper.ClassType( IWGlobal.Units.IWGlobal.GServerController ) as IWServerControllerBase.TIWServerControllerBase.gr , "uld_" , true ) ;
+                LCacheFile = IWServerControllerBase.TIWServerControllerBase.NewCacheFile( TObjectHelper.ClassType( IWGlobal.Units.IWGlobal.GServerController ) as IWServerControllerBase.TIWServerControllerBase.mm , "uld_" , true ) ;
                 itag = PageContext.BodyTag.Contents.AddTag( "iframe" , false ) ;
                 itag.AddStringParam( "src" , WebApplication.UserCacheURL + SysUtils.ExtractFileName( LCacheFile ) ) ;
                 itag.AddStringParam( "ID" , "IW_FileUpload" ) ;

@@ -14,12 +14,13 @@ namespace IWHTMLTag
   return result;
 }
 
-    [CLSCompliant(false)] [ComVisible(false)] public class TIWHTMLTagClass : IWMarkupLanguageTag.TIWMarkupLanguageTag.cz
+    [CLSCompliant(false)] [ComVisible(false)] public class TIWHTMLTagClass : IWMarkupLanguageTag.TIWMarkupLanguageTag.TagMeta
     {
+      public static TIWHTMLTagClass bgz;
       public TIWHTMLTagClass() : base()
       {
         FInstanceTypeHandle = typeof(TIWHTMLTag).TypeHandle;
-        FClassParent = IWMarkupLanguageTag.TIWMarkupLanguageTag.cz.bgh;
+        FClassParent = IWMarkupLanguageTag.TIWMarkupLanguageTag.TagMeta.TagClassRef;
       }
 
       static TIWHTMLTagClass() { bgz = new TIWHTMLTagClass(); System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWHTMLTag).TypeHandle); }

@@ -6,7 +6,7 @@ namespace IWHTMLTag
 	[TUnitName("IWHTMLTag")]
 	public class TIWHTMLTagCollection : IWMarkupLanguageTag.TIWMarkupLanguageTagCollection
 	{
-		public TIWHTMLTagCollection(IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, IWMarkupLanguageTag.TIWMarkupLanguageTag.cz ATagClass) : base(AParentElement, ATagClass)
+		public TIWHTMLTagCollection(IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, IWMarkupLanguageTag.TIWMarkupLanguageTag.TagMeta ATagClass) : base(AParentElement, ATagClass)
 		{
 		}
 		public new TIWHTMLTag AddTagAsObject([In] TIWHTMLTag ATag, [In, DefaultParameterValue(false)] bool ASetParentElement)

@@ -517,6 +517,7 @@ namespace IWJQueryWidget
     [System.CLSCompliant(false)] 
     [System.Runtime.InteropServices.ComVisible(false)] 
     public class MetaTIWJQueryWidget : Borland.Delphi.__na21253d601aa31a4612b438b {
+      public static MetaTIWJQueryWidget btl;
       public MetaTIWJQueryWidget() : base(){
         FInstanceTypeHandle = typeof(IWJQueryWidget.TIWJQueryWidget).TypeHandle;
       }

@@ -159,6 +159,7 @@ namespace IWJpegOptions // unit: IntraWeb_90_90_90net/IWJpegOptions/IWJpegOption
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IWJpegOptions.Units.IWJpegOptions).TypeHandle);
         }
         [ComVisible(false)][CLSCompliant(false)]public partial class fm : __na21253d601aa31a4612b438b {
+            public static fm bir;
             public fm() {
                 FInstanceTypeHandle = typeof(IWJpegOptions.TIWJpegOptions).TypeHandle;
             }

@@ -22,7 +22,7 @@ namespace IWMarkupLanguageTag
             return result;
         }
 
-        public TIWMarkupLanguageTagCollection(TIWMarkupLanguageElement AParentElement, TIWMarkupLanguageTag.cz ATagClass)
+        public TIWMarkupLanguageTagCollection(TIWMarkupLanguageElement AParentElement, TIWMarkupLanguageTag.TagMeta ATagClass)
             : base()
         {
             alo = AParentElement;
@@ -196,7 +196,7 @@ namespace IWMarkupLanguageTag
         #region Methods
         public Type GetOriginalType()
         {
-            Type result = typeof(TIWMarkupLanguageTag.cz);
+            Type result = typeof(TIWMarkupLanguageTag.TagMeta);
             return result;
         }
         #endregion

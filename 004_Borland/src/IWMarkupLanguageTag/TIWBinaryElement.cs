@@ -61,6 +61,7 @@ namespace IWMarkupLanguageTag
         [CLSCompliant(false), ComVisible(false)]
         public partial class BinaryElementMeta : TIWMarkupLanguageElement.ElementMeta
         {
+            public static BinaryElementMeta BinaryElementClassRef;
             public BinaryElementMeta()
             {
                 FInstanceTypeHandle = typeof(TIWBinaryElement).TypeHandle;

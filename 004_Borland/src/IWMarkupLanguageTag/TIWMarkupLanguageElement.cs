@@ -246,6 +246,7 @@ namespace IWMarkupLanguageTag
         [CLSCompliant(false), ComVisible(false)]
         public partial class ElementMeta : TClass
         {
+            public static ElementMeta ElementClassRef;
             public ElementMeta()
             {
                 FInstanceTypeHandle = typeof(TIWMarkupLanguageElement).TypeHandle;

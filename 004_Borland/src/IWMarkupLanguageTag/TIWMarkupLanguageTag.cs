@@ -326,6 +326,7 @@ namespace IWMarkupLanguageTag
         [CLSCompliant(false), ComVisible(false)]
         public partial class TagMeta : TIWMarkupLanguageElement.ElementMeta
         {
+            public static TagMeta TagClassRef;
             public TagMeta()
             {
                 FInstanceTypeHandle = typeof(TIWMarkupLanguageTag).TypeHandle;

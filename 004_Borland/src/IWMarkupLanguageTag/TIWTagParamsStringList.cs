@@ -119,7 +119,7 @@ namespace IWMarkupLanguageTag {
         }
         
         public Type GetOriginalType() {
-            Type Result = typeof(TIWMarkupLanguageTagCollection.MetaTIWMarkupLanguageTagCollection);
+            Type Result = typeof(TIWMarkupLanguageTagCollection.de);
             return Result;
         }
     }

@@ -53,6 +53,7 @@ namespace IWMarkupLanguageTag
         [CLSCompliant(false), ComVisible(false)]
         public partial class TextElementMeta : TIWMarkupLanguageElement.ElementMeta
         {
+            public static TextElementMeta TextElementClassRef;
             public TextElementMeta()
             {
                 FInstanceTypeHandle = typeof(TIWTextElement).TypeHandle;

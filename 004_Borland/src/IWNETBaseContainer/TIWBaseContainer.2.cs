@@ -16,7 +16,8 @@ namespace IWNETBaseContainer {
 	public partial class TIWBaseContainer : TIWNETBaseControl, ILoading {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
-		new public partial class vo : TIWNETBaseControl.vp {
+		new public partial class vo : TIWNETBaseControl.TIWNETBaseControlClassType {
+			public static vo byo;
 			/// <summary>
 			/// The container descriptor links to vp.byp, so it is one step under the .NET base
 			/// control descriptor.

@@ -5,6 +5,7 @@ namespace IWNetComponent {
         [System.CLSCompliantAttribute(false)]
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]
         public partial class sw : Borland.Delphi.__na21253d601aa31a4612b438b {
+            public static sw bvw;
             /// <summary>
             /// Records which component type this descriptor stands for, so code holding only the
             /// descriptor can tell which class it will build.
@@ -47,6 +48,7 @@ namespace IWNetComponent {
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]
         [System.CLSCompliantAttribute(false)]
         public partial class sx : TPlatformComponent.sw {
+            public static sx bvx;
             public sx() {
                 // Derived descriptors overwrite the handle set by the base constructor, which runs
                 // first, so the most derived type wins.

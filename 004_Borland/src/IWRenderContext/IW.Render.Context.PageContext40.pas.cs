@@ -42,6 +42,7 @@ public class TIWPageContext40 : TIWBaseHTMLPageContext
 
 [CLSCompliant(false)] [ComVisible(false)] public class TIWPageContext40Class : TIWBaseHTMLPageContext.dr
 {
+  public static TIWPageContext40Class bgx;
   public TIWPageContext40Class() : base()
   {
     FInstanceTypeHandle = typeof(TIWPageContext40).TypeHandle;

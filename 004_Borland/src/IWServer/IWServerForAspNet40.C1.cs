@@ -17,6 +17,7 @@ namespace IWBaseRenderContext
                 [CLSCompliant(false)]
                 public class cx : __na21253d601aa31a4612b438b
                 {
+                        public static cx bgf;
                         public cx()
                         {
                                 FInstanceTypeHandle = typeof(TIWContainerContext).TypeHandle;
@@ -49,6 +50,7 @@ namespace IWBaseRenderContext
                 [CLSCompliant(false)]
                 public class di : __na21253d601aa31a4612b438b
                 {
+                        public static di bgq;
                         public di()
                         {
                                 FInstanceTypeHandle = typeof(TIWBaseComponentContext).TypeHandle;
@@ -77,6 +79,7 @@ namespace IWBaseRenderContext
                 [CLSCompliant(false)]
                 public class dj : __na21253d601aa31a4612b438b
                 {
+                        public static dj bgr;
                         public dj()
                         {
                                 FInstanceTypeHandle = typeof(TIWBasePageContext).TypeHandle;
@@ -108,6 +111,7 @@ namespace IWAppForm
                 [CLSCompliant(false)]
                 public class dk : IWForm.TIWForm.dl
                 {
+                        public static dk bgs;
                         public dk()
                         {
                                 FInstanceTypeHandle = typeof(TIWAppForm).TypeHandle;

@@ -22,6 +22,7 @@ namespace IWServer
                 [CLSCompliant(false)]
                 public class ce : IWException.EIWException.__ClassType
                 {
+                        public static ce bfn;
                         public ce()
                         {
                                 // Tells the companion which concrete type it creates.
@@ -82,6 +83,7 @@ namespace InStack
                 [CLSCompliant(false)]
                 public class cg : __na21253d601aa31a4612b438b
                 {
+                        public static cg bfp;
                         public cg()
                         {
                                 FInstanceTypeHandle = typeof(TInStack).TypeHandle;
@@ -115,6 +117,7 @@ namespace InStack
                 [CLSCompliant(false)]
                 public class ci : EInStackError.cj
                 {
+                        public static ci bfq;
                         public ci()
                         {
                                 FInstanceTypeHandle = typeof(EIdIPVersionUnsupported).TypeHandle;
@@ -158,6 +161,7 @@ namespace InStack
                 [CLSCompliant(false)]
                 public class cj : InException.EInException.__ClassType
                 {
+                        public static cj bfr;
                         public cj()
                         {
                                 FInstanceTypeHandle = typeof(EInStackError).TypeHandle;
@@ -205,6 +209,7 @@ namespace InGlobal
                 [CLSCompliant(false)]
                 public class ck : TCriticalSection.cl
                 {
+                        public static ck bfs;
                         public ck()
                         {
                                 FInstanceTypeHandle = typeof(TIdCriticalSection).TypeHandle;
@@ -237,6 +242,7 @@ namespace InGlobal
                 [CLSCompliant(false)]
                 public class cl : __na21253d601aa31a4612b438b
                 {
+                        public static cl bft;
                         public cl()
                         {
                                 FInstanceTypeHandle = typeof(TCriticalSection).TypeHandle;
@@ -270,6 +276,7 @@ namespace InStack
                 [CLSCompliant(false)]
                 public class cm : EIdSocketError.cn
                 {
+                        public static cm bfu;
                         public cm()
                         {
                                 FInstanceTypeHandle = typeof(EIdNotASocket).TypeHandle;
@@ -322,6 +329,7 @@ namespace InStack
                 [CLSCompliant(false)]
                 public class cn : InException.EInException.__ClassType
                 {
+                        public static cn bfv;
                         public cn()
                         {
                                 FInstanceTypeHandle = typeof(EIdSocketError).TypeHandle;
@@ -374,6 +382,7 @@ namespace InStack
                 [CLSCompliant(false)]
                 public class co : __na21253d601aa31a4612b438b
                 {
+                        public static co bfw;
                         public co()
                         {
                                 FInstanceTypeHandle = typeof(TIdPacketInfo).TypeHandle;
@@ -406,6 +415,7 @@ namespace InStackDotNet
                 [CLSCompliant(false)]
                 public class cp : InStack.TInStack.cg
                 {
+                        public static cp bfx;
                         public cp()
                         {
                                 FInstanceTypeHandle = typeof(TInStackDotNet).TypeHandle;
@@ -440,6 +450,7 @@ namespace IWContainer
                 [CLSCompliant(false)]
                 public class cv : IWVCLBaseContainer.TIWBaseContainer.cw
                 {
+                        public static cv bgd;
                         public cv()
                         {
                                 FInstanceTypeHandle = typeof(TIWContainer).TypeHandle;
@@ -473,6 +484,7 @@ namespace IWVCLBaseContainer
                 [CLSCompliant(false)]
                 public class cw : Borland.Vcl.TScrollingWinControl.__n49594eaca17dc69cc1f26338
                 {
+                        public static cw bge;
                         public cw()
                         {
                                 FInstanceTypeHandle = typeof(TIWBaseContainer).TypeHandle;
@@ -506,6 +518,7 @@ namespace IWMarkupLanguageTag
                 [CLSCompliant(false)]
                 public class de : Borland.Vcl.TList.__n0e4d4525bb9617f3d90c531d
                 {
+                        public static de bgm;
                         public de()
                         {
                                 FInstanceTypeHandle = typeof(TIWMarkupLanguageTagCollection).TypeHandle;
@@ -518,7 +531,7 @@ namespace IWMarkupLanguageTag
                                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TIWMarkupLanguageTagCollection).TypeHandle);
                         }
                         
-                        public override object __n44d8890f883820620ec58307(TIWMarkupLanguageElement AParentElement, TIWMarkupLanguageTag.cz ATagClass)
+                        public override object __n44d8890f883820620ec58307(TIWMarkupLanguageElement AParentElement, TIWMarkupLanguageTag.TagMeta ATagClass)
                         {
                                 object instance = new TIWMarkupLanguageTagCollection(AParentElement, ATagClass);
                                 return instance;
@@ -535,6 +548,7 @@ namespace IWMarkupLanguageTag
                 [CLSCompliant(false)]
                 public class dh : Borland.Vcl.TStringList.__nc06299aa81f37dc9f40982cd
                 {
+                        public static dh bgp;
                         public dh()
                         {
                                 FInstanceTypeHandle = typeof(TIWTagParamsStringList).TypeHandle;
@@ -568,6 +582,7 @@ namespace IWForm
                 [CLSCompliant(false)]
                 public class dl : IWBaseHTMLForm.TIWBaseHTMLForm.dn
                 {
+                        public static dl bgt;
                         public dl()
                         {
                                 FInstanceTypeHandle = typeof(TIWForm).TypeHandle;

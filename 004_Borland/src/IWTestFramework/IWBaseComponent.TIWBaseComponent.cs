@@ -428,6 +428,7 @@ namespace IWBaseComponent {
         [ComVisible(false)]
         [CLSCompliant(false)]
         public partial class ng : TClass {
+            public static ng bqi;
             public ng() {
                 FInstanceTypeHandle = typeof(TIWBaseComponent).TypeHandle;
             }

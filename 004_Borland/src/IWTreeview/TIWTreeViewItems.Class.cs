@@ -52,7 +52,7 @@ namespace IWTreeview
             int Count;
             IWHTMLTag.TIWHTMLTagCollection result;     // IWHTMLTag.TIWHTMLTagCollection
 
-            result = new IWHTMLTag.TIWHTMLTagCollection(null, IWHTMLTag.TIWHTMLTag.ds.bgz);
+            result = new IWHTMLTag.TIWHTMLTagCollection(null, IWHTMLTag.TIWHTMLTag.TIWHTMLTagClass.bgz);
             Count = base.Count;
             for (i = 0; i <= Count - 1; i++)
             {
@@ -80,7 +80,7 @@ namespace IWTreeview
         }
         
         public TIWTreeViewItems(MarshalByRefObject AOwner)
-            : base(AOwner, TIWTreeViewItem.uo.bxo)
+            : base(AOwner, TIWTreeViewItem.TIWTreeViewItemMeta.bdo)
         {
         }
 

@@ -10,10 +10,10 @@ namespace IWWapTag {
   public partial class TIWWAPTag : IWMarkupLanguageTag.TIWMarkupLanguageTag {
     [CLSCompliant(false)]
     [ComVisible(false)]
-    public partial class ni : IWMarkupLanguageTag.TIWMarkupLanguageTag.cz {
+    public partial class ni : IWMarkupLanguageTag.TIWMarkupLanguageTag.TagMeta {
       public ni () {
         FInstanceTypeHandle = typeof (TIWWAPTag).TypeHandle;
-        FClassParent = IWMarkupLanguageTag.TIWMarkupLanguageTag.cz.bgh;
+        FClassParent = IWMarkupLanguageTag.TIWMarkupLanguageTag.TagMeta.TagClassRef;
       }
       
       /// <summary>
@@ -33,7 +33,7 @@ namespace IWWapTag {
         [In] string ATag,
         [In,DefaultParameterValue(IWMarkupLanguageTag.TIWCloseTag.cbTrue)] IWMarkupLanguageTag.TIWCloseTag AClosingTag,
         [In,DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement,
-        [In,DefaultParameterValue(default(IWMarkupLanguageTag.xw))] IWMarkupLanguageTag.xw c) {
+        [In,DefaultParameterValue(default(IWWapTag.xw))] IWWapTag.xw c) {
         System.Object s = new TIWWAPTag (ATag, AClosingTag, AParentElement, c);
         return s;
       }
@@ -54,7 +54,7 @@ namespace IWWapTag {
     }
     
     [TIdentifier("CreateWAPTag")]
-    public TIWWAPTag ([In] string ATag, [In,DefaultParameterValue(IWMarkupLanguageTag.TIWCloseTag.cbTrue)] IWMarkupLanguageTag.TIWCloseTag AClosingTag, [In,DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In,DefaultParameterValue(default(IWMarkupLanguageTag.xw))] IWMarkupLanguageTag.xw c) : base (AParentElement) {
+    public TIWWAPTag ([In] string ATag, [In,DefaultParameterValue(IWMarkupLanguageTag.TIWCloseTag.cbTrue)] IWMarkupLanguageTag.TIWCloseTag AClosingTag, [In,DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In,DefaultParameterValue(default(IWWapTag.xw))] IWWapTag.xw c) : base (AParentElement) {
       // The closing-tag mode is stored directly in the field and does not pass through
       // SetClosingTag, so a WAP parent is not updated during construction.
       FClosingTag = AClosingTag;

@@ -48,6 +48,7 @@ namespace IWCSStdCtrls
                 FClassParent = TIWCustomCSLabel.TIWCustomCSLabelClass.ci;
             }
             
+            public static TIWCSLabelClass cj;
             /// <summary>
             /// Stores cj before TIWCSLabel is initialised. cj is copied into no parent link here,
             /// because no derived class object is shown.
@@ -87,6 +88,7 @@ namespace IWCSStdCtrls
                 FClassParent = IWControl.TIWCustomControl.__n15416377395bd7a723a26bad.__nb235c1e93c71e7796b98d39c;
             }
             
+            public static TIWCSCustomNavigatorClass ck;
             /// <summary>
             /// ck must be assigned before TIWCSNavigatorClass reads it as its parent link. Reading
             /// it from that class triggers this static constructor first.
@@ -120,6 +122,7 @@ namespace IWCSStdCtrls
                 FClassParent = TIWCSCustomNavigator.TIWCSCustomNavigatorClass.ck;
             }
             
+            public static TIWCSNavigatorClass cl;
             static TIWCSNavigatorClass()
             {
                 cl = new TIWCSNavigator.TIWCSNavigatorClass();

@@ -53,6 +53,7 @@ namespace IWCSStdCtrls
                 FClassParent = IWCompLabel.TIWCustomLabel.__nafc68ce755af90b7c83a36fb.__nb235c1e93c71e7796b98d39c;
             }
             
+            public static TIWCustomCSLabelClass ci;
             /// <summary>
             /// The class object is built here before the label type's own static constructor is
             /// forced to run. Any code in that static constructor therefore already finds this

@@ -30,6 +30,7 @@ namespace IWClientSideDatasetDBLink
                 // metaclass.
                 FClassParent = TIWClientSideDatasetBase.__nf81f0f8ce281528eb9cdaa98.__nb235c1e93c71e7796b98d39c;
             }
+            public static MetaTIWClientSideDatasetDBLink Instance;
             static MetaTIWClientSideDatasetDBLink()
             {
                 // The shared Instance is set first, then the link type's static constructor is

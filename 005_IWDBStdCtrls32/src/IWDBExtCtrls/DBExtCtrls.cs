@@ -43,6 +43,7 @@ namespace IWDBExtCtrls
                 FClassParent = IWDBStdCtrls.TIWDataLink.TIWDataLinkClass.bv;
             }
             
+            public static TIWImageDataLinkClass cm;
             /// <summary>
             /// Builds the single class object for the image data link before the link type's own
             /// static initialisation is forced.
@@ -81,6 +82,7 @@ namespace IWDBExtCtrls
                 FClassParent = IWExtCtrls.TIWDynamicImage.__ne7155535d7ce23cd5d1d58b7.__nb235c1e93c71e7796b98d39c;
             }
             
+            public static TIWDBImageClass cn;
             /// <summary>
             /// Stores the class object in cn before TIWDBImage is initialised, so that
             /// initialisation can rely on it.

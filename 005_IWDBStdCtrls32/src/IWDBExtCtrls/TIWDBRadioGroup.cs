@@ -40,6 +40,7 @@ namespace IWDBExtCtrls
                 // not recomputed here.
                 FClassParent = TIWCustomRadioGroup.__n15ae8abb660665b9d74c9506.__nb235c1e93c71e7796b98d39c;
             }
+            public static MetaTIWDBRadioGroup Instance;
             /// <summary>
             /// Runs once per AppDomain, the first time this metaclass type is touched.
             /// </summary>

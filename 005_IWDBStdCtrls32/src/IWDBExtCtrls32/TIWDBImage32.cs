@@ -27,6 +27,7 @@ namespace IWDBExtCtrls32
                 FInstanceTypeHandle = typeof(TIWDBImage32).TypeHandle;
                 FClassParent = TIWDynamicImage32.__n0d15af8bde7bf2534fc06085.__nb235c1e93c71e7796b98d39c;
             }
+            public static MetaTIWDBImage32 Instance;
             static MetaTIWDBImage32()
             {
                 // The shared Instance is set first, then the image type's static constructor is

@@ -26,6 +26,7 @@ namespace IWDBExtCtrls32
                 FInstanceTypeHandle = typeof(TIWDBRadioGroup32).TypeHandle;
                 FClassParent = TIWCustomRadioGroup32.__nd97532c087ba140c9c0c1610.__nb235c1e93c71e7796b98d39c;
             }
+            public static MetaTIWDBRadioGroup32 Instance;
             static MetaTIWDBRadioGroup32()
             {
                 // The shared Instance is set before the radio group type's static constructor is

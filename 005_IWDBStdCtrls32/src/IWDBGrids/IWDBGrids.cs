@@ -27,6 +27,7 @@ namespace IWDBGrids
                 // The parent is taken from a static member of the grid cell metaclass.
                 FClassParent = TIWGridCell.__n52d7ed982d6e637894450a19.__nb235c1e93c71e7796b98d39c;
             }
+            public static MetaTIWDBGridColumn Instance;
             static MetaTIWDBGridColumn()
             {
                 // The shared Instance is assigned before the column type's static constructor is
@@ -60,6 +61,7 @@ namespace IWDBGrids
                 FInstanceTypeHandle = typeof(TIWDBGrid).TypeHandle;
                 FClassParent = TIWCustomGrid.__n2fa69f1d8c1d601b6a375106.__nb235c1e93c71e7796b98d39c;
             }
+            public static MetaTIWDBGrid Instance;
             static MetaTIWDBGrid()
             {
                 // The single shared metaclass object is created once, in the static constructor.

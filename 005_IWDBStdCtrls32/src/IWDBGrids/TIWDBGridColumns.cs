@@ -79,6 +79,7 @@ namespace IWDBGrids
                 FClassParent = Borland.Vcl.TOwnedCollection.__n8a68af197ef94bce945cea73.__nb235c1e93c71e7796b98d39c;
             }
             
+            public static TIWDBGridColumnsClass cq;
             /// <summary>
             /// The class object is stored before the collection type is initialised. Code that runs
             /// during that initialisation can therefore already reach it through cq.

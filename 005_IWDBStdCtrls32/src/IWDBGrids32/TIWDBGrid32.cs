@@ -27,6 +27,7 @@ namespace IWDBGrids32
                 FInstanceTypeHandle = typeof(TIWDBGrid32).TypeHandle;
                 FClassParent = TIWCustomGrid32.__nd89f471b749d6351e3b94898.__nb235c1e93c71e7796b98d39c;
             }
+            public static MetaTIWDBGrid32 Instance;
             static MetaTIWDBGrid32()
             {
                 // Created once; the grid type's static constructor is forced to run right after.

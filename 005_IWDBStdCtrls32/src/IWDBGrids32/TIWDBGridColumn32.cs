@@ -26,6 +26,7 @@ namespace IWDBGrids32
                 FInstanceTypeHandle = typeof(TIWDBGridColumn32).TypeHandle;
                 FClassParent = TIWGridCell32.__n786e916d5bab3331ff66cb93.__nb235c1e93c71e7796b98d39c;
             }
+            public static MetaTIWDBGridColumn32 Instance;
             static MetaTIWDBGridColumn32()
             {
                 // The shared Instance is set first, then the column type's static constructor is

@@ -79,6 +79,7 @@ namespace IWDBGrids32
                 FClassParent = Borland.Vcl.TOwnedCollection.__n8a68af197ef94bce945cea73.__nb235c1e93c71e7796b98d39c;
             }
             
+            public static TIWDBGridColumns32Class df;
             /// <summary>
             /// The class object must exist before the instance type's static constructor runs, so
             /// it is stored in df first.

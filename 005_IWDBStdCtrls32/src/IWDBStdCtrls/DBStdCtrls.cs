@@ -396,6 +396,7 @@ namespace IWDBStdCtrls
                 FInstanceTypeHandle = typeof(TIWDBNavConfirmations).TypeHandle;
             }
             
+            public static TIWDBNavConfirmationsClass bw;
             /// <summary>
             /// The class object is stored in bw before the confirmations type is initialised.
             /// </summary>
@@ -450,6 +451,7 @@ namespace IWDBStdCtrls
                 FClassParent = IWControl.TIWCustomControl.__n15416377395bd7a723a26bad.__nb235c1e93c71e7796b98d39c;
             }
             
+            public static TIWDBNavigatorClass bu;
             /// <summary>
             /// Stores the navigator class object in bu before the type's static initialisation is
             /// forced.
@@ -486,6 +488,7 @@ namespace IWDBStdCtrls
                 FClassParent = Borland.Vcl.TDataLink.__n856b4730ce9f3567d49ab462.__nb235c1e93c71e7796b98d39c;
             }
             
+            public static TIWDataLinkClass bv;
             static TIWDataLinkClass()
             {
                 bv = new TIWDataLink.TIWDataLinkClass();
@@ -522,6 +525,7 @@ namespace IWDBStdCtrls
                 FClassParent = IWCompCheckbox.TIWCustomCheckBox.__n5081ddddbbe418eeab78a8c2.__nb235c1e93c71e7796b98d39c;
             }
             
+            public static TIWDBCheckBoxClass bx;
             static TIWDBCheckBoxClass()
             {
                 bx = new TIWDBCheckBox.TIWDBCheckBoxClass();
@@ -554,6 +558,7 @@ namespace IWDBStdCtrls
                 FClassParent = IWCompListbox.TIWCustomComboBox.__n6fea3f28ab44524c6c13a6fd.__nb235c1e93c71e7796b98d39c;
             }
             
+            public static TIWDBComboBoxClass bz;
             static TIWDBComboBoxClass()
             {
                 bz = new TIWDBComboBox.TIWDBComboBoxClass();
@@ -586,6 +591,7 @@ namespace IWDBStdCtrls
                 FClassParent = IWCompEdit.TIWCustomEdit.__n49fe474444a5ecc7d34e0ff7.__nb235c1e93c71e7796b98d39c;
             }
             
+            public static TIWDBEditClass ca;
             static TIWDBEditClass()
             {
                 ca = new TIWDBEdit.TIWDBEditClass();
@@ -618,6 +624,7 @@ namespace IWDBStdCtrls
                 FClassParent = IWCompEdit.TIWFile.__n3ef372a9ecd8be8e4c40ab55.__nb235c1e93c71e7796b98d39c;
             }
             
+            public static TIWDBFileClass cb;
             static TIWDBFileClass()
             {
                 cb = new TIWDBFile.TIWDBFileClass();
@@ -649,6 +656,7 @@ namespace IWDBStdCtrls
                 FClassParent = IWCompLabel.TIWCustomLabel.__nafc68ce755af90b7c83a36fb.__nb235c1e93c71e7796b98d39c;
             }
             
+            public static TIWDBLabelClass cc;
             static TIWDBLabelClass()
             {
                 cc = new TIWDBLabel.TIWDBLabelClass();
@@ -680,6 +688,7 @@ namespace IWDBStdCtrls
                 FClassParent = IWCompListbox.TIWCustomListbox.__naacd65b3a14e4edcb4043891.__nb235c1e93c71e7796b98d39c;
             }
             
+            public static TIWDBListboxClass cd;
             static TIWDBListboxClass()
             {
                 cd = new TIWDBListbox.TIWDBListboxClass();
@@ -711,6 +720,7 @@ namespace IWDBStdCtrls
                 FClassParent = IWCompListbox.TIWCustomComboBox.__n6fea3f28ab44524c6c13a6fd.__nb235c1e93c71e7796b98d39c;
             }
             
+            public static TIWDBLookupComboBoxClass ce;
             static TIWDBLookupComboBoxClass()
             {
                 ce = new TIWDBLookupComboBox.TIWDBLookupComboBoxClass();
@@ -742,6 +752,7 @@ namespace IWDBStdCtrls
                 FClassParent = IWCompListbox.TIWCustomListbox.__naacd65b3a14e4edcb4043891.__nb235c1e93c71e7796b98d39c;
             }
             
+            public static TIWDBLookupListBoxClass cf;
             static TIWDBLookupListBoxClass()
             {
                 cf = new TIWDBLookupListBox.TIWDBLookupListBoxClass();
@@ -769,6 +780,7 @@ namespace IWDBStdCtrls
                 FClassParent = IWCompMemo.TIWCustomMemo.__ne75342c1bc0a0315769cbb22.__nb235c1e93c71e7796b98d39c;
             }
             
+            public static TIWDBMemoClass cg;
             static TIWDBMemoClass()
             {
                 cg = new TIWDBMemo.TIWDBMemoClass();
@@ -796,6 +808,7 @@ namespace IWDBStdCtrls
                 FClassParent = IWCompText.TIWCustomText.__n87d0d6b5b6cdc6dccb333dbc.__nb235c1e93c71e7796b98d39c;
             }
             
+            public static TIWDBTextClass ch;
             static TIWDBTextClass()
             {
                 ch = new TIWDBText.TIWDBTextClass();

@@ -333,6 +333,7 @@ public partial class TIWDBNavImages : MarshalByRefObject, IDisposable, Borland.V
 		/// </summary>
 		public d(): base()
 		{ FInstanceTypeHandle = typeof(IWDBStdCtrls.TIWDBNavImages).TypeHandle; }
+		public static d bt;
 		/// <summary>
 		/// Creates the single shared metaclass instance and then runs the instance type's class
 		/// constructor, so both are ready before first use.

@@ -33,6 +33,7 @@ namespace IWDBStdCtrls32
                 FInstanceTypeHandle = typeof(TIWDBCheckBox32).TypeHandle;
                 FClassParent = TIWCustomCheckBox32.__n01e27437873aa4b89ea034c7.__nb235c1e93c71e7796b98d39c;
             }
+            public static MetaTIWDBCheckBox32 Instance;
             /// <summary>
             /// Runs once; it creates the shared Instance and then forces the checkbox type's static
             /// constructor.

@@ -29,6 +29,7 @@ namespace IWDBStdCtrls32
                 FInstanceTypeHandle = typeof(TIWDBEdit32).TypeHandle;
                 FClassParent = TIWCustomEdit32.__n62e70fede068543c6b1639a7.__nb235c1e93c71e7796b98d39c;
             }
+            public static MetaTIWDBEdit32 Instance;
             static MetaTIWDBEdit32()
             {
                 // The shared Instance is set first, then the edit type's static constructor is

@@ -24,6 +24,7 @@ namespace IWDBStdCtrls32
                 FInstanceTypeHandle = typeof(TIWDBLabel32).TypeHandle;
                 FClassParent = TIWCustomLabel32.__n0f571ea9f9582b4c7ff375bb.__nb235c1e93c71e7796b98d39c;
             }
+            public static MetaTIWDBLabel32 Instance;
             static MetaTIWDBLabel32()
             {
                 // Created once; the label type's static constructor is forced to run right after.

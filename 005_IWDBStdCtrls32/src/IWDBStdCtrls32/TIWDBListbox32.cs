@@ -26,6 +26,7 @@ namespace IWDBStdCtrls32
                 FInstanceTypeHandle = typeof(TIWDBListbox32).TypeHandle;
                 FClassParent = TIWCustomListbox32.__na3e18274a62886e9851455e3.__nb235c1e93c71e7796b98d39c;
             }
+            public static MetaTIWDBListbox32 Instance;
             static MetaTIWDBListbox32()
             {
                 // The shared Instance is set before the list box type's static constructor is

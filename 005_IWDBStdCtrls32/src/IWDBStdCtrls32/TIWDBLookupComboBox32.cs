@@ -30,6 +30,7 @@ namespace IWDBStdCtrls32
                 FInstanceTypeHandle = typeof(TIWDBLookupComboBox32).TypeHandle;
                 FClassParent = TIWCustomComboBox32.__nf0bd6c8e0890d817cb38db0b.__nb235c1e93c71e7796b98d39c;
             }
+            public static MetaTIWDBLookupComboBox32 Instance;
             static MetaTIWDBLookupComboBox32()
             {
                 // The shared Instance is set first, then the lookup type's static constructor is

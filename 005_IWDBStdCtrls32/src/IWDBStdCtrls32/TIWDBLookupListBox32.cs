@@ -27,6 +27,7 @@ namespace IWDBStdCtrls32
                 FInstanceTypeHandle = typeof(TIWDBLookupListBox32).TypeHandle;
                 FClassParent = TIWCustomListbox32.__na3e18274a62886e9851455e3.__nb235c1e93c71e7796b98d39c;
             }
+            public static MetaTIWDBLookupListBox32 Instance;
             static MetaTIWDBLookupListBox32()
             {
                 // The shared Instance is set before the lookup list type's static constructor is

@@ -28,6 +28,7 @@ namespace IWDBStdCtrls32
                 FInstanceTypeHandle = typeof(TIWDBMemo32).TypeHandle;
                 FClassParent = TIWCustomMemo32.__nfec8e807904835e0be53af43.__nb235c1e93c71e7796b98d39c;
             }
+            public static MetaTIWDBMemo32 Instance;
             static MetaTIWDBMemo32()
             {
                 // The shared Instance is set first, then the memo type's static constructor is

@@ -24,6 +24,7 @@ namespace IWDBStdCtrls32
                 FInstanceTypeHandle = typeof(TIWDBText32).TypeHandle;
                 FClassParent = TIWCustomText32.__naa45028f0241631980021e17.__nb235c1e93c71e7796b98d39c;
             }
+            public static MetaTIWDBText32 Instance;
             static MetaTIWDBText32()
             {
                 // Created once; the text type's static constructor is forced to run right after.

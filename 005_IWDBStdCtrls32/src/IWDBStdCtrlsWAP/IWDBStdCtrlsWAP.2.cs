@@ -33,6 +33,7 @@ namespace IWDBStdCtrlsWAP
                 FInstanceTypeHandle = typeof(TIWDBLabelWAP).TypeHandle;
                 FClassParent = TIWCustomLabelWAP.__n621f519a27927cb6a54e9dc2.__nb235c1e93c71e7796b98d39c;
             }
+            public static MetaTIWDBLabelWAP Instance;
             static MetaTIWDBLabelWAP()
             {
                 // The shared Instance is set before the label type's static constructor is forced,
@@ -66,6 +67,7 @@ namespace IWDBStdCtrlsWAP
                 FInstanceTypeHandle = typeof(TIWDBEditWAP).TypeHandle;
                 FClassParent = TIWCustomEditWAP.__ne153802e9af02ec2d379f2fc.__nb235c1e93c71e7796b98d39c;
             }
+            public static MetaTIWDBEditWAP Instance;
             static MetaTIWDBEditWAP()
             {
                 // The shared Instance is created once, then RunClassConstructor makes the edit
@@ -99,6 +101,7 @@ namespace IWDBStdCtrlsWAP
                 FInstanceTypeHandle = typeof(TIWDBCheckBoxWAP).TypeHandle;
                 FClassParent = TIWCustomCheckBoxWAP.__nb87127c70c6f0adf21c96c09.__nb235c1e93c71e7796b98d39c;
             }
+            public static MetaTIWDBCheckBoxWAP Instance;
             static MetaTIWDBCheckBoxWAP()
             {
                 // The shared Instance is set first, then the checkbox type's static constructor is
@@ -133,6 +136,7 @@ namespace IWDBStdCtrlsWAP
                 FInstanceTypeHandle = typeof(TIWDBListBoxWAP).TypeHandle;
                 FClassParent = TIWCustomListBoxWAP.__n01115a8e492e52da03e8dbcd.__nb235c1e93c71e7796b98d39c;
             }
+            public static MetaTIWDBListBoxWAP Instance;
             static MetaTIWDBListBoxWAP()
             {
                 // The shared Instance is set first, then the list box type's static constructor is
@@ -167,6 +171,7 @@ namespace IWDBStdCtrlsWAP
                 FInstanceTypeHandle = typeof(TIWDBComboBoxWAP).TypeHandle;
                 FClassParent = TIWCustomComboBoxWAP.__ned9dccca26d72485b26d40eb.__nb235c1e93c71e7796b98d39c;
             }
+            public static MetaTIWDBComboBoxWAP Instance;
             static MetaTIWDBComboBoxWAP()
             {
                 // The shared Instance is set first, then the combo box type's static constructor
@@ -201,6 +206,7 @@ namespace IWDBStdCtrlsWAP
                 FInstanceTypeHandle = typeof(TIWDBLookupComboBoxWAP).TypeHandle;
                 FClassParent = TIWCustomComboBoxWAP.__ned9dccca26d72485b26d40eb.__nb235c1e93c71e7796b98d39c;
             }
+            public static MetaTIWDBLookupComboBoxWAP Instance;
             static MetaTIWDBLookupComboBoxWAP()
             {
                 // The shared Instance is set before the lookup type's static constructor is
@@ -235,6 +241,7 @@ namespace IWDBStdCtrlsWAP
                 FInstanceTypeHandle = typeof(TIWDBLookupListBoxWAP).TypeHandle;
                 FClassParent = TIWCustomListBoxWAP.__n01115a8e492e52da03e8dbcd.__nb235c1e93c71e7796b98d39c;
             }
+            public static MetaTIWDBLookupListBoxWAP Instance;
             static MetaTIWDBLookupListBoxWAP()
             {
                 // The shared Instance is set before the lookup list type's static constructor is

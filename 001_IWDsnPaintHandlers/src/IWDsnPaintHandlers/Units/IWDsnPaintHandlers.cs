@@ -161,27 +161,27 @@ namespace IWDsnPaintHandlers.Units
 			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWHTMLRectangle", TIWPaintHandlerRectangle.MetaTIWPaintHandlerRectangle.Instance);
 			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWLabel", TIWPaintHandlerLabel.MetaTIWPaintHandlerLabel.Instance);
 			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWButton", TIWPaintHandlerButton.MetaTIWPaintHandlerButton.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWEdit", TIWPaintHandlerEdit.Meta.Instance);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWEdit", TIWPaintHandlerEdit.Meta.er);
 			// TIWTimeEdit is drawn with the ordinary edit painter. Any change to
 			// TIWPaintHandlerEdit also changes how time edits look in the designer.
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWTimeEdit", TIWPaintHandlerEdit.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWMemo", TIWPaintHandlerMemo.Meta.Instance);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWTimeEdit", TIWPaintHandlerEdit.Meta.er);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWMemo", TIWPaintHandlerMemo.Meta.es);
 			// TIWLink and TIWURL share one link painter.
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWLink", TIWPaintHandlerLink.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWURL", TIWPaintHandlerLink.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWText", TIWPaintHandlerText.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWList", TIWPaintHandlerList.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWHRule", TIWPaintHandlerHRule.Meta.Instance);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWLink", TIWPaintHandlerLink.Meta.et);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWURL", TIWPaintHandlerLink.Meta.et);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWText", TIWPaintHandlerText.Meta.eu);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWList", TIWPaintHandlerList.Meta.ev);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWHRule", TIWPaintHandlerHRule.Meta.ew);
 			// TIWImage, TIWImageFile and TIWImageButton all share the same image painter.
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWImage", TIWPaintHandlerImage.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWImageFile", TIWPaintHandlerImage.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWImageButton", TIWPaintHandlerImage.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWRadioButton", TIWPaintHandlerRadioButton.Meta.Instance);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWImage", TIWPaintHandlerImage.Meta.ex);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWImageFile", TIWPaintHandlerImage.Meta.ex);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWImageButton", TIWPaintHandlerImage.Meta.ex);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWRadioButton", TIWPaintHandlerRadioButton.Meta.ey);
 			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWFile", TIWPaintHandlerFile.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWComboBox", TIWPaintHandlerComboBox.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWListBox", TIWPaintHandlerListBox.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWCheckBox", TIWPaintHandlerCheckBox.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWProgressBar", TIWPaintHandlerProgressBar.Meta.Instance);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWComboBox", TIWPaintHandlerComboBox.Meta.ez);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWListBox", TIWPaintHandlerListBox.Meta.fa);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWCheckBox", TIWPaintHandlerCheckBox.Meta.fb);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWProgressBar", TIWPaintHandlerProgressBar.Meta.fc);
 			// The CS label shares the ordinary label painter.
 			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWCSLabel", TIWPaintHandlerLabel.MetaTIWPaintHandlerLabel.Instance);
 			// Database-bound controls reuse the painter of the matching unbound control. Here,
@@ -189,95 +189,95 @@ namespace IWDsnPaintHandlers.Units
 			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBFile", TIWPaintHandlerFile.Meta.Instance);
 			// The database grid is drawn with the same shared component handler as TIWGrid.
 			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBGrid", IWDsnPaint.TIWPaintHandlerComponent.MetaTIWPaintHandlerComponent.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBEdit", TIWPaintHandlerEdit.Meta.Instance);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBEdit", TIWPaintHandlerEdit.Meta.er);
 			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBLabel", TIWPaintHandlerLabel.MetaTIWPaintHandlerLabel.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBCheckBox", TIWPaintHandlerCheckBox.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBComboBox", TIWPaintHandlerComboBox.Meta.Instance);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBCheckBox", TIWPaintHandlerCheckBox.Meta.fb);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBComboBox", TIWPaintHandlerComboBox.Meta.ez);
 			// Lookup combo and list boxes share the painters of the plain combo and list boxes,
 			// here and in the 32 and WAP groups below.
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBLookupComboBox", TIWPaintHandlerComboBox.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBListBox", TIWPaintHandlerListBox.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBLookupListBox", TIWPaintHandlerListBox.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBText", TIWPaintHandlerText.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBMemo", TIWPaintHandlerMemo.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBImage", TIWPaintHandlerImage.Meta.Instance);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBLookupComboBox", TIWPaintHandlerComboBox.Meta.ez);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBListBox", TIWPaintHandlerListBox.Meta.fa);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBLookupListBox", TIWPaintHandlerListBox.Meta.fa);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBText", TIWPaintHandlerText.Meta.eu);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBMemo", TIWPaintHandlerMemo.Meta.es);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBImage", TIWPaintHandlerImage.Meta.ex);
 			// TIWDBImage is registered here and again on the line above, with a different handler.
 			// Which one takes effect depends on how IWRegisterPaintHandler treats a name it
 			// already holds, so keep these two lines in this order.
 			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBImage", IWDsnPaint.TIWPaintHandlerComponent.MetaTIWPaintHandlerComponent.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBNavigator", TIWPaintHandlerDBNavigator.Meta.Instance);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBNavigator", TIWPaintHandlerDBNavigator.Meta.fd);
 			// The 32 database controls map to the *32 painters, not to the plain ones used by the
 			// database controls above.
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBEdit32", TIWPaintHandlerEdit32.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBComboBox32", TIWPaintHandlerComboBox32.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBCheckBox32", TIWPaintHandlerCheckBox32.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBLabel32", TIWPaintHandlerLabel32.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBListBox32", TIWPaintHandlerListBox32.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBLookupComboBox32", TIWPaintHandlerComboBox32.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBLookupListBox32", TIWPaintHandlerListBox32.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBMemo32", TIWPaintHandlerMemo32.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBText32", TIWPaintHandlerText32.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBImage32", TIWPaintHandlerImage32.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBRadioGroup32", TIWPaintHandlerRadioGroup32.Meta.Instance);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBEdit32", TIWPaintHandlerEdit32.Meta.fe);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBComboBox32", TIWPaintHandlerComboBox32.Meta.ff);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBCheckBox32", TIWPaintHandlerCheckBox32.Meta.fg);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBLabel32", TIWPaintHandlerLabel32.Meta.fh);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBListBox32", TIWPaintHandlerListBox32.Meta.fi);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBLookupComboBox32", TIWPaintHandlerComboBox32.Meta.ff);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBLookupListBox32", TIWPaintHandlerListBox32.Meta.fi);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBMemo32", TIWPaintHandlerMemo32.Meta.fj);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBText32", TIWPaintHandlerText32.Meta.fk);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBImage32", TIWPaintHandlerImage32.Meta.fl);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBRadioGroup32", TIWPaintHandlerRadioGroup32.Meta.fm);
 			// The WAP database controls map to the WAP painters, mirroring the unbound WAP
 			// registrations near the end of init().
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBLabelWAP", TIWPaintHandlerLabelWAP.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBEditWAP", TIWPaintHandlerEditWAP.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBCheckBoxWAP", TIWPaintHandlerCheckBoxWAP.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBComboBoxWAP", TIWPaintHandlerComboBoxWAP.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBListBoxWAP", TIWPaintHandlerListBoxWAP.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBLookupComboBoxWAP", TIWPaintHandlerComboBoxWAP.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBLookupListBoxWAP", TIWPaintHandlerListBoxWAP.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBImageWAP", TIWPaintHandlerImageWAP.Meta.Instance);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBLabelWAP", TIWPaintHandlerLabelWAP.Meta.fn);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBEditWAP", TIWPaintHandlerEditWAP.Meta.fo);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBCheckBoxWAP", TIWPaintHandlerCheckBoxWAP.Meta.fp);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBComboBoxWAP", TIWPaintHandlerComboBoxWAP.Meta.fq);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBListBoxWAP", TIWPaintHandlerListBoxWAP.Meta.fr);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBLookupComboBoxWAP", TIWPaintHandlerComboBoxWAP.Meta.fq);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBLookupListBoxWAP", TIWPaintHandlerListBoxWAP.Meta.fr);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDBImageWAP", TIWPaintHandlerImageWAP.Meta.fs);
 			// The CS navigator has its own painter and does not share the one for TIWDBNavigator.
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWCSNavigator", TIWPaintHandlerCSNavigator.Meta.Instance);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWCSNavigator", TIWPaintHandlerCSNavigator.Meta.ft);
 			// TIWHTMLDynamicChart and TIWDynamicChartLegend complete the chart name pairs
 			// registered near the top. All four chart names use the shared component handler.
 			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWHTMLDynamicChart", IWDsnPaint.TIWPaintHandlerComponent.MetaTIWPaintHandlerComponent.Instance);
 			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWDynamicChartLegend", IWDsnPaint.TIWPaintHandlerComponent.MetaTIWPaintHandlerComponent.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWLabel32", TIWPaintHandlerLabel32.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWButton32", TIWPaintHandlerButton32.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWEdit32", TIWPaintHandlerEdit32.Meta.Instance);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWLabel32", TIWPaintHandlerLabel32.Meta.fh);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWButton32", TIWPaintHandlerButton32.Meta.fu);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWEdit32", TIWPaintHandlerEdit32.Meta.fe);
 			// The 32 variant of the rule reuses the plain HRule handler. Most other 32 names map
 			// to a matching *32 handler, so check this pairing before giving HRule32 a handler of
 			// its own.
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWHRule32", TIWPaintHandlerHRule.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWList32", TIWPaintHandlerList32.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWComboBox32", TIWPaintHandlerComboBox32.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWListBox32", TIWPaintHandlerListBox32.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWImage32", TIWPaintHandlerImage32.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWImageFile32", TIWPaintHandlerImage32.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWRadioGroup32", TIWPaintHandlerRadioGroup32.Meta.Instance);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWHRule32", TIWPaintHandlerHRule.Meta.ew);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWList32", TIWPaintHandlerList32.Meta.fv);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWComboBox32", TIWPaintHandlerComboBox32.Meta.ff);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWListBox32", TIWPaintHandlerListBox32.Meta.fi);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWImage32", TIWPaintHandlerImage32.Meta.fl);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWImageFile32", TIWPaintHandlerImage32.Meta.fl);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWRadioGroup32", TIWPaintHandlerRadioGroup32.Meta.fm);
 			// TIWGrid32 uses the shared component handler like TIWGrid, not a *32 painter.
 			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWGrid32", IWDsnPaint.TIWPaintHandlerComponent.MetaTIWPaintHandlerComponent.Instance);
 			// TIWURL32 and TIWHyperLink32 share one link painter, just as TIWLink and TIWURL do in
 			// the plain group.
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWURL32", TIWPaintHandlerLink32.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWMemo32", TIWPaintHandlerMemo32.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWText32", TIWPaintHandlerText32.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWRadioButton32", TIWPaintHandlerRadioButton32.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWRectangle32", TIWPaintHandlerRectangle32.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWCheckBox32", TIWPaintHandlerCheckBox32.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWHyperLink32", TIWPaintHandlerLink32.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWFile32", TIWPaintHandlerFile32.Meta.Instance);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWURL32", TIWPaintHandlerLink32.Meta.fw);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWMemo32", TIWPaintHandlerMemo32.Meta.fj);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWText32", TIWPaintHandlerText32.Meta.fk);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWRadioButton32", TIWPaintHandlerRadioButton32.MetaClass.hm);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWRectangle32", TIWPaintHandlerRectangle32.MetaClass.hn);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWCheckBox32", TIWPaintHandlerCheckBox32.Meta.fg);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWHyperLink32", TIWPaintHandlerLink32.Meta.fw);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWFile32", TIWPaintHandlerFile32.MetaClass.ho);
 			// Regions are containers and have separate painters for the plain and 32 variants.
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWRegion", TIWPaintHandlerRegion.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWRegion32", TIWPaintHandlerRegion32.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWLabelWAP", TIWPaintHandlerLabelWAP.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWEditWAP", TIWPaintHandlerEditWAP.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWCheckBoxWAP", TIWPaintHandlerCheckBoxWAP.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWRadioButtonWAP", TIWPaintHandlerRadioButtonWAP.Meta.Instance);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWRegion", TIWPaintHandlerRegion.MetaClass.hp);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWRegion32", TIWPaintHandlerRegion32.MetaClass.hq);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWLabelWAP", TIWPaintHandlerLabelWAP.Meta.fn);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWEditWAP", TIWPaintHandlerEditWAP.Meta.fo);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWCheckBoxWAP", TIWPaintHandlerCheckBoxWAP.Meta.fp);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWRadioButtonWAP", TIWPaintHandlerRadioButtonWAP.MetaClass.hr);
 			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWButtonWAP", TIWPaintHandlerButtonWAP.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWListBoxWAP", TIWPaintHandlerListBoxWAP.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWComboBoxWAP", TIWPaintHandlerComboBoxWAP.Meta.Instance);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWListBoxWAP", TIWPaintHandlerListBoxWAP.Meta.fr);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWComboBoxWAP", TIWPaintHandlerComboBoxWAP.Meta.fq);
 			// Three WAP link names, hyperlink, link and URL, all map to one WAP link painter.
 			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWHyperLinkWAP", TIWPaintHandlerLinkWAP.Meta.Instance);
 			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWLinkWAP", TIWPaintHandlerLinkWAP.Meta.Instance);
 			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWURLWAP", TIWPaintHandlerLinkWAP.Meta.Instance);
 			// TIWImageWAP and TIWImageFileWAP share one painter, as TIWImage and TIWImageFile do
 			// in the plain group.
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWImageWAP", TIWPaintHandlerImageWAP.Meta.Instance);
-			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWImageFileWAP", TIWPaintHandlerImageWAP.Meta.Instance);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWImageWAP", TIWPaintHandlerImageWAP.Meta.fs);
+			IWBaseControl.Units.IWBaseControl.IWRegisterPaintHandler("TIWImageFileWAP", TIWPaintHandlerImageWAP.Meta.fs);
 		}
 	}
 }

@@ -13,6 +13,7 @@ namespace Borland.Vcl
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]
         public partial class bg : Borland.Delphi.__na21253d601aa31a4612b438b
         {
+            public static bg AncestorClass;
             
             /// <summary>
             /// Class reference object for TCustomContentProducer. Its Create overloads build new
@@ -691,6 +692,7 @@ namespace Borland.Vcl
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]
         public partial class bi : TCollection.__n9b6f30f05d18bef4c68d63d9
         {
+            public static bi AncestorClass;
             
             /// <summary>
             /// Class reference for TWebActionItems. Its parent is taken from the class reference of

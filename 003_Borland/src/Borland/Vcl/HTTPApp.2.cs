@@ -158,7 +158,7 @@ namespace Borland.Vcl
         {
             this.FHTTPRequest = HTTPRequest;
             this.FCustomHeaders = new TStringList();
-            this.FCookies = new TCookieCollection(this, TCookie.ClassRef.Instance);
+            this.FCookies = new TCookieCollection(this, TCookie.__ClassType.Instance);
         }
 
         #region IDisposable

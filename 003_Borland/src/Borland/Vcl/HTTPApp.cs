@@ -41,7 +41,7 @@ namespace Borland.Vcl
 		{
 			TAbstractContentParser result = default(TAbstractContentParser);
 			int I = 0;
-			TAbstractContentParser.at ParserClass = default(TAbstractContentParser.at);
+			TAbstractContentParser.__ClassType ParserClass = default(TAbstractContentParser.__ClassType);
 			// The parser is chosen only once per request. Once FContentParser is set, later calls
 			// return the same instance, even if the registry changes afterwards.
 			if (this.FContentParser == null)
@@ -50,7 +50,7 @@ namespace Borland.Vcl
 				if (I >= 0)
 					do
 					{
-						ParserClass = Borland.Vcl.Units.HTTPApp.ContentParsers()[I] as TAbstractContentParser.at;
+						ParserClass = Borland.Vcl.Units.HTTPApp.ContentParsers()[I] as TAbstractContentParser.__ClassType;
 						if (ParserClass.CanParse(this))
 						{
 							this.FContentParser = ParserClass.Create(this) as TAbstractContentParser;

@@ -434,7 +434,7 @@ namespace Borland.Vcl
                     }
                 }
             }
-            FActions = new TWebActionItems(this, TWebActionItem.TMetaClass.Instance);
+            FActions = new TWebActionItems(this, TWebActionItem.__ClassType.Instance);
             // Components the owner already holds are wired in the same way Notification wires
             // later arrivals, so the order of creation does not matter.
             if (TComponentHelper.get_Owner(this) != null)

@@ -77,10 +77,11 @@ namespace Borland.Vcl
         [CLSCompliant(false), ComVisible(false)]
         public class MetaClass : TWebRequestHandler.TWebRequestHandlerMeta
         {
+            public static MetaClass aqd;
             public MetaClass()
             {
                 base.FInstanceTypeHandle = typeof(TWebApplication).TypeHandle;
-                base.FClassParent = TWebRequestHandler.ha.aqf;
+                base.FClassParent = TWebRequestHandler.TWebRequestHandlerMeta.Instance;
             }
             static MetaClass()
             {

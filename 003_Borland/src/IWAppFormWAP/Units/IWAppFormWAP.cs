@@ -50,7 +50,7 @@ namespace IWAppFormWAP.Units {
         /// RegisterIWFormType again.
         /// </summary>
         public static void Initialize() {
-            IWGlobal.Units.IWGlobal.RegisterIWFormType(TIWAppFormWAP.vl.bem);
+            IWGlobal.Units.IWGlobal.RegisterIWFormType(TIWAppFormWAP.vm.bym);
         }
     }
 }

@@ -163,7 +163,7 @@ namespace IWGlobal.Units
         {
             // Throws only when the current GServerType equals AServerType; any other type passes
             // silently.
-            EInException.IfTrue(EIWException.cb.alj, GServerType == AServerType, IWResourceStrings.Units.IWResourceStrings.RSInvalidFunction);
+            EInException.IfTrue(EIWException.__ClassType.Instance, GServerType == AServerType, IWResourceStrings.Units.IWResourceStrings.RSInvalidFunction);
         }
 
 
@@ -188,7 +188,7 @@ namespace IWGlobal.Units
         /// </summary>
         /// <param name='AType'>An IW form reference of the IWBaseForm base file class
         /// type.</param>
-        public static void RegisterIWFormType(TIWBaseForm.jt AType)
+        public static void RegisterIWFormType(TIWBaseForm.gq AType)
         {
             // The list is created lazily on first registration. Duplicates are not checked, so
             // registering a type twice adds it twice.
@@ -213,7 +213,7 @@ namespace IWGlobal.Units
             {
                 for (int LIndex = 0; LIndex < GIWFormTypes.Count; LIndex++)
                 {
-                    TIWBaseForm.jt LFormType = Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(GIWFormTypes.get_Items(LIndex)) as TIWBaseForm.jt;
+                    TIWBaseForm.gq LFormType = Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(GIWFormTypes.get_Items(LIndex)) as TIWBaseForm.gq;
                     // Matches subclasses as well, because IsInstanceOfType accepts derived
                     // instances. The first match ends the scan.
                     if (((__na21253d601aa31a4612b438b)LFormType).InstanceType().IsInstanceOfType(AType))

@@ -79,7 +79,7 @@ namespace IWServer.Units
         {
             if (IWGlobal.Units.IWGlobal.GServerController.RestrictIPs && !SysUtils.AnsiSameText(AIP, ASession.IP))
             {
-                InException.EInException.Toss(IWException.EIWException.cb.alj, IWResourceStrings.Units.IWResourceStrings.RSWrongIPForSession);
+                InException.EInException.Toss(IWException.EIWException.__ClassType.Instance, IWResourceStrings.Units.IWResourceStrings.RSWrongIPForSession);
             }
             if (IWGlobal.Units.IWGlobal.GServerController.RestrictSubnet && !ASession.SameSubnetAsStartupIP(AIP))
             {
@@ -97,7 +97,7 @@ namespace IWServer.Units
             // match.
             if (AllowBrowserSwapping && ABrowser.Browser != ASession.Browser && ASession.Browser != IWTypes.TIWBrowser.brHTML32Test && ASession.Browser != IWTypes.TIWBrowser.brWMLTest && ASession.Browser != IWTypes.TIWBrowser.brXHTMLMPTest)
             {
-                InException.EInException.Toss(IWException.EIWException.cb.alj, IWResourceStrings.Units.IWResourceStrings.RSWrongBrowserForSession);
+                InException.EInException.Toss(IWException.EIWException.__ClassType.Instance, IWResourceStrings.Units.IWResourceStrings.RSWrongBrowserForSession);
             }
         }
         internal static IWApplication.TIWApplication LockSessionAndCheckSecurity(TWebResponse AResponse, string AAppID, IWTypes.TIWBrowserType ABrowser, string AClientIP)
@@ -117,7 +117,7 @@ namespace IWServer.Units
                 result.Unlock();
                 // Only the message is kept; the original exception type is replaced by
                 // EIWException.
-                InException.EInException.Toss(IWException.EIWException.cb.alj, E.Message);
+                InException.EInException.Toss(IWException.EIWException.__ClassType.Instance, E.Message);
             }
             return result;
         }

@@ -67,7 +67,7 @@ namespace IWTestFramework.Units
             {
                 // Raises an error when no main form class is registered, instead of passing null
                 // to Activator.
-                EInException.IfNotAssigned(EIWException.cb.alj, IWGlobal.Units.IWGlobal.GMainFormClass_NET, IWResourceStrings.Units.IWResourceStrings.RSNoMainForm);
+                EInException.IfNotAssigned(EIWException.__ClassType.Instance, IWGlobal.Units.IWGlobal.GMainFormClass_NET, IWResourceStrings.Units.IWResourceStrings.RSNoMainForm);
                 LArgs[0] = LApplication;
                 // The form type must have a constructor taking the application as its single
                 // argument.

@@ -532,7 +532,7 @@ namespace IWUtils.Units
                 // 1-based position is kept for the Substring below.
                 LSHEAD = checked( ( int )( InGlobal.Units.InGlobal.PosIdx( LCloseChar, LText, ( uint )LI ) + 1 ) );
                 LEHEAD = Borland.Delphi.Units.System.Pos( "</HEAD", Borland.Vcl.Units.SysUtils.UpperCase( LPage ) );
-                InException.EInException.IfFalse( IWException.EIWException.Meta.Instance, LEHEAD > 0, "Can't find </HEAD> tag in the template" );
+                InException.EInException.IfFalse( IWException.EIWException.__ClassType.Instance, LEHEAD > 0, "Can't find </HEAD> tag in the template" );
                 // The text between the tags, excluding the tags themselves. When the page has an
                 // opening tag but no closing one, IfFalse throws.
                 LHEAD = LPage.Substring( LSHEAD - 1, LEHEAD - LSHEAD );
@@ -549,7 +549,7 @@ namespace IWUtils.Units
                 LText.Data = System.Text.Encoding.Default.GetBytes( LPage );
                 LSHEAD = checked( ( int )( InGlobal.Units.InGlobal.PosIdx( LCloseChar, LText, ( uint )LI ) + 1 ) );
                 LEHEAD = Borland.Delphi.Units.System.Pos( "</BODY", Borland.Vcl.Units.SysUtils.UpperCase( LPage ) );
-                InException.EInException.IfFalse( IWException.EIWException.Meta.Instance, LEHEAD > 0, "Can't find </BODY> tag in the template" );
+                InException.EInException.IfFalse( IWException.EIWException.__ClassType.Instance, LEHEAD > 0, "Can't find </BODY> tag in the template" );
                 LBODY = LPage.Substring( LSHEAD - 1, LEHEAD - LSHEAD );
             }
 

@@ -84,9 +84,10 @@ namespace Borland.Vcl {
         [ComVisible(false)]
         [CLSCompliant(false)]
         public partial class lz : TWebApplication.MetaClass {
+            public static lz bpb;
             public lz() {
                 FInstanceTypeHandle = typeof(TDotNETApplication).TypeHandle;
-                FClassParent = TWebApplication.bo.bey;
+                FClassParent = TWebApplication.MetaClass.aqd;
             }
             static lz() {
                 bpb = new TDotNETApplication.lz();

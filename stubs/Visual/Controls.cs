@@ -1,0 +1,845 @@
+// Stand-in for the VCL Controls and ImgList units: TControl, TWinControl and their kin, alignment and anchors,
+// tab order, image lists; a control keeps its state itself and hands on to a System.Windows.Forms control when shown.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Runtime.InteropServices;
+using Borland.Delphi;
+using SD = System.Drawing;
+using WF = System.Windows.Forms;
+
+namespace Borland.Vcl
+{
+    /// <summary>Raised by a control operation that is not allowed in the control's state.</summary>
+    public class EInvalidOperation : Exception
+    {
+        public EInvalidOperation(string Msg) : base(Msg) { }
+        public static EInvalidOperation CreateFmt(string Msg, object[] Args) { return new EInvalidOperation(string.Format(Msg.Replace("%s", "{0}").Replace("%d", "{0}"), Args)); }
+    }
+
+    public enum TAlign { alNone, alTop, alBottom, alLeft, alRight, alClient, alCustom }
+
+    public enum TAnchorKind { akLeft, akTop, akRight, akBottom }
+
+    /// <summary>Another name of TAnchorKind used by some callers.</summary>
+    public enum TAnchor { akLeft, akTop, akRight, akBottom }
+
+    /// <summary>Set of TAnchorKind: bit (1 shl Ord(kind)).</summary>
+    [Flags]
+    public enum TAnchors { akLeft = 1, akTop = 2, akRight = 4, akBottom = 8 }
+
+    [Flags]
+    public enum TControlStyle
+    {
+        csAcceptsControls = 1, csCaptureMouse = 2, csDesignInteractive = 4, csClickEvents = 8, csFramed = 16,
+        csSetCaption = 32, csOpaque = 64, csDoubleClicks = 128, csFixedWidth = 256, csFixedHeight = 512,
+        csNoDesignVisible = 1024, csReplicatable = 2048, csNoStdEvents = 4096, csDisplayDragImage = 8192,
+        csReflector = 16384, csActionClient = 32768, csMenuEvents = 65536, csNeedsBorderPaint = 131072,
+        csParentBackground = 262144,
+    }
+
+    [Flags]
+    public enum TControlState
+    {
+        csLButtonDown = 1, csClicked = 2, csPalette = 4, csReadingState = 8, csAlignmentNeeded = 16, csFocusing = 32,
+        csCreating = 64, csPaintCopy = 128, csCustomPaint = 256, csDestroyingHandle = 512, csDocking = 1024,
+        csDesignerHide = 2048, csPanning = 4096, csRecreating = 8192, csAligning = 16384,
+    }
+
+    public enum TMouseButton { mbLeft, mbRight, mbMiddle }
+
+    public enum TModalResult
+    {
+        mrNone = 0, mrOk = 1, mrOK = 1, mrCancel = 2, mrAbort = 3, mrRetry = 4, mrIgnore = 5, mrYes = 6, mrNo = 7,
+        mrAll = 8, mrNoToAll = 9, mrYesToAll = 10,
+    }
+
+    public enum TBevelCut { bvNone, bvLowered, bvRaised, bvSpace }
+
+    public enum TBorderStyle { bsNone, bsSingle }
+
+    public enum TImageType { itImage, itMask }
+
+    public enum TDrawingStyle { dsFocus, dsSelected, dsNormal, dsTransparent }
+
+    public delegate void TMouseEvent(object Sender, TMouseButton Button, TShiftState Shift, int X, int Y);
+    public delegate void TMouseMoveEvent(object Sender, TShiftState Shift, int X, int Y);
+    public delegate void TKeyEvent(object Sender, ref ushort Key, TShiftState Shift);
+    public delegate void TKeyPressEvent(object Sender, ref char Key);
+
+    /// <summary>A tab position: -1 (none) up to 32767; converts to and from int.</summary>
+    [Serializable]
+    public struct TTabOrder : IComparable, IFormattable
+    {
+        private readonly short FValue;
+        public TTabOrder(int AValue) { FValue = (short)AValue; }
+        public static implicit operator int(TTabOrder A) { return A.FValue; }
+        public static implicit operator TTabOrder(int A) { return new TTabOrder(A); }
+        public int CompareTo(object obj) { return obj is TTabOrder ? FValue.CompareTo(((TTabOrder)obj).FValue) : 1; }
+        public override string ToString() { return FValue.ToString(); }
+        public string ToString(string format, IFormatProvider provider) { return FValue.ToString(format, provider); }
+        public override bool Equals(object obj) { return obj is TTabOrder && ((TTabOrder)obj).FValue == FValue; }
+        public override int GetHashCode() { return FValue; }
+    }
+
+    /// <summary>
+    /// The base of all controls: a component with a parent, bounds, caption, colour and font. It keeps its state itself;
+    /// when a form is shown it builds a System.Windows.Forms control (CreateNativeControl) carrying that state.
+    /// </summary>
+    public class TControl : Component, __nee4b568280f14116b953c323, __n529e580687b6b2426e710764
+    {
+        /// <summary>"class of TControl" (one of the names callers use; ControlClass and the compiled name derive from it).</summary>
+        public class MetaClass : __na21253d601aa31a4612b438b
+        {
+            public MetaClass() { FInstanceTypeHandle = typeof(TControl).TypeHandle; }
+
+            /// <summary>The virtual constructor Create(AOwner): builds an instance of the referenced class.</summary>
+            public virtual object __n44d8890f883820620ec58307(Component AOwner)
+            {
+                return Activator.CreateInstance(InstanceType, new object[] { AOwner });
+            }
+        }
+
+        public class ControlClass : MetaClass { }
+
+        public class __n4ca8c4fc9c8d6b046098b255 : ControlClass
+        {
+            public static __n4ca8c4fc9c8d6b046098b255 __nb235c1e93c71e7796b98d39c = new __n4ca8c4fc9c8d6b046098b255();
+        }
+
+        public static string ClassName(TClass AClass) { return TObjectHelper.ClassName(AClass); }
+
+        TWinControl FParent;
+        int FLeft, FTop, FWidth, FHeight;
+        bool FVisible = true;
+        bool FEnabled = true;
+        string FText = string.Empty;
+        string FHint = string.Empty;
+        bool FShowHint;
+        bool FParentShowHint = true;
+        bool FParentFont = true;
+        bool FParentColor = true;
+        bool FAutoSize;
+        TColor FColor = TColor.clBtnFace;
+        TFont FFont;
+        TAlign FAlign;
+        TAnchors FAnchors = TAnchors.akLeft | TAnchors.akTop;
+        TAlignment FAlignment = TAlignment.taLeftJustify;
+        TPopupMenu FPopupMenu;
+        TBasicAction FAction;
+        protected bool Disposed_;
+        protected WF.Control FNative;
+
+        public TControlStyle ControlStyle = TControlStyle.csCaptureMouse | TControlStyle.csClickEvents | TControlStyle.csSetCaption | TControlStyle.csDoubleClicks;
+        public TControlState ControlState;
+        public int Cursor;
+        public int HelpContext;
+        public bool ParentBiDiMode = true;
+        public TModalResult ModalResult;
+        public TNotifyEvent OnClick;
+        public TNotifyEvent OnDblClick;
+        public TNotifyEvent OnResize;
+        public TMouseEvent OnMouseDown;
+        public TMouseEvent OnMouseUp;
+        public TMouseMoveEvent OnMouseMove;
+
+        public TControl(Component AOwner)
+        {
+            TComponentHelper.Create(this, AOwner);
+            FFont = new TFont();
+            FFont.OnChange = FontChanged;
+            FWidth = 100;
+            FHeight = 25;
+        }
+
+        // ---- component ----
+
+        public string Name { get { return TComponentHelper.get_Name(this); } set { TComponentHelper.set_Name(this, value); } }
+        public Component Owner { get { return TComponentHelper.get_Owner(this); } }
+        public int ComponentCount { get { return TComponentHelper.get_ComponentCount(this); } }
+        public Component get_Components(int Index) { return TComponentHelper.get_Components(this, Index); }
+        public TComponentState ComponentState { get { return TComponentHelper.get_ComponentState(this); } }
+        public int ComponentIndex { get { return TComponentHelper.get_ComponentIndex(this); } set { TComponentHelper.set_ComponentIndex(this, value); } }
+        public object Tag { get { return TComponentHelper.get_Tag(this); } set { TComponentHelper.set_Tag(this, value); } }
+        public Component FindComponent(string AName) { return TComponentHelper.FindComponent(this, AName); }
+        public void InsertComponent(Component AComponent) { TComponentHelper.InsertComponent(this, AComponent); }
+        public void RemoveComponent(Component AComponent) { TComponentHelper.RemoveComponent(this, AComponent); }
+        public void FreeNotification(Component AComponent) { TComponentHelper.FreeNotification(this, AComponent); }
+        public void RemoveFreeNotification(Component AComponent) { TComponentHelper.RemoveFreeNotification(this, AComponent); }
+        public void DestroyComponents() { TComponentHelper.DestroyComponents(this); }
+        public TComponentEnumerator GetEnumerator() { return new TComponentEnumerator(this); }
+
+        protected internal virtual void SetName([In] string NewName) { TComponentHelper.ChangeName(this, NewName); }
+        protected internal virtual void Loaded() { TComponentHelper.Loaded(this); }
+        protected internal virtual void Notification(Component AComponent, TOperation Operation)
+        {
+            TComponentHelper.Notification(this, AComponent, Operation);
+            if (Operation == TOperation.opRemove)
+            {
+                if (ReferenceEquals(AComponent, FPopupMenu)) FPopupMenu = null;
+                if (ReferenceEquals(AComponent, FAction)) FAction = null;
+            }
+        }
+        public virtual void GetChildren(TGetChildProc Proc, Component Root) { }
+        protected internal virtual Component GetChildOwner() { return null; }
+        protected internal virtual Component GetChildParent() { return this; }
+        protected internal virtual void PaletteCreated() { }
+        protected internal virtual void ReadState(TReader Reader) { TComponentHelper.ReadState(this, Reader); }
+        protected internal virtual void SetChildOrder(Component Child, int Order) { }
+        protected internal virtual void Updating() { TComponentHelper.Updating(this); }
+        protected internal virtual void Updated() { TComponentHelper.Updated(this); }
+        protected internal virtual void ValidateRename(Component AComponent, string CurName, string NewName) { TComponentHelper.ValidateRename(this, AComponent, CurName, NewName); }
+        protected internal virtual void ValidateContainer(Component AComponent) { TComponentHelper.ValidateContainer(this, AComponent); }
+        protected internal virtual void ValidateInsert(Component AComponent) { }
+        protected internal virtual void WriteState(TWriter Writer) { TComponentHelper.WriteState(this, Writer); }
+        protected internal virtual void AssignTo(MarshalByRefObject Dest) { TPersistentHelper.AssignTo(this, Dest); }
+        protected internal virtual void DefineProperties(TFiler Filer) { }
+        protected internal virtual MarshalByRefObject GetOwner() { return Owner; }
+
+        void __nee4b568280f14116b953c323.SetName(string NewName) { SetName(NewName); }
+        void __nee4b568280f14116b953c323.GetChildren(TGetChildProc Proc, Component Root) { GetChildren(Proc, Root); }
+        Component __nee4b568280f14116b953c323.GetChildOwner() { return GetChildOwner(); }
+        Component __nee4b568280f14116b953c323.GetChildParent() { return GetChildParent(); }
+        void __nee4b568280f14116b953c323.Loaded() { Loaded(); }
+        void __nee4b568280f14116b953c323.Notification(Component AComponent, TOperation Operation) { Notification(AComponent, Operation); }
+        void __nee4b568280f14116b953c323.PaletteCreated() { PaletteCreated(); }
+        void __nee4b568280f14116b953c323.ReadState(TReader Reader) { ReadState(Reader); }
+        void __nee4b568280f14116b953c323.SetChildOrder(Component Child, int Order) { SetChildOrder(Child, Order); }
+        void __nee4b568280f14116b953c323.Updating() { Updating(); }
+        void __nee4b568280f14116b953c323.Updated() { Updated(); }
+        void __nee4b568280f14116b953c323.ValidateRename(Component AComponent, string CurName, string NewName) { ValidateRename(AComponent, CurName, NewName); }
+        void __nee4b568280f14116b953c323.ValidateContainer(Component AComponent) { ValidateContainer(AComponent); }
+        void __nee4b568280f14116b953c323.ValidateInsert(Component AComponent) { ValidateInsert(AComponent); }
+        void __nee4b568280f14116b953c323.WriteState(TWriter Writer) { WriteState(Writer); }
+        void __n529e580687b6b2426e710764.AssignTo(MarshalByRefObject Dest) { AssignTo(Dest); }
+        void __n529e580687b6b2426e710764.DefineProperties(TFiler Filer) { DefineProperties(Filer); }
+        MarshalByRefObject __n529e580687b6b2426e710764.GetOwner() { return GetOwner(); }
+
+        public virtual void Assign(MarshalByRefObject Source) { TPersistentHelper.Assign(this, Source); }
+
+        /// <summary>The destructor: frees the native control and the owned components.</summary>
+        public virtual void Destroy()
+        {
+            if (Disposed_) return;
+            Disposed_ = true;
+            if (FParent != null) FParent.RemoveControl(this);
+            DestroyNative();
+            base.Dispose(true);
+        }
+
+        protected override void Dispose(bool ADispose)
+        {
+            if (ADispose && !Disposed_) { Destroy(); return; }
+            base.Dispose(ADispose);
+        }
+
+        public void Free() { Destroy(); }
+
+        // ---- position and parent ----
+
+        public TWinControl Parent { get { return FParent; } set { if (!ReferenceEquals(FParent, value)) SetParent(value); } }
+
+        protected internal virtual void SetParent(TWinControl AParent)
+        {
+            if (ReferenceEquals(AParent, this)) throw new EInvalidOperation("A control cannot have itself as its parent");
+            if (FParent != null) FParent.RemoveControl(this);
+            if (AParent != null) AParent.InsertControl(this);
+        }
+
+        internal void SetParentField(TWinControl AParent) { FParent = AParent; }
+
+        public int Left { get { return FLeft; } set { SetBounds(value, FTop, FWidth, FHeight); } }
+        public int Top { get { return FTop; } set { SetBounds(FLeft, value, FWidth, FHeight); } }
+        public int Width { get { return FWidth; } set { SetBounds(FLeft, FTop, value, FHeight); } }
+        public int Height { get { return FHeight; } set { SetBounds(FLeft, FTop, FWidth, value); } }
+
+        public virtual void SetBounds(int ALeft, int ATop, int AWidth, int AHeight)
+        {
+            if (FAutoSize) DoCanAutoSize(ref AWidth, ref AHeight);
+            bool resized = AWidth != FWidth || AHeight != FHeight;
+            if (ALeft == FLeft && ATop == FTop && !resized) return;
+            FLeft = ALeft; FTop = ATop; FWidth = AWidth; FHeight = AHeight;
+            if (FNative != null) FNative.SetBounds(ALeft, ATop, AWidth, AHeight);
+            if (resized) Resize();
+            RequestAlign();
+            Invalidate();
+        }
+
+        void DoCanAutoSize(ref int W, ref int H)
+        {
+            int nw = W, nh = H;
+            if (CanAutoSize(ref nw, ref nh)) { W = nw; H = nh; }
+        }
+
+        protected internal virtual bool CanAutoSize(ref int NewWidth, ref int NewHeight) { return true; }
+
+        protected internal virtual void Resize() { if (OnResize != null) OnResize(this); }
+
+        public TRect BoundsRect
+        {
+            get { return Units.Types.Rect(FLeft, FTop, FLeft + FWidth, FTop + FHeight); }
+            set { SetBounds(value.Left, value.Top, value.Right - value.Left, value.Bottom - value.Top); }
+        }
+
+        protected internal virtual TRect GetClientRect() { return Units.Types.Rect(0, 0, FWidth, FHeight); }
+        public TRect ClientRect { get { return GetClientRect(); } }
+        public int ClientWidth { get { TRect r = GetClientRect(); return r.Right - r.Left; } set { Width = value + (FWidth - ClientWidth); } }
+        public int ClientHeight { get { TRect r = GetClientRect(); return r.Bottom - r.Top; } set { Height = value + (FHeight - ClientHeight); } }
+
+        public TPoint ClientToScreen(TPoint Point)
+        {
+            TPoint p = Point;
+            for (TControl c = this; c != null; c = c.FParent) { p.X += c.FLeft; p.Y += c.FTop; }
+            return p;
+        }
+
+        public TPoint ScreenToClient(TPoint Point)
+        {
+            TPoint o = ClientToScreen(Units.Types.Point(0, 0));
+            return Units.Types.Point(Point.X - o.X, Point.Y - o.Y);
+        }
+
+        public TAlign Align { get { return FAlign; } set { if (FAlign != value) { FAlign = value; RequestAlign(); } } }
+        public TAnchors Anchors { get { return FAnchors; } set { FAnchors = value; } }
+        public TAlignment Alignment { get { return FAlignment; } set { FAlignment = value; Invalidate(); } }
+
+        /// <summary>Asks the parent to lay its aligned controls out again.</summary>
+        protected internal virtual void RequestAlign() { if (FParent != null) FParent.AlignControls(); }
+
+        public bool AutoSize { get { return FAutoSize; } set { if (FAutoSize != value) SetAutoSize(value); } }
+        protected internal virtual void SetAutoSize(bool Value) { FAutoSize = Value; if (Value) AdjustSize(); }
+        public virtual void AdjustSize() { SetBounds(FLeft, FTop, FWidth, FHeight); }
+
+        // ---- appearance ----
+
+        public bool Visible { get { return FVisible; } set { if (FVisible != value) SetVisible(value); } }
+        protected virtual void SetVisible(bool Value)
+        {
+            FVisible = Value;
+            if (FNative != null) FNative.Visible = Value;
+            RequestAlign();
+        }
+        public void Show() { Visible = true; }
+        public void Hide() { Visible = false; }
+
+        public bool Enabled { get { return FEnabled; } set { if (FEnabled != value) { FEnabled = value; if (FNative != null) FNative.Enabled = value; EnabledChanged(); } } }
+        protected virtual void EnabledChanged() { Invalidate(); }
+
+        public string Text { [return: TCaption] get { return GetText(); } [param: TCaption] set { SetText(value); } }
+        public string Caption { [return: TCaption] get { return GetText(); } [param: TCaption] set { SetText(value); } }
+
+        public virtual string GetText() { return FText; }
+
+        public virtual void SetText([In][TCaption] string Value)
+        {
+            if (Value == null) Value = string.Empty;
+            if (FText == Value) return;
+            FText = Value;
+            if (FNative != null) FNative.Text = Value;
+            TextChanged();
+        }
+
+        protected virtual void TextChanged() { Invalidate(); }
+
+        public string GetTextBuf() { return GetText(); }
+        public int GetTextLen() { return GetText().Length; }
+        public void SetTextBuf(string Buffer) { SetText(Buffer); }
+
+        public string Hint { get { return FHint; } set { FHint = value ?? string.Empty; } }
+        public bool ShowHint { get { return FShowHint; } set { FShowHint = value; FParentShowHint = false; } }
+        public bool ParentShowHint { get { return FParentShowHint; } set { FParentShowHint = value; if (value && FParent != null) FShowHint = FParent.ShowHint; } }
+
+        public TColor Color { get { return FColor; } set { if (FColor != value) { FColor = value; FParentColor = false; if (FNative != null) ApplyColor(FNative); Invalidate(); } } }
+        public bool ParentColor { get { return FParentColor; } set { FParentColor = value; if (value && FParent != null) FColor = FParent.Color; } }
+
+        public TFont Font { get { return FFont; } set { FFont.Assign(value); } }
+        public bool ParentFont { get { return FParentFont; } set { FParentFont = value; if (value && FParent != null) FFont.Assign(FParent.Font); } }
+
+        void FontChanged(object Sender)
+        {
+            FParentFont = false;
+            if (FNative != null) FNative.Font = FFont.ToFont();
+            Invalidate();
+        }
+
+        public TPopupMenu PopupMenu { get { return FPopupMenu; } set { FPopupMenu = value; if (value != null) TComponentHelper.FreeNotification(value, this); } }
+
+        public TBasicAction Action
+        {
+            get { return FAction; }
+            set
+            {
+                FAction = value;
+                if (value != null) { TComponentHelper.FreeNotification(value, this); ActionChange(value, true); }
+            }
+        }
+
+        protected virtual void ActionChange(object Sender, bool CheckDefaults)
+        {
+            TAction a = Sender as TAction;
+            if (a == null) return;
+            if (!CheckDefaults || string.IsNullOrEmpty(Caption)) Caption = a.Caption;
+            if (!CheckDefaults || Enabled) Enabled = a.Enabled;
+            if (!CheckDefaults || string.IsNullOrEmpty(Hint)) Hint = a.Hint;
+            if (!CheckDefaults || Visible) Visible = a.Visible;
+        }
+
+        public virtual void Invalidate() { if (FNative != null) FNative.Invalidate(); }
+        public virtual void Repaint() { Invalidate(); Update(); }
+        public virtual void Refresh() { Repaint(); }
+        public virtual void Update() { if (FNative != null) FNative.Update(); }
+
+        public void BringToFront() { if (FParent != null) FParent.MoveControl(this, FParent.ControlCount - 1); if (FNative != null) FNative.BringToFront(); }
+        public void SendToBack() { if (FParent != null) FParent.MoveControl(this, 0); if (FNative != null) FNative.SendToBack(); }
+
+        public virtual void Click()
+        {
+            if (OnClick != null) OnClick(this);
+            else if (FAction is TAction) ((TAction)FAction).Execute();
+        }
+
+        protected virtual void DblClick() { if (OnDblClick != null) OnDblClick(this); }
+
+        public bool HasParent() { return FParent != null; }
+        public Component GetParentComponent() { return FParent; }
+        public void SetParentComponent(Component Value) { SetParent(Value as TWinControl); }
+
+        public bool IsDesigning { get { return (ComponentState & TComponentState.csDesigning) != 0; } }
+
+        // ---- native (System.Windows.Forms) side ----
+
+        /// <summary>The System.Windows.Forms control standing for this one (null until the form is shown).</summary>
+        public WF.Control NativeControl { get { return FNative; } }
+
+        /// <summary>Builds the System.Windows.Forms control for this control (a plain panel by default).</summary>
+        protected virtual WF.Control CreateNativeControl() { return new WF.Panel(); }
+
+        /// <summary>Copies the control's state into its native control.</summary>
+        protected virtual void UpdateNative(WF.Control N)
+        {
+            N.SetBounds(FLeft, FTop, FWidth, FHeight);
+            N.Visible = FVisible;
+            N.Enabled = FEnabled;
+            if (!(N is WF.Form)) N.Text = GetText();
+            ApplyColor(N);
+            N.Font = FFont.ToFont();
+            N.Dock = FAlign == TAlign.alTop ? WF.DockStyle.Top : FAlign == TAlign.alBottom ? WF.DockStyle.Bottom :
+                FAlign == TAlign.alLeft ? WF.DockStyle.Left : FAlign == TAlign.alRight ? WF.DockStyle.Right :
+                FAlign == TAlign.alClient ? WF.DockStyle.Fill : WF.DockStyle.None;
+            WF.AnchorStyles a = WF.AnchorStyles.None;
+            if ((FAnchors & TAnchors.akLeft) != 0) a |= WF.AnchorStyles.Left;
+            if ((FAnchors & TAnchors.akTop) != 0) a |= WF.AnchorStyles.Top;
+            if ((FAnchors & TAnchors.akRight) != 0) a |= WF.AnchorStyles.Right;
+            if ((FAnchors & TAnchors.akBottom) != 0) a |= WF.AnchorStyles.Bottom;
+            if (N.Dock == WF.DockStyle.None) N.Anchor = a;
+        }
+
+        void ApplyColor(WF.Control N)
+        {
+            if (FColor != TColor.clNone && FColor != TColor.clDefault) N.BackColor = Units.Graphics.ToSystemColor(FColor);
+        }
+
+        /// <summary>Copies what the user changed in the native control back into the control.</summary>
+        protected virtual void ReadBackNative(WF.Control N)
+        {
+            FLeft = N.Left; FTop = N.Top; FWidth = N.Width; FHeight = N.Height;
+        }
+
+        internal WF.Control BuildNative()
+        {
+            if (FNative == null)
+            {
+                FNative = CreateNativeControl();
+                FNative.Click += (s, e) => { if (!(this is TButtonControl)) Click(); };
+                FNative.DoubleClick += (s, e) => DblClick();
+            }
+            UpdateNative(FNative);
+            return FNative;
+        }
+
+        internal void ReadBack() { if (FNative != null) ReadBackNative(FNative); }
+
+        internal virtual void DestroyNative()
+        {
+            if (FNative != null)
+            {
+                WF.Control n = FNative;
+                FNative = null;
+                try { n.Dispose(); } catch (Exception) { }
+            }
+        }
+    }
+
+    /// <summary>A control that can hold other controls.</summary>
+    public class TWinControl : TControl
+    {
+        readonly List<TControl> FControls = new List<TControl>();
+        TBrush FBrush;
+        TTabOrder FTabOrder = -1;
+        bool FTabStop;
+        int FAlignLevel;
+        public TBevelCut BevelInner = TBevelCut.bvNone;
+        public TBevelCut BevelOuter = TBevelCut.bvRaised;
+        public int BevelWidth = 1;
+        public int BorderWidth;
+        public TNotifyEvent OnEnter;
+        public TNotifyEvent OnExit;
+        public TKeyEvent OnKeyDown;
+        public TKeyEvent OnKeyUp;
+        public TKeyPressEvent OnKeyPress;
+
+        public TWinControl(Component AOwner) : base(AOwner)
+        {
+            FBrush = new TBrush();
+            FBrush.Color = Color;
+        }
+
+        public TBrush Brush { get { return FBrush; } }
+
+        public int ControlCount { get { return FControls.Count; } }
+        public TControl get_Controls(int Index) { return FControls[Index]; }
+        public TControl[] Controls { get { return FControls.ToArray(); } }
+
+        public bool ContainsControl(TControl Control)
+        {
+            for (TControl c = Control; c != null; c = c.Parent) if (ReferenceEquals(c, this)) return true;
+            return false;
+        }
+
+        public void InsertControl(TControl AControl)
+        {
+            if (FControls.Contains(AControl)) return;
+            FControls.Add(AControl);
+            AControl.SetParentField(this);
+            if (AControl.ParentFont) AControl.Font.Assign(Font);
+            ControlChange(true, AControl);
+            if (NativeControl != null) NativeControl.Controls.Add(AControl.BuildNative());
+            if (AControl.Align != TAlign.alNone) AlignControls();
+        }
+
+        public void RemoveControl(TControl AControl)
+        {
+            if (!FControls.Remove(AControl)) return;
+            ControlChange(false, AControl);
+            AControl.SetParentField(null);
+            if (NativeControl != null && AControl.NativeControl != null) NativeControl.Controls.Remove(AControl.NativeControl);
+            AlignControls();
+        }
+
+        internal void MoveControl(TControl AControl, int Index)
+        {
+            if (FControls.Remove(AControl)) FControls.Insert(Math.Max(0, Math.Min(Index, FControls.Count)), AControl);
+        }
+
+        protected internal virtual void ControlChange(bool Inserting, TControl Child) { }
+
+        public TControl FindChildControl(string ControlName)
+        {
+            foreach (TControl c in FControls) if (string.Equals(c.Name, ControlName, StringComparison.OrdinalIgnoreCase)) return c;
+            return null;
+        }
+
+        public void GetTabOrderList(System.Collections.IList List)
+        {
+            List<TWinControl> l = new List<TWinControl>();
+            foreach (TControl c in FControls) { TWinControl w = c as TWinControl; if (w != null) l.Add(w); }
+            l.Sort((a, b) => ((int)a.TabOrder).CompareTo((int)b.TabOrder));
+            foreach (TWinControl w in l) { List.Add(w); w.GetTabOrderList(List); }
+        }
+
+        public TTabOrder TabOrder { get { return GetTabOrder(); } set { SetTabOrder(value); } }
+        protected virtual TTabOrder GetTabOrder() { return Parent == null ? (TTabOrder)(-1) : FTabOrder; }
+        protected virtual void SetTabOrder(TTabOrder Value) { FTabOrder = Value; if (NativeControl != null) NativeControl.TabIndex = Math.Max(0, (int)Value); }
+        public bool TabStop { get { return FTabStop; } set { FTabStop = value; } }
+
+        public bool Showing { get { return Visible && (Parent == null || Parent.Showing); } }
+        public bool HandleAllocated() { return NativeControl != null && NativeControl.IsHandleCreated; }
+        public IntPtr Handle { get { if (NativeControl == null) BuildNative(); return NativeControl.Handle; } }
+        public void HandleNeeded() { if (NativeControl == null) BuildNative(); }
+
+        public bool Focused() { return NativeControl != null && NativeControl.Focused; }
+        public bool CanFocus() { return Visible && Enabled && (Parent == null || Parent.CanFocus()); }
+        public virtual void SetFocus() { if (NativeControl != null) NativeControl.Focus(); }
+
+        public void DisableAlign() { FAlignLevel++; }
+        public void EnableAlign() { if (--FAlignLevel == 0) AlignControls(); }
+        public void Realign() { AlignControls(); }
+
+        protected internal virtual void AdjustClientRect(ref TRect Rect) { }
+
+        /// <summary>Lays out the aligned children: top and bottom first, then left and right, then client.</summary>
+        public void AlignControls() { AlignControls(null); }
+
+        public virtual void AlignControls(TControl AControl)
+        {
+            if (FAlignLevel > 0) return;
+            FAlignLevel++;
+            try
+            {
+                TRect r = GetClientRect();
+                AdjustClientRect(ref r);
+                TAlign[] order = { TAlign.alTop, TAlign.alBottom, TAlign.alLeft, TAlign.alRight, TAlign.alClient };
+                foreach (TAlign al in order)
+                {
+                    foreach (TControl c in FControls.ToArray())
+                    {
+                        if (c.Align != al || !c.Visible) continue;
+                        int w = c.Width, h = c.Height;
+                        switch (al)
+                        {
+                            case TAlign.alTop: c.SetBounds(r.Left, r.Top, r.Right - r.Left, h); r.Top += c.Height; break;
+                            case TAlign.alBottom: c.SetBounds(r.Left, r.Bottom - h, r.Right - r.Left, h); r.Bottom -= c.Height; break;
+                            case TAlign.alLeft: c.SetBounds(r.Left, r.Top, w, r.Bottom - r.Top); r.Left += c.Width; break;
+                            case TAlign.alRight: c.SetBounds(r.Right - w, r.Top, w, r.Bottom - r.Top); r.Right -= c.Width; break;
+                            case TAlign.alClient: c.SetBounds(r.Left, r.Top, Math.Max(0, r.Right - r.Left), Math.Max(0, r.Bottom - r.Top)); break;
+                        }
+                    }
+                }
+            }
+            finally { FAlignLevel--; }
+        }
+
+        protected internal virtual void PaintWindow(uint DC) { }
+
+        public void PaintTo(TCanvas Canvas, int X, int Y) { }
+
+        public void ScaleBy(int M, int D)
+        {
+            foreach (TControl c in FControls) c.SetBounds(c.Left * M / D, c.Top * M / D, c.Width * M / D, c.Height * M / D);
+        }
+
+        protected override WF.Control CreateNativeControl() { return new WF.Panel(); }
+
+        protected override void UpdateNative(WF.Control N)
+        {
+            base.UpdateNative(N);
+            foreach (TControl c in FControls)
+            {
+                WF.Control cn = c.BuildNative();
+                if (!N.Controls.Contains(cn)) N.Controls.Add(cn);
+            }
+        }
+
+        protected override void ReadBackNative(WF.Control N)
+        {
+            base.ReadBackNative(N);
+            foreach (TControl c in FControls) c.ReadBack();
+        }
+
+        internal override void DestroyNative()
+        {
+            foreach (TControl c in FControls) c.DestroyNative();
+            base.DestroyNative();
+        }
+
+        public override void Destroy()
+        {
+            if (Disposed_) return;
+            foreach (TControl c in FControls.ToArray()) RemoveControl(c);
+            base.Destroy();
+        }
+    }
+
+    /// <summary>A windowed control that paints itself on a canvas.</summary>
+    public class TCustomControl : TWinControl
+    {
+        TCanvas FCanvas;
+        public TCustomControl(Component AOwner) : base(AOwner) { }
+        public TCanvas Canvas { get { if (FCanvas == null) FCanvas = new TControlCanvas(this); return FCanvas; } }
+        protected virtual void Paint() { }
+        protected internal override void PaintWindow(uint DC)
+        {
+            Canvas.Lock();
+            try { Canvas.Handle = DC; try { Paint(); } finally { Canvas.Handle = 0; } }
+            finally { Canvas.Unlock(); }
+        }
+    }
+
+    /// <summary>A control without a window of its own that paints on its parent.</summary>
+    public class TGraphicControl : TControl
+    {
+        TCanvas FCanvas;
+        public TGraphicControl(Component AOwner) : base(AOwner) { }
+        public TCanvas Canvas { get { if (FCanvas == null) FCanvas = new TControlCanvas(this); return FCanvas; } }
+        protected virtual void Paint() { }
+    }
+
+    /// <summary>Base of push buttons, check boxes and radio buttons.</summary>
+    public class TButtonControl : TWinControl
+    {
+        public TButtonControl(Component AOwner) : base(AOwner) { TabStop = true; }
+    }
+
+    /// <summary>A canvas that draws on a control (through the device context the control is given).</summary>
+    public class TControlCanvas : TCanvas
+    {
+        TControl FControl;
+        public TControlCanvas() { }
+        public TControlCanvas(TControl AControl) { FControl = AControl; }
+        public TControl Control { get { return FControl; } set { FControl = value; } }
+        protected override void CreateHandle()
+        {
+            WF.Control n = FControl == null ? null : FControl.NativeControl;
+            if (n != null && n.IsHandleCreated) SetGraphicsSurface(n.CreateGraphics());
+        }
+        public void UpdateTextFlags() { }
+    }
+
+    /// <summary>A list of same-sized images (handing on to System.Windows.Forms.ImageList).</summary>
+    public class TCustomImageList : Component, __nee4b568280f14116b953c323, __n529e580687b6b2426e710764
+    {
+        /// <summary>The colour depth of the images.</summary>
+        public enum __nd949bbf04837c28ed2eea5b7 { cdDefault, cdDeviceDependent, cd4Bit, cd8Bit, cd16Bit, cd24Bit, cd32Bit }
+
+        readonly List<SD.Bitmap> FImages = new List<SD.Bitmap>();
+        int FWidth = 16, FHeight = 16;
+        protected bool Disposed_;
+        public int AllocBy = 4;
+        public TColor BlendColor = TColor.clNone;
+        public TColor BkColor = TColor.clNone;
+        public TDrawingStyle DrawingStyle = TDrawingStyle.dsNormal;
+        public TImageType ImageType = TImageType.itImage;
+        public bool ShareImages;
+        public bool Masked = true;
+        public __nd949bbf04837c28ed2eea5b7 ColorDepth;
+        public TNotifyEvent OnChange;
+
+        public TCustomImageList(Component AOwner) { TComponentHelper.Create(this, AOwner); }
+
+        public TCustomImageList(int AWidth, int AHeight, [In] __nd949bbf04837c28ed2eea5b7 AColors = default(__nd949bbf04837c28ed2eea5b7))
+        {
+            FWidth = AWidth; FHeight = AHeight; ColorDepth = AColors;
+        }
+
+        public int Width { get { return FWidth; } set { if (FWidth != value) { FWidth = value; Clear(); } } }
+        public int Height { get { return FHeight; } set { if (FHeight != value) { FHeight = value; Clear(); } } }
+        public int Count { get { return FImages.Count; } }
+        public string Name { get { return TComponentHelper.get_Name(this); } set { TComponentHelper.set_Name(this, value); } }
+        public Component Owner { get { return TComponentHelper.get_Owner(this); } }
+
+        protected virtual void Change() { if (OnChange != null) OnChange(this); }
+
+        SD.Bitmap Fit(TBitmap Image)
+        {
+            SD.Bitmap b = new SD.Bitmap(FWidth, FHeight);
+            using (SD.Graphics g = SD.Graphics.FromImage(b))
+                if (Image != null && Image.Image != null) g.DrawImage(Image.Image, 0, 0, FWidth, FHeight);
+            return b;
+        }
+
+        public int Add(TBitmap Image, TBitmap Mask) { FImages.Add(Fit(Image)); Change(); return FImages.Count - 1; }
+        public int AddMasked(TBitmap Image, TColor MaskColor)
+        {
+            SD.Bitmap b = Fit(Image);
+            if (MaskColor != TColor.clNone && MaskColor != TColor.clDefault) b.MakeTransparent(Units.Graphics.ToSystemColor(MaskColor));
+            FImages.Add(b); Change(); return FImages.Count - 1;
+        }
+        public void Delete(int Index) { if (Index < 0) Clear(); else { FImages[Index].Dispose(); FImages.RemoveAt(Index); Change(); } }
+        public void Clear() { foreach (SD.Bitmap b in FImages) b.Dispose(); FImages.Clear(); Change(); }
+        public void Replace(int Index, TBitmap Image, TBitmap Mask) { FImages[Index].Dispose(); FImages[Index] = Fit(Image); Change(); }
+
+        public void GetBitmap(int Index, TBitmap Image)
+        {
+            Image.SetSize(FWidth, FHeight);
+            Image.Canvas.GraphicsSurface.DrawImageUnscaled(FImages[Index], 0, 0);
+        }
+
+        public void Draw(TCanvas Canvas, int X, int Y, int Index, bool Enabled = true)
+        {
+            SD.Graphics g = Canvas == null ? null : Canvas.GraphicsSurface;
+            if (g == null || Index < 0 || Index >= FImages.Count) return;
+            if (Enabled) g.DrawImage(FImages[Index], X, Y, FWidth, FHeight);
+            else WF.ControlPaint.DrawImageDisabled(g, FImages[Index], X, Y, SD.Color.Transparent);
+        }
+
+        public WF.ImageList ToImageList()
+        {
+            WF.ImageList l = new WF.ImageList();
+            l.ImageSize = new SD.Size(FWidth, FHeight);
+            foreach (SD.Bitmap b in FImages) l.Images.Add(b);
+            return l;
+        }
+
+        protected internal virtual void SetName([In] string NewName) { TComponentHelper.ChangeName(this, NewName); }
+        protected internal virtual void Loaded() { TComponentHelper.Loaded(this); }
+        protected internal virtual void Notification(Component AComponent, TOperation Operation) { TComponentHelper.Notification(this, AComponent, Operation); }
+        protected internal virtual void DefineProperties(TFiler Filer) { }
+        protected internal virtual void AssignTo(MarshalByRefObject Dest) { TPersistentHelper.AssignTo(this, Dest); }
+        public virtual void Assign(MarshalByRefObject Source)
+        {
+            TCustomImageList l = Source as TCustomImageList;
+            if (l == null) { TPersistentHelper.Assign(this, Source); return; }
+            Clear(); FWidth = l.FWidth; FHeight = l.FHeight;
+            foreach (SD.Bitmap b in l.FImages) FImages.Add(new SD.Bitmap(b));
+            Change();
+        }
+
+        void __nee4b568280f14116b953c323.SetName(string NewName) { SetName(NewName); }
+        void __nee4b568280f14116b953c323.GetChildren(TGetChildProc Proc, Component Root) { }
+        Component __nee4b568280f14116b953c323.GetChildOwner() { return null; }
+        Component __nee4b568280f14116b953c323.GetChildParent() { return this; }
+        void __nee4b568280f14116b953c323.Loaded() { Loaded(); }
+        void __nee4b568280f14116b953c323.Notification(Component AComponent, TOperation Operation) { Notification(AComponent, Operation); }
+        void __nee4b568280f14116b953c323.PaletteCreated() { }
+        void __nee4b568280f14116b953c323.ReadState(TReader Reader) { TComponentHelper.ReadState(this, Reader); }
+        void __nee4b568280f14116b953c323.SetChildOrder(Component Child, int Order) { }
+        void __nee4b568280f14116b953c323.Updating() { TComponentHelper.Updating(this); }
+        void __nee4b568280f14116b953c323.Updated() { TComponentHelper.Updated(this); }
+        void __nee4b568280f14116b953c323.ValidateRename(Component AComponent, string CurName, string NewName) { TComponentHelper.ValidateRename(this, AComponent, CurName, NewName); }
+        void __nee4b568280f14116b953c323.ValidateContainer(Component AComponent) { TComponentHelper.ValidateContainer(this, AComponent); }
+        void __nee4b568280f14116b953c323.ValidateInsert(Component AComponent) { }
+        void __nee4b568280f14116b953c323.WriteState(TWriter Writer) { TComponentHelper.WriteState(this, Writer); }
+        void __n529e580687b6b2426e710764.AssignTo(MarshalByRefObject Dest) { AssignTo(Dest); }
+        void __n529e580687b6b2426e710764.DefineProperties(TFiler Filer) { DefineProperties(Filer); }
+        MarshalByRefObject __n529e580687b6b2426e710764.GetOwner() { return Owner; }
+
+        public virtual void Destroy() { if (Disposed_) return; Disposed_ = true; foreach (SD.Bitmap b in FImages) b.Dispose(); FImages.Clear(); base.Dispose(true); }
+        protected override void Dispose(bool ADispose) { if (ADispose && !Disposed_) { Destroy(); return; } base.Dispose(ADispose); }
+        public void Free() { Destroy(); }
+    }
+
+    public class TImageList : TCustomImageList
+    {
+        public TImageList(Component AOwner) : base(AOwner) { }
+        public TImageList(int AWidth, int AHeight, [In] __nd949bbf04837c28ed2eea5b7 AColors = default(__nd949bbf04837c28ed2eea5b7)) : base(AWidth, AHeight, AColors) { }
+    }
+}
+
+namespace Borland.Vcl.Units
+{
+    using Borland.Vcl;
+
+    /// <summary>Routines and constants of the Controls unit.</summary>
+    public static class Controls
+    {
+        public const int mrNone = 0, mrOk = 1, mrCancel = 2, mrAbort = 3, mrRetry = 4, mrIgnore = 5, mrYes = 6, mrNo = 7, mrAll = 8, mrNoToAll = 9, mrYesToAll = 10;
+        public const int crDefault = 0, crNone = -1, crArrow = -2, crCross = -3, crIBeam = -4, crSizeNESW = -6, crSizeNS = -7,
+            crSizeNWSE = -8, crSizeWE = -9, crUpArrow = -10, crHourGlass = -11, crDrag = -12, crNoDrop = -13, crHSplit = -14,
+            crVSplit = -15, crMultiDrag = -16, crSQLWait = -17, crNo = -18, crAppStart = -19, crHelp = -20, crHandPoint = -21, crSizeAll = -22;
+        /// <summary>A carriage return (the character).</summary>
+        public const string CR = "\r";
+
+        [ThreadStatic] static TControl FCaptureControl;
+
+        public static TControl GetCaptureControl() { return FCaptureControl; }
+        public static void SetCaptureControl(TControl Control) { FCaptureControl = Control; }
+
+        public static TControl FindControl(IntPtr Handle)
+        {
+            WF.Control n = WF.Control.FromHandle(Handle);
+            return n == null ? null : n.Tag as TControl;
+        }
+
+        public static bool IsAccel(int VK, string Str)
+        {
+            if (string.IsNullOrEmpty(Str)) return false;
+            int i = Str.IndexOf('&');
+            while (i >= 0 && i < Str.Length - 1)
+            {
+                if (Str[i + 1] == '&') { i = Str.IndexOf('&', i + 2); continue; }
+                return char.ToUpperInvariant(Str[i + 1]) == char.ToUpperInvariant((char)VK);
+            }
+            return false;
+        }
+    }
+}

@@ -1,0 +1,447 @@
+// Stand-in for the VCL Forms unit: scrolling controls, forms, frames, data modules and the Application object,
+// handing on to System.Windows.Forms (a form is shown as a System.Windows.Forms.Form built from its controls).
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Runtime.InteropServices;
+using Borland.Delphi;
+using SD = System.Drawing;
+using WF = System.Windows.Forms;
+
+namespace Borland.Vcl
+{
+    public enum TWindowState { wsNormal, wsMinimized, wsMaximized }
+    public enum TCloseAction { caNone, caHide, caFree, caMinimize }
+    public enum TPosition { poDesigned, poDefault, poDefaultPosOnly, poDefaultSizeOnly, poScreenCenter, poDesktopCenter, poMainFormCenter, poOwnerFormCenter }
+    public enum TFormBorderStyle { bsNone, bsSingle, bsSizeable, bsDialog, bsToolWindow, bsSizeToolWin }
+    public enum TFormStyle { fsNormal, fsMDIChild, fsMDIForm, fsStayOnTop }
+    [Flags]
+    public enum TBorderIcons { biSystemMenu = 1, biMinimize = 2, biMaximize = 4, biHelp = 8 }
+    public enum TBorderIcon { biSystemMenu, biMinimize, biMaximize, biHelp }
+
+    public delegate void TCloseEvent(object Sender, ref TCloseAction Action);
+    public delegate void TCloseQueryEvent(object Sender, ref bool CanClose);
+
+    /// <summary>How a form is made by CreateNew (the kind of creation; the value is not otherwise used).</summary>
+    public enum CreateOptions { coNone }
+
+    /// <summary>The creation-kind marker of TFormIWMain's constructor.</summary>
+    public enum __n42ae3995bb5a27f8201ec102 { ckNone }
+
+
+    /// <summary>A windowed control with scroll bars.</summary>
+    public class TScrollingWinControl : TWinControl
+    {
+        public class __n49594eaca17dc69cc1f26338 : TControl.__n4ca8c4fc9c8d6b046098b255
+        {
+            public static new __n49594eaca17dc69cc1f26338 __nb235c1e93c71e7796b98d39c = new __n49594eaca17dc69cc1f26338();
+            public __n49594eaca17dc69cc1f26338() { FInstanceTypeHandle = typeof(TScrollingWinControl).TypeHandle; }
+        }
+
+        public bool AutoScroll;
+
+        public TScrollingWinControl(Component AOwner) : base(AOwner) { }
+
+        protected internal virtual void Resizing(TWindowState State) { }
+
+        public void ScrollInView(TControl AControl) { }
+
+        protected override WF.Control CreateNativeControl() { return new WF.Panel { AutoScroll = AutoScroll }; }
+    }
+
+    /// <summary>A top-level window (shown as a System.Windows.Forms.Form).</summary>
+    public class TCustomForm : TScrollingWinControl
+    {
+        /// <summary>The CreateNew marker (its value is not used).</summary>
+        public enum __n0be0df517a220723ab663310 { cfNew }
+        /// <summary>Another name of the CreateNew marker.</summary>
+        public enum bg { cfNew }
+
+        TWindowState FWindowState;
+        TWinControl FActiveControl;
+        TModalResult FModalResult;
+        bool FModal;
+        public TFormBorderStyle BorderStyle = TFormBorderStyle.bsSizeable;
+        public TBorderIcons BorderIcons = TBorderIcons.biSystemMenu | TBorderIcons.biMinimize | TBorderIcons.biMaximize;
+        public TPosition Position = TPosition.poDesigned;
+        public TFormStyle FormStyle;
+        public bool KeyPreview;
+        public bool Scaled = true;
+        public int PixelsPerInch = 96;
+        public TMainMenu Menu;
+        public TIcon Icon = new TIcon();
+        public TNotifyEvent OnCreate, OnDestroy, OnShow, OnHide, OnActivate, OnDeactivate, OnPaint;
+        public TCloseEvent OnClose;
+        public TCloseQueryEvent OnCloseQuery;
+
+        public TCustomForm(Component AOwner) : this(AOwner, 0) { DoCreate(); }
+
+        /// <summary>CreateNew: a form without its designed resources.</summary>
+        public TCustomForm(Component AOwner, int Dummy) : base(AOwner)
+        {
+            Visible = false;
+            Width = 320; Height = 240;
+        }
+
+        public TCustomForm(Component AOwner, int Dummy, [In] __n0be0df517a220723ab663310 Marker) : this(AOwner, Dummy) { }
+        public TCustomForm(Component AOwner, int Dummy, [In] bg Marker) : this(AOwner, Dummy) { }
+        public TCustomForm(Component AOwner, int Dummy, [In] CreateOptions Marker) : this(AOwner, Dummy) { }
+        public TCustomForm(Component AOwner, int Dummy, [In] __n42ae3995bb5a27f8201ec102 Marker) : this(AOwner, Dummy) { }
+
+        protected virtual void DoCreate() { if (OnCreate != null) OnCreate(this); }
+
+        public TWindowState WindowState
+        {
+            get { return FWindowState; }
+            set
+            {
+                FWindowState = value;
+                WF.Form f = NativeControl as WF.Form;
+                if (f != null) f.WindowState = value == TWindowState.wsMinimized ? WF.FormWindowState.Minimized : value == TWindowState.wsMaximized ? WF.FormWindowState.Maximized : WF.FormWindowState.Normal;
+                Resizing(value);
+            }
+        }
+
+        public TWinControl ActiveControl { get { return FActiveControl; } set { SetActiveControl(value); } }
+        public virtual void SetActiveControl(TWinControl Control) { FActiveControl = Control; if (Control != null && NativeControl != null) Control.SetFocus(); }
+
+        public TModalResult ModalResult
+        {
+            get { return FModalResult; }
+            set
+            {
+                FModalResult = value;
+                WF.Form f = NativeControl as WF.Form;
+                if (f != null && FModal && value != TModalResult.mrNone) f.DialogResult = ToDialogResult(value);
+            }
+        }
+
+        static WF.DialogResult ToDialogResult(TModalResult R)
+        {
+            switch (R)
+            {
+                case TModalResult.mrOk: return WF.DialogResult.OK;
+                case TModalResult.mrCancel: return WF.DialogResult.Cancel;
+                case TModalResult.mrAbort: return WF.DialogResult.Abort;
+                case TModalResult.mrRetry: return WF.DialogResult.Retry;
+                case TModalResult.mrIgnore: return WF.DialogResult.Ignore;
+                case TModalResult.mrYes: return WF.DialogResult.Yes;
+                case TModalResult.mrNo: return WF.DialogResult.No;
+                case TModalResult.mrNone: return WF.DialogResult.None;
+            }
+            return WF.DialogResult.OK;
+        }
+
+        protected override WF.Control CreateNativeControl()
+        {
+            WF.Form f = new WF.Form();
+            f.FormClosing += (s, e) =>
+            {
+                bool can = CloseQuery();
+                if (!can) { e.Cancel = true; return; }
+                TCloseAction a = FModal ? TCloseAction.caHide : TCloseAction.caHide;
+                if (OnClose != null) OnClose(this, ref a);
+                if (a == TCloseAction.caNone) e.Cancel = true;
+            };
+            f.Shown += (s, e) => { if (OnShow != null) OnShow(this); };
+            f.Activated += (s, e) => { if (OnActivate != null) OnActivate(this); };
+            f.Deactivate += (s, e) => { if (OnDeactivate != null) OnDeactivate(this); };
+            return f;
+        }
+
+        protected override void UpdateNative(WF.Control N)
+        {
+            bool vis = Visible;
+            base.UpdateNative(N);
+            WF.Form f = (WF.Form)N;
+            f.Visible = false;
+            f.Text = Caption;
+            f.ClientSize = new SD.Size(ClientWidth, ClientHeight);
+            f.KeyPreview = KeyPreview;
+            f.TopMost = FormStyle == TFormStyle.fsStayOnTop;
+            f.MinimizeBox = (BorderIcons & TBorderIcons.biMinimize) != 0;
+            f.MaximizeBox = (BorderIcons & TBorderIcons.biMaximize) != 0;
+            f.ControlBox = (BorderIcons & TBorderIcons.biSystemMenu) != 0;
+            switch (BorderStyle)
+            {
+                case TFormBorderStyle.bsNone: f.FormBorderStyle = WF.FormBorderStyle.None; break;
+                case TFormBorderStyle.bsSingle: f.FormBorderStyle = WF.FormBorderStyle.FixedSingle; break;
+                case TFormBorderStyle.bsDialog: f.FormBorderStyle = WF.FormBorderStyle.FixedDialog; break;
+                case TFormBorderStyle.bsToolWindow: f.FormBorderStyle = WF.FormBorderStyle.FixedToolWindow; break;
+                case TFormBorderStyle.bsSizeToolWin: f.FormBorderStyle = WF.FormBorderStyle.SizableToolWindow; break;
+                default: f.FormBorderStyle = WF.FormBorderStyle.Sizable; break;
+            }
+            f.StartPosition = Position == TPosition.poScreenCenter || Position == TPosition.poDesktopCenter ? WF.FormStartPosition.CenterScreen
+                : Position == TPosition.poMainFormCenter || Position == TPosition.poOwnerFormCenter ? WF.FormStartPosition.CenterParent
+                : Position == TPosition.poDesigned ? WF.FormStartPosition.Manual : WF.FormStartPosition.WindowsDefaultLocation;
+            if (Icon != null && Icon.Image != null) f.Icon = Icon.Image;
+            if (Menu != null) f.MainMenuStrip = Menu.BuildNative(f);
+        }
+
+        public virtual bool CloseQuery()
+        {
+            bool can = true;
+            if (OnCloseQuery != null) OnCloseQuery(this, ref can);
+            return can;
+        }
+
+        /// <summary>Shows the form modally and returns its ModalResult.</summary>
+        public virtual int ShowModal()
+        {
+            FModalResult = TModalResult.mrNone;
+            FModal = true;
+            try
+            {
+                WF.Form f = (WF.Form)BuildNative();
+                WF.DialogResult r = f.ShowDialog();
+                ReadBack();
+                if (FModalResult == TModalResult.mrNone)
+                {
+                    switch (r)
+                    {
+                        case WF.DialogResult.OK: FModalResult = TModalResult.mrOk; break;
+                        case WF.DialogResult.Yes: FModalResult = TModalResult.mrYes; break;
+                        case WF.DialogResult.No: FModalResult = TModalResult.mrNo; break;
+                        case WF.DialogResult.Abort: FModalResult = TModalResult.mrAbort; break;
+                        case WF.DialogResult.Retry: FModalResult = TModalResult.mrRetry; break;
+                        case WF.DialogResult.Ignore: FModalResult = TModalResult.mrIgnore; break;
+                        default: FModalResult = TModalResult.mrCancel; break;
+                    }
+                }
+            }
+            finally { FModal = false; }
+            return (int)FModalResult;
+        }
+
+        protected override void SetVisible(bool Value)
+        {
+            base.SetVisible(Value);
+            if (Value && !FModal)
+            {
+                WF.Form f = (WF.Form)BuildNative();
+                f.Show();
+            }
+            else if (!Value && NativeControl != null && !FModal) NativeControl.Hide();
+        }
+
+        public void Close()
+        {
+            if (FModal)
+            {
+                if (FModalResult == TModalResult.mrNone) ModalResult = TModalResult.mrCancel;
+                WF.Form mf = NativeControl as WF.Form;
+                if (mf != null) mf.Close();
+                return;
+            }
+            if (!CloseQuery()) return;
+            TCloseAction a = TCloseAction.caHide;
+            if (OnClose != null) OnClose(this, ref a);
+            if (a == TCloseAction.caNone) return;
+            if (a == TCloseAction.caMinimize) { WindowState = TWindowState.wsMinimized; return; }
+            Visible = false;
+            if (a == TCloseAction.caFree) Release();
+        }
+
+        public void Release() { Destroy(); }
+
+        public void BringToFront2() { if (NativeControl != null) NativeControl.BringToFront(); }
+
+        public override void Destroy()
+        {
+            if (Disposed_) return;
+            if (OnDestroy != null) OnDestroy(this);
+            base.Destroy();
+        }
+    }
+
+    public class TForm : TCustomForm
+    {
+        /// <summary>"class of TForm": its virtual constructor CreateNew(AOwner, Dummy).</summary>
+        public class __n5b1e0a34e8ae09a62a0eb5a3 : TScrollingWinControl.__n49594eaca17dc69cc1f26338
+        {
+            public static new __n5b1e0a34e8ae09a62a0eb5a3 __nb235c1e93c71e7796b98d39c = new __n5b1e0a34e8ae09a62a0eb5a3();
+            public __n5b1e0a34e8ae09a62a0eb5a3() { FInstanceTypeHandle = typeof(TForm).TypeHandle; }
+
+            public virtual object __n031d950c2947446590b0e203(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In, DefaultParameterValue((TCustomForm.__n0be0df517a220723ab663310)0)] TCustomForm.__n0be0df517a220723ab663310 b)
+            {
+                return Activator.CreateInstance(InstanceType, new object[] { AOwner, Dummy, b });
+            }
+        }
+
+        public TForm(Component AOwner) : base(AOwner) { }
+        public TForm(Component AOwner, int Dummy) : base(AOwner, Dummy) { }
+        public TForm(Component AOwner, int Dummy, [In] __n0be0df517a220723ab663310 Marker) : base(AOwner, Dummy, Marker) { }
+        public TForm(Component AOwner, int Dummy, [In] bg Marker) : base(AOwner, Dummy, Marker) { }
+        public TForm(Component AOwner, int Dummy, [In] CreateOptions Marker) : base(AOwner, Dummy, Marker) { }
+        public TForm(Component AOwner, int Dummy, [In] __n42ae3995bb5a27f8201ec102 Marker) : base(AOwner, Dummy, Marker) { }
+    }
+
+    /// <summary>A reusable group of controls placed on a form.</summary>
+    public class TCustomFrame : TScrollingWinControl
+    {
+        public TCustomFrame(Component AOwner) : base(AOwner) { }
+    }
+
+    public class TFrame : TCustomFrame
+    {
+        public TFrame(Component AOwner) : base(AOwner) { }
+    }
+
+    public delegate bool TWindowHook(ref TMessage Message);
+
+    /// <summary>The desktop application: title, icon, main form and the System.Windows.Forms message loop.</summary>
+    public class TApplication : Component
+    {
+        readonly List<TWindowHook> FHooks = new List<TWindowHook>();
+        string FTitle;
+        TCustomForm FMainForm;
+        bool FTerminated;
+        public TIcon Icon = new TIcon();
+        public bool ShowMainForm = true;
+        public string HelpFile = string.Empty;
+        public bool ShowHint = true;
+        public int HintPause = 500;
+        public TNotifyEvent OnMinimize;
+        public TNotifyEvent OnRestore;
+        public TNotifyEvent OnActivate;
+        public TNotifyEvent OnDeactivate;
+        public TNotifyEvent OnIdle;
+        public TExceptionEvent OnException;
+
+        public TApplication(Component AOwner) { TComponentHelper.Create(this, AOwner); }
+
+        public string Title
+        {
+            get { return FTitle ?? System.IO.Path.GetFileNameWithoutExtension(ExeName); }
+            set { FTitle = value; }
+        }
+
+        public string ExeName
+        {
+            get
+            {
+                System.Reflection.Assembly a = System.Reflection.Assembly.GetEntryAssembly();
+                return a != null ? a.Location : System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName;
+            }
+        }
+
+        /// <summary>The main window's handle (the main form's, 0 while there is none).</summary>
+        public IntPtr Handle
+        {
+            get
+            {
+                WF.Control n = FMainForm == null ? null : FMainForm.NativeControl;
+                return n != null && n.IsHandleCreated ? n.Handle : IntPtr.Zero;
+            }
+        }
+
+        public TCustomForm MainForm { get { return FMainForm; } }
+        public bool Terminated { get { return FTerminated; } }
+
+        public void Initialize() { }
+
+        /// <summary>Creates a form (or other component) of the given class owned by the application; the first form becomes the main form.</summary>
+        public void CreateForm(TClass InstanceClass, ref object Reference)
+        {
+            Type t = InstanceClass.InstanceType;
+            object o = Activator.CreateInstance(t, new object[] { this });
+            Reference = o;
+            TCustomForm f = o as TCustomForm;
+            if (FMainForm == null && f != null) FMainForm = f;
+        }
+
+        /// <summary>Runs the message loop until the main form closes (or Terminate).</summary>
+        public void Run()
+        {
+            if (FMainForm != null && !FTerminated)
+            {
+                WF.Form f = (WF.Form)FMainForm.BuildNative();
+                f.Resize += (s, e) =>
+                {
+                    if (f.WindowState == WF.FormWindowState.Minimized) { if (OnMinimize != null) OnMinimize(this); }
+                };
+                if (ShowMainForm) WF.Application.Run(f);
+                else WF.Application.Run();
+            }
+            FTerminated = true;
+        }
+
+        public void Terminate() { FTerminated = true; WF.Application.Exit(); }
+        public void ProcessMessages() { WF.Application.DoEvents(); }
+        public void HandleMessage() { WF.Application.DoEvents(); }
+
+        public void Minimize()
+        {
+            if (FMainForm != null) FMainForm.WindowState = TWindowState.wsMinimized;
+            if (OnMinimize != null) OnMinimize(this);
+        }
+
+        public void Restore()
+        {
+            if (FMainForm != null) FMainForm.WindowState = TWindowState.wsNormal;
+            if (OnRestore != null) OnRestore(this);
+        }
+
+        public void BringToFront() { if (FMainForm != null && FMainForm.NativeControl != null) FMainForm.NativeControl.BringToFront(); }
+
+        public void HookMainWindow(TWindowHook Hook) { if (Hook != null) FHooks.Add(Hook); }
+        public void UnhookMainWindow(TWindowHook Hook)
+        {
+            for (int i = FHooks.Count - 1; i >= 0; i--)
+                if (FHooks[i] == Hook || (FHooks[i].Target == Hook.Target && FHooks[i].Method == Hook.Method)) { FHooks.RemoveAt(i); break; }
+        }
+
+        /// <summary>Gives a window message to the hooks; true when one handled it.</summary>
+        public bool DispatchHooks(ref TMessage Message)
+        {
+            foreach (TWindowHook h in FHooks.ToArray()) if (h(ref Message)) return true;
+            return false;
+        }
+
+        public void HandleException(object Sender)
+        {
+            Exception e = new Exception("Unhandled exception");
+            if (OnException != null) OnException(Sender, e);
+            else ShowException(e);
+        }
+
+        public void ShowException(Exception E)
+        {
+            WF.MessageBox.Show(E.Message, Title, WF.MessageBoxButtons.OK, WF.MessageBoxIcon.Error);
+        }
+
+        public int MessageBox(string Text, string Caption, int Flags = 0)
+        {
+            return (int)WF.MessageBox.Show(Text, Caption ?? Title, (WF.MessageBoxButtons)(Flags & 0xF));
+        }
+    }
+
+    public delegate void TExceptionEvent(object Sender, Exception E);
+
+}
+
+namespace Borland.Vcl.Units
+{
+    using Borland.Vcl;
+
+    /// <summary>The Forms unit's globals.</summary>
+    public static class Forms
+    {
+        static TApplication FApplication;
+
+        /// <summary>The form a control sits on (nil when it is on none).</summary>
+        public static TCustomForm GetParentForm(TControl Control)
+        {
+            TControl c = Control;
+            while (c != null && !(c is TCustomForm)) c = c.Parent;
+            return c as TCustomForm;
+        }
+
+        /// <summary>The application object (made on first use).</summary>
+        public static TApplication Application
+        {
+            get { if (FApplication == null) FApplication = new TApplication(null); return FApplication; }
+            set { FApplication = value; }
+        }
+    }
+}
