@@ -1,14 +1,9 @@
 using Borland.Vcl;
-using IWAXInterfaces;
-using IWBaseFont;
 using IWBaseInterfaces;
 using IWBaseRenderContext;
 using IWControl;
 using IWForm;
 using IWInit;
-using IWModuleController;
-using IWNudge;
 using IWRenderContext;
 using IWScriptEvents;
 using IWServerController;
-using IWSiteController;

@@ -1,8 +1,6 @@
 namespace IWDsnPageModeAppWizard {
   using Borland.Vcl;
   using Borland.Vcl.Design;
-  using Borland.Vcl.Units.System;
-  using Borland.Vcl.Units.Borlndmm;
   using Borland.Studio.ToolsAPI;
   using Borland.Studio.Vcl.Design;
   using Borland.Vcl.Design.Standard;
@@ -106,7 +104,7 @@ namespace IWDsnPageModeAppWizard {
     /// depends on there is ready.
     /// </summary>
     static TIWGalleryCategory() {
-      System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IWDsnPageModeAppWizard.Units.IWDsnPageModeAppWizard).TypeHandle);
+      System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::IWDsnPageModeAppWizard.Units.IWDsnPageModeAppWizard).TypeHandle);
     }
   }
 }

@@ -695,7 +695,7 @@ namespace IWDsnPaintHandlers
 	}
 
 	[TUnitName("IWDsnPaintHandlers")]
-	public class TIWPaintHandlerButtonWAP : IWDsnPaint.TIWPaintHandlerDsn
+	public partial class TIWPaintHandlerButtonWAP : IWDsnPaint.TIWPaintHandlerDsn
 	{
 		public override void Paint()
 		{

@@ -6,47 +6,31 @@ using Borland.Vcl.Design;
 
 namespace IWDsnPaintHandlers
 {
-	using IWFileUpload;
 	using IWControl;
 	using IWWAPControls;
 	using IWCompLabel;
 	using IWCompText;
 	using IWDsnPaint;
 	using IWRegion;
-	using IWDsnResourceStrings;
-	using IWDsnGraphicEdit;
-	using IWDsnFileUpload;
 	using IWColor;
 	using IWHTMLContainer;
 	using IWTypes;
 	using IWHTML40Container;
-	using IWComboBox;
-	using IWItemsEditor;
 	using IWCompCheckbox;
 	using IWCompRectangle;
 	using IWCompListbox;
-	using IWDsnConsts;
-	using IWCompExtCtrls;
 	using IWForm;
 	using IWCompTabControl;
 	using IWCompMemo;
-	using IWCompBase;
 	using IWCompEdit;
-	using IWGridEdit;
 	using IWBaseWAPControl;
 	using IWBaseComponent;
 	using IWGrids;
-	using IWCompGrids;
 	using IWCompButton;
-	using IWGridsDM;
-	using IWCGBorders;
-	using IWDsnWAPPaint;
-	using IWAdvCombo;
-	using IWAdvControls;
 	using IWScriptEvents;
 
 	[TUnitNameAttribute("IWDsnPaintHandlers")]
-		public class TIWPaintHandlerLinkWAP : TIWPaintHandlerDsn
+		public partial class TIWPaintHandlerLinkWAP : TIWPaintHandlerDsn
 	{
 		static TIWPaintHandlerLinkWAP()
 		{
@@ -69,7 +53,7 @@ namespace IWDsnPaintHandlers
 	}
 
 	[TUnitNameAttribute("IWDsnPaintHandlers")]
-		public class TIWPaintHandlerFile : TIWPaintHandlerDsn
+		public partial class TIWPaintHandlerFile : TIWPaintHandlerDsn
 	{
 		static TIWPaintHandlerFile()
 		{

@@ -8,7 +8,6 @@ namespace IWDsnScriptEvents
 {
 	using IWControl;
 	using IWScriptEvents;
-	using IWDsnStrings;
 
 	[TUnitNameAttribute("IWDsnScriptEvents")]
 		public partial class TfrmEventsEditor : TForm
@@ -231,7 +230,7 @@ namespace IWDsnScriptEvents
 		}
 
 		[TMethodAttribute(4)]
-			public static bool EditScriptEvents(TfrmEventsEditor.bh Self, IWControl.TIWCustomControl AControl)
+			public static bool EditScriptEvents(TfrmEventsEditor.Meta Self, IWControl.TIWCustomControl AControl)
 		{
 			TfrmEventsEditor tempfrmEventsEditor;
 			bool vTempBool;

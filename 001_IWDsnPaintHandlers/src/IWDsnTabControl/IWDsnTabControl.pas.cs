@@ -8,13 +8,9 @@ namespace IWDsnTabControl
 {
 	using IWForm;
 	using IWCompTabControl;
-	using IWMenus;
-	using IWCGBorders;
-	using IWCGFonts;
 	using IWHTMLContainer;
 	using IWTypes;
 	using IWRegion;
-	using IWDsnStrings;
 
 	[TUnitNameAttribute("IWDsnTabControl")]
 		public class TIWDsnTabControl : TDefaultEditor

@@ -1,8 +1,6 @@
 namespace IWOctaneDSNTestWizard {
   using Borland.Vcl;
   using Borland.Vcl.Design;
-  using Borland.Vcl.Units.System;
-  using Borland.Vcl.Units.Borlndmm;
   
   using Borland.Studio.ToolsAPI;
   using Borland.Studio.Vcl.Design;
@@ -179,7 +177,7 @@ namespace IWOctaneDSNTestWizard {
     /// ProjectOptions and the helper members exist by the first call.
     /// </summary>
     static TIWTestUnitCreator() {
-      System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard).TypeHandle);
+      System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard).TypeHandle);
     }
 
   }
@@ -324,7 +322,7 @@ namespace IWOctaneDSNTestWizard {
       TObjectHelper.Dispatch(this, ref Message);
     }
     static TIWTestDeployCreator() {
-      System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard).TypeHandle);
+      System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard).TypeHandle);
     }
 
     public TIWTestDeployCreator() {
@@ -456,7 +454,7 @@ namespace IWOctaneDSNTestWizard {
       TObjectHelper.Dispatch(this, ref Message);
     }
     static TIWTestUnitWizard() {
-      System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard).TypeHandle);
+      System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard).TypeHandle);
     }
 
     public TIWTestUnitWizard() {

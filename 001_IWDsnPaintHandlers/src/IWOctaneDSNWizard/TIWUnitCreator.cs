@@ -8,7 +8,6 @@ using Borland.Studio.ToolsAPI.DragAndDrop;
 using Borland.Vcl;
 using Borland.Vcl.Design.DesignEditors;
 using Borland.Vcl.Design.DesignIntf;
-using Borland.Vcl.Db;
 
 namespace IWOctaneDSNWizard
 {

@@ -89,7 +89,7 @@ namespace IWRegister
     public override void GetValueList(Borland.Vcl.TStringList AList)
     {
       System.MarshalByRefObject lComponent = base.GetComponent(0);
-      IWClientSideDatasetBase.TIWClientSideDatasetBase lDataSource = (IWClientSideDatasetBase.TIWClientSideDatasetBase)IWRegister.Units.IWRegister.os(lComponent, this.GetDataSourcePropName());
+      IWClientSideDatasetBase.TIWClientSideDatasetBase lDataSource = (IWClientSideDatasetBase.TIWClientSideDatasetBase)IWRegister.Units.IWRegister.GetPropertyValue(lComponent, this.GetDataSourcePropName());
       if (lDataSource != null)
       {
         lDataSource.GetColumnNames(AList);

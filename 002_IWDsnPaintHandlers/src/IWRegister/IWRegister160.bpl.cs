@@ -52,7 +52,7 @@ namespace IWRegister
 				CompInstance = GetComponent( 0 );
 			}
 			
-			DataSource = (Borland.Vcl.TDataSource)IWRegister.Units.IWRegister.os(CompInstance , DataSourceProp);
+			DataSource = (Borland.Vcl.TDataSource)IWRegister.Units.IWRegister.GetPropertyValue(CompInstance , DataSourceProp);
 			
 			if ((DataSource !=  null ))
 			if ((DataSource.DataSet !=  null ))

@@ -7,7 +7,7 @@ using Borland.Vcl;
 namespace IWAppForm
 {
   [TUnitNameAttribute("IWAppForm")]
-  public class TIWShowMessage : TIWAppForm, IWBaseForm.IIWMessageForm
+  public partial class TIWShowMessage : TIWAppForm, IWBaseForm.IIWMessageForm
   {
     protected internal void ShowMessageOnClick(object ASender)
     {
@@ -55,7 +55,7 @@ namespace IWAppForm
       // default layout is kept.
       if (Borland.Vcl.Units.SysUtils.FileExists(IWGlobal.Units.IWGlobal.GServerController.TemplateDir + ATemplate))
       {
-        this.LayoutMgr = (IWBaseLayoutManager.TIWBaseLayoutManager)new IWTemplateProcessorHTML.TIWTemplateProcessorHTML(this);
+        this.LayoutMgr = (IWContainerLayout.TIWContainerLayout)new IWTemplateProcessorHTML.TIWTemplateProcessorHTML(this);
         ((IWTemplateProcessorHTML.TIWTemplateProcessorHTML)this.LayoutMgr).Templates.Default = ATemplate;
       }
       this.Show();

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using IWApplication.Units;
 using Borland.Vcl;
-using Borland.Vcl.Types;
 using Borland.Vcl.Units;
 using Borland.Delphi;
 using Borland.Delphi.Units;

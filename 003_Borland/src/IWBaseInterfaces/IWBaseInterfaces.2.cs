@@ -1,10 +1,7 @@
 using System.ComponentModel;
 using Borland.Delphi;
 using Borland.Vcl;
-using IWBaseFont;
-using IWFileReceiver;
 using IWNETFileParser;
-using IWNudge;
 using IWRenderContext;
 using IWScriptEvents;
 using IWTypes;

@@ -1,15 +1,9 @@
 using Borland.Delphi;
 using Borland.Vcl;
-using IWBaseFont;
 using IWBaseInterfaces;
-using IWCompCalendarConfigureDialog;
 using IWCompLabel;
 using IWControl;
-using IWHTMLConst;
-using IWHTMLControl;
 using IWHTMLTag;
-using IWNudge;
-using IWProcs;
 using IWRenderContext;
 using IWScriptEvents;
 using IWTypes;

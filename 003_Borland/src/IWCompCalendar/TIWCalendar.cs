@@ -10,7 +10,6 @@ using static Borland.Delphi.Units.System;
 
 using IWBaseComponent;
 using IWFileReference;
-using IWCommonInterfaces;
 using IWFont;
 using IWColor;
 using IWRenderContext;

@@ -3,7 +3,6 @@ using Borland.Vcl;
 using Borland.Vcl.Units;
 using IWBaseControl;
 using IWBaseInterfaces;
-using IWBaseLayoutComposite;
 using IWBaseWAPControl;
 using IWCompListBoxWAP;
 using IWHTMLControls;

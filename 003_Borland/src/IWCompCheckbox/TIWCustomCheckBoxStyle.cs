@@ -4,11 +4,9 @@ using IWBaseHTMLInterfaces;
 using IWBaseInterfaces;
 using IWCompLabel;
 using IWForm;
-using IWHTMLConst;
 using IWHTMLTag;
 using IWRenderContext;
 using IWScriptEvents;
-using IWStringList;
 
 namespace IWCompCheckbox
 {

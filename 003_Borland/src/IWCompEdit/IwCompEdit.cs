@@ -1,21 +1,14 @@
 using Borland.Delphi;
 using Borland.Vcl;
-using IWAXInterfaces;
-using IWBaseFont;
 using IWBaseHTMLInterfaces;
 using IWBaseInterfaces;
 using IWCompLabel;
 using IWControl;
 using IWForm;
-using IWHTMLConst;
 using IWInit;
-using IWDispatcher;
 using IWNETFileParser;
-using IWNudge;
-using IWModuleController;
 using IWRenderContext;
 using IWScriptEvents;
-using IWSystem;
 
 namespace IWCompEdit
 {

@@ -35,7 +35,7 @@ using IWXMLTag;
 namespace IWCompEdit
 {
     [TUnitNameAttribute("IWCompEdit")]
-    public class TIWCustomEdit:
+    public partial class TIWCustomEdit:
         TIWCustomControl,
         IIWInputControl,
         IIWSubmitControl,

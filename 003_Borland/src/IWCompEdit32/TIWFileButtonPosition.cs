@@ -1,19 +1,14 @@
 using Borland.Delphi;
 using Borland.Vcl;
-using IWAXInterfaces;
 using IWBaseHTMLInterfaces;
 using IWBaseInterfaces;
 using IWCompEdit;
 using IWCompLabel;
 using IWControl;
-using IWDispatcher;
 using IWForm;
 using IWInit;
-using IWModuleController;
-using IWNudge;
 using IWRenderContext;
 using IWScriptEvents;
-using IWSystem;
 using IWTypes;
 
 namespace IWCompEdit32

@@ -1,20 +1,13 @@
 using Borland.Delphi;
 using Borland.Vcl;
-using IWAXInterfaces;
-using IWBaseFont;
 using IWBaseHTMLInterfaces;
 using IWBaseInterfaces;
 using IWCompLabel;
-using IWHTMLConst;
-using IWHTMLControl;
 using IWHTMLControls;
 using IWHTMLControls32;
 using IWHTMLTag;
-using IWModuleController;
-using IWNudge;
 using IWRenderContext;
 using IWScriptEvents;
-using IWSiteController;
 using IWTypes;
 
 namespace IWCompFlash

@@ -2,9 +2,7 @@ using System;
 using Borland.Vcl;
 using Borland.Vcl.Design.DesignerSupportTypeInfo;
 using System.Web.UI;
-using Borland.Delphi.System;
 using Borland.Delphi;
-using Borland.Delphi.Classes;
 
 namespace IWCompListBoxWAP
 {

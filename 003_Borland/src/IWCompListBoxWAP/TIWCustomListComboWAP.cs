@@ -2,17 +2,13 @@ using System;
 using Borland.Vcl;
 using Borland.Vcl.Design.DesignerSupportTypeInfo;
 using System.Web.UI;
-using Borland.Delphi.System;
 using Borland.Delphi;
-using Borland.Delphi.Classes;
 using IWControlWAP;
 using IWBaseInterfaces;
 using IWBaseForm;
 using IWBaseRenderContext;
 using IWRenderContext;
 using IWHTMLControls;
-using IWAppCachedInterface;
-using IW.Browser;
 
 namespace IWCompListBoxWAP
 {

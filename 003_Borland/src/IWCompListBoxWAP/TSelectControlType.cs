@@ -1,15 +1,11 @@
 using Borland.Delphi;
 using Borland.Vcl;
-using IWBaseFont;
 using IWBaseInterfaces;
 using IWBaseRenderContext;
 using IWBaseWAPControl;
 using IWCompLabel;
-using IWHTMLConst;
-using IWHTMLControlWAPPrimitives;
 using IWHTMLTag;
 using IWRenderContext;
-using UWAPConst;
 
 namespace IWCompListBoxWAP
 {

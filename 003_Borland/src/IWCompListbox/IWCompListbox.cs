@@ -6,7 +6,6 @@ namespace IWCompListbox {
     using IWMarkupLanguageTag;
     using IWRenderContext;
     using IWResourceStrings;
-    using IWSelect;
     using Borland.Vcl;
     using Borland.Vcl.Units;
     using System;
@@ -121,7 +120,6 @@ namespace IWCompListbox {
 }
 
 namespace IWGrids {
-    using IWBaseHTML40;
     using IWBaseHTMLControl;
     using IWBaseInterfaces;
     using IWControl;
@@ -129,7 +127,6 @@ namespace IWGrids {
     using IWFont;
     using IWGridCommon;
     using IWHTML40Interfaces;
-    using IWHTML40Tags;
     using IWHTMLTag;
     using IWMarkupLanguageTag;
     using IWRenderContext;

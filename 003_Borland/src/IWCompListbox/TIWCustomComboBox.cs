@@ -10,38 +10,27 @@ namespace IWCompListbox {
     using IWCompCheckbox;
     using IWCompEdit;
     using IWHTMLContainer;
-    using IWCompFileDownload;
     using IWVCLBaseContainer;
     using IWVCLBaseControl;
     using IWTypes;
-    using IWTypes40;
     using IWMarkupLanguageTag;
     using IWXMLTag;
     using IWHTMLTag;
     using IWCompLabel;
     using IWExtCtrls;
     using IWCompListbox;
-    using IWCompProgressIndicator;
     using IWCompRectangle;
     using IWCompText;
     using IWForm;
     using IWFileReference;
     using SWStrings;
-    using IWMarkupLanguageTag40;
     using IWColor;
-    using IWCompRegionRandomReveal;
     using IWResourceStrings;
     using Borland.Vcl.Units;
     using IWRenderContext;
-    using IWEmulatorUnix;
     using IWGlobal;
     using IWBaseForm;
     using IWBaseHTMLControl;
-    using IWCompRegionSlideshow;
-    using IWCompRegionAccordion;
-    using IWCompRegionBorder;
-    using IWCompRegionLayer;
-    using IWCoreCollections;
     using IWNETFileParser;
 
 

@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 using System.Reflection;
 using Borland.Delphi;
 using Borland.Vcl;
-using IWMenus;
 using IWColor;
 using IWControl;
 using IWFont;

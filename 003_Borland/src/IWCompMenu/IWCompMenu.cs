@@ -1,13 +1,9 @@
 using Borland.Delphi;
 using Borland.Vcl;
-using IWBaseFont;
 using IWCompLabel;
 using IWControl;
 using IWExtCtrls;
-using IWHTMLConst;
-using IWHTMLControl;
 using IWHTMLTag;
-using IWNudge;
 using IWRenderContext;
 using IWScriptEvents;
 using IWTypes;

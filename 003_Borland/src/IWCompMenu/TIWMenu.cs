@@ -2,7 +2,6 @@ namespace IWCompMenu
 {
 	using System;
 	using System.Drawing;
-	using IWHTMLContainers;
 
 	using Borland.Delphi;
 	using Borland.Vcl;

@@ -1,5 +1,4 @@
 using Borland.Delphi;
-using Borland.Delphi.System;
 using Borland.Vcl;
 using System;
 using System.ComponentModel;

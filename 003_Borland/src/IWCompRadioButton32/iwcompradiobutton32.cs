@@ -6,7 +6,6 @@ namespace IWCompRadioButton32 {
     using IWHTMLTag;
     using IWMarkupLanguageTag;
     using Borland.Delphi;
-    using IWClasses;
     using IWFont;
     using IWTypes;
     using IWRenderContext;

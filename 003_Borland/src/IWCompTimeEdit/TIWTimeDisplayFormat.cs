@@ -1,16 +1,11 @@
 using Borland.Delphi;
 using Borland.Vcl;
-using IWAXInterfaces;
-using IWBaseFont;
 using IWBaseHTMLInterfaces;
 using IWBaseInterfaces;
 using IWCompLabel;
 using IWControl;
 using IWForm;
-using IWHTMLConst;
 using IWInit;
-using IWNudge;
-using IWProcs;
 using IWRenderContext;
 using IWScriptEvents;
 

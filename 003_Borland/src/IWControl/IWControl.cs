@@ -1,21 +1,15 @@
 using System;
 using Borland.Delphi;
 using Borland.Vcl;
-using IWBaseFont;
 using IWBaseHTMLInterfaces;
 using IWBaseInterfaces;
-using IWBaseRTTIExpert;
-using IWDynamicRenderer;
 using IWForm;
 using IWGlobal;
 using IWHTMLTag;
 using IWInit;
-using IWNudge;
 using IWRenderContext;
 using IWScriptEvents;
 using IWServerController;
-using IWServerControllerTypes;
-using IWSystem;
 using IWTypes;
 
 namespace IWControl

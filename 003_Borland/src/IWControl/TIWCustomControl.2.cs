@@ -5,12 +5,9 @@ using syscon=System.Console;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using IWHTML40Interfaces;
-using IWBaseStyles;
-using IWBaseRenderContextInterface;
 using IWBaseHTMLInterfaces;
 using IWBaseInterfaces;
 using IWHTMLTag;
-using IWHTMLControl;
 
 namespace IWControl {
   public partial class TIWCustomControl : TIWBaseHTMLControl, IWHTML40Interfaces.IIWHTML40Control, IWHTML40Interfaces.IIWHTML40Component, IWBaseInterfaces.IIWBaseComponent, IWBaseHTMLInterfaces.IIWBaseHTMLComponent, IWBaseHTMLInterfaces.IIWBaseHTMLControl {

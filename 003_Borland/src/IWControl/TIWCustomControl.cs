@@ -2,97 +2,46 @@ namespace IWControl
 {
 using SWSystem;
 using IWScriptEvents;
-using IWProcs;
 using Borland.Vcl;
 using Borland.Vcl.Units;
 using Borland.Delphi;
-using Borland.Delphi.System;
 using IWApplication;
 using IWBaseInterfaces;
 using IWBaseHTMLInterfaces;
 using IWBaseRenderContext;
 using IWRenderContext;
-using IWFindComponents;
 using IWXMLTag;
 using IWBaseRenderContext;
 using IWRenderContext;
 using IWHTMLTag;
-using IWMimeTypes;
 using IWBaseHTMLControl;
-using IWRenderStreams;
 using IWHTML40Interfaces;
 using IWContainerBorderOptions;
-using IWXMLRender;
-using IWIdGlobal;
-using IWNETUtils;
 using IWStreams;
 using IWHTMLContainer;
 using IWFont;
 using IWRegion;
-using IWGUIDCollection;
 using IWFileReference;
-using IWLayoutMgr;
 using IWLayoutMgrForm;
 using IWMarkupLanguageTag;
-using IWControlForm;
-using IWFormIntf;
-using IWFormBase;
-using IWHTML40Form;
-using IWCompFileDownloader;
-using IWURL;
 using IWCompButton;
 using IWCompRectangle;
 using IWCompText;
-using IWListboxInterface;
 using IWCompCheckbox;
-using IWMessageDlg;
-using IWRadioGroupInterface;
-using IWEdit;
 using IWCompEdit;
-using IWCornerCutPanel;
-using IWBouncingText;
-using IWProgressBarInterface;
-using IWCheckListBox;
-using IWCheckListBoxInterface;
-using IWListBox;
 using System;
 using IWForm;
 using IWHTMLControls;
-using IWHTMLControlsAbstract;
-using IWCompGrid;
 using IWCompLabel;
-using IWExplorerTreeview;
-using IWCompImage;
-using IWAccessibility;
-using IWErrorHandlerAbstract;
-using IWErrorHandler;
 using IWVCLComponent;
 using IWCompListbox;
-using IWErrorPage;
-using IWAddressedEdit;
-using IWURLEdit;
-using IWRadioState;
-using IWIndexedPopup;
-using IWCustomMenu;
-using IWCompSyntaxEditor;
-using IWCompSpellChecker;
 using IWGridCommon;
 using IWCompProgressBar;
 using IWCompMemo;
-using IWNavigation;
-using IWGrid;
-using IWDynamicHTMLGridAbstract;
-using IWGridCellEditorIntf;
-using IWStateGridIntf;
-using IWStateGridInterfaces;
-using IWStateGridController;
-using IWMainMenu;
 using IWTypes;
 using IWNETFileParser;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
-using wwcustomgrid;
-using wwdbgrid;
 
 /// <summary>
 /// Base for HTML 4.0 controls. Rendering is delegated to TIWHTMLControlImplementation. Property
@@ -791,7 +740,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
 
    protected internal override TIWBaseComponentContext.di ComponentContextClass()
    {
-      /*TIWBaseComponentContextClass*/var Result = TIWComponent40Context.MetaTIWComponent40Context.Instance;
+      /*TIWBaseComponentContextClass*/var Result = TIWComponent40Context.em.bhr;
       return Result;
    }
 

@@ -4,11 +4,8 @@ namespace IWControl {
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
     using System.Web;
-    using Borland.Delphi.Classes;
     using Borland.Delphi;
     using Borland.Vcl;
-    using Borland.Vcl.Classes;
-    using Borland.Vcl.Forms;
     using Borland.Vcl.Design.DesignUtils;
     using Borland.Vcl.Design.DesignIntf;
     using Borland.Vcl.Design.VCLEditors;
@@ -19,7 +16,6 @@ namespace IWControl {
     using System.Security;
     using SWSystem;
     using IWBaseInterfaces;
-    using IWBaseLayoutManager;
     using IWBaseHTMLInterfaces;
     using IWTemplateProcessorHTML;
     using IWHTML40Interfaces;
@@ -28,7 +24,6 @@ namespace IWControl {
     using IWRenderContext;
     using IWLayoutMgrForm;
     using IWBaseControl;
-    using IWControlForm;
     using IWApplication;
     using IWBaseHTMLControl;
     using IWCompLabel;

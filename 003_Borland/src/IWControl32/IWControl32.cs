@@ -8,8 +8,6 @@ namespace IWControl32
 	using IWBaseHTMLInterfaces;
 	using IWBaseInterfaces;
 	using IWBaseRenderContext;
-	using IWBaseTypes;
-	using IWCompListBox;
 	using IWFont;
 	using IWGlobal.Units;
 	using IWHTML32Interfaces;

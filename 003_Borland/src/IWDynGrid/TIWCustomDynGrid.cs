@@ -2,8 +2,6 @@ using System;
 using Borland.Vcl;
 using Borland.Vcl.Design.DesignerSupportTypeInfo;
 using System.Web.UI;
-using Borland.Delphi.Classes;
-using Borland.Delphi.System;
 using Borland.Delphi;
 using IWControl;
 using IWBaseInterfaces;
@@ -13,17 +11,11 @@ using IWRenderContext;
 using IWHTMLControls;
 using IWHTMLTag;
 using IWHTMLContainer;
-using IWBaseHTMLComp;
 using IWCompButton;
 using IWTypes;
 using IWCompEdit;
 using IWCompCheckbox;
-using IWWebGrid2;
 using IWCompLabel;
-using IWCompExtCtrls;
-using IWClientCommonDefs;
-using IWDBCommonDefs;
-using IWDynGridInterfaces;
 
 namespace IWDynGrid
 {

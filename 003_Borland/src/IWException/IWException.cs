@@ -49,7 +49,7 @@ namespace IWException
     }
 
     [TUnitName("IWException")]
-    public class EIWWrongSubnet : IWException.EIWException
+    public partial class EIWWrongSubnet : IWException.EIWException
     {
         static EIWWrongSubnet()
         {

@@ -4,24 +4,15 @@ using Borland.Vcl;
 using IWBaseHTMLInterfaces;
 using IWBaseInterfaces;
 using IWBaseRenderContext;
-using IWClasses;
-using IWCompGraph;
-using IWCompImage;
 using IWCompLabel;
 using IWControl;
-using IWDispatcher;
 using IWForm;
 using IWGIF;
-using IWHTMLConst;
-using IWHTMLControl;
 using IWHTMLTag;
 using IWInit;
-using IWLayoutMgr;
 using IWNETJpeg;
 using IWRenderContext;
 using IWServerController;
-using IWServerControllerTypes;
-using IWSystem;
 using IWTypes;
 
 namespace IWExtCtrls

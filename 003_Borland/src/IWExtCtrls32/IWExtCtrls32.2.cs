@@ -8,8 +8,6 @@ using Borland.Vcl;
 using Borland.Vcl.Design;
 using IWControl32;
 using IWHTML32Interfaces;
-using IWHTMLControl;
-using IWBaseLayout;
 using IWBaseControl;
 using IWBaseInterfaces;
 

@@ -1,8 +1,6 @@
 using Borland.Delphi;
 using Borland.Vcl;
 using IWBaseRenderContext;
-using IWHTMLConst;
-using IWHTMLControlWAPPrimitives;
 using IWHTMLTag;
 using IWRenderContext;
 

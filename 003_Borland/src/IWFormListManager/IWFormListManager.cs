@@ -1,15 +1,11 @@
 using Borland.Delphi;
 using Borland.Vcl;
-using IWBaseFont;
 using IWBaseRenderContext;
 using IWControl;
 using IWDBStdCtrls;
 using IWDBExtCtrls;
-using IWProcs;
 using IWRenderContext;
 using IWScriptEvents;
-using IWStringList;
-using IWSystem;
 using IWTypes;
 
 namespace IWFormListManager

@@ -2,15 +2,12 @@ using System;
 using Borland.Vcl;
 using Borland.Vcl.Design.DesignerSupportTypeInfo;
 using System.Web.UI;
-using Borland.Delphi.System;
 using Borland.Delphi;
-using Borland.Delphi.Classes;
 using IWBaseWAPForm;
 using IWWapInterfaces;
 using IWBaseInterfaces;
 using IWApplication;
 using IWBaseForm;
-using IW.Browser;
 using System.ComponentModel;
 
 namespace IWFormWAP

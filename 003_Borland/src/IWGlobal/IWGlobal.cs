@@ -2,19 +2,12 @@ using System.ComponentModel;
 using Microsoft.Win32;
 using Borland.Delphi;
 using Borland.Vcl;
-using IWBaseFont;
 using IWBaseInterfaces;
 using IWBaseRenderContext;
-using IWBaseRTTIExpert;
-using IWGlobalObject;
 using IWHTMLContainer;
-using IWLayoutMgr;
 using IWRenderContext;
 using IWScriptEvents;
 using IWServerController;
-using IWServerControllerTypes;
-using IWSiteController;
-using IWSystem;
 using IWTypes;
 
 namespace IWGlobal

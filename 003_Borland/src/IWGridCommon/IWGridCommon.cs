@@ -1,20 +1,13 @@
 using System;
 using Borland.Delphi;
 using Borland.Vcl;
-using IWBaseFont;
 using IWColor;
 using IWControl;
-using IWEnumeratedItems;
 using IWForm;
-using IWHTMLConst;
-using IWHTMLControl;
 using IWHTMLTag;
-using IWNudge;
 using IWRenderContext;
 using IWScriptEvents;
 using IWServerController;
-using IWServerControllerTypes;
-using IWSystem;
 
 namespace IWGridCommon
 {

@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 
 using Borland.Delphi;
 using Borland.Vcl;
-using IWBaseLayout;
 using IWControl32;
 using IWBaseInterfaces;
 

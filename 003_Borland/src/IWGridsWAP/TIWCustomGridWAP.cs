@@ -2,8 +2,6 @@ using System;
 using Borland.Vcl;
 using Borland.Vcl.Design.DesignerSupportTypeInfo;
 using System.Web.UI;
-using Borland.Delphi.Classes;
-using Borland.Delphi.System;
 using Borland.Delphi;
 using IWControlWAP;
 using IWBaseInterfaces;
@@ -12,7 +10,6 @@ using IWBaseRenderContext;
 using IWRenderContext;
 using IWWapInterfaces;
 using IWBaseWAPInterfaces;
-using IW.Browser;
 
 namespace IWGridsWAP
 {

@@ -1,5 +1,4 @@
 using Borland.Vcl;
-using IWBaseCSSTypes;
 using IWHTML40Interfaces;
 using IWBaseRenderContext;
 using IWInit;

@@ -4,7 +4,6 @@ using Borland.Vcl;
 using IWBaseHTMLInterfaces;
 using IWBaseInterfaces;
 using IWBaseRenderContext;
-using IWHTMLConst;
 using IWHTMLTag;
 using IWRenderContext;
 using IWScriptEvents;

@@ -1,6 +1,5 @@
 namespace IWHTMLContainer {
     using Borland.Delphi;
-    using Borland.Delphi.System;
     using Borland.Vcl.Design;
     using System;
     using System.ComponentModel;
@@ -12,7 +11,6 @@ namespace IWHTMLContainer {
     using IWHTMLTag;
     using IWMarkupLanguageTag;
     using IWRenderContext;
-    using IWTags;
     using Borland.Vcl;
     using IWBaseInterfaces;
     
@@ -21,7 +19,7 @@ namespace IWHTMLContainer {
     /// Source file: IWHTMLContainer.pas
     /// </summary>
     [TUnitNameAttribute("IWHTMLContainer")]
-    public abstract class TIWHTMLContainer : TIWContainer, IIWTabOrder {
+    public abstract partial class TIWHTMLContainer : TIWContainer, IIWTabOrder {
         /// <summary>
         /// Tab position used while no owner form is found; once the control sits under a form, the
         /// form's TabOrderList index is the value that counts.

@@ -5,9 +5,7 @@ using System.Runtime.InteropServices;
 
 using Borland.Delphi;
 using Borland.Vcl;
-using IWHTMLControl;
 using IWControl;
-using IWBaseLayout;
 using IWBaseHTMLControl;
 using IWBaseControl;
 using IWBaseInterfaces;

@@ -1,6 +1,5 @@
 using Borland.Delphi;
 using Borland.Vcl;
-using IWBaseFont;
 using IWBaseInterfaces;
 using IWBaseRenderContext;
 using IWHTMLTag;

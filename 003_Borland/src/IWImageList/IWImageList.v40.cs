@@ -4,9 +4,7 @@ namespace IWImageList
 	using System.Runtime.InteropServices;
 	using System.Web.UI;
 	using Borland.Delphi;
-	using Borland.Delphi.System;
 	using Borland.Vcl;
-	using Borland.Vcl.SysUtils;
 
 	/// <summary>
 	/// Image list that can write one of its images to the user cache as a JPEG file, for pages that

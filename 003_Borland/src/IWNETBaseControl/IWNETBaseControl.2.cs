@@ -4,15 +4,10 @@ using System.Web;
 using System.Drawing.Design;
 using Borland.Delphi;
 using Borland.Vcl;
-using IWBaseFont;
 using IWBaseInterfaces;
-using IWBaseRTTIExpert;
 using IWColor;
-using IWNudge;
 using IWScriptEvents;
 using IWServerController;
-using IWServerControllerTypes;
-using IWSiteController;
 using IWTypes;
 
 namespace IWNETBaseControl

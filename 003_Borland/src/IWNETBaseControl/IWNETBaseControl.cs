@@ -8,7 +8,6 @@ using Borland.Delphi;
 using Borland.Vcl;
 using IWBaseInterfaces;
 using IWNetComponent;
-using IWNetGlobals;
 using IWUtils;
 namespace IWNETBaseControl
 {

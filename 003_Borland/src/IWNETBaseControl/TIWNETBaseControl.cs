@@ -2,12 +2,8 @@ using System;
 using Borland.Vcl;
 using Borland.Vcl.Design.DesignerSupportTypeInfo;
 using System.Web.UI;
-using Borland.Delphi.System;
 using Borland.Delphi;
-using Borland.Delphi.Classes;
 using IWNetComponent;
-using Borland.Vcl.Win;
-using IWAppCachedInterface;
 using IWExtCtrls;
 using System.ComponentModel;
 

@@ -1,11 +1,8 @@
 using Borland.Delphi;
 using Borland.Vcl;
-using IWAXInterfaces;
 using IWBaseInterfaces;
-using IWBaseRTTIExpert;
 using IWHTMLTag;
 using IWServerController;
-using IWStringList;
 
 namespace IWNETFileParser
 {

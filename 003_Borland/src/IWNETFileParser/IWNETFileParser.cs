@@ -6,7 +6,7 @@ namespace IWNETFileParser
 	/// Splits a multipart form post into text fields ("name=value" entries) and uploaded files.
 	/// Parsing is lazy and runs on the first request for either collection.
 	/// </summary>
-	public class TIWFileParser : Borland.Vcl.TAbstractContentParser, IDisposable
+	public partial class TIWFileParser : Borland.Vcl.TAbstractContentParser, IDisposable
 	{
 		internal THTTPFiles FHTTPFiles = null;
 		internal Borland.Vcl.TStrings FContentFields = null;

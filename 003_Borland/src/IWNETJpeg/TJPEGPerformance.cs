@@ -1,7 +1,6 @@
 using Borland.Delphi;
 using Borland.Vcl;
 using System.Drawing.Imaging;
-using IWSiteController;
 
 namespace IWNETJpeg
 {

@@ -5,9 +5,7 @@ namespace IWRegion
 	using System.Drawing;
 	using System.Web.UI;
 	using Borland.Delphi;
-	using Borland.Delphi.System;
 	using Borland.Vcl;
-	using Borland.Vcl.SysUtils;
 
 	/// <summary>
 	/// Web region panel. When Splitter is set and Align is top, bottom, left or right, it also

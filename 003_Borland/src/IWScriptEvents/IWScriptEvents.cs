@@ -1,17 +1,13 @@
 namespace IWScriptEvents {
     using Borland.Delphi;
-    using Borland.Delphi.System;
     using Borland.Vcl.Design;
     using System;
     using System.ComponentModel;
     using System.Runtime.InteropServices;
     using System.Runtime.CompilerServices;
-    using IWLocalization;
-    using IWTextPropertiesDsg;
     using IWUtils;
     using Borland.Vcl;
     using IWResourceStrings;
-    using IWSystem;
     using SWSystem;
     using IWHTML40Interfaces;
     using IWRenderContext;

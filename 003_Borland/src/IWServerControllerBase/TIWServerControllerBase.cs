@@ -11,7 +11,6 @@ using IWUtils;
 using IWVCLComponent;
 using SWSystem;
 using static SWSystem.Units.SWSystem;
-using ZLib;
 using Borland.Delphi;
 using Borland.Vcl;
 using System;

@@ -2,32 +2,16 @@ using System.Timers;
 using Borland.Delphi;
 using Borland.Vcl;
 using System.Net.Sockets;
-using IWActions;
-using IWAuthentication;
-using IWBaseFont;
 using IWBaseForm;
 using IWColor;
 using IWControl;
-using IWCookie;
-using IWDispatcher;
 using IWForm;
-using IWCompute;
-using IWFile;
 using IWGlobal;
-using IWGlobalObject;
 using IWInit;
 using IWKlooch;
-using IWLocalUtils;
-using IWStringList;
-using IWModuleController;
 using IWServerController;
 using IWServerControllerBase;
-using IWServerControllerTypes;
-using IWSiteController;
-using IWSpawn;
-using IWSystem;
 using IWApplication;
-using IWMarkupLanguageTags;
 
 namespace IWStandAloneServer
 {

@@ -1,6 +1,4 @@
 using Borland.Delphi;
-using Borland.Delphi.System;
-using Borland.Delphi.System.Reflection;
 using Borland.Vcl;
 using Borland.Vcl.Design;
 

@@ -1,7 +1,5 @@
 using System;
 using Borland.Delphi;
-using Borland.Delphi.System;
-using Borland.Delphi.System.Reflection;
 using Borland.Vcl;
 using InAuthentication;
 

@@ -15,7 +15,6 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using Borland.Vcl.Design;
 using IWContainer32Layout;
-using IIWHTML32Control = IWHTML32Interfaces.IIWHTML32Control;
 
 namespace IWVertFlowLayoutMgr
 {

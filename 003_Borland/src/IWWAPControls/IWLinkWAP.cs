@@ -10,7 +10,6 @@ using IWGlobal;
 using IWGlobal.Units;
 using IWMarkupLanguageTag;
 using IWServerControllerBase;
-using IWSysGlobal;
 using IWTypes;
 using IWTypes.Units;
 using IWWapTag;

@@ -3,10 +3,8 @@ using System.ComponentModel;
 using IWBaseContainerLayout;
 using IWBaseRenderContext;
 using IWBaseWAPInterfaces;
-using IWBaseRenderEvent;
 using IWBaseHTMLInterfaces;
 using IWBaseInterfaces;
-using IWBaseRequestContext;
 using IWHTMLContainer;
 using IWHTMLControls;
 using IWRenderContext;
@@ -15,15 +13,12 @@ using IWBaseWAPInterfaces.Units;
 using IWStreams;
 using IWWAPRenderContext;
 using Borland.Delphi;
-using Borland.Delphi.System;
 using Borland.Vcl;
 using IWBaseContainerLayout.Units;
 using IWWapContainerLayout.Units;
-using IWBaseRenderEvent.Units;
 using IWHTMLContainer.Units;
 using IWHTMLControls.Units;
 using IWRenderContext.Units;
-using IWSystem;
 using IWVCLBaseContainer.Units;
 
 namespace IWWapContainerLayout

@@ -1,11 +1,8 @@
 using System;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
-using Borland.Delphi.System;
-using Borland.Delphi.System.Reflection;
 using Borland.Vcl;
 using IWBaseInterfaces;
-using IWBaseTemplateProcessor;
 using IWBaseWAPInterfaces;
 using IWBaseRenderContext;
 using IWWAPRenderContext;

@@ -15,7 +15,6 @@ namespace InHTTPWebBrokerBridge
 		[CLSCompliant(false)]
 		public new partial class qg : EWBBException.qa
 		{
-			public static qg azh;
 			#region Constructors
 
 			/// <summary>
@@ -88,7 +87,6 @@ namespace InHTTPWebBrokerBridge
 		[CLSCompliant(false)]
 		public new partial class qh : EWBBException.qa
 		{
-			public static qh azi;
 			#region Constructors
 
 			/// <summary>

@@ -1,12 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
-using Borland.Delphi.Classes;
-using Borland.Delphi.System;
-using Borland.Vcl.Classes;
-using Borland.Vcl.SysInit;
 using InSchedulerOfThreadPool.Units;
 using Sysutils = Borland.Delphi.SysUtils;
-using Borland.Vcl.Messages;
 
 
 namespace InSchedulerOfThreadPool {

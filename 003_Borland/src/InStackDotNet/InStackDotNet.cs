@@ -11,7 +11,6 @@ namespace InStackDotNet
 		[global::System.CLSCompliant(false)]
         new public partial class di: InStack.TIdSocketList.dj
 		{
-			public static di amp;
 			/// <summary>
 			/// Binds this instance to TIdSocketListDotNet and links it to the single dj instance
 			/// held in amq as its parent.
@@ -159,7 +158,6 @@ namespace InStack
 		[global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
         new public partial class dj: Borland.Delphi.__na21253d601aa31a4612b438b
 		{
-			public static dj amq;
 			/// <summary>
 			/// FClassParent is not assigned here, unlike in the derived registrations that point at
 			/// amq.
@@ -204,7 +202,6 @@ namespace IWApplication
 		[global::System.CLSCompliant(false)]
         new public partial class dk: Borland.Vcl.TCriticalSection.__n58ff10b6af08fea6a3aa6513
 		{
-			public static dk amr;
 			/// <summary>
 			/// Same registration pattern: the parent is the single instance held by the
 			/// TCriticalSection registration.
@@ -238,7 +235,6 @@ namespace InBuffer
 		[global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
         new public partial class dt: Borland.Delphi.__na21253d601aa31a4612b438b
 		{
-			public static dt amz;
 			public dt()
 			{
 				base.FInstanceTypeHandle = typeof(TInBuffer).TypeHandle;
@@ -295,7 +291,6 @@ namespace InBuffer
 		[global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
         new public partial class du: InException.EInException.__ClassType
 		{
-			public static du ana;
 			public du()
 			{
 				base.FInstanceTypeHandle = typeof(EIdTooMuchDataInBuffer).TypeHandle;
@@ -341,7 +336,6 @@ namespace InBuffer
 		[global::System.CLSCompliant(false)]
         new public partial class dv: InException.EInException.__ClassType
 		{
-			public static dv anb;
 			public dv()
 			{
 				base.FInstanceTypeHandle = typeof(EIdNotEnoughDataInBuffer).TypeHandle;
@@ -384,7 +378,6 @@ namespace InSocketHandle
 		[global::System.CLSCompliant(false)]
         new public partial class eo: Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582
 		{
-			public static eo ant;
 			public eo()
 			{
 				base.FInstanceTypeHandle = typeof(TInSocketHandle).TypeHandle;
@@ -417,7 +410,6 @@ namespace InSocketHandle
 		[global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
         new public partial class ep: Borland.Vcl.TOwnedCollection.__n8a68af197ef94bce945cea73
 		{
-			public static ep anu;
 			public ep()
 			{
 				base.FInstanceTypeHandle = typeof(TInSocketHandles).TypeHandle;
@@ -451,7 +443,6 @@ namespace InCustomTransparentProxy
 		[global::System.CLSCompliant(false)]
         new public partial class er: InException.EInException.__ClassType
 		{
-			public static er anw;
 			public er()
 			{
 				base.FInstanceTypeHandle = typeof(EIdTransparentProxyCircularLink).TypeHandle;
@@ -492,7 +483,6 @@ namespace InCustomTransparentProxy
 		[global::System.CLSCompliant(false)]
         new public partial class es: InException.EInException.__ClassType
 		{
-			public static es anx;
 			public es()
 			{
 				base.FInstanceTypeHandle = typeof(EIdTransparentProxyUDPNotSupported).TypeHandle;
@@ -535,7 +525,6 @@ namespace InExceptionCore
 		[global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
         new public partial class et: InException.EInException.__ClassType
 		{
-			public static et any;
 			public et()
 			{
 				base.FInstanceTypeHandle = typeof(EIdTransparentProxyCantBind).TypeHandle;
@@ -578,7 +567,6 @@ namespace InIPAddress
 		[global::System.CLSCompliant(false)]
         new public partial class ev: Borland.Delphi.__na21253d601aa31a4612b438b
 		{
-			public static ev aoa;
 			public ev()
 			{
 				base.FInstanceTypeHandle = typeof(TInIPAddress).TypeHandle;
@@ -607,7 +595,6 @@ namespace InExceptionCore
 		[global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
         new public partial class ew: EInSocksError.ex
 		{
-			public static ew aob;
 			public ew()
 			{
 				base.FInstanceTypeHandle = typeof(EInSocksServerRespondError).TypeHandle;

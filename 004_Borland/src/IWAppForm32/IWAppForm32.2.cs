@@ -6,18 +6,8 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.Design.WebControls;
 
 using Borland.Delphi;
-using Borland.Delphi.Constraints;
 using Borland.Delphi.Units;
-using Borland.Delphi.System;
-using Borland.Delphi.SysUtils;
 using Borland.Vcl;
-using Borland.Vcl.Classes;
-using Borland.Vcl.Controls;
-using Borland.Vcl.Graphics;
-using Borland.Vcl.Forms;
-using Borland.Vcl.StdCtrls;
-using Borland.Vcl.SysUtils;
-using Borland.Winhelp;
 using IWApplication;
 using IWBaseControl;
 using IWBaseForm;

@@ -9,14 +9,12 @@ namespace IWAppFormWAP {
 	using System.Web.UI.HtmlControls;
 	using System.Web.SessionState;
 	using Borland.Delphi;
-	using Borland.Delphi.System;
 	using IWBaseComponent;
 	using IWBaseForm;
 	using IWBaseInterfaces;
 	using IWBaseWAPComponent;
 	using IWBaseWAPForm;
 	using IWFormWAP;
-	using IWModTypes;
 	using IWTypes;
 	using IWWapInterfaces;
 

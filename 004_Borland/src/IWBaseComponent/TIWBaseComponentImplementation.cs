@@ -7,15 +7,10 @@ using Borland.Delphi;
 using Borland.Vcl.Units;
 using IWUtils;
 using IWTypes;
-using IWHTMLGlobals;
-using IWProcs;
-using IWLangCodes;
 using IWMarkupLanguageTag;
 using IWHTMLTag;
-using IWCommonInterfaces;
 using IWBaseInterfaces;
 using IWRenderContext;
-using IWRenderHelperForm;
 using IWBaseRenderContext;
 
 namespace IWBaseComponent
@@ -24,7 +19,7 @@ namespace IWBaseComponent
   /// Unit IWBaseComponent
   /// </summary>
   [TUnitName("IWBaseComponent")]
-  public class TIWBaseComponentImplementation : IDisposable
+  public partial class TIWBaseComponentImplementation : IDisposable
   {
     internal Component FComponent;
     internal TStringList? FExtraTagParams;

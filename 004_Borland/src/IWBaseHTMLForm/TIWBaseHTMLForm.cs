@@ -6,7 +6,7 @@ using Borland.Vcl;
 namespace IWBaseHTMLForm
 {
 	[TUnitName("IWBaseHTMLForm")]
-	public class TIWBaseHTMLForm : IWBaseForm.TIWBaseForm
+	public partial class TIWBaseHTMLForm : IWBaseForm.TIWBaseForm
 	{
 		internal TColor fBGColor;
 		internal TColor fLinkColor;

@@ -9,13 +9,11 @@ namespace IWBaseWAPComponent {
 	using System.Web.UI.HtmlControls;
 	using System.Web.SessionState;
 	using Borland.Delphi;
-	using Borland.Delphi.System;
 	using IWBaseComponent;
 	using IWBaseForm;
 	using IWBaseHTMLInterfaces;
 	using IWBaseInterfaces;
 	using IWBaseWAPForm;
-	using IWModTypes;
 	using IWTypes;
 	using IWWapInterfaces;
 

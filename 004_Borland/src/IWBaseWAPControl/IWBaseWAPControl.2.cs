@@ -9,7 +9,6 @@ namespace IWBaseWAPControl {
 	using System.Web.UI.HtmlControls;
 	using System.Web.SessionState;
 	using Borland.Delphi;
-	using Borland.Delphi.System;
 	using IWBaseComponent;
 	using IWBaseControl;
 	using IWBaseForm;
@@ -19,7 +18,6 @@ namespace IWBaseWAPControl {
 	using IWBaseWAPForm;
 	using IWBaseWAPInterfaces;
 	using IWCompLabel;
-	using IWModTypes;
 	using IWTypes;
 	using IWWapInterfaces;
 

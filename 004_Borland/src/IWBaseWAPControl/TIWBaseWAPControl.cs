@@ -18,13 +18,10 @@ using IWColor;
 using IWHTMLTag;
 using IWStreams;
 using IWMarkupLanguageTag;
-using IWHTMLControlRender;
 using IWAppForm;
 using IWRegion;
-using IWWidgetProperty;
 using IWBaseWAPInterfaces;
 using IWWapTag;
-using IWWAPStack;
 using IWWAPRenderContext;
 
 namespace IWBaseWAPControl

@@ -9,11 +9,9 @@ namespace IWBaseWAPForm {
 	using System.Web.UI.HtmlControls;
 	using System.Web.SessionState;
 	using Borland.Delphi;
-	using Borland.Delphi.System;
 	using IWBaseComponent;
 	using IWBaseForm;
 	using IWBaseInterfaces;
-	using IWModTypes;
 	using IWTypes;
 	using IWWapInterfaces;
 

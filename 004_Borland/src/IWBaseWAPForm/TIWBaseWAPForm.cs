@@ -4,7 +4,6 @@ using System.Drawing.Design;
 using Borland.Delphi;
 using Borland.Vcl;
 using IWBaseForm;
-using IWstStrings;
 using IWBaseRenderContext;
 using IWApplication;
 using IWColor;

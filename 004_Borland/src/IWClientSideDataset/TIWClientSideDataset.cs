@@ -1,7 +1,6 @@
 using System;
 using Borland.Vcl;
 using Borland.Delphi;
-using Borland.Delphi.System;
 using IWTypes;
 using IWXMLTag;
 using IWClientSideDatasetBase;

@@ -1,6 +1,5 @@
 using Borland.Vcl;
 using Borland.Delphi;
-using Borland.Delphi.System;
 using IWTypes;
 using IWXMLTag;
 using IWHTMLTag;

@@ -9,14 +9,12 @@ namespace IWCompButtonWAP {
 	using System.Web.UI.HtmlControls;
 	using System.Web.SessionState;
 	using Borland.Delphi;
-	using Borland.Delphi.System;
 	using IWBaseComponent;
 	using IWBaseControl;
 	using IWBaseForm;
 	using IWBaseInterfaces;
 	using IWBaseWAPControl;
 	using IWControlWAP;
-	using IWModTypes;
 	using IWTypes;
 	using IWWapInterfaces;
 

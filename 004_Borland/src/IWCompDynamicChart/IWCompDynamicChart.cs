@@ -8,18 +8,14 @@ namespace IWCompDynamicChart {
 	using System.Web.UI;
 	using System.Web.UI.HtmlControls;
 	using Borland.Delphi;
-	using Borland.Delphi.System;
 	using Borland.Vcl;
 	using IWBaseForm;
 	using IWBaseHTMLInterfaces;
 	using IWBaseInterfaces;
-	using IWCompGraphSupport;
 	using IWControl;
 	using IWHTML32Interfaces;
 	using IWHTMLContainer;
 	using IWHTMLControls;
-	using IWModTypes;
-	using IWNetControls;
 	using IWTypes;
 
 	// // Delphi-Style Unit "IWCompDynamicChart"

@@ -8,7 +8,6 @@ namespace IWCompDynamicChartLegend {
 	using System.Web.UI;
 	using System.Web.UI.HtmlControls;
 	using Borland.Delphi;
-	using Borland.Delphi.System;
 	using Borland.Vcl;
 	using IWBaseForm;
 	using IWBaseHTMLInterfaces;
@@ -17,8 +16,6 @@ namespace IWCompDynamicChartLegend {
 	using IWHTML32Interfaces;
 	using IWHTMLContainer;
 	using IWHTMLControls;
-	using IWModTypes;
-	using IWNetControls;
 	using IWTypes;
 
 	// // Delphi-Style Unit "IWCompDynamicChartLegend"

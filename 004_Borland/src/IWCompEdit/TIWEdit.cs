@@ -2,16 +2,12 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
-using Borland.Delphi.Exceptions;
 using Borland.Vcl;
 using Borland.Vcl.Design;
 using IWBaseComponent;
 using IWBaseControl;
 using IWBaseHTMLControl;
 using IWControl;
-using IWEnhancedRenderAttributes;
-using IWJavaScript;
-using IWMFAux;
 using IWRenderContext;
 using IWTypes;
 

@@ -1,7 +1,5 @@
 namespace IWCompLabel {
   using Borland.Delphi;
-  using Borland.Delphi.System;
-  using Borland.Delphi.Windows;
   using Borland.Vcl;
   using System.ComponentModel;
   using System.Runtime.InteropServices;

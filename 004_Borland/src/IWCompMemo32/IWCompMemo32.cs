@@ -8,12 +8,10 @@ namespace IWCompMemo32 {
 	using System.Web.UI;
 	using System.Web.UI.HtmlControls;
 	using Borland.Delphi;
-	using Borland.Delphi.System;
 	using Borland.Vcl;
 	using IWBaseForm;
 	using IWBaseInterfaces;
 	using IWControl32;
-	using IWModTypes;
 	using IWTypes;
 
 	// // Delphi-Style Unit "IWCompMemo32"

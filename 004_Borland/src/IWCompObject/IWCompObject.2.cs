@@ -13,7 +13,7 @@ using IWXMLTag;
 using IWControl;
 
 [Borland.Delphi.TUnitNameAttribute("IWCompObject")]
-public class TIWCustomObject : IWControl.TIWCustomControl
+public partial class TIWCustomObject : IWControl.TIWCustomControl
 {
 	protected internal string FArchive;
 	protected internal string FClassID;
@@ -713,7 +713,6 @@ using e = Borland.Vcl.EventArgs;
 using Borland.Delphi;
 using IWBaseControl;
 using IWControl32;
-using IWSubmitEvent;
 
 [Borland.Delphi.TUnitNameAttribute("IWCompListbox32")]
 public class TIWCustomListCombo32 : IWControl32.TIWCustomControl32

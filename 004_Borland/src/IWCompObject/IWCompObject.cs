@@ -8,25 +8,19 @@ namespace IWCompObject
 
     using Borland.Vcl;
 
-    using IWAccessibility;
     using IWBaseControl;
     using IWBaseHTMLControl;
     using IWBaseInterfaces;
-    using IWBaseLayoutManager;
     using IWBaseRenderContext;
     using IWColor;
     using IWControl32;
     using IWFont;
     using IWGlobal;
-    using IWGlobal32;
-    using IWGlobalDefaults;
-    using IWHTML40Tags;
     using IWHTMLContainer;
     using IWHTMLTag;
     using IWMarkupLanguageTag;
     using IWRenderContext;
     using IWScriptEvents;
-    using IWTagInfo;
     using IWTypes;
 
     using Microsoft.Win32;
@@ -37,7 +31,7 @@ namespace IWCompObject
     using Borland.Vcl.Units;
 
     [TUnitName("IWCompObject")]
-    public class TIWObjectParam : TCollectionItem {
+    public partial class TIWObjectParam : TCollectionItem {
         protected internal string FName;
         protected internal string FValue;
         protected internal TIWObjectParamValueType FValueType;

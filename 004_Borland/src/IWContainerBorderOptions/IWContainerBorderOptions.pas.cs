@@ -8,7 +8,7 @@ using IWTypes;
 namespace IWContainerBorderOptions
 {
 	[Borland.Delphi.TUnitName("IWContainerBorderOptions")]
-	public class TIWContainerBorderOptions : System.MarshalByRefObject,
+	public partial class TIWContainerBorderOptions : System.MarshalByRefObject,
 		Borland.Vcl.__n529e580687b6b2426e710764
 	{
 		internal Borland.Vcl.TControl FControl;

@@ -6,13 +6,10 @@ namespace IWContainerBorderOptions {
 	using System.Web;
 	using Borland.Delphi;
 	using Borland.Vcl;
-	using IW;
 	using IWBaseHTMLControl;
 	using IWBaseHTMLInterfaces;
 	using IWBaseLayoutComponent;
-	using IWClasses;
 	using IWControl;
-	using IWControlClass;
 	using IWHTML40Interfaces;
 	using IWHTMLContainer;
 	using IWHTMLControls;

@@ -1,17 +1,13 @@
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
-using Borland.Delphi.Exceptions;
 using Borland.Vcl;
 using Borland.Vcl.Design;
 using IWBaseComponent;
 using IWBaseControl;
 using IWBaseHTMLControl;
 using IWBaseInterfaces;
-using IWEnhancedRenderAttributes;
 using IWHTML40Interfaces;
-using IWJavaScript;
-using IWMFAux;
 using IWNETFileParser;
 using IWRenderContext;
 using IWTypes;

@@ -9,7 +9,6 @@ namespace IWControlWAP {
 	using System.Web.UI.HtmlControls;
 	using System.Web.SessionState;
 	using Borland.Delphi;
-	using Borland.Delphi.System;
 	using IWBaseComponent;
 	using IWBaseControl;
 	using IWBaseForm;
@@ -17,7 +16,6 @@ namespace IWControlWAP {
 	using IWBaseWAPControl;
 	using IWCompLabel;
 	using IWCompMemo;
-	using IWModTypes;
 	using IWTypes;
 	using IWWapInterfaces;
 

@@ -8,7 +8,6 @@ namespace IWDataModulePool {
 	using System.Web.UI.HtmlControls;
 	using System.Web.SessionState;
 	using Borland.Delphi;
-	using Borland.Delphi.System;
 
 	// // Delphi-Style Unit "IWDataModulePool"
 	public partial class TObjectPool : System.IDisposable {

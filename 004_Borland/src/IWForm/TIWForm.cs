@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using Borland.Delphi;
-using Borland.Delphi.System;
 using Borland.Vcl;
 using IWTypes;
 using IWControl;

@@ -4,7 +4,7 @@ using Borland.Delphi;
 namespace IWHTMLTag
 {
 	[TUnitName("IWHTMLTag")]
-	public class TIWHTMLTagCollection : IWMarkupLanguageTag.TIWMarkupLanguageTagCollection
+	public partial class TIWHTMLTagCollection : IWMarkupLanguageTag.TIWMarkupLanguageTagCollection
 	{
 		public TIWHTMLTagCollection(IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, IWMarkupLanguageTag.TIWMarkupLanguageTag.TagMeta ATagClass) : base(AParentElement, ATagClass)
 		{

@@ -7,7 +7,6 @@ namespace IWNETBaseContainer {
 	using System.Web.UI;
 	using System.Web.UI.HtmlControls;
 	using Borland.Delphi;
-	using Borland.Delphi.System;
 	using Borland.Vcl;
 	using IWNetComponent;
 	using IWNETBaseControl;

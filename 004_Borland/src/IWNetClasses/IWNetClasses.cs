@@ -4,12 +4,10 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Runtime.Serialization;
 using Borland.Delphi;
-using Borland.Delphi.Exceptions;
 using Borland.Vcl;
 using Borland.Vcl.Design;
 using Borland.Vcl.Units;
 using IWTypes;
-using IWUiAdapters;
 
 namespace IWNetClasses
 {

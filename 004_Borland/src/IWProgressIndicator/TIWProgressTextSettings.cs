@@ -5,7 +5,6 @@ namespace IWProgressIndicator
     #region Interface Section
 
     using IWBaseForm;
-    using IWClasses;
     using IWColor;
     using IWControl;
     using IWExtCtrls;

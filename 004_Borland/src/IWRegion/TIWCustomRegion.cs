@@ -25,7 +25,6 @@ using IWScriptEvents;
 using IWStreams;
 using IWTypes;
 using IWVCLBaseContainer;
-using IWWebException;
 using IWXMLTag;
 using Borland.Delphi;
 using Borland.Vcl;

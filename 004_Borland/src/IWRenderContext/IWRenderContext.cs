@@ -11,13 +11,12 @@ using IWBaseRenderContext;
 using IWException;
 using IWHTML40Interfaces;
 using IWTypes;
-using IWUiAdapters;
 using static Borland.Vcl.Units.SysUtils;
 
 namespace IWRenderContext
 {
 	[TUnitName("IWRenderContext")]
-	public class TIWComponent32Context : TIWBaseHTMLComponentContext
+	public partial class TIWComponent32Context : TIWBaseHTMLComponentContext
 	{
 		/// <summary>
 		/// Component and page render contexts that add nothing to their bases except forcing unit

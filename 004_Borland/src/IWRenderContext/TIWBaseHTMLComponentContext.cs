@@ -4,23 +4,13 @@ using Borland.Vcl;
 using Borland.Delphi;
 using IWTypes;
 using IWUtils;
-using IWCommonInterfaces;
-using ClientValidator;
-using IWHTMLGlobals;
-using IWProcs;
-using IWLangCodes;
-using IWActivation;
 using IWMarkupLanguageTag;
 using IWHTMLTag;
 using IWExtCtrls;
-using IWRenderCntCmn;
-using IWRenderingControls;
 using IWBaseRenderContext;
 using IWHTMLContainer;
-using IWRenderHelperForm;
 using IWBaseInterfaces;
 using IWBaseHTMLForm;
-using IWScriptEngine;
 
 namespace IWRenderContext
 {

@@ -4,15 +4,11 @@ using System.ComponentModel;
 using Borland.Vcl;
 using Borland.Delphi;
 using Borland.Vcl.Units;
-using IWLangCodes;
 using IWMarkupLanguageTag;
 using IWBaseInterfaces;
-using IWHTMLGlobals;
 using IWBaseRenderContext;
-using IWClientValidateProps;
 using IWHTMLContainer;
 using IWUtils;
-using IWHTMLForm;
 using IWTypes;
 using IWForm;
 using IWBaseForm;
@@ -27,7 +23,7 @@ namespace IWRenderContext
   /// Unit IWRenderContext
   /// </summary>
   [TUnitName("IWRenderContext")]
-  public class TIWComponent40Context : TIWBaseHTMLComponentContext
+  public partial class TIWComponent40Context : TIWBaseHTMLComponentContext
   {
     internal string FInitProc;
     internal string FLastInitProc;

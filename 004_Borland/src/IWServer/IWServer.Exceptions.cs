@@ -10,7 +10,7 @@ using Borland.Delphi.Units;
 namespace IWServer
 {
 	[TUnitNameAttribute("IWServer")]
-	public class ENoCookieSupportException : IWException.EIWException
+	public partial class ENoCookieSupportException : IWException.EIWException
 	{
 		static ENoCookieSupportException()
 		{
@@ -72,7 +72,7 @@ namespace IWServer
 namespace IWApplication
 {
 	[TUnitNameAttribute("IWApplication")]
-	public class EInvalidSession : IWException.EIWException
+	public partial class EInvalidSession : IWException.EIWException
 	{
 		static EInvalidSession()
 		{

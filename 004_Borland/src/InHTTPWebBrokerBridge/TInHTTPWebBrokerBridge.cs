@@ -85,7 +85,6 @@ namespace InHTTPWebBrokerBridge
     [System.CLSCompliant(false)] 
     [System.Runtime.InteropServices.ComVisible(false)] 
     public class MetaTInHTTPWebBrokerBridge : InCustomHTTPServer.TInCustomHTTPServer.ld {
-      public static MetaTInHTTPWebBrokerBridge btk;
       public MetaTInHTTPWebBrokerBridge() : base(){
         FInstanceTypeHandle = typeof(InHTTPWebBrokerBridge.TInHTTPWebBrokerBridge).TypeHandle;
         FClassParent = InCustomHTTPServer.TInCustomHTTPServer.ld.@bof;

@@ -75,7 +75,7 @@ namespace IWCSStdCtrls
     {
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public partial class TIWCSCustomNavigatorClass : IWControl.TIWCustomControl.__n15416377395bd7a723a26bad
+        public partial class TIWCSCustomNavigatorClass : IWControl.TIWCustomControl.kv
         {
 
             /// <summary>
@@ -85,7 +85,7 @@ namespace IWCSStdCtrls
             public TIWCSCustomNavigatorClass(  ) : base(   )
             {
                 FInstanceTypeHandle = typeof(TIWCSCustomNavigator).TypeHandle;
-                FClassParent = IWControl.TIWCustomControl.__n15416377395bd7a723a26bad.__nb235c1e93c71e7796b98d39c;
+                FClassParent = IWControl.TIWCustomControl.kv.aty;
             }
             
             public static TIWCSCustomNavigatorClass ck;

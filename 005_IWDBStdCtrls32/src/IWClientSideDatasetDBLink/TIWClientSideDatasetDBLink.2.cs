@@ -1,11 +1,7 @@
 using Borland.Delphi;
 using Borland.Vcl;
-using Db;
 using IWClientSideDataset;
 using IWClientSideDatasetBase;
-using IWCoreConsts;
-using IWCore;
-using IWParts;
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;

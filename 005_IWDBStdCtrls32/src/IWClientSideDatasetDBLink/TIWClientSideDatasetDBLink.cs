@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Text;
 using Borland.Delphi;
-using Borland.Delphi.System;
 using Borland.Vcl;
 using Borland.Vcl.Units;
 using IWClientSideDatasetBase;              ///Units

@@ -69,7 +69,7 @@ namespace IWDBExtCtrls
     {
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public partial class TIWDBImageClass : IWExtCtrls.TIWDynamicImage.__ne7155535d7ce23cd5d1d58b7
+        public partial class TIWDBImageClass : IWExtCtrls.TIWDynamicImage.rr
         {
 
             /// <summary>
@@ -79,7 +79,7 @@ namespace IWDBExtCtrls
             public TIWDBImageClass(  ) : base(   )
             {
                 FInstanceTypeHandle = typeof(TIWDBImage).TypeHandle;
-                FClassParent = IWExtCtrls.TIWDynamicImage.__ne7155535d7ce23cd5d1d58b7.__nb235c1e93c71e7796b98d39c;
+                FClassParent = IWExtCtrls.TIWDynamicImage.rr.bas;
             }
             
             public static TIWDBImageClass cn;

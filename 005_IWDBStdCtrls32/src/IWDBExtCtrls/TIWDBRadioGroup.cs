@@ -13,8 +13,6 @@ using IWGrids;
 using IWHTML40Container;
 using IWHTML40Interfaces;
 using IWHTMLControls;
-using IWScript;
-using IWXMLEncoding;
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
@@ -27,7 +25,7 @@ namespace IWDBExtCtrls
     {
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public partial class MetaTIWDBRadioGroup : TIWCustomRadioGroup.__n15ae8abb660665b9d74c9506
+        public partial class MetaTIWDBRadioGroup : TIWCustomRadioGroup.ro
         {
             /// <summary>
             /// Metaclass for TIWDBRadioGroup; its constructor records which control type this
@@ -38,7 +36,7 @@ namespace IWDBExtCtrls
                 FInstanceTypeHandle = typeof(TIWDBRadioGroup).TypeHandle;
                 // The parent is taken from a static member of the base radio group's metaclass,
                 // not recomputed here.
-                FClassParent = TIWCustomRadioGroup.__n15ae8abb660665b9d74c9506.__nb235c1e93c71e7796b98d39c;
+                FClassParent = TIWCustomRadioGroup.ro.bap;
             }
             public static MetaTIWDBRadioGroup Instance;
             /// <summary>

@@ -17,7 +17,7 @@ namespace IWDBExtCtrls32
     {
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public partial class MetaTIWDBImage32 : TIWDynamicImage32.__n0d15af8bde7bf2534fc06085
+        public partial class MetaTIWDBImage32 : TIWDynamicImage32.TIWDynamicImage32Meta
         {
             /// <summary>
             /// Metaclass for TIWDBImage32, which derives from the dynamic image metaclass.
@@ -25,7 +25,7 @@ namespace IWDBExtCtrls32
             public MetaTIWDBImage32() : base()
             {
                 FInstanceTypeHandle = typeof(TIWDBImage32).TypeHandle;
-                FClassParent = TIWDynamicImage32.__n0d15af8bde7bf2534fc06085.__nb235c1e93c71e7796b98d39c;
+                FClassParent = TIWDynamicImage32.TIWDynamicImage32Meta.bcp;
             }
             public static MetaTIWDBImage32 Instance;
             static MetaTIWDBImage32()

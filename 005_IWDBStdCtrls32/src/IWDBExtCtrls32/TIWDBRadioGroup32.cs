@@ -16,7 +16,7 @@ namespace IWDBExtCtrls32
     {
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public partial class MetaTIWDBRadioGroup32 : TIWCustomRadioGroup32.__nd97532c087ba140c9c0c1610
+        public partial class MetaTIWDBRadioGroup32 : TIWCustomRadioGroup32.TIWCustomRadioGroup32Meta
         {
             /// <summary>
             /// Metaclass for TIWDBRadioGroup32; it records the radio group type and its parent.
@@ -24,7 +24,7 @@ namespace IWDBExtCtrls32
             public MetaTIWDBRadioGroup32() : base()
             {
                 FInstanceTypeHandle = typeof(TIWDBRadioGroup32).TypeHandle;
-                FClassParent = TIWCustomRadioGroup32.__nd97532c087ba140c9c0c1610.__nb235c1e93c71e7796b98d39c;
+                FClassParent = TIWCustomRadioGroup32.TIWCustomRadioGroup32Meta.bcm;
             }
             public static MetaTIWDBRadioGroup32 Instance;
             static MetaTIWDBRadioGroup32()

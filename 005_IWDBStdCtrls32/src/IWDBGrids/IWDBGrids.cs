@@ -16,7 +16,7 @@ namespace IWDBGrids
     {
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public partial class MetaTIWDBGridColumn : TIWGridCell.__n52d7ed982d6e637894450a19
+        public partial class MetaTIWDBGridColumn : TIWGridCell.qw
         {
             /// <summary>
             /// Metaclass for grid columns, which are collection items rather than owned components.
@@ -25,7 +25,7 @@ namespace IWDBGrids
             {
                 FInstanceTypeHandle = typeof(TIWDBGridColumn).TypeHandle;
                 // The parent is taken from a static member of the grid cell metaclass.
-                FClassParent = TIWGridCell.__n52d7ed982d6e637894450a19.__nb235c1e93c71e7796b98d39c;
+                FClassParent = TIWGridCell.qw.azx;
             }
             public static MetaTIWDBGridColumn Instance;
             static MetaTIWDBGridColumn()
@@ -51,7 +51,7 @@ namespace IWDBGrids
     {
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public partial class MetaTIWDBGrid : TIWCustomGrid.__n2fa69f1d8c1d601b6a375106
+        public partial class MetaTIWDBGrid : TIWCustomGrid.qx
         {
             /// <summary>
             /// Metaclass for TIWDBGrid; it records the grid type and its parent metaclass.
@@ -59,7 +59,7 @@ namespace IWDBGrids
             public MetaTIWDBGrid() : base()
             {
                 FInstanceTypeHandle = typeof(TIWDBGrid).TypeHandle;
-                FClassParent = TIWCustomGrid.__n2fa69f1d8c1d601b6a375106.__nb235c1e93c71e7796b98d39c;
+                FClassParent = TIWCustomGrid.qx.azy;
             }
             public static MetaTIWDBGrid Instance;
             static MetaTIWDBGrid()

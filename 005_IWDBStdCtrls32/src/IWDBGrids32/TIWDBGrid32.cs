@@ -17,7 +17,7 @@ namespace IWDBGrids32
     {
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public partial class MetaTIWDBGrid32 : TIWCustomGrid32.__nd89f471b749d6351e3b94898
+        public partial class MetaTIWDBGrid32 : TIWCustomGrid32.TIWCustomGrid32Meta
         {
             /// <summary>
             /// Metaclass for TIWDBGrid32; it records the grid type and its parent.
@@ -25,7 +25,7 @@ namespace IWDBGrids32
             public MetaTIWDBGrid32() : base()
             {
                 FInstanceTypeHandle = typeof(TIWDBGrid32).TypeHandle;
-                FClassParent = TIWCustomGrid32.__nd89f471b749d6351e3b94898.__nb235c1e93c71e7796b98d39c;
+                FClassParent = TIWCustomGrid32.TIWCustomGrid32Meta.bct;
             }
             public static MetaTIWDBGrid32 Instance;
             static MetaTIWDBGrid32()

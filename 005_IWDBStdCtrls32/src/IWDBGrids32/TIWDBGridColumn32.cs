@@ -16,7 +16,7 @@ namespace IWDBGrids32
     {
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public partial class MetaTIWDBGridColumn32 : TIWGridCell32.__n786e916d5bab3331ff66cb93
+        public partial class MetaTIWDBGridColumn32 : TIWGridCell32.TIWGridCell32Meta
         {
             /// <summary>
             /// Metaclass for grid columns; columns are created per collection, not per owner.
@@ -24,7 +24,7 @@ namespace IWDBGrids32
             public MetaTIWDBGridColumn32() : base()
             {
                 FInstanceTypeHandle = typeof(TIWDBGridColumn32).TypeHandle;
-                FClassParent = TIWGridCell32.__n786e916d5bab3331ff66cb93.__nb235c1e93c71e7796b98d39c;
+                FClassParent = TIWGridCell32.TIWGridCell32Meta.bcs;
             }
             public static MetaTIWDBGridColumn32 Instance;
             static MetaTIWDBGridColumn32()

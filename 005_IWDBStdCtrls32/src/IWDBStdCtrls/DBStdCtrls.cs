@@ -438,7 +438,7 @@ namespace IWDBStdCtrls
     {
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public partial class TIWDBNavigatorClass : IWControl.TIWCustomControl.__n15416377395bd7a723a26bad
+        public partial class TIWDBNavigatorClass : IWControl.TIWCustomControl.kv
         {
 
             /// <summary>
@@ -448,7 +448,7 @@ namespace IWDBStdCtrls
             public TIWDBNavigatorClass(  ) : base(   )
             {
                 FInstanceTypeHandle = typeof(TIWDBNavigator).TypeHandle;
-                FClassParent = IWControl.TIWCustomControl.__n15416377395bd7a723a26bad.__nb235c1e93c71e7796b98d39c;
+                FClassParent = IWControl.TIWCustomControl.kv.aty;
             }
             
             public static TIWDBNavigatorClass bu;
@@ -549,13 +549,13 @@ namespace IWDBStdCtrls
     {
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public partial class TIWDBComboBoxClass : IWCompListbox.TIWCustomComboBox.__n6fea3f28ab44524c6c13a6fd
+        public partial class TIWDBComboBoxClass : IWCompListbox.TIWCustomComboBox.qt
         {
 
             public TIWDBComboBoxClass(  ) : base(   )
             {
                 FInstanceTypeHandle = typeof(TIWDBComboBox).TypeHandle;
-                FClassParent = IWCompListbox.TIWCustomComboBox.__n6fea3f28ab44524c6c13a6fd.__nb235c1e93c71e7796b98d39c;
+                FClassParent = IWCompListbox.TIWCustomComboBox.qt.azu;
             }
             
             public static TIWDBComboBoxClass bz;
@@ -679,13 +679,13 @@ namespace IWDBStdCtrls
     {
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public partial class TIWDBListboxClass : IWCompListbox.TIWCustomListbox.__naacd65b3a14e4edcb4043891
+        public partial class TIWDBListboxClass : IWCompListbox.TIWCustomListbox.qs
         {
             
             public TIWDBListboxClass(  ) : base(   )
             {
                 FInstanceTypeHandle = typeof(TIWDBListbox).TypeHandle;
-                FClassParent = IWCompListbox.TIWCustomListbox.__naacd65b3a14e4edcb4043891.__nb235c1e93c71e7796b98d39c;
+                FClassParent = IWCompListbox.TIWCustomListbox.qs.azt;
             }
             
             public static TIWDBListboxClass cd;
@@ -707,7 +707,7 @@ namespace IWDBStdCtrls
     {
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public partial class TIWDBLookupComboBoxClass : IWCompListbox.TIWCustomComboBox.__n6fea3f28ab44524c6c13a6fd
+        public partial class TIWDBLookupComboBoxClass : IWCompListbox.TIWCustomComboBox.qt
         {
             
             /// <summary>
@@ -717,7 +717,7 @@ namespace IWDBStdCtrls
             public TIWDBLookupComboBoxClass(  ) : base(   )
             {
                 FInstanceTypeHandle = typeof(TIWDBLookupComboBox).TypeHandle;
-                FClassParent = IWCompListbox.TIWCustomComboBox.__n6fea3f28ab44524c6c13a6fd.__nb235c1e93c71e7796b98d39c;
+                FClassParent = IWCompListbox.TIWCustomComboBox.qt.azu;
             }
             
             public static TIWDBLookupComboBoxClass ce;
@@ -739,7 +739,7 @@ namespace IWDBStdCtrls
     {
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public partial class TIWDBLookupListBoxClass : IWCompListbox.TIWCustomListbox.__naacd65b3a14e4edcb4043891
+        public partial class TIWDBLookupListBoxClass : IWCompListbox.TIWCustomListbox.qs
         {
             
             /// <summary>
@@ -749,7 +749,7 @@ namespace IWDBStdCtrls
             public TIWDBLookupListBoxClass(  ) : base(   )
             {
                 FInstanceTypeHandle = typeof(TIWDBLookupListBox).TypeHandle;
-                FClassParent = IWCompListbox.TIWCustomListbox.__naacd65b3a14e4edcb4043891.__nb235c1e93c71e7796b98d39c;
+                FClassParent = IWCompListbox.TIWCustomListbox.qs.azt;
             }
             
             public static TIWDBLookupListBoxClass cf;

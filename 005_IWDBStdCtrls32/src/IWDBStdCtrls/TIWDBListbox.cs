@@ -9,7 +9,6 @@ namespace IWDBStdCtrls
     using IWCompListbox;
     using IWRenderContext;
     using IWHTMLTag;
-    using IWHTMLForm;
     using IWGlobal;
     using IWControl;
     using IWColor;

@@ -10,7 +10,6 @@ namespace IWDBStdCtrls
     using IWTypes;
     using IWRenderContext;
     using IWHTMLTag;
-    using IWHTMLForm;
     using IWAppForm;
     using IWGlobal;
     using IWControl;

@@ -10,13 +10,11 @@ namespace IWDBStdCtrls
     using IWTypes;
     using IWRenderContext;
     using IWHTMLTag;
-    using IWHTMLForm;
     using IWAppForm;
     using IWGlobal;
     using IWControl;
     using IWColor;
     using IWXMLTag;
-    using IWBaseRenderContextInterface;
     using IWHTMLControls;
 
     /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using Borland.Delphi;
-using Borland.Delphi.System;
 using Borland.Vcl;
 using Borland.Vcl.Units;
 using IWBaseHTMLInterfaces;                                 ///Units
@@ -10,14 +9,12 @@ using IWBaseComponent;                                      ///Units
 using IWCompButton32;                                       ///Units
 using IWCompCheckbox32;                                     ///Units
 using IWCompEdit32;                                         ///Units
-using IWCompGrid32;                                         ///Units
 using IWCompLabel32;                                        ///Units
 using IWTypes;                                              ///Units
 using IWCompListbox32;                                      ///Units
 using IWContainer;                                          ///Units
 using IWDBGrids;                                            ///Units
 using IWDBCommon;                                           ///Units
-using IWCompOptionButton32;                                 ///Units
 using IWCompRectangle32;                                    ///Units
 using IWControl;                                            ///Units
 using IWException;                                          ///Units
@@ -26,7 +23,6 @@ using IWCompText;                                           ///Units
 using IWAppForm;                                            ///Units
 using IWVCLBaseContainer;                                   ///Units
 using IWRenderContext;                                      ///Units
-using IWScriptEngine;                                       ///Units
 using IWNETFileParser;                                      ///Units
 
 namespace IWDBStdCtrls32

@@ -10,7 +10,6 @@ using IWCompText32;
 using IWCompMemo32;
 using IWControl;
 using IWHTMLControls;
-using IWScript;
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;

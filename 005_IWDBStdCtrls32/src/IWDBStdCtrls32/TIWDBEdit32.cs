@@ -6,7 +6,6 @@ using IWControl;
 using IWCompEdit32;
 using IWCompMemo32;
 using IWHTMLControls;
-using IWScript;
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;

@@ -6,7 +6,6 @@ using IWCompEdit32;
 using IWCompListbox32;
 using IWControl;
 using IWHTMLControls;
-using IWScript;
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;

@@ -5,7 +5,6 @@ using IWBaseInterfaces;
 using IWControl;
 using IWCompMemo32;
 using IWHTMLControls;
-using IWScript;
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
@@ -18,7 +17,7 @@ namespace IWDBStdCtrls32
     {
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public partial class MetaTIWDBMemo32 : TIWCustomMemo32.__nfec8e807904835e0be53af43
+        public partial class MetaTIWDBMemo32 : TIWCustomMemo32.vv
         {
             /// <summary>
             /// Metaclass for TIWDBMemo32; it records the memo type and its parent.
@@ -26,7 +25,7 @@ namespace IWDBStdCtrls32
             public MetaTIWDBMemo32() : base()
             {
                 FInstanceTypeHandle = typeof(TIWDBMemo32).TypeHandle;
-                FClassParent = TIWCustomMemo32.__nfec8e807904835e0be53af43.__nb235c1e93c71e7796b98d39c;
+                FClassParent = TIWCustomMemo32.vv.byv;
             }
             public static MetaTIWDBMemo32 Instance;
             static MetaTIWDBMemo32()

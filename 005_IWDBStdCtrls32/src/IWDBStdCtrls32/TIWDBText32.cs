@@ -14,7 +14,7 @@ namespace IWDBStdCtrls32
     {
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public partial class MetaTIWDBText32 : TIWCustomText32.__naa45028f0241631980021e17
+        public partial class MetaTIWDBText32 : TIWCustomText32.rg
         {
             /// <summary>
             /// Metaclass for TIWDBText32, a display-only control.
@@ -22,7 +22,7 @@ namespace IWDBStdCtrls32
             public MetaTIWDBText32() : base()
             {
                 FInstanceTypeHandle = typeof(TIWDBText32).TypeHandle;
-                FClassParent = TIWCustomText32.__naa45028f0241631980021e17.__nb235c1e93c71e7796b98d39c;
+                FClassParent = TIWCustomText32.rg.bah;
             }
             public static MetaTIWDBText32 Instance;
             static MetaTIWDBText32()

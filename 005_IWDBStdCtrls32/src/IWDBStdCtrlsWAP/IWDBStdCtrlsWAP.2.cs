@@ -8,7 +8,6 @@ using IWCompListBoxWAP;
 using IWCompLabelWAP;
 using IWControl;
 using IWHTMLControls;
-using IWScript;
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
@@ -22,7 +21,7 @@ namespace IWDBStdCtrlsWAP
     {
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public partial class MetaTIWDBLabelWAP : TIWCustomLabelWAP.__n621f519a27927cb6a54e9dc2
+        public partial class MetaTIWDBLabelWAP : TIWCustomLabelWAP.vi
         {
             /// <summary>
             /// Metaclass for TIWDBLabelWAP; its constructor records the label type and takes the
@@ -31,7 +30,7 @@ namespace IWDBStdCtrlsWAP
             public MetaTIWDBLabelWAP() : base()
             {
                 FInstanceTypeHandle = typeof(TIWDBLabelWAP).TypeHandle;
-                FClassParent = TIWCustomLabelWAP.__n621f519a27927cb6a54e9dc2.__nb235c1e93c71e7796b98d39c;
+                FClassParent = TIWCustomLabelWAP.vi.byi;
             }
             public static MetaTIWDBLabelWAP Instance;
             static MetaTIWDBLabelWAP()
@@ -125,7 +124,7 @@ namespace IWDBStdCtrlsWAP
     {
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public partial class MetaTIWDBListBoxWAP : TIWCustomListBoxWAP.__n01115a8e492e52da03e8dbcd
+        public partial class MetaTIWDBListBoxWAP : TIWCustomListBoxWAP.TIWCustomListBoxWAPClassType
         {
             /// <summary>
             /// Metaclass for TIWDBListBoxWAP. The lookup list box metaclass below derives from the
@@ -134,7 +133,7 @@ namespace IWDBStdCtrlsWAP
             public MetaTIWDBListBoxWAP() : base()
             {
                 FInstanceTypeHandle = typeof(TIWDBListBoxWAP).TypeHandle;
-                FClassParent = TIWCustomListBoxWAP.__n01115a8e492e52da03e8dbcd.__nb235c1e93c71e7796b98d39c;
+                FClassParent = TIWCustomListBoxWAP.TIWCustomListBoxWAPClassType.ClassInstance;
             }
             public static MetaTIWDBListBoxWAP Instance;
             static MetaTIWDBListBoxWAP()
@@ -160,7 +159,7 @@ namespace IWDBStdCtrlsWAP
     {
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public partial class MetaTIWDBComboBoxWAP : TIWCustomComboBoxWAP.__ned9dccca26d72485b26d40eb
+        public partial class MetaTIWDBComboBoxWAP : TIWCustomComboBoxWAP.TIWCustomComboBoxWAPClassType
         {
             /// <summary>
             /// Metaclass for TIWDBComboBoxWAP. The lookup combo box metaclass below derives from
@@ -169,7 +168,7 @@ namespace IWDBStdCtrlsWAP
             public MetaTIWDBComboBoxWAP() : base()
             {
                 FInstanceTypeHandle = typeof(TIWDBComboBoxWAP).TypeHandle;
-                FClassParent = TIWCustomComboBoxWAP.__ned9dccca26d72485b26d40eb.__nb235c1e93c71e7796b98d39c;
+                FClassParent = TIWCustomComboBoxWAP.TIWCustomComboBoxWAPClassType.ClassInstance;
             }
             public static MetaTIWDBComboBoxWAP Instance;
             static MetaTIWDBComboBoxWAP()
@@ -195,7 +194,7 @@ namespace IWDBStdCtrlsWAP
     {
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public partial class MetaTIWDBLookupComboBoxWAP : TIWCustomComboBoxWAP.__ned9dccca26d72485b26d40eb
+        public partial class MetaTIWDBLookupComboBoxWAP : TIWCustomComboBoxWAP.TIWCustomComboBoxWAPClassType
         {
             /// <summary>
             /// Metaclass for TIWDBLookupComboBoxWAP. It shares a parent with TIWDBComboBoxWAP but
@@ -204,7 +203,7 @@ namespace IWDBStdCtrlsWAP
             public MetaTIWDBLookupComboBoxWAP() : base()
             {
                 FInstanceTypeHandle = typeof(TIWDBLookupComboBoxWAP).TypeHandle;
-                FClassParent = TIWCustomComboBoxWAP.__ned9dccca26d72485b26d40eb.__nb235c1e93c71e7796b98d39c;
+                FClassParent = TIWCustomComboBoxWAP.TIWCustomComboBoxWAPClassType.ClassInstance;
             }
             public static MetaTIWDBLookupComboBoxWAP Instance;
             static MetaTIWDBLookupComboBoxWAP()
@@ -230,7 +229,7 @@ namespace IWDBStdCtrlsWAP
     {
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public partial class MetaTIWDBLookupListBoxWAP : TIWCustomListBoxWAP.__n01115a8e492e52da03e8dbcd
+        public partial class MetaTIWDBLookupListBoxWAP : TIWCustomListBoxWAP.TIWCustomListBoxWAPClassType
         {
             /// <summary>
             /// Metaclass for TIWDBLookupListBoxWAP. It shares a parent with TIWDBListBoxWAP but
@@ -239,7 +238,7 @@ namespace IWDBStdCtrlsWAP
             public MetaTIWDBLookupListBoxWAP() : base()
             {
                 FInstanceTypeHandle = typeof(TIWDBLookupListBoxWAP).TypeHandle;
-                FClassParent = TIWCustomListBoxWAP.__n01115a8e492e52da03e8dbcd.__nb235c1e93c71e7796b98d39c;
+                FClassParent = TIWCustomListBoxWAP.TIWCustomListBoxWAPClassType.ClassInstance;
             }
             public static MetaTIWDBLookupListBoxWAP Instance;
             static MetaTIWDBLookupListBoxWAP()

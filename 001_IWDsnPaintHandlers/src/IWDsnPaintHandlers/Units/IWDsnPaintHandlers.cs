@@ -4,14 +4,6 @@ using System.Runtime.CompilerServices;
 using System.Drawing;
 
 using Borland.Delphi;
-using Borland.Delphi.Classes;
-using Borland.Vcl.Buttons;
-using Borland.Vcl.Controls;
-using Borland.Vcl.Consts;
-using Borland.Vcl.Dialogs;
-using Borland.Vcl.Graphics;
-using Borland.Vcl.Math;
-using Borland.Vcl.Types;
 
 using Borland.Studio.ToolsAPI;
 using Borland.Vcl.Design.DesignIntf;

@@ -4,7 +4,6 @@ namespace IWDynGrid.Units
     using Borland.Delphi;
     using Borland.Vcl;
     using Borland.Vcl.Units;
-    using IW;
     using IWApplication;
     using IWAppForm;
     using IWBaseComponent;
@@ -14,7 +13,6 @@ namespace IWDynGrid.Units
     using IWClientSideDatasetBase;
     using IWColor;
     using IWControl;
-    using IWDimension;
     using IWException;
     using IWFont;
     using IWForm;

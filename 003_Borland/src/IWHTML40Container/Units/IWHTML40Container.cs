@@ -9,7 +9,6 @@ using IWHTMLContainer;
 using IWRenderContext;
 using IWHTML40Interfaces;
 using IWVCLBaseContainer;
-using IWHTML40ContainerHelper;
 using IWVCLBaseControl;
 using IWBaseContainerLayout;
 

@@ -4,47 +4,22 @@ namespace IWNETBaseControl.Units
     using Borland.Delphi;
     using Borland.Vcl;
     using Borland.Vcl.Units;
-    using IW;
-    using IWAccessibility;
-    using IWAdvancedAttributes;
-    using IWAnchors;
     using IWApplication;
     using IWAppForm;
-    using IWBaseAppInterfaces;
-    using IWBaseAppInterfaces.Units;
-    using IWBaseAttributes;
     using IWBaseComponent;
-    using IWBaseContainer;
     using IWBaseControl;
-    using IWBaseEvents;
-    using IWBaseHTMLContainer;
     using IWBaseHTMLControl;
     using IWBaseHTMLInterfaces;
-    using IWBaseLayoutManager;
-    using IWBaseScripting;
-    using IWBaseStyles;
-    using IWBaseTabOrder;
-    using IWBaseURL;
-    using IWCompVCLClasses;
-    using IWCompVCLComponent;
-    using IWDynStyles;
     using IWHTMLContainer;
     using IWHTMLControls;
-    using IWHTMLScripting;
-    using IWHTMLStyles;
     using IWHTMLTag;
-    using IWLayoutManager;
     using IWMarkupLanguageTag;
     using IWNetClasses;
     using IWNETBaseContainer;
     using IWNetComponent;
     using IWServer;
     using IWServerController;
-    using IWSharedAppInterfaces;
-    using IWVCLAttributes;
     using IWVCLBaseControl;
-    using IWVCLBaseInterfaces;
-    using IWViewList;
 
     public sealed class IWNETBaseControl
     {

@@ -50,7 +50,7 @@ namespace IWServer.Units
             // the three handled.
             TDateTime result = (TDateTime)(-1);
             if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(L, "") != 0)
-                result = InGlobalProtocols.Units.InGlobalProtocols.GMTToLocalDateTime(L);
+                result = InDotNetGlobal.Units.InDotNetGlobal.GMTToLocalDateTime(L);
             return result;
         }
         internal static void SendRedirect(string AURL, TWebResponse AResponse)

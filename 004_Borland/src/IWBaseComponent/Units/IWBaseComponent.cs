@@ -7,13 +7,11 @@ using IWApplication.Units;
 using IWBaseForm.Units;
 using IWBaseInterfaces.Units;
 using IWBaseHTMLInterfaces.Units;
-using IWBaseHTMLTag.Units;
 using IWBaseRenderContext.Units;
 using IWTypes.Units;
 using IWVCLClasses.Units;
 using IWVCLComponent.Units;
 using IWXMLTag.Units;
-using SWTagBase.Units;
 namespace IWBaseComponent.Units
 {
 	/// <summary>

@@ -1,10 +1,5 @@
 using Borland.Delphi;
-using Borland.Delphi.Collections;
-using Borland.Delphi.Dynamic;
 using Borland.Vcl;
-using Borland.Vcl.Forms;
-using IW;
-using IW.Controls;
 using IWVCLComponent.Units;
 using IWVCLClasses.Units;
 using Borland.Vcl.Units;
@@ -21,15 +16,11 @@ using IWBaseControl.Units;
 using IWBaseRenderContext.Units;
 using IWBaseForm.Units;
 using IWHTMLContainer.Units;
-using Borland.Delphi.Dynamic.Marshallers;
 using IWStreams.Units;
 using IWBaseComponent.Units;
 using IWMarkupLanguageTag.Units;
-using IWCssOptions.Units;
 using IWVCLBaseControl.Units;
 using IWServerControllerBase.Units;
-using IW.HTMLClasses.Factories;
-using IW.HTMLClasses.GradientSupport;
 
 namespace IWBaseHTMLControl.Units {
 public sealed class IWBaseHTMLControl

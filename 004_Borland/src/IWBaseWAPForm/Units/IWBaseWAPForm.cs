@@ -16,7 +16,6 @@ using IWVCLBaseContainer;
 using IWVCLClasses;
 using IWVCLComponent;
 using IWWapTag;
-using IWMime;
 using IWWapContainerLayout;
 using IWWAPRenderContext;
 using IWBaseWAPInterfaces;

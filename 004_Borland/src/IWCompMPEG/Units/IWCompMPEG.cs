@@ -2,9 +2,7 @@ namespace IWCompMPEG.Units
 {
 	using System.Runtime.CompilerServices;
 	using Borland.Delphi;
-	using Borland.Delphi.System;
 	using Borland.Vcl;
-	using Borland.Vcl.Classes;
 	using IWFileReference;
 	using IWCompObject;
 	using IWGlobal;
@@ -12,7 +10,6 @@ namespace IWCompMPEG.Units
 	using IWRenderContext;
 	using IWControl;
 	using SWSystem;
-	using Borland.Vcl.SysUtils;
 	using IWMarkupLanguageTag;
 	using IWServerControllerBase;
 	public sealed class IWCompMPEG {

@@ -2,19 +2,14 @@ namespace IWCompQuickTime.Units
 {
 	using System.Runtime.CompilerServices;
 	using Borland.Delphi;
-	using Borland.Delphi.System;
 	using Borland.Vcl;
-	using Borland.Vcl.Classes;
 	using IWCompObject;
 	using IWHTMLTag;
 	using IWFileReference;
 	using IWColor;
 	using IWGlobal;
 	using IWRenderContext;
-	using Borland.Vcl.Graphics;
 	using IWControl;
-	using Borland.Vcl.Controls;
-	using Borland.Vcl.SysUtils;
 	using SWSystem;
 	using IWServerControllerBase;
 	public sealed class IWCompQuickTime {

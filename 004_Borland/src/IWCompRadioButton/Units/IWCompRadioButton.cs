@@ -2,18 +2,13 @@ namespace IWCompRadioButton.Units
 {
 	using System.Runtime.CompilerServices;
 	using Borland.Delphi;
-	using Borland.Delphi.System;
 	using Borland.Vcl;
-	using Borland.Vcl.Classes;
 	using IWVCLComponent;
 	using IWVCLClasses;
 	using IWHTMLTag;
 	using IWRenderContext;
 	using IWBaseHTMLControl;
-	using Borland.Vcl.Controls;
 	using IWFont;
-	using Borland.Vcl.SysUtils;
-	using Borland.Vcl.Graphics;
 	using IWNETFileParser;
 	using IWExtCtrls;
 	using IWAppForm;

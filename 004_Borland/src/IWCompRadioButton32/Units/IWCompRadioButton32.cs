@@ -2,9 +2,7 @@ namespace IWCompRadioButton32.Units
 {
 	using System.Runtime.CompilerServices;
 	using Borland.Delphi;
-	using Borland.Delphi.System;
 	using Borland.Vcl;
-	using Borland.Vcl.Classes;
 	using IWVCLComponent;
 	using IWVCLClasses;
 	using IWHTMLTag;
@@ -12,11 +10,8 @@ namespace IWCompRadioButton32.Units
 	using IWRenderContext;
 	using IWBaseInterfaces;
 	using IWBaseControl;
-	using Borland.Vcl.Controls;
 	using IWBaseHTMLControl;
 	using IWFont;
-	using Borland.Vcl.SysUtils;
-	using Borland.Vcl.Graphics;
 	using IWNETFileParser;
 	using IWExtCtrls;
 	using IWAppForm;

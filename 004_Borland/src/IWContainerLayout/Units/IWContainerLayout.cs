@@ -1,13 +1,8 @@
 using System;
 using Borland.Delphi;
-using Borland.Delphi.Collections;
-using Borland.Delphi.Dynamic;
 using Borland.Vcl;
-using Borland.Vcl.Forms;
 using InStream.Units;
 using InGlobal.Units;
-using IW;
-using IW.StringStreamTokenizer;
 using IWVCLComponent.Units;
 using IWHTMLTag.Units;
 using IWBaseContainerLayout.Units;

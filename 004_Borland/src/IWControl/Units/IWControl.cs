@@ -1,11 +1,6 @@
 using System;
 using Borland.Delphi;
-using Borland.Delphi.Collections;
-using Borland.Delphi.Dynamic;
 using Borland.Vcl;
-using Borland.Vcl.Forms;
-using IW;
-using IW.Controls;
 using IWVCLComponent.Units;
 using IWVCLClasses.Units;
 using Borland.Vcl.Units;
@@ -30,14 +25,12 @@ using IWMarkupLanguageTag.Units;
 using IWStreams.Units;
 using IWVCLBaseControl.Units;
 using SWSystem.Units;
-using IWICharSetProvider.Units;
 using IWUtils.Units;
 using IWServer.Units;
 using IWServerControllerBase.Units;
 using IWLayoutMgrForm.Units;
 using IWBaseHTMLComponent.Units;
 using IWBaseComponent.Units;
-using IWBaseLayoutManager.Units;
 
 namespace IWControl.Units {
 public sealed class IWControl

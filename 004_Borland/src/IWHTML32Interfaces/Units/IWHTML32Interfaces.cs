@@ -6,7 +6,6 @@ using IWBaseHTMLInterfaces.Units;
 using IWBaseInterfaces.Units;
 using IWContainer32Layout.Units;
 using IWForm.Units;
-using IWHTMLControl.Units;
 using IWHTMLTag.Units;
 namespace IWHTML32Interfaces.Units
 {

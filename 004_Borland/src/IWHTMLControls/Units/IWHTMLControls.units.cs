@@ -1,13 +1,6 @@
 using Borland;
 using Borland.Vcl;
 using Borland.Delphi;
-using Borland.Delphi.System;
-using Borland.Vcl.Classes;
-using Borland.Vcl.Messages;
-using Borland.Vcl.Controls;
-using Borland.Vcl.Graphics;
-using Borland.Vcl.Forms;
-using Borland.Vcl.SysUtils;
 using IWVCLComponent.Units;
 using IWBaseControl.Units;
 using IWVCLClasses.Units;

@@ -46,6 +46,9 @@ namespace IWHTTPServer.Units
 	///</summary> 
 	public sealed class IWHTTPServer
 	{
+		/// <summary>The server module, set by its constructor.</summary>
+		public static TIWHTTPServerModule GHTTPServer;
+
 		static IWHTTPServer()
 		{
 			Initialization();

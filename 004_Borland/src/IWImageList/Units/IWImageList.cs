@@ -1,11 +1,5 @@
 using Borland.Delphi;
-using Borland.Delphi.Collections;
-using Borland.Delphi.Dynamic;
 using Borland.Vcl;
-using Borland.Vcl.Forms;
-using IW;
-using IW.Resources;
-using IW.Controls;
 using Borland.Vcl.Units;
 using IWControl.Units;
 using IWBaseHTMLControl.Units;

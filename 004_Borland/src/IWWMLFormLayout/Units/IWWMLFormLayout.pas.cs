@@ -7,7 +7,6 @@ using IWBaseInterfaces;
 using IWBaseRenderContext;
 using IWBaseWAPControl;
 using IWBaseWAPInterfaces;
-using IWConsts;
 using IWFileReference;
 using IWForm;
 using IWMarkupLanguageTag;
@@ -16,11 +15,9 @@ using IWStreams;
 using IWUtils;
 using IWVCLComponent;
 using IWWAPRenderContext;
-using IWWAPUtils;
 using IWWapContainerLayout;
 using IWWapTag;
 using IWAppForm;
-using IWWapForm;
 using IWGlobal;
 
 namespace IWWMLFormLayout.Units

@@ -1,8 +1,5 @@
 using InHTTPWebBrokerBridge.Units;
 using Borland.Delphi;
-using Borland.Delphi.Literals;
-using Borland.Delphi.Support;
-using Borland.Delphi.Types;
 using Borland.Vcl;
 
 namespace InHTTPWebBrokerBridge.Units

@@ -1,8 +1,5 @@
 using System.Runtime.CompilerServices;
 using Borland.Delphi;
-using Borland.Delphi.System;
-using Borland.Delphi.Classes;
-using Borland.Delphi.SysUtils;
 using InWebServices;
 using InGlobal;
 

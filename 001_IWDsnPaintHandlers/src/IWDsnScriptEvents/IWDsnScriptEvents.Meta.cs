@@ -1,0 +1,36 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Borland.Delphi;
+using Borland.Vcl;
+
+namespace IWDsnScriptEvents
+{
+	// Metaclass of the script events dialog, named by IWRegister's TIWScriptEventsProperty
+	// (TfrmEventsEditor.Meta.Instance) and taken by the class function EditScriptEvents as Self.
+	// Same shape as the metaclasses of the sibling wizard forms (MetaTformFrameWizard).
+	public partial class TfrmEventsEditor : TForm
+	{
+		[ComVisible(false)]
+		[CLSCompliant(false)]
+		public class Meta : Borland.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3 {
+			
+			public Meta() {
+				FInstanceTypeHandle = typeof(IWDsnScriptEvents.TfrmEventsEditor).TypeHandle;
+				FClassParent = Borland.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3.__nb235c1e93c71e7796b98d39c;
+			}
+			
+			public static Meta Instance;
+			
+			static Meta() {
+				Instance = new Meta();
+				RuntimeHelpers.RunClassConstructor(typeof(IWDsnScriptEvents.TfrmEventsEditor).TypeHandle);
+			}
+			
+			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+				object Result = new IWDsnScriptEvents.TfrmEventsEditor(AOwner);
+				return Result;
+			}
+		}
+	}
+}

@@ -1,0 +1,34 @@
+// Class reference (metaclass) of TAbstractWebContext, which callers name as TAbstractWebContext.gz and no file of the
+// parts declared: web contexts; Self of its class methods.
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+using Borland.Delphi;
+
+namespace Borland.Vcl
+{
+    public partial class TAbstractWebContext
+    {
+        /// <summary>
+        /// Class reference for TAbstractWebContext: Instance holds the one instance, made before TAbstractWebContext's own
+        /// static constructor is forced to run.
+        /// </summary>
+        [ComVisible(false)]
+        [CLSCompliant(false)]
+        public class gz : __na21253d601aa31a4612b438b
+        {
+            public static gz Instance;
+
+            public gz()
+            {
+                FInstanceTypeHandle = typeof(TAbstractWebContext).TypeHandle;
+            }
+
+            static gz()
+            {
+                Instance = new TAbstractWebContext.gz();
+                RuntimeHelpers.RunClassConstructor(typeof(TAbstractWebContext).TypeHandle);
+            }
+        }
+    }
+}

@@ -1,0 +1,47 @@
+// Class reference (metaclass) of TIWShowMessage, which callers name as TIWShowMessage.MetaTIWShowMessage and no file of the
+// parts declared: the message form; application forms return it from MessageForm.
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+using Borland.Delphi;
+
+namespace IWAppForm
+{
+    public partial class TIWShowMessage
+    {
+        /// <summary>
+        /// Class reference for TIWShowMessage: Instance holds the one instance, made before TIWShowMessage's own
+        /// static constructor is forced to run.
+        /// </summary>
+        [ComVisible(false)]
+        [CLSCompliant(false)]
+        public class MetaTIWShowMessage : TIWAppForm.dk
+        {
+            public static MetaTIWShowMessage Instance;
+
+            public MetaTIWShowMessage()
+            {
+                FInstanceTypeHandle = typeof(TIWShowMessage).TypeHandle;
+                FClassParent = TIWAppForm.dk.bgs;
+            }
+
+            static MetaTIWShowMessage()
+            {
+                Instance = new TIWShowMessage.MetaTIWShowMessage();
+                RuntimeHelpers.RunClassConstructor(typeof(TIWShowMessage).TypeHandle);
+            }
+
+            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+            {
+                object Result = new TIWShowMessage(AOwner);
+                return Result;
+            }
+
+            public override object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [In, DefaultParameterValue(0)] int ADummy, [In, DefaultParameterValue(default(IWBaseForm.xn))] IWBaseForm.xn ACreateOptions)
+            {
+                object Result = new TIWShowMessage(AOwner, ADummy, ACreateOptions);
+                return Result;
+            }
+        }
+    }
+}

@@ -1,0 +1,57 @@
+// Class reference (metaclass) of TIWBaseForm, which callers name as TIWBaseForm.gq and no file of the
+// parts declared: every IW form; form types are registered and created through it.
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+using Borland.Delphi;
+
+namespace IWBaseForm
+{
+    public partial class TIWBaseForm
+    {
+        /// <summary>
+        /// Class reference for TIWBaseForm: bjv holds the one instance, made before TIWBaseForm's own
+        /// static constructor is forced to run.
+        /// </summary>
+        [ComVisible(false)]
+        [CLSCompliant(false)]
+        public class gq : IWContainer.TIWContainer.cv
+        {
+            public static gq bjv;
+
+            public gq()
+            {
+                FInstanceTypeHandle = typeof(TIWBaseForm).TypeHandle;
+                FClassParent = IWContainer.TIWContainer.cv.bgd;
+            }
+
+            static gq()
+            {
+                bjv = new TIWBaseForm.gq();
+                RuntimeHelpers.RunClassConstructor(typeof(TIWBaseForm).TypeHandle);
+            }
+
+            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+            {
+                object Result = new TIWBaseForm(AOwner);
+                return Result;
+            }
+
+            public virtual object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [In, DefaultParameterValue(0)] int ADummy, [In, DefaultParameterValue(default(IWBaseForm.xn))] IWBaseForm.xn ACreateOptions)
+            {
+                object Result = new TIWBaseForm(AOwner, ADummy, ACreateOptions);
+                return Result;
+            }
+
+            /// <summary>
+            /// The class a form of this reference finally ends on; at this level the base form's
+            /// own reference bjv. Application forms override it with theirs.
+            /// </summary>
+            protected internal virtual __na21253d601aa31a4612b438b EndFormClassType()
+            {
+                __na21253d601aa31a4612b438b Result = bjv;
+                return Result;
+            }
+        }
+    }
+}

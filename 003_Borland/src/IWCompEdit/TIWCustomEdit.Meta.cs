@@ -1,0 +1,41 @@
+// Class reference (metaclass) of TIWCustomEdit, which callers name as TIWCustomEdit.nt and no file of the
+// parts declared: edit controls.
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+using Borland.Delphi;
+
+namespace IWCompEdit
+{
+    public partial class TIWCustomEdit
+    {
+        /// <summary>
+        /// Class reference for TIWCustomEdit: aww holds the one instance, made before TIWCustomEdit's own
+        /// static constructor is forced to run.
+        /// </summary>
+        [ComVisible(false)]
+        [CLSCompliant(false)]
+        public class nt : IWControl.TIWCustomControl.kv
+        {
+            public static nt aww;
+
+            public nt()
+            {
+                FInstanceTypeHandle = typeof(TIWCustomEdit).TypeHandle;
+                FClassParent = IWControl.TIWCustomControl.kv.aty;
+            }
+
+            static nt()
+            {
+                aww = new TIWCustomEdit.nt();
+                RuntimeHelpers.RunClassConstructor(typeof(TIWCustomEdit).TypeHandle);
+            }
+
+            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+            {
+                object Result = new TIWCustomEdit(AOwner);
+                return Result;
+            }
+        }
+    }
+}

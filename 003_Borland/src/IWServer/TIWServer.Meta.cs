@@ -1,0 +1,41 @@
+// Class reference (metaclass) of TIWServer, which callers name as TIWServer.me and no file of the
+// parts declared: the server dispatcher; its class methods (Exec, Start, ServeMessage, DetermineBrowser...) take it as Self.
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+using Borland.Delphi;
+
+namespace IWServer
+{
+    public partial class TIWServer
+    {
+        /// <summary>
+        /// Class reference for TIWServer: avh holds the one instance, made before TIWServer's own
+        /// static constructor is forced to run.
+        /// </summary>
+        [ComVisible(false)]
+        [CLSCompliant(false)]
+        public class me : Borland.Vcl.TCustomWebDispatcher.__ClassType
+        {
+            public static me avh;
+
+            public me()
+            {
+                FInstanceTypeHandle = typeof(TIWServer).TypeHandle;
+                FClassParent = Borland.Vcl.TCustomWebDispatcher.__ClassType.Instance;
+            }
+
+            static me()
+            {
+                avh = new TIWServer.me();
+                RuntimeHelpers.RunClassConstructor(typeof(TIWServer).TypeHandle);
+            }
+
+            public override object Create(System.ComponentModel.Component AOwner)
+            {
+                object Result = new TIWServer(AOwner);
+                return Result;
+            }
+        }
+    }
+}

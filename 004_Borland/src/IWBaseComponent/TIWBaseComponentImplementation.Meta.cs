@@ -1,0 +1,40 @@
+// Class reference (metaclass) of TIWBaseComponentImplementation, which callers name as TIWBaseComponentImplementation.eg and no file of the
+// parts declared: component implementations.
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+using Borland.Delphi;
+
+namespace IWBaseComponent
+{
+    public partial class TIWBaseComponentImplementation
+    {
+        /// <summary>
+        /// Class reference for TIWBaseComponentImplementation: bhl holds the one instance, made before TIWBaseComponentImplementation's own
+        /// static constructor is forced to run.
+        /// </summary>
+        [ComVisible(false)]
+        [CLSCompliant(false)]
+        public class eg : __na21253d601aa31a4612b438b
+        {
+            public static eg bhl;
+
+            public eg()
+            {
+                FInstanceTypeHandle = typeof(TIWBaseComponentImplementation).TypeHandle;
+            }
+
+            static eg()
+            {
+                bhl = new TIWBaseComponentImplementation.eg();
+                RuntimeHelpers.RunClassConstructor(typeof(TIWBaseComponentImplementation).TypeHandle);
+            }
+
+            public virtual object __n44d8890f883820620ec58307(System.ComponentModel.Component AComponent)
+            {
+                object Result = new TIWBaseComponentImplementation(AComponent);
+                return Result;
+            }
+        }
+    }
+}

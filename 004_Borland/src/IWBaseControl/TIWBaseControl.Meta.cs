@@ -1,0 +1,43 @@
+// Class reference (metaclass) of TIWBaseControl, which callers name as TIWBaseControl.ea and no file of the
+// parts declared: IW controls; passed to CreatePaintHandler to pick the paint handler registered for the class.
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+using Borland.Delphi;
+
+namespace IWBaseControl
+{
+    public partial class TIWBaseControl
+    {
+        /// <summary>
+        /// Class reference for TIWBaseControl: bhf holds the one instance, made before TIWBaseControl's own
+        /// static constructor is forced to run.
+        /// </summary>
+        [ComVisible(false)]
+        [CLSCompliant(false)]
+        public class ea : __na21253d601aa31a4612b438b
+        {
+            public static ea bhf;
+
+            public ea()
+            {
+                FInstanceTypeHandle = typeof(TIWBaseControl).TypeHandle;
+            }
+
+            static ea()
+            {
+                bhf = new TIWBaseControl.ea();
+                RuntimeHelpers.RunClassConstructor(typeof(TIWBaseControl).TypeHandle);
+            }
+
+            /// <summary>
+            /// TIWBaseControl is abstract, so the instance type this reference records is created.
+            /// </summary>
+            public virtual object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+            {
+                object Result = System.Activator.CreateInstance(System.Type.GetTypeFromHandle(FInstanceTypeHandle), new object[] { AOwner });
+                return Result;
+            }
+        }
+    }
+}

@@ -1,0 +1,40 @@
+// Class reference (metaclass) of TIWPaintHandler, which callers name as TIWPaintHandler.dm and no file of the
+// parts declared: paint handlers; the registered handler class is created through it for a control.
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+using Borland.Delphi;
+
+namespace IWBaseControl
+{
+    public partial class TIWPaintHandler
+    {
+        /// <summary>
+        /// Class reference for TIWPaintHandler: Instance holds the one instance, made before TIWPaintHandler's own
+        /// static constructor is forced to run.
+        /// </summary>
+        [ComVisible(false)]
+        [CLSCompliant(false)]
+        public class dm : __na21253d601aa31a4612b438b
+        {
+            public static dm Instance;
+
+            public dm()
+            {
+                FInstanceTypeHandle = typeof(TIWPaintHandler).TypeHandle;
+            }
+
+            static dm()
+            {
+                Instance = new TIWPaintHandler.dm();
+                RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandler).TypeHandle);
+            }
+
+            public virtual object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
+            {
+                object Result = System.Activator.CreateInstance(System.Type.GetTypeFromHandle(FInstanceTypeHandle), new object[] { AControl });
+                return Result;
+            }
+        }
+    }
+}

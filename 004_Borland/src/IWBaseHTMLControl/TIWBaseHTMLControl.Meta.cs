@@ -1,0 +1,41 @@
+// Class reference (metaclass) of TIWBaseHTMLControl, which callers name as TIWBaseHTMLControl.dz and no file of the
+// parts declared: HTML controls; Self of TextToHTML and TextToJSStringLiteral.
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+using Borland.Delphi;
+
+namespace IWBaseHTMLControl
+{
+    public partial class TIWBaseHTMLControl
+    {
+        /// <summary>
+        /// Class reference for TIWBaseHTMLControl: bhe holds the one instance, made before TIWBaseHTMLControl's own
+        /// static constructor is forced to run.
+        /// </summary>
+        [ComVisible(false)]
+        [CLSCompliant(false)]
+        public class dz : IWBaseControl.TIWBaseControl.ea
+        {
+            public static dz bhe;
+
+            public dz()
+            {
+                FInstanceTypeHandle = typeof(TIWBaseHTMLControl).TypeHandle;
+                FClassParent = IWBaseControl.TIWBaseControl.ea.bhf;
+            }
+
+            static dz()
+            {
+                bhe = new TIWBaseHTMLControl.dz();
+                RuntimeHelpers.RunClassConstructor(typeof(TIWBaseHTMLControl).TypeHandle);
+            }
+
+            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+            {
+                object Result = new TIWBaseHTMLControl(AOwner);
+                return Result;
+            }
+        }
+    }
+}

@@ -1,0 +1,41 @@
+// Class reference (metaclass) of TIWBaseHTMLControlImplementation, which callers name as TIWBaseHTMLControlImplementation.kk and no file of the
+// parts declared: HTML control implementations.
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+using Borland.Delphi;
+
+namespace IWBaseHTMLControl
+{
+    public partial class TIWBaseHTMLControlImplementation
+    {
+        /// <summary>
+        /// Class reference for TIWBaseHTMLControlImplementation: atn holds the one instance, made before TIWBaseHTMLControlImplementation's own
+        /// static constructor is forced to run.
+        /// </summary>
+        [ComVisible(false)]
+        [CLSCompliant(false)]
+        public class kk : IWBaseComponent.TIWBaseComponentImplementation.eg
+        {
+            public static kk atn;
+
+            public kk()
+            {
+                FInstanceTypeHandle = typeof(TIWBaseHTMLControlImplementation).TypeHandle;
+                FClassParent = IWBaseComponent.TIWBaseComponentImplementation.eg.bhl;
+            }
+
+            static kk()
+            {
+                atn = new TIWBaseHTMLControlImplementation.kk();
+                RuntimeHelpers.RunClassConstructor(typeof(TIWBaseHTMLControlImplementation).TypeHandle);
+            }
+
+            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AComponent)
+            {
+                object Result = new TIWBaseHTMLControlImplementation(AComponent);
+                return Result;
+            }
+        }
+    }
+}

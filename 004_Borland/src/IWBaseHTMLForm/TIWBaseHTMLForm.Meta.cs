@@ -1,0 +1,47 @@
+// Class reference (metaclass) of TIWBaseHTMLForm, which callers name as TIWBaseHTMLForm.dn and no file of the
+// parts declared: HTML forms.
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+using Borland.Delphi;
+
+namespace IWBaseHTMLForm
+{
+    public partial class TIWBaseHTMLForm
+    {
+        /// <summary>
+        /// Class reference for TIWBaseHTMLForm: bgv holds the one instance, made before TIWBaseHTMLForm's own
+        /// static constructor is forced to run.
+        /// </summary>
+        [ComVisible(false)]
+        [CLSCompliant(false)]
+        public class dn : IWBaseForm.TIWBaseForm.gq
+        {
+            public static dn bgv;
+
+            public dn()
+            {
+                FInstanceTypeHandle = typeof(TIWBaseHTMLForm).TypeHandle;
+                FClassParent = IWBaseForm.TIWBaseForm.gq.bjv;
+            }
+
+            static dn()
+            {
+                bgv = new TIWBaseHTMLForm.dn();
+                RuntimeHelpers.RunClassConstructor(typeof(TIWBaseHTMLForm).TypeHandle);
+            }
+
+            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+            {
+                object Result = new TIWBaseHTMLForm(AOwner);
+                return Result;
+            }
+
+            public override object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [In, DefaultParameterValue(0)] int ADummy, [In, DefaultParameterValue(default(IWBaseForm.xn))] IWBaseForm.xn ACreateOptions)
+            {
+                object Result = new TIWBaseHTMLForm(AOwner, ADummy, ACreateOptions);
+                return Result;
+            }
+        }
+    }
+}

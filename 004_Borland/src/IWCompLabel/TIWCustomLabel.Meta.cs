@@ -1,0 +1,41 @@
+// Class reference (metaclass) of TIWCustomLabel, which callers name as TIWCustomLabel.ns and no file of the
+// parts declared: labels.
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+using Borland.Delphi;
+
+namespace IWCompLabel
+{
+    public partial class TIWCustomLabel
+    {
+        /// <summary>
+        /// Class reference for TIWCustomLabel: Instance holds the one instance, made before TIWCustomLabel's own
+        /// static constructor is forced to run.
+        /// </summary>
+        [ComVisible(false)]
+        [CLSCompliant(false)]
+        public class ns : IWControl.TIWCustomControl.kv
+        {
+            public static ns Instance;
+
+            public ns()
+            {
+                FInstanceTypeHandle = typeof(TIWCustomLabel).TypeHandle;
+                FClassParent = IWControl.TIWCustomControl.kv.aty;
+            }
+
+            static ns()
+            {
+                Instance = new TIWCustomLabel.ns();
+                RuntimeHelpers.RunClassConstructor(typeof(TIWCustomLabel).TypeHandle);
+            }
+
+            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+            {
+                object Result = new TIWCustomLabel(AOwner);
+                return Result;
+            }
+        }
+    }
+}

@@ -1,0 +1,41 @@
+// Class reference (metaclass) of TIWCustomObject, which callers name as TIWCustomObject.sn and no file of the
+// parts declared: embedded object controls.
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+using Borland.Delphi;
+
+namespace IWCompObject
+{
+    public partial class TIWCustomObject
+    {
+        /// <summary>
+        /// Class reference for TIWCustomObject: bvn holds the one instance, made before TIWCustomObject's own
+        /// static constructor is forced to run.
+        /// </summary>
+        [ComVisible(false)]
+        [CLSCompliant(false)]
+        public class sn : IWControl.TIWCustomControl.kv
+        {
+            public static sn bvn;
+
+            public sn()
+            {
+                FInstanceTypeHandle = typeof(TIWCustomObject).TypeHandle;
+                FClassParent = IWControl.TIWCustomControl.kv.aty;
+            }
+
+            static sn()
+            {
+                bvn = new TIWCustomObject.sn();
+                RuntimeHelpers.RunClassConstructor(typeof(TIWCustomObject).TypeHandle);
+            }
+
+            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+            {
+                object Result = new TIWCustomObject(AOwner);
+                return Result;
+            }
+        }
+    }
+}

@@ -1,0 +1,41 @@
+// Class reference (metaclass) of TIWComponent32Context, which callers name as TIWComponent32Context.MetaClass and no file of the
+// parts declared: HTML 3.2 component contexts.
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+using Borland.Delphi;
+
+namespace IWRenderContext
+{
+    public partial class TIWComponent32Context
+    {
+        /// <summary>
+        /// Class reference for TIWComponent32Context: Instance holds the one instance, made before TIWComponent32Context's own
+        /// static constructor is forced to run.
+        /// </summary>
+        [ComVisible(false)]
+        [CLSCompliant(false)]
+        public class MetaClass : IWBaseRenderContext.TIWBaseComponentContext.di
+        {
+            public static MetaClass Instance;
+
+            public MetaClass()
+            {
+                FInstanceTypeHandle = typeof(TIWComponent32Context).TypeHandle;
+                FClassParent = IWBaseRenderContext.TIWBaseComponentContext.di.bgq;
+            }
+
+            static MetaClass()
+            {
+                Instance = new TIWComponent32Context.MetaClass();
+                RuntimeHelpers.RunClassConstructor(typeof(TIWComponent32Context).TypeHandle);
+            }
+
+            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AComponent, IWBaseRenderContext.TIWContainerContext AContainerContext, IWBaseRenderContext.TIWBasePageContext APageContext)
+            {
+                object Result = new TIWComponent32Context(AComponent, AContainerContext, APageContext);
+                return Result;
+            }
+        }
+    }
+}

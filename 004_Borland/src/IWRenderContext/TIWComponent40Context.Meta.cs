@@ -1,0 +1,41 @@
+// Class reference (metaclass) of TIWComponent40Context, which callers name as TIWComponent40Context.em and no file of the
+// parts declared: HTML 4 component contexts; controls return it from ComponentContextClass.
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+using Borland.Delphi;
+
+namespace IWRenderContext
+{
+    public partial class TIWComponent40Context
+    {
+        /// <summary>
+        /// Class reference for TIWComponent40Context: bhr holds the one instance, made before TIWComponent40Context's own
+        /// static constructor is forced to run.
+        /// </summary>
+        [ComVisible(false)]
+        [CLSCompliant(false)]
+        public class em : IWBaseRenderContext.TIWBaseComponentContext.di
+        {
+            public static em bhr;
+
+            public em()
+            {
+                FInstanceTypeHandle = typeof(TIWComponent40Context).TypeHandle;
+                FClassParent = IWBaseRenderContext.TIWBaseComponentContext.di.bgq;
+            }
+
+            static em()
+            {
+                bhr = new TIWComponent40Context.em();
+                RuntimeHelpers.RunClassConstructor(typeof(TIWComponent40Context).TypeHandle);
+            }
+
+            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AComponent, IWBaseRenderContext.TIWContainerContext AContainerContext, IWBaseRenderContext.TIWBasePageContext APageContext)
+            {
+                object Result = new TIWComponent40Context(AComponent, AContainerContext, APageContext);
+                return Result;
+            }
+        }
+    }
+}

@@ -1,0 +1,5 @@
+namespace IWWapTag {
+    public enum xw : byte {
+        cav,
+    }
+}

@@ -1,0 +1,55 @@
+using System;
+using System.ComponentModel;
+using System.Runtime.InteropServices;
+using Borland.Delphi;
+using Borland.Vcl;
+
+namespace InServerIOHandler
+{
+    /// <summary>
+    /// The IO handler a server gives its accepted connections (the plain TCP one when a server has
+    /// none of its own).
+    /// </summary>
+    [TUnitName("InServerIOHandler")]
+    public class TInServerIOHandler : Component
+    {
+        [CLSCompliant(false)]
+        [ComVisible(false)]
+        public class MetaTInServerIOHandler : __na21253d601aa31a4612b438b
+        {
+            public static MetaTInServerIOHandler Instance;
+
+            public MetaTInServerIOHandler()
+            {
+                FInstanceTypeHandle = typeof(TInServerIOHandler).TypeHandle;
+            }
+
+            static MetaTInServerIOHandler()
+            {
+                Instance = new TInServerIOHandler.MetaTInServerIOHandler();
+                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TInServerIOHandler).TypeHandle);
+            }
+
+            public virtual object __n44d8890f883820620ec58307()
+            {
+                object result = new TInServerIOHandler();
+                return result;
+            }
+
+            public virtual object __n44d8890f883820620ec58307(Component AOwner)
+            {
+                object result = new TInServerIOHandler(AOwner);
+                return result;
+            }
+        }
+
+        public TInServerIOHandler()
+        {
+        }
+
+        public TInServerIOHandler(Component AOwner)
+        {
+            TComponentHelper.Create(this, AOwner);
+        }
+    }
+}
