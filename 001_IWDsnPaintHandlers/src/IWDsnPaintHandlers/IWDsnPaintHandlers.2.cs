@@ -61,18 +61,18 @@ namespace IWDsnPaintHandlers
 			// horizontal mode, a 20-pixel ImageWidth steps x by 22 per visible button.
 			switch (AXControl.Orientation)
 			{
-				case TIWOrientation.otHorizontal:
+				case TIWOrientation.orHorizontal:
 					VInc = AXControl.ImageWidth + 2;
 					HInc = 0;
 					break;
 
-				case TIWOrientation.otVertical:
+				case TIWOrientation.orVertical:
 					VInc = 0;
 					HInc = AXControl.ImageHeight + 2;
 					break;
 			}
 
-			if ((AXControl.VisibleButtons & IWCSStdCtrls.TIWCSNavButtons.FIRST_BUTTON) != 0)
+			if ((AXControl.VisibleButtons & TButtonSet.nbFirst) != 0)
 			{
 				R = DrawButton(Borland.Vcl.Units.Types.Rect(x, y, x + AXControl.ImageWidth, y + AXControl.ImageHeight), x, false, false);
 				DrawArrow(Borland.Vcl.Units.Types.Rect(R.Left + 3, R.Top + 3, R.Right - 3, R.Bottom - 4),
@@ -83,7 +83,7 @@ namespace IWDsnPaintHandlers
 				y = y + HInc;
 			}
 
-			if ((AXControl.VisibleButtons & TIWCSNavButtons.PREVIOUS_BUTTON) != 0)
+			if ((AXControl.VisibleButtons & TButtonSet.nbPrior) != 0)
 			{
 				R = DrawButton(Borland.Vcl.Units.Types.Rect(x, y, x + AXControl.ImageWidth, y + AXControl.ImageHeight), x, false, false);
 				DrawArrow(Borland.Vcl.Units.Types.Rect(R.Left + 3, R.Top + 3, R.Right - 3, R.Bottom - 4),
@@ -92,7 +92,7 @@ namespace IWDsnPaintHandlers
 				y = y + HInc;
 			}
 
-			if ((AXControl.VisibleButtons & TIWCSNavButtons.NEXT_BUTTON) != 0)
+			if ((AXControl.VisibleButtons & TButtonSet.nbNext) != 0)
 			{
 				R = DrawButton(Borland.Vcl.Units.Types.Rect(x, y, x + AXControl.ImageWidth, y + AXControl.ImageHeight), x, false, false);
 				DrawArrow(Borland.Vcl.Units.Types.Rect(R.Left + 3, R.Top + 3, R.Right - 3, R.Bottom - 4), IWDsnPaint.TArrowDirection.adRight);
@@ -100,7 +100,7 @@ namespace IWDsnPaintHandlers
 				y = y + HInc;
 			}
 
-			if ((AXControl.VisibleButtons & TIWCSNavButtons.LAST_BUTTON) != 0)
+			if ((AXControl.VisibleButtons & TButtonSet.nbLast) != 0)
 			{
 				R = DrawButton(Borland.Vcl.Units.Types.Rect(x, y, x + AXControl.ImageWidth, y + AXControl.ImageHeight), x, false, false);
 				DrawArrow(Borland.Vcl.Units.Types.Rect(R.Left + 3, R.Top + 3, R.Right - 3, R.Bottom - 4), IWDsnPaint.TArrowDirection.adRight);
@@ -110,7 +110,7 @@ namespace IWDsnPaintHandlers
 				y = y + HInc;
 			}
 
-			if ((AXControl.VisibleButtons & TIWCSNavButtons.ADD_BUTTON) != 0)
+			if ((AXControl.VisibleButtons & TButtonSet.nbInsert) != 0)
 			{
 				R = DrawButton(Borland.Vcl.Units.Types.Rect(x, y, x + AXControl.ImageWidth, y + AXControl.ImageHeight), x, false, false);
 
@@ -124,7 +124,7 @@ namespace IWDsnPaintHandlers
 				y = y + HInc;
 			}
 
-			if ((AXControl.VisibleButtons & TIWCSNavButtons.DELETE_BUTTON) != 0)
+			if ((AXControl.VisibleButtons & TButtonSet.nbDelete) != 0)
 			{
 				R = DrawButton(Borland.Vcl.Units.Types.Rect(x, y, x + AXControl.ImageWidth, y + AXControl.ImageHeight), x, false, false);
 				BC = this.ControlCanvas;
@@ -134,7 +134,7 @@ namespace IWDsnPaintHandlers
 				y = y + HInc;
 			}
 
-			if ((AXControl.VisibleButtons & TIWCSNavButtons.EDIT_BUTTON) != 0)
+			if ((AXControl.VisibleButtons & TButtonSet.nbEdit) != 0)
 			{
 				R = DrawButton(Borland.Vcl.Units.Types.Rect(x, y, x + AXControl.ImageWidth, y + AXControl.ImageHeight), x, false, false);
 				DrawArrow(Borland.Vcl.Units.Types.Rect(R.Left + 2, R.Top + 3, R.Right - 3, R.Bottom - 2), IWDsnPaint.TArrowDirection.adUp);
@@ -142,7 +142,7 @@ namespace IWDsnPaintHandlers
 				y = y + HInc;
 			}
 
-			if ((AXControl.VisibleButtons & TIWCSNavButtons.POST_BUTTON) != 0)
+			if ((AXControl.VisibleButtons & TButtonSet.nbPost) != 0)
 			{
 				R = DrawButton(Borland.Vcl.Units.Types.Rect(x, y, x + AXControl.ImageWidth, y + AXControl.ImageHeight), x, false, false);
 				BM = new Borland.Vcl.TBitmap();
@@ -164,7 +164,7 @@ namespace IWDsnPaintHandlers
 				y = y + HInc;
 			}
 
-			if ((AXControl.VisibleButtons & TIWCSNavButtons.CANCEL_BUTTON) != 0)
+			if ((AXControl.VisibleButtons & TButtonSet.nbCancel) != 0)
 			{
 				R = DrawButton(Borland.Vcl.Units.Types.Rect(x, y, x + AXControl.ImageWidth, y + AXControl.ImageHeight), x, false, false);
 				BM = new Borland.Vcl.TBitmap();
@@ -184,7 +184,7 @@ namespace IWDsnPaintHandlers
 				y = y + HInc;
 			}
 
-			if ((AXControl.VisibleButtons & TIWCSNavButtons.REFRESH_BUTTON) != 0)
+			if ((AXControl.VisibleButtons & TButtonSet.nbRefresh) != 0)
 			{
 				R = DrawButton(Borland.Vcl.Units.Types.Rect(x, y, x + AXControl.ImageWidth, y + AXControl.ImageHeight), x, false, false);
 				BM = new Borland.Vcl.TBitmap();
@@ -210,13 +210,13 @@ namespace IWDsnPaintHandlers
 			if (AXControl.Align == Borland.Vcl.TAlign.alNone)
 				switch (AXControl.Orientation)
 				{
-					case IWDBStdCtrls.TIWOrientation.otHorizontal:
+					case IWDBStdCtrls.TIWOrientation.orHorizontal:
 						// A horizontal strip with three visible buttons of ImageWidth 20 ends at x
 						// = 66, so the control becomes 66 pixels wide.
 						AXControl.Width = x;
 						break;
 
-					case IWDBStdCtrls.TIWOrientation.otVertical:
+					case IWDBStdCtrls.TIWOrientation.orVertical:
 						AXControl.Height = y;
 						break;
 				}
@@ -406,7 +406,7 @@ namespace IWDsnPaintHandlers
 
 			switch (AXControl.VAlign)
 			{
-				case TIWGridVAlign.vaCenter:
+				case TIWGridVAlign.vaMiddle:
 					// Centering here ignores BorderWidth, unlike the vaBottom and vaTop cases.
 					R.Top = ((this.Control.Height - R.Bottom)) / 2;
 					break;
@@ -467,7 +467,7 @@ namespace IWDsnPaintHandlers
 			Borland.Vcl.Units.Windows.InflateRect(ref R, -4, 0);
 			ButtonWithColor(this, IWColor.Units.IWColor.fromTColor(TColor.clBtnFace), this.ControlCanvas, R, "Browse...");
 			Draw3DBox(Borland.Vcl.Units.Types.Rect(0, Y, this.Control.Width - W, Y + H), 1, TColor.clSilver,
-				IWDsnPaint.TSidesSet.sdRight | IWDsnPaint.TSidesSet.sdBottom);
+				IWDsnPaint.TSidesSet.ssRight | IWDsnPaint.TSidesSet.ssBottom);
 			C.Brush.Style = TBrushStyle.bsSolid;
 			if ((IWColor.Units.IWColor.toTColor(AXControl.BGColor) != TColor.clDefault) &&
 				((uint)IWColor.Units.IWColor.toTColor(AXControl.BGColor) != uint.MaxValue))
@@ -591,30 +591,30 @@ namespace IWDsnPaintHandlers
 							// then an inner box inset by half the width and shaded on the left and
 							// top. Each box is half the border width thick.
 							R = Borland.Vcl.Units.Types.Rect(0, 0, this.Control.Width, this.Control.Height);
-							Draw3DBox(R, BorderWidth / 2, BrdColor, IWDsnPaint.TSidesSet.sdRight | IWDsnPaint.TSidesSet.sdBottom);
+							Draw3DBox(R, BorderWidth / 2, BrdColor, IWDsnPaint.TSidesSet.ssRight | IWDsnPaint.TSidesSet.ssBottom);
 							Borland.Vcl.Units.Windows.InflateRect(ref R, 0 - BorderWidth / 2, 0 - BorderWidth / 2);
-							Draw3DBox(R, BorderWidth / 2, BrdColor, IWDsnPaint.TSidesSet.sdLeft | IWDsnPaint.TSidesSet.sdTop);
+							Draw3DBox(R, BorderWidth / 2, BrdColor, IWDsnPaint.TSidesSet.ssLeft | IWDsnPaint.TSidesSet.ssTop);
 							break;
 						}
 
 					case TIWContainerBorderStyle.cbsRidge:
 						{
 							R = Borland.Vcl.Units.Types.Rect(0, 0, this.Control.Width, this.Control.Height);
-							Draw3DBox(R, BorderWidth, IWColor.Units.IWColor.toTColor(AXControl.BorderOptions.Color), IWDsnPaint.TSidesSet.sdRight | IWDsnPaint.TSidesSet.sdBottom);
+							Draw3DBox(R, BorderWidth, IWColor.Units.IWColor.toTColor(AXControl.BorderOptions.Color), IWDsnPaint.TSidesSet.ssRight | IWDsnPaint.TSidesSet.ssBottom);
 							break;
 						}
 
 					case TIWContainerBorderStyle.cbsInset:
 						{
 							R = Borland.Vcl.Units.Types.Rect(0, 0, this.Control.Width, this.Control.Height);
-							Draw3DBox(R, BorderWidth, IWColor.Units.IWColor.toTColor(AXControl.BorderOptions.Color), IWDsnPaint.TSidesSet.sdRight | IWDsnPaint.TSidesSet.sdBottom);
+							Draw3DBox(R, BorderWidth, IWColor.Units.IWColor.toTColor(AXControl.BorderOptions.Color), IWDsnPaint.TSidesSet.ssRight | IWDsnPaint.TSidesSet.ssBottom);
 							break;
 						}
 
 					case TIWContainerBorderStyle.cbsOutset:
 						{
 							R = Borland.Vcl.Units.Types.Rect(0, 0, this.Control.Width, this.Control.Height);
-							Draw3DBox(R, BorderWidth, IWColor.Units.IWColor.toTColor(AXControl.BorderOptions.Color), IWDsnPaint.TSidesSet.sdRight | IWDsnPaint.TSidesSet.sdBottom);
+							Draw3DBox(R, BorderWidth, IWColor.Units.IWColor.toTColor(AXControl.BorderOptions.Color), IWDsnPaint.TSidesSet.ssRight | IWDsnPaint.TSidesSet.ssBottom);
 							break;
 						}
 				}

@@ -34,11 +34,11 @@ namespace IWDsnPaintHandlers
             // axis; with 16-pixel images a horizontal navigator steps 22 pixels per button.
             switch (navigator.Orientation)
             {
-                case IWDBStdCtrls.TIWOrientation.woHorizontal:
+                case IWDBStdCtrls.TIWOrientation.orHorizontal:
                     deltaLeft = checked(navigator.ImageWidth + 6);
                     deltaTop = 0;
                     break;
-                case IWDBStdCtrls.TIWOrientation.woVertical:
+                case IWDBStdCtrls.TIWOrientation.orVertical:
                     deltaLeft = 0;
                     deltaTop = checked(navigator.ImageHeight + 6);
                     break;
@@ -92,10 +92,10 @@ namespace IWDsnPaintHandlers
             {
                 switch (navigator.Orientation)
                 {
-                    case IWDBStdCtrls.TIWOrientation.woHorizontal:
+                    case IWDBStdCtrls.TIWOrientation.orHorizontal:
                         ((Borland.Vcl.TControl)navigator).Width = left;
                         break;
-                    case IWDBStdCtrls.TIWOrientation.woVertical:
+                    case IWDBStdCtrls.TIWOrientation.orVertical:
                         ((Borland.Vcl.TControl)navigator).Height = top;
                         break;
                 }

@@ -62,7 +62,7 @@ namespace IWDsnPaintHandlers
                                 // unchecked.
                                 DrawResource(SWSystem.Units.SWSystem.iif(radioGroup.ItemIndex == index, "RadioButtonChecked", "RadioButtonUnchecked"), left, top);
                                 canvas.TextOut(checked(left + 14), top, radioGroup.Items.get_Strings(index));
-                                if (radioGroup.Layout == IWBaseHTMLControl.TIWRadioGroupLayout.rglVertical)
+                                if (radioGroup.Layout == IWBaseHTMLControl.TIWRadioGroupLayout.glVertical)
                                 {
                                     top = checked(top + rowHeight);
                                 }

@@ -56,7 +56,7 @@ namespace IWOctaneDSNTestWizard {
       // Path is GetProjectPath() joined directly with FormFile and ".pas"; no separator is added
       // here, so GetProjectPath must end with one. With FormFile "Unit1" the result ends in
       // "Unit1.pas".
-      string Result = IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.GetProjectPath() + IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.ProjectOptions.FormFile + ".pas";
+      string Result = global::IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.GetProjectPath() + global::IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.ProjectOptions.FormFile + ".pas";
       return Result;
     }
 
@@ -96,14 +96,14 @@ namespace IWOctaneDSNTestWizard {
     /// </summary>
     public IOTAFile NewImplSource(string ModuleIdent, string FormIdent, string AncestorIdent) {
       IOTAFile Result;
-      string S = IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.GetText("IW_TEST_UNIT");
+      string S = global::IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.GetText("IW_TEST_UNIT");
       // Replacement runs in sequence on the result of the step before, so a value that itself
       // contains a later placeholder such as "%unit%" would be replaced again.
-      S = Borland.Vcl.Units.SysUtils.StringReplace(S, "%project%", IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.ProjectOptions.ProjectFile, TReplaceFlags.rfReplaceAll | TReplaceFlags.rfIgnoreCase);
-      S = Borland.Vcl.Units.SysUtils.StringReplace(S, "%unit%", IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.ProjectOptions.FormUnit, TReplaceFlags.rfReplaceAll | TReplaceFlags.rfIgnoreCase);
+      S = Borland.Vcl.Units.SysUtils.StringReplace(S, "%project%", global::IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.ProjectOptions.ProjectFile, TReplaceFlags.rfReplaceAll | TReplaceFlags.rfIgnoreCase);
+      S = Borland.Vcl.Units.SysUtils.StringReplace(S, "%unit%", global::IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.ProjectOptions.FormUnit, TReplaceFlags.rfReplaceAll | TReplaceFlags.rfIgnoreCase);
       // Class placeholder gets a "T" prefix; with FormClass "IWTestCase1" the template receives
       // "TIWTestCase1".
-      S = Borland.Vcl.Units.SysUtils.StringReplace(S, "%classname%", "T" + IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.ProjectOptions.FormClass, TReplaceFlags.rfReplaceAll | TReplaceFlags.rfIgnoreCase);
+      S = Borland.Vcl.Units.SysUtils.StringReplace(S, "%classname%", "T" + global::IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.ProjectOptions.FormClass, TReplaceFlags.rfReplaceAll | TReplaceFlags.rfIgnoreCase);
       Result = new OTAFile(S);
       return Result;
     }
@@ -202,7 +202,7 @@ namespace IWOctaneDSNTestWizard {
     public IOTAModule get_Owner() {
       // Owner is the shared LProject, not a project passed in, so LProject must be set before the
       // IDE runs this creator.
-      IOTAModule Result = IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.LProject;
+      IOTAModule Result = global::IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.LProject;
       return Result;
     }
 
@@ -221,7 +221,7 @@ namespace IWOctaneDSNTestWizard {
     public string get_ImplFileName() {
       // Fixed name "IntraWeb.bdsdeploy" in the project folder; as with the unit creator,
       // GetProjectPath must supply the trailing separator.
-      string Result = IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.GetProjectPath() + "IntraWeb.bdsdeploy";
+      string Result = global::IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.GetProjectPath() + "IntraWeb.bdsdeploy";
       return Result;
     }
 
@@ -260,7 +260,7 @@ namespace IWOctaneDSNTestWizard {
       // "exe" is the only argument given to Format, so the "DEPLOY" template may hold at most one
       // format specifier and it must accept a string; any other specifier makes Format fail.
       string C = "exe";
-      string S = IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.GetText("DEPLOY");
+      string S = global::IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.GetText("DEPLOY");
       Result = new OTAFile(Borland.Vcl.Units.SysUtils.Format(S, new object[] { C }));
       return Result;
     }
@@ -356,7 +356,7 @@ namespace IWOctaneDSNTestWizard {
     }
 
     public global::System.IntPtr get_Glyph() {
-      global::System.IntPtr Result = IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.GetGlyph("GLYPH_FORM");
+      global::System.IntPtr Result = global::IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.GetGlyph("GLYPH_FORM");
       return Result;
     }
 
@@ -368,7 +368,7 @@ namespace IWOctaneDSNTestWizard {
     public IOTAGalleryCategory get_GalleryCategory() {
       // Puts this item in the shared category object rather than a default gallery page, which
       // groups the test items together.
-      IOTAGalleryCategory Result = IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.IntraWebGalleryCategory;
+      IOTAGalleryCategory Result = global::IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.IntraWebGalleryCategory;
       return Result;
     }
 
@@ -382,17 +382,17 @@ namespace IWOctaneDSNTestWizard {
     /// case.
     /// </summary>
     public void Execute() {
-      IOTAProject Project = IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.GetCurrentProject();
+      IOTAProject Project = global::IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.GetCurrentProject();
       if (Project != null) {
         IOTAModuleServices ModuleServices = BorlandIDE.GetService(typeof(IOTAModuleServices)) as IOTAModuleServices;
         // Base names are reset on every run before they are made unique, so a name left over from
         // an earlier run never carries over.
-        IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.ProjectOptions.FormUnit = "Unit";
-        IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.ProjectOptions.FormClass = "IWTestCase";
-        IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.ProjectOptions.FormFile = "Unit";
+        global::IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.ProjectOptions.FormUnit = "Unit";
+        global::IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.ProjectOptions.FormClass = "IWTestCase";
+        global::IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.ProjectOptions.FormFile = "Unit";
         // Updates FormFile, FormUnit and FormClass in place through ref, and the names must be
         // final before CreateModule, because the creator reads them while the unit is being built.
-        IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.GetUniqueModuleNames(Project, ref IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.ProjectOptions.FormFile, ref IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.ProjectOptions.FormUnit, ref IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.ProjectOptions.FormClass);
+        global::IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.GetUniqueModuleNames(Project, ref global::IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.ProjectOptions.FormFile, ref global::IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.ProjectOptions.FormUnit, ref global::IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.ProjectOptions.FormClass);
         // Result of the service lookup is used without a null check, so this assumes the IDE
         // module service is always available.
         ModuleServices.CreateModule(new TIWTestUnitCreator(Project));

@@ -122,6 +122,7 @@ namespace IWCompButton32
 		{
 			return this.getSubmitProc();
 		}
+		void IWBaseInterfaces.IIWSubmitControl.Submit([In] string AValue) { this.Submit(AValue); }
 	}
 
 	[TUnitName("IWCompButton32")]

@@ -1171,5 +1171,6 @@ namespace IWCompCalendar
         {
             return getSubmitProc();
         }
+        void IWBaseInterfaces.IIWSubmitControl.Submit([In] string AValue) { this.Submit(AValue); }
     }
 }

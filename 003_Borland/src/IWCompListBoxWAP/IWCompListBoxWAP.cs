@@ -354,6 +354,7 @@ namespace IWCompListBoxWAP
 			bool Result = base.get_HasTabOrder();
 			return Result;
 		}
+      bool IWBaseInterfaces.IIWTabOrder.HasTabOrder { get { return this.get_HasTabOrder(); } }
   }
 
   [TUnitName("IWCompListBoxWAP")]
@@ -580,6 +581,8 @@ namespace IWCompListBoxWAP
 		{
 			return this.IsForThisControl(AName);
 		}
+      IWTypes.TIWControlEncode IWBaseInterfaces.IIWInputControl.ControlEncode { get { return this.get_ControlEncode(); } set { this.set_ControlEncode(value); } }
+      bool IWBaseInterfaces.IIWInputControl.NonEditableAsLabel { get { return this.get_NonEditableAsLabel(); } set { this.set_NonEditableAsLabel(value); } }
   }
 
   [TUnitName("IWCompListBoxWAP")]
@@ -966,6 +969,8 @@ namespace IWCompListBoxWAP
 		{
 			return this.IsForThisControl(AName);
 		}
+      IWTypes.TIWControlEncode IWBaseInterfaces.IIWInputControl.ControlEncode { get { return this.get_ControlEncode(); } set { this.set_ControlEncode(value); } }
+      bool IWBaseInterfaces.IIWInputControl.NonEditableAsLabel { get { return this.get_NonEditableAsLabel(); } set { this.set_NonEditableAsLabel(value); } }
   }
 
   [TUnitName("IWCompListBoxWAP")]

@@ -708,6 +708,11 @@ namespace IWCompListbox
 			return Result;
 		}
 
+		void IWBaseInterfaces.IIWInputControl.GetInputControlNames(BClasses.TStringList ANames) { this.GetInputControlNames(ANames); }
+		bool IWBaseInterfaces.IIWInputControl.IsForThisControl(string AName) { return this.IsForThisControl(AName); }
+		bool IWBaseInterfaces.IIWInputControl.NonEditableAsLabel { get { return this.NonEditableAsLabel; } set { this.NonEditableAsLabel = value; } }
+		void IWBaseInterfaces.IIWInputControl.SetFileValue(IWNETFileParser.THTTPFile AFile) { this.SetFileValue(AFile); }
+		void IWBaseInterfaces.IIWSubmitControl.Submit(string AValue) { this.Submit(AValue); }
 	}
 
 }

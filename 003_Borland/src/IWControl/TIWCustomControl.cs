@@ -1842,5 +1842,25 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
             }
       return Result;
    }
+    TIWCursor IWHTML40Interfaces.IIWHTML40Control.WebCursor { get { return this.get_WebCursor(); } set { this.set_WebCursor(value); } }
+    TIWScriptEvents IWHTML40Interfaces.IIWHTML40Control.ScriptEvents { get { return this.get_ScriptEvents(); } set { this.set_ScriptEvents(value); } }
+    string IWHTML40Interfaces.IIWHTML40Control.SkinId { get { return this.get_SkinId(); } set { this.set_SkinId(value); } }
+    TColor IWBaseHTMLInterfaces.IIWBaseHTMLControl.WebColor { get { return this.get_WebColor(); } set { this.set_WebColor(value); } }
+    int IWHTML40Interfaces.IIWHTML40Control.ZIndex { get { return this.get_ZIndex(); } set { this.set_ZIndex(value); } }
+    bool IWHTML40Interfaces.IIWHTML40Control.RenderSize { get { return this.get_RenderSize(); } }
+    string IWHTML40Interfaces.IIWHTML40Control.Css { get { return this.get_Css(); } set { this.set_Css(value); } }
+    TAlign IWHTML40Interfaces.IIWHTML40Control.Align { get { return this.get_Align(); } set { this.set_Align(value); } }
+    TAnchors IWHTML40Interfaces.IIWHTML40Control.Anchors { get { return this.get_Anchors(); } set { this.set_Anchors(value); } }
+    bool IWHTML40Interfaces.IIWHTML40Control.ParentShowHint { get { return this.get_ParentShowHint(); } set { this.set_ParentShowHint(value); } }
+    bool IWHTML40Interfaces.IIWHTML40Control.ShowHint { get { return this.get_ShowHint(); } set { this.set_ShowHint(value); } }
+    string IWBaseHTMLInterfaces.IIWBaseHTMLComponent.HTMLName { get { return this.get_HTMLName(); } }
+    TStringList IWBaseInterfaces.IIWBaseComponent.ExtraTagParams { get { return this.get_ExtraTagParams(); } set { this.set_ExtraTagParams(value); } }
+    bool IWHTML40Interfaces.IIWHTML40Component.DoRefreshControl { get { return this.get_DoRefreshControl(); } set { this.set_DoRefreshControl(value); } }
+    bool IWHTML40Interfaces.IIWHTML40Control.Clip { get { return this.get_Clip(); } set { this.set_Clip(value); } }
+    int IWHTML40Interfaces.IIWHTML40Control.HTMLLeft { get { return this.get_HTMLLeft(); } }
+    int IWHTML40Interfaces.IIWHTML40Control.HTMLTop { get { return this.get_HTMLTop(); } }
+    bool IWHTML40Interfaces.IIWHTML40Control.SupportsPartial { get { return this.get_SupportsPartial(); } set { this.set_SupportsPartial(value); } }
+    bool IWHTML40Interfaces.IIWHTML40Control.UseFrame { get { return this.get_UseFrame(); } set { this.set_UseFrame(value); } }
+    bool IWHTML40Interfaces.IIWHTML40Control.RequiresRefresh() { return this.RequiresRefresh(); }
 }
 }

@@ -563,6 +563,7 @@ namespace IWExtCtrls {
         IWBaseInterfaces.TSubmitProc IWBaseInterfaces.IIWSubmitControl.getSubmitProc() {
             return this.getSubmitProc();
         }
+        void IWBaseInterfaces.IIWSubmitControl.Submit([System.Runtime.InteropServices.In()] string AValue) { this.Submit(AValue); }
     }
     
     [Borland.Delphi.TUnitNameAttribute("IWExtCtrls")]

@@ -651,5 +651,8 @@ namespace IWFormWAP
       bool Result = base.CheckComponentForRender(AComponent);
       return Result;
     }
+      System.ComponentModel.Component IWBaseInterfaces.IIWBaseContainer.this[int AIndex] { get { return this.get_Component(AIndex); } }
+      int IWBaseInterfaces.IIWBaseContainer.IWComponentsCount { get { return this.get_IWComponentsCount(); } }
+      TIWContainerContext IWBaseInterfaces.IIWBaseContainer.ContainerContext { get { return this.get_ContainerContext(); } set { this.set_ContainerContext(value); } }
   }
 }

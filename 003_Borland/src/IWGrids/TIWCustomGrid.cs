@@ -889,5 +889,11 @@ namespace IWGrids
             int result = Height;
 			return result;
 		}
+        IWBaseRenderContext.TIWContainerContext IWBaseInterfaces.IIWBaseContainer.ContainerContext { get { return this.get_ContainerContext(); } set { this.set_ContainerContext(value); } }
+        int IWBaseInterfaces.IIWBaseContainer.IWComponentsCount { get { return this.get_IWComponentsCount(); } }
+        System.ComponentModel.Component IWBaseInterfaces.IIWBaseContainer.this[int AIndex] { get { return this.get_Component(AIndex); } }
+        bool IWHTML40Interfaces.IIWHTML40Container.ShowHint { get { return this.get_ShowHint(); } set { this.set_ShowHint(value); } }
+        int IWHTML40Interfaces.IIWHTML40Container.Width { get { return this.get_Width(); } }
+        int IWHTML40Interfaces.IIWHTML40Container.Height { get { return this.get_Height(); } }
     }
 }

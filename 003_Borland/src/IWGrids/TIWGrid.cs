@@ -534,5 +534,6 @@ namespace IWGrids
 		{
 			return this.getSubmitProc();
 		}
+		void IWBaseInterfaces.IIWSubmitControl.Submit(string AValue) { this.Submit(AValue); }
 	}
 }

@@ -260,5 +260,6 @@ namespace IWGrids32
         public TIWGrid32(Component AOwner) : base(AOwner) { }
         protected internal new IWBaseInterfaces.TSubmitProc getSubmitProc() { return base.getSubmitProc(); }
         IWBaseInterfaces.TSubmitProc IWBaseInterfaces.IIWSubmitControl.getSubmitProc() { return getSubmitProc(); }
+        void IWBaseInterfaces.IIWSubmitControl.Submit([In] string AValue) { this.Submit(AValue); }
     }
 }

@@ -243,5 +243,6 @@ namespace IWGridsWAP
 		static TIWGridWAP() { System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor( typeof( global::IWGridsWAP.Units.IWGridsWAP ).TypeHandle ); }
 		protected internal IWBaseInterfaces.TSubmitProc getSubmitProc() { IWBaseInterfaces.TSubmitProc result = base.getSubmitProc(); return result; }
 		IWBaseInterfaces.TSubmitProc IWBaseInterfaces.IIWSubmitControl.getSubmitProc () { return this.getSubmitProc(); }
+			void IWBaseInterfaces.IIWSubmitControl.Submit([In] string AValue) { this.Submit(AValue); }
 		}
 }

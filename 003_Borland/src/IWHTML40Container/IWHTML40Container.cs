@@ -392,6 +392,13 @@ namespace IWHTML40Container
 		{
 			return base.Height;
 		}
+		bool IWBaseInterfaces.IIWTabOrder.HasTabOrder { get { return this.get_HasTabOrder(); } }
+		Component IWBaseInterfaces.IIWBaseContainer.this[int AIndex] { get { return this.get_Component(AIndex); } }
+		int IWBaseInterfaces.IIWBaseContainer.IWComponentsCount { get { return this.get_IWComponentsCount(); } }
+		IWBaseRenderContext.TIWContainerContext IWBaseInterfaces.IIWBaseContainer.ContainerContext { get { return this.get_ContainerContext(); } set { this.set_ContainerContext(value); } }
+		bool IWHTML40Interfaces.IIWHTML40Container.ShowHint { get { return this.get_ShowHint(); } set { this.set_ShowHint(value); } }
+		int IWHTML40Interfaces.IIWHTML40Container.Width { get { return this.get_Width(); } }
+		int IWHTML40Interfaces.IIWHTML40Container.Height { get { return this.get_Height(); } }
 	}
 	
 	/// <summary>

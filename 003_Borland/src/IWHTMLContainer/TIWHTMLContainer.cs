@@ -234,5 +234,8 @@ namespace IWHTMLContainer {
         static TIWHTMLContainer() {
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::IWHTMLContainer.Units.IWHTMLContainer).TypeHandle);
         }
+        bool IWBaseInterfaces.IIWTabOrder.HasTabOrder { get { return this.get_HasTabOrder(); } }
+        TTabOrder IWBaseInterfaces.IIWTabOrder.RealTabOrder { get { return this.get_RealTabOrder(); } }
+        bool IWBaseInterfaces.IIWTabOrder.ShouldRenderTabOrder { get { return this.get_ShouldRenderTabOrder(); } }
     }
 }

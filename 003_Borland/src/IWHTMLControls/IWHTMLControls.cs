@@ -397,6 +397,7 @@ public partial class TIWLinkBase : IWControl.TIWCustomControl, IWBaseInterfaces.
 		return result;
 	}
 	IWBaseInterfaces.TSubmitProc IWBaseInterfaces.IIWSubmitControl.getSubmitProc() { return this.getSubmitProc(); }
+	void IWBaseInterfaces.IIWSubmitControl.Submit(string AValue) { this.Submit(AValue); }
 }
 
 [Borland.Delphi.TUnitName("IWHTMLControls")]

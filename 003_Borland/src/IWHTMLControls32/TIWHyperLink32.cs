@@ -122,5 +122,6 @@ namespace IWHTMLControls32 {
         return this.getSubmitProc();
     }
     #endregion
+        void IWBaseInterfaces.IIWSubmitControl.Submit([In] string AValue) { this.Submit(AValue); }
     }
 }

@@ -614,6 +614,21 @@ public partial class TIWCustomRegion32 : IWHTMLContainer.TIWHTMLContainer, IIWHT
 	public override void SetBounds(int ALeft, int ATop, int AWidth, int AHeight) {
 		base.SetBounds(ALeft, ATop, AWidth, AHeight);
 	}
+	string IWBaseInterfaces.IIWBaseComponent.ComponentName { get { return this.get_ComponentName(); } }
+	TStringList IWBaseInterfaces.IIWBaseComponent.ExtraTagParams { get { return this.get_ExtraTagParams(); } set { this.set_ExtraTagParams(value); } }
+	string IWBaseHTMLInterfaces.IIWBaseHTMLComponent.HTMLName { get { return this.get_HTMLName(); } }
+	int IWBaseHTMLInterfaces.IIWBaseHTMLControl.HTMLHeight { get { return this.get_HTMLHeight(); } }
+	int IWBaseHTMLInterfaces.IIWBaseHTMLControl.HTMLWidth { get { return this.get_HTMLWidth(); } }
+	TColor IWBaseHTMLInterfaces.IIWBaseHTMLControl.WebColor { get { return this.get_WebColor(); } set { this.set_WebColor(value); } }
+	TCanvas IWBaseInterfaces.IIWBaseControl.Canvas { get { return this.get_Canvas(); } }
+	void IWBaseInterfaces.IIWBaseControl.Paint() { this.Paint(); }
+	void IWBaseInterfaces.IIWBaseControl.ParentChanging(Component AOldParent, Component AParent) { this.ParentChanging(AOldParent, AParent); }
+	TIWContainerContext IWBaseInterfaces.IIWBaseContainer.ContainerContext { get { return this.get_ContainerContext(); } set { this.set_ContainerContext(value); } }
+	TTabOrder IWBaseInterfaces.IIWTabOrder.TabOrder { get { return this.get_TabOrder(); } set { this.set_TabOrder(value); } }
+	bool IWBaseInterfaces.IIWBaseControl.Visible { get { return this.get_Visible(); } set { this.set_Visible(value); } }
+	Component IWBaseInterfaces.IIWBaseContainer.this[int AIndex] { get { return this.get_Component(AIndex); } }
+	int IWBaseInterfaces.IIWBaseContainer.IWComponentsCount { get { return this.get_IWComponentsCount(); } }
+	bool IWBaseInterfaces.IIWTabOrder.HasTabOrder { get { return this.get_HasTabOrder(); } }
 }
 
 }

@@ -678,7 +678,7 @@ namespace IWServerControllerBase
       object tmp14 = FReEntryOptions;
       FreeAndNil(ref tmp14);
       FReEntryOptions = tmp14 as TIWReEntryOptions;
-      InSync.TIdNotify.FreeThread(InSync.TIdNotify.mc.avf);
+      InSync.TIdNotify.FreeThread(InSync.TIdNotify.gm.bjr);
       base.Dispose(ADispose);
       GServerController = null;
     }

@@ -1180,5 +1180,12 @@ public partial class TIWTreeView : IWControl.TIWCustomControl, IWBaseInterfaces.
       Result = FindBrowsableNode(aTestNode.ParentItem);
     return Result;
   } //TIWTreeView.FindBrowsableNode
+    System.Boolean IWBaseInterfaces.IIWInputControl.Editable { get { return this.get_Editable(); } set { this.set_Editable(value); } }
+    void IWBaseInterfaces.IIWInputControl.GetInputControlNames(Borland.Vcl.TStringList ANames) { this.GetInputControlNames(ANames); }
+    System.Boolean IWBaseInterfaces.IIWInputControl.IsForThisControl(System.String AName) { return this.IsForThisControl(AName); }
+    System.Boolean IWBaseInterfaces.IIWInputControl.NonEditableAsLabel { get { return this.get_NonEditableAsLabel(); } set { this.set_NonEditableAsLabel(value); } }
+    void IWBaseInterfaces.IIWInputControl.SetFileValue(IWNETFileParser.THTTPFile AFile) { this.SetFileValue(AFile); }
+    void IWBaseInterfaces.IIWSubmitControl.Submit([System.Runtime.InteropServices.InAttribute] System.String AValue) { this.Submit(AValue); }
+    IWTypes.TIWControlEncode IWBaseInterfaces.IIWInputControl.ControlEncode { get { return this.get_ControlEncode(); } set { this.set_ControlEncode(value); } }
 }
 }

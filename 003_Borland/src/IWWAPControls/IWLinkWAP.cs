@@ -273,6 +273,7 @@ namespace IWWAPControls
       bool Result = base.stored_Caption();
       return Result;
     }
+      void IWBaseInterfaces.IIWSubmitControl.Submit([In] string AValue) { this.Submit(AValue); }
   }
 
   /// <summary>

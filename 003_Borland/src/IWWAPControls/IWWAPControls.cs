@@ -227,6 +227,7 @@ namespace IWWAPControls
             return this.getSubmitProc();
         }
 
+        void IWBaseInterfaces.IIWSubmitControl.Submit([In] string AValue) { this.Submit(AValue); }
     }
     #endregion
 }

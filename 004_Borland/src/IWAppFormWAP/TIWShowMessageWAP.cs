@@ -82,7 +82,7 @@ namespace IWAppFormWAP
 		}
 
 		[TIdentifier("CreateNew")]
-		public TIWShowMessageWAP(System.ComponentModel.Component AOwner, [In] [System.Runtime.InteropServices.DefaultParameterValue(0)] int ADummy, [In] [System.Runtime.InteropServices.DefaultParameterValue(IWBaseForm.TIWCreateNewKind.cnDefault)] IWBaseForm.TIWCreateNewKind Create) : base(AOwner, ADummy, Create)
+		public TIWShowMessageWAP(System.ComponentModel.Component AOwner, [In] [System.Runtime.InteropServices.DefaultParameterValue(0)] int ADummy, [In] [System.Runtime.InteropServices.DefaultParameterValue(IWBaseForm.xn.cam)] IWBaseForm.xn Create) : base(AOwner, ADummy, Create)
 		{
 		}
 

@@ -285,5 +285,8 @@ namespace IWBaseControl
 				base.Visible = value;
 			}
 		}
+		TCanvas IWBaseInterfaces.IIWBaseControl.Canvas { get { return this.Canvas; } }
+		void IWBaseInterfaces.IIWBaseControl.Paint() { this.Paint(); }
+		void IWBaseInterfaces.IIWBaseControl.ParentChanging(Component AOldParent, Component AParent) { this.ParentChanging(AOldParent, AParent); }
 	}
 }

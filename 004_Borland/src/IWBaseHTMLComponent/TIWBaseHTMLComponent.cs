@@ -213,5 +213,7 @@ namespace IWBaseHTMLComponent {
       string c = base.get_ComponentName ();
       return c;
     }
+      string IWBaseHTMLInterfaces.IIWBaseHTMLComponent.HTMLName { get { return this.get_HTMLName(); } }
+      TStringList IWBaseInterfaces.IIWBaseComponent.ExtraTagParams { get { return this.get_ExtraTagParams(); } set { this.set_ExtraTagParams(value); } }
   }
 }

@@ -675,5 +675,15 @@ using Borland.Vcl;
             }
 
 
+            bool IWBaseInterfaces.IIWTabOrder.HasTabOrder { get { return this.get_HasTabOrder(); } }
+            System.String IWBaseHTMLInterfaces.IIWBaseHTMLComponent.HTMLName { get { return this.get_HTMLName(); } }
+            Borland.Vcl.TStringList IWBaseInterfaces.IIWBaseComponent.ExtraTagParams { get { return this.get_ExtraTagParams(); } set { this.set_ExtraTagParams(value); } }
+            Borland.Vcl.TTabOrder IWBaseInterfaces.IIWTabOrder.TabOrder { get { return this.get_TabOrder(); } set { this.set_TabOrder(value); } }
+            System.Int32 IWBaseHTMLInterfaces.IIWBaseHTMLControl.HTMLHeight { get { return this.get_HTMLHeight(); } }
+            System.Int32 IWBaseHTMLInterfaces.IIWBaseHTMLControl.HTMLWidth { get { return this.get_HTMLWidth(); } }
+            Borland.Vcl.TColor IWBaseHTMLInterfaces.IIWBaseHTMLControl.WebColor { get { return this.get_WebColor(); } set { this.set_WebColor(value); } }
+            Borland.Vcl.TTabOrder IWBaseInterfaces.IIWTabOrder.RealTabOrder { get { return this.get_RealTabOrder(); } }
+            bool IWBaseInterfaces.IIWTabOrder.ShouldRenderTabOrder { get { return this.get_ShouldRenderTabOrder(); } }
+            System.String IWBaseInterfaces.IIWBaseComponent.ComponentName { get { return this.get_ComponentName(); } }
         }
     }

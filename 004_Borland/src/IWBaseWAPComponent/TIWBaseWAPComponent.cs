@@ -221,5 +221,6 @@ namespace IWBaseWAPComponent {
 				return c;
 			}
 		}
+		string IWBaseInterfaces.IIWBaseComponent.ComponentName { get { return this.get_ComponentName(); } }
 	}
 }

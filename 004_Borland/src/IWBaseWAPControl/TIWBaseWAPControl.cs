@@ -470,5 +470,15 @@ namespace IWBaseWAPControl
 		public TIWBaseWAPControl(System.ComponentModel.Component AOwner) : base(AOwner)
 		{
 		}
+		int IWBaseWAPInterfaces.IIWBaseWAPControl.WAPHeight { get { return this.get_WAPHeight(); } }
+		int IWBaseWAPInterfaces.IIWBaseWAPControl.WAPLeft { get { return this.get_WAPLeft(); } }
+		int IWBaseWAPInterfaces.IIWBaseWAPControl.WAPTop { get { return this.get_WAPTop(); } }
+		int IWBaseWAPInterfaces.IIWBaseWAPControl.WAPWidth { get { return this.get_WAPWidth(); } }
+		bool IWBaseInterfaces.IIWTabOrder.HasTabOrder { get { return this.get_HasTabOrder(); } }
+		Borland.Vcl.TTabOrder IWBaseInterfaces.IIWTabOrder.RealTabOrder { get { return this.get_RealTabOrder(); } }
+		bool IWBaseInterfaces.IIWTabOrder.ShouldRenderTabOrder { get { return this.get_ShouldRenderTabOrder(); } }
+		string IWBaseInterfaces.IIWBaseComponent.ComponentName { get { return this.get_ComponentName(); } }
+		Borland.Vcl.TStringList IWBaseInterfaces.IIWBaseComponent.ExtraTagParams { get { return this.get_ExtraTagParams(); } set { this.set_ExtraTagParams(value); } }
+		Borland.Vcl.TTabOrder IWBaseInterfaces.IIWTabOrder.TabOrder { get { return this.get_TabOrder(); } set { this.set_TabOrder(value); } }
 	}
 }

@@ -184,6 +184,7 @@ namespace IWCompButton
     {
       return this.getSubmitProc();
     }
+      void IWBaseInterfaces.IIWSubmitControl.Submit(string AValue) { this.Submit(AValue); }
   }
 
   #endregion

@@ -174,5 +174,6 @@ namespace IWCompButtonWAP
 		{
 			return this.getSubmitProc();
 		}
+		void IWBaseInterfaces.IIWSubmitControl.Submit([In] string AValue) { this.Submit(AValue); }
 	}
 }

@@ -426,5 +426,9 @@ namespace IWCompMemo
 		{
 			return base.IsForThisControl(AName);
 		}
+		void IWBaseInterfaces.IIWInputControl.GetInputControlNames(TStringList ANames) { this.GetInputControlNames(ANames); }
+		bool IWBaseInterfaces.IIWInputControl.IsForThisControl(string AName) { return this.IsForThisControl(AName); }
+		bool IWBaseInterfaces.IIWInputControl.NonEditableAsLabel { get { return this.NonEditableAsLabel; } set { this.NonEditableAsLabel = value; } }
+		void IWBaseInterfaces.IIWInputControl.SetFileValue(THTTPFile AFile) { this.SetFileValue(AFile); }
 	}
 }

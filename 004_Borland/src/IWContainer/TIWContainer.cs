@@ -496,5 +496,6 @@ namespace IWContainer
 		public TIWContainer(global::System.ComponentModel.Component AOwner) : base(AOwner)
 		{
 		}
+		global::System.ComponentModel.Component IWBaseInterfaces.IIWBaseContainer.this[int AIndex] { get { return this.get_Component(AIndex); } }
 	}
 }

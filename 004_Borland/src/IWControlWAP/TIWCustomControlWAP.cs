@@ -178,5 +178,7 @@ namespace IWControlWAP
 			
 			return result;
 		}
+		TTabOrder IWBaseInterfaces.IIWTabOrder.TabOrder { get { return this.get_TabOrder(); } set { this.set_TabOrder(value); } }
+		bool IWBaseInterfaces.IIWTabOrder.HasTabOrder { get { return this.get_HasTabOrder(); } }
 	}
 }

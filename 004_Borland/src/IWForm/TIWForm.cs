@@ -1780,5 +1780,7 @@ namespace IWForm
             } 
             return RESULT ; 
         }
+        Component IWBaseInterfaces.IIWBaseContainer.this[int AIndex] { get { return this.get_Component(AIndex); } }
+        TIWFormUpdateMode IWHTML40Interfaces.IIWHTML40Form.UpdateMode { get { return this.UpdateMode; } set { this.UpdateMode = value; } }
     }
 }

@@ -1,7 +1,6 @@
 namespace IWJQueryWidget
 {
   using Borland.Delphi;
-  using Borland.Delphi.Units;
   using Borland.Vcl;
   using Borland.Vcl.Units;
 

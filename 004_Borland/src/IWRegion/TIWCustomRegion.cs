@@ -1085,5 +1085,32 @@ namespace IWRegion
 			int result = base.get_Height();
 			return result;
 		}
+		int IWBaseInterfaces.IIWBaseContainer.IWComponentsCount { get { return this.get_IWComponentsCount(); } }
+		IWBaseRenderContext.TIWContainerContext IWBaseInterfaces.IIWBaseContainer.ContainerContext { get { return this.get_ContainerContext(); } set { this.set_ContainerContext(value); } }
+		bool IWHTML40Interfaces.IIWHTML40Component.DoRefreshControl { get { return this.get_DoRefreshControl(); } set { this.set_DoRefreshControl(value); } }
+		int IWHTML40Interfaces.IIWHTML40Container.Width { get { return this.get_Width(); } }
+		int IWHTML40Interfaces.IIWHTML40Container.Height { get { return this.get_Height(); } }
+		string IWBaseHTMLInterfaces.IIWBaseHTMLComponent.HTMLName { get { return this.get_HTMLName(); } }
+		Borland.Vcl.TCanvas IWBaseInterfaces.IIWBaseControl.Canvas { get { return this.get_Canvas(); } }
+		void IWBaseInterfaces.IIWBaseControl.Paint() { this.Paint(); }
+		void IWBaseInterfaces.IIWBaseControl.ParentChanging(System.ComponentModel.Component AOldParent, System.ComponentModel.Component AParent) { this.ParentChanging(AOldParent, AParent); }
+		int IWBaseHTMLInterfaces.IIWBaseHTMLControl.HTMLHeight { get { return this.get_HTMLHeight(); } }
+		int IWBaseHTMLInterfaces.IIWBaseHTMLControl.HTMLWidth { get { return this.get_HTMLWidth(); } }
+		Borland.Vcl.TColor IWBaseHTMLInterfaces.IIWBaseHTMLControl.WebColor { get { return this.get_WebColor(); } set { this.set_WebColor(value); } }
+		bool IWHTML40Interfaces.IIWHTML40Control.Clip { get { return this.get_Clip(); } set { this.set_Clip(value); } }
+		string IWHTML40Interfaces.IIWHTML40Control.Css { get { return this.get_Css(); } set { this.set_Css(value); } }
+		int IWHTML40Interfaces.IIWHTML40Control.HTMLLeft { get { return this.get_HTMLLeft(); } }
+		int IWHTML40Interfaces.IIWHTML40Control.HTMLTop { get { return this.get_HTMLTop(); } }
+		bool IWHTML40Interfaces.IIWHTML40Control.RenderSize { get { return this.get_RenderSize(); } }
+		IWScriptEvents.TIWScriptEvents IWHTML40Interfaces.IIWHTML40Control.ScriptEvents { get { return this.get_ScriptEvents(); } set { this.set_ScriptEvents(value); } }
+		string IWHTML40Interfaces.IIWHTML40Control.SkinId { get { return this.get_SkinId(); } set { this.set_SkinId(value); } }
+		bool IWHTML40Interfaces.IIWHTML40Control.SupportsPartial { get { return this.get_SupportsPartial(); } set { this.set_SupportsPartial(value); } }
+		bool IWHTML40Interfaces.IIWHTML40Control.UseFrame { get { return this.get_UseFrame(); } set { this.set_UseFrame(value); } }
+		IWTypes.TIWCursor IWHTML40Interfaces.IIWHTML40Control.WebCursor { get { return this.get_WebCursor(); } set { this.set_WebCursor(value); } }
+		int IWHTML40Interfaces.IIWHTML40Control.ZIndex { get { return this.get_ZIndex(); } set { this.set_ZIndex(value); } }
+		string IWBaseInterfaces.IIWBaseComponent.ComponentName { get { return this.get_ComponentName(); } }
+		Borland.Vcl.TStringList IWBaseInterfaces.IIWBaseComponent.ExtraTagParams { get { return this.get_ExtraTagParams(); } set { this.set_ExtraTagParams(value); } }
+		bool IWBaseInterfaces.IIWBaseControl.Visible { get { return this.get_Visible(); } set { this.set_Visible(value); } }
+		System.ComponentModel.Component IWBaseInterfaces.IIWBaseContainer.this[int AIndex] { get { return this.get_Component(AIndex); } }
 	}
 }

@@ -453,5 +453,7 @@ namespace IWBaseComponent {
                 RuntimeHelpers.RunClassConstructor(typeof(TIWBaseComponent).TypeHandle);
             }
         }
+        TStringList IWBaseInterfaces.IIWBaseComponent.ExtraTagParams { get { return this.get_ExtraTagParams(); } set { this.set_ExtraTagParams(value); } }
+        string IWBaseInterfaces.IIWBaseComponent.ComponentName { get { return this.get_ComponentName(); } }
     }
 }

@@ -45,34 +45,6 @@ namespace InThreadSafe
         {
         }
 
-        public int Value
-        {
-            get
-            {
-                Lock();
-                try
-                {
-                    return FValue;
-                }
-                finally
-                {
-                    Unlock();
-                }
-            }
-            set
-            {
-                Lock();
-                try
-                {
-                    FValue = value;
-                }
-                finally
-                {
-                    Unlock();
-                }
-            }
-        }
-
         /// <summary>Adds one; returns the value before.</summary>
         public int Increment()
         {

@@ -520,6 +520,7 @@ namespace IWCSStdCtrls
 			(LCell as IWMarkupLanguageTag.TIWMarkupLanguageTag).AddIntegerParam("height", Self.ImageHeight);
 			LCell.Contents.AddTagAsObject(ATag, false);
 		}
+		void IWBaseInterfaces.IIWSubmitControl.Submit([In] string AValue) { this.Submit(AValue); }
 	}
 	/// <summary>
 	/// Publishes the inherited settings to the designer by re-declaring them as browsable; every

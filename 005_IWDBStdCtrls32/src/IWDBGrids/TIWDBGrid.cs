@@ -996,6 +996,7 @@ namespace IWDBGrids
       return Result;
     }
 
+      void IWBaseInterfaces.IIWSubmitControl.Submit(string AValue) { this.Submit(AValue); }
   } // End of class TIWDBGrid
 
 }  // End of namespace IWDBGrids

@@ -467,5 +467,6 @@ namespace IWDBGrids32
 			get { return base.TabOrder; }
 			set { base.TabOrder = value; }
 		}
+		void IWBaseInterfaces.IIWSubmitControl.Submit(string AValue) { this.Submit(AValue); }
 	}
 }

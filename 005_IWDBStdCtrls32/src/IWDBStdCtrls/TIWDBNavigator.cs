@@ -831,5 +831,6 @@ public partial class TIWDBNavigator: IWControl.TIWCustomControl, IWBaseInterface
 		}
 		
 	}
+	void IWBaseInterfaces.IIWSubmitControl.Submit([In] string AValue) { this.Submit(AValue); }
 }
 }

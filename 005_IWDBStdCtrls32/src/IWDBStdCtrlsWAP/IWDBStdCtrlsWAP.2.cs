@@ -151,6 +151,8 @@ namespace IWDBStdCtrlsWAP
                 return new TIWDBListBoxWAP(AOwner);
             }
         }
+        IWTypes.TIWControlEncode IWBaseInterfaces.IIWInputControl.ControlEncode { get { return this.get_ControlEncode(); } set { this.set_ControlEncode(value); } }
+        bool IWBaseInterfaces.IIWInputControl.NonEditableAsLabel { get { return this.get_NonEditableAsLabel(); } set { this.set_NonEditableAsLabel(value); } }
     }
 
     /// <summary>Represents the Delphi class TIWDBComboBoxWAP.</summary>
@@ -186,6 +188,8 @@ namespace IWDBStdCtrlsWAP
                 return new TIWDBComboBoxWAP(AOwner);
             }
         }
+        IWTypes.TIWControlEncode IWBaseInterfaces.IIWInputControl.ControlEncode { get { return this.get_ControlEncode(); } set { this.set_ControlEncode(value); } }
+        bool IWBaseInterfaces.IIWInputControl.NonEditableAsLabel { get { return this.get_NonEditableAsLabel(); } set { this.set_NonEditableAsLabel(value); } }
     }
 
     /// <summary>Represents the Delphi class TIWDBLookupComboBoxWAP.</summary>
@@ -221,6 +225,8 @@ namespace IWDBStdCtrlsWAP
                 return new TIWDBLookupComboBoxWAP(AOwner);
             }
         }
+        IWTypes.TIWControlEncode IWBaseInterfaces.IIWInputControl.ControlEncode { get { return this.get_ControlEncode(); } set { this.set_ControlEncode(value); } }
+        bool IWBaseInterfaces.IIWInputControl.NonEditableAsLabel { get { return this.get_NonEditableAsLabel(); } set { this.set_NonEditableAsLabel(value); } }
     }
 
     /// <summary>Represents the Delphi class TIWDBLookupListBoxWAP.</summary>
@@ -256,5 +262,7 @@ namespace IWDBStdCtrlsWAP
                 return new TIWDBLookupListBoxWAP(AOwner);
             }
         }
+        IWTypes.TIWControlEncode IWBaseInterfaces.IIWInputControl.ControlEncode { get { return this.get_ControlEncode(); } set { this.set_ControlEncode(value); } }
+        bool IWBaseInterfaces.IIWInputControl.NonEditableAsLabel { get { return this.get_NonEditableAsLabel(); } set { this.set_NonEditableAsLabel(value); } }
     }
 }

@@ -1,6 +1,5 @@
 using System.Runtime.CompilerServices;
 using Borland.Delphi;
-using InWebServices;
 using InGlobal;
 
 namespace InStreamVCL.Units

@@ -1,0 +1,23 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Borland.Delphi;
+
+// Class reference (metaclass) of TIWGalleryCategory, which its class functions (ClassName,
+// ClassParent, ...) take as Self but no file declared. Same shape as the other plain classes'
+// class references (e.g. TIWTemplateFiles.li).
+namespace IWDsnPageModeAppWizard {
+  public partial class TIWGalleryCategory {
+    [CLSCompliant(false), ComVisible(false)]
+    public partial class cq : __na21253d601aa31a4612b438b {
+      public static cq Instance;
+      static cq() {
+        Instance = new cq();
+        RuntimeHelpers.RunClassConstructor(typeof(TIWGalleryCategory).TypeHandle);
+      }
+      public cq() {
+        FInstanceTypeHandle = typeof(TIWGalleryCategory).TypeHandle;
+      }
+    }
+  }
+}

@@ -1,0 +1,62 @@
+using System;
+using System.Runtime.InteropServices;
+using Borland.Delphi;
+using Borland.Vcl;
+
+namespace InSync
+{
+    /// <summary>A notification to be run in the main thread.</summary>
+    [TUnitName("InSync")]
+    public abstract class TIdNotify
+    {
+        [CLSCompliant(false)]
+        [ComVisible(false)]
+        public class gm : __na21253d601aa31a4612b438b
+        {
+            /// <summary>The single class reference of TIdNotify.</summary>
+            public static gm bjr;
+
+            public gm()
+            {
+                FInstanceTypeHandle = typeof(TIdNotify).TypeHandle;
+            }
+
+            static gm()
+            {
+                bjr = new TIdNotify.gm();
+                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIdNotify).TypeHandle);
+            }
+        }
+
+        protected TIdNotify()
+        {
+        }
+
+        /// <summary>Frees the thread that delivers notifications, if it was created.</summary>
+        [TMethod(MethodKind.Static)]
+        public static void FreeThread(TClass Self)
+        {
+            o LThread = InSync.Units.InSync.notifyInstance;
+            InSync.Units.InSync.notifyInstance = null;
+            if (LThread != null)
+                LThread.Dispose();
+        }
+    }
+
+    /// <summary>A notification that runs a method.</summary>
+    [TUnitName("InSync")]
+    public class TIdNotifyMethod : TIdNotify
+    {
+        public TIdNotifyMethod()
+        {
+        }
+    }
+
+    /// <summary>The thread that delivers notifications (created by the unit on demand).</summary>
+    internal sealed class o : IDisposable
+    {
+        public void Dispose()
+        {
+        }
+    }
+}
