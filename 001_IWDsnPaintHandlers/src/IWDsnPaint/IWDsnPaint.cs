@@ -53,13 +53,13 @@ namespace IWDsnPaint {
 		/// </summary>
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public class MetaTIWPaintHandlerDsn : IWBaseControl.TIWPaintHandler.__n2fa98eac18953f25aaf216e5 {
+		public class MetaTIWPaintHandlerDsn : IWBaseControl.TIWPaintHandler.dm {
 			
 			public MetaTIWPaintHandlerDsn() {
 				FInstanceTypeHandle = typeof(IWDsnPaint.TIWPaintHandlerDsn).TypeHandle;
 				// Chains to the framework paint handler's metaclass, which ends the hierarchy this
 				// unit sets up.
-				FClassParent = IWBaseControl.TIWPaintHandler.__n2fa98eac18953f25aaf216e5.__nb235c1e93c71e7796b98d39c;
+				FClassParent = IWBaseControl.TIWPaintHandler.dm.Instance;
 			}
 			
 			public static MetaTIWPaintHandlerDsn Instance;

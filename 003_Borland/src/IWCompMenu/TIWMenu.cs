@@ -600,6 +600,6 @@ namespace IWCompMenu
 			return this.getSubmitProc();
 		}
 		#endregion
-		#endregion #region Override void IWBaseInterfaces.IIWSubmitControl.Submit([System.Runtime.InteropServices.In] string AValue) { return this.Submit(AValue); }
+		void IWBaseInterfaces.IIWSubmitControl.Submit([System.Runtime.InteropServices.In] string AValue) { this.Submit(AValue); }
 	}
 }

@@ -676,7 +676,7 @@ namespace IWForm32 {
     }//CheckComponentForRender.
     #endregion IIWBaseHTMLComponent notations.
     #endregion IIWBaseHTMLComponent interface support.
-      #endregion IIWBaseContainer notations. #region IIWBaseContainer notations. Component IWBaseInterfaces.IIWBaseContainer.this[int AIndex] { get { return this.get_Component(AIndex); } }
+      Component IWBaseInterfaces.IIWBaseContainer.this[int AIndex] { get { return this.get_Component(AIndex); } }
   }//TIWForm32.
   #endregion TIWForm32.
 

@@ -73,7 +73,7 @@ namespace IWServer
 namespace InStack
 {
         [TUnitName("InStack")]
-        public abstract partial class TInStack
+        public partial class TInStack
         {
                 /// <summary>
                 /// Companion for TInStack. TInStackDotNet's companion uses its shared instance bfp

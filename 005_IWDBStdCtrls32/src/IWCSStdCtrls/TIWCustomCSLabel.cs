@@ -36,7 +36,7 @@ namespace IWCSStdCtrls
     {
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public partial class TIWCustomCSLabelClass : IWCompLabel.TIWCustomLabel.__nafc68ce755af90b7c83a36fb
+        public partial class TIWCustomCSLabelClass : IWCompLabel.TIWCustomLabel.ns
         {
 
             /// <summary>
@@ -50,7 +50,7 @@ namespace IWCSStdCtrls
                 // The parent link reads a static field of the base class object. C# runs that
                 // class's static constructor before the read, so the link is filled in unless the
                 // type initializers refer to each other in a cycle.
-                FClassParent = IWCompLabel.TIWCustomLabel.__nafc68ce755af90b7c83a36fb.__nb235c1e93c71e7796b98d39c;
+                FClassParent = IWCompLabel.TIWCustomLabel.ns.Instance;
             }
             
             public static TIWCustomCSLabelClass ci;

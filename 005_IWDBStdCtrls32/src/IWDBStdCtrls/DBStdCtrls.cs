@@ -582,13 +582,13 @@ namespace IWDBStdCtrls
     {
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public partial class TIWDBEditClass : IWCompEdit.TIWCustomEdit.__n49fe474444a5ecc7d34e0ff7
+        public partial class TIWDBEditClass : IWCompEdit.TIWCustomEdit.nt
         {
 
             public TIWDBEditClass(  ) : base(   )
             {
                 FInstanceTypeHandle = typeof(TIWDBEdit).TypeHandle;
-                FClassParent = IWCompEdit.TIWCustomEdit.__n49fe474444a5ecc7d34e0ff7.__nb235c1e93c71e7796b98d39c;
+                FClassParent = IWCompEdit.TIWCustomEdit.nt.aww;
             }
             
             public static TIWDBEditClass ca;
@@ -647,13 +647,13 @@ namespace IWDBStdCtrls
     {
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public partial class TIWDBLabelClass : IWCompLabel.TIWCustomLabel.__nafc68ce755af90b7c83a36fb
+        public partial class TIWDBLabelClass : IWCompLabel.TIWCustomLabel.ns
         {
 
             public TIWDBLabelClass(  ) : base(   )
             {
                 FInstanceTypeHandle = typeof(TIWDBLabel).TypeHandle;
-                FClassParent = IWCompLabel.TIWCustomLabel.__nafc68ce755af90b7c83a36fb.__nb235c1e93c71e7796b98d39c;
+                FClassParent = IWCompLabel.TIWCustomLabel.ns.Instance;
             }
             
             public static TIWDBLabelClass cc;
@@ -799,13 +799,13 @@ namespace IWDBStdCtrls
     {
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public partial class TIWDBTextClass : IWCompText.TIWCustomText.__n87d0d6b5b6cdc6dccb333dbc
+        public partial class TIWDBTextClass : IWCompText.TIWCustomText.MetaClass
         {
             
             public TIWDBTextClass(  ) : base(   )
             {
                 FInstanceTypeHandle = typeof(TIWDBText).TypeHandle;
-                FClassParent = IWCompText.TIWCustomText.__n87d0d6b5b6cdc6dccb333dbc.__nb235c1e93c71e7796b98d39c;
+                FClassParent = IWCompText.TIWCustomText.MetaClass.Instance;
             }
             
             public static TIWDBTextClass ch;

@@ -39,7 +39,7 @@ namespace IWDsnPaint.Units
         public static void InitializeUnit()
         {
   			// Replaces whatever default paint handler IWBaseControl held before.
-  			IWBaseControl.Units.IWBaseControl.GDefaultPaintHandler = TIWPaintHandlerComponent.h.ej;
+  			IWBaseControl.Units.IWBaseControl.GDefaultPaintHandler = TIWPaintHandlerComponent.MetaTIWPaintHandlerComponent.Instance;
         }
         
     }

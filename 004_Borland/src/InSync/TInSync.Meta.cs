@@ -1,0 +1,27 @@
+using System;
+using System.Runtime.InteropServices;
+using Borland.Delphi;
+using Borland.Vcl;
+
+namespace InSync
+{
+    public abstract partial class TInSync
+    {
+        /// <summary>The class reference of TInSync (the Self of its class methods).</summary>
+        [CLSCompliant(false)]
+        [ComVisible(false)]
+        public class of : __na21253d601aa31a4612b438b
+        {
+            public of()
+            {
+                FInstanceTypeHandle = typeof(TInSync).TypeHandle;
+            }
+
+            /// <summary>Runs AMethod in the main thread (the class-level Synchronize).</summary>
+            public void Synchronize(TThreadMethod AMethod)
+            {
+                TThread.Synchronize(null, AMethod);
+            }
+        }
+    }
+}
