@@ -347,9 +347,10 @@ namespace IWApplication
             add
             {
                 // Assigning replaces the single stored handler instead of adding to it; there is
-                // no remove accessor.
+                // remove clears it only if it is the stored handler.
                 this.set_OnCreateSession(value);
             }
+            [MethodImplAttribute(MethodImplOptions.Synchronized)] remove { if (this.get_OnCreateSession() == value) this.set_OnCreateSession(null); }
         }
 
         [MethodImplAttribute(MethodImplOptions.Synchronized)]
@@ -374,6 +375,7 @@ namespace IWApplication
                 // Assigning replaces the single stored handler instead of adding to it.
                 this.set_OnDestroySession(value);
             }
+            [MethodImplAttribute(MethodImplOptions.Synchronized)] remove { if (this.get_OnDestroySession() == value) this.set_OnDestroySession(null); }
         }
 
         public void Free()

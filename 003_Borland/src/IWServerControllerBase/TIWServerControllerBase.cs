@@ -1839,6 +1839,7 @@ namespace IWServerControllerBase
       {
         set_OnAfterDispatch(value);
       }
+      [MethodImpl(MethodImplOptions.Synchronized)] remove { if (get_OnAfterDispatch() == value) set_OnAfterDispatch(null); }
     }
     
     [MethodImpl(MethodImplOptions.Synchronized)]
@@ -1860,6 +1861,7 @@ namespace IWServerControllerBase
       {
         set_OnBeforeDispatch(value);
       }
+      [MethodImpl(MethodImplOptions.Synchronized)] remove { if (get_OnBeforeDispatch() == value) set_OnBeforeDispatch(null); }
     }
     
     [MethodImpl(MethodImplOptions.Synchronized)]
@@ -1881,6 +1883,7 @@ namespace IWServerControllerBase
       {
         set_OnAuthRequest(value);
       }
+      [MethodImpl(MethodImplOptions.Synchronized)] remove { if (get_OnAuthRequest() == value) set_OnAuthRequest(null); }
     }
     
     [MethodImpl(MethodImplOptions.Synchronized)]
@@ -1902,6 +1905,7 @@ namespace IWServerControllerBase
       {
         set_OnFileAccess(value);
       }
+      [MethodImpl(MethodImplOptions.Synchronized)] remove { if (get_OnFileAccess() == value) set_OnFileAccess(null); }
     }
     
     [MethodImpl(MethodImplOptions.Synchronized)]
@@ -1923,6 +1927,7 @@ namespace IWServerControllerBase
       {
         set_OnCloseSession(value);
       }
+      [MethodImpl(MethodImplOptions.Synchronized)] remove { if (get_OnCloseSession() == value) set_OnCloseSession(null); }
     }
     
     [MethodImpl(MethodImplOptions.Synchronized)]
@@ -1944,6 +1949,7 @@ namespace IWServerControllerBase
       {
         set_OnException(value);
       }
+      [MethodImpl(MethodImplOptions.Synchronized)] remove { if (get_OnException() == value) set_OnException(null); }
     }
     
     [MethodImpl(MethodImplOptions.Synchronized)]
@@ -1965,6 +1971,7 @@ namespace IWServerControllerBase
       {
         set_OnGetSessionID(value);
       }
+      [MethodImpl(MethodImplOptions.Synchronized)] remove { if (get_OnGetSessionID() == value) set_OnGetSessionID(null); }
     }
     
     [MethodImpl(MethodImplOptions.Synchronized)]
@@ -1986,6 +1993,7 @@ namespace IWServerControllerBase
       {
         set_OnInvalidCommand(value);
       }
+      [MethodImpl(MethodImplOptions.Synchronized)] remove { if (get_OnInvalidCommand() == value) set_OnInvalidCommand(null); }
     }
     
     [MethodImpl(MethodImplOptions.Synchronized)]
@@ -2007,6 +2015,7 @@ namespace IWServerControllerBase
       {
         set_OnNewSession(value);
       }
+      [MethodImpl(MethodImplOptions.Synchronized)] remove { if (get_OnNewSession() == value) set_OnNewSession(null); }
     }
     
     [MethodImpl(MethodImplOptions.Synchronized)]
@@ -2028,6 +2037,7 @@ namespace IWServerControllerBase
       {
         set_OnReEntry(value);
       }
+      [MethodImpl(MethodImplOptions.Synchronized)] remove { if (get_OnReEntry() == value) set_OnReEntry(null); }
     }
     
     [MethodImpl(MethodImplOptions.Synchronized)]
@@ -2049,6 +2059,7 @@ namespace IWServerControllerBase
       {
         set_OnBackButton(value);
       }
+      [MethodImpl(MethodImplOptions.Synchronized)] remove { if (get_OnBackButton() == value) set_OnBackButton(null); }
     }
     
     [MethodImpl(MethodImplOptions.Synchronized)]
@@ -2070,6 +2081,7 @@ namespace IWServerControllerBase
       {
         set_OnWAPClientDetect(value);
       }
+      [MethodImpl(MethodImplOptions.Synchronized)] remove { if (get_OnWAPClientDetect() == value) set_OnWAPClientDetect(null); }
     }
     
     [MethodImpl(MethodImplOptions.Synchronized)]
@@ -2091,6 +2103,7 @@ namespace IWServerControllerBase
       {
         set_OnBeforeRender(value);
       }
+      [MethodImpl(MethodImplOptions.Synchronized)] remove { if (get_OnBeforeRender() == value) set_OnBeforeRender(null); }
     }
     
     [MethodImpl(MethodImplOptions.Synchronized)]
@@ -2112,6 +2125,7 @@ namespace IWServerControllerBase
       {
         set_OnAfterRender(value);
       }
+      [MethodImpl(MethodImplOptions.Synchronized)] remove { if (get_OnAfterRender() == value) set_OnAfterRender(null); }
     }
   }
 }

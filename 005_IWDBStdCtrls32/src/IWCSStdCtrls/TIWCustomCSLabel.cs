@@ -17,19 +17,14 @@ namespace IWCSStdCtrls
     using global::Borland.Vcl.Db;
     using global::Borland.Vcl.Graphics;
     using global::Borland.Vcl.Stdctrls;
-    using global::IWAppCache;
     using global::IWBaseInterfaces;
     using global::IWBaseLayoutComponent;
     using global::IWCompEdit;
-    using global::IWCompGrids;
     using global::IWCompLabel;
     using global::IWCompListbox;
     using global::IWCompRectangle;
     using global::IWExtCtrls;
     using global::IWControl;
-    using global::IWCore;
-    using global::IWCoreRTLClasses;
-    using global::IWMessages;
     using IWRes = global::IWResourceStrings.Units.IWResourceStrings;
     using global::IWDBStdCtrls.Units;
     public partial class TIWCustomCSLabel : IWCompLabel.TIWCustomLabel

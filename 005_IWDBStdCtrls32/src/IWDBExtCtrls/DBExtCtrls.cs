@@ -15,16 +15,11 @@ namespace IWDBExtCtrls
     using global::Borland.Vcl.Controls;
     using global::Borland.Vcl.Db;
     using global::Borland.Vcl.Graphics;
-    using global::IWAppCache;
     using global::IWBaseControl;
     using global::IWBaseInterfaces;
     using global::IWCompEdit;
     using global::IWControl;
-    using global::IWCore;
-    using global::IWCoreRTLClasses;
     using global::IWExtCtrls;
-    using global::IWImage;
-    using global::IWMessages;
     using IWRes = global::IWResourceStrings.Units.IWResourceStrings;
     public partial class TIWImageDataLink : IWDBStdCtrls.TIWDataLink
     {

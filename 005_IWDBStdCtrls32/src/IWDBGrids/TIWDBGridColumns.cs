@@ -15,13 +15,8 @@ namespace IWDBGrids
     using global::Borland.Vcl.Compctrls;
     using global::Borland.Vcl.Db;
     using global::Borland.Vcl.Stdctrls;
-    using global::IWAppCache;
     using global::IWBaseInterfaces;
-    using global::IWCompGrids;
     using global::IWControl;
-    using global::IWCore;
-    using global::IWCoreRTLClasses;
-    using global::IWMessages;
     using IWRes = global::IWResourceStrings.Units.IWResourceStrings;
     using global::IWDBGrids.Units;
     [Borland.Delphi.TUnitNameAttribute("IWDBGrids")]

@@ -16,13 +16,8 @@ namespace IWDBGrids32
     using global::Borland.Vcl.Db;
     using global::Borland.Vcl.Graphics;
     using global::Borland.Vcl.Stdctrls;
-    using global::IWAppCache;
     using global::IWBaseInterfaces;
-    using global::IWCompGrids;
     using global::IWControl;
-    using global::IWCore;
-    using global::IWCoreRTLClasses;
-    using global::IWMessages;
     using IWRes = global::IWResourceStrings.Units.IWResourceStrings;
     using global::IWDBGrids32.Units;
     [Borland.Delphi.TUnitNameAttribute("IWDBGrids32")]

@@ -18,12 +18,10 @@ namespace IWDBStdCtrls
     using global::Borland.Vcl.Db;
     using global::Borland.Vcl.Graphics;
     using global::Borland.Vcl.Stdctrls;
-    using global::IWAppCache;
     using global::IWBaseControl;
     using global::IWBaseInterfaces;
     using global::IWBaseLayoutComponent;
     using global::IWCompEdit;
-    using global::IWCompGrids;
     using global::IWCompLabel;
     using global::IWCompListbox;
     using global::IWCompMemo;
@@ -31,10 +29,7 @@ namespace IWDBStdCtrls
     using global::IWCompText;
     using global::IWControl;
     using global::IWCompCheckbox;
-    using global::IWCore;
-    using global::IWCoreRTLClasses;
     using global::IWExtCtrls;
-    using global::IWMessages;
     using IWRes = global::IWResourceStrings.Units.IWResourceStrings;
     using global::IWDBStdCtrls.Units;
     [Borland.Delphi.TUnitNameAttribute("IWDBStdCtrls")]
