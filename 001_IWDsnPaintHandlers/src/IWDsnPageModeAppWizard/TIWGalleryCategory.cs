@@ -2,8 +2,6 @@ namespace IWDsnPageModeAppWizard {
   using Borland.Vcl;
   using Borland.Vcl.Design;
   using Borland.Studio.ToolsAPI;
-  using Borland.Studio.Vcl.Design;
-  using Borland.Vcl.Design.Standard;
   using Borland.Delphi;
   using System.Runtime.InteropServices;
   using IWDsnPageModeAppWizard.Units;

@@ -4,7 +4,6 @@ using System.Runtime.CompilerServices;
 using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Studio.ToolsAPI;
-using Borland.Studio.Vcl.Design;
 using IWDsnPaint;
 namespace IWDsnPaintHandlers
 {

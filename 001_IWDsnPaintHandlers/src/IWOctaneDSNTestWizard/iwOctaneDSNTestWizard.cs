@@ -3,8 +3,6 @@ namespace IWOctaneDSNTestWizard {
   using Borland.Vcl.Design;
   
   using Borland.Studio.ToolsAPI;
-  using Borland.Studio.Vcl.Design;
-  using Borland.Vcl.Design.Standard;
   using Borland.Delphi;
   using System.Runtime.InteropServices;
   using IWOctaneDSNTestWizard.Units;

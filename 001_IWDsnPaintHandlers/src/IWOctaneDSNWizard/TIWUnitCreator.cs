@@ -2,12 +2,7 @@ using System;
 using System.ComponentModel.Design;
 using System.Reflection;
 using Borland.Studio.ToolsAPI;
-using Borland.Studio.ToolsAPI.ProjectWizard;
-using Borland.Studio.ToolsAPI.BorlandProject;
-using Borland.Studio.ToolsAPI.DragAndDrop;
 using Borland.Vcl;
-using Borland.Vcl.Design.DesignEditors;
-using Borland.Vcl.Design.DesignIntf;
 
 namespace IWOctaneDSNWizard
 {
@@ -203,7 +198,7 @@ namespace IWOctaneDSNWizard
             Borland.Delphi.TObjectHelper.Free(this);
         }
 
-        public TObject_ClassType ClassType()
+        public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
         {
             return Borland.Delphi.TObjectHelper.ClassType(this);
         }
@@ -218,7 +213,7 @@ namespace IWOctaneDSNWizard
             return TObject.ClassNameIs(Self, Name);
         }
 
-        public static TObject_ClassType ClassParent(TIWUnitCreator Self)
+        public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(TIWUnitCreator Self)
         {
             return TObject.ClassParent(Self);
         }
@@ -228,7 +223,7 @@ namespace IWOctaneDSNWizard
             return TObject.ClassInfo(Self);
         }
 
-        public static Boolean InheritsFrom(TIWUnitCreator Self, TObject_ClassType AClass)
+        public static Boolean InheritsFrom(TIWUnitCreator Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
         {
             return TObject.InheritsFrom(Self, AClass);
         }

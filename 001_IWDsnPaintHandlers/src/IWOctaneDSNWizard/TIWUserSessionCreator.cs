@@ -2,12 +2,7 @@ using System;
 using System.ComponentModel.Design;
 using System.Reflection;
 using Borland.Studio.ToolsAPI;
-using Borland.Studio.ToolsAPI.ProjectWizard;
-using Borland.Studio.ToolsAPI.BorlandProject;
-using Borland.Studio.ToolsAPI.DragAndDrop;
 using Borland.Vcl;
-using Borland.Vcl.Design.DesignEditors;
-using Borland.Vcl.Design.DesignIntf;
 
 namespace IWOctaneDSNWizard
 {
@@ -127,7 +122,7 @@ namespace IWOctaneDSNWizard
             Borland.Delphi.TObjectHelper.Free(this);
         }
 
-        public TObject_ClassType ClassType()
+        public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
         {
             return Borland.Delphi.TObjectHelper.ClassType(this);
         }
@@ -142,7 +137,7 @@ namespace IWOctaneDSNWizard
             return TObject.ClassNameIs(Self, Name);
         }
 
-        public static TObject_ClassType ClassParent(TIWUserSessionCreator Self)
+        public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(TIWUserSessionCreator Self)
         {
             return TObject.ClassParent(Self);
         }
@@ -152,7 +147,7 @@ namespace IWOctaneDSNWizard
             return TObject.ClassInfo(Self);
         }
 
-        public static Boolean InheritsFrom(TIWUserSessionCreator Self, TObject_ClassType AClass)
+        public static Boolean InheritsFrom(TIWUserSessionCreator Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
         {
             return TObject.InheritsFrom(Self, AClass);
         }

@@ -2,12 +2,7 @@ using System;
 using System.ComponentModel.Design;
 using System.Reflection;
 using Borland.Studio.ToolsAPI;
-using Borland.Studio.ToolsAPI.ProjectWizard;
-using Borland.Studio.ToolsAPI.BorlandProject;
-using Borland.Studio.ToolsAPI.DragAndDrop;
 using Borland.Vcl;
-using Borland.Vcl.Design.DesignEditors;
-using Borland.Vcl.Design.DesignIntf;
 
 namespace IWOctaneDSNWizard
 {
@@ -131,7 +126,7 @@ namespace IWOctaneDSNWizard
             Borland.Delphi.TObjectHelper.Free(this);
         }
 
-        public TObject_ClassType ClassType()
+        public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
         {
             return Borland.Delphi.TObjectHelper.ClassType(this);
         }
@@ -146,7 +141,7 @@ namespace IWOctaneDSNWizard
             return TObject.ClassNameIs(Self, Name);
         }
 
-        public static TObject_ClassType ClassParent(TIWWebConfigCreator Self)
+        public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(TIWWebConfigCreator Self)
         {
             return TObject.ClassParent(Self);
         }
@@ -156,7 +151,7 @@ namespace IWOctaneDSNWizard
             return TObject.ClassInfo(Self);
         }
 
-        public static Boolean InheritsFrom(TIWWebConfigCreator Self, TObject_ClassType AClass)
+        public static Boolean InheritsFrom(TIWWebConfigCreator Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
         {
             return TObject.InheritsFrom(Self, AClass);
         }

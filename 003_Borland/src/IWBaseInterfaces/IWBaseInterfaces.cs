@@ -47,6 +47,8 @@ namespace IWBaseInterfaces
     /// </summary>
     [Browsable(false)]
     string ComponentName {get;}
+    IWMarkupLanguageTag.TIWMarkupLanguageTag RenderMarkupLanguageTag(TIWBaseComponentContext AContext) ;
+    TIWBaseComponentContext.di ComponentContextClass() ;
   }
   /// <summary>
   /// A container of components; it prefixes names, finds children by index or name, and renders
@@ -90,6 +92,7 @@ namespace IWBaseInterfaces
     /// Decides whether a given child takes part in rendering.
     /// </summary>
     bool CheckComponentForRender(Component AComponent) ;
+    TIWContainerContext InitContainerContext(IWApplication.TIWApplication AWebApplication) ;
   }
   /// <summary>
   /// Contract for visual controls: parent changes, painting and bounds.

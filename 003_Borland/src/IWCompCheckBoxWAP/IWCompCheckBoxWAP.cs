@@ -29,7 +29,7 @@ namespace IWCompCheckBoxWAP
 	///  Class TIWCustomCheckBoxWAP
 	/// </summary>
 	[TUnitName("IWCompCheckBoxWAP")]
-	public class TIWCustomCheckBoxWAP: TIWCustomControlWAP, IWBaseInterfaces.IIWInputControl
+	public partial class TIWCustomCheckBoxWAP: TIWCustomControlWAP, IWBaseInterfaces.IIWInputControl
 	{
 		/// <summary>
 		/// Holds the state for a single render only. RenderWAP clears it afterwards, so it must be

@@ -10,7 +10,7 @@ namespace IWCompCheckbox
         /// set, and renders asynchronous updates. Most members here only forward to the base
         /// control to republish its properties and events.
         /// </summary>
-        public class TIWCustomCheckBox : IWControl.TIWCustomControl, IWBaseInterfaces.IIWInputControl, IWBaseInterfaces.IIWSubmitControl, IWHTML40Interfaces.IIWInputControl40
+        public partial class TIWCustomCheckBox : IWControl.TIWCustomControl, IWBaseInterfaces.IIWInputControl, IWBaseInterfaces.IIWSubmitControl, IWHTML40Interfaces.IIWInputControl40
         {
         /// <summary>
         /// This is the backing field for Checked. Writing it directly skips invalidation and

@@ -22,7 +22,7 @@ namespace IWCompCheckbox32
     /// Checkbox input with a caption. Its checked state is taken from the submitted form value.
     /// </summary>
     [TUnitName("IWCompCheckbox32")]
-    public class TIWCustomCheckBox32 : TIWCustomControl32, IIWInputControl
+    public partial class TIWCustomCheckBox32 : TIWCustomControl32, IIWInputControl
     {
         protected internal bool FChecked;
         /// <summary>

@@ -13,7 +13,7 @@ namespace IWCompEdit
 	/// Delphi Pascal declaration: TIWFile = class(TIWCustomFile);
 	/// </summary>
 	[TUnitName("IWCompEdit")]
-	public class TIWFile : TIWCustomFile 
+	public partial class TIWFile : TIWCustomFile 
 	{
 		#region Properties
 		

@@ -24,7 +24,7 @@ namespace IWCompEdit32
     /// when PasswordPrompt is set.
     /// </summary>
     [TUnitName("IWCompEdit32")]
-    public class TIWCustomEdit32 : TIWCustomControl32, IIWInputControl
+    public partial class TIWCustomEdit32 : TIWCustomControl32, IIWInputControl
     {
         protected internal bool FPasswordPrompt;
         protected internal string FTagType;

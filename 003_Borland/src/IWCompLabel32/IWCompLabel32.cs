@@ -20,7 +20,7 @@ namespace IWCompLabel32
     /// emitted verbatim when RawText is set.
     /// </summary>
     [TUnitName("IWCompLabel32")]
-    public class TIWCustomLabel32 : TIWCustomControl32
+    public partial class TIWCustomLabel32 : TIWCustomControl32
     {
         protected internal bool FRawText;
         /// <summary>

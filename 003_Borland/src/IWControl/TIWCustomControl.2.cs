@@ -13,7 +13,7 @@ namespace IWControl {
   public partial class TIWCustomControl : TIWBaseHTMLControl, IWHTML40Interfaces.IIWHTML40Control, IWHTML40Interfaces.IIWHTML40Component, IWBaseInterfaces.IIWBaseComponent, IWBaseHTMLInterfaces.IIWBaseHTMLComponent, IWBaseHTMLInterfaces.IIWBaseHTMLControl {
     [System.Runtime.InteropServices.ComVisible(false)]
     [System.CLSCompliant(false)]
-    public class kv : kg {
+    public class kv : IWBaseHTMLControl.TIWBaseHTMLControl.dz {
       public static kv aty;
       public kv() {
         // Records TIWCustomControl as the type this kv instantiates.

@@ -1,6 +1,5 @@
 using Borland.Delphi;
 using Borland.Vcl;
-using Borland.Vcl.Design.DesignIntf;
 using System.Web;
 using System.Security;
 using IWRenderContext;

@@ -6,12 +6,6 @@ namespace IWControl {
     using System.Web;
     using Borland.Delphi;
     using Borland.Vcl;
-    using Borland.Vcl.Design.DesignUtils;
-    using Borland.Vcl.Design.DesignIntf;
-    using Borland.Vcl.Design.VCLEditors;
-    using Borland.Vcl.Design.ColnEdit;
-    using Borland.Vcl.Design.DesignEditors;
-    using Borland.Vcl.Design.ComponentDesigner;
     using System.Drawing;
     using System.Security;
     using SWSystem;

@@ -1,6 +1,5 @@
 using System;
 using Borland.Vcl;
-using Borland.Vcl.Design.DesignerSupportTypeInfo;
 using System.Web.UI;
 using Borland.Delphi;
 using IWControl;

@@ -1,6 +1,7 @@
 namespace IWExtCtrls32 {
     using System.ComponentModel;
     using System.Runtime.InteropServices;
+    using Borland.Delphi;
     using Borland.Vcl;
     using IWControl32;
     using IWHTMLTag;

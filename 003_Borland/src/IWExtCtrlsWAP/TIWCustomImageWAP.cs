@@ -1,6 +1,5 @@
 using System;
 using Borland.Vcl;
-using Borland.Vcl.Design.DesignerSupportTypeInfo;
 using IWExtCtrls;
 using System.Web.UI;
 using IWControlWAP;

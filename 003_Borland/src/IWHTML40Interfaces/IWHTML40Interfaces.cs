@@ -34,6 +34,8 @@ namespace IWHTML40Interfaces
     /// Reports whether the component wants submit validation.
     /// </summary>
     bool WantsSubmitValidation();
+    void AddAsyncStyle(IWXMLTag.TIWXMLTag ATag, string AStyle);
+    IWXMLTag.TIWXMLTag RenderAsyncComponent(IWBaseRenderContext.TIWBaseComponentContext AContext);
   }
 
   [System.Runtime.InteropServices.GuidAttribute("54D229F9-0F29-47E4-B223-32A700C308C2")]
@@ -140,6 +142,8 @@ namespace IWHTML40Interfaces
     /// This is a method, separate from the DoRefreshControl property.
     /// </summary>
     bool RequiresRefresh();
+    string HintEvents(IWHTMLTag.TIWHTMLTag ATag);
+    void HookEvents(IWRenderContext.TIWPageContext40 APageContext, TIWScriptEvents AScriptEvents);
   }
 
   [System.Runtime.InteropServices.GuidAttribute("4B079370-D1B7-4D13-9501-AD0D1572BF4D")]

@@ -629,6 +629,8 @@ public partial class TIWCustomRegion32 : IWHTMLContainer.TIWHTMLContainer, IIWHT
 	Component IWBaseInterfaces.IIWBaseContainer.this[int AIndex] { get { return this.get_Component(AIndex); } }
 	int IWBaseInterfaces.IIWBaseContainer.IWComponentsCount { get { return this.get_IWComponentsCount(); } }
 	bool IWBaseInterfaces.IIWTabOrder.HasTabOrder { get { return this.get_HasTabOrder(); } }
+	TIWMarkupLanguageTag IWBaseInterfaces.IIWBaseComponent.RenderMarkupLanguageTag(TIWBaseComponentContext AContext) { return this.RenderMarkupLanguageTag(AContext); }
+	TIWContainerContext IWBaseInterfaces.IIWBaseContainer.InitContainerContext(TIWApplication AWebApplication) { return this.InitContainerContext(AWebApplication); }
 }
 
 }

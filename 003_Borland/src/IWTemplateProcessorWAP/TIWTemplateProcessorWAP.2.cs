@@ -33,7 +33,7 @@ namespace IWTemplateProcessorWAP
         {
             public TIWContainerContext AContainerContext;
             public IWStreams.TIWRenderStream AStream;
-            public TIWBaseWAPPageContext LContext;
+            public TIWPageContextWAP LContext;
             public bool GWML;
             public bool LHeaderHasBeenWritten;
             public IWBaseWAPInterfaces.IIWBaseWAPControl LControl;

@@ -17,7 +17,7 @@ namespace IWTemplateProcessorWAP
 		{
 			public IWStreams.TIWRenderStream AStream;
 			public IWBaseRenderContext.TIWContainerContext AContainerContext;
-			public IWWAPRenderContext.TIWBasePageContextWAP LContext;
+			public IWWAPRenderContext.TIWPageContextWAP LContext;
 			public bool GWML;
 			public bool LHeaderHasBeenWritten;
 			public IWBaseWAPInterfaces.IIWBaseWAPControl LControl;

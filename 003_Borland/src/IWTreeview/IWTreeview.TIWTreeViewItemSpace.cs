@@ -177,7 +177,7 @@ namespace IWTreeview
             return TObjectHelper.ClassType( this);
         }
         /// <summary>Get class name</summary>
-        [TMethod(TMethodImplOptions.Static)]
+        [TMethod(MethodKind.Static)]
         public static string ClassName (TIWTreeViewItemSpace.MetaTIWTreeViewItemSpace Self)
         {
             // Class-level queries take the metaclass as Self in place of a class reference, which
@@ -185,38 +185,38 @@ namespace IWTreeview
             return TObjectHelper.ClassName( Self);
         }
         /// <summary>Check class name</summary>
-        [TMethod(TMethodImplOptions.Static)]
+        [TMethod(MethodKind.Static)]
         public static bool ClassNameIs (TIWTreeViewItemSpace.MetaTIWTreeViewItemSpace Self, string Name)
         {
             return TObjectHelper.ClassNameIs( Self, Name);
         }
         /// <summary>Get class parent</summary>
-        [TMethod(TMethodImplOptions.Static)]
+        [TMethod(MethodKind.Static)]
         [return: TAliasType(typeof(TClass))]
         public static TClass ClassParent (TIWTreeViewItemSpace.MetaTIWTreeViewItemSpace Self)
         {
             return TObjectHelper.ClassParent( Self);
         }
         /// <summary>Get class type info</summary>
-        [TMethod(TMethodImplOptions.Static)]
+        [TMethod(MethodKind.Static)]
         public static Type ClassInfo (TIWTreeViewItemSpace.MetaTIWTreeViewItemSpace Self)
         {
             return TObjectHelper.ClassInfo( Self);
         }
         /// <summary>check class heritage</summary>
-        [TMethod(TMethodImplOptions.Static)]
+        [TMethod(MethodKind.Static)]
         public static bool InheritsFrom (TIWTreeViewItemSpace.MetaTIWTreeViewItemSpace Self, TClass AClass)
         {
             return TObjectHelper.InheritsFrom( Self, AClass);
         }
         /// <summary>get method address by name</summary>
-        [TMethod(TMethodImplOptions.Static)]
+        [TMethod(MethodKind.Static)]
         public static MemberInfo MethodAddress (TIWTreeViewItemSpace.MetaTIWTreeViewItemSpace Self, string AName)
         {
             return TObjectHelper.MethodAddress( Self, AName);
         }
         /// <summary>get method address name</summary>
-        [TMethod(TMethodImplOptions.Static)]
+        [TMethod(MethodKind.Static)]
         public static string MethodName (TIWTreeViewItemSpace.MetaTIWTreeViewItemSpace Self, MemberInfo ACode)
         {
             return TObjectHelper.MethodName( Self, ACode);

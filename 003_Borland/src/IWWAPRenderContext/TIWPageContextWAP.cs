@@ -11,7 +11,7 @@ namespace IWWAPRenderContext
 	/// the body and form tags.
 	/// </summary>
 	[Borland.Delphi.TUnitName("IWWAPRenderContext")]
-	public class TIWPageContextWAP : IWBaseRenderContext.TIWBasePageContext
+	public partial class TIWPageContextWAP : IWBaseRenderContext.TIWBasePageContext
 	{
 		
 		internal IWTypes.TIWWAPOutputTagType FOutputTagType;

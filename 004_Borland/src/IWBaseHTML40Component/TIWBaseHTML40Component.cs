@@ -261,5 +261,6 @@ namespace IWBaseHTML40Component
       bool IWHTML40Interfaces.IIWHTML40Component.DoRefreshControl { get { return this.get_DoRefreshControl(); } set { this.set_DoRefreshControl(value); } }
       string IWBaseHTMLInterfaces.IIWBaseHTMLComponent.HTMLName { get { return this.get_HTMLName(); } }
       Borland.Vcl.TStringList IWBaseInterfaces.IIWBaseComponent.ExtraTagParams { get { return this.get_ExtraTagParams(); } set { this.set_ExtraTagParams(value); } }
+      IWBaseRenderContext.TIWBaseComponentContext.di IWBaseInterfaces.IIWBaseComponent.ComponentContextClass() { return this.ComponentContextClass(); }
   }
 }

@@ -13,6 +13,9 @@ namespace IWBaseHTMLInterfaces {
         /// Reports whether the component has to be rendered inside a form tag.
         /// </summary>
         bool NeedsFormTag();
+        void MakeHTMLTag(IWHTMLTag.TIWHTMLTag ATag, IWStreams.TIWRenderStream ABuffer);
+        string MakeHTMLTag(IWHTMLTag.TIWHTMLTag ATag);
+        void DoHTMLTag(IWHTMLTag.TIWHTMLTag ATag);
     }
     [Guid("ee586fad-a475-44a3-8ae4-3f55e583a661")]
     public interface IIWBaseHTMLControl : IIWBaseHTMLComponent, IIWBaseComponent {

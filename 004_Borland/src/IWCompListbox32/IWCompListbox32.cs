@@ -23,7 +23,7 @@ using SWStrings;
 namespace IWCompListbox32
 {
 	[TUnitName("IWCompListbox32")]
-	public class TIWCustomComboBox32 : TIWCustomListCombo32, IIWInputControl
+	public partial class TIWCustomComboBox32 : TIWCustomListCombo32, IIWInputControl
 	{
 		protected internal override void InitControl()
 		{
@@ -319,7 +319,7 @@ namespace IWCompListbox32
 	}
 
 	[TUnitName("IWCompListbox32")]
-	public class TIWCustomListbox32 : TIWCustomListCombo32, IIWInputControl
+	public partial class TIWCustomListbox32 : TIWCustomListCombo32, IIWInputControl
 	{
 		protected internal bool FMultiSelect;
 		protected internal TList FSelectedList;

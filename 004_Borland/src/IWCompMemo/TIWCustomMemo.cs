@@ -14,7 +14,7 @@ using static IWBaseInterfaces.Units.IWBaseInterfaces;
 namespace IWCompMemo
 {
 	[TUnitName("IWCompMemo")]
-	public class TIWCustomMemo : TIWCustomControl, IIWInputControl, IIWInputControl40
+	public partial class TIWCustomMemo : TIWCustomControl, IIWInputControl, IIWInputControl40
 	{
 		internal bool FHorizScrollBar;
 		internal bool FVertScrollBar;

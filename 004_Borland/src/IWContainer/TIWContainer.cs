@@ -20,6 +20,8 @@ namespace IWContainer
 		protected internal TIWContainerImplementation FContainerImplementation;
 		
 		protected internal TList FTabOrderList;
+		protected internal abstract IWBaseRenderContext.TIWContainerContext InitContainerContext(IWApplication.TIWApplication AWebApplication);
+		IWBaseRenderContext.TIWContainerContext IIWBaseContainer.InitContainerContext(IWApplication.TIWApplication AWebApplication) { return this.InitContainerContext(AWebApplication); }
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TNotifyEvent get_OnRender()
@@ -497,5 +499,6 @@ namespace IWContainer
 		{
 		}
 		global::System.ComponentModel.Component IWBaseInterfaces.IIWBaseContainer.this[int AIndex] { get { return this.get_Component(AIndex); } }
+		IWBaseRenderContext.TIWContainerContext IWBaseInterfaces.IIWBaseContainer.InitContainerContext(IWApplication.TIWApplication AWebApplication) { return this.InitContainerContext(AWebApplication); }
 	}
 }

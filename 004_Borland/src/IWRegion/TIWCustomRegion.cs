@@ -376,10 +376,6 @@ namespace IWRegion
 		protected internal void set_RenderSize(bool AValue)
 		{
 		}
-		void IIWHTML40Control.set_RenderSize(bool AValue)
-		{
-			set_RenderSize(AValue);
-		}
 		protected internal IWTypes.TIWStyleRenderOptions get_StyleRenderOptions()
 		{
 			IWTypes.TIWStyleRenderOptions result = FHTMLControlImplementation.GetStyleRenderOptions();
@@ -1112,5 +1108,9 @@ namespace IWRegion
 		Borland.Vcl.TStringList IWBaseInterfaces.IIWBaseComponent.ExtraTagParams { get { return this.get_ExtraTagParams(); } set { this.set_ExtraTagParams(value); } }
 		bool IWBaseInterfaces.IIWBaseControl.Visible { get { return this.get_Visible(); } set { this.set_Visible(value); } }
 		System.ComponentModel.Component IWBaseInterfaces.IIWBaseContainer.this[int AIndex] { get { return this.get_Component(AIndex); } }
+		void IWHTML40Interfaces.IIWHTML40Component.AddAsyncStyle(IWXMLTag.TIWXMLTag ATag, string AStyle) { this.AddAsyncStyle(ATag, AStyle); }
+		IWXMLTag.TIWXMLTag IWHTML40Interfaces.IIWHTML40Component.RenderAsyncComponent(IWBaseRenderContext.TIWBaseComponentContext AContext) { return this.RenderAsyncComponent(AContext); }
+		IWBaseRenderContext.TIWContainerContext IWBaseInterfaces.IIWBaseContainer.InitContainerContext(IWApplication.TIWApplication AWebApplication) { return this.InitContainerContext(AWebApplication); }
+		IWMarkupLanguageTag.TIWMarkupLanguageTag IWBaseInterfaces.IIWBaseComponent.RenderMarkupLanguageTag(IWBaseRenderContext.TIWBaseComponentContext AContext) { return this.RenderMarkupLanguageTag(AContext); }
 	}
 }

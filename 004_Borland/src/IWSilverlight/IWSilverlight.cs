@@ -17,7 +17,6 @@ using IWLayoutMgrForm;
 using IWApplication;
 using IWFileReference;
 using IWRenderContext;
-using Borland.Vcl.Design.DesignIntf;
 namespace IWSilverlight
 {
 //-------------------------------------------------------------

@@ -7,9 +7,6 @@ using System.Web;
 using System.Security;
 using Borland.Vcl;
 using Borland.Vcl.Units;
-using Borland.Vcl.Design.DesignIntf;
-using Borland.Vcl.Design.DesignEditors;
-using Borland.Vcl.Design.FieldsEditor;
 
 namespace IWStreams
 {

@@ -58,6 +58,8 @@ namespace IWBaseComponent {
         IWMarkupLanguageTag.TIWMarkupLanguageTag IWBaseInterfaces.IIWBaseComponent.RenderMarkupLanguageTag(IWBaseRenderContext.TIWBaseComponentContext AContext) {
             return RenderMarkupLanguageTag(AContext);
         }
+        protected internal abstract IWBaseRenderContext.TIWBaseComponentContext.di ComponentContextClass();
+        IWBaseRenderContext.TIWBaseComponentContext.di IWBaseInterfaces.IIWBaseComponent.ComponentContextClass() { return this.ComponentContextClass(); }
         protected internal virtual bool RequiresRefresh() {
             bool Result;
             Result = false;
@@ -455,5 +457,6 @@ namespace IWBaseComponent {
         }
         TStringList IWBaseInterfaces.IIWBaseComponent.ExtraTagParams { get { return this.get_ExtraTagParams(); } set { this.set_ExtraTagParams(value); } }
         string IWBaseInterfaces.IIWBaseComponent.ComponentName { get { return this.get_ComponentName(); } }
+        IWBaseRenderContext.TIWBaseComponentContext.di IWBaseInterfaces.IIWBaseComponent.ComponentContextClass() { return this.ComponentContextClass(); }
     }
 }

@@ -41,7 +41,6 @@ namespace IWVCLBaseContainer
 			this.FRenderInvisibleControls = Value;
 		}
 
-        void IIWInvisibleControlRenderer.SetRenderInvisibleControls(bool Value) => this.SetRenderInvisibleControls(Value);
         
         protected internal bool GetRenderInvisibleControls()
 		{
@@ -49,7 +48,6 @@ namespace IWVCLBaseContainer
 			return result;
 		}
 
-        bool IIWInvisibleControlRenderer.GetRenderInvisibleControls() => this.GetRenderInvisibleControls();
         
         [MessageMethod(132)]
 		public virtual void WMNCHitTest(ref TMessage AMessage)

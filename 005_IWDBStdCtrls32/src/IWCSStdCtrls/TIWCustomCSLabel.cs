@@ -5,18 +5,8 @@ namespace IWCSStdCtrls
     using global::System.Collections.Generic;
     using global::System.Runtime.InteropServices;
     using global::System.Text;
-    using global::Borland.Compatibility;
     using global::Borland.Delphi;
-    using global::Borland.Delphi.Classes;
-    using global::Borland.Delphi.Exceptions;
-    using global::Borland.Delphi.Sysutils;
-    using global::Borland.IntraWeb.HTMLTag;
     using global::Borland.Vcl;
-    using global::Borland.VclRtl;
-    using global::Borland.Vcl.Compctrls;
-    using global::Borland.Vcl.Db;
-    using global::Borland.Vcl.Graphics;
-    using global::Borland.Vcl.Stdctrls;
     using global::IWBaseInterfaces;
     using global::IWBaseLayoutComponent;
     using global::IWCompEdit;

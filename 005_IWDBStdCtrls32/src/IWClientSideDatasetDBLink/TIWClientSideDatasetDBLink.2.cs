@@ -14,7 +14,7 @@ namespace IWClientSideDatasetDBLink
     {
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public partial class MetaTIWClientSideDatasetDBLink : TIWClientSideDatasetBase.__nf81f0f8ce281528eb9cdaa98
+        public partial class MetaTIWClientSideDatasetDBLink : TIWClientSideDatasetBase.TIWClientSideDatasetBaseMeta
         {
             /// <summary>
             /// Metaclass for the client-side dataset link; it records the link type.
@@ -24,7 +24,7 @@ namespace IWClientSideDatasetDBLink
                 FInstanceTypeHandle = typeof(TIWClientSideDatasetDBLink).TypeHandle;
                 // The parent is taken from a static member of the client-side dataset base
                 // metaclass.
-                FClassParent = TIWClientSideDatasetBase.__nf81f0f8ce281528eb9cdaa98.__nb235c1e93c71e7796b98d39c;
+                FClassParent = TIWClientSideDatasetBase.TIWClientSideDatasetBaseMeta.bvy;
             }
             public static MetaTIWClientSideDatasetDBLink Instance;
             static MetaTIWClientSideDatasetDBLink()

@@ -4,17 +4,8 @@ namespace IWDBExtCtrls
     using global::System.Collections.Generic;
     using global::System.Runtime.InteropServices;
     using global::System.Text;
-    using global::Borland.Compatibility;
     using global::Borland.Delphi;
-    using global::Borland.Delphi.Classes;
-    using global::Borland.Delphi.Exceptions;
-    using global::Borland.Delphi.Sysutils;
-    using global::Borland.IntraWeb.HTMLTag;
     using global::Borland.Vcl;
-    using global::Borland.VclRtl;
-    using global::Borland.Vcl.Controls;
-    using global::Borland.Vcl.Db;
-    using global::Borland.Vcl.Graphics;
     using global::IWBaseControl;
     using global::IWBaseInterfaces;
     using global::IWCompEdit;

@@ -6,18 +6,8 @@ namespace IWDBStdCtrls
     using global::System.Collections.Generic;
     using global::System.Runtime.InteropServices;
     using global::System.Text;
-    using global::Borland.Compatibility;
     using global::Borland.Delphi;
-    using global::Borland.Delphi.Classes;
-    using global::Borland.Delphi.Exceptions;
-    using global::Borland.Delphi.Sysutils;
-    using global::Borland.IntraWeb.HTMLTag;
     using global::Borland.Vcl;
-    using global::Borland.VclRtl;
-    using global::Borland.Vcl.Compctrls;
-    using global::Borland.Vcl.Db;
-    using global::Borland.Vcl.Graphics;
-    using global::Borland.Vcl.Stdctrls;
     using global::IWBaseControl;
     using global::IWBaseInterfaces;
     using global::IWBaseLayoutComponent;
@@ -507,7 +497,7 @@ namespace IWDBStdCtrls
     {
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public partial class TIWDBCheckBoxClass : IWCompCheckbox.TIWCustomCheckBox.__n5081ddddbbe418eeab78a8c2
+        public partial class TIWDBCheckBoxClass : IWCompCheckbox.TIWCustomCheckBox.ta
         {
 
             /// <summary>
@@ -517,7 +507,7 @@ namespace IWDBStdCtrls
             public TIWDBCheckBoxClass(  ) : base(   )
             {
                 FInstanceTypeHandle = typeof(TIWDBCheckBox).TypeHandle;
-                FClassParent = IWCompCheckbox.TIWCustomCheckBox.__n5081ddddbbe418eeab78a8c2.__nb235c1e93c71e7796b98d39c;
+                FClassParent = IWCompCheckbox.TIWCustomCheckBox.ta.bwa;
             }
             
             public static TIWDBCheckBoxClass bx;
@@ -610,13 +600,13 @@ namespace IWDBStdCtrls
     {
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public partial class TIWDBFileClass : IWCompEdit.TIWFile.__n3ef372a9ecd8be8e4c40ab55
+        public partial class TIWDBFileClass : IWCompEdit.TIWFile.TIWFileMeta
         {
 
             public TIWDBFileClass(  ) : base(   )
             {
                 FInstanceTypeHandle = typeof(TIWDBFile).TypeHandle;
-                FClassParent = IWCompEdit.TIWFile.__n3ef372a9ecd8be8e4c40ab55.__nb235c1e93c71e7796b98d39c;
+                FClassParent = IWCompEdit.TIWFile.TIWFileMeta.Instance;
             }
             
             public static TIWDBFileClass cb;
@@ -766,13 +756,13 @@ namespace IWDBStdCtrls
     {
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public partial class TIWDBMemoClass : IWCompMemo.TIWCustomMemo.__ne75342c1bc0a0315769cbb22
+        public partial class TIWDBMemoClass : IWCompMemo.TIWCustomMemo.TIWCustomMemoMeta
         {
             
             public TIWDBMemoClass(  ) : base(   )
             {
                 FInstanceTypeHandle = typeof(TIWDBMemo).TypeHandle;
-                FClassParent = IWCompMemo.TIWCustomMemo.__ne75342c1bc0a0315769cbb22.__nb235c1e93c71e7796b98d39c;
+                FClassParent = IWCompMemo.TIWCustomMemo.TIWCustomMemoMeta.Instance;
             }
             
             public static TIWDBMemoClass cg;

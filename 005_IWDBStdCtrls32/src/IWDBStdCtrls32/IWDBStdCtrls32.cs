@@ -164,7 +164,6 @@ namespace IWDBStdCtrls32
 		protected override void set_Editable(bool aValue) { base.Editable = aValue; }
 		protected new bool get_NonEditableAsLabel() { return base.NonEditableAsLabel; }
 		protected new void set_NonEditableAsLabel(bool AValue) { base.NonEditableAsLabel = AValue; }
-		bool IIWInputControl.CheckForAccessType(TIWAccessType AccessType) {return CheckForAccessType(AccessType);}
 		
 		protected override void GetInputControlNames(TStringList ANames)
 		{
@@ -329,7 +328,6 @@ namespace IWDBStdCtrls32
 			base.SetFileValue(AFile);
 		}
 		
-		bool IIWInputControl.CheckForAccessType(TIWAccessType AccessType) {return CheckForAccessType(AccessType);}
 		public new bool get_Editable() { return base.Editable; }
 		public override void set_Editable(bool aValue) { base.Editable = aValue; }
 		protected internal new bool get_NonEditableAsLabel() { return base.NonEditableAsLabel; }
@@ -495,7 +493,6 @@ namespace IWDBStdCtrls32
 		protected override void set_Editable(bool aValue) { base.Editable = aValue; }
 		protected new bool get_NonEditableAsLabel() { return base.NonEditableAsLabel; }
 		protected new void set_NonEditableAsLabel(bool AValue) { base.NonEditableAsLabel = AValue; }
-		bool IIWInputControl.CheckForAccessType(TIWAccessType AccessType) {return CheckForAccessType(AccessType);}
 		
 		protected override void GetInputControlNames(TStringList ANames)
 		{
@@ -754,7 +751,6 @@ namespace IWDBStdCtrls32
 			base.SetFileValue(AFile);
 		}
 		
-		bool IIWInputControl.CheckForAccessType(TIWAccessType AccessType) {return CheckForAccessType(AccessType);}
 		public new bool get_Editable() { return base.Editable; }
 		public override void set_Editable(bool aValue) { base.Editable = aValue; }
 		protected internal new bool get_NonEditableAsLabel() { return base.NonEditableAsLabel; }

@@ -22,7 +22,7 @@ namespace IWDBStdCtrls32
     {
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public partial class MetaTIWDBCheckBox32 : TIWCustomCheckBox32.__n01e27437873aa4b89ea034c7
+        public partial class MetaTIWDBCheckBox32 : TIWCustomCheckBox32.TIWCustomCheckBox32Meta
         {
             /// <summary>
             /// Metaclass for TIWDBCheckBox32; it records the checkbox type and its parent.
@@ -30,7 +30,7 @@ namespace IWDBStdCtrls32
             public MetaTIWDBCheckBox32() : base()
             {
                 FInstanceTypeHandle = typeof(TIWDBCheckBox32).TypeHandle;
-                FClassParent = TIWCustomCheckBox32.__n01e27437873aa4b89ea034c7.__nb235c1e93c71e7796b98d39c;
+                FClassParent = TIWCustomCheckBox32.TIWCustomCheckBox32Meta.Instance;
             }
             public static MetaTIWDBCheckBox32 Instance;
             /// <summary>

@@ -18,7 +18,7 @@ namespace IWDBStdCtrls32
     {
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public partial class MetaTIWDBComboBox32 : TIWCustomComboBox32.__nf0bd6c8e0890d817cb38db0b
+        public partial class MetaTIWDBComboBox32 : TIWCustomComboBox32.TIWCustomComboBox32Meta
         {
             /// <summary>
             /// Metaclass for TIWDBComboBox32. The lookup combo box builds on the same base
@@ -27,7 +27,7 @@ namespace IWDBStdCtrls32
             public MetaTIWDBComboBox32() : base()
             {
                 FInstanceTypeHandle = typeof(TIWDBComboBox32).TypeHandle;
-                FClassParent = TIWCustomComboBox32.__nf0bd6c8e0890d817cb38db0b.__nb235c1e93c71e7796b98d39c;
+                FClassParent = TIWCustomComboBox32.TIWCustomComboBox32Meta.Instance;
             }
             public static MetaTIWDBComboBox32 Instance;
             static MetaTIWDBComboBox32()

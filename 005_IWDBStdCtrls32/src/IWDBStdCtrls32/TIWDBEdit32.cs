@@ -18,7 +18,7 @@ namespace IWDBStdCtrls32
     {
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public partial class MetaTIWDBEdit32 : TIWCustomEdit32.__n62e70fede068543c6b1639a7
+        public partial class MetaTIWDBEdit32 : TIWCustomEdit32.TIWCustomEdit32Meta
         {
             /// <summary>
             /// Metaclass for TIWDBEdit32; it records the edit type and its parent.
@@ -26,7 +26,7 @@ namespace IWDBStdCtrls32
             public MetaTIWDBEdit32() : base()
             {
                 FInstanceTypeHandle = typeof(TIWDBEdit32).TypeHandle;
-                FClassParent = TIWCustomEdit32.__n62e70fede068543c6b1639a7.__nb235c1e93c71e7796b98d39c;
+                FClassParent = TIWCustomEdit32.TIWCustomEdit32Meta.Instance;
             }
             public static MetaTIWDBEdit32 Instance;
             static MetaTIWDBEdit32()

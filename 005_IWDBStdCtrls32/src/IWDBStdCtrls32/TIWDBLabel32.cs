@@ -14,7 +14,7 @@ namespace IWDBStdCtrls32
     {
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public partial class MetaTIWDBLabel32 : TIWCustomLabel32.__n0f571ea9f9582b4c7ff375bb
+        public partial class MetaTIWDBLabel32 : TIWCustomLabel32.TIWCustomLabel32Meta
         {
             /// <summary>
             /// Metaclass for TIWDBLabel32, a display-only control.
@@ -22,7 +22,7 @@ namespace IWDBStdCtrls32
             public MetaTIWDBLabel32() : base()
             {
                 FInstanceTypeHandle = typeof(TIWDBLabel32).TypeHandle;
-                FClassParent = TIWCustomLabel32.__n0f571ea9f9582b4c7ff375bb.__nb235c1e93c71e7796b98d39c;
+                FClassParent = TIWCustomLabel32.TIWCustomLabel32Meta.Instance;
             }
             public static MetaTIWDBLabel32 Instance;
             static MetaTIWDBLabel32()

@@ -16,7 +16,7 @@ namespace IWDBStdCtrls32
     {
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public partial class MetaTIWDBListbox32 : TIWCustomListbox32.__na3e18274a62886e9851455e3
+        public partial class MetaTIWDBListbox32 : TIWCustomListbox32.TIWCustomListbox32Meta
         {
             /// <summary>
             /// Metaclass for TIWDBListbox32. The lookup list box builds on the same base metaclass.
@@ -24,7 +24,7 @@ namespace IWDBStdCtrls32
             public MetaTIWDBListbox32() : base()
             {
                 FInstanceTypeHandle = typeof(TIWDBListbox32).TypeHandle;
-                FClassParent = TIWCustomListbox32.__na3e18274a62886e9851455e3.__nb235c1e93c71e7796b98d39c;
+                FClassParent = TIWCustomListbox32.TIWCustomListbox32Meta.Instance;
             }
             public static MetaTIWDBListbox32 Instance;
             static MetaTIWDBListbox32()

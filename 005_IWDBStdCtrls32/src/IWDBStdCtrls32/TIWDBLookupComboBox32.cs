@@ -18,7 +18,7 @@ namespace IWDBStdCtrls32
     {
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public partial class MetaTIWDBLookupComboBox32 : TIWCustomComboBox32.__nf0bd6c8e0890d817cb38db0b
+        public partial class MetaTIWDBLookupComboBox32 : TIWCustomComboBox32.TIWCustomComboBox32Meta
         {
             /// <summary>
             /// Metaclass for TIWDBLookupComboBox32. It derives from the same base metaclass as
@@ -27,7 +27,7 @@ namespace IWDBStdCtrls32
             public MetaTIWDBLookupComboBox32() : base()
             {
                 FInstanceTypeHandle = typeof(TIWDBLookupComboBox32).TypeHandle;
-                FClassParent = TIWCustomComboBox32.__nf0bd6c8e0890d817cb38db0b.__nb235c1e93c71e7796b98d39c;
+                FClassParent = TIWCustomComboBox32.TIWCustomComboBox32Meta.Instance;
             }
             public static MetaTIWDBLookupComboBox32 Instance;
             static MetaTIWDBLookupComboBox32()

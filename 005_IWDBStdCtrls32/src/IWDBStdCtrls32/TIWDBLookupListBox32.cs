@@ -16,7 +16,7 @@ namespace IWDBStdCtrls32
     {
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public partial class MetaTIWDBLookupListBox32 : TIWCustomListbox32.__na3e18274a62886e9851455e3
+        public partial class MetaTIWDBLookupListBox32 : TIWCustomListbox32.TIWCustomListbox32Meta
         {
             /// <summary>
             /// Metaclass for TIWDBLookupListBox32. It shares its base metaclass with
@@ -25,7 +25,7 @@ namespace IWDBStdCtrls32
             public MetaTIWDBLookupListBox32() : base()
             {
                 FInstanceTypeHandle = typeof(TIWDBLookupListBox32).TypeHandle;
-                FClassParent = TIWCustomListbox32.__na3e18274a62886e9851455e3.__nb235c1e93c71e7796b98d39c;
+                FClassParent = TIWCustomListbox32.TIWCustomListbox32Meta.Instance;
             }
             public static MetaTIWDBLookupListBox32 Instance;
             static MetaTIWDBLookupListBox32()

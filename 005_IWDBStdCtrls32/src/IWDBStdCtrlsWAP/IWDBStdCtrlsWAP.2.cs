@@ -56,7 +56,7 @@ namespace IWDBStdCtrlsWAP
     {
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public partial class MetaTIWDBEditWAP : TIWCustomEditWAP.__ne153802e9af02ec2d379f2fc
+        public partial class MetaTIWDBEditWAP : TIWCustomEditWAP.TIWCustomEditWAPMeta
         {
             /// <summary>
             /// Metaclass for TIWDBEditWAP; it records the edit type and its parent metaclass.
@@ -64,7 +64,7 @@ namespace IWDBStdCtrlsWAP
             public MetaTIWDBEditWAP() : base()
             {
                 FInstanceTypeHandle = typeof(TIWDBEditWAP).TypeHandle;
-                FClassParent = TIWCustomEditWAP.__ne153802e9af02ec2d379f2fc.__nb235c1e93c71e7796b98d39c;
+                FClassParent = TIWCustomEditWAP.TIWCustomEditWAPMeta.Instance;
             }
             public static MetaTIWDBEditWAP Instance;
             static MetaTIWDBEditWAP()
@@ -90,7 +90,7 @@ namespace IWDBStdCtrlsWAP
     {
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public partial class MetaTIWDBCheckBoxWAP : TIWCustomCheckBoxWAP.__nb87127c70c6f0adf21c96c09
+        public partial class MetaTIWDBCheckBoxWAP : TIWCustomCheckBoxWAP.TIWCustomCheckBoxWAPMeta
         {
             /// <summary>
             /// Metaclass for TIWDBCheckBoxWAP; it records the checkbox type and its parent.
@@ -98,7 +98,7 @@ namespace IWDBStdCtrlsWAP
             public MetaTIWDBCheckBoxWAP() : base()
             {
                 FInstanceTypeHandle = typeof(TIWDBCheckBoxWAP).TypeHandle;
-                FClassParent = TIWCustomCheckBoxWAP.__nb87127c70c6f0adf21c96c09.__nb235c1e93c71e7796b98d39c;
+                FClassParent = TIWCustomCheckBoxWAP.TIWCustomCheckBoxWAPMeta.Instance;
             }
             public static MetaTIWDBCheckBoxWAP Instance;
             static MetaTIWDBCheckBoxWAP()

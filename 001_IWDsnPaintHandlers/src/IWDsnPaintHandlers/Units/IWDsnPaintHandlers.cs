@@ -6,8 +6,6 @@ using System.Drawing;
 using Borland.Delphi;
 
 using Borland.Studio.ToolsAPI;
-using Borland.Vcl.Design.DesignIntf;
-using Borland.Vcl.Design.DesignEditors;
 
 using IWHTMLControls;
 using IWFont;

@@ -1,0 +1,41 @@
+// Class reference (metaclass) of TIWCustomCheckBox, which callers name by a hashed nested name and no built file of the
+// parts declared: check boxes. The kept-out 004 copy names it ta (instance bwa); its parent link is TIWCustomControl's.
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+using Borland.Delphi;
+
+namespace IWCompCheckbox
+{
+    public partial class TIWCustomCheckBox
+    {
+        /// <summary>
+        /// Class reference for TIWCustomCheckBox: bwa holds the one instance, made before TIWCustomCheckBox's own
+        /// static constructor is forced to run.
+        /// </summary>
+        [ComVisible(false)]
+        [CLSCompliant(false)]
+        public class ta : IWControl.TIWCustomControl.kv
+        {
+            public static ta bwa;
+
+            public ta()
+            {
+                FInstanceTypeHandle = typeof(TIWCustomCheckBox).TypeHandle;
+                FClassParent = IWControl.TIWCustomControl.kv.aty;
+            }
+
+            static ta()
+            {
+                bwa = new TIWCustomCheckBox.ta();
+                RuntimeHelpers.RunClassConstructor(typeof(TIWCustomCheckBox).TypeHandle);
+            }
+
+            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+            {
+                object Result = new TIWCustomCheckBox(AOwner);
+                return Result;
+            }
+        }
+    }
+}

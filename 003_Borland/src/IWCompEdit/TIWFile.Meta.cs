@@ -1,0 +1,41 @@
+// Class reference (metaclass) of TIWFile, which callers name by a hashed nested name and no built file of the
+// parts declared: file upload controls. Its parent link is the class reference of TIWCustomControl, the nearest ancestor that has one.
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+using Borland.Delphi;
+
+namespace IWCompEdit
+{
+    public partial class TIWFile
+    {
+        /// <summary>
+        /// Class reference for TIWFile: Instance holds the one instance, made before TIWFile's own
+        /// static constructor is forced to run.
+        /// </summary>
+        [ComVisible(false)]
+        [CLSCompliant(false)]
+        public class TIWFileMeta : IWControl.TIWCustomControl.kv
+        {
+            public static TIWFileMeta Instance;
+
+            public TIWFileMeta()
+            {
+                FInstanceTypeHandle = typeof(TIWFile).TypeHandle;
+                FClassParent = IWControl.TIWCustomControl.kv.aty;
+            }
+
+            static TIWFileMeta()
+            {
+                Instance = new TIWFile.TIWFileMeta();
+                RuntimeHelpers.RunClassConstructor(typeof(TIWFile).TypeHandle);
+            }
+
+            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+            {
+                object Result = new TIWFile(AOwner);
+                return Result;
+            }
+        }
+    }
+}

@@ -1,0 +1,83 @@
+namespace IWWAPRenderContext
+{
+	using System;
+	using System.ComponentModel;
+	using System.Runtime.CompilerServices;
+	using System.Runtime.InteropServices;
+	
+	using Borland.Delphi;
+	using IWBaseRenderContext;
+	using IWWapTag;
+	
+	/// <summary>
+	/// Render context of one WAP component: the component's WAP tag and the WAP page it is
+	/// rendered into.
+	/// </summary>
+	[TUnitName("IWWAPRenderContext")]
+	public partial class TIWBaseWAPComponentContext : TIWBaseComponentContext
+	{
+		internal TIWPageContextWAP FPageContext;
+		
+		public TIWBaseWAPComponentContext(System.ComponentModel.Component AComponent, TIWContainerContext AContainerContext, TIWBasePageContext APageContext) : base(AComponent, AContainerContext, APageContext)
+		{
+			FPageContext = APageContext as TIWPageContextWAP;
+		}
+		
+		[Browsable(false)]
+		public TIWPageContextWAP PageContext
+		{
+			get
+			{
+				TIWPageContextWAP Result = FPageContext;
+				return Result;
+			}
+		}
+		
+		/// <summary>
+		/// The component's markup tag as a WAP tag; null when the tag is of another kind.
+		/// </summary>
+		[Browsable(false)]
+		public TIWWAPTag WapTag
+		{
+			get
+			{
+				TIWWAPTag Result = MarkupLanguageTag as TIWWAPTag;
+				return Result;
+			}
+		}
+		
+		/// <summary>
+		/// Class reference for TIWBaseWAPComponentContext, which WAP controls return from
+		/// ComponentContextClass: Instance holds the one instance.
+		/// </summary>
+		[ComVisible(false)]
+		[CLSCompliant(false)]
+		public class Meta : TIWBaseComponentContext.di
+		{
+			public static Meta Instance;
+			
+			public Meta()
+			{
+				FInstanceTypeHandle = typeof(TIWBaseWAPComponentContext).TypeHandle;
+				FClassParent = TIWBaseComponentContext.di.bgq;
+			}
+			
+			static Meta()
+			{
+				Instance = new TIWBaseWAPComponentContext.Meta();
+				RuntimeHelpers.RunClassConstructor(typeof(TIWBaseWAPComponentContext).TypeHandle);
+			}
+			
+			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AComponent, TIWContainerContext AContainerContext, TIWBasePageContext APageContext)
+			{
+				object Result = new TIWBaseWAPComponentContext(AComponent, AContainerContext, APageContext);
+				return Result;
+			}
+		}
+		
+		static TIWBaseWAPComponentContext()
+		{
+			RuntimeHelpers.RunClassConstructor(typeof(IWWAPRenderContext.Units.IWWAPRenderContext).TypeHandle);
+		}
+	}
+}
