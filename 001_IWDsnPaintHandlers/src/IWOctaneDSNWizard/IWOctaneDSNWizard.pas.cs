@@ -11,65 +11,57 @@ namespace IWOctaneDSNWizard
     [TUnitName("IWOctaneDSNWizard")]
     public class TIWUnitWizard : Borland.Studio.ToolsAPI.IOTAWizard, Borland.Studio.ToolsAPI.IOTAFormWizard, Borland.Studio.ToolsAPI.IOTARepositoryWizard
     {
-        public string IDString
+        public string get_IDString()
         { 
-          get
           {
               string result = "Torrerix.IWUnitWizard.NET";
               return result;
           }
         }
-        public string Name
+        public string get_Name()
         { 
-          get
           {
               string result = "VCL for the Web for .NET Form";
               return result;
           }
         }
-        public string Author
+        public string get_Author()
         { 
-          get
           {
               string result = "Torrerix Software";
               return result;
           }
         }
-        public string Comment
+        public string get_Comment()
         { 
-          get
           {
               string result = "Add a new VCL for the Web form to your application.";
               return result;
           }
         }
-        public IntPtr Glyph
+        public IntPtr get_Glyph()
         { 
-          get
           {
               IntPtr result = Units.IWOctaneDSNWizard.GetGlyph("GLYPH_FORM");
               return result;
           }
         }
-        public string Designer
+        public string get_Designer()
         { 
-          get
           {
               string result = Borland.Studio.ToolsAPI.OTADesignerTypes.dDotNet;
               return result;
           }
         }
-        public Borland.Studio.ToolsAPI.IOTAGalleryCategory GalleryCategory
+        public Borland.Studio.ToolsAPI.IOTAGalleryCategory get_GalleryCategory()
         { 
-          get
           {
               Borland.Studio.ToolsAPI.IOTAGalleryCategory result = Units.IWOctaneDSNWizard.IntraWebGalleryCategory;
               return result;
           }
         }
-        public string Personality
+        public string get_Personality()
         { 
-          get
           {
               string result = Borland.Studio.ToolsAPI.OTAIDEPersonalities.sDelphiDotNetPersonality;
               return result;
@@ -140,65 +132,57 @@ namespace IWOctaneDSNWizard
     [TUnitName("IWOctaneDSNWizard")]
     public class TIWFrameWizard : Borland.Studio.ToolsAPI.IOTAWizard, Borland.Studio.ToolsAPI.IOTAFormWizard, Borland.Studio.ToolsAPI.IOTARepositoryWizard
     {
-        public string IDString
+        public string get_IDString()
         { 
-          get
           {
               string result = "Torrerix.IWFrameWizard.NET";
               return result;
           }
         }
-        public string Name
+        public string get_Name()
         { 
-          get
           {
               string result = "VCL for the Web for .NET Frame";
               return result;
           }
         }
-        public string Author
+        public string get_Author()
         { 
-          get
           {
               string result = "Torrerix Software";
               return result;
           }
         }
-        public string Comment
+        public string get_Comment()
         { 
-          get
           {
               string result = "Add a new VCL for the Web frame to your application.";
               return result;
           }
         }
-        public IntPtr Glyph
+        public IntPtr get_Glyph()
         { 
-          get
           {
               IntPtr result = Units.IWOctaneDSNWizard.GetGlyph("GLYPH_FRAME");
               return result;
           }
         }
-        public string Designer
+        public string get_Designer()
         { 
-          get
           {
               string result = Borland.Studio.ToolsAPI.OTADesignerTypes.dDotNet;
               return result;
           }
         }
-        public Borland.Studio.ToolsAPI.IOTAGalleryCategory GalleryCategory
+        public Borland.Studio.ToolsAPI.IOTAGalleryCategory get_GalleryCategory()
         { 
-          get
           {
               Borland.Studio.ToolsAPI.IOTAGalleryCategory result = Units.IWOctaneDSNWizard.IntraWebGalleryCategory;
               return result;
           }
         }
-        public string Personality
+        public string get_Personality()
         { 
-          get
           {
               string result = Borland.Studio.ToolsAPI.OTAIDEPersonalities.sDelphiDotNetPersonality;
               return result;
@@ -260,42 +244,37 @@ namespace IWOctaneDSNWizard
     {
         internal TIWFormType FFrameType;
         internal Borland.Studio.ToolsAPI.IOTAModule FOwner;
-        public string CreatorType
+        public string get_CreatorType()
         { 
-          get
           {
               string result = Borland.Studio.ToolsAPI.OTACreatorTypes.sForm;
               return result;
           }
         }
-        public bool Existing
+        public bool get_Existing()
         { 
-          get
           {
               // Always a new module, never an existing file on disk.
               bool result = false;
               return result;
           }
         }
-        public string FileSystem
+        public string get_FileSystem()
         { 
-          get
           {
               string result = "";
               return result;
           }
         }
-        public Borland.Studio.ToolsAPI.IOTAModule Owner
+        public Borland.Studio.ToolsAPI.IOTAModule get_Owner()
         { 
-          get
           {
               Borland.Studio.ToolsAPI.IOTAModule result = FOwner;
               return result;
           }
         }
-        public bool Unnamed
+        public bool get_Unnamed()
         { 
-          get
           {
               // Marked unnamed, so the IDE asks for a file name on the first save, even though
               // ImplFileName proposes one.
@@ -303,17 +282,15 @@ namespace IWOctaneDSNWizard
               return result;
           }
         }
-        public string AncestorName
+        public string get_AncestorName()
         { 
-          get
           {
               string result = "Frame";
               return result;
           }
         }
-        public string ImplFileName
+        public string get_ImplFileName()
         { 
-          get
           {
               // The default path is the project directory plus the unique unit name, for example
               // "Unit2.pas" when the unique name came back as "Unit2".
@@ -321,9 +298,8 @@ namespace IWOctaneDSNWizard
               return result;
           }
         }
-        public string IntfFileName
+        public string get_IntfFileName()
         { 
-          get
           {
               // This is empty because NewIntfSource returns null; a Delphi unit keeps interface
               // and implementation in one .pas file.
@@ -331,34 +307,30 @@ namespace IWOctaneDSNWizard
               return result;
           }
         }
-        public string FormName
+        public string get_FormName()
         { 
-          get
           {
               // The class name chosen by GetUniqueModuleNames becomes the IDE form name.
               string result = Units.IWOctaneDSNWizard.ProjectOptions.FormClass;
               return result;
           }
         }
-        public bool MainForm
+        public bool get_MainForm()
         { 
-          get
           {
               bool result = false;
               return result;
           }
         }
-        public bool ShowForm
+        public bool get_ShowForm()
         { 
-          get
           {
               bool result = true;
               return result;
           }
         }
-        public bool ShowSource
+        public bool get_ShowSource()
         { 
-          get
           {
               bool result = true;
               return result;

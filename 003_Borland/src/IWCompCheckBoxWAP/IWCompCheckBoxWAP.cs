@@ -184,7 +184,7 @@ namespace IWCompCheckBoxWAP
 			return Result;
 		}
 
-		protected internal override void set_Editable(bool aValue)
+		protected internal virtual void set_Editable(bool aValue)
 		{
 			base.Editable = aValue;
 		}

@@ -236,7 +236,7 @@ namespace IWCompCheckbox
         }
 
         [System.Runtime.CompilerServices.SpecialName]
-        public override void set_Editable(bool aValue)
+        protected internal override void set_Editable(bool aValue)
         {
             base.Editable = aValue;
         }
@@ -288,14 +288,14 @@ namespace IWCompCheckbox
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    public override bool get_SubmitOnAsyncEvent()
+    public virtual bool get_SubmitOnAsyncEvent()
     {
         bool Result = base.SubmitOnAsyncEvent;
         return Result;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    public override void set_SubmitOnAsyncEvent(bool aValue)
+    public virtual void set_SubmitOnAsyncEvent(bool aValue)
     {
         base.SubmitOnAsyncEvent = aValue;
     }

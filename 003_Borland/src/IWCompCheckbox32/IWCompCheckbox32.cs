@@ -197,7 +197,7 @@ namespace IWCompCheckbox32
             return Result;
         }
         
-        protected internal override void set_Editable(bool aValue)
+        protected internal virtual void set_Editable(bool aValue)
         {
             this.Editable = aValue;
         }

@@ -457,7 +457,7 @@ namespace IWCompEdit
             return c;
         }
         [SpecialName]
-        public override void set_Editable(bool aValue)
+        protected internal override void set_Editable(bool aValue)
         {
             base.Editable = aValue;
         }
@@ -543,13 +543,13 @@ namespace IWCompEdit
             }
         }
         [SpecialName]
-        public override bool get_SubmitOnAsyncEvent()
+        public virtual bool get_SubmitOnAsyncEvent()
         {
             bool c = base.SubmitOnAsyncEvent;
             return c;
         }
         [SpecialName]
-        public override void set_SubmitOnAsyncEvent(bool aValue)
+        public virtual void set_SubmitOnAsyncEvent(bool aValue)
         {
             base.SubmitOnAsyncEvent = aValue;
         }

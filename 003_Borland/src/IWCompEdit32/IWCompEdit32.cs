@@ -154,7 +154,7 @@ namespace IWCompEdit32
             return Result;
         }
         
-        protected internal override void set_Editable(bool aValue)
+        protected internal virtual void set_Editable(bool aValue)
         {
             this.Editable = aValue;
         }
@@ -505,7 +505,7 @@ namespace IWCompEdit32
             return Result;
         }
         
-        protected internal override void set_Editable(bool aValue)
+        protected internal virtual void set_Editable(bool aValue)
         {
             this.Editable = aValue;
         }

@@ -246,7 +246,7 @@ namespace IWCompEditWAP
             return Editable;
         }
 
-        protected internal override void set_Editable(bool aValue)
+        protected internal virtual void set_Editable(bool aValue)
         {
             base.Editable = aValue;
         }

@@ -512,7 +512,7 @@ namespace IWCompListbox {
         	return Result;
         }
 
-        public override void set_Editable(System.Boolean aValue) {
+        protected internal override void set_Editable(System.Boolean aValue) {
             base.Editable = aValue;
         }
                 
@@ -525,12 +525,12 @@ namespace IWCompListbox {
             base.NonEditableAsLabel = AValue;
         }
                 
-        public override System.Boolean get_SubmitOnAsyncEvent() {
+        public virtual System.Boolean get_SubmitOnAsyncEvent() {
         	System.Boolean Result = base.SubmitOnAsyncEvent;
         	return Result;
         }
 
-        public override void set_SubmitOnAsyncEvent(System.Boolean aValue) {
+        public virtual void set_SubmitOnAsyncEvent(System.Boolean aValue) {
             base.SubmitOnAsyncEvent = aValue;
         }
                 

@@ -275,7 +275,7 @@ namespace IWCompRadioButton
 		}
 
 		[SpecialName]
-		public override void set_Editable(bool aValue)
+		protected internal override void set_Editable(bool aValue)
 		{
 			base.Editable = aValue;
 		}
@@ -355,12 +355,12 @@ namespace IWCompRadioButton
 		{
 		}
 
-		protected internal override bool get_SubmitOnAsyncEvent()
+		protected internal virtual bool get_SubmitOnAsyncEvent()
 		{
 			return base.SubmitOnAsyncEvent;
 		}
 
-		protected internal override void set_SubmitOnAsyncEvent(bool aValue)
+		protected internal virtual void set_SubmitOnAsyncEvent(bool aValue)
 		{
 			base.SubmitOnAsyncEvent = aValue;
 		}
@@ -480,7 +480,7 @@ namespace IWCompRadioButton
 		}
 
 		[Browsable(true)]
-		public override bool SubmitOnAsyncEvent
+		protected internal override bool SubmitOnAsyncEvent
 		{
 			get
 			{

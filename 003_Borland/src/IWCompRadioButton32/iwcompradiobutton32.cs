@@ -56,7 +56,7 @@ namespace IWCompRadioButton32 {
         }
 
         [SpecialName]
-        override public void set_Editable(bool aValue) {
+        virtual public void set_Editable(bool aValue) {
             base.Editable = aValue;
         }
 

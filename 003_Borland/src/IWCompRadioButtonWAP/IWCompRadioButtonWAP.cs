@@ -156,7 +156,7 @@ namespace IWCompRadioButtonWAP
 			return Result;
 		}
 
-		protected internal override void set_Editable(bool aValue)
+		protected internal virtual void set_Editable(bool aValue)
 		{
 			base.Editable = aValue;
 		}

@@ -163,7 +163,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
       return Result;
    }
 
-   protected internal override void set_Editable(bool aValue)
+   protected internal virtual void set_Editable(bool aValue)
    {
       // The refresh is requested only on an actual change, so redundant assignments do not force a
       // redraw.
@@ -1491,7 +1491,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
       // Visibility is compared before base.set_Visible changes it, so the flag sees the old value.
       DoRefreshControl = Value!=Visible
       || DoRefreshControl;
-      base.set_Visible(Value);
+      base.Visible = Value;
    }
    public int get_ZIndex()
    {
@@ -1649,11 +1649,11 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
       }
    }
 
-   public override string get_HTMLName()
+   public override string HTMLName { get
    {
-      /*string*/var Result = base.get_HTMLName();
+      /*string*/var Result = base.HTMLName;
       return Result;
-   }
+   } }
 
    public TIWOnHTMLTag get_OnHTMLTag()
    {
@@ -1719,16 +1719,19 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
    {
        return InterfaceInstance();
    }
-   public override TStringList get_ExtraTagParams()
+   public override TStringList ExtraTagParams
    {
-      /*TStringList*/var Result = base.get_ExtraTagParams();
+   get
+   {
+      /*TStringList*/var Result = base.ExtraTagParams;
       return Result;
    }
-
-   public override void set_ExtraTagParams( TStringList Value)
+   set
    {
-      base.set_ExtraTagParams(Value);
+      base.ExtraTagParams = value;
    }
+   }
+
 
    protected internal TIWMarkupLanguageTag RenderMarkupLanguageTag(TIWBaseComponentContext AContext)
    {
@@ -1853,8 +1856,8 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
     TAnchors IWHTML40Interfaces.IIWHTML40Control.Anchors { get { return this.get_Anchors(); } set { this.set_Anchors(value); } }
     bool IWHTML40Interfaces.IIWHTML40Control.ParentShowHint { get { return this.get_ParentShowHint(); } set { this.set_ParentShowHint(value); } }
     bool IWHTML40Interfaces.IIWHTML40Control.ShowHint { get { return this.get_ShowHint(); } set { this.set_ShowHint(value); } }
-    string IWBaseHTMLInterfaces.IIWBaseHTMLComponent.HTMLName { get { return this.get_HTMLName(); } }
-    TStringList IWBaseInterfaces.IIWBaseComponent.ExtraTagParams { get { return this.get_ExtraTagParams(); } set { this.set_ExtraTagParams(value); } }
+    string IWBaseHTMLInterfaces.IIWBaseHTMLComponent.HTMLName { get { return this.HTMLName; } }
+    TStringList IWBaseInterfaces.IIWBaseComponent.ExtraTagParams { get { return this.ExtraTagParams; } set { this.ExtraTagParams = value; } }
     bool IWHTML40Interfaces.IIWHTML40Component.DoRefreshControl { get { return this.get_DoRefreshControl(); } set { this.set_DoRefreshControl(value); } }
     bool IWHTML40Interfaces.IIWHTML40Control.Clip { get { return this.get_Clip(); } set { this.set_Clip(value); } }
     int IWHTML40Interfaces.IIWHTML40Control.HTMLLeft { get { return this.get_HTMLLeft(); } }

@@ -295,17 +295,20 @@ namespace IWControl32
 			return this.InterfaceInstance();
 		}
 
-		public override Borland.Vcl.TStringList get_ExtraTagParams()
+		public override Borland.Vcl.TStringList ExtraTagParams
+		{
+		get
 		{
 			Borland.Vcl.TStringList result;
 			result = base.ExtraTagParams;
 			return result;
 		}
-
-		public override void set_ExtraTagParams([In] Borland.Vcl.TStringList Value)
+		set
 		{
-			base.ExtraTagParams = Value;
+			base.ExtraTagParams = value;
 		}
+		}
+
 
 		protected internal TIWMarkupLanguageTag RenderMarkupLanguageTag(TIWBaseComponentContext AContext)
 		{
@@ -346,12 +349,12 @@ namespace IWControl32
 			return result;
 		}
 
-		public override string get_HTMLName()
+		public override string HTMLName { get
 		{
 			string result;
 			result = base.HTMLName;
 			return result;
-		}
+		} }
 
 		public TIWOnHTMLTag get_OnHTMLTag()
 		{
@@ -405,8 +408,8 @@ namespace IWControl32
 			return result;
 		}
 		Borland.Vcl.TTabOrder IWBaseInterfaces.IIWTabOrder.TabOrder { get { return this.get_TabOrder(); } set { this.set_TabOrder(value); } }
-		Borland.Vcl.TStringList IWBaseInterfaces.IIWBaseComponent.ExtraTagParams { get { return this.get_ExtraTagParams(); } set { this.set_ExtraTagParams(value); } }
-		string IWBaseHTMLInterfaces.IIWBaseHTMLComponent.HTMLName { get { return this.get_HTMLName(); } }
+		Borland.Vcl.TStringList IWBaseInterfaces.IIWBaseComponent.ExtraTagParams { get { return this.ExtraTagParams; } set { this.ExtraTagParams = value; } }
+		string IWBaseHTMLInterfaces.IIWBaseHTMLComponent.HTMLName { get { return this.HTMLName; } }
 		bool IWBaseInterfaces.IIWTabOrder.HasTabOrder { get { return this.get_HasTabOrder(); } }
 	}
 
@@ -469,7 +472,7 @@ namespace IWControl32
 			return result;
 		}
 
-		protected internal override void set_Editable(bool aValue)
+		protected internal virtual void set_Editable(bool aValue)
 		{
 			base.Editable = aValue;
 		}

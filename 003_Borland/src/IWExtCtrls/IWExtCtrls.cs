@@ -277,12 +277,12 @@ namespace IWExtCtrls
 			   set
 			   {base.Confirmation = value;}
 		   }
-		   public override bool get_SubmitOnAsyncEvent() 
+		   public virtual bool get_SubmitOnAsyncEvent() 
 		   {
 		    bool temp = base.SubmitOnAsyncEvent;
 		    return temp;
 		   }
-		   public override  void  set_SubmitOnAsyncEvent(bool aValue) 
+		   public virtual  void  set_SubmitOnAsyncEvent(bool aValue) 
 		   {
 			   base.SubmitOnAsyncEvent = aValue;
 		   }

@@ -173,7 +173,7 @@ namespace IWExtCtrls32 {
             return base.Editable;
         }
 
-        override protected internal void set_Editable(bool aValue) {
+        virtual protected internal void set_Editable(bool aValue) {
             base.Editable = aValue;
         }
 

@@ -677,7 +677,6 @@ namespace IWForm32 {
     #endregion IIWBaseHTMLComponent notations.
     #endregion IIWBaseHTMLComponent interface support.
       Component IWBaseInterfaces.IIWBaseContainer.this[int AIndex] { get { return this.get_Component(AIndex); } }
-      IWBaseRenderContext.TIWContainerContext IWBaseInterfaces.IIWBaseContainer.InitContainerContext(IWApplication.TIWApplication AWebApplication) { return this.InitContainerContext(AWebApplication); }
   }//TIWForm32.
   #endregion TIWForm32.
 

@@ -12,7 +12,9 @@ namespace IWFormDsn
 		/// Creates the control canvas on first use and binds it to this control, so Paint and
 		/// Dispose share one instance.
 		/// </summary>
-		protected internal override Borland.Vcl.TCanvas get_Canvas()
+		protected internal override Borland.Vcl.TCanvas Canvas
+		{
+		get
 		{
 			if (FCanvas == null)
 			{
@@ -22,10 +24,11 @@ namespace IWFormDsn
 			Borland.Vcl.TCanvas result = FCanvas;
 			return result;
 		}
+		}
 
 		protected internal override void Paint()
 		{
-			this.get_Canvas().Lock();
+			this.Canvas.Lock();
 			IWColor.Units.TIWColor color = base.Color;
 			int gridStep = 8;
 			int row;
@@ -37,15 +40,15 @@ namespace IWFormDsn
 			if (IWColor.Units.IWColor.toTColor(color) != Borland.Vcl.TColor.clNone)
 			{
 				Borland.Vcl.TColor brushColor = IWColor.Units.IWColor.toTColor(color);
-				this.get_Canvas().Brush.Color = brushColor;
+				this.Canvas.Brush.Color = brushColor;
 			}
 			else
 			{
-				this.get_Canvas().Brush.Color = Borland.Vcl.TColor.clWhite;
+				this.Canvas.Brush.Color = Borland.Vcl.TColor.clWhite;
 			}
-			this.get_Canvas().Brush.Style = Borland.Vcl.TBrushStyle.bsSolid;
-			this.get_Canvas().Pen.Color = Borland.Vcl.TColor.clBlack;
-			this.get_Canvas().FillRect(rect);
+			this.Canvas.Brush.Style = Borland.Vcl.TBrushStyle.bsSolid;
+			this.Canvas.Pen.Color = Borland.Vcl.TColor.clBlack;
+			this.Canvas.FillRect(rect);
 			column = 1;
 			// The grid spans the parent's client area rather than this control's; with a
 			// 100-pixel-wide parent this gives dots at x = 8, 16 … 96.
@@ -66,7 +69,7 @@ namespace IWFormDsn
 						{
 							checked
 							{
-								this.get_Canvas().set_Pixels(column * gridStep, row * gridStep, Borland.Vcl.TColor.clBlack);
+								this.Canvas.set_Pixels(column * gridStep, row * gridStep, Borland.Vcl.TColor.clBlack);
 							}
 							row = checked(row + 1);
 						}
@@ -76,7 +79,7 @@ namespace IWFormDsn
 				}
 				while (column != lastColumn);
 			}
-			this.get_Canvas().Unlock();
+			this.Canvas.Unlock();
 		}
 
 		[MessageMethod(276)]

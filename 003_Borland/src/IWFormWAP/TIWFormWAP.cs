@@ -654,6 +654,5 @@ namespace IWFormWAP
       System.ComponentModel.Component IWBaseInterfaces.IIWBaseContainer.this[int AIndex] { get { return this.get_Component(AIndex); } }
       int IWBaseInterfaces.IIWBaseContainer.IWComponentsCount { get { return this.get_IWComponentsCount(); } }
       TIWContainerContext IWBaseInterfaces.IIWBaseContainer.ContainerContext { get { return this.get_ContainerContext(); } set { this.set_ContainerContext(value); } }
-      TIWContainerContext IWBaseInterfaces.IIWBaseContainer.InitContainerContext(TIWApplication AWebApplication) { return this.InitContainerContext(AWebApplication); }
   }
 }

@@ -384,7 +384,7 @@ namespace IWMain
       OnShow = null;
     }
 
-    protected override void Notification(System.ComponentModel.Component AComponent, Borland.Vcl.TOperation Operation)
+    protected internal override void Notification(System.ComponentModel.Component AComponent, Borland.Vcl.TOperation Operation)
     {
       base.Notification(AComponent, Operation);
       if ((Operation == Borland.Vcl.TOperation.opRemove) && object.Equals(AComponent, IWHTTPServer.Units.IWHTTPServer.GHTTPServer) && (FStandaloneServer != null))

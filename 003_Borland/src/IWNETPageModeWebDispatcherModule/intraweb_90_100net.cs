@@ -1,7 +1,7 @@
 namespace IWNETPageModeWebDispatcherModule {
     [Borland.Delphi.TUnitNameAttribute("IWNETPageModeWebDispatcherModule")]
     public partial class TIWPageModeWebDispatcherModule : Borland.Vcl.TCustomWebDispatcher {
-        protected override void DoDefaultAction(object Sender, Borland.Vcl.TWebRequest Request, Borland.Vcl.TWebResponse Response, ref bool Handled) {
+        protected internal override void DoDefaultAction(object Sender, Borland.Vcl.TWebRequest Request, Borland.Vcl.TWebResponse Response, ref bool Handled) {
             System.Type wireType = default;
             int i;
             System.Reflection.Assembly LAssembly;

@@ -265,9 +265,13 @@ public partial class TIWCustomRegion32 : IWHTMLContainer.TIWHTMLContainer, IIWHT
 		return result;
 	}
 
-	protected internal override TCanvas get_Canvas() {
+	protected internal override TCanvas Canvas
+	{
+	get
+	{
 		TCanvas result = FIWBaseControlImplementation.GetCanvas();
 		return result;
+	}
 	}
 
 	protected internal void PaintTo(TCanvas ACanvas) {
@@ -336,10 +340,10 @@ public partial class TIWCustomRegion32 : IWHTMLContainer.TIWHTMLContainer, IIWHT
 	}
 
 	[SpecialName]
-	public string get_HTMLName() {
+	public string HTMLName { get {
 		string result = ((TIWBaseHTMLControlImplementation) FIWControl32Implementation).getHTMLName();
 		return result;
-	}
+	} }
 
 	/// <summary>
 	/// The container context is not kept on the control; the getter always returns null and the
@@ -464,15 +468,19 @@ public partial class TIWCustomRegion32 : IWHTMLContainer.TIWHTMLContainer, IIWHT
 	}
 
 	[SpecialName]
-	public override bool get_Visible() {
+	public override bool Visible
+	{
+	get
+	{
 		bool result = base.Visible;
 		return result;
 	}
-
-	[SpecialName]
-	public override void set_Visible(bool Value) {
-		base.Visible = Value;
+	set
+	{
+		base.Visible = value;
 	}
+	}
+
 
 	static TIWCustomRegion32() {
 		RuntimeHelpers.RunClassConstructor(typeof(IWRegion32.Units.IWRegion32).TypeHandle);
@@ -585,13 +593,18 @@ public partial class TIWCustomRegion32 : IWHTMLContainer.TIWHTMLContainer, IIWHT
 		return result;
 	}
 
-	protected internal override void set_WebColor(TColor Value) {
-		base.WebColor = Value;
-	}
 
-	protected internal override TColor get_WebColor() {
+	protected internal override TColor WebColor
+	{
+	get
+	{
 		TColor result = base.WebColor;
 		return result;
+	}
+	set
+	{
+		base.WebColor = value;
+	}
 	}
 
 	protected internal override TIWMarkupLanguageTag RenderMarkupLanguageTag(TIWBaseComponentContext AContext) {
@@ -616,21 +629,20 @@ public partial class TIWCustomRegion32 : IWHTMLContainer.TIWHTMLContainer, IIWHT
 	}
 	string IWBaseInterfaces.IIWBaseComponent.ComponentName { get { return this.get_ComponentName(); } }
 	TStringList IWBaseInterfaces.IIWBaseComponent.ExtraTagParams { get { return this.get_ExtraTagParams(); } set { this.set_ExtraTagParams(value); } }
-	string IWBaseHTMLInterfaces.IIWBaseHTMLComponent.HTMLName { get { return this.get_HTMLName(); } }
+	string IWBaseHTMLInterfaces.IIWBaseHTMLComponent.HTMLName { get { return this.HTMLName; } }
 	int IWBaseHTMLInterfaces.IIWBaseHTMLControl.HTMLHeight { get { return this.get_HTMLHeight(); } }
 	int IWBaseHTMLInterfaces.IIWBaseHTMLControl.HTMLWidth { get { return this.get_HTMLWidth(); } }
-	TColor IWBaseHTMLInterfaces.IIWBaseHTMLControl.WebColor { get { return this.get_WebColor(); } set { this.set_WebColor(value); } }
-	TCanvas IWBaseInterfaces.IIWBaseControl.Canvas { get { return this.get_Canvas(); } }
+	TColor IWBaseHTMLInterfaces.IIWBaseHTMLControl.WebColor { get { return this.WebColor; } set { this.WebColor = value; } }
+	TCanvas IWBaseInterfaces.IIWBaseControl.Canvas { get { return this.Canvas; } }
 	void IWBaseInterfaces.IIWBaseControl.Paint() { this.Paint(); }
 	void IWBaseInterfaces.IIWBaseControl.ParentChanging(Component AOldParent, Component AParent) { this.ParentChanging(AOldParent, AParent); }
 	TIWContainerContext IWBaseInterfaces.IIWBaseContainer.ContainerContext { get { return this.get_ContainerContext(); } set { this.set_ContainerContext(value); } }
 	TTabOrder IWBaseInterfaces.IIWTabOrder.TabOrder { get { return this.get_TabOrder(); } set { this.set_TabOrder(value); } }
-	bool IWBaseInterfaces.IIWBaseControl.Visible { get { return this.get_Visible(); } set { this.set_Visible(value); } }
+	bool IWBaseInterfaces.IIWBaseControl.Visible { get { return this.Visible; } set { this.Visible = value; } }
 	Component IWBaseInterfaces.IIWBaseContainer.this[int AIndex] { get { return this.get_Component(AIndex); } }
 	int IWBaseInterfaces.IIWBaseContainer.IWComponentsCount { get { return this.get_IWComponentsCount(); } }
 	bool IWBaseInterfaces.IIWTabOrder.HasTabOrder { get { return this.get_HasTabOrder(); } }
 	TIWMarkupLanguageTag IWBaseInterfaces.IIWBaseComponent.RenderMarkupLanguageTag(TIWBaseComponentContext AContext) { return this.RenderMarkupLanguageTag(AContext); }
-	TIWContainerContext IWBaseInterfaces.IIWBaseContainer.InitContainerContext(TIWApplication AWebApplication) { return this.InitContainerContext(AWebApplication); }
 }
 
 }

@@ -12,7 +12,7 @@ using IWServerControllerBase.Units;
 namespace IWServerControllerBase
 {
 	[TUnitNameAttribute("IWServerControllerBase")]
-	public class TCachePurgeThread : Borland.Vcl.TThread
+	public partial class TCachePurgeThread : Borland.Vcl.TThread
 	{
 		internal bool FPurging;
 		protected internal string FCacheDir;

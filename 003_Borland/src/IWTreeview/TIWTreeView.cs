@@ -481,7 +481,7 @@ public partial class TIWTreeView : IWControl.TIWCustomControl, IWBaseInterfaces.
   /// Renders the control as an XML "control" element for an async update, holding the same inner
   /// HTML as a full render.
   /// </summary>
-  public override IWXMLTag.TIWXMLTag RenderAsync(IWRenderContext.TIWBaseHTMLComponentContext AContext)
+  protected internal override IWXMLTag.TIWXMLTag RenderAsync(IWRenderContext.TIWBaseHTMLComponentContext AContext)
   {
     // The context is stored first because the image location getters read it while rendering.
     this.FContext = (IWRenderContext.TIWComponent40Context)AContext;

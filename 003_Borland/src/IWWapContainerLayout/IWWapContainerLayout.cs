@@ -19,6 +19,7 @@ namespace IWWapContainerLayout
 				// walking class parents reaches TIWWapContainerLayout.
 				FClassParent = TIWWapContainerLayout.ut.bxu;
 			}
+			public static TIWWMLContainerLayoutMeta bxv;
 			static TIWWMLContainerLayoutMeta()
 			{
 				// Sets bxv to a descriptor before running the layout's static constructor.

@@ -212,6 +212,7 @@ namespace IWApplication
 				base.FClassParent = Borland.Vcl.TCriticalSection.__n58ff10b6af08fea6a3aa6513.__nb235c1e93c71e7796b98d39c;
 			}
 
+			public static dk amr;
 			static dk()
 			{
 				IWApplication.TIWFlexLock.dk.amr = new IWApplication.TIWFlexLock.dk();

@@ -31,7 +31,7 @@ namespace IWAppFormWAP {
 			/// </summary>
 			public vm() {
 				FInstanceTypeHandle = typeof(TIWAppFormWAP).TypeHandle;
-				FClassParent = ve.bye;
+				FClassParent = TIWFormWAP.TIWFormWAPClassType.ClassInstance;
 			}
 			static vm() {
 				bym = new TIWAppFormWAP.vm();

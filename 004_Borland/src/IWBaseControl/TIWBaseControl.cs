@@ -200,12 +200,12 @@ namespace IWBaseControl
 		public static TIWPaintHandler CreatePaintHandler(ea Self, [In] string AClassName, [In] TControl AControl)
 		{
 			TIWPaintHandler c = null;
-			if (IWBaseControl.Units.IWBaseControl.d75947a7901bfa9d != null)
+			if (IWBaseControl.Units.IWBaseControl.GIWRegisteredPaints != null)
 			{
-				int s = IWBaseControl.Units.IWBaseControl.d75947a7901bfa9d.IndexOf(AClassName);
+				int s = IWBaseControl.Units.IWBaseControl.GIWRegisteredPaints.IndexOf(AClassName);
 				if (s > -1)
 				{
-					c = (Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(((TStrings)IWBaseControl.Units.IWBaseControl.d75947a7901bfa9d).get_Objects(s)) as TIWPaintHandler.dm).__n44d8890f883820620ec58307(AControl) as TIWPaintHandler;
+					c = (Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(((TStrings)IWBaseControl.Units.IWBaseControl.GIWRegisteredPaints).get_Objects(s)) as TIWPaintHandler.dm).__n44d8890f883820620ec58307(AControl) as TIWPaintHandler;
 				}
 				else if (IWBaseControl.Units.IWBaseControl.GDefaultPaintHandler != null)
 				{

@@ -118,10 +118,10 @@ namespace IWBaseHTML40Component
     /// The overrides below pass straight through to the base, so that this class can expose the
     /// HTML 4.0 interface members without changing behavior.
     /// </summary>
-    public override string get_HTMLName() {
+    public override string HTMLName { get {
       string Result = base.HTMLName;
       return Result;
-    }
+    } }
     
     public IWBaseHTMLInterfaces.TIWOnHTMLTag get_OnHTMLTag() {
       IWBaseHTMLInterfaces.TIWOnHTMLTag Result = base.get_OnHTMLTag();
@@ -180,14 +180,19 @@ namespace IWBaseHTML40Component
       return this.InterfaceInstance();
     }
     
-    public override Borland.Vcl.TStringList get_ExtraTagParams() {
-      Borland.Vcl.TStringList Result = base.get_ExtraTagParams();
+    public override Borland.Vcl.TStringList ExtraTagParams
+    {
+    get
+    {
+      Borland.Vcl.TStringList Result = base.ExtraTagParams;
       return Result;
     }
-    
-    public override void set_ExtraTagParams([System.Runtime.InteropServices.In] Borland.Vcl.TStringList Value) {
-      base.set_ExtraTagParams(Value);
+    set
+    {
+      base.ExtraTagParams = value;
     }
+    }
+    
     
     protected internal bool SupportsSubmit() {
       bool Result = base.SupportsSubmit();
@@ -259,8 +264,7 @@ namespace IWBaseHTML40Component
       }
     }
       bool IWHTML40Interfaces.IIWHTML40Component.DoRefreshControl { get { return this.get_DoRefreshControl(); } set { this.set_DoRefreshControl(value); } }
-      string IWBaseHTMLInterfaces.IIWBaseHTMLComponent.HTMLName { get { return this.get_HTMLName(); } }
-      Borland.Vcl.TStringList IWBaseInterfaces.IIWBaseComponent.ExtraTagParams { get { return this.get_ExtraTagParams(); } set { this.set_ExtraTagParams(value); } }
-      IWBaseRenderContext.TIWBaseComponentContext.di IWBaseInterfaces.IIWBaseComponent.ComponentContextClass() { return this.ComponentContextClass(); }
+      string IWBaseHTMLInterfaces.IIWBaseHTMLComponent.HTMLName { get { return this.HTMLName; } }
+      Borland.Vcl.TStringList IWBaseInterfaces.IIWBaseComponent.ExtraTagParams { get { return this.ExtraTagParams; } set { this.ExtraTagParams = value; } }
   }
 }

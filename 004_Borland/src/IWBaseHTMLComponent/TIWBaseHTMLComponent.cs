@@ -16,6 +16,7 @@ namespace IWBaseHTMLComponent {
         FClassParent = IWBaseComponent.TIWBaseComponent.ng.bqi;
       }
       
+      public static nx bqz;
       static nx () {
         bqz = new nx ();
         RuntimeHelpers.RunClassConstructor (typeof (TIWBaseHTMLComponent).TypeHandle);
@@ -98,10 +99,10 @@ namespace IWBaseHTMLComponent {
     }
     
     [SpecialName]
-    public virtual string get_HTMLName () {
+    public virtual string HTMLName { get {
       string c = BaseHTMLComponentImplementation ().getHTMLName ();
       return c;
-    }
+    } }
     
     /// <summary>
     /// Reports the stored flag; nothing in this class sets it.
@@ -164,14 +165,19 @@ namespace IWBaseHTMLComponent {
       return c;
     }
     
-    public override TStringList get_ExtraTagParams () {
+    public override TStringList ExtraTagParams
+    {
+    get
+    {
       TStringList c = base.ExtraTagParams;
       return c;
     }
-    
-    public override void set_ExtraTagParams ([In] TStringList Value) {
-      base.ExtraTagParams = Value;
+    set
+    {
+      base.ExtraTagParams = value;
     }
+    }
+    
     
     protected internal bool SupportsSubmit () {
       bool c = base.SupportsSubmit ();
@@ -213,7 +219,7 @@ namespace IWBaseHTMLComponent {
       string c = base.get_ComponentName ();
       return c;
     }
-      string IWBaseHTMLInterfaces.IIWBaseHTMLComponent.HTMLName { get { return this.get_HTMLName(); } }
-      TStringList IWBaseInterfaces.IIWBaseComponent.ExtraTagParams { get { return this.get_ExtraTagParams(); } set { this.set_ExtraTagParams(value); } }
+      string IWBaseHTMLInterfaces.IIWBaseHTMLComponent.HTMLName { get { return this.HTMLName; } }
+      TStringList IWBaseInterfaces.IIWBaseComponent.ExtraTagParams { get { return this.ExtraTagParams; } set { this.ExtraTagParams = value; } }
   }
 }

@@ -405,11 +405,11 @@ using Borland.Vcl;
             }
 
             [System.Runtime.CompilerServices.SpecialName]
-            public virtual System.String get_HTMLName()
+            public virtual System.String HTMLName { get
             {
                 System.String Result = this.BaseHTMLControlImplementation.HTMLName;
                 return Result;
-            }
+            } }
 
             [Borland.Delphi.TMethodAttribute(4u)]
             public static System.String TextToJSStringLiteral(TIWBaseHTMLControl.dz Self, [System.Runtime.InteropServices.In]
@@ -599,35 +599,39 @@ using Borland.Vcl;
                 }
             }
 
-            public override bool get_Visible()
+            public override bool Visible
+            {
+            get
             {
                 bool Result = this.BaseHTMLControlImplementation.GetVisible();
                 return Result;
             }
-
-            public override void set_Visible(bool Value)
+            set
             {
-                base.set_Visible(Value);
-                this.BaseHTMLControlImplementation.SetVisible(Value);
+                base.Visible = value;
+                this.BaseHTMLControlImplementation.SetVisible(value);
+            }
             }
 
+
             [System.Runtime.CompilerServices.SpecialName]
-            public virtual Borland.Vcl.TStringList get_ExtraTagParams()
+            public virtual Borland.Vcl.TStringList ExtraTagParams
+            {
+            get
             {
                 Borland.Vcl.TStringList Result = this.BaseHTMLControlImplementation.ExtraTagParams;
                 return Result;
             }
-
-            [System.Runtime.CompilerServices.SpecialName]
-            public virtual void set_ExtraTagParams([System.Runtime.InteropServices.In]
-            Borland.Vcl.TStringList Value)
+            set
             {
-                this.BaseHTMLControlImplementation.ExtraTagParams = Value;
-                if ((Value != null) && !(this.IsDesignMode)) {
-                    Value.OnChange = new Borland.Vcl.TNotifyEvent(this.ExtraTagParamsChanged);
+                this.BaseHTMLControlImplementation.ExtraTagParams = value;
+                if ((value != null) && !(this.IsDesignMode)) {
+                    value.OnChange = new Borland.Vcl.TNotifyEvent(this.ExtraTagParamsChanged);
                 }
                 ;
             }
+            }
+
             public IWBaseHTMLInterfaces.TIWOnHTMLTag get_OnHTMLTag()
             {
                 IWBaseHTMLInterfaces.TIWOnHTMLTag Result = this.BaseHTMLControlImplementation.get_OnHTMLTag();
@@ -676,8 +680,8 @@ using Borland.Vcl;
 
 
             bool IWBaseInterfaces.IIWTabOrder.HasTabOrder { get { return this.get_HasTabOrder(); } }
-            System.String IWBaseHTMLInterfaces.IIWBaseHTMLComponent.HTMLName { get { return this.get_HTMLName(); } }
-            Borland.Vcl.TStringList IWBaseInterfaces.IIWBaseComponent.ExtraTagParams { get { return this.get_ExtraTagParams(); } set { this.set_ExtraTagParams(value); } }
+            System.String IWBaseHTMLInterfaces.IIWBaseHTMLComponent.HTMLName { get { return this.HTMLName; } }
+            Borland.Vcl.TStringList IWBaseInterfaces.IIWBaseComponent.ExtraTagParams { get { return this.ExtraTagParams; } set { this.ExtraTagParams = value; } }
             Borland.Vcl.TTabOrder IWBaseInterfaces.IIWTabOrder.TabOrder { get { return this.get_TabOrder(); } set { this.set_TabOrder(value); } }
             System.Int32 IWBaseHTMLInterfaces.IIWBaseHTMLControl.HTMLHeight { get { return this.get_HTMLHeight(); } }
             System.Int32 IWBaseHTMLInterfaces.IIWBaseHTMLControl.HTMLWidth { get { return this.get_HTMLWidth(); } }

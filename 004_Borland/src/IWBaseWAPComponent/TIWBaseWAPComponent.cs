@@ -206,6 +206,7 @@ namespace IWBaseWAPComponent {
 				FClassParent = IWBaseComponent.TIWBaseComponent.ng.bqi;
 			}
 
+			public static uy bxy;
 			static uy()
 			{
 				bxy = new TIWBaseWAPComponent.uy();

@@ -414,30 +414,36 @@ namespace IWBaseWAPControl
 			}
 		}
 		
-		public override bool get_Visible()
+		public override bool Visible
+		{
+		get
 		{
 			bool Result;
 			Result = FImplementation.GetVisible();
 			return Result;
 		}
-		
-		public override void set_Visible(bool Value)
+		set
 		{
-			base.set_Visible(Value);
-			FImplementation.SetVisible(Value);
+			base.Visible = value;
+			FImplementation.SetVisible(value);
+		}
 		}
 		
-		public virtual Borland.Vcl.TStringList get_ExtraTagParams()
+		
+		public virtual Borland.Vcl.TStringList ExtraTagParams
+		{
+		get
 		{
 			Borland.Vcl.TStringList Result;
 			Result = FImplementation.ExtraTagParams;
 			return Result;
 		}
-		
-		public virtual void set_ExtraTagParams([In]Borland.Vcl.TStringList Value)
+		set
 		{
-			FImplementation.ExtraTagParams = Value;
+			FImplementation.ExtraTagParams = value;
 		}
+		}
+		
 		
 		public IWBaseWAPInterfaces.TIWOnWAPTag get_OnWAPTag()
 		{
@@ -478,7 +484,7 @@ namespace IWBaseWAPControl
 		Borland.Vcl.TTabOrder IWBaseInterfaces.IIWTabOrder.RealTabOrder { get { return this.get_RealTabOrder(); } }
 		bool IWBaseInterfaces.IIWTabOrder.ShouldRenderTabOrder { get { return this.get_ShouldRenderTabOrder(); } }
 		string IWBaseInterfaces.IIWBaseComponent.ComponentName { get { return this.get_ComponentName(); } }
-		Borland.Vcl.TStringList IWBaseInterfaces.IIWBaseComponent.ExtraTagParams { get { return this.get_ExtraTagParams(); } set { this.set_ExtraTagParams(value); } }
+		Borland.Vcl.TStringList IWBaseInterfaces.IIWBaseComponent.ExtraTagParams { get { return this.ExtraTagParams; } set { this.ExtraTagParams = value; } }
 		Borland.Vcl.TTabOrder IWBaseInterfaces.IIWTabOrder.TabOrder { get { return this.get_TabOrder(); } set { this.set_TabOrder(value); } }
 	}
 }

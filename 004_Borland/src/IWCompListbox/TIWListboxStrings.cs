@@ -100,7 +100,7 @@ namespace IWCompListbox
             }
         }
 
-        protected override void InsertItem(int Index, string S, object AObject)
+        protected internal override void InsertItem(int Index, string S, object AObject)
         {
             base.InsertItem(Index, S, AObject);
             if (FOwner is TIWCustomListbox) {

@@ -191,7 +191,7 @@ namespace IWCompListbox32
 			return Result;
 		}
 
-		public override void set_Editable(bool aValue)
+		public virtual void set_Editable(bool aValue)
 		{
 			base.Editable = aValue;
 		}
@@ -657,7 +657,7 @@ namespace IWCompListbox32
 			return Result;
 		}
 
-		public override void set_Editable(bool aValue)
+		public virtual void set_Editable(bool aValue)
 		{
 			base.Editable = aValue;
 		}

@@ -104,7 +104,7 @@ namespace IWCompMemo32
         }
 
         [System.Runtime.CompilerServices.SpecialName]
-        public override void set_Editable(bool aValue)
+        public virtual void set_Editable(bool aValue)
         {
             base.Editable = aValue;
         }

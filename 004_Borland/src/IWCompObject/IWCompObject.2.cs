@@ -190,7 +190,7 @@ public partial class TIWCustomObject : IWControl.TIWCustomControl
 		return res;
 	}
 
-	public override IWXMLTag.TIWXMLTag RenderAsync(IWRenderContext.TIWBaseHTMLComponentContext AContext)
+	protected internal override IWXMLTag.TIWXMLTag RenderAsync(IWRenderContext.TIWBaseHTMLComponentContext AContext)
 	{
 		IWXMLTag.TIWXMLTag innerTag;
 		IWXMLTag.TIWXMLTag wxmlTag = new IWXMLTag.TIWXMLTag("control", null, 0);

@@ -20,7 +20,7 @@ namespace IWContainer
 		protected internal TIWContainerImplementation FContainerImplementation;
 		
 		protected internal TList FTabOrderList;
-		protected internal abstract IWBaseRenderContext.TIWContainerContext InitContainerContext(IWApplication.TIWApplication AWebApplication);
+		protected internal virtual IWBaseRenderContext.TIWContainerContext InitContainerContext(IWApplication.TIWApplication AWebApplication) { return null; }
 		IWBaseRenderContext.TIWContainerContext IIWBaseContainer.InitContainerContext(IWApplication.TIWApplication AWebApplication) { return this.InitContainerContext(AWebApplication); }
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -499,6 +499,5 @@ namespace IWContainer
 		{
 		}
 		global::System.ComponentModel.Component IWBaseInterfaces.IIWBaseContainer.this[int AIndex] { get { return this.get_Component(AIndex); } }
-		IWBaseRenderContext.TIWContainerContext IWBaseInterfaces.IIWBaseContainer.InitContainerContext(IWApplication.TIWApplication AWebApplication) { return this.InitContainerContext(AWebApplication); }
 	}
 }

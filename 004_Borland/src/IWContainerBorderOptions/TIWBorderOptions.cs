@@ -18,6 +18,7 @@ namespace IWContainerBorderOptions {
         FInstanceTypeHandle = typeof (TIWBorderOptions).TypeHandle;
       }
       
+      public static nq bqs;
       static nq () {
         bqs = new nq ();
         RuntimeHelpers.RunClassConstructor (typeof (TIWBorderOptions).TypeHandle);

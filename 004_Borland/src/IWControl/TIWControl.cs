@@ -70,13 +70,13 @@ namespace IWControl
 		/// The overrides below forward to the base unchanged; they exist to re-expose the members
 		/// at this level.
 		/// </summary>
-		protected internal override bool get_SubmitOnAsyncEvent()
+		protected internal virtual bool get_SubmitOnAsyncEvent()
 		{
 			bool Result = base.SubmitOnAsyncEvent;
 			return Result;
 		}
 
-		protected internal override void set_SubmitOnAsyncEvent(bool aValue)
+		protected internal virtual void set_SubmitOnAsyncEvent(bool aValue)
 		{
 			base.SubmitOnAsyncEvent = aValue;
 		}

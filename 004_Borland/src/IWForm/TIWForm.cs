@@ -1782,6 +1782,5 @@ namespace IWForm
         }
         Component IWBaseInterfaces.IIWBaseContainer.this[int AIndex] { get { return this.get_Component(AIndex); } }
         TIWFormUpdateMode IWHTML40Interfaces.IIWHTML40Form.UpdateMode { get { return this.UpdateMode; } set { this.UpdateMode = value; } }
-        TIWContainerContext IWBaseInterfaces.IIWBaseContainer.InitContainerContext(TIWApplication AWebApplication) { return this.InitContainerContext(AWebApplication); }
     }
 }

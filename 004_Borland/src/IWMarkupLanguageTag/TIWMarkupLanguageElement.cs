@@ -9,7 +9,7 @@ namespace IWMarkupLanguageTag
     using IWStreams;
 
     [TUnitName("IWMarkupLanguageTag")]
-    public abstract partial class TIWMarkupLanguageElement : MarshalByRefObject, IDisposable, IVclObject
+    public abstract partial class TIWMarkupLanguageElement : MarshalByRefObject, IDisposable, __n55dcf512b8b3d981086a5e3e
     {
         protected internal virtual void SetParentElement([In] TIWMarkupLanguageElement Value)
         {
@@ -139,7 +139,7 @@ namespace IWMarkupLanguageTag
             TPersistentHelper.AssignTo(this, Dest);
         }
 
-        void IVclObject.AssignTo(MarshalByRefObject Dest)
+        void __n55dcf512b8b3d981086a5e3e.AssignTo(MarshalByRefObject Dest)
         {
             this.AssignTo(Dest);
         }
@@ -149,7 +149,7 @@ namespace IWMarkupLanguageTag
             TPersistentHelper.DefineProperties(this, Filer);
         }
 
-        void IVclObject.DefineProperties(TFiler Filer)
+        void __n55dcf512b8b3d981086a5e3e.DefineProperties(TFiler Filer)
         {
             this.DefineProperties(Filer);
         }
@@ -159,7 +159,7 @@ namespace IWMarkupLanguageTag
             return TPersistentHelper.GetOwner(this);
         }
 
-        MarshalByRefObject IVclObject.GetOwner()
+        MarshalByRefObject __n55dcf512b8b3d981086a5e3e.GetOwner()
         {
             return this.GetOwner();
         }

@@ -23,7 +23,7 @@ namespace IWNETBaseContainer {
 			/// </summary>
 			public vo() {
 				FInstanceTypeHandle = typeof(TIWBaseContainer).TypeHandle;
-				FClassParent = vp.byp;
+				FClassParent = TIWNETBaseControl.TIWNETBaseControlClassType.ClassInstance;
 			}
 			static vo() {
 				byo = new TIWBaseContainer.vo();

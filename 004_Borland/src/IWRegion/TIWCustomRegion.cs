@@ -209,10 +209,13 @@ namespace IWRegion
 			IWFont.TIWFont result = FHTMLControlImplementation.Font;
 			return result;
 		}
-		protected internal override Borland.Vcl.TCanvas get_Canvas()
+		protected internal override Borland.Vcl.TCanvas Canvas
+		{
+		get
 		{
 			Borland.Vcl.TCanvas result = FBaseControlImplementation.GetCanvas();
 			return result;
+		}
 		}
 		protected internal IWBaseInterfaces.IIWBaseContainer ParentContainer()
 		{
@@ -630,15 +633,17 @@ namespace IWRegion
 			return result;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		protected internal override Borland.Vcl.TColor get_WebColor()
+		protected internal override Borland.Vcl.TColor WebColor
+		{
+		get
 		{
 			Borland.Vcl.TColor result = base.WebColor;
 			return result;
 		}
-		[System.Runtime.CompilerServices.SpecialName]
-		protected internal override void set_WebColor(Borland.Vcl.TColor Value)
+		set
 		{
-			base.WebColor = Value;
+			base.WebColor = value;
+		}
 		}
 		[System.Runtime.CompilerServices.SpecialName]
 		protected internal bool get_ParentShowHint()
@@ -790,11 +795,11 @@ namespace IWRegion
 			base.DoRefreshControl = true;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public string get_HTMLName()
+		public string HTMLName { get
 		{
 			string result = FHTMLControlImplementation.HTMLName;
 			return result;
-		}
+		} }
 		[System.Runtime.CompilerServices.SpecialName]
 		public bool get_UseFrame()
 		{
@@ -881,21 +886,23 @@ namespace IWRegion
 			}
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public override bool get_Visible()
+		public override bool Visible
+		{
+		get
 		{
 			bool result = FHTMLControlImplementation.GetVisible();
 			return result;
 		}
-		[System.Runtime.CompilerServices.SpecialName]
-		public override void set_Visible(bool Value)
+		set
 		{
-			base.Visible = Value;
-			FHTMLControlImplementation.SetVisible(Value);
+			base.Visible = value;
+			FHTMLControlImplementation.SetVisible(value);
 			if (base.Parent is IWVCLBaseContainer.TIWBaseContainer)
 			{
 				(base.Parent as IWVCLBaseContainer.TIWBaseContainer).ForceAlign();
 			}
 			base.DoRefreshControl = true;
+		}
 		}
 		[System.ComponentModel.BrowsableAttribute(true), System.ComponentModel.DefaultValueAttribute((short)-1)]
 		public Borland.Vcl.TTabOrder TabOrder
@@ -1086,13 +1093,13 @@ namespace IWRegion
 		bool IWHTML40Interfaces.IIWHTML40Component.DoRefreshControl { get { return this.get_DoRefreshControl(); } set { this.set_DoRefreshControl(value); } }
 		int IWHTML40Interfaces.IIWHTML40Container.Width { get { return this.get_Width(); } }
 		int IWHTML40Interfaces.IIWHTML40Container.Height { get { return this.get_Height(); } }
-		string IWBaseHTMLInterfaces.IIWBaseHTMLComponent.HTMLName { get { return this.get_HTMLName(); } }
-		Borland.Vcl.TCanvas IWBaseInterfaces.IIWBaseControl.Canvas { get { return this.get_Canvas(); } }
+		string IWBaseHTMLInterfaces.IIWBaseHTMLComponent.HTMLName { get { return this.HTMLName; } }
+		Borland.Vcl.TCanvas IWBaseInterfaces.IIWBaseControl.Canvas { get { return this.Canvas; } }
 		void IWBaseInterfaces.IIWBaseControl.Paint() { this.Paint(); }
 		void IWBaseInterfaces.IIWBaseControl.ParentChanging(System.ComponentModel.Component AOldParent, System.ComponentModel.Component AParent) { this.ParentChanging(AOldParent, AParent); }
 		int IWBaseHTMLInterfaces.IIWBaseHTMLControl.HTMLHeight { get { return this.get_HTMLHeight(); } }
 		int IWBaseHTMLInterfaces.IIWBaseHTMLControl.HTMLWidth { get { return this.get_HTMLWidth(); } }
-		Borland.Vcl.TColor IWBaseHTMLInterfaces.IIWBaseHTMLControl.WebColor { get { return this.get_WebColor(); } set { this.set_WebColor(value); } }
+		Borland.Vcl.TColor IWBaseHTMLInterfaces.IIWBaseHTMLControl.WebColor { get { return this.WebColor; } set { this.WebColor = value; } }
 		bool IWHTML40Interfaces.IIWHTML40Control.Clip { get { return this.get_Clip(); } set { this.set_Clip(value); } }
 		string IWHTML40Interfaces.IIWHTML40Control.Css { get { return this.get_Css(); } set { this.set_Css(value); } }
 		int IWHTML40Interfaces.IIWHTML40Control.HTMLLeft { get { return this.get_HTMLLeft(); } }
@@ -1106,11 +1113,10 @@ namespace IWRegion
 		int IWHTML40Interfaces.IIWHTML40Control.ZIndex { get { return this.get_ZIndex(); } set { this.set_ZIndex(value); } }
 		string IWBaseInterfaces.IIWBaseComponent.ComponentName { get { return this.get_ComponentName(); } }
 		Borland.Vcl.TStringList IWBaseInterfaces.IIWBaseComponent.ExtraTagParams { get { return this.get_ExtraTagParams(); } set { this.set_ExtraTagParams(value); } }
-		bool IWBaseInterfaces.IIWBaseControl.Visible { get { return this.get_Visible(); } set { this.set_Visible(value); } }
+		bool IWBaseInterfaces.IIWBaseControl.Visible { get { return this.Visible; } set { this.Visible = value; } }
 		System.ComponentModel.Component IWBaseInterfaces.IIWBaseContainer.this[int AIndex] { get { return this.get_Component(AIndex); } }
 		void IWHTML40Interfaces.IIWHTML40Component.AddAsyncStyle(IWXMLTag.TIWXMLTag ATag, string AStyle) { this.AddAsyncStyle(ATag, AStyle); }
 		IWXMLTag.TIWXMLTag IWHTML40Interfaces.IIWHTML40Component.RenderAsyncComponent(IWBaseRenderContext.TIWBaseComponentContext AContext) { return this.RenderAsyncComponent(AContext); }
-		IWBaseRenderContext.TIWContainerContext IWBaseInterfaces.IIWBaseContainer.InitContainerContext(IWApplication.TIWApplication AWebApplication) { return this.InitContainerContext(AWebApplication); }
 		IWMarkupLanguageTag.TIWMarkupLanguageTag IWBaseInterfaces.IIWBaseComponent.RenderMarkupLanguageTag(IWBaseRenderContext.TIWBaseComponentContext AContext) { return this.RenderMarkupLanguageTag(AContext); }
 	}
 }

@@ -58,7 +58,7 @@ namespace IWBaseComponent {
         IWMarkupLanguageTag.TIWMarkupLanguageTag IWBaseInterfaces.IIWBaseComponent.RenderMarkupLanguageTag(IWBaseRenderContext.TIWBaseComponentContext AContext) {
             return RenderMarkupLanguageTag(AContext);
         }
-        protected internal abstract IWBaseRenderContext.TIWBaseComponentContext.di ComponentContextClass();
+        protected internal virtual IWBaseRenderContext.TIWBaseComponentContext.di ComponentContextClass() { return null; }
         IWBaseRenderContext.TIWBaseComponentContext.di IWBaseInterfaces.IIWBaseComponent.ComponentContextClass() { return this.ComponentContextClass(); }
         protected internal virtual bool RequiresRefresh() {
             bool Result;
@@ -142,14 +142,18 @@ namespace IWBaseComponent {
         /// copy.
         /// </summary>
         [SpecialName]
-        public virtual TStringList get_ExtraTagParams() {
+        public virtual TStringList ExtraTagParams
+        {
+        get
+        {
             TStringList Result;
             Result = FBaseComponentImplementation.aog;
             return Result;
         }
-        [SpecialName]
-        public virtual void set_ExtraTagParams([In] TStringList Value) {
-            FBaseComponentImplementation.ExtraTagParams = Value;
+        set
+        {
+            FBaseComponentImplementation.ExtraTagParams = value;
+        }
         }
         [return: TComponentName()]
         protected internal string GetName() {
@@ -455,8 +459,7 @@ namespace IWBaseComponent {
                 RuntimeHelpers.RunClassConstructor(typeof(TIWBaseComponent).TypeHandle);
             }
         }
-        TStringList IWBaseInterfaces.IIWBaseComponent.ExtraTagParams { get { return this.get_ExtraTagParams(); } set { this.set_ExtraTagParams(value); } }
+        TStringList IWBaseInterfaces.IIWBaseComponent.ExtraTagParams { get { return this.ExtraTagParams; } set { this.ExtraTagParams = value; } }
         string IWBaseInterfaces.IIWBaseComponent.ComponentName { get { return this.get_ComponentName(); } }
-        IWBaseRenderContext.TIWBaseComponentContext.di IWBaseInterfaces.IIWBaseComponent.ComponentContextClass() { return this.ComponentContextClass(); }
     }
 }

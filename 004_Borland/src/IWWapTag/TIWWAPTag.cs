@@ -16,6 +16,7 @@ namespace IWWapTag {
         FClassParent = IWMarkupLanguageTag.TIWMarkupLanguageTag.TagMeta.TagClassRef;
       }
       
+      public static ni bqk;
       /// <summary>
       /// Builds the single metaclass instance first and then forces TIWWAPTag's static constructor,
       /// so the unit initialisation runs before any class-level call.

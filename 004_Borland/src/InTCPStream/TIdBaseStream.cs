@@ -34,7 +34,7 @@ namespace InGlobal
             return IdSeek(Offset, Origin);
         }
 
-        protected override void SetSize(long NewSize)
+        protected internal override void SetSize(long NewSize)
         {
             IdSetSize(NewSize);
         }

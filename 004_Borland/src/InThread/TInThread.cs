@@ -88,7 +88,7 @@ namespace InThread
 
         protected internal abstract void Run();
 
-        protected override void Execute()
+        protected internal override void Execute()
         {
             InGlobal.Units.InGlobal.SetThreadName(FName);
             try

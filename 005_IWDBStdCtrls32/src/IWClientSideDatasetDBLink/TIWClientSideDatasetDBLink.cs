@@ -103,7 +103,7 @@ namespace IWClientSideDatasetDBLink
 		/// Clears the reference when the linked data source is freed, so later calls never touch a
 		/// destroyed component.
 		/// </summary>
-		protected override void Notification(Component AComponent, TOperation Operation)
+		protected internal override void Notification(Component AComponent, TOperation Operation)
 		{
 			base.Notification(AComponent, Operation);
 			if ((Operation == TOperation.opRemove) && object.Equals(AComponent, FDataSource))
@@ -112,7 +112,7 @@ namespace IWClientSideDatasetDBLink
 			}
 		}
 		
-		protected override void InitControl()
+		protected internal override void InitControl()
 		{
 			base.InitControl();
 			FUseDisplayFormat = false;

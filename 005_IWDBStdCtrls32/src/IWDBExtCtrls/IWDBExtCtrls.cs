@@ -113,7 +113,7 @@ namespace IWDBExtCtrls
 				Disposed_ = true;
 			}
 		}
-		public override IWXMLTag.TIWXMLTag RenderAsync(IWRenderContext.TIWBaseHTMLComponentContext AContext)
+		protected internal override IWXMLTag.TIWXMLTag RenderAsync(IWRenderContext.TIWBaseHTMLComponentContext AContext)
 		{
 			IWXMLTag.TIWXMLTag Result = default;
 			CheckData();
@@ -298,7 +298,7 @@ namespace IWDBExtCtrls
 			Result = base.RenderHTML(AContext);
 			return Result;
 		}
-		public override IWXMLTag.TIWXMLTag RenderAsync(IWRenderContext.TIWBaseHTMLComponentContext AContext)
+		protected internal override IWXMLTag.TIWXMLTag RenderAsync(IWRenderContext.TIWBaseHTMLComponentContext AContext)
 		{
 			IWXMLTag.TIWXMLTag Result = default;
 			CheckData();
@@ -478,7 +478,7 @@ namespace IWDBExtCtrls
 				base(AOwner)
 		{
 		}
-		public override bool SubmitOnAsyncEvent
+		protected internal override bool SubmitOnAsyncEvent
 		{
 			get
 			{

@@ -147,7 +147,7 @@ namespace IWDBStdCtrls
 		/// <summary>
 		/// Reloads the field value first, so an asynchronous update carries the current record.
 		/// </summary>
-		public override IWXMLTag.TIWXMLTag RenderAsync(IWRenderContext.TIWBaseHTMLComponentContext AContext)
+		protected internal override IWXMLTag.TIWXMLTag RenderAsync(IWRenderContext.TIWBaseHTMLComponentContext AContext)
 		{
 			CheckData();
 			IWXMLTag.TIWXMLTag result = base.RenderAsync(AContext);
@@ -456,7 +456,7 @@ namespace IWDBStdCtrls
 			}
 		}
 		
-		public override IWXMLTag.TIWXMLTag RenderAsync(IWRenderContext.TIWBaseHTMLComponentContext AContext)
+		protected internal override IWXMLTag.TIWXMLTag RenderAsync(IWRenderContext.TIWBaseHTMLComponentContext AContext)
 		{
 			CheckData();
 			IWXMLTag.TIWXMLTag result = base.RenderAsync(AContext);

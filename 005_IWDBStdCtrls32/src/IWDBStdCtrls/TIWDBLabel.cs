@@ -187,7 +187,7 @@ namespace IWDBStdCtrls
         ///  Updates the value of the caption based on the DataSource and DataField
         ///  properties.
         /// </summary>
-        public override IWXMLTag.TIWXMLTag RenderAsync(IWRenderContext.TIWBaseHTMLComponentContext AContext)
+        protected internal override IWXMLTag.TIWXMLTag RenderAsync(IWRenderContext.TIWBaseHTMLComponentContext AContext)
         {
             // The caption is refreshed from the current record on every render, so a record moved
             // in the same request is shown without any separate notification.

@@ -275,7 +275,7 @@ namespace IWDBStdCtrls
         /// <summary>
         ///  Updates the item index for the currently selected item.
         /// </summary>
-        public override IWXMLTag.TIWXMLTag RenderAsync(IWRenderContext.TIWBaseHTMLComponentContext AContext)
+        protected internal override IWXMLTag.TIWXMLTag RenderAsync(IWRenderContext.TIWBaseHTMLComponentContext AContext)
         {
             // The selection is recomputed from the field before each render, which overrides any
             // ItemIndex that was set in code since the last render.

@@ -418,7 +418,7 @@ namespace IWDBStdCtrls
             return Result;
         }
 
-        public override IWXMLTag.TIWXMLTag RenderAsync(IWRenderContext.TIWBaseHTMLComponentContext AContext)
+        protected internal override IWXMLTag.TIWXMLTag RenderAsync(IWRenderContext.TIWBaseHTMLComponentContext AContext)
         {
             CheckData();
             IWXMLTag.TIWXMLTag Result = base.RenderAsync(AContext);

@@ -243,7 +243,7 @@ public partial class TIWDBNavigator: IWControl.TIWCustomControl, IWBaseInterface
 		var LmEof = default(bool);
 		Result = new TIWHTMLTag("SPAN");
 		try {
-			LState.LTable = Result.Contents.AddTag("TABLE");
+			LState.LTable = Result.Contents.AddTag("TABLE", false);
 			// Without a usable data source, all four state flags stay false, so every button
 			// renders disabled.
 			LState.LValidDataset = IWDBCommon.Units.IWDBCommon.CheckDataSource(this.FDataSource);
@@ -809,12 +809,12 @@ public partial class TIWDBNavigator: IWControl.TIWCustomControl, IWBaseInterface
 	/// </summary>
 	private static void AddCell([In] TIWDBNavigator Self, ref TRenderState AState, IWHTMLTag.TIWHTMLTag ATag) {
 		if (AState.LineTag == null) {
-			AState.LineTag = AState.LTable.Contents.AddTag("TR");
+			AState.LineTag = AState.LTable.Contents.AddTag("TR", false);
 		} else if (Self.Orientation == TIWOrientation.orVertical) {
-			AState.LineTag = AState.LTable.Contents.AddTag("TR");
+			AState.LineTag = AState.LTable.Contents.AddTag("TR", false);
 		}
 		
-		var LCellTag = AState.LineTag.Contents.AddTag("TD");
+		var LCellTag = AState.LineTag.Contents.AddTag("TD", false);
 		// The cell is sized to the button, 6px larger than the image in each direction, matching
 		// the BUTTON style.
 		LCellTag.AddIntegerParam("width", Self.ImageWidth + 6);

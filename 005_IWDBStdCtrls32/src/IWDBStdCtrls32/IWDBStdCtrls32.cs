@@ -42,7 +42,7 @@ namespace IWDBStdCtrls32
 			Invalidate();
 		}
 		
-		protected override void Notification(Component AComponent, TOperation AOperation)
+		protected internal override void Notification(Component AComponent, TOperation AOperation)
 		{
 			base.Notification(AComponent, AOperation);
 			if ((AOperation == TOperation.opRemove) && object.Equals(FDataSource, AComponent))
@@ -56,7 +56,7 @@ namespace IWDBStdCtrls32
 		/// mode only when the text really differs, compared case-insensitively, so an unchanged box
 		/// does not dirty the record.
 		/// </summary>
-		protected override void SetValue(string AValue)
+		protected internal override void SetValue(string AValue)
 		{
 			base.SetValue(AValue);
 			string TempValue;
@@ -72,7 +72,7 @@ namespace IWDBStdCtrls32
 			}
 		}
 		
-		protected override void InitControl()
+		protected internal override void InitControl()
 		{
 			base.InitControl();
 			ValueChecked = "true";
@@ -155,24 +155,24 @@ namespace IWDBStdCtrls32
 		public void set_ControlEncode(TIWControlEncode AValue) { base.ControlEncode = AValue; }
 		TIWControlEncode IIWInputControl.ControlEncode { get { return get_ControlEncode(); } set { set_ControlEncode(value); } }
 		
-		protected override void SetFileValue(THTTPFile AFile)
+		protected internal override void SetFileValue(THTTPFile AFile)
 		{
 			base.SetFileValue(AFile);
 		}
 		
 		protected new bool get_Editable() { return base.Editable; }
-		protected override void set_Editable(bool aValue) { base.Editable = aValue; }
+		protected internal override void set_Editable(bool aValue) { base.Editable = aValue; }
 		protected new bool get_NonEditableAsLabel() { return base.NonEditableAsLabel; }
 		protected new void set_NonEditableAsLabel(bool AValue) { base.NonEditableAsLabel = AValue; }
 		
-		protected override void GetInputControlNames(TStringList ANames)
+		protected internal override void GetInputControlNames(TStringList ANames)
 		{
 			base.GetInputControlNames(ANames);
 		}
 		
 		bool IIWInputControl.IsForThisControl(string AName) {return IsForThisControl(AName);}
 		
-		protected override bool IsForThisControl(string AName)
+		protected internal override bool IsForThisControl(string AName)
 		{
 			bool result = base.IsForThisControl(AName);
 			return result;
@@ -191,7 +191,7 @@ namespace IWDBStdCtrls32
 		internal string FDataField;
 		internal TDataSource FDataSource;
 		
-		protected override void Notification(Component AComponent, TOperation AOperation)
+		protected internal override void Notification(Component AComponent, TOperation AOperation)
 		{
 			base.Notification(AComponent, AOperation);
 			if ((AOperation == TOperation.opRemove) && object.Equals(FDataSource, AComponent))
@@ -204,7 +204,7 @@ namespace IWDBStdCtrls32
 		/// Writes the selected item into the bound field. With name=value items, the value part is
 		/// stored instead of the displayed name.
 		/// </summary>
-		protected override void SetValue(string AValue)
+		protected internal override void SetValue(string AValue)
 		{
 			base.SetValue(AValue);
 			TStringList TempList;
@@ -238,7 +238,7 @@ namespace IWDBStdCtrls32
 			}
 		}
 		
-		protected override void InitControl()
+		protected internal override void InitControl()
 		{
 			base.InitControl();
 			FDataField = "";
@@ -323,7 +323,7 @@ namespace IWDBStdCtrls32
 		public void set_ControlEncode(TIWControlEncode AValue) { base.ControlEncode = AValue; }
 		TIWControlEncode IIWInputControl.ControlEncode { get { return get_ControlEncode(); } set { set_ControlEncode(value); } }
 		
-		protected override void SetFileValue(THTTPFile AFile)
+		protected internal override void SetFileValue(THTTPFile AFile)
 		{
 			base.SetFileValue(AFile);
 		}
@@ -333,14 +333,14 @@ namespace IWDBStdCtrls32
 		protected internal new bool get_NonEditableAsLabel() { return base.NonEditableAsLabel; }
 		protected internal new void set_NonEditableAsLabel(bool AValue) { base.NonEditableAsLabel = AValue; }
 		
-		protected override void GetInputControlNames(TStringList ANames)
+		protected internal override void GetInputControlNames(TStringList ANames)
 		{
 			base.GetInputControlNames(ANames);
 		}
 		
 		bool IIWInputControl.IsForThisControl(string AName) {return IsForThisControl(AName);}
 		
-		protected override bool IsForThisControl(string AName)
+		protected internal override bool IsForThisControl(string AName)
 		{
 			bool result = base.IsForThisControl(AName);
 			return result;
@@ -359,7 +359,7 @@ namespace IWDBStdCtrls32
 		internal string FDataField;
 		internal TDataSource FDataSource;
 		
-		protected override void Notification(Component AComponent, TOperation AOperation)
+		protected internal override void Notification(Component AComponent, TOperation AOperation)
 		{
 			base.Notification(AComponent, AOperation);
 			if ((AOperation == TOperation.opRemove) && object.Equals(FDataSource, AComponent))
@@ -371,13 +371,13 @@ namespace IWDBStdCtrls32
 		/// <summary>
 		/// Shows the field name at design time in place of data.
 		/// </summary>
-		protected override void Paint()
+		protected internal override void Paint()
 		{
 			Text = DataField;
 			base.Paint();
 		}
 		
-		protected override void SetValue(string AValue)
+		protected internal override void SetValue(string AValue)
 		{
 			base.SetValue(AValue);
 			TField TempField = default(TField);
@@ -390,7 +390,7 @@ namespace IWDBStdCtrls32
 			}
 		}
 		
-		protected override void InitControl()
+		protected internal override void InitControl()
 		{
 			base.InitControl();
 			FDataField = "";
@@ -484,24 +484,24 @@ namespace IWDBStdCtrls32
 		public void set_ControlEncode(TIWControlEncode AValue) { base.ControlEncode = AValue; }
 		TIWControlEncode IIWInputControl.ControlEncode { get { return get_ControlEncode(); } set { set_ControlEncode(value); } }
 		
-		protected override void SetFileValue(THTTPFile AFile)
+		protected internal override void SetFileValue(THTTPFile AFile)
 		{
 			base.SetFileValue(AFile);
 		}
 		
 		protected new bool get_Editable() { return base.Editable; }
-		protected override void set_Editable(bool aValue) { base.Editable = aValue; }
+		protected internal override void set_Editable(bool aValue) { base.Editable = aValue; }
 		protected new bool get_NonEditableAsLabel() { return base.NonEditableAsLabel; }
 		protected new void set_NonEditableAsLabel(bool AValue) { base.NonEditableAsLabel = AValue; }
 		
-		protected override void GetInputControlNames(TStringList ANames)
+		protected internal override void GetInputControlNames(TStringList ANames)
 		{
 			base.GetInputControlNames(ANames);
 		}
 		
 		bool IIWInputControl.IsForThisControl(string AName) {return IsForThisControl(AName);}
 		
-		protected override bool IsForThisControl(string AName)
+		protected internal override bool IsForThisControl(string AName)
 		{
 			bool result = base.IsForThisControl(AName);
 			return result;
@@ -519,7 +519,7 @@ namespace IWDBStdCtrls32
 		internal string FDataField;
 		internal TDataSource FDataSource;
 		
-		protected override void Notification(Component AComponent, TOperation AOperation)
+		protected internal override void Notification(Component AComponent, TOperation AOperation)
 		{
 			base.Notification(AComponent, AOperation);
 			if ((AOperation == TOperation.opRemove) && object.Equals(FDataSource, AComponent))
@@ -532,7 +532,7 @@ namespace IWDBStdCtrls32
 		/// Shows the data field name at design time, or the component name when no field is bound,
 		/// so the label is never blank on the designer.
 		/// </summary>
-		protected override void Paint()
+		protected internal override void Paint()
 		{
 			string LDataField = DataField;
 			if ((LDataField?.Length ?? 0) == 0)
@@ -546,7 +546,7 @@ namespace IWDBStdCtrls32
 			base.Paint();
 		}
 		
-		protected override void InitControl()
+		protected internal override void InitControl()
 		{
 			base.InitControl();
 			FDataField = "";
@@ -617,7 +617,7 @@ namespace IWDBStdCtrls32
 		internal string FDataField;
 		internal TDataSource FDataSource;
 		
-		protected override void Notification(Component AComponent, TOperation AOperation)
+		protected internal override void Notification(Component AComponent, TOperation AOperation)
 		{
 			base.Notification(AComponent, AOperation);
 			if ((AOperation == TOperation.opRemove) && object.Equals(FDataSource, AComponent))
@@ -626,7 +626,7 @@ namespace IWDBStdCtrls32
 			}
 		}
 		
-		protected override void SetValue(string AValue)
+		protected internal override void SetValue(string AValue)
 		{
 			base.SetValue(AValue);
 			TStringList TempList;
@@ -659,7 +659,7 @@ namespace IWDBStdCtrls32
 			}
 		}
 		
-		protected override void InitControl()
+		protected internal override void InitControl()
 		{
 			base.InitControl();
 			FDataField = "";
@@ -746,7 +746,7 @@ namespace IWDBStdCtrls32
 		public void set_ControlEncode(TIWControlEncode AValue) { base.ControlEncode = AValue; }
 		TIWControlEncode IIWInputControl.ControlEncode { get { return get_ControlEncode(); } set { set_ControlEncode(value); } }
 		
-		protected override void SetFileValue(THTTPFile AFile)
+		protected internal override void SetFileValue(THTTPFile AFile)
 		{
 			base.SetFileValue(AFile);
 		}
@@ -756,14 +756,14 @@ namespace IWDBStdCtrls32
 		protected internal new bool get_NonEditableAsLabel() { return base.NonEditableAsLabel; }
 		protected internal new void set_NonEditableAsLabel(bool AValue) { base.NonEditableAsLabel = AValue; }
 		
-		protected override void GetInputControlNames(TStringList ANames)
+		protected internal override void GetInputControlNames(TStringList ANames)
 		{
 			base.GetInputControlNames(ANames);
 		}
 		
 		bool IIWInputControl.IsForThisControl(string AName) {return IsForThisControl(AName);}
 		
-		protected override bool IsForThisControl(string AName)
+		protected internal override bool IsForThisControl(string AName)
 		{
 			bool result = base.IsForThisControl(AName);
 			return result;

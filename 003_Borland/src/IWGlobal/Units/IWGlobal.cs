@@ -62,7 +62,7 @@ namespace IWGlobal.Units
         /// <summary>
         /// A callback used to initialize the application mode.
         /// </summary>
-        public static g GAppModeInit;
+        public static TIWApplicationEvent GAppModeInit;
 
 
         /// <summary>
@@ -90,7 +90,7 @@ namespace IWGlobal.Units
         /// <summary>
         /// A decoder object.
         /// </summary>
-        public static h GMimeDecoder;
+        public static THTMLEncodeFunction GMimeDecoder;
 
 
         /// <summary>

@@ -24,6 +24,11 @@ namespace IWBaseControl.Units
 public sealed partial class IWBaseControl
 {
   internal static TStringList GIWRegisteredPaints;
+  /// <summary>
+  /// Class reference of the paint handler made for a control whose class name has no registered
+  /// handler; null (no handler) until design-time code sets one.
+  /// </summary>
+  public static TIWPaintHandler.dm GDefaultPaintHandler;
 
   static IWBaseControl()
   {
@@ -53,10 +58,10 @@ public sealed partial class IWBaseControl
 
   public static void IWRegisterPaintHandler([In] string AClassName, Type APaintHandlerClass)
   {
-    IWRegisterPaintHandler(AClassName, Borland.Delphi.Units.System.GetMetaFromHandle(APaintHandlerClass.TypeHandle) as TIWPaintHandlerClass);
+    IWRegisterPaintHandler(AClassName, Borland.Delphi.Units.System.GetMetaFromHandle(APaintHandlerClass.TypeHandle) as TIWPaintHandler.dm);
   }
 
-  public static void IWRegisterPaintHandler([In] string AClassName, TIWPaintHandlerClass APaintHandlerClass)
+  public static void IWRegisterPaintHandler([In] string AClassName, TIWPaintHandler.dm APaintHandlerClass)
   {
     int i;
     if ( GIWRegisteredPaints == null )

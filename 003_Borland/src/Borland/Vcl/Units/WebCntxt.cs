@@ -34,7 +34,7 @@ namespace Borland.Vcl.Units
         public static TGetWebEndUserProc GetWebEndUserProc;
 
 
-        public static k GetModuleFileNameProc;
+        public static TFileNameCallback GetModuleFileNameProc;
 
 
         /// <summary>

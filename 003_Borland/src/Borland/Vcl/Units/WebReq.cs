@@ -127,7 +127,7 @@ namespace Borland.Vcl.Units
             }
             if (WebCntxt.GetModuleFileNameProc == null)
             {
-                WebCntxt.GetModuleFileNameProc = new k(ImplGetModuleFileName);
+                WebCntxt.GetModuleFileNameProc = new TFileNameCallback(ImplGetModuleFileName);
             }
         }
 

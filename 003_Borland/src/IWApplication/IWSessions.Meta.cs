@@ -1,0 +1,40 @@
+// Class reference (metaclass) of TIWSessions, which the class-information methods of IWSessions.cs
+// name as TIWSessionsClass and no file of the parts declared.
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+using Borland.Delphi;
+
+namespace IWApplication
+{
+    public partial class TIWSessions
+    {
+        /// <summary>
+        /// Class reference for TIWSessions: Instance holds the one instance, made before TIWSessions'
+        /// own static constructor is forced to run.
+        /// </summary>
+        [ComVisible(false)]
+        [CLSCompliant(false)]
+        public class TIWSessionsClass : __na21253d601aa31a4612b438b
+        {
+            public static TIWSessionsClass Instance;
+
+            public TIWSessionsClass()
+            {
+                FInstanceTypeHandle = typeof(TIWSessions).TypeHandle;
+            }
+
+            static TIWSessionsClass()
+            {
+                Instance = new TIWSessions.TIWSessionsClass();
+                RuntimeHelpers.RunClassConstructor(typeof(TIWSessions).TypeHandle);
+            }
+
+            public virtual object __n44d8890f883820620ec58307()
+            {
+                object Result = new TIWSessions();
+                return Result;
+            }
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using Borland.Delphi;
+
+namespace IWServerControllerBase
+{
+	public partial class TCachePurgeThread
+	{
+		/// <summary>
+		/// Locals of Execute that its nested routine PurgeExpiredFiles shares by reference: the
+		/// time of the purge and the cut-off time before which cache files are deleted.
+		/// </summary>
+		private struct n
+		{
+			public TDateTime LNow;
+			public TDateTime LTime;
+		}
+	}
+}

@@ -1,0 +1,40 @@
+// Class reference (metaclass) of TIWBaseControlImplementation, which its class-information methods name as ed and no file
+// of the parts declared.
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+using Borland.Delphi;
+
+namespace IWBaseControl
+{
+	public partial class TIWBaseControlImplementation
+	{
+		/// <summary>
+		/// Class reference for TIWBaseControlImplementation: Instance holds the one instance, made before the class's own
+		/// static constructor is forced to run.
+		/// </summary>
+		[ComVisible(false)]
+		[CLSCompliant(false)]
+		public class ed : __na21253d601aa31a4612b438b
+		{
+			public static ed Instance;
+			
+			public ed()
+			{
+				FInstanceTypeHandle = typeof(TIWBaseControlImplementation).TypeHandle;
+			}
+			
+			static ed()
+			{
+				Instance = new TIWBaseControlImplementation.ed();
+				RuntimeHelpers.RunClassConstructor(typeof(TIWBaseControlImplementation).TypeHandle);
+			}
+			
+			public virtual object __n44d8890f883820620ec58307(System.ComponentModel.Component AComponent)
+			{
+				object Result = new TIWBaseControlImplementation(AComponent);
+				return Result;
+			}
+		}
+	}
+}
