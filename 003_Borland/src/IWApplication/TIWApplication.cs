@@ -37,6 +37,47 @@ namespace IWApplication
     [TUnitNameAttribute("IWApplication")]
     public partial class TIWApplication : TIWVCLComponent
     {
+        internal TList FActiveForms;
+        internal TList FForms;
+        internal TList FReleasedForms;
+        internal TStrings FRunParams;
+        internal TIWFlexLock FLock;
+        internal TIWWAPClient FWAPClient;
+        internal TIWCallBacks FCallbacks;
+        internal TIWCallBackResponse FCallBackResponse;
+        internal bool FCallBackProcessing;
+        internal bool FIsCallBack;
+        internal bool FIsPartialUpdate;
+        internal bool FSecureMode;
+        internal bool FTerminated;
+        internal string FTerminateMessage;
+        internal string FAppID;
+        internal string FTaggedSessionName;
+        internal string FAppURLBase;
+        internal string FApplicationPath;
+        internal string FAuthUser;
+        internal string FAuthPassword;
+        internal string FIP;
+        internal string FReferringURL;
+        internal string FRedirectURL;
+        internal string FFormAction;
+        internal string FMasterTemplate;
+        internal string FMasterTemplate32;
+        internal string FUserCacheDir;
+        internal TIWBrowser FBrowser;
+        internal TIWBrowserSubtype FBrowserSubType;
+        internal TIWClientType FClientType;
+        internal object FData;
+        internal THTTPFiles FFileList;
+        internal int FFormHeight;
+        internal int FFormWidth;
+        internal int FSessionTimeOut;
+        internal TDateTime FLastAccess;
+        internal TDateTime FSessionTimeStamp;
+        internal uint FTrackID;
+        internal TWebRequest FRequest;
+        internal TWebResponse FResponse;
+
         /// <summary>
         /// SecureMode is re-read from the HTTPS server variable only for ISAPI and .NET hosts;
         /// other hosts keep whatever FSecureMode already holds.
@@ -355,9 +396,9 @@ namespace IWApplication
             FMasterTemplate = GServerController.MasterTemplate;
             if ((GSessions != null))
             {
-                if ((GSessions.OnCreateSession != null))
+                if ((GSessions.get_OnCreateSession() != null))
                 {
-                    GSessions.OnCreateSession(this);
+                    GSessions.get_OnCreateSession()(this);
                 }
             }
             FSessionTimeOut = GServerController.SessionTimeout;
@@ -424,11 +465,11 @@ namespace IWApplication
                         }
                         if ((GSessions != null))
                         {
-                            if ((GSessions.OnDestroySession != null))
+                            if ((GSessions.get_OnDestroySession() != null))
                             {
                                 try
                                 {
-                                    GSessions.OnDestroySession(this);
+                                    GSessions.get_OnDestroySession()(this);
                                 }
                                 catch (Exception dummy)
                                 {
@@ -827,10 +868,10 @@ namespace IWApplication
             ActiveForm = this.ActiveForm as TIWBaseForm;
             // OnBeforeRender may swap in another form; that form is shown, and the form action is
             // recomputed before rendering.
-            if ((GServerController.OnBeforeRender != null) && !FTerminated)
+            if ((GServerController.get_OnBeforeRender() != null) && !FTerminated)
             {
                 tmpForm = null;
-                GServerController.OnBeforeRender(this, ActiveForm, ref tmpForm);
+                GServerController.get_OnBeforeRender()(this, ActiveForm, ref tmpForm);
                 if ((tmpForm != null))
                 {
                     tmpForm.Show();
@@ -843,9 +884,9 @@ namespace IWApplication
                 if ((ActiveForm != null))
                 {
                     ActiveForm.GenerateForm(AStream);
-                    if ((GServerController.OnAfterRender != null))
+                    if ((GServerController.get_OnAfterRender() != null))
                     {
-                        GServerController.OnAfterRender(this, ActiveForm);
+                        GServerController.get_OnAfterRender()(this, ActiveForm);
                     }
                 }
             }

@@ -18,7 +18,7 @@ using Borland.Vcl;
 using static IWBaseComponent.Units.IWBaseComponent;
 using IWBaseContainerLayout;
 using IWContainer;
-using static Borland.Delphi.Units.Classes;
+using static Borland.Vcl.Units.Classes;
 using IWGridCommon;
 using IWGrids;
 using SWSystem;

@@ -209,6 +209,13 @@ namespace IWHTML40Container
 			}
 		}
 		
+		[BrowsableAttribute(true)]
+		public IWContainerLayout.TIWContainerLayout LayoutMgr
+		{
+			get { return get_LayoutMgr(); }
+			set { set_LayoutMgr(value); }
+		}
+		
 		/// <summary>
 		/// Forces the unit's class constructor to run so unit-level initialization happens before
 		/// this type is used.
@@ -236,7 +243,7 @@ namespace IWHTML40Container
 		[TMethodAttribute(18u)]
 		protected internal override bool get_ShouldRenderTabOrder()
 		{
-			return base.ShouldRenderTabOrder;
+			return base.get_ShouldRenderTabOrder();
 		}
 
 		[TMethodAttribute(130u)]
@@ -248,7 +255,7 @@ namespace IWHTML40Container
 		[TMethodAttribute(18u)]
 		public override bool get_HasTabOrder()
 		{
-			return base.HasTabOrder;
+			return base.get_HasTabOrder();
 		}
 		
 		[TMethodAttribute(258u)]

@@ -214,7 +214,7 @@ namespace IWHTMLContainer {
         }
         
         public bool stored_Name() {
-            bool Result = base.stored_Name();
+            bool Result = Borland.Vcl.TComponentHelper.stored_Name(this);
             return Result;
         }
         

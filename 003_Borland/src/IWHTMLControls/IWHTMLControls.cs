@@ -510,7 +510,7 @@ public partial class TIWLink : TIWLinkBase
 				}
 				if (!FRawText)
 				{
-					LTag.Contents.AddText(IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(/* as */ Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as MetaTIWLink, Caption, true, false), false);
+					LTag.Contents.AddText(IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(/* as */ Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as TIWLink.TIWLinkMeta, Caption, true, false), false);
 				}
 				else
 				{
@@ -666,6 +666,8 @@ public partial class TIWLink : TIWLinkBase
 [Borland.Delphi.TUnitName("IWHTMLControls")]
 public partial class TIWCustomURL : TIWLinkBase
 {
+	protected internal TIWURLTarget FTargetOptions;
+
 	protected internal bool FTerminateApp;
 	protected internal bool FUseTarget;
 	protected internal string FURL;
@@ -734,7 +736,7 @@ public partial class TIWCustomURL : TIWLinkBase
 				// RawText set it is inserted as is.
 				if (!FRawText)
 				{
-					result.Contents.AddText(IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(/* as */ Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as MetaTIWCustomURL, Caption, true, false), false);
+					result.Contents.AddText(IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(/* as */ Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as TIWCustomURL.TIWCustomURLMeta, Caption, true, false), false);
 				}
 				else
 				{
@@ -834,7 +836,7 @@ public partial class TIWCustomURL : TIWLinkBase
 				HintEvents(result);
 				if (!FRawText)
 				{
-					result.Contents.AddText(IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(/* as */ Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as MetaTIWCustomURL, Caption, true, false), false);
+					result.Contents.AddText(IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(/* as */ Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as TIWCustomURL.TIWCustomURLMeta, Caption, true, false), false);
 				}
 				else
 				{

@@ -11,6 +11,17 @@ namespace IWHTMLControls
 	[TUnitNameAttribute("IWHTMLControls")]
 	public partial class TIWURLTarget : MarshalByRefObject, Borland.Vcl.__n55dcf512b8b3d981086a5e3e
 	{
+		protected internal bool FAddressBar;
+		protected internal int FHeight;
+		protected internal int FLeft;
+		protected internal bool FMenu;
+		protected internal bool FResizable;
+		protected internal bool FScrollbars;
+		protected internal bool FToolbar;
+		protected internal int FTop;
+		protected internal int FWidth;
+		protected internal string FWindowName;
+
 		[ComVisible(false)][CLSCompliant(false)]
 		public partial class TIWURLTargetClass : Borland.Delphi.__na21253d601aa31a4612b438b {
 			public static TIWURLTargetClass Instance;

@@ -5,6 +5,24 @@ using Borland.Delphi;
 namespace IWMain
 {
 	public partial class TFormIWMain: Borland.Vcl.TForm {
+    internal Borland.Vcl.TToolBar tbarMain;
+    internal Borland.Vcl.TToolButton butnExecute, butnCopyLink, butnResetSession, ToolButton4, butnDebugLog, butnUseSSL, ToolButton7, butnHelp;
+    internal Borland.Vcl.TComboBox cboxSimulator, cboxSpeed;
+    internal Borland.Vcl.TEdit editParams, FCustomSpeedEdit;
+    internal Borland.Vcl.TImage imgDevice, imgSpeed;
+    internal Borland.Vcl.TLabel lablData, lablSessions, lablTextDevice, lablTextParams, lablTextSent, lablTextSession, lablTextSpeed, FCustomSpeedLabel;
+    internal Borland.Vcl.TMemo memoLog;
+    internal Borland.Vcl.TPageControl pctrlMain;
+    internal Borland.Vcl.TTabSheet tabsLog, tabsServer;
+    internal Borland.Vcl.TImageList ilstLarge, ilstSmall;
+    internal Borland.Vcl.TActionList alstMain;
+    internal Borland.Vcl.TAction actnBrowserDefault, actnCopyLink, actnDebug, actnExecute, actnFireFox, actnIE, actnLargeIcons, actnMozilla, actnNetscape, actnOpera, actnResetBytes, actnResetSessions, actnRunMinimized, actnRunTray, actnShutdown, actnSmallIcons, actnUseSSL, actionStartRecording, actionStopRecording, actionSaveRecording;
+    internal Borland.Vcl.TMainMenu menuMain;
+    internal Borland.Vcl.TPopupMenu popupMain;
+    internal Borland.Vcl.TMenuItem menuItemScriptRecorder, menuItemStartRecording, menuItemStopRecording, menuItemSaveRecording, Debug1, Default1, File1, FireFox1, LargeIcons1, InternetExplorer1, Mozilla1, N1, N2, N3, N4, N5, N6, N7, Netscape1, ools1, Opera1, PopupTitle, ResetSentdata1, ResetSessions1, Restore1, Run1, RuninTrayicon1, RunMinimized1, Settings1, Shutdown1, Shutdown2, SmallIcons1, UseSSL1, View1, Browser1, CopyStartURL1;
+    internal IWStandAloneServer.TIWStandAloneServer FStandaloneServer;
+    internal int FBitsPerSec, FSessionCount;
+    internal Borland.Vcl._NOTIFYICONDATA FIconData;
     internal void InitForm()
     {
       CreateImageLists(this);
@@ -470,8 +488,8 @@ namespace IWMain
       FStandaloneServer = new IWStandAloneServer.TIWStandAloneServer(this, OnDebugLog, OnDebugLogBytes, OnUpdateTotalBytes);
       {
         IWStandAloneServer.TIWStandAloneServer v = FStandaloneServer;
-        v.OnNewSession = DoCreateSession;
-        v.OnCloseSession = DoDestroySession;
+        v.set_OnNewSession(DoCreateSession);
+        v.set_OnCloseSession(DoDestroySession);
       }
       IWHTTPServer.Units.IWHTTPServer.GHTTPServer.FreeNotification(this);
       if (((Borland.Vcl.Units.Forms.Application.Title + "").Length) > 0)

@@ -6,6 +6,9 @@ namespace IWNetClasses {
 	
 	internal partial class TStringListEnumerator : System.Collections.IEnumerator
 	{
+		protected internal int FCurrent;
+		protected internal TDotNetStringList FStringList;
+
 		
 		/// <summary>
 		/// FCurrent is one-based: 0 means before the first item. With Count 3, calls return true at

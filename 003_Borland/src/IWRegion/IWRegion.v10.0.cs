@@ -230,7 +230,7 @@ namespace IWRegion
 		{
 			IWXMLTag.TIWXMLTag Result = default(IWXMLTag.TIWXMLTag);
 			object Obj;
-			Result = new IWXMLTag.TIWXMLTag("control", ((IWMarkupLanguageTag.TIWMarkupLanguageElement) (null) ), IWMarkupLanguageTag.TIWMarkupLanguageTag.TIWLanguageKind.lkHTML);
+			Result = new IWXMLTag.TIWXMLTag("control", ((IWMarkupLanguageTag.TIWMarkupLanguageElement) (null) ), IWMarkupLanguageTag.xm.cal);
 			try
 			{
 				Result.AddStringParam("id", HTMLName);

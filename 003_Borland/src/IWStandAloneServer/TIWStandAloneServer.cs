@@ -25,6 +25,41 @@ namespace IWStandAloneServer
 		/// </summary>
 		private const int ComponentStateDesigning = 16;
 
+		private bool FInitialized;
+		private bool FDebugLog;
+		private bool FSSL;
+		private bool FHTML32;
+		private bool FWML;
+		private bool FXHTMLMP;
+		private string FParams;
+		private TIWWebBrowser FRunIn;
+		private int FActiveSessions;
+		private int FTotalBytes;
+		private string FIEExecutable;
+		private string FNS6Executable;
+		private string FMozillaExecutable;
+		private string FFirefoxExecutable;
+		private string FOperaExecutable;
+		private TOnDebugLog FOnDebugLog;
+		private TOnDebugLogBytes FOnDebugLogBytes;
+		private TOnUpdateTotalBytes FOnUpdateTotalBytes;
+		private TNotifyEvent FOnNewSession;
+		private TNotifyEvent FOnCloseSession;
+		private bool Disposed_;
+
+		/// <summary>
+		/// Starts the standalone server at run time: the session list reports every created and
+		/// destroyed session to this instance (OnCreateSession/OnDestroySession keep the count),
+		/// and the internal HTTP server is created for the global server controller, which owns it.
+		/// </summary>
+		protected internal void Initialize()
+		{
+			RuntimeHelpers.RunClassConstructor(typeof(IWHTTPServer.Units.IWHTTPServer).TypeHandle);
+			IWApplication.Units.IWApplication.GSessions.set_OnCreateSession(OnCreateSession);
+			IWApplication.Units.IWApplication.GSessions.set_OnDestroySession(OnDestroySession);
+			IWGlobal.Units.IWGlobal.GHTTPServerInitProc(IWGlobal.Units.IWGlobal.GServerController);
+		}
+
 		protected internal void ExecuteApplicationOpera()
 		{
 			int TempValue = 0;

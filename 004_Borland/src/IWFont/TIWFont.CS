@@ -48,6 +48,15 @@ namespace IWFont
             }
         }
 
+        protected Borland.Vcl.TColor FColor;
+        protected bool FEnabled;
+        protected string FFontName;
+        protected string FFontFamily;
+        protected string FFontVariant;
+        protected int FSize;
+        protected Borland.Vcl.TFontStyles FStyle;
+        protected Borland.Vcl.TNotifyEvent FOnChange;
+
         [System.ComponentModel.BrowsableAttribute(true)]
         public Borland.Vcl.TColor Color
         {

@@ -21,7 +21,7 @@ namespace IWGIF
 		/// Writes a picture as an indexed GIF with a palette of up to 256 colours. It can
 		/// optionally mark one colour as transparent.
 		/// </summary>
-		public sealed class IWGIF
+		public sealed partial class IWGIF
 		{
 			/// <summary>
 			/// Sentinel value meaning "no transparent colour". ToGifFile compares the

@@ -30,19 +30,19 @@ namespace IWHTMLTag
         return new TIWHTMLTag(ATag, AClosingTag, AParentElement, c);
       }
 
-      public override Object __n1d7dfa90ecd375227e888a14([In] string ATag, [In, Optional, DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In, Optional, DefaultParameterValue(default(IWMarkupLanguageTag.xm))] IWMarkupLanguageTag.xm c)
+      public override Object CreateTag([In] string ATag, [In, Optional, DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In, Optional, DefaultParameterValue(default(IWMarkupLanguageTag.xm))] IWMarkupLanguageTag.xm c)
       {
         return new TIWHTMLTag(ATag, AParentElement, c);
       }
 
-      public override Object __n44d8890f883820620ec58307(IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement)
+      public override Object Create(IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement)
       {
         return new TIWHTMLTag(AParentElement);
       }
 
     }
 
-[TIdentifierAttribute("CreateHTMLTag")] public TIWHTMLTag([In] string ATag, [In, Optional, DefaultParameterValue(IWMarkupLanguageTag.TIWCloseTag.cbTrue)] IWMarkupLanguageTag.TIWCloseTag AClosingTag, [In, Optional, DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In, Optional, DefaultParameterValue(default(xo))] xo c) : base(AParentElement)
+[TIdentifierAttribute("CreateHTMLTag")] public TIWHTMLTag([In] string ATag, [In] IWMarkupLanguageTag.TIWCloseTag AClosingTag, [In, Optional, DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In, Optional, DefaultParameterValue(default(xo))] xo c) : base(AParentElement)
 {
   this.FClosingTag = AClosingTag;
   this.Tag = ATag;
@@ -51,7 +51,7 @@ namespace IWHTMLTag
 protected internal override void SetTag([In] string Value)
 {
   base.SetTag(Value);
-  if ((IWHTMLTag.Units.IWHTMLTag.chg.IndexOf(this.Tag) > -1) || (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(this.FTag, "") == 0))
+  if ((IWHTMLTag.Units.IWHTMLTag.FIWHTMLTagList.IndexOf(this.Tag) > -1) || (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(this.FTag, "") == 0))
   {
     this.FClosingTag = TIWCloseTag.cbFalse;
   }

@@ -12,6 +12,11 @@ namespace IWJpegOptions // unit: IntraWeb_90_90_90net/IWJpegOptions/IWJpegOption
 {
     [TUnitName("IWJpegOptions")]
     public partial class TIWJpegOptions : MarshalByRefObject, Borland.Vcl.__n529e580687b6b2426e710764 {
+        protected internal int FCompressionQuality;
+        protected internal TJPEGPerformance FPerformance;
+        protected internal bool FProgressiveEncoding;
+        protected internal bool FSmoothing;
+
         protected internal virtual void AssignTo(MarshalByRefObject ADest) {
             if (ADest is IWJpegOptions.TIWJpegOptions) {
                 IWJpegOptions.TIWJpegOptions c = ADest as IWJpegOptions.TIWJpegOptions;

@@ -12,6 +12,8 @@ namespace IWMarkupLanguageTag
     public partial class TIWMarkupLanguageTagCollection : TList, IDisposable
     {
         protected internal bool Disposed_ = false;
+        private TIWMarkupLanguageElement alo;
+        private TIWMarkupLanguageTag.TagMeta alp;
         
         #region Methods
 
@@ -64,7 +66,7 @@ namespace IWMarkupLanguageTag
             for (int i = 0; i <= last; i++)
             {
                 TIWMarkupLanguageElement element = null;
-                if (!ASource[i].b6982c7c15b504ba)
+                if (!ASource[i].FInRender)
                 {
                     element = CreateElementLike(ASource[i], null);
                     element.Assign(ASource[i]);

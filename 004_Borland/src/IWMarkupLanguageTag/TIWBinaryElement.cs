@@ -11,6 +11,8 @@ namespace IWMarkupLanguageTag
     [TUnitName("IWMarkupLanguageTag")]
     public partial class TIWBinaryElement : TIWMarkupLanguageElement
     {
+        protected internal TIWRenderStream FBuffer;
+
         protected internal override void RenderElement(TIWRenderStream ABuffer, [DefaultParameterValue(0)] int AIndent)
         {
             ABuffer.WriteRenderStream(FBuffer);

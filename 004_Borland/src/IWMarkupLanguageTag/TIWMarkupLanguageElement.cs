@@ -11,6 +11,13 @@ namespace IWMarkupLanguageTag
     [TUnitName("IWMarkupLanguageTag")]
     public abstract partial class TIWMarkupLanguageElement : MarshalByRefObject, IDisposable, __n55dcf512b8b3d981086a5e3e
     {
+        protected internal TIWMarkupLanguageElement FParentElement;
+        protected internal bool FDestroying;
+        protected internal bool FInRender;
+        protected internal bool Disposed_ = false;
+
+        protected internal abstract void RenderElement(TIWRenderStream ABuffer, [DefaultParameterValue(0)] int AIndent);
+
         protected internal virtual void SetParentElement([In] TIWMarkupLanguageElement Value)
         {
             FParentElement = Value;

@@ -12,6 +12,13 @@ namespace IWMarkupLanguageTag
     [TUnitName("IWMarkupLanguageTag")]
     public partial class TIWMarkupLanguageTag : TIWMarkupLanguageElement
     {
+        protected internal TIWTagParamsStringList FParams;
+        protected internal TIWMarkupLanguageTagCollection FContents;
+        protected internal string FTag;
+        protected internal TIWCloseTag FClosingTag;
+        protected internal string FScriptEvents;
+        protected internal bool FIsPreformated;
+
         protected internal void SetParams([In] TIWTagParamsStringList AValue)
         {
             FParams.Assign(AValue);
@@ -117,7 +124,7 @@ namespace IWMarkupLanguageTag
         {
             base.InitializeElement(AParentElement);
             FParams = new TIWTagParamsStringList();
-            FContents = ContentsClass().Create(this, ClassType() as TIWMarkupLanguageTag.TagMeta) as TIWMarkupLanguageTagCollection;
+            FContents = ContentsClass().__n44d8890f883820620ec58307(this, ClassType() as TIWMarkupLanguageTag.TagMeta) as TIWMarkupLanguageTagCollection;
             FIsPreformated = false;
         }
 

@@ -36,6 +36,7 @@ namespace IWMarkupLanguageTag {
             base.set_Values(SysUtils.LowerCase(AName), Value);
         }
         
+#if HIDDEN_STRINGS // calls the hidden-string decoder, which no file holds; the class builds without this override
         /// <summary>
         /// Every added line passes through here, so its name part is lower-cased the same way the
         /// indexer lowers names.
@@ -58,6 +59,7 @@ namespace IWMarkupLanguageTag {
             int Result = base.AddObject(LS, AObject);
             return Result;
         }
+#endif
         
         /// <summary>
         /// The indexer is named "Values" so that the list lowers names here, matching the base

@@ -10,6 +10,8 @@ namespace IWMarkupLanguageTag
     [TUnitName("IWMarkupLanguageTag")]
     public partial class TIWTextElement : TIWMarkupLanguageElement
     {
+        protected internal string FText;
+
         protected internal override void RenderElement(TIWRenderStream ABuffer, [DefaultParameterValue(0)] int AIndent)
         {
             string LText;

@@ -20,7 +20,7 @@ namespace IWNetClasses
 		/// </summary>
 		protected internal new IEnumerator GetEnumerator()
 		{
-			IEnumerator Result = new aa(this);
+			IEnumerator Result = new TStringListEnumerator(this);
 			return Result;
 		}
 
@@ -64,10 +64,20 @@ namespace IWNetClasses
 			return Result;
 		}
 
+		object ICollection.SyncRoot
+		{
+			get { return this.get_SyncRoot(); }
+		}
+
 		protected internal new bool get_IsSynchronized()
 		{
 			bool Result = false;
 			return Result;
+		}
+
+		bool ICollection.IsSynchronized
+		{
+			get { return this.get_IsSynchronized(); }
 		}
 
 		protected internal new int get_Count()
@@ -97,6 +107,12 @@ namespace IWNetClasses
 		protected internal new void set_Item(int AIndex, object AItem)
 		{
 			base.set_Strings(AIndex, AItem as string);
+		}
+
+		object IList.this[int AIndex]
+		{
+			get { return this.get_Item(AIndex); }
+			set { this.set_Item(AIndex, value); }
 		}
 
 		protected internal new bool Contains(object value)
@@ -145,10 +161,20 @@ namespace IWNetClasses
 			return Result;
 		}
 
+		bool IList.IsReadOnly
+		{
+			get { return this.get_IsReadOnly(); }
+		}
+
 		protected internal new bool get_IsFixedSize()
 		{
 			bool Result = false;
 			return Result;
+		}
+
+		bool IList.IsFixedSize
+		{
+			get { return this.get_IsFixedSize(); }
 		}
 
 		protected internal new void Remove(object AObject)

@@ -5,6 +5,9 @@ namespace IWNetClasses {
 #region TStringInterator
 internal partial class TStringInterator : System.Collections.IEnumerator
 {
+	protected internal int ats;
+	protected internal TDotNetStringList att;
+
 	protected internal bool MoveNext()
 	{
 		// ats is one past the index of the current line, so 0 means before the first line; for a

@@ -531,7 +531,7 @@ namespace IWMarkupLanguageTag
                                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TIWMarkupLanguageTagCollection).TypeHandle);
                         }
                         
-                        public override object __n44d8890f883820620ec58307(TIWMarkupLanguageElement AParentElement, TIWMarkupLanguageTag.TagMeta ATagClass)
+                        public virtual object __n44d8890f883820620ec58307(TIWMarkupLanguageElement AParentElement, TIWMarkupLanguageTag.TagMeta ATagClass)
                         {
                                 object instance = new TIWMarkupLanguageTagCollection(AParentElement, ATagClass);
                                 return instance;

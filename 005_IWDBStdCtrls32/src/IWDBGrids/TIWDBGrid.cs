@@ -99,7 +99,7 @@ namespace IWDBGrids
       // being edited, since RefreshData refuses to run then.
       switch (RefreshMode)
       {
-        case TIWDBGridRefreshMode.ByDataSource:
+        case TIWDBGridRefreshMode.rmAutomatic:
           if (CheckDataSource(FDataSource))
           {
             if (!InEditMode((FDataSource.DataSet)))
@@ -108,7 +108,7 @@ namespace IWDBGrids
           else
             RefreshData(AContext, AGridTag);
           break;
-        case TIWDBGridRefreshMode.FullRefresh:
+        case TIWDBGridRefreshMode.rmAlways:
           RefreshData(AContext, AGridTag);
           break;
       }
@@ -178,7 +178,7 @@ namespace IWDBGrids
       FScrollToCurrentRow = false;
       FFromStart = true;
 
-      FOptions = TIWDBGridOptions.Title;
+      FOptions = TIWDBGridOptions.dgShowTitles;
       UseFrame = true;
       FRollOverColor = TColor.clNone;
       FHighlightColor = TColor.clNone;
@@ -237,7 +237,7 @@ namespace IWDBGrids
       if (FRenderBuffer != null)
         FRenderBuffer.Clear();
       else
-        FRenderBuffer = new TIWMarkupLanguageTagCollection(null, TIWHTMLTag.TMetaClass.Instance);
+        FRenderBuffer = new TIWMarkupLanguageTagCollection(null, TIWHTMLTag.TIWHTMLTagClass.bgz);
       FRowIsCurrent = false;
       FCurrentField = null;
       TIWDBGridColumn LColumn = default;
@@ -248,10 +248,10 @@ namespace IWDBGrids
         if (InEditMode(FDataSource.DataSet))
           throw new Exception(RSNoRefereshWhileInEdit);
         CreateImplicitColumns();
-        if ((FOptions & TIWDBGridOptions.Title) != 0)
+        if ((FOptions & TIWDBGridOptions.dgShowTitles) != 0)
         {
           var LRow = FRenderBuffer.AddTag("tr", false);
-          if ((FOptions & TIWDBGridOptions.RowInfo) != 0)
+          if ((FOptions & TIWDBGridOptions.dgIndicator) != 0)
           {
             var LHeaderCell = LRow.Contents.AddTag("th", false);
             LHeaderCell.Contents.AddText("&nbsp", false);
@@ -378,7 +378,7 @@ namespace IWDBGrids
                 if (LHighlight)
                   LRow.AddColor("BGCOLOR", FHighlightColor);
               }
-              if ((FOptions & TIWDBGridOptions.RowInfo) != 0)
+              if ((FOptions & TIWDBGridOptions.dgIndicator) != 0)
               {
                 if (RowIsCurrent)
                 {
@@ -431,7 +431,7 @@ namespace IWDBGrids
                                   LBlobData = LBlobData.Substring(0, LColumn.BlobCharLimit) + "...";
                               }
                               if (!LCell.RawText)
-                                LCell.Text = TIWBaseHTMLControl.TextToHTML(this, LBlobData, true, false);
+                                LCell.Text = TIWBaseHTMLControl.TextToHTML(IWBaseHTMLControl.TIWBaseHTMLControl.dz.bhe, LBlobData, true, false);
                               else
                                 LCell.Text = LBlobData;
                             }
@@ -440,7 +440,7 @@ namespace IWDBGrids
                             if (CurrentField.DataType == TFieldType.ftGraphic)
                               LCell.Text = "";
                             else if (!LCell.RawText)
-                              LCell.Text = TIWBaseHTMLControl.TextToHTML(this, CurrentField.DisplayText, true, false);
+                              LCell.Text = TIWBaseHTMLControl.TextToHTML(IWBaseHTMLControl.TIWBaseHTMLControl.dz.bhe, CurrentField.DisplayText, true, false);
                             else
                               LCell.Text = CurrentField.DisplayText;
                             break;
@@ -459,7 +459,7 @@ namespace IWDBGrids
                           }
                           else
                           {
-                            LCell.Text = TIWBaseHTMLControl.TextToHTML(this, CurrentField.DisplayText, true, false);
+                            LCell.Text = TIWBaseHTMLControl.TextToHTML(IWBaseHTMLControl.TIWBaseHTMLControl.dz.bhe, CurrentField.DisplayText, true, false);
                             if (!DesignMode)
                             {
                               string LLinkValue = IntToStr(I) + "_" + LDataSet.FieldByName(LColumn.LinkField).AsString;
@@ -557,7 +557,7 @@ namespace IWDBGrids
             do
             {
               var LFooterRow = FRenderBuffer.AddTag("TR", false);
-              if ((FOptions & TIWDBGridOptions.RowInfo) != 0)
+              if ((FOptions & TIWDBGridOptions.dgIndicator) != 0)
               {
                 var LHeaderCell = LFooterRow.Contents.AddTag("th", false);
                 LHeaderCell.Contents.AddText("&nbsp", false);

@@ -166,7 +166,7 @@ namespace IWDBGrids32
 			FScrollToCurrentRow = false;
 			FFromStart = true;
 			FOptions = (IWGridCommon.TIWDBGridOptions)BoldHeaderOption;
-			FColumns = new TIWDBGridColumns32(this, typeof(TIWDBGridColumn32));
+			FColumns = new TIWDBGridColumns32(this, TIWDBGridColumn32.MetaTIWDBGridColumn32.Instance);
 			FColumns.Grid = this;
 			FRenderBuffer = null;
 		}
@@ -242,7 +242,7 @@ namespace IWDBGrids32
 			if (FRenderBuffer != null)
 				FRenderBuffer.Clear();
 			else
-				FRenderBuffer = new TIWMarkupLanguageTagCollection((TIWMarkupLanguageElement)null, typeof(TIWHTMLTag));
+				FRenderBuffer = new TIWMarkupLanguageTagCollection((TIWMarkupLanguageElement)null, TIWHTMLTag.TIWHTMLTagClass.bgz);
 
 			// If the data source check fails, no rows are rendered and an empty buffer is
 			// appended.
@@ -326,7 +326,7 @@ namespace IWDBGrids32
 											// Unless RawText is set, the text is HTML-encoded
 											// before it is put in the cell.
 											if (!inactiverow.RawText)
-												inactiverow.Text = IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(this, hInactiveText, true, false);
+												inactiverow.Text = IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(IWBaseHTMLControl.TIWBaseHTMLControl.dz.bhe, hInactiveText, true, false);
 											else
 												inactiverow.Text = hInactiveText;
 											break;
@@ -337,7 +337,7 @@ namespace IWDBGrids32
 											if (CurrentField.DataType == TFieldType.ftGraphic)
 												inactiverow.Text = "";
 											else if (!inactiverow.RawText)
-												inactiverow.Text = IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(this, CurrentField.DisplayText, true, false);
+												inactiverow.Text = IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(IWBaseHTMLControl.TIWBaseHTMLControl.dz.bhe, CurrentField.DisplayText, true, false);
 											else
 												inactiverow.Text = CurrentField.DisplayText;
 											break;

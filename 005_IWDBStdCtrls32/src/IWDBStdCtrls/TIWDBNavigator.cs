@@ -241,7 +241,7 @@ public partial class TIWDBNavigator: IWControl.TIWCustomControl, IWBaseInterface
 		var LmCanModify = false;
 		var LmInEditMode = false;
 		var LmEof = default(bool);
-		Result = new TIWHTMLTag("SPAN");
+		Result = new TIWHTMLTag("SPAN", null, 0);
 		try {
 			LState.LTable = Result.Contents.AddTag("TABLE", false);
 			// Without a usable data source, all four state flags stay false, so every button
@@ -735,7 +735,7 @@ public partial class TIWDBNavigator: IWControl.TIWCustomControl, IWBaseInterface
 			// give "/app/gfx/DBNav_<name>Disabled.gif".
 			LImageLocation = string.Concat(new string[] {((TIWBasePageContext)AState.AContext.PageContext).WebApplication.InternalURLBase, "/gfx/DBNav_", IWDBStdCtrls.Units.IWDBStdCtrls.DBNavButtonImages[(int)AButton], SWSystem.Units.SWSystem.iif(((AEnabled) && (AState.LValidDataset)), "", "Disabled"), ".gif"});
 		}
-		Result = new TIWHTMLTag("IMG");
+		Result = new TIWHTMLTag("IMG", null, 0);
 		try {
 			Result.AddStringParam("SRC", LImageLocation);
 			Result.AddStringParam("ALT", AState.DBNavButtonNames[(int)AButton]);
@@ -754,7 +754,7 @@ public partial class TIWDBNavigator: IWControl.TIWCustomControl, IWBaseInterface
 		if (!Self.IsDesignMode) {
 			
 			if (AEnabled) {
-				LButton = new TIWHTMLTag("BUTTON");
+				LButton = new TIWHTMLTag("BUTTON", null, 0);
 				try {
 					// The button is 6px larger than the image in each direction, so the default
 					// 24x24 image sits in a 30x30 button.
@@ -777,7 +777,7 @@ public partial class TIWDBNavigator: IWControl.TIWCustomControl, IWBaseInterface
 					throw;
 				}
 			} else {
-				LButton = new TIWHTMLTag("BUTTON");
+				LButton = new TIWHTMLTag("BUTTON", null, 0);
 				try {
 					LButton.AddStringParam("style", SysUtils.Format("width:%d;height:%d;padding-left:0px;padding-top:0px;", new object[] {Self.FImageWidth + 6, Self.FImageHeight + 6}));
 					LButton.Contents.AddTagAsObject(Result, false);

@@ -56,7 +56,7 @@ namespace IWDBStdCtrlsWAP
 			}
 		}
 
-		public override IWWapTag.TIWWAPTag RenderWap(IWWAPRenderContext.TIWBaseWAPComponentContext AContext)
+		public override IWWapTag.TIWWAPTag RenderWAP(IWWAPRenderContext.TIWBaseWAPComponentContext AContext)
 		{
 			TField F = null;
 			if (IWDBCommon.Units.IWDBCommon.CheckDataSource(FDataSource, DataField, ref F))
@@ -70,7 +70,7 @@ namespace IWDBStdCtrlsWAP
 			}
 			else
 				Caption = "";
-			return base.RenderWap(AContext);
+			return base.RenderWAP(AContext);
 		}
 
 		[DefaultValue((short)(-1))]
@@ -155,7 +155,7 @@ namespace IWDBStdCtrlsWAP
 			}
 		}
 
-		public override IWWapTag.TIWWAPTag RenderWap(IWWAPRenderContext.TIWBaseWAPComponentContext AContext)
+		public override IWWapTag.TIWWAPTag RenderWAP(IWWAPRenderContext.TIWBaseWAPComponentContext AContext)
 		{
 			TField F = null;
 			if (IWDBCommon.Units.IWDBCommon.CheckDataSource(FDataSource, DataField, ref F))
@@ -177,7 +177,7 @@ namespace IWDBStdCtrlsWAP
 			}
 			else
 				Text = "";
-			return base.RenderWap(AContext);
+			return base.RenderWAP(AContext);
 		}
 
 		[Browsable(true)]
@@ -335,14 +335,14 @@ namespace IWDBStdCtrlsWAP
 			}
 		}
 
-		public override IWWapTag.TIWWAPTag RenderWap(IWWAPRenderContext.TIWBaseWAPComponentContext AContext)
+		public override IWWapTag.TIWWAPTag RenderWAP(IWWAPRenderContext.TIWBaseWAPComponentContext AContext)
 		{
 			TField F = null;
 			if (IWDBCommon.Units.IWDBCommon.CheckDataSource(FDataSource, DataField, ref F))
 				FChecked = Borland.Vcl.Units.SysUtils.AnsiSameText(ValueChecked, IWDBCommon.Units.IWDBCommon.GetFieldText(F));
 			else
 				FChecked = false;
-			return base.RenderWap(AContext);
+			return base.RenderWAP(AContext);
 		}
 
 		[Browsable(true)]

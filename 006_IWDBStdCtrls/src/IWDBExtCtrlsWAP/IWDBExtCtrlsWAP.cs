@@ -44,7 +44,7 @@ namespace IWDBExtCtrlsWAP
 				Disposed_ = true;
 			}
 		}
-		public override IWWapTag.TIWWAPTag RenderWap(IWWAPRenderContext.TIWBaseWAPComponentContext AContext)
+		public override IWWapTag.TIWWAPTag RenderWAP(IWWAPRenderContext.TIWBaseWAPComponentContext AContext)
 		{
 			IWWapTag.TIWWAPTag Result;
 			Borland.Vcl.TField LField = default(Borland.Vcl.TField);
@@ -88,7 +88,7 @@ namespace IWDBExtCtrlsWAP
 					LMS = LStreamObject as Borland.Vcl.TMemoryStream;
 				}
 			}
-			Result = base.RenderWap(AContext);
+			Result = base.RenderWAP(AContext);
 			return Result;
 		}
 		#endregion
@@ -220,6 +220,12 @@ namespace IWDBStdCtrls
 	{
 		public sealed class IWDBStdCtrls
 		{
+			/// <summary>
+			/// Image name of each navigator button, indexed by TNavigateBtn (first, prior, next, last,
+			/// insert, delete, edit, post, cancel, refresh): TIWDBNavigator's built-in picture is
+			/// /gfx/DBNav_<name>.gif, or /gfx/DBNav_<name>Disabled.gif for a disabled button.
+			/// </summary>
+			public static readonly string[] DBNavButtonImages = new string[] { "First", "Prior", "Next", "Last", "Insert", "Delete", "Edit", "Post", "Cancel", "Refresh" };
 			static IWDBStdCtrls()
 			{
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);

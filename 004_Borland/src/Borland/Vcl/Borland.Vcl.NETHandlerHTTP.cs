@@ -983,6 +983,14 @@ namespace Borland.Vcl
 			return Result;
 		}
 		
+		string IWebPageInfo.PageName { get { return get_PageName(); } }
+		string IWebPageInfo.PageHREF { get { return get_PageHREF(); } }
+		string IWebPageInfo.PageDescription { get { return get_PageDescription(); } }
+		string IWebPageInfo.PageTitle { get { return get_PageTitle(); } }
+		bool IWebPageInfo.PageIsPublished { get { return get_PageIsPublished(); } }
+		bool IWebPageInfo.LoginRequired { get { return get_LoginRequired(); } }
+		bool IWebPageInfo.HasViewAccess { get { return get_HasViewAccess(); } }
+		
 		public TWebPageInfoAdapter([In] TAbstractWebPageInfo APageInfo)
 		{
 			this.FPageInfo = APageInfo;

@@ -39,6 +39,7 @@ public sealed class IWHTMLTag
 
   internal static readonly string sHtmlSingleTags = @"area,base,basefont,br,col,digfn,embed,frame,hr,img,input,isindex,link,meta,param,options";
   internal static TStringList FIWHTMLTagList;
+  internal const string JS_GIMAGE_CACHE = "GImageCache_";
 
   private static class UnitTypes
   {

@@ -34,7 +34,6 @@ using IWVCLBaseControl;
 using IWVCLComponent;
 using IWVCLClasses;
 using IWLayoutMgrForm;
-using InWebServices;
 using InGlobal;
 using SWSystem;
 using IWBaseRenderContext;

@@ -42,12 +42,6 @@ namespace IWDBStdCtrls.Units
 	public  sealed class IWDBStdCtrls
 	{
 		/// <summary>
-		/// Image name of each navigator button, indexed by TNavigateBtn (first, prior, next, last,
-		/// insert, delete, edit, post, cancel, refresh): the built-in picture is /gfx/DBNav_<name>.gif,
-		/// or /gfx/DBNav_<name>Disabled.gif, as Initialize registers them.
-		/// </summary>
-		public static readonly string[] DBNavButtonImages = new string[] { "First", "Prior", "Next", "Last", "Insert", "Delete", "Edit", "Post", "Cancel", "Refresh" };
-		/// <summary>
 		/// Runs at most once per application domain, before this type is first used. If a listed
 		/// unit's static constructor throws, the exception comes out here as a
 		/// TypeInitializationException, and this type stays unusable from then on.

@@ -27,7 +27,7 @@ namespace Borland.Vcl.Units
         }
 
 
-        public static z DispatchThread;
+        public static TThread DispatchThread;
         public static TDotNETFactory GHandlerFactory;
 
 
