@@ -13,8 +13,23 @@ namespace Borland.Vcl
     /// <summary>Raised by a control operation that is not allowed in the control's state.</summary>
     public class EInvalidOperation : Exception
     {
+        /// <summary>Class reference of EInvalidOperation: builds the exception of the class it stands for.</summary>
+        [CLSCompliant(false)]
+        public class __n2638342b4b50bc1af2eb73ee : Borland.Delphi.__na21253d601aa31a4612b438b
+        {
+            public static __n2638342b4b50bc1af2eb73ee __nb235c1e93c71e7796b98d39c = new __n2638342b4b50bc1af2eb73ee();
+            public __n2638342b4b50bc1af2eb73ee() { FInstanceTypeHandle = typeof(EInvalidOperation).TypeHandle; }
+            public virtual Exception Create(string Msg) { return (Exception)Activator.CreateInstance(InstanceType, new object[] { Msg }); }
+        }
+
         public EInvalidOperation(string Msg) : base(Msg) { }
-        public static EInvalidOperation CreateFmt(string Msg, object[] Args) { return new EInvalidOperation(string.Format(Msg.Replace("%s", "{0}").Replace("%d", "{0}"), Args)); }
+        public static EInvalidOperation CreateFmt(string Msg, object[] Args) { return new EInvalidOperation(Borland.Vcl.Units.SysUtils.Format(Msg, Args)); }
+        /// <summary>CreateFmt through a class reference: the message is formatted with SysUtils.Format.</summary>
+        public static Exception CreateFmt(__n2638342b4b50bc1af2eb73ee Self, string Msg, object[] Args)
+        {
+            string S = Borland.Vcl.Units.SysUtils.Format(Msg, Args);
+            return Self == null ? new EInvalidOperation(S) : Self.Create(S);
+        }
     }
 
     public enum TAlign { alNone, alTop, alBottom, alLeft, alRight, alClient, alCustom }
@@ -573,11 +588,19 @@ namespace Borland.Vcl
         public virtual void AlignControls(TControl AControl)
         {
             if (FAlignLevel > 0) return;
+            TRect r = GetClientRect();
+            AdjustClientRect(ref r);
+            AlignControls(AControl, ref r);
+        }
+
+        /// <summary>Lays out the aligned children inside Rect, which shrinks by what each edge-aligned control takes.</summary>
+        public virtual void AlignControls(TControl AControl, ref TRect Rect)
+        {
+            if (FAlignLevel > 0) return;
             FAlignLevel++;
             try
             {
-                TRect r = GetClientRect();
-                AdjustClientRect(ref r);
+                TRect r = Rect;
                 TAlign[] order = { TAlign.alTop, TAlign.alBottom, TAlign.alLeft, TAlign.alRight, TAlign.alClient };
                 foreach (TAlign al in order)
                 {
@@ -595,11 +618,19 @@ namespace Borland.Vcl
                         }
                     }
                 }
+                Rect = r;
             }
             finally { FAlignLevel--; }
         }
 
         protected internal virtual void PaintWindow(uint DC) { }
+
+        /// <summary>WM_PAINT: paints the control on the message's device context and marks the message handled.</summary>
+        public virtual void WMPaint(ref TWMPaint Message)
+        {
+            PaintWindow(Message.DC);
+            Message.Result = 0;
+        }
 
         public void PaintTo(TCanvas Canvas, int X, int Y) { }
 

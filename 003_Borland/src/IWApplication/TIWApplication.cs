@@ -172,7 +172,7 @@ namespace IWApplication
         protected internal string GetInternalURLBase()
         {
             string result;
-            if (GServerController.UseInternalFiles || GAppType == TIWAppType.atWin32ISAPI)
+            if (GServerController.UseInternalFiles || GAppType == TIWAppType.atISAPI)
             {
                 result = this.FAppURLBase;
             }
@@ -1196,7 +1196,7 @@ namespace IWApplication
                 case TIWShowMessageType.smAlert:
                     // For the alert case, the text is escaped as a JavaScript string literal so
                     // that quotes in the message cannot end the alert call.
-                    AMsg = IWBaseHTMLControl.TIWBaseHTMLControl.TextToJSStringLiteral(IWBaseHTMLControl.TIWBaseHTMLControl.TIWAttributeType.atNormal, AMsg);
+                    AMsg = IWBaseHTMLControl.TIWBaseHTMLControl.TextToJSStringLiteral(null, AMsg);
                     extHTMLToAdd = (("window.alert(\"" + AMsg) + ("\");\r\n"));
                     ((IIWHTML40Form)(HTML40FormInterface(ActiveForm))).AddToInitProc(extHTMLToAdd);
                     break;
@@ -1206,7 +1206,7 @@ namespace IWApplication
                     // The message page is a new form created through the active form's message
                     // form class; it uses IWShowMessage.html unless a template is given.
                     // ActiveForm must not be null here.
-                    tmpForm = (ActiveForm as TIWBaseForm).MessageForm().Create(this, -1, default(IWBaseForm.xn)) as TIWBaseForm;
+                    tmpForm = (ActiveForm as TIWBaseForm).MessageForm().__n031d950c2947446590b0e203(this, -1, default(IWBaseForm.xn)) as TIWBaseForm;
                     IWBaseForm.Units.IWBaseForm.MessageFormInterface(tmpForm).InitializeAndShow(AMsg, ATemplate, AType);
                     break;
             }

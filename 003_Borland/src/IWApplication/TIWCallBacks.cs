@@ -15,6 +15,7 @@ namespace IWApplication
 	public partial class TIWCallBacks : Borland.Vcl.TStringList, System.IDisposable
 	{
 		protected internal bool Disposed_;
+		protected internal IWApplication.TIWApplication FSession;
 		
 		[TMethodAttribute(35u)]
 		public TIWCallBacks([TAliasTypeAttribute(typeof(IWApplication.TIWApplication))] [THiddenArgAttribute()] IWApplication.TIWApplication ASession) { FSession = ASession; }

@@ -222,12 +222,12 @@ namespace IWCompButton32
 			get
 			{
 				IWFont.TIWFont result;
-				result = base.WebFont;
+				result = base.get_WebFont();
 				return result;
 			}
 			set
 			{
-				base.WebFont = value;
+				base.set_WebFont(value);
 			}
 		}
 

@@ -363,7 +363,7 @@ namespace IWCompCalendar
             this[0, 1].Alignment = TAlignment.taCenter;
             this[0, 1].Font.Assign(FCalendarHeaderFont);
             // Flags the control for redraw after its cells changed.
-            DoRefreshControl = true;
+            set_DoRefreshControl(true);
         }
 
         /// <summary>
@@ -691,7 +691,7 @@ namespace IWCompCalendar
                     result.AddIntegerParam("WIDTH", iif(UseFrame, Width - FrameBuffer, Width));
                 }
 
-                RenderSize = UseSize;
+                set_RenderSize(UseSize);
                 result.Contents.AddText(iif(Caption, "<CAPTION>" + Caption + "</CAPTION>", ""), false);
                 result.Contents.AddText(iif(Summary, "<SUMMARY>" + Summary + "</SUMMARY>", ""), false);
                 RenderCells(AContext as TIWComponent40Context, result);

@@ -277,12 +277,12 @@ namespace IWCompCheckbox
     {
         set
         {
-            base.WebFont = value;
+            base.set_WebFont(value);
         }
 
         get
         {
-            IWFont.TIWFont Result = base.WebFont;
+            IWFont.TIWFont Result = base.get_WebFont();
             return Result;
         }
     }
@@ -305,12 +305,12 @@ namespace IWCompCheckbox
     {
         set
         {
-            base.ScriptEvents = value;
+            base.set_ScriptEvents(value);
         }
 
         get
         {
-            IWScriptEvents.TIWScriptEvents Result = base.ScriptEvents;
+            IWScriptEvents.TIWScriptEvents Result = base.get_ScriptEvents();
             return Result;
         }
     }

@@ -142,13 +142,13 @@ namespace IWCompCheckbox32
         {
             get
             {
-                TIWFont Result = ((TIWBaseHTMLControl)this).WebFont;
+                TIWFont Result = ((TIWBaseHTMLControl)this).get_WebFont();
                 return Result;
             }
             
             set
             {
-                ((TIWBaseHTMLControl)this).WebFont = value;
+                ((TIWBaseHTMLControl)this).set_WebFont(value);
             }
         }
         [Browsable(true)]

@@ -112,7 +112,7 @@ namespace IWCompEdit
                 Text = AValue;
                 // The new value came from the browser, so the control is not marked for a refresh
                 // that would send the same text back.
-                DoRefreshControl = false;
+                set_DoRefreshControl(false);
             }
         }
         void IIWInputControl.SetValue(string AValue) { SetValue(AValue); }
@@ -196,7 +196,7 @@ namespace IWCompEdit
             Height = 21;
             Width = 121;
             FAlignment = TAlignment.taLeftJustify;
-            RenderSize = true;
+            set_RenderSize(true);
             FCanReceiveFocus = true;
         }
         protected internal bool FormHasOnDefaultActionSet()
@@ -474,12 +474,12 @@ namespace IWCompEdit
         }
         [System.ComponentModel.BrowsableAttribute(true)]
         public IWFont.TIWFont WebFont
-        {get { IWFont.TIWFont c = base.WebFont;
+        {get { IWFont.TIWFont c = base.get_WebFont();
             return c;
             }
             set
             {
-                base.WebFont = value;
+                base.set_WebFont(value);
             }
         }
         [System.ComponentModel.BrowsableAttribute(true)]
@@ -534,12 +534,12 @@ namespace IWCompEdit
         }
         [System.ComponentModel.BrowsableAttribute(true)]
         public IWScriptEvents.TIWScriptEvents ScriptEvents
-        {get { IWScriptEvents.TIWScriptEvents c = base.ScriptEvents;
+        {get { IWScriptEvents.TIWScriptEvents c = base.get_ScriptEvents();
             return c;
             }
             set
             {
-                base.ScriptEvents = value;
+                base.set_ScriptEvents(value);
             }
         }
         [SpecialName]

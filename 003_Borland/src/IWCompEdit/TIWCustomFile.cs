@@ -112,7 +112,7 @@ namespace IWCompEdit {
 			Width = 260;
 			Height = 80;
 			FFile = null;
-			RenderSize = true;
+			set_RenderSize(true);
 			ControlEncode = TIWControlEncode.ceMPFormData;
 			FBGColor = IWColor.Units.IWColor.fromTColor(TColor.clNone);
 			FFrameBGColor = IWColor.Units.IWColor.fromTColor(TColor.clNone);
@@ -241,7 +241,7 @@ namespace IWCompEdit {
 				result.AddStringParam("SRC", AContext.WebApplication.UserCacheURL + SysUtils.ExtractFileName(TmpFileName));
 				result.AddStringParam("frameborder", "0");
 				result.AddStringParam("scrolling", "no");
-				if (StyleRenderOptions.RenderSize) {
+				if (get_StyleRenderOptions().RenderSize) {
 					result.AddIntegerParam("width", Width);
 				}
 				Body = new TIWHTMLTag("body", null, TIWMarkupLanguageTag.TIWClosingTag.ctdAuto);
@@ -279,13 +279,13 @@ namespace IWCompEdit {
 					}
 					Sub.AddStringParam("type", "file");
 					Sub.AddStringParam("name", HTMLName);
-					if (!string.IsNullOrEmpty(Css)) {
-						Sub.AddStringParam("Class", Css);
+					if (!string.IsNullOrEmpty(get_Css())) {
+						Sub.AddStringParam("Class", get_Css());
 					} else {
 						// With no CSS class, size and font go into an inline style, using
 						// FButtonHeight as the height. A non-none FBGColor is appended after that,
 						// without a trailing semicolon.
-						Sub.AddStringParam("style", ((StyleRenderOptions.RenderFont) ? WebFont.FontToStringStyle(AContext.WebApplication.Browser, null) : "") + ((StyleRenderOptions.RenderSize) ? ("height:" + SysUtils.IntToStr(FButtonHeight) + "; width:" + SysUtils.IntToStr(Width) + ";") : ""));
+						Sub.AddStringParam("style", ((get_StyleRenderOptions().RenderFont) ? get_WebFont().FontToStringStyle(AContext.WebApplication.Browser, null) : "") + ((get_StyleRenderOptions().RenderSize) ? ("height:" + SysUtils.IntToStr(FButtonHeight) + "; width:" + SysUtils.IntToStr(Width) + ";") : ""));
 						if (FBGColor!=IWColor.Units.IWColor.fromTColor(TColor.clNone)) {
 							Sub.Params["style"] = Sub.Params["style"] + "background-color:" + IWColor.Units.IWColor.ColorToRGBString(FBGColor);
 						}

@@ -253,13 +253,13 @@ namespace IWCompEdit32
         {
             get
             {
-                TIWFont Result = ((TIWBaseHTMLControl)this).WebFont;
+                TIWFont Result = ((TIWBaseHTMLControl)this).get_WebFont();
                 return Result;
             }
             
             set
             {
-                ((TIWBaseHTMLControl)this).WebFont = value;
+                ((TIWBaseHTMLControl)this).set_WebFont(value);
             }
         }
         static TIWEdit32()
@@ -564,13 +564,13 @@ namespace IWCompEdit32
         {
             get
             {
-                TIWFont Result = ((TIWBaseHTMLControl)this).WebFont;
+                TIWFont Result = ((TIWBaseHTMLControl)this).get_WebFont();
                 return Result;
             }
             
             set
             {
-                ((TIWBaseHTMLControl)this).WebFont = value;
+                ((TIWBaseHTMLControl)this).set_WebFont(value);
             }
         }
         [Browsable(true)]

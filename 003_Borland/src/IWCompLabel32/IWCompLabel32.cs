@@ -94,13 +94,13 @@ namespace IWCompLabel32
         {
             get
             {
-                TIWFont Result = ((TIWBaseHTMLControl)this).WebFont;
+                TIWFont Result = ((TIWBaseHTMLControl)this).get_WebFont();
                 return Result;
             }
             
             set
             {
-                ((TIWBaseHTMLControl)this).WebFont = value;
+                ((TIWBaseHTMLControl)this).set_WebFont(value);
             }
         }
         

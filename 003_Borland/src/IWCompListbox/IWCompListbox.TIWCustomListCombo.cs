@@ -56,7 +56,7 @@ namespace IWCompListbox
 
         protected internal void OnItemsChange(object ASender)
         {
-            DoRefreshControl = true;
+            set_DoRefreshControl(true);
             Invalidate();
         }
 
@@ -173,7 +173,7 @@ namespace IWCompListbox
                 if (AIndex < Items.Count && FItemIndex != AIndex)
                 {
                     FItemIndex = AIndex;
-                    DoRefreshControl = true;
+                    set_DoRefreshControl(true);
                     Invalidate();
                     TIWApplication Application = IWCompListbox.Units.IWCompListbox.findApplication(this);
                     // OnChange fires from here only during callback processing, so assignments
@@ -206,7 +206,7 @@ namespace IWCompListbox
         /// </summary>
         protected internal void SetUseSize(in bool AValue)
         {
-            RenderSize = AValue;
+            set_RenderSize(AValue);
             FUseSize = AValue;
         }
 
@@ -381,10 +381,10 @@ namespace IWCompListbox
         { 
             get
             {
-                TIWFont Result = base.WebFont;
+                TIWFont Result = base.get_WebFont();
                 return Result;
             }
-            set => base.WebFont = value;
+            set => base.set_WebFont(value);
         }
 
         [System.ComponentModel.Browsable(true)]
@@ -458,10 +458,10 @@ namespace IWCompListbox
         { 
             get
             {
-                TIWScriptEvents Result = base.ScriptEvents;
+                TIWScriptEvents Result = base.get_ScriptEvents();
                 return Result;
             }
-            set => base.ScriptEvents = value;
+            set => base.set_ScriptEvents(value);
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]

@@ -335,8 +335,8 @@ namespace IWGrids {
                     lContext = new IWRenderContext.TIWComponent40Context(Control, lChildContext, 
                         AContext.PageContext);
                     Result = ((IWBaseHTMLInterfaces.IIWBaseHTMLComponent)Control).RenderHTML(lContext);
-                    if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Control.Css, "") != 0) {
-                        Result.AddStringParam("CLASS", Control.Css);
+                    if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Control.get_Css(), "") != 0) {
+                        Result.AddStringParam("CLASS", Control.get_Css());
                     }
                     Result.AddParmsList(Control.ExtraTagParams);
                     lContext.HTMLTag = Result;
@@ -359,7 +359,7 @@ namespace IWGrids {
                         }
                     }
                     FreeContext = !lChildContext.AddComponent(lContext, null, false);
-                    DoRefreshControl = Control.DoRefreshControl ? true : DoRefreshControl;
+                    DoRefreshControl = Control.get_DoRefreshControl() ? true : DoRefreshControl;
                     if (DoRefreshControl) {
                         Invalidate();
                     }
@@ -414,12 +414,12 @@ namespace IWGrids {
                         Self.Add(IWColor.Units.IWColor.HTMLColor(BGColor, "BGColor"));
                         if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Css, "") != 0) {
                             Self.Add("CLASS=" + Css);
-                        } else if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Grid.Css, "") != 0) {
-                            Self.Add("CLASS=" + Grid.Css);
+                        } else if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Grid.get_Css(), "") != 0) {
+                            Self.Add("CLASS=" + Grid.get_Css());
                         }
                         Self.AddStringParam("style", "position:static;");
                         if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(SysUtils.Trim(AText), "") != 0) {
-                            if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Grid.Css, "") == 0 && Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Css, "") == 0) {
+                            if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Grid.get_Css(), "") == 0 && Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Css, "") == 0) {
                                 if (Self.Contents.AddTagAsObject(Font.FontToStringTag(AText), false) == null) {
                                     Self.Contents.AddText(AText, false);
                                 }

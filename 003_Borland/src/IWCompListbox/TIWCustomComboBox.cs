@@ -93,7 +93,7 @@ namespace IWCompListbox {
             }
             // The value came from the browser, which already shows this selection, so no refresh
             // is requested for this change.
-            this.DoRefreshControl = false;
+            this.set_DoRefreshControl(false);
         }
 
         

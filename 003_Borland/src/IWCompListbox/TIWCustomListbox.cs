@@ -197,7 +197,7 @@ namespace IWCompListbox
 			}
 			// The value came from the browser, so the control does not need to be sent back to
 			// refresh it.
-			DoRefreshControl = false;
+			set_DoRefreshControl(false);
 		}
 
 		void IWBaseInterfaces.IIWInputControl.SetValue(string AValue)
@@ -409,7 +409,7 @@ namespace IWCompListbox
 					Contents.BGColor = BGColor;
 					FFriendlyName = FriendlyName;
 					Contents.ExtraTagParams.Assign(ExtraTagParams);
-					Contents.ScriptEvents.Assign(ScriptEvents);
+					Contents.get_ScriptEvents().Assign(ScriptEvents);
 					Contents.Width = Width;
 					Contents.Height = Height;
 					Contents.Caption = "";

@@ -14,6 +14,21 @@ namespace IWCompMenu
 	[TUnitName("IWCompMenu")]
 	public partial class TIWMenuStyle : MarshalByRefObject, __n55dcf512b8b3d981086a5e3e, IDisposable
 	{
+		protected internal TIWMenu FIWMenu;
+		protected internal TIWFont FMenuItemFont;
+		protected internal TIWFont FSelectedMenuItemFont;
+		protected internal TIWFont FDisabledMenuItemFont;
+		protected internal TColor FColor;
+		protected internal TColor FBGColor;
+		protected internal TColor FItemBGColor;
+		protected internal TColor FSelectedItemBGColor;
+		protected internal TColor FDisabledItemBGColor;
+		protected internal TColor FBorderColor;
+		protected internal TIWMenuOrientation FOrientation;
+		protected internal string FCss;
+		protected internal string FSelectedMenuCss;
+		protected internal string FDisabledMenuCss;
+		protected internal bool Disposed_;
 		/// <summary>
 		/// Each setter stores the value and then invalidates the owning menu so it is drawn again
 		/// with the new style. This relies on FIWMenu being set.

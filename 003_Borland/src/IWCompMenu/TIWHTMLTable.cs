@@ -13,6 +13,8 @@ namespace IWCompMenu
 {
 	internal partial class TIWHTMLTable : IWHTMLTag.TIWHTMLTag
 	{
+		internal TIWMenu FIWMenu;
+		internal TMenuItem FMenuItem;
 		
 		/// <summary>
 		/// Table for the children of one menu item, tied to the owning TIWMenu, whose FMenuItems

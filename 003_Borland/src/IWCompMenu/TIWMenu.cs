@@ -9,6 +9,8 @@ namespace IWCompMenu
 	[Borland.Delphi.TUnitName("IWCompMenu")]
 	public partial class TIWMenu : IWControl.TIWCustomControl, IWBaseInterfaces.IIWSubmitControl
 	{
+		protected internal TIWMenuStyle FMainMenuStyle;
+		protected internal TIWMenuStyle FSubMenuStyle;
 		#region IW
 		/// <summary>
 		/// Any auto-size mode other than mnaNone forces even spacing. The field is set first so the
@@ -122,7 +124,7 @@ namespace IWCompMenu
 			
 			// RenderSize is true only when the container lays controls out with the form layout
 			// manager. It is recomputed on every render.
-			RenderSize = (AContext.ContainerContext.LayoutManager is IWLayoutMgrForm.TIWLayoutMgrForm);
+			set_RenderSize((AContext.ContainerContext.LayoutManager is IWLayoutMgrForm.TIWLayoutMgrForm));
 			
 			// With no attached menu, or a menu with no items, nothing is emitted and the method
 			// returns null (Div is never created).
@@ -141,12 +143,12 @@ namespace IWCompMenu
 				// default. Writing the default name back keeps later renders emitting the same
 				// rule. A custom class name skips the block, so that class must be defined
 				// elsewhere.
-				if (Borland.Vcl.Units.SysUtils.Trim(this.Css) == "" || Borland.Vcl.Units.SysUtils.Trim(this.Css) == "MenuContainer")
+				if (Borland.Vcl.Units.SysUtils.Trim(this.get_Css()) == "" || Borland.Vcl.Units.SysUtils.Trim(this.get_Css()) == "MenuContainer")
 				{
 					result.Contents.AddText(".MenuContainer {", false);
 					// The menu is lifted 100 above the control's own z-index, so ZIndex 5 writes
 					// "z-index: 105".
-					result.Contents.AddText("  z-index: " + Borland.Vcl.Units.SysUtils.IntToStr(base.ZIndex + 100) + ";", false);
+					result.Contents.AddText("  z-index: " + Borland.Vcl.Units.SysUtils.IntToStr(base.get_ZIndex() + 100) + ";", false);
 					result.Contents.AddText(Font.FontToStringStyle(AContext.Browser, null), false);
 					// A colour equal to this fromTColor value falls back to the fixed grey in the
 					// else branch. Every style block below uses the same test.
@@ -161,7 +163,7 @@ namespace IWCompMenu
 					result.Contents.AddText("  border: 1px solid " + SWSystem.Units.SWSystem.iif((this.MainMenuStyle.BorderColor != IWColor.Units.IWColor.fromTColor((Borland.Vcl.TColor)536870911)), IWColor.Units.IWColor.ColorToRGBString(this.MainMenuStyle.BorderColor), "#e0dfe3") + ";", false);
 					result.Contents.AddText("}\r\n", false);
 					
-					this.Css = "MenuContainer";
+					this.set_Css("MenuContainer");
 				}
 				
 				IWFont.TIWFont SelectedItemFont = this.MainMenuStyle.FSelectedMenuItemFont;
@@ -170,7 +172,7 @@ namespace IWCompMenu
 				if (Borland.Vcl.Units.SysUtils.Trim(this.MainMenuStyle.SelectedMenuCss) == "" || Borland.Vcl.Units.SysUtils.Trim(this.MainMenuStyle.SelectedMenuCss) == "MenuSelectedItem")
 				{
 					result.Contents.AddText(".MenuSelectedItem {", false);
-					result.Contents.AddText("  z-index: " + Borland.Vcl.Units.SysUtils.IntToStr(base.ZIndex + 100) + ";", false);
+					result.Contents.AddText("  z-index: " + Borland.Vcl.Units.SysUtils.IntToStr(base.get_ZIndex() + 100) + ";", false);
 					result.Contents.AddText(SelectedItemFont.FontToStringStyle(AContext.Browser, null), false);
 					if (this.MainMenuStyle.SelectedItemBGColor != IWColor.Units.IWColor.fromTColor((Borland.Vcl.TColor)536870911))
 					{
@@ -189,7 +191,7 @@ namespace IWCompMenu
 				if (Borland.Vcl.Units.SysUtils.Trim(this.MainMenuStyle.Css) == "" || Borland.Vcl.Units.SysUtils.Trim(this.MainMenuStyle.Css) == "MenuMainItem")
 				{
 					result.Contents.AddText(".MenuMainItem {", false);
-					result.Contents.AddText("  z-index: " + Borland.Vcl.Units.SysUtils.IntToStr(base.ZIndex + 100) + ";", false);
+					result.Contents.AddText("  z-index: " + Borland.Vcl.Units.SysUtils.IntToStr(base.get_ZIndex() + 100) + ";", false);
 					result.Contents.AddText(MainItemFont.FontToStringStyle(AContext.Browser, null), false);
 					if (this.MainMenuStyle.ItemBGColor != IWColor.Units.IWColor.fromTColor((Borland.Vcl.TColor)536870911))
 					{
@@ -211,7 +213,7 @@ namespace IWCompMenu
 				{
 					result.Contents.AddText(".MenuDisabledItem {", false);
 					result.Contents.AddText("  text-align: left;", false);
-					result.Contents.AddText("  z-index: " + Borland.Vcl.Units.SysUtils.IntToStr(base.ZIndex + 100) + ";", false);
+					result.Contents.AddText("  z-index: " + Borland.Vcl.Units.SysUtils.IntToStr(base.get_ZIndex() + 100) + ";", false);
 					result.Contents.AddText(MainDItemFont.FontToStringStyle(AContext.Browser, null), false);
 					if (this.MainMenuStyle.DisabledItemBGColor != IWColor.Units.IWColor.fromTColor((Borland.Vcl.TColor)536870911))
 					{
@@ -228,7 +230,7 @@ namespace IWCompMenu
 				if (Borland.Vcl.Units.SysUtils.Trim(this.SubMenuCss) == "" || Borland.Vcl.Units.SysUtils.Trim(this.SubMenuCss) == "MenuSubContainer")
 				{
 					result.Contents.AddText(".MenuSubContainer {", false);
-					result.Contents.AddText("  z-index: " + Borland.Vcl.Units.SysUtils.IntToStr(base.ZIndex + 100) + ";", false);
+					result.Contents.AddText("  z-index: " + Borland.Vcl.Units.SysUtils.IntToStr(base.get_ZIndex() + 100) + ";", false);
 					if (this.SubMenuStyle.ItemBGColor != IWColor.Units.IWColor.fromTColor((Borland.Vcl.TColor)536870911))
 					{
 						result.Contents.AddText("  background-color:" + IWColor.Units.IWColor.ColorToRGBString(this.SubMenuStyle.ItemBGColor) + ";", false);
@@ -250,7 +252,7 @@ namespace IWCompMenu
 				if (Borland.Vcl.Units.SysUtils.Trim(this.SubMenuStyle.SelectedMenuCss) == "" || Borland.Vcl.Units.SysUtils.Trim(this.SubMenuStyle.SelectedMenuCss) == "MenuSubSelectedItem")
 				{
 					result.Contents.AddText(".MenuSubSelectedItem {", false);
-					result.Contents.AddText("  z-index: " + Borland.Vcl.Units.SysUtils.IntToStr(base.ZIndex + 100) + ";", false);
+					result.Contents.AddText("  z-index: " + Borland.Vcl.Units.SysUtils.IntToStr(base.get_ZIndex() + 100) + ";", false);
 					if (this.SubMenuStyle.SelectedItemBGColor != IWColor.Units.IWColor.fromTColor((Borland.Vcl.TColor)536870911))
 					{
 						result.Contents.AddText("  background-color:" + IWColor.Units.IWColor.ColorToRGBString(this.SubMenuStyle.SelectedItemBGColor) + ";", false);
@@ -269,7 +271,7 @@ namespace IWCompMenu
 				if (Borland.Vcl.Units.SysUtils.Trim(this.SubMenuStyle.Css) == "" || Borland.Vcl.Units.SysUtils.Trim(this.SubMenuStyle.Css) == "MenuSubItem")
 				{
 					result.Contents.AddText(".MenuSubItem {", false);
-					result.Contents.AddText("  z-index: " + Borland.Vcl.Units.SysUtils.IntToStr(base.ZIndex + 100) + ";", false);
+					result.Contents.AddText("  z-index: " + Borland.Vcl.Units.SysUtils.IntToStr(base.get_ZIndex() + 100) + ";", false);
 					if (this.SubMenuStyle.ItemBGColor != IWColor.Units.IWColor.fromTColor((Borland.Vcl.TColor)536870911))
 					{
 						result.Contents.AddText("  background-color:" + IWColor.Units.IWColor.ColorToRGBString(this.SubMenuStyle.ItemBGColor) + ";", false);
@@ -291,7 +293,7 @@ namespace IWCompMenu
 				{
 					result.Contents.AddText(".MenuSubDisabledItem {", false);
 					result.Contents.AddText("  text-align: left;", false);
-					result.Contents.AddText("  z-index: " + Borland.Vcl.Units.SysUtils.IntToStr(base.ZIndex + 100) + ";", false);
+					result.Contents.AddText("  z-index: " + Borland.Vcl.Units.SysUtils.IntToStr(base.get_ZIndex() + 100) + ";", false);
 					if (this.SubMenuStyle.DisabledItemBGColor != IWColor.Units.IWColor.fromTColor((Borland.Vcl.TColor)536870911))
 					{
 						result.Contents.AddText("  background-color:" + IWColor.Units.IWColor.ColorToRGBString(this.SubMenuStyle.DisabledItemBGColor) + ";", false);
@@ -325,7 +327,7 @@ namespace IWCompMenu
 						table.ClearParam("style");
 						table.AddStringParam("style", this.RenderStyle(AContext));
 						table.AddStringParam("id", this.HTMLName);
-						table.AddStringParam("class", this.Css);
+						table.AddStringParam("class", this.get_Css());
 						
 						IWRenderContext.TIWComponent40Context itsContext = AContext as IWRenderContext.TIWComponent40Context;
 						// The variable is declared once per page even if the control renders more
@@ -392,7 +394,7 @@ namespace IWCompMenu
 			this.FMenuItems = new TStringList();
 			this.ComboBoxHide = true;
 			// Partial updates are turned off for this control.
-			this.SupportsPartial = false;
+			this.set_SupportsPartial(false);
 		}
 		
 		/// <summary>

@@ -24,6 +24,8 @@ using SWSystem;
 using IWCompMenu;
 namespace IWCompMenu { 
   partial class TIWMenuHTMLTag : IWHTMLTag.TIWHTMLTag {
+    internal TIWMenu FIWMenu;
+    internal Borland.Vcl.TMenuItem FMenuItem;
     public TIWMenuHTMLTag(TIWMenu AMenu, Borland.Vcl.TMenuItem AMenuItem) : base(string.Intern("table"), null, IWMarkupLanguageTag.xm.cal) {
       FIWMenu = AMenu;
       FMenuItem = AMenuItem;

@@ -217,7 +217,7 @@ namespace IWCompOrderedListbox
 				if (AIndex < ((TStrings)Items).Count && FItemIndex != AIndex)
 				{
 					FItemIndex = AIndex;
-					DoRefreshControl = true;
+					set_DoRefreshControl(true);
 					Invalidate();
 				}
 			}
@@ -300,7 +300,7 @@ namespace IWCompOrderedListbox
 			try
 			{
 				by.AddStringParam("ID", HTMLName);
-				by.Contents.AddText(SWSystem.Units.SWSystem.iif(Caption, "<TR><TD COLSPAN=2><CAPTION " + (!string.IsNullOrEmpty(Css) ? "CLASS = \"" + Css + "\"" : "STYLE = \"" + FCaptionFont.FontToStringStyle(AContext.Browser, null) + "\"") + ">" + Caption + "</CAPTION></TD></TR>", ""), false);
+				by.Contents.AddText(SWSystem.Units.SWSystem.iif(Caption, "<TR><TD COLSPAN=2><CAPTION " + (!string.IsNullOrEmpty(get_Css()) ? "CLASS = \"" + get_Css() + "\"" : "STYLE = \"" + FCaptionFont.FontToStringStyle(AContext.Browser, null) + "\"") + ">" + Caption + "</CAPTION></TD></TR>", ""), false);
 				TIWHTMLTagCollection ch = by.Contents;
 				TIWHTMLTagCollection @do = ch.AddTag("TR", false).Contents;
 				TIWHTMLTag dx = @do.AddTag("TD", false);
@@ -312,13 +312,13 @@ namespace IWCompOrderedListbox
 				@as.Add(SWSystem.Units.SWSystem.iif(FMultiSelect, "MULTIPLE", ""));
 				// Visible rows come from pixel height, e.g. Height 160 gives SIZE 10.
 				@as.AddIntegerParam("SIZE", Height / 16);
-				if (!string.IsNullOrEmpty(Css))
+				if (!string.IsNullOrEmpty(get_Css()))
 				{
 					// The list width is Width minus the button width minus a 16-pixel gap. With
 					// ButtonWidth 0 it is 2/3 of Width minus 16. For example, Width 300 gives a
 					// list of 184 and buttons of 100.
 					@as.AddStringParam("STYLE", "width:" + Borland.Vcl.Units.SysUtils.IntToStr(SWSystem.Units.SWSystem.iif(FButtonWidth != 0, @Width - FButtonWidth - 16, 2 * @Width / 3 - 16)) + ";");
-					@as.AddStringParam("CLASS", Css);
+					@as.AddStringParam("CLASS", get_Css());
 				}
 				else
 				{
@@ -360,10 +360,10 @@ namespace IWCompOrderedListbox
 				// Up starts disabled. The script re-enables the buttons when the list selection
 				// changes.
 				@in.AddStringParam("DISABLED", "true");
-				if (!string.IsNullOrEmpty(Css))
+				if (!string.IsNullOrEmpty(get_Css()))
 				{
 					@in.AddStringParam("STYLE", "width:" + Borland.Vcl.Units.SysUtils.IntToStr(SWSystem.Units.SWSystem.iif(FButtonWidth != 0, FButtonWidth, @Width / 3)));
-					@in.AddStringParam("CLASS", Css);
+					@in.AddStringParam("CLASS", get_Css());
 				}
 				else
 				{
@@ -380,10 +380,10 @@ namespace IWCompOrderedListbox
 				@or.AddStringParam("ID", FDownID);
 				@or.AddStringParam("TYPE", "BUTTON");
 				@or.AddStringParam("VALUE", FMoveDownCaption);
-				if (!string.IsNullOrEmpty(Css))
+				if (!string.IsNullOrEmpty(get_Css()))
 				{
 					@or.AddStringParam("STYLE", "width:" + Borland.Vcl.Units.SysUtils.IntToStr(SWSystem.Units.SWSystem.iif(FButtonWidth != 0, FButtonWidth, @Width / 3)));
-					@or.AddStringParam("CLASS", Css);
+					@or.AddStringParam("CLASS", get_Css());
 				}
 				else
 				{

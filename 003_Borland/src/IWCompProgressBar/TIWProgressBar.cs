@@ -167,12 +167,12 @@ namespace IWCompProgressBar
 			get
 			{
 				Borland.Vcl.TColor __result;
-				__result = base.WebColor;
+				__result = base.get_WebColor();
 				return __result;
 			}
 			set
 			{
-				base.WebColor = value;
+				base.set_WebColor(value);
 			}
 		}
 		
@@ -182,12 +182,12 @@ namespace IWCompProgressBar
 			get
 			{
 				IWFont.TIWFont __result;
-				__result = base.WebFont;
+				__result = base.get_WebFont();
 				return __result;
 			}
 			set
 			{
-				base.WebFont = value;
+				base.set_WebFont(value);
 			}
 		}
 		

@@ -299,11 +299,11 @@ namespace IWCompRadioButton
 		{
 			get
 			{
-				return base.WebFont;
+				return base.get_WebFont();
 			}
 			set
 			{
-				base.WebFont = value;
+				base.set_WebFont(value);
 			}
 		}
 
@@ -312,11 +312,11 @@ namespace IWCompRadioButton
 		{
 			get
 			{
-				return base.ScriptEvents;
+				return base.get_ScriptEvents();
 			}
 			set
 			{
-				base.ScriptEvents = value;
+				base.set_ScriptEvents(value);
 			}
 		}
 

@@ -164,7 +164,7 @@ namespace IWCompTabControl
 			FActivePage = 0;
 			BorderOptions.Style = IWContainerBorderOptions.TIWContainerBorderStyle.cbsNone;
 			BorderOptions.NumericWidth = 0;
-			UseFrame = false;
+			set_UseFrame(false);
 			WebColor = IWColor.Units.IWColor.fromTColor((Borland.Vcl.TColor) 0xc0c0c0);
 			FActiveTabFont = new IWFont.TIWFont();
 			FActiveTabFont.Color = IWColor.Units.IWColor.fromTColor((Borland.Vcl.TColor) 0xffffff);
@@ -614,12 +614,12 @@ namespace IWCompTabControl
 			get
 			{
 				IWTypes.TIWCursor Result = default(IWTypes.TIWCursor);
-				Result = base.WebCursor;
+				Result = base.get_WebCursor();
 				return Result;
 			}
 			set
 			{
-				base.WebCursor = value;
+				base.set_WebCursor(value);
 			}
 		}
 		[System.ComponentModel.DefaultValue((short) -1)]
@@ -671,12 +671,12 @@ namespace IWCompTabControl
 			get
 			{
 				System.Int32 Result = 0;
-				Result = base.ZIndex;
+				Result = base.get_ZIndex();
 				return Result;
 			}
 			set
 			{
-				base.ZIndex = value;
+				base.set_ZIndex(value);
 			}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]

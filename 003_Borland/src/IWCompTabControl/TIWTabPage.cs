@@ -70,7 +70,7 @@ namespace IWCompTabControl
 			FTitle = "Title";
 			base.BorderOptions.Style = IWContainerBorderOptions.TIWContainerBorderStyle.cbsNone;
 			base.BorderOptions.NumericWidth = 0;
-			base.UseFrame = false;
+			base.set_UseFrame(false);
 			base.WebColor = IWColor.Units.IWColor.fromTColor((TColor) 0xFFFFFF);
 			// Anchored on all four sides, so the page stretches with the tab control.
 			Anchors = (TAnchors) ((1 << (int) TAnchorKind.akLeft) | (1 << (int) TAnchorKind.akTop) | (1 << (int) TAnchorKind.akRight) | (1 << (int) TAnchorKind.akBottom));

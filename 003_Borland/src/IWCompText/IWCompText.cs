@@ -43,12 +43,12 @@ namespace IWCompText
     {
       get
       {
-        IWFont.TIWFont result = base.WebFont;
+        IWFont.TIWFont result = base.get_WebFont();
         return result;
       }
       set
       {
-        base.WebFont = value;
+        base.set_WebFont(value);
       }
     }
 
@@ -100,12 +100,12 @@ namespace IWCompText
     {
       get
       {
-        bool result = base.UseFrame;
+        bool result = base.get_UseFrame();
         return result;
       }
       set
       {
-        base.UseFrame = value;
+        base.set_UseFrame(value);
       }
     }
 
@@ -144,7 +144,7 @@ namespace IWCompText
     protected internal bool FWantReturns;
     protected internal void OnItemsChange(object ASender)
     {
-      this.DoRefreshControl = true;
+      this.set_DoRefreshControl(true);
       ((IWControl.TIWCustomControl)this).Invalidate();
     }
 

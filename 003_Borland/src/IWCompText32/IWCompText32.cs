@@ -197,12 +197,12 @@ namespace IWCompText32
 			get
 			{
 				IWFont.TIWFont result;
-				result = base.WebFont;
+				result = base.get_WebFont();
 				return result;
 			}
 			set
 			{
-				base.WebFont = value;
+				base.set_WebFont(value);
 			}
 		}
 

@@ -170,7 +170,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
       if(Editable!=aValue)
       {
          base.set_Editable(aValue);
-         DoRefreshControl = true;
+         set_DoRefreshControl(true);
       }
    }
 
@@ -252,14 +252,14 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
    {
       // The OR keeps a refresh that is already pending. Setting the same value never clears the
       // flag.
-      DoRefreshControl = FUseFrame!=AValue || DoRefreshControl;
+      set_DoRefreshControl(FUseFrame!=AValue || get_DoRefreshControl());
       FUseFrame = AValue;
    }
 
    // TIWHTMLControl
    protected internal override bool RequiresRefresh()
    {
-      /*bool*/var Result = DoRefreshControl;
+      /*bool*/var Result = get_DoRefreshControl();
       return Result;
    }
 
@@ -341,7 +341,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
    {
       // With RenderSize off, only the height and width bits are cleared from the flag set. The
       // default set thus loses acpHeight and acpWidth and keeps the other nine flags.
-      if(!RenderSize)
+      if(!get_RenderSize())
          // ignore size properties to render
          APropToRender = (TIWAsyncCommonPropToRender)((ushort)(((ushort)APropToRender)&~(ushort)(TIWAsyncCommonPropToRender.acpHeight|TIWAsyncCommonPropToRender.acpWidth)));
       HTMLControlImplementation().RenderAsyncCommonProperties(AComponentContext, aTag, APropToRender);
@@ -355,7 +355,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
          // The frame border width is sent to the client object only under a form layout manager.
          // The emitted script checks that the client object exists, e.g. "if (EDIT1IWCL) {
          // EDIT1IWCL.BorderWidthPixels = ...; }".
-         if(UseFrame && AComponentContext.ContainerContext.LayoutManager is TIWLayoutMgrForm)
+         if(get_UseFrame() && AComponentContext.ContainerContext.LayoutManager is TIWLayoutMgrForm)
          {
             TIWPageContext40 LPageContext = AComponentContext.PageContext as TIWPageContext40;
             LPageContext.AddToIWCLInitProc("if ("+HTMLName+"IWCL) {");
@@ -668,7 +668,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
             TIWScriptEvents LScriptEvents = new TIWScriptEvents(null);
             try
             {
-               LScriptEvents.Assign(ScriptEvents);
+               LScriptEvents.Assign(get_ScriptEvents());
                LScriptEvents.HookEvent("OnClick", SubmitHandler(LParams));
                if(!IsDesignMode)
                   Result.AddStringParam("OnClick", LScriptEvents.get_Values("OnClick"));
@@ -770,13 +770,13 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
    protected internal override void ColorChanged()
    {
       base.ColorChanged();
-      DoRefreshControl = true;
+      set_DoRefreshControl(true);
    }
 
    protected internal override void TextChangedNotification()
    {
       base.TextChangedNotification();
-      DoRefreshControl = true;
+      set_DoRefreshControl(true);
    }
 
    protected internal override int get_HTMLWidth()
@@ -861,7 +861,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
    public override void Invalidate()
    {
       base.Invalidate();
-      DoRefreshControl = true;
+      set_DoRefreshControl(true);
    }
 
    // TIWControl
@@ -880,17 +880,17 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
          ATop = (Parent as TIWCustomRegion).BorderOptions.PixelWidth;
       // The bounds are compared after clamping. A pending refresh is kept by the OR, so an
       // unchanged call never clears it.
-      DoRefreshControl = ALeft!=Left
+      set_DoRefreshControl(ALeft!=Left
          || ATop!=Top
          || AWidth!=Width
          || AHeight!=Height
-      || DoRefreshControl;
+      || get_DoRefreshControl());
       base.SetBounds(ALeft, ATop  , AWidth, AHeight);
    }
 
    public void RepaintControl()
    {
-      DoRefreshControl = true;
+      set_DoRefreshControl(true);
    }
 
    // TIWHTMLControl
@@ -980,24 +980,24 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
 
    public TColor get_WebColor()
    {
-      /*TColor*/var Result = base.WebColor;
+      /*TColor*/var Result = base.get_WebColor();
       return Result;
    }
 
    public void set_WebColor( TColor Value)
    {
-      base.WebColor = Value;
+      base.set_WebColor(Value);
    }
 
    public TIWFont get_WebFont()
    {
-      /*TIWFont*/var Result = base.WebFont;
+      /*TIWFont*/var Result = base.get_WebFont();
       return Result;
    }
 
    public void set_WebFont( TIWFont AValue)
    {
-      base.WebFont = AValue;
+      base.set_WebFont(AValue);
    }
 
    [Browsable(false)]
@@ -1489,8 +1489,8 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
    public override void set_Visible( bool Value)
    {
       // Visibility is compared before base.set_Visible changes it, so the flag sees the old value.
-      DoRefreshControl = Value!=Visible
-      || DoRefreshControl;
+      set_DoRefreshControl(Value!=Visible
+      || get_DoRefreshControl());
       base.Visible = Value;
    }
    public int get_ZIndex()
@@ -1506,7 +1506,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
 
    public bool get_RenderSize()
    {
-      /*bool*/var Result = StyleRenderOptions.RenderSize;
+      /*bool*/var Result = get_StyleRenderOptions().RenderSize;
       return Result;
    }
 
@@ -1517,19 +1517,19 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
       if(HTMLControlImplementation().FRenderSize!=AValue)
       {
          HTMLControlImplementation().FRenderSize = AValue;
-         StyleRenderOptions.RenderSize = AValue;
+         get_StyleRenderOptions().RenderSize = AValue;
          Invalidate();
       }
    }
 
    public void setRenderSize(bool AValue)
    {
-      RenderSize = AValue;
+      set_RenderSize(AValue);
    }
 
    public void setStyleRenderOptions(TIWStyleRenderOptions AValue)
    {
-      StyleRenderOptions = AValue;
+      set_StyleRenderOptions(AValue);
    }
 
    public TIWStyleRenderOptions get_StyleRenderOptions()
@@ -1546,7 +1546,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
          // afterwards brings FRenderSize in line with the copied options.
          HTMLControlImplementation().FStyleRenderOptions.Assign(AValue);
          Invalidate();
-         RenderSize = HTMLControlImplementation().FStyleRenderOptions.RenderSize;
+         set_RenderSize(HTMLControlImplementation().FStyleRenderOptions.RenderSize);
       }
    }
 

@@ -447,7 +447,7 @@ namespace IWControl {
             if ((htmlCtrl != null)) {
                 // The stored ZIndex is offset by 100, so stacking starts above the page's own
                 // elements. A ZIndex of -100 adds up to 0, and then no z-index is written.
-                Result = (Result + SWSystem.Units.SWSystem.iif(htmlCtrl.StyleRenderOptions.RenderZIndex, 
+                Result = (Result + SWSystem.Units.SWSystem.iif(htmlCtrl.get_StyleRenderOptions().RenderZIndex, 
                             SWSystem.Units.SWSystem.iif(((htmlCtrl.ZIndex + 100) != 0), 
                                 ("z-index:" + (Borland.Vcl.Units.SysUtils.IntToStr((htmlCtrl.ZIndex + 100)) + ";")), ""), ""));
                 sizeable = true;
@@ -457,7 +457,7 @@ namespace IWControl {
                     sizeable = (((TIWCustomControl)(Control)).AutoSize == false);
                 }
                 if (((htmlCtrl.RenderSize 
-                            && htmlCtrl.StyleRenderOptions.RenderSize) 
+                            && htmlCtrl.get_StyleRenderOptions().RenderSize) 
                             || sizeable)) {
                     Result = (Result + ("width:" 
                                 + (Borland.Vcl.Units.SysUtils.IntToStr(htmlCtrl.HTMLWidth) + ("px;" 
@@ -473,12 +473,12 @@ namespace IWControl {
                 // Without a web application, the font style is rendered as it would be for brIE.
                 if (((pageContext != null) 
                             && (pageContext.WebApplication != null))) {
-                    Result = (Result + (SWSystem.Units.SWSystem.iif(htmlCtrl.StyleRenderOptions.RenderFont, 
-                            htmlCtrl.WebFont.FontToStringStyle(pageContext.WebApplication.Browser, null), "")));
+                    Result = (Result + (SWSystem.Units.SWSystem.iif(htmlCtrl.get_StyleRenderOptions().RenderFont, 
+                            htmlCtrl.get_WebFont().FontToStringStyle(pageContext.WebApplication.Browser, null), "")));
                 }
                 else {
-                    Result = (Result + (SWSystem.Units.SWSystem.iif(htmlCtrl.StyleRenderOptions.RenderFont, 
-                            htmlCtrl.WebFont.FontToStringStyle(IWTypes.TIWBrowser.brIE, null), "")));
+                    Result = (Result + (SWSystem.Units.SWSystem.iif(htmlCtrl.get_StyleRenderOptions().RenderFont, 
+                            htmlCtrl.get_WebFont().FontToStringStyle(IWTypes.TIWBrowser.brIE, null), "")));
                 }
                 // crAuto writes nothing and leaves the browser default cursor in place. Any cursor
                 // value not matched below leaves a dangling "cursor :" in the style.

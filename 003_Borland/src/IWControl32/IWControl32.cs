@@ -247,25 +247,25 @@ namespace IWControl32
 
 		protected internal new void set_WebFont(TIWFont AValue)
 		{
-			base.WebFont = AValue;
+			base.set_WebFont(AValue);
 		}
 
 		protected internal new TIWFont get_WebFont()
 		{
 			TIWFont result;
-			result = base.WebFont;
+			result = base.get_WebFont();
 			return result;
 		}
 
 		protected internal new void set_WebColor(TColor Value)
 		{
-			base.WebColor = Value;
+			base.set_WebColor(Value);
 		}
 
 		protected internal new TColor get_WebColor()
 		{
 			TColor result;
-			result = base.WebColor;
+			result = base.get_WebColor();
 			return result;
 		}
 

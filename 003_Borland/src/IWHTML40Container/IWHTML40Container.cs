@@ -209,13 +209,6 @@ namespace IWHTML40Container
 			}
 		}
 		
-		[BrowsableAttribute(true)]
-		public IWContainerLayout.TIWContainerLayout LayoutMgr
-		{
-			get { return get_LayoutMgr(); }
-			set { set_LayoutMgr(value); }
-		}
-		
 		/// <summary>
 		/// Forces the unit's class constructor to run so unit-level initialization happens before
 		/// this type is used.

@@ -168,6 +168,9 @@ namespace IWHTML40Interfaces
     /// InAttribute marks ACode as input only. Each call passes one code string.
     /// </summary>
     void AddToInitProc([System.Runtime.InteropServices.InAttribute()] string ACode);
+
+    [Browsable(false)]
+    IWRenderContext.TIWPageContext40 PageContext { get; }
   }
 
   [System.Runtime.InteropServices.GuidAttribute("E025BCAB-CE77-4F61-BE1E-552BAE558045")]

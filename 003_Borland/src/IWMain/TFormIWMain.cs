@@ -343,7 +343,7 @@ namespace IWMain
     internal void AboutOnClick(object Sender)
     {
       Borland.Vcl.TForm LForm = Borland.Vcl.TComponentHelper.get_Owner((System.ComponentModel.Component)(Sender as Borland.Vcl.TControl)) as Borland.Vcl.TForm;
-      LForm.ModalResult = Borland.Vcl.Units.Controls.mrOk;
+      LForm.ModalResult = (Borland.Vcl.TModalResult)Borland.Vcl.Units.Controls.mrOk;
     }
 
     internal void actionStartRecordingExecute(object Sender)
@@ -426,7 +426,7 @@ namespace IWMain
       Result = false;
       if ((Msg.Msg == 1025))
       {
-        switch (Msg.LParam.ToInt32())
+        switch (Msg.LParam)
         {
           case 515:
             Restore1Click(this);

@@ -6,6 +6,7 @@ namespace IWRegion
 	using System.Web.UI;
 	using Borland.Delphi;
 	using Borland.Vcl;
+	using Borland.Vcl.Units;
 
 	/// <summary>
 	/// Web region panel. When Splitter is set and Align is top, bottom, left or right, it also
@@ -199,7 +200,7 @@ namespace IWRegion
 				Tag = Result;
 				if ( Tag != null )
 				{
-					Tag.AddStringParam("style", Tag.Params["style"] + "left: " + SysUtils.IntToStr(Left) + ";top: " + SysUtils.IntToStr(Top) + ";width: " + SysUtils.IntToStr(HTMLWidth) + ";height: " + SysUtils.IntToStr(HTMLHeight) + ";");
+					Tag.AddStringParam("style", Tag.Params["style"] + "left: " + SysUtils.IntToStr(Left) + ";top: " + SysUtils.IntToStr(Top) + ";width: " + SysUtils.IntToStr(get_HTMLWidth()) + ";height: " + SysUtils.IntToStr(get_HTMLHeight()) + ";");
 				}
 			}
 			return Result;
@@ -263,7 +264,7 @@ namespace IWRegion
 					AddAsyncStyle(Result, "overflow-x: visible");
 					AddAsyncStyle(Result, "overflow-y: visible");
 				}
-				FIWControlImplementation.RenderAsyncCommonProperties(AContext, Result, IWControl.TIWAsyncCommonPropToRender.acpEnabled | IWControl.TIWAsyncCommonPropToRender.acpCSS | IWControl.TIWAsyncCommonPropToRender.acpVisible | IWControl.TIWAsyncCommonPropToRender.acpLeft | IWControl.TIWAsyncCommonPropToRender.acpTop | IWControl.TIWAsyncCommonPropToRender.acpZIndex | IWControl.TIWAsyncCommonPropToRender.acpHint | IWControl.TIWAsyncCommonPropToRender.acpFont | IWControl.TIWAsyncCommonPropToRender.acpAlignment);
+				FHTMLControlImplementation.RenderAsyncCommonProperties(AContext, Result, IWControl.TIWAsyncCommonPropToRender.acpEnabled | IWControl.TIWAsyncCommonPropToRender.acpCSS | IWControl.TIWAsyncCommonPropToRender.acpVisible | IWControl.TIWAsyncCommonPropToRender.acpLeft | IWControl.TIWAsyncCommonPropToRender.acpTop | IWControl.TIWAsyncCommonPropToRender.acpZIndex | IWControl.TIWAsyncCommonPropToRender.acpHint | IWControl.TIWAsyncCommonPropToRender.acpFont | IWControl.TIWAsyncCommonPropToRender.acpAlignment);
 				
 			}
 			catch (System.Exception)
@@ -555,12 +556,12 @@ namespace IWRegion
 			get
 			{
 				IWTypes.TIWCursor Result = default(IWTypes.TIWCursor);
-				Result = base.WebCursor;
+				Result = base.get_WebCursor();
 				return Result;
 			}
 			set
 			{
-				base.WebCursor = value;
+				base.set_WebCursor(value);
 			}
 		} // WebCursor
 		
@@ -585,12 +586,12 @@ namespace IWRegion
 			get
 			{
 				IWContainerLayout.TIWContainerLayout Result = default(IWContainerLayout.TIWContainerLayout);
-				Result = ((IWHTML40Container.TIWHTML40Container) this).LayoutMgr;
+				Result = ((IWHTML40Container.TIWHTML40Container) this).get_LayoutMgr();
 				return Result;
 			}
 			set
 			{
-				((IWHTML40Container.TIWHTML40Container) this).LayoutMgr = value;
+				((IWHTML40Container.TIWHTML40Container) this).set_LayoutMgr(value);
 			}
 		} // LayoutMgr
 		
@@ -600,12 +601,12 @@ namespace IWRegion
 			get
 			{
 				TStringList Result = default(TStringList);
-				Result = base.ExtraTagParams;
+				Result = base.get_ExtraTagParams();
 				return Result;
 			}
 			set
 			{
-				base.ExtraTagParams = value;
+				base.set_ExtraTagParams(value);
 			}
 		} // ExtraTagParams
 		[System.ComponentModel.Browsable(true)]
@@ -614,12 +615,12 @@ namespace IWRegion
 			get
 			{
 				int Result = 0;
-				Result = base.ZIndex;
+				Result = base.get_ZIndex();
 				return Result;
 			}
 			set
 			{
-				base.ZIndex = value;
+				base.set_ZIndex(value);
 			}
 		} // ZIndex
 		

@@ -4,6 +4,13 @@ namespace IWTemplateProcessorHTML
     [Borland.Delphi.TUnitNameAttribute("IWTemplateProcessorHTML")]
     public partial class TIWTemplateProcessorHTML : IWContainerLayout.TIWContainerLayout
     {
+        private TIWTemplateFiles FTemplates;
+        private bool FMasterFormTag;
+        private IWTypes.TIWTemplateLayoutHTMLTagType FTagType;
+        private IWTypes.TIWUnknownTagEvent FOnUnknownTag;
+        private IWTypes.TIWTemplateProcessEvent FOnBeforeProcess;
+        private IWTypes.TIWTemplateProcessEvent FOnAfterProcess;
+        private bool FRenderStyles;
         private struct TTemplateParseRec
         {
             public IWBaseRenderContext.TIWBasePageContext APageContext;

@@ -68,6 +68,12 @@ namespace IWTemplateProcessorHTML32
 	[Borland.Delphi.TUnitNameAttribute("IWTemplateProcessorHTML32")]
 	public partial class TIWTemplateProcessorHTML32 : TIWContainer32Layout
 	{
+		private TIWTemplateFiles32 FTemplates;
+		private bool FMasterFormTag;
+		private TIWTemplateLayoutHTMLTagType FTagType;
+		private TIWUnknownTagEvent FOnUnknownTag;
+		private TIWTemplateProcessEvent FOnBeforeProcess;
+		private TIWTemplateProcessEvent FOnAfterProcess;
 		// [rfReplaceAll, rfIgnoreCase]
 		private const TReplaceFlags ReplaceAllIgnoreCase = (TReplaceFlags)3;
 
@@ -530,7 +536,7 @@ namespace IWTemplateProcessorHTML32
 						case '{':
 							// "{%" tags are rendered only in ttIWHTML mode; otherwise the brace is
 							// copied through.
-							if ((LParser.SkipTo(2) == "{%") && TagType == TIWTemplateLayoutHTMLTagType.ttIWHTML)
+							if ((LParser.SkipTo(2) == "{%") && TagType == TIWTemplateLayoutHTMLTagType.ttIntraWeb)
 							{
 								IWUtils.Units.IWUtils.StreamWrite(ContextLocals.AStream, DoTag(ref ContextLocals, LParser, '%', '}'));
 							}
@@ -884,6 +890,11 @@ namespace IWExtCtrls
 	[Borland.Delphi.TUnitNameAttribute("IWExtCtrls")]
 	public partial class TIWTimer : TIWBaseHTML40Component, IIWSubmitControl
 	{
+		private bool FEnabled;
+		private int FInterval;
+		private TNotifyEvent FOnTimer;
+		private TIWAsyncEvent FOnAsyncTimer;
+		private string FSubmitParam;
 		#region Methods
 		/// <summary>
 		/// A change marks the control for refresh so an update re-renders its script.
@@ -894,7 +905,7 @@ namespace IWExtCtrls
 			if (FEnabled != Value)
 			{
 				FEnabled = Value;
-				DoRefreshControl = true;
+				set_DoRefreshControl(true);
 			}
 		}
 

@@ -27,6 +27,12 @@ namespace IWTemplateProcessorWAP
 {
     public partial class TIWTemplateProcessorWAP : IWWapContainerLayout.TIWWapContainerLayout
     {
+        private TIWTemplateFilesWAP FTemplates;
+        private bool FMasterFormTag;
+        private IWTypes.TIWTemplateLayoutWAPTagType FTagType;
+        private TIWUnknownTagEvent FOnUnknownTag;
+        private TIWTemplateProcessEvent FOnBeforeProcess;
+        private TIWTemplateProcessEvent FOnAfterProcess;
         private const ushort FileModeReadShareDenyWrite = 0x0020;
 
         private struct ProcessStreamState
@@ -213,7 +219,7 @@ namespace IWTemplateProcessorWAP
                         if (c == '{')
                         {
                             string text = tcopyParser.SkipTo(2);
-                            if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(text, "{$M") == 0 && TagType == TIWTemplateLayoutWAPTagType.ttwOriginal)
+                            if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(text, "{$M") == 0 && TagType == TIWTemplateLayoutWAPTagType.ttwIntraWeb)
                             {
                                 IWUtils.Units.IWUtils.StreamWrite(ii.AStream, RenderTag(this, ref ii, tcopyParser, '%', '}'));
                             }

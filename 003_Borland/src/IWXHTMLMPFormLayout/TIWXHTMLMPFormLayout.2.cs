@@ -89,7 +89,7 @@ namespace IWXHTMLMPFormLayout
 				{
 					if (!Terminated)
 					{
-						IWWapTag.TIWWAPTag pTag = new IWWapTag.TIWWAPTag("p", IWMarkupLanguageTag.TIWCloseTag.ctStandAlone, null, default(IWWapTag.TIWWAPTag.TWAPTagOption));
+						IWWapTag.TIWWAPTag pTag = new IWWapTag.TIWWAPTag("p", IWMarkupLanguageTag.TIWCloseTag.cbTrue, null, default(IWWapTag.xw));
 						pTag.Contents.AddBuffer(SemiStream, false);
 						WAPPageContext.FormTag.Contents.AddTagAsObject(pTag, false);
 					}

@@ -11,6 +11,7 @@ namespace IWXMLTag
 	[Borland.Delphi.TUnitName("IWXMLTag")]
 	public partial class TIWXMLTag : IWMarkupLanguageTag.TIWMarkupLanguageTag
 	{
+		private bool FCDATA;
 		/// <summary>
 		/// Setting the flag after construction overrides the value that CheckCDATA derived from the
 		/// tag name.
@@ -112,7 +113,7 @@ namespace IWXMLTag
 			/// <summary>
 			/// Factory override that builds this tag type from a parent element.
 			/// </summary>
-			public override object __n44d8890f883820620ec58307(IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement)
+			public override object Create(IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement)
 			{
 				object _Result = default(TIWXMLTag);
 				_Result = new TIWXMLTag(AParentElement);
@@ -122,7 +123,7 @@ namespace IWXMLTag
 			/// <summary>
 			/// Factory override that builds this tag type from a tag name, a parent and a mode.
 			/// </summary>
-			public override object __n1d7dfa90ecd375227e888a14([In] string ATag, [In] [Optional] [DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In] [Optional] [DefaultParameterValue((IWMarkupLanguageTag.xm)0)] IWMarkupLanguageTag.xm AMode)
+			public override object CreateTag([In] string ATag, [In] [Optional] [DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In] [Optional] [DefaultParameterValue((IWMarkupLanguageTag.xm)0)] IWMarkupLanguageTag.xm AMode)
 			{
 				object _Result = default(TIWXMLTag);
 				_Result = new TIWXMLTag(ATag, AParentElement, AMode);

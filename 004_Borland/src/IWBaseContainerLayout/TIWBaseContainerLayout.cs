@@ -45,6 +45,7 @@ namespace IWBaseContainerLayout
         {
             FContainer = AContainer;
         }
+        public abstract void Process(IWStreams.TIWRenderStream AStream, IWBaseRenderContext.TIWContainerContext AContainerContext, IWBaseRenderContext.TIWBasePageContext APageContext);
         public override void Dispose()
         {
             if (!Disposed_)

@@ -35,7 +35,7 @@ namespace IWCompDynamicChart
             {
                 InException.EInException.Toss(IWException.EIWException.__ClassType.Instance, Convert.ToString("This component is not licensed for the version of DynChart"));
             }
-            RenderSize = true;
+            set_RenderSize(true);
             FColors = new IWNetClasses.TDotNetStringList();
             c = FColors;
             ((TStringList)c).Add(IWResourceStrings.Units.IWResourceStrings.RSColorRed);

@@ -37,7 +37,7 @@ namespace IWCompLabel
 		protected internal override void SetAutoSize(bool Value)
 		{
 			base.SetAutoSize(Value);
-			RenderSize = !Value;
+			set_RenderSize(!Value);
 		}
 		
 		protected internal void SetAlignment([In] TAlignment Value)
@@ -62,19 +62,19 @@ namespace IWCompLabel
 			AutoSize = true;
 			FRawText = false;
 			FAlignment = TAlignment.taLeftJustify;
-			WebColor = IWColor.Units.IWColor.fromTColor(TColor.clNone);
+			set_WebColor(IWColor.Units.IWColor.fromTColor(TColor.clNone));
 			FHasTaborder = false;
 		}
 		
 		protected internal void SetBGColor(TColor Value)
 		{
-			WebColor = Value;
+			set_WebColor(Value);
 		}
 		
 		protected internal TColor GetBGColor()
 		{
 			TColor result;
-			result = WebColor;
+			result = get_WebColor();
 			return result;
 		}
 		
@@ -181,7 +181,7 @@ namespace IWCompLabel
 			try
 			{
 				RenderLabelText(result);
-				if ( String.IsNullOrEmpty(Css) )
+				if ( String.IsNullOrEmpty(get_Css()) )
 				{
 					switch ( Alignment )
 					{
@@ -196,9 +196,9 @@ namespace IWCompLabel
 							break;
 					}
 				}
-				if ( (int) IWColor.Units.IWColor.toTColor(WebColor) != 536870911 )
+				if ( (int) IWColor.Units.IWColor.toTColor(get_WebColor()) != 536870911 )
 				{
-					s = s + String.Intern("background-color:") + IWColor.Units.IWColor.ColorToRGBString(WebColor) + String.Intern(";");
+					s = s + String.Intern("background-color:") + IWColor.Units.IWColor.ColorToRGBString(get_WebColor()) + String.Intern(";");
 				}
 				if ( String.Compare(s, "style=\"") != 0 )
 				{
@@ -218,15 +218,15 @@ namespace IWCompLabel
 			string result;
 
 			bool SaveAutoSize = AutoSize;
-			bool SaveRenderSize = RenderSize;
-			if ( RenderSize == AutoSize )
+			bool SaveRenderSize = get_RenderSize();
+			if ( get_RenderSize() == AutoSize )
 			{
-				RenderSize = false;
+				set_RenderSize(false);
 				AutoSize = true;
 			}
 			result = base.RenderStyle(AComponentContext);
 			AutoSize = SaveAutoSize;
-			RenderSize = SaveRenderSize;
+			set_RenderSize(SaveRenderSize);
 			return result;
 		}
 		
@@ -297,12 +297,12 @@ namespace IWCompLabel
 			get
 			{
 				TIWFont result;
-				result = base.WebFont;;
+				result = base.get_WebFont();;
 				return result;
 			}
 			set
 			{
-				base.WebFont = value;
+				base.set_WebFont(value);
 			}
 		}
 		

@@ -138,7 +138,7 @@ namespace IWCompListbox32
 				{
 					LLabel.Name = Name;
 					LLabel.ExtraTagParams.Assign(this.ExtraTagParams);
-					LLabel.WebFont.Assign(this.WebFont);
+					LLabel.WebFont.Assign(this.get_WebFont());
 					LLabel.Width = Width;
 					LLabel.Height = Height;
 					LLabel.Caption = "";
@@ -563,7 +563,7 @@ namespace IWCompListbox32
 				{
 					LLabel.Name = Name;
 					LLabel.ExtraTagParams.Assign(this.ExtraTagParams);
-					LLabel.WebFont.Assign(this.WebFont);
+					LLabel.WebFont.Assign(this.get_WebFont());
 					LLabel.Width = Width;
 					LLabel.Height = Height;
 					LLabel.Caption = "";

@@ -40,7 +40,7 @@ namespace IWCompMPEG
 				this.CodeBase = IWGlobal.Units.IWGlobal.GServerController.FilesURL;
 				this.Data = this.MPEGFile.Location(this.CodeBase);
 				this.FFileReference = this.Data;
-				this.DoRefreshControl = true;
+				this.set_DoRefreshControl(true);
 			}
 		}
 		
@@ -59,7 +59,7 @@ namespace IWCompMPEG
 			if (AValue != this.FAutoStart)
 			{
 				this.FAutoStart = AValue;
-				this.DoRefreshControl = true;
+				this.set_DoRefreshControl(true);
 			}
 		}
 		

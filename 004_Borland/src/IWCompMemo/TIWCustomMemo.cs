@@ -25,7 +25,7 @@ namespace IWCompMemo
 		protected internal bool FInvisibleBorder;
 		protected internal void OnItemsChange(object ASender)
 		{
-			this.DoRefreshControl = true;
+			this.set_DoRefreshControl(true);
 			((TIWCustomControl) this).Invalidate();
 			return;
 		}
@@ -130,7 +130,7 @@ namespace IWCompMemo
 			this.Width = 121;
 			this.FEndsWithCRLF = true;
 			this.FBGColor = IWColor.Units.IWColor.fromTColor(TColor.clNone);
-			this.RenderSize = true;
+			this.set_RenderSize(true);
 			this.FCanReceiveFocus = true;
 			this.FVertScrollBar = true;
 			this.FInvisibleBorder = false;
@@ -182,7 +182,7 @@ namespace IWCompMemo
 				}
 				
 				result.Contents.AddText(s, false);
-				this.UseFrame = false;
+				this.set_UseFrame(false);
 			}
 			catch
 			{
@@ -277,11 +277,11 @@ namespace IWCompMemo
 		{
 			get
 			{
-				return base.WebFont;
+				return base.get_WebFont();
 			}
 			set
 			{
-				base.WebFont = value;
+				base.set_WebFont(value);
 			}
 			
 		}
@@ -291,11 +291,11 @@ namespace IWCompMemo
 		{
 			get
 			{
-				return base.ScriptEvents;
+				return base.get_ScriptEvents();
 			}
 			set
 			{
-				base.ScriptEvents = value;
+				base.set_ScriptEvents(value);
 			}
 			
 		}

@@ -76,7 +76,7 @@ namespace IWCompRectangle
 			TDStyle = "";
 			TDStyle += String.Intern("width:100%;height:100%;");
 			__with1203.AddStringParam(String.Intern("style".ToUpper()), TDStyle);
-			__with1203.AddColor(String.Intern("bgcolor".ToUpper()), WebColor);
+			__with1203.AddColor(String.Intern("bgcolor".ToUpper()), get_WebColor());
 			__with1203.AddIntegerParam(String.Intern("border".ToUpper()), BorderOptions.Width);
 			if ( (int) IWColor.Units.IWColor.toTColor(BorderOptions.Color) != 536870911 )
 			{
@@ -135,10 +135,10 @@ namespace IWCompRectangle
 		protected internal override void InitControl()
 		{
 			base.InitControl();
-			WebColor = IWColor.Units.IWColor.fromTColor(TColor.clNone);
+			set_WebColor(IWColor.Units.IWColor.fromTColor(TColor.clNone));
 			Width = 200;
 			Height = 100;
-			RenderSize = true;
+			set_RenderSize(true);
 			FBorderOptions = new TIWBorderOptions();
 			FBorderOptions.Control = this;
 			FBorderOptions.OnChange = this.BorderOptionsChange;
@@ -242,12 +242,12 @@ namespace IWCompRectangle
 			get
 			{
 				TIWFont result;
-				result = base.WebFont;;
+				result = base.get_WebFont();;
 				return result;
 			}
 			set
 			{
-				base.WebFont = value;
+				base.set_WebFont(value);
 			}
 		}
 

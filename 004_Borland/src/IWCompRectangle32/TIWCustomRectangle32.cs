@@ -184,12 +184,12 @@ namespace IWCompRectangle32
             {
                 IWFont.TIWFont
                     result = default(IWFont.TIWFont);
-                result = base.WebFont;
+                result = base.get_WebFont();
                 return result;
             }
             set
             {
-                base.WebFont = value;
+                base.set_WebFont(value);
             }
         }
 

@@ -225,7 +225,7 @@ namespace IWContainerBorderOptions
 			
 			if (AContent != null && Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(AContent.Tag, "") != 0)
 			{
-				LStyle = AControl.WebFont.FontToStringStyle(APageContext.WebApplication.Browser, null);
+				LStyle = AControl.get_WebFont().FontToStringStyle(APageContext.WebApplication.Browser, null);
 				AContent.Params[string.Intern("style")] = LStyle;
 			}
 			

@@ -34,6 +34,9 @@ namespace IWRegion
 	[Borland.Delphi.TUnitNameAttribute("IWRegion")]
 	public partial class TIWCustomRegion : IWHTML40Container.TIWHTML40Container, IIWHTML40Container, IIWBaseComponent, IIWBaseHTMLComponent, IIWBaseControl, IIWBaseHTMLControl, IIWHTML40Control, IIWHTML40Component, IIWBaseContainer
 	{
+		internal IWContainerBorderOptions.TIWContainerBorderOptions apr;
+		internal IWHTMLTag.TIWHTMLTag apv;
+
 		internal IWControl.TIWHTMLControlImplementation FHTMLControlImplementation;
 		internal IWBaseControl.TIWBaseControlImplementation FBaseControlImplementation;
 		internal Borland.Vcl.TNotifyEvent FOnCreate;
@@ -70,7 +73,7 @@ namespace IWRegion
 			object obj = apr;
 			Borland.Vcl.Units.SysUtils.FreeAndNil(ref obj);
 			apr = obj as IWContainerBorderOptions.TIWContainerBorderOptions;
-			base.LayoutMgr = null;
+			base.set_LayoutMgr(null);
 			base.Dispose(ADispose);
 			if (ADispose)
 			{
@@ -119,7 +122,7 @@ namespace IWRegion
 		{
 			IWBaseContainerLayout.TIWBaseContainerLayout iWContainerLayout;
 			IWBaseRenderContext.TIWContainerContext tIWContainerContext = new IWBaseRenderContext.TIWContainerContext(AWebApplication);
-			iWContainerLayout = base.LayoutMgr;
+			iWContainerLayout = base.get_LayoutMgr();
 			if (iWContainerLayout == null)
 			{
 				iWContainerLayout = new IWLayoutMgrForm.TIWLayoutMgrForm(this);
@@ -187,7 +190,7 @@ namespace IWRegion
 		{
 			RenderScripts(AComponentContext);
 		}
-		protected internal override void AddAsyncStyle(IWXMLTag.TIWXMLTag ATag, string AStyle)
+		protected internal virtual void AddAsyncStyle(IWXMLTag.TIWXMLTag ATag, string AStyle)
 		{
 			FHTMLControlImplementation.AddAsyncStyle(ATag, AStyle);
 		}
@@ -486,7 +489,7 @@ namespace IWRegion
 				IWHTML40Interfaces.IIWHTML40Control iIWHTML40Control = IWHTML40Interfaces.Units.IWHTML40Interfaces.HTML40ControlInterface(AComponent);
 				if (iIWHTML40Control.UseFrame && (((IWContainer.TIWContainer)this).ContainerContext.LayoutManager as IWContainerLayout.TIWContainerLayout).AllowFrames)
 				{
-					tIWMarkupLanguageTag = IWContainerBorderOptions.TIWContainerBorderOptions.CreateDefaultFrame(IWContainerBorderOptions.TIWContainerBorderOptions.fc.bih, tIWHTMLTag, AComponentContext.BasePageContext as IWRenderContext.TIWPageContext40, iIWHTML40Control);
+					tIWMarkupLanguageTag = IWContainerBorderOptions.TIWContainerBorderOptions.CreateDefaultFrame(IWContainerBorderOptions.TIWContainerBorderOptions.MetaClass.Instance, tIWHTMLTag, AComponentContext.BasePageContext as IWRenderContext.TIWPageContext40, iIWHTML40Control);
 				}
 				AComponentContext.MarkupLanguageTag = tIWMarkupLanguageTag;
 				IWHTML40Interfaces.Units.IWHTML40Interfaces.HTML40ComponentInterface(AComponent).RenderScripts(AComponentContext as IWRenderContext.TIWBaseHTMLComponentContext);
@@ -822,11 +825,11 @@ namespace IWRegion
 			else
 			{
 				result = FHTMLControlImplementation.HTMLWidth;
-				if (apw != null)
+				if (IWInit.Units.IWInit.WebApplication != null)
 				{
 					int num = result;
 					bool subtractBorder;
-					switch (apw.Browser)
+					switch (IWInit.Units.IWInit.WebApplication.Browser)
 					{
 					case IWTypes.TIWBrowser.brGecko:
 					case IWTypes.TIWBrowser.brNetscape6:
@@ -852,11 +855,11 @@ namespace IWRegion
 			else
 			{
 				result = FHTMLControlImplementation.HTMLHeight;
-				if (apw != null)
+				if (IWInit.Units.IWInit.WebApplication != null)
 				{
 					int num = result;
 					bool subtractBorder;
-					switch (apw.Browser)
+					switch (IWInit.Units.IWInit.WebApplication.Browser)
 					{
 					case IWTypes.TIWBrowser.brGecko:
 					case IWTypes.TIWBrowser.brNetscape6:
@@ -1054,11 +1057,11 @@ namespace IWRegion
 		}
 		protected internal void set_LayoutMgr(IWContainerLayout.TIWContainerLayout Value)
 		{
-			base.LayoutMgr = Value;
+			base.set_LayoutMgr(Value);
 		}
 		protected internal IWContainerLayout.TIWContainerLayout get_LayoutMgr()
 		{
-			IWContainerLayout.TIWContainerLayout result = base.LayoutMgr;
+			IWContainerLayout.TIWContainerLayout result = base.get_LayoutMgr();
 			return result;
 		}
 		protected internal string GenerateControlPositions()

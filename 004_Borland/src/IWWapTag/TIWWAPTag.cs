@@ -39,7 +39,7 @@ namespace IWWapTag {
         return s;
       }
       
-      public override object __n1d7dfa90ecd375227e888a14 (
+      public override object CreateTag (
         [In] string ATag,
         [In,DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement,
         [In,DefaultParameterValue(default(IWMarkupLanguageTag.xm))] IWMarkupLanguageTag.xm c) {
@@ -47,7 +47,7 @@ namespace IWWapTag {
         return s;
       }
       
-      public override object __n44d8890f883820620ec58307 (
+      public override object Create (
         IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement) {
         System.Object c = new TIWWAPTag (AParentElement);
         return c;

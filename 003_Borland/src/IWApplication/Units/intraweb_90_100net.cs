@@ -2,6 +2,8 @@ namespace IWApplication.Units {
     public sealed partial class IWApplication {
         public static TIWSessions GSessions;
         public static TGetAppPath GGetAppPath;
+        public static TSetWebApplicationThreadVar GSetWebApplicationThreadVar;
+        public static TGetWebApplicationThreadVar GGetWebApplicationThreadVar;
         public static Borland.Vcl.TStrings GWAPDB;
         internal static int GSessionCount;
         internal static Borland.Vcl.TCriticalSection GSessionCountCS;

@@ -32,6 +32,9 @@ namespace IWInit.Units
 	///</summary> 
 	public sealed partial class IWInit
 	{
+		[ThreadStatic]
+		public static IWApplication.TIWApplication WebApplication;
+
 		static IWInit()
 		{
 			Initialization();
