@@ -12,7 +12,7 @@ using System; using System.Runtime.CompilerServices; using System.Runtime.Intero
 		static ShellTrayNative() {
 			// Dependent units start up in this order first, so their state exists before
 			// InitializeModule runs.
-			RuntimeHelpers.RunClassConstructor(typeof(Delphi.Units.System).TypeHandle); RuntimeHelpers.RunClassConstructor(typeof(RuntimeUnitInitializer).TypeHandle); RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Types).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(Delphi.Units.System).TypeHandle); RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Windows).TypeHandle); RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Types).TypeHandle);
 			InitializeModule();
 		}
 

@@ -163,7 +163,8 @@ namespace Borland.Vcl
         public int Count { get { return FItems.Count; } }
         public int UpdateCount { get { return FUpdateCount; } }
         public int NextID { get { return FNextID; } }
-        public MarshalByRefObject Owner { get { return GetOwner(); } }
+        /// <summary>The persistent that owns the collection (a function, as callers call it).</summary>
+        public MarshalByRefObject Owner() { return GetOwner(); }
         internal MarshalByRefObject GetOwnerObject() { return GetOwner(); }
 
         public string PropName

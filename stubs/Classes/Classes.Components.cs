@@ -21,7 +21,7 @@ namespace Borland.Vcl
         public enum __nd1a772a4158d8e747f033a34 { dmNormal, dmNone }
         public enum TDataModuleType { dtCreateOrNew, dtCreate, dtCreateNew }
         public enum TCreateOptions { coNone }
-        public struct TCreateNewMarker { }
+        public enum TCreateNewMarker { cnNew }
 
         private TNotifyEvent FOnCreate;
         private TNotifyEvent FOnDestroy;
@@ -202,6 +202,8 @@ namespace Borland.Vcl
         {
             TComponentHelper.Create(this, AOwner);
         }
+
+        public string Name { get { return TComponentHelper.get_Name(this); } set { TComponentHelper.SetName(this, value); } }
 
         public TNotifyEvent OnExecute { get { return FOnExecute; } set { FOnExecute = value; Change(); } }
         public TNotifyEvent OnUpdate { get { return FOnUpdate; } set { FOnUpdate = value; Change(); } }

@@ -114,4 +114,7 @@ namespace Borland.Vcl.Units
             return FClipboard;
         }
     }
+
+    /// <summary>The Masks unit (its TMask lives in Borland.Vcl; the parts only run its initialization).</summary>
+    public static class Masks { }
 }

@@ -32,6 +32,9 @@ namespace Borland.Delphi
 
         public RuntimeTypeHandle InstanceTypeHandle { get { return FInstanceTypeHandle; } }
 
+        /// <summary>A .NET type taken as a class reference: the class reference of that type (see ForType).</summary>
+        public static implicit operator TClass(Type T) { return ForType(T); }
+
         public override string ToString() { return InstanceType.Name; }
 
         // ---- registry of metaclass instances -------------------------------------------------
@@ -150,7 +153,7 @@ namespace Borland.Delphi
     public static class TObjectHelper
     {
         /// <summary>Destroys the object: runs its destructor (Dispose) if it has one. Nil is ignored.</summary>
-        public static void Free(object Self)
+        public static void Free(this object Self)
         {
             IDisposable D = Self as IDisposable;
             if (D != null) D.Dispose();

@@ -21,6 +21,8 @@ namespace Borland.Delphi
         public static implicit operator TDateTime(double D) { return new TDateTime(D); }
 
         public static TDateTime FromDateTime(DateTime D) { return new TDateTime(D.ToOADate()); }
+        /// <summary>A .NET date-time as a Delphi date-time (days since 1899-12-30, the same count as an OLE date).</summary>
+        public static implicit operator TDateTime(DateTime D) { return FromDateTime(D); }
         public DateTime ToDateTime() { return DateTime.FromOADate(Value); }
 
         public int CompareTo(object obj)

@@ -1,5 +1,5 @@
 // Stand-in for the VCL resource-string units RTLConsts and Consts, and for the units the parts only
-// name to run their initialization (Messages, TypInfo, StrUtils). The resource strings carry their
+// name to run their initialization (Messages, TypInfo, StrUtils, SyncObjs, Contnrs, IniFiles, StdCtrls, ExtCtrls, Menus, ImgList). The resource strings carry their
 // key as value (as the parts' own units do); LoadResString finds the text in the unit's __Texts table.
 using System.Collections.Generic;
 using Borland.Delphi;
@@ -48,4 +48,14 @@ namespace Borland.Vcl.Units
 
     /// <summary>Stand-in for the StrUtils unit (the parts only run its initialization).</summary>
     public static class StrUtils { }
+
+    // Units whose types live in Borland.Vcl (stubs/Classes, stubs/Visual); the parts name the unit
+    // classes only to run their initialization.
+    public static class SyncObjs { }
+    public static class Contnrs { }
+    public static class IniFiles { }
+    public static class StdCtrls { }
+    public static class ExtCtrls { }
+    public static class Menus { }
+    public static class ImgList { }
 }

@@ -209,6 +209,15 @@ namespace Borland.Vcl.Units
 
         public static uint GetLastError() { return (uint)Marshal.GetLastWin32Error(); }
 
+        /// <summary>A COLORREF of the three channels (red in the low byte).</summary>
+        public static uint RGB(byte r, byte g, byte b) { return (uint)(r | (g << 8) | (b << 16)); }
+        public static byte GetRValue(uint rgb) { return (byte)(rgb & 0xFF); }
+        public static byte GetGValue(uint rgb) { return (byte)((rgb >> 8) & 0xFF); }
+        public static byte GetBValue(uint rgb) { return (byte)((rgb >> 16) & 0xFF); }
+
+        /// <summary>Background mode of text output on a device context (see a420d0c85acbd8ac.SetBkMode).</summary>
+        public static int SetBkMode(uint DC, int BkMode) { return a420d0c85acbd8ac.SetBkMode(DC, BkMode); }
+
         public static uint GetCurrentThreadId()
         {
 #pragma warning disable 618

@@ -34,6 +34,14 @@ namespace Borland.Vcl
 
     public enum TAlign { alNone, alTop, alBottom, alLeft, alRight, alClient, alCustom }
 
+    /// <summary>set of TAlign.</summary>
+    public struct TAlignSet
+    {
+        readonly int FBits;
+        public TAlignSet(params TAlign[] Items) { FBits = 0; if (Items != null) foreach (TAlign A in Items) FBits |= 1 << (int)A; }
+        public bool Contains(TAlign A) { return (FBits & (1 << (int)A)) != 0; }
+    }
+
     public enum TAnchorKind { akLeft, akTop, akRight, akBottom }
 
     /// <summary>Another name of TAnchorKind used by some callers.</summary>
@@ -388,6 +396,32 @@ namespace Borland.Vcl
                 if (value != null) { TComponentHelper.FreeNotification(value, this); ActionChange(value, true); }
             }
         }
+
+        // ---- "stored" specifiers: whether the property's value is written when the control is streamed ----
+
+        static TAnchors AnchorAlign(TAlign A)
+        {
+            switch (A)
+            {
+                case TAlign.alTop: return TAnchors.akLeft | TAnchors.akTop | TAnchors.akRight;
+                case TAlign.alBottom: return TAnchors.akLeft | TAnchors.akRight | TAnchors.akBottom;
+                case TAlign.alLeft: return TAnchors.akLeft | TAnchors.akTop | TAnchors.akBottom;
+                case TAlign.alRight: return TAnchors.akRight | TAnchors.akTop | TAnchors.akBottom;
+                case TAlign.alClient: return TAnchors.akLeft | TAnchors.akTop | TAnchors.akRight | TAnchors.akBottom;
+                default: return TAnchors.akLeft | TAnchors.akTop;
+            }
+        }
+
+        /// <summary>Anchors are stored unless they are the ones the alignment gives.</summary>
+        public bool stored_Anchors() { return FAnchors != AnchorAlign(FAlign); }
+        /// <summary>Caption is stored unless it comes from the action.</summary>
+        public bool stored_Caption() { TAction a = FAction as TAction; return a == null || Caption != a.Caption; }
+        public bool stored_Enabled() { TAction a = FAction as TAction; return a == null || FEnabled != a.Enabled; }
+        public bool stored_Hint() { TAction a = FAction as TAction; return a == null || FHint != a.Hint; }
+        public bool stored_ShowHint() { return !FParentShowHint; }
+        public bool stored_Font() { return !FParentFont; }
+        public bool stored_OnClick() { return FAction == null || !Equals(OnClick, FAction.OnExecute); }
+        public bool stored_Name() { return true; }
 
         protected virtual void ActionChange(object Sender, bool CheckDefaults)
         {

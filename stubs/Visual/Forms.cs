@@ -29,6 +29,60 @@ namespace Borland.Vcl
     public enum __n42ae3995bb5a27f8201ec102 { ckNone }
 
 
+    public enum TScrollBarKind { sbHorizontal, sbVertical }
+
+    /// <summary>One scroll bar of a scrolling control: whether it shows, its range and position (the offset of the contents).</summary>
+    public class TControlScrollBar : MarshalByRefObject
+    {
+        readonly TScrollingWinControl FControl;
+        readonly TScrollBarKind FKind;
+        bool FVisible = true;
+        int FPosition;
+        int FRange;
+        public int Increment = 8;
+        public bool Tracking;
+
+        public TControlScrollBar(TScrollingWinControl AControl, TScrollBarKind AKind) { FControl = AControl; FKind = AKind; }
+
+        public TScrollBarKind Kind { get { return FKind; } }
+        public bool Visible { get { return FVisible; } set { FVisible = value; FControl.UpdateScrollBars(); } }
+        public int Range { get { return FRange; } set { FRange = Math.Max(0, value); Position = FPosition; } }
+
+        /// <summary>The extent of the visible area along this bar.</summary>
+        public int ControlSize { get { return FKind == TScrollBarKind.sbHorizontal ? FControl.ClientWidth : FControl.ClientHeight; } }
+
+        public int Position
+        {
+            get { return FPosition; }
+            set
+            {
+                int v = Math.Max(0, value);
+                if (FRange > 0) v = Math.Min(v, Math.Max(0, FRange - ControlSize));
+                if (v == FPosition) return;
+                int delta = FPosition - v;
+                FPosition = v;
+                FControl.ScrollBy(FKind == TScrollBarKind.sbHorizontal ? delta : 0, FKind == TScrollBarKind.sbVertical ? delta : 0);
+            }
+        }
+
+        /// <summary>Moves the position as a WM_HSCROLL/WM_VSCROLL scroll code says (line, page, thumb, ends).</summary>
+        public void ScrollMessage(TWMScroll Msg)
+        {
+            int page = Math.Max(1, ControlSize * 9 / 10);
+            switch (Msg.ScrollCode)
+            {
+                case 0: Position = FPosition - Increment; break;                 // SB_LINEUP
+                case 1: Position = FPosition + Increment; break;                 // SB_LINEDOWN
+                case 2: Position = FPosition - page; break;                      // SB_PAGEUP
+                case 3: Position = FPosition + page; break;                      // SB_PAGEDOWN
+                case 4: Position = Msg.Pos; break;                               // SB_THUMBPOSITION
+                case 5: if (Tracking) Position = Msg.Pos; break;                 // SB_THUMBTRACK
+                case 6: Position = 0; break;                                     // SB_TOP
+                case 7: Position = FRange; break;                                // SB_BOTTOM
+            }
+        }
+    }
+
     /// <summary>A windowed control with scroll bars.</summary>
     public class TScrollingWinControl : TWinControl
     {
@@ -39,12 +93,60 @@ namespace Borland.Vcl
         }
 
         public bool AutoScroll;
+        readonly TControlScrollBar FHorzScrollBar;
+        readonly TControlScrollBar FVertScrollBar;
 
-        public TScrollingWinControl(Component AOwner) : base(AOwner) { }
+        public TScrollingWinControl(Component AOwner) : base(AOwner)
+        {
+            FHorzScrollBar = new TControlScrollBar(this, TScrollBarKind.sbHorizontal);
+            FVertScrollBar = new TControlScrollBar(this, TScrollBarKind.sbVertical);
+        }
+
+        public TControlScrollBar HorzScrollBar { get { return FHorzScrollBar; } }
+        public TControlScrollBar VertScrollBar { get { return FVertScrollBar; } }
 
         protected internal virtual void Resizing(TWindowState State) { }
 
-        public void ScrollInView(TControl AControl) { }
+        /// <summary>Scrolls so that the control is inside the visible area.</summary>
+        public void ScrollInView(TControl AControl)
+        {
+            if (AControl == null) return;
+            if (AControl.Left < 0) FHorzScrollBar.Position += AControl.Left;
+            else if (AControl.Left + AControl.Width > ClientWidth) FHorzScrollBar.Position += Math.Min(AControl.Left, AControl.Left + AControl.Width - ClientWidth);
+            if (AControl.Top < 0) FVertScrollBar.Position += AControl.Top;
+            else if (AControl.Top + AControl.Height > ClientHeight) FVertScrollBar.Position += Math.Min(AControl.Top, AControl.Top + AControl.Height - ClientHeight);
+        }
+
+        /// <summary>Moves every child by the given offsets (the contents scroll under the window).</summary>
+        public void ScrollBy(int DeltaX, int DeltaY)
+        {
+            for (int i = 0; i < ControlCount; i++)
+            {
+                TControl c = get_Controls(i);
+                c.SetBounds(c.Left + DeltaX, c.Top + DeltaY, c.Width, c.Height);
+            }
+        }
+
+        internal void UpdateScrollBars()
+        {
+            WF.ScrollableControl s = NativeControl as WF.ScrollableControl;
+            if (s == null) return;
+            s.AutoScroll = AutoScroll && (FHorzScrollBar.Visible || FVertScrollBar.Visible);
+            s.HorizontalScroll.Visible = FHorzScrollBar.Visible;
+            s.VerticalScroll.Visible = FVertScrollBar.Visible;
+        }
+
+        public virtual void WMHScroll(ref TWMScroll Message)
+        {
+            if (Message.ScrollBar == 0) FHorzScrollBar.ScrollMessage(Message);
+            Message.Result = 0;
+        }
+
+        public virtual void WMVScroll(ref TWMScroll Message)
+        {
+            if (Message.ScrollBar == 0) FVertScrollBar.ScrollMessage(Message);
+            Message.Result = 0;
+        }
 
         protected override WF.Control CreateNativeControl() { return new WF.Panel { AutoScroll = AutoScroll }; }
     }

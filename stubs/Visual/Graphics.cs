@@ -445,7 +445,7 @@ namespace Borland.Vcl
             Changing();
             using (SD.Font f = FFont.ToFont())
             {
-                SD.Brush b = FBrush.ToBrush();
+                SD.Brush b = Units.a420d0c85acbd8ac.GetBkMode(FHandle) == Units.a420d0c85acbd8ac.TRANSPARENT ? null : FBrush.ToBrush();
                 if (b != null)
                 {
                     SizeF sz = g.MeasureString(Text, f, PointF.Empty, StringFormat.GenericTypographic);
@@ -598,7 +598,49 @@ namespace Borland.Vcl
             using (FileStream fs = File.Create(Filename)) SaveToClr(fs);
         }
 
-        
+        /// <summary>
+        /// Loads the image named ResName from the .resources file ResourceFile embedded in AAssembly
+        /// (any loaded assembly when AAssembly is nil), in Culture (the current UI culture when nil).
+        /// </summary>
+        public void LoadFromResourceName(string ResName, string ResourceFile, System.Reflection.Assembly AAssembly, System.Globalization.CultureInfo Culture)
+        {
+            System.Reflection.Assembly[] list = AAssembly != null ? new System.Reflection.Assembly[] { AAssembly } : AppDomain.CurrentDomain.GetAssemblies();
+            foreach (System.Reflection.Assembly asm in list)
+            {
+                if (asm.IsDynamic) continue;
+                string[] names;
+                try { names = asm.GetManifestResourceNames(); } catch (Exception) { continue; }
+                foreach (string rn in names)
+                {
+                    if (!rn.EndsWith(".resources", StringComparison.OrdinalIgnoreCase)) continue;
+                    string baseName = rn.Substring(0, rn.Length - ".resources".Length);
+                    if (!string.Equals(baseName, ResourceFile, StringComparison.OrdinalIgnoreCase)
+                        && !baseName.EndsWith("." + ResourceFile, StringComparison.OrdinalIgnoreCase)) continue;
+                    object value = new System.Resources.ResourceManager(baseName, asm).GetObject(ResName, Culture);
+                    if (value == null) continue;
+                    using (MemoryStream ms = ResourceToStream(value))
+                    {
+                        if (ms == null) continue;
+                        LoadFromClr(ms);
+                        return;
+                    }
+                }
+            }
+            throw new EResNotFound("Resource " + ResName + " not found");
+        }
+
+        /// <summary>The bytes of a resource value (image, icon, bytes or stream) as the graphic's LoadFromClr reads them.</summary>
+        protected virtual MemoryStream ResourceToStream(object Value)
+        {
+            MemoryStream ms = new MemoryStream();
+            if (Value is byte[]) { byte[] b = (byte[])Value; ms.Write(b, 0, b.Length); }
+            else if (Value is Stream) ((Stream)Value).CopyTo(ms);
+            else if (Value is Icon) ((Icon)Value).Save(ms);
+            else if (Value is SD.Image) ((SD.Image)Value).Save(ms, ImageFormat.Png);
+            else { ms.Dispose(); return null; }
+            ms.Position = 0;
+            return ms;
+        }
     }
 
     /// <summary>A bitmap image over a System.Drawing.Bitmap, with a canvas to draw on it.</summary>
@@ -743,6 +785,7 @@ namespace Borland.Vcl
 
         /// <summary>Loads a bitmap resource embedded in the given assembly handle's module (or any loaded assembly) under that name.</summary>
         public void LoadFromResourceName(uint Instance, string ResName) { LoadFromResourceName(ResName); }
+        public void LoadFromResourceName(IntPtr Instance, string ResName) { LoadFromResourceName(ResName); }
 
         public void LoadFromResourceName(string ResName)
         {
@@ -786,6 +829,12 @@ namespace Borland.Vcl
     {
         Icon FIcon;
         public TIcon() { }
+        protected override MemoryStream ResourceToStream(object Value)
+        {
+            Bitmap B = Value as Bitmap;
+            if (B == null) return base.ResourceToStream(Value);
+            using (Icon I = Icon.FromHandle(B.GetHicon())) return base.ResourceToStream(I);
+        }
         public Icon Image { get { return FIcon; } }
         public IntPtr Handle
         {
@@ -923,6 +972,42 @@ namespace Borland.Vcl
 namespace Borland.Vcl.Units
 {
     using Borland.Vcl;
+
+    /// <summary>
+    /// The Windows API unit under its compiled name: SetBkMode sets how text output fills its background
+    /// on a device context (TRANSPARENT: not at all; OPAQUE: with the canvas brush), which TCanvas.TextOut follows.
+    /// </summary>
+    public static class a420d0c85acbd8ac
+    {
+        public const int TRANSPARENT = 1;
+        public const int OPAQUE = 2;
+        static readonly Dictionary<uint, int> FModes = new Dictionary<uint, int>();
+
+        /// <summary>Sets the background mode of DC; returns the previous one (OPAQUE by default), 0 for no DC.</summary>
+        public static int SetBkMode(uint DC, int BkMode)
+        {
+            if (DC == 0 || (BkMode != TRANSPARENT && BkMode != OPAQUE)) return 0;
+            lock (FModes)
+            {
+                int Old = GetBkMode(DC);
+                FModes[DC] = BkMode;
+                return Old;
+            }
+        }
+
+        public static int SetBkMode(IntPtr DC, int BkMode) { return SetBkMode((uint)(long)DC, BkMode); }
+
+        public static int GetBkMode(uint DC)
+        {
+            if (DC == 0) return OPAQUE;
+            lock (FModes)
+            {
+                int M;
+                return FModes.TryGetValue(DC, out M) ? M : OPAQUE;
+            }
+        }
+    }
+
 
     /// <summary>Routines and constants of the Graphics unit.</summary>
     public static class Graphics

@@ -162,14 +162,41 @@ namespace Borland.Vcl
         public TListBoxStyle Style;
         public bool MultiSelect;
         public int Columns;
+        TControlCanvas FCanvas;
         public TCustomListBox(Component AOwner) : base(AOwner) { Width = 121; Height = 97; }
+        /// <summary>The canvas an owner-drawn list box's OnDrawItem paints an item on.</summary>
+        public TCanvas Canvas { get { if (FCanvas == null) FCanvas = new TControlCanvas(this); return FCanvas; } }
         protected override WF.Control CreateNativeControl()
         {
             WF.ListBox l = new WF.ListBox();
             l.SelectedIndexChanged += (s, e) => { SetIndexField(l.SelectedIndex); if (OnChange != null) OnChange(this); };
+            l.DrawItem += (s, e) =>
+            {
+                if (e.Index < 0) return;
+                TRect r = new TRect(e.Bounds.Left, e.Bounds.Top, e.Bounds.Right, e.Bounds.Bottom);
+                TOwnerDrawState st = 0;
+                if ((e.State & WF.DrawItemState.Selected) != 0) st |= TOwnerDrawState.odSelected;
+                if ((e.State & WF.DrawItemState.Focus) != 0) st |= TOwnerDrawState.odFocused;
+                if ((e.State & WF.DrawItemState.Disabled) != 0) st |= TOwnerDrawState.odDisabled;
+                ((TControlCanvas)Canvas).SetGraphicsSurface(e.Graphics);
+                try
+                {
+                    if (OnDrawItem != null) OnDrawItem(this, e.Index, r, st);
+                    else { e.DrawBackground(); Canvas.TextOut(r.Left + 2, r.Top, Items.get_Strings(e.Index)); }
+                }
+                finally { Canvas.SetGraphicsSurface(null); }
+            };
             return l;
         }
-        protected override void UpdateNative(WF.Control N) { base.UpdateNative(N); WF.ListBox l = (WF.ListBox)N; FillNative(l.Items); l.SelectedIndex = ItemIndex; }
+        protected override void UpdateNative(WF.Control N)
+        {
+            base.UpdateNative(N);
+            WF.ListBox l = (WF.ListBox)N;
+            l.DrawMode = Style == TListBoxStyle.lbOwnerDrawFixed ? WF.DrawMode.OwnerDrawFixed : Style == TListBoxStyle.lbOwnerDrawVariable ? WF.DrawMode.OwnerDrawVariable : WF.DrawMode.Normal;
+            if (l.DrawMode != WF.DrawMode.Normal) l.ItemHeight = ItemHeight;
+            FillNative(l.Items);
+            l.SelectedIndex = ItemIndex;
+        }
         protected override void SyncIndex() { WF.ListBox l = NativeControl as WF.ListBox; if (l != null && l.Items.Count == Items.Count) l.SelectedIndex = ItemIndex; }
         protected override void ReadBackNative(WF.Control N) { base.ReadBackNative(N); SetIndexField(((WF.ListBox)N).SelectedIndex); }
         public bool get_Selected(int Index) { return Index == ItemIndex; }
@@ -606,6 +633,29 @@ namespace Borland.Vcl
         public void Delete() { FOwner.Delete(this); }
         public void DeleteChildren() { foreach (TTreeNode c in FChildren.ToArray()) c.Delete(); }
         public void MakeVisible() { for (TTreeNode p = FParent; p != null; p = p.FParent) p.Expand(false); }
+        /// <summary>Starts editing the node's text in place (in the tree view's window, when it has one).</summary>
+        public bool EditText()
+        {
+            TTreeView tv = FOwner.TreeView;
+            if (tv == null || tv.ReadOnly) return false;
+            WF.TreeView t = tv.NativeControl as WF.TreeView;
+            if (t == null) return false;
+            WF.TreeNode n = FindNative(t.Nodes);
+            if (n == null) return false;
+            t.LabelEdit = true;
+            n.BeginEdit();
+            return true;
+        }
+        WF.TreeNode FindNative(WF.TreeNodeCollection Nodes)
+        {
+            foreach (WF.TreeNode n in Nodes)
+            {
+                if (n.Tag == this) return n;
+                WF.TreeNode f = FindNative(n.Nodes);
+                if (f != null) return f;
+            }
+            return null;
+        }
         public bool HasAsParent(TTreeNode Value) { for (TTreeNode p = FParent; p != null; p = p.FParent) if (p == Value) return true; return false; }
         internal List<TTreeNode> Children { get { return FChildren; } }
         internal void SetParent(TTreeNode P) { FParent = P; }
@@ -626,6 +676,8 @@ namespace Borland.Vcl
         internal int AbsoluteIndexOf(TTreeNode N) { return All().IndexOf(N); }
         public int Count { get { return All().Count; } }
         public TTreeNode get_Item(int Index) { return All()[Index]; }
+        [System.Runtime.CompilerServices.IndexerName("Nodes")]
+        public TTreeNode this[int Index] { get { return All()[Index]; } }
         public TTreeNode GetFirstNode() { return FRoots.Count > 0 ? FRoots[0] : null; }
         TTreeNode Make(string S, object Ptr) { TTreeNode n = new TTreeNode(this); n.Text = S ?? string.Empty; n.Data = Ptr; return n; }
         void Changed() { if (FUpdate == 0 && FOwner != null) FOwner.NodesChanged(); }
@@ -888,11 +940,16 @@ namespace Borland.Vcl
         public int Index { get { return FActionList == null ? -1 : FActionList.IndexOfAction(this); } }
     }
 
+    /// <summary>OnExecute/OnUpdate of an action list: Handled set true stops the action's own handler.</summary>
+    public delegate void TActionEvent(TBasicAction Action, ref bool Handled);
+
     public class TActionList : Component
     {
         readonly List<TAction> FActions = new List<TAction>();
         public TCustomImageList Images;
         public TNotifyEvent OnChange;
+        public TActionEvent OnExecute;
+        public TActionEvent OnUpdate;
         public TActionList(Component AOwner) { TComponentHelper.Create(this, AOwner); }
         public string Name { get { return TComponentHelper.get_Name(this); } set { TComponentHelper.set_Name(this, value); } }
         public int ActionCount { get { return FActions.Count; } }
@@ -900,6 +957,22 @@ namespace Borland.Vcl
         internal void AddAction(TAction A) { if (!FActions.Contains(A)) FActions.Add(A); }
         internal void RemoveAction(TAction A) { FActions.Remove(A); }
         internal int IndexOfAction(TAction A) { return FActions.IndexOf(A); }
+
+        /// <summary>Runs OnExecute for the action; true if the list handled it.</summary>
+        public virtual bool ExecuteAction(TBasicAction Action)
+        {
+            bool Handled = false;
+            if (OnExecute != null) OnExecute(Action, ref Handled);
+            return Handled;
+        }
+
+        /// <summary>Runs OnUpdate for the action; true if the list handled it.</summary>
+        public virtual bool UpdateAction(TBasicAction Action)
+        {
+            bool Handled = false;
+            if (OnUpdate != null) OnUpdate(Action, ref Handled);
+            return Handled;
+        }
     }
 
     // ---------------------------------------------------------------- Dialogs
@@ -909,6 +982,7 @@ namespace Borland.Vcl
         public TNotifyEvent OnShow, OnClose;
         public int HelpContext;
         public TCommonDialog(Component AOwner) { TComponentHelper.Create(this, AOwner); }
+        public void Free() { Dispose(); }
         public string Name { get { return TComponentHelper.get_Name(this); } set { TComponentHelper.set_Name(this, value); } }
         public virtual bool Execute() { return false; }
     }

@@ -64,7 +64,7 @@ namespace IWDsnFormWizard
             Button1.Anchors = (TAnchors)12;
             Button1.Caption = "&Ok";
             Button1.Default = true;
-            Button1.ModalResult = 1;
+            Button1.ModalResult = (TModalResult)1;
             Button1.TabOrder = 0;
 
             Button2.Name = "Button2";
@@ -75,7 +75,7 @@ namespace IWDsnFormWizard
             Button2.Height = 25;
             Button2.Anchors = (TAnchors)12;
             Button2.Caption = "&Cancel";
-            Button2.ModalResult = 2;
+            Button2.ModalResult = (TModalResult)2;
             Button2.TabOrder = 1;
             Button2.Cancel = true;
 

@@ -290,7 +290,7 @@ namespace IWDsnPaintHandlers
 				DrawOutline(TColor.clSilver);
 				// An empty list shows a silver outline and its class-named resource icon, centred
 				// on the assumption that the icon is 24 by 24.
-				DrawResource(TControl.ClassName(this.Control), (this.Control.Width - 24) / 2, (this.Control.Height - 24) / 2);
+				DrawResource(TControl.ClassName(Borland.Delphi.TObjectHelper.ClassType(this.Control)), (this.Control.Width - 24) / 2, (this.Control.Height - 24) / 2);
 			}
 		}
 
@@ -547,7 +547,7 @@ namespace IWDsnPaintHandlers
 				switch (AXControl.BorderOptions.Style)
 				{
 					case TIWContainerBorderStyle.cbsNone:
-					case TIWContainerBorderStyle.cbsDefault:
+					case TIWContainerBorderStyle.cbsHidden:
 						break;
 
 					case TIWContainerBorderStyle.cbsDotted:

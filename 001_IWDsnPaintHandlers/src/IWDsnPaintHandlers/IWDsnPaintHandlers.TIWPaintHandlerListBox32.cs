@@ -52,7 +52,7 @@ namespace IWDsnPaintHandlers
                     }
                     // Single-select highlights only ItemIndex; multi-select highlights every
                     // selected item.
-                    if (!listBox.MultiSelect && listBox.ItemIndex == index || (listBox.MultiSelect && listBox.get_Selected(index)))
+                    if (!listBox.MultiSelect && listBox.ItemIndex == index || (listBox.MultiSelect && listBox[index]))
                     {
                         // The font color is set white for a highlighted row and never set back, so
                         // rows after it keep white text on the white brush.

@@ -552,7 +552,7 @@ namespace IWDsnPaintHandlers
         ;
         // In single-select mode, ItemIndex marks the highlighted row. In multi-select mode, the
         // Selected flags do, so several rows can be highlighted.
-        if (!LListbox.MultiSelect && LListbox.ItemIndex == I || LListbox.MultiSelect && LListbox.get_Selected(I))
+        if (!LListbox.MultiSelect && LListbox.ItemIndex == I || LListbox.MultiSelect && LListbox[I])
         {
           // The highlight changes the font colour too. SetCanvasFont runs again at the start of
           // each row to restore the font for the next item.

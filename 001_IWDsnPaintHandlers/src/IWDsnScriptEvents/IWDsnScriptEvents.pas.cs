@@ -241,7 +241,7 @@ namespace IWDsnScriptEvents
 				// The dialog edits a copy. If the user cancels, the control's events stay as they
 				// were.
 				tempfrmEventsEditor.FEventsList.Assign(AControl.ScriptEvents);
-				vTempBool = tempfrmEventsEditor.ShowModal() == TModalResult.mrOk;
+				vTempBool = tempfrmEventsEditor.ShowModal() == (int)TModalResult.mrOk;
 
 				if (vTempBool)
 				{

@@ -49,7 +49,7 @@ namespace IWDsnTreeView {
                     // first create the nodes
                     for (i = 0; (i 
                                 <= (AIWItems.Count - 1)); i++) {
-                        AItem = AIWItems.get_Items(i);
+                        AItem = AIWItems.get_Items(i) as TIWTreeViewItem;
                         // The parent item must appear earlier in the collection than its child.
                         // Otherwise IndexOf returns -1 and no parent node is found.
                         if ((AItem.ParentItem != null)) {
@@ -65,7 +65,7 @@ namespace IWDsnTreeView {
                     // then set all the flags
                     for (i = 0; (i 
                                 <= (AIWItems.Count - 1)); i++) {
-                        AItem = AIWItems.get_Items(i);
+                        AItem = AIWItems.get_Items(i) as TIWTreeViewItem;
                         Node = NodeList.get_Items(ItemList.IndexOf(AItem)) as TTreeNode;
                         Node.Expanded = AItem.Expanded;
                         // Data links each node to its item. The selection, rename, expand and
@@ -82,6 +82,18 @@ namespace IWDsnTreeView {
         
         protected internal void OnFormActivate(object ASender) {
             this.RefreshItems();
+        }
+        
+        /// <summary>
+        /// Closing frees the form: the items forget it and the shared field is cleared, so the
+        /// next Edit makes a new one.
+        /// </summary>
+        protected internal void OnFormClose(object Sender, ref TCloseAction Action) {
+            if ((this.FIWTreeView != null)) {
+                this.FIWTreeView.Items.SetDesigner(null);
+            }
+            IWDsnTreeView.Units.IWDsnTreeView.formDsnTreeView = null;
+            Action = TCloseAction.caFree;
         }
         
         /// <summary>

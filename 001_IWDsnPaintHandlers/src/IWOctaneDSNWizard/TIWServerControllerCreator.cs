@@ -143,37 +143,37 @@ namespace IWOctaneDSNWizard
 
         public static String ClassName(TIWServerControllerCreator Self)
         {
-            return TObject.ClassName(Self);
+            return Borland.Delphi.TObjectHelper.ClassName(Borland.Delphi.TObjectHelper.ClassType(Self));
         }
 
         public static Boolean ClassNameIs(TIWServerControllerCreator Self, String Name)
         {
-            return TObject.ClassNameIs(Self, Name);
+            return Borland.Delphi.TObjectHelper.ClassNameIs(Borland.Delphi.TObjectHelper.ClassType(Self), Name);
         }
 
         public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(TIWServerControllerCreator Self)
         {
-            return TObject.ClassParent(Self);
+            return Borland.Delphi.TObjectHelper.ClassParent(Borland.Delphi.TObjectHelper.ClassType(Self));
         }
 
         public static System.Type ClassInfo(TIWServerControllerCreator Self)
         {
-            return TObject.ClassInfo(Self);
+            return Borland.Delphi.TObjectHelper.ClassInfo(Borland.Delphi.TObjectHelper.ClassType(Self));
         }
 
         public static Boolean InheritsFrom(TIWServerControllerCreator Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
         {
-            return TObject.InheritsFrom(Self, AClass);
+            return Borland.Delphi.TObjectHelper.InheritsFrom(Borland.Delphi.TObjectHelper.ClassType(Self), AClass);
         }
 
         public static MemberInfo MethodAddress(TIWServerControllerCreator Self, String AName)
         {
-            return TObject.MethodAddress(Self, AName);
+            return Borland.Delphi.TObjectHelper.MethodAddress(Borland.Delphi.TObjectHelper.ClassType(Self), AName);
         }
 
         public static String MethodName(TIWServerControllerCreator Self, MemberInfo ACode)
         {
-            return TObject.MethodName(Self, ACode);
+            return Borland.Delphi.TObjectHelper.MethodName(Borland.Delphi.TObjectHelper.ClassType(Self), ACode);
         }
 
         public object FieldAddress(String AName)

@@ -205,37 +205,37 @@ namespace IWOctaneDSNWizard
 
         public static String ClassName(TIWUnitCreator Self)
         {
-            return TObject.ClassName(Self);
+            return Borland.Delphi.TObjectHelper.ClassName(Borland.Delphi.TObjectHelper.ClassType(Self));
         }
 
         public static Boolean ClassNameIs(TIWUnitCreator Self, String Name)
         {
-            return TObject.ClassNameIs(Self, Name);
+            return Borland.Delphi.TObjectHelper.ClassNameIs(Borland.Delphi.TObjectHelper.ClassType(Self), Name);
         }
 
         public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(TIWUnitCreator Self)
         {
-            return TObject.ClassParent(Self);
+            return Borland.Delphi.TObjectHelper.ClassParent(Borland.Delphi.TObjectHelper.ClassType(Self));
         }
 
         public static System.Type ClassInfo(TIWUnitCreator Self)
         {
-            return TObject.ClassInfo(Self);
+            return Borland.Delphi.TObjectHelper.ClassInfo(Borland.Delphi.TObjectHelper.ClassType(Self));
         }
 
         public static Boolean InheritsFrom(TIWUnitCreator Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
         {
-            return TObject.InheritsFrom(Self, AClass);
+            return Borland.Delphi.TObjectHelper.InheritsFrom(Borland.Delphi.TObjectHelper.ClassType(Self), AClass);
         }
 
         public static MemberInfo MethodAddress(TIWUnitCreator Self, String AName)
         {
-            return TObject.MethodAddress(Self, AName);
+            return Borland.Delphi.TObjectHelper.MethodAddress(Borland.Delphi.TObjectHelper.ClassType(Self), AName);
         }
 
         public static String MethodName(TIWUnitCreator Self, MemberInfo ACode)
         {
-            return TObject.MethodName(Self, ACode);
+            return Borland.Delphi.TObjectHelper.MethodName(Borland.Delphi.TObjectHelper.ClassType(Self), ACode);
         }
 
         public object FieldAddress(String AName)

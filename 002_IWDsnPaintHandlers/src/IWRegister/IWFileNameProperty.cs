@@ -65,7 +65,7 @@ namespace IWRegister
     public override void Edit()
     {
       IWControl.TIWCustomControl lComponent = base.GetComponent(0) as IWControl.TIWCustomControl;
-      if (IWDsnScriptEvents.TfrmEventsEditor.EditScriptEvents(IWDsnScriptEvents.TfrmEventsEditor.EventsOwner.hw, lComponent))
+      if (IWDsnScriptEvents.TfrmEventsEditor.EditScriptEvents(IWDsnScriptEvents.TfrmEventsEditor.Meta.Instance, lComponent))
         base.Modified();
     }
   }

@@ -18,6 +18,9 @@ namespace IWBaseLayoutComponent
     [TUnitName("IWBaseLayoutComponent")]
     public partial class TIWBaseLayoutComponent : TIWVCLComponent
     {
+        protected internal bool FEnabled;
+        protected internal IWTypes.TIWBrowser FBrowser;
+
         /// <summary>
         /// Original Delphi source method: protected procedure InitDesignTime; override;
         /// </summary>

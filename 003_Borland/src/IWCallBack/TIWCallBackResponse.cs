@@ -9,6 +9,9 @@ namespace IWCallBack
   [TUnitNameAttribute("IWCallBack")]
   public partial class TIWCallBackResponse : IDisposable
   {
+    protected internal IWXMLTag.TIWXMLTag FResponseTag;
+    protected internal IWXMLTag.TIWXMLTag FUpdateTag;
+    protected internal IWXMLTag.TIWXMLTag FExecuteTag;
     public object FOwner;
     protected internal bool Disposed_;
     /// <summary>

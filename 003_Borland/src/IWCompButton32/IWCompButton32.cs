@@ -54,7 +54,7 @@ namespace IWCompButton32
 		public override IWHTMLTag.TIWHTMLTag RenderHTML(TIWBaseHTMLComponentContext AContext)
 		{
 			IWHTMLTag.TIWHTMLTag result;
-			result = new IWHTMLTag.TIWHTMLTag("INPUT", null, IWMarkupLanguageTag.TIWMarkupLanguageTag.ClosingTag.None);
+			result = new IWHTMLTag.TIWHTMLTag("INPUT", null, default(IWMarkupLanguageTag.xm));
 			try
 			{
 				result.AddStringParam("VALUE", TextToHTML(Borland.Delphi.Units.System.GetMetaFromObject(this) as TIWCustomButton32.ri, Caption, true, false));
@@ -222,12 +222,12 @@ namespace IWCompButton32
 			get
 			{
 				IWFont.TIWFont result;
-				result = base.get_WebFont();
+				result = base.WebFont;
 				return result;
 			}
 			set
 			{
-				base.set_WebFont(value);
+				base.WebFont = value;
 			}
 		}
 

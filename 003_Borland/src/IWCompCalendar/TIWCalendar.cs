@@ -36,6 +36,12 @@ namespace IWCompCalendar
     [TUnitName("IWCompCalendar")]
     public partial class TIWCalendar : TIWCustomGrid, IIWSubmitControl
     {
+        internal TIWCalendarCells FCellCollection;
+        internal TIWFileReference FCurrentDayImage;
+        internal TIWFileReference FNextMonthImage;
+        internal TIWFileReference FPreviousMonthImage;
+        internal TIWFont FCalendarFont;
+        internal TIWFont FCalendarHeaderFont;
         internal string[] FDayNames = new string[7];
         internal string FSubmitParam;
         internal ushort FCurrentMonth;
@@ -363,7 +369,7 @@ namespace IWCompCalendar
             this[0, 1].Alignment = TAlignment.taCenter;
             this[0, 1].Font.Assign(FCalendarHeaderFont);
             // Flags the control for redraw after its cells changed.
-            set_DoRefreshControl(true);
+            DoRefreshControl = true;
         }
 
         /// <summary>
@@ -609,7 +615,7 @@ namespace IWCompCalendar
         protected internal override void InitControl()
         {
             base.InitControl();
-            FCellCollection = new TIWCalendarCells(this, TIWCalendarCell.Create);
+            FCellCollection = new TIWCalendarCells(this, TIWCalendarCell.sa.bva);
             FCurrentDayImage = new TIWFileReference();
             FNextMonthImage = new TIWFileReference();
             FPreviousMonthImage = new TIWFileReference();
@@ -691,7 +697,7 @@ namespace IWCompCalendar
                     result.AddIntegerParam("WIDTH", iif(UseFrame, Width - FrameBuffer, Width));
                 }
 
-                set_RenderSize(UseSize);
+                RenderSize = UseSize;
                 result.Contents.AddText(iif(Caption, "<CAPTION>" + Caption + "</CAPTION>", ""), false);
                 result.Contents.AddText(iif(Summary, "<SUMMARY>" + Summary + "</SUMMARY>", ""), false);
                 RenderCells(AContext as TIWComponent40Context, result);

@@ -20,6 +20,35 @@ namespace IWCompCalendar
 		internal TIWImageFile FImageFile;
 		internal TDateTime FCellDate;
 		internal TStringList FDateInformation;
+		protected internal bool Disposed_;
+
+		[CLSCompliant(false)]
+		[ComVisible(false)]
+		public new partial class sa : TIWGridCell.qw
+		{
+			public static sa bva;
+
+			public sa()
+			{
+				FInstanceTypeHandle = typeof(TIWCalendarCell).TypeHandle;
+				FClassParent = TIWGridCell.qw.azx;
+			}
+
+			static sa()
+			{
+				bva = new TIWCalendarCell.sa();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWCalendarCell).TypeHandle);
+			}
+
+			/// <summary>
+			/// A calendar cell is created inside ACollection, which must be a TIWCalendarCells.
+			/// </summary>
+			public override object __n44d8890f883820620ec58307(TCollection ACollection)
+			{
+				object result = new TIWCalendarCell(ACollection);
+				return result;
+			}
+		}
 		
 		internal void SetCellDate([In] TDateTime Value)
 		{

@@ -37,7 +37,7 @@ namespace IWCompCheckbox
             // The click script is hooked only for the plain checkbox style and only while the
             // control is editable. Any other style, or a read-only control, gets no OnClick script
             // from this method.
-            if ((Style == TIWCustomCheckBoxStyle.scsCheckBox) && Editable)
+            if ((Style == TIWCustomCheckBoxStyle.stNormal) && Editable)
                 AScriptEvents.HookEvent("OnClick", SWSystem.Units.SWSystem.iif(HasOnClick(), SubmitHandler("", "", false), ""));
         }
 
@@ -109,11 +109,11 @@ namespace IWCompCheckbox
         /// <summary>
         /// This control never emits its own tab order during rendering.
         /// </summary>
-        protected internal override bool get_ShouldRenderTabOrder()
+        protected internal override bool ShouldRenderTabOrder { get
         {
             bool Result = false;
             return Result;
-        }
+        } }
 
         /// <summary>
         /// Setting the property in code raises OnChange just as a posted change does. Callers who
@@ -277,12 +277,12 @@ namespace IWCompCheckbox
     {
         set
         {
-            base.set_WebFont(value);
+            base.WebFont = value;
         }
 
         get
         {
-            IWFont.TIWFont Result = base.get_WebFont();
+            IWFont.TIWFont Result = base.WebFont;
             return Result;
         }
     }
@@ -305,12 +305,12 @@ namespace IWCompCheckbox
     {
         set
         {
-            base.set_ScriptEvents(value);
+            base.ScriptEvents = value;
         }
 
         get
         {
-            IWScriptEvents.TIWScriptEvents Result = base.get_ScriptEvents();
+            IWScriptEvents.TIWScriptEvents Result = base.ScriptEvents;
             return Result;
         }
     }

@@ -142,13 +142,13 @@ namespace IWCompCheckbox32
         {
             get
             {
-                TIWFont Result = ((TIWBaseHTMLControl)this).get_WebFont();
+                TIWFont Result = ((TIWBaseHTMLControl)this).WebFont;
                 return Result;
             }
             
             set
             {
-                ((TIWBaseHTMLControl)this).set_WebFont(value);
+                ((TIWBaseHTMLControl)this).WebFont = value;
             }
         }
         [Browsable(true)]

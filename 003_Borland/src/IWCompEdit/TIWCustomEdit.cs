@@ -112,7 +112,7 @@ namespace IWCompEdit
                 Text = AValue;
                 // The new value came from the browser, so the control is not marked for a refresh
                 // that would send the same text back.
-                set_DoRefreshControl(false);
+                DoRefreshControl = false;
             }
         }
         void IIWInputControl.SetValue(string AValue) { SetValue(AValue); }
@@ -196,7 +196,7 @@ namespace IWCompEdit
             Height = 21;
             Width = 121;
             FAlignment = TAlignment.taLeftJustify;
-            set_RenderSize(true);
+            RenderSize = true;
             FCanReceiveFocus = true;
         }
         protected internal bool FormHasOnDefaultActionSet()
@@ -212,7 +212,7 @@ namespace IWCompEdit
             }
             return l;
         }
-        protected internal override bool get_ShouldRenderTabOrder()
+        protected internal override bool ShouldRenderTabOrder { get
         {
             int l;
             // Tab order is rendered only when an input element is produced. A control drawn as a
@@ -220,7 +220,7 @@ namespace IWCompEdit
             l = ((Editable || (NonEditableAsLabel == false)) ? 1 : 0);
             bool c = l != 0;
             return c;
-        }
+        } }
         protected internal override IWXMLTag.TIWXMLTag RenderAsync(IWRenderContext.TIWBaseHTMLComponentContext AContext)
         {
             IWXMLTag.TIWXMLTag c = new IWXMLTag.TIWXMLTag("control", (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, default(IWMarkupLanguageTag.xm));
@@ -474,12 +474,12 @@ namespace IWCompEdit
         }
         [System.ComponentModel.BrowsableAttribute(true)]
         public IWFont.TIWFont WebFont
-        {get { IWFont.TIWFont c = base.get_WebFont();
+        {get { IWFont.TIWFont c = base.WebFont;
             return c;
             }
             set
             {
-                base.set_WebFont(value);
+                base.WebFont = value;
             }
         }
         [System.ComponentModel.BrowsableAttribute(true)]
@@ -534,12 +534,12 @@ namespace IWCompEdit
         }
         [System.ComponentModel.BrowsableAttribute(true)]
         public IWScriptEvents.TIWScriptEvents ScriptEvents
-        {get { IWScriptEvents.TIWScriptEvents c = base.get_ScriptEvents();
+        {get { IWScriptEvents.TIWScriptEvents c = base.ScriptEvents;
             return c;
             }
             set
             {
-                base.set_ScriptEvents(value);
+                base.ScriptEvents = value;
             }
         }
         [SpecialName]

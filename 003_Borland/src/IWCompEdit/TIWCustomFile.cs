@@ -112,7 +112,7 @@ namespace IWCompEdit {
 			Width = 260;
 			Height = 80;
 			FFile = null;
-			set_RenderSize(true);
+			RenderSize = true;
 			ControlEncode = TIWControlEncode.ceMPFormData;
 			FBGColor = IWColor.Units.IWColor.fromTColor(TColor.clNone);
 			FFrameBGColor = IWColor.Units.IWColor.fromTColor(TColor.clNone);
@@ -231,20 +231,20 @@ namespace IWCompEdit {
 			object arg;
 			// The frame-based upload cannot work under partial updates or in page mode, so
 			// rendering stops with an exception before any cache file is created.
-			EInException.IfTrue(EIWException.TIWExceptionKind.ekGeneral, (OwnerForm() is TIWAppForm) && ((TIWAppForm) OwnerForm()).UpdateMode == TIWFormUpdateMode.umPartial, "Can't use TIWFile when using umPartial.");
-			EInException.IfTrue(EIWException.TIWExceptionKind.ekGeneral, OwnerForm()!=null && OwnerForm().FormType == TIWFormType.ftPage, "Can't use TIWFile in Page-Mode.");
-			result = new TIWHTMLTag("IFRAME", null, TIWMarkupLanguageTag.TIWClosingTag.ctdAuto);
+			EInException.IfTrue(EIWException.__ClassType.Instance, (OwnerForm() is TIWAppForm) && ((TIWAppForm) OwnerForm()).UpdateMode == TIWFormUpdateMode.umPartial, "Can't use TIWFile when using umPartial.");
+			EInException.IfTrue(EIWException.__ClassType.Instance, OwnerForm()!=null && OwnerForm().FormType == TIWFormType.ftPage, "Can't use TIWFile in Page-Mode.");
+			result = new TIWHTMLTag("IFRAME", null, default(IWMarkupLanguageTag.xm));
 			try {
 				// The upload form is written to a separate cache file that the IFRAME loads by
 				// URL. Posting it therefore reloads only the frame and not the main page.
-				TmpFileName = TIWServerControllerBase.NewCacheFile(IWGlobal.Units.IWGlobal.GServerController, "html", true);
+				TmpFileName = TIWServerControllerBase.NewCacheFile(Borland.Delphi.Units.System.GetMetaFromObject(IWGlobal.Units.IWGlobal.GServerController) as TIWServerControllerBase.mm, "html", true);
 				result.AddStringParam("SRC", AContext.WebApplication.UserCacheURL + SysUtils.ExtractFileName(TmpFileName));
 				result.AddStringParam("frameborder", "0");
 				result.AddStringParam("scrolling", "no");
 				if (get_StyleRenderOptions().RenderSize) {
 					result.AddIntegerParam("width", Width);
 				}
-				Body = new TIWHTMLTag("body", null, TIWMarkupLanguageTag.TIWClosingTag.ctdAuto);
+				Body = new TIWHTMLTag("body", null, default(IWMarkupLanguageTag.xm));
 				try {
 					Body.AddStringParam("TOPMARGIN", "0");
 					Body.AddStringParam("LEFTMARGIN", "0");
@@ -285,7 +285,7 @@ namespace IWCompEdit {
 						// With no CSS class, size and font go into an inline style, using
 						// FButtonHeight as the height. A non-none FBGColor is appended after that,
 						// without a trailing semicolon.
-						Sub.AddStringParam("style", ((get_StyleRenderOptions().RenderFont) ? get_WebFont().FontToStringStyle(AContext.WebApplication.Browser, null) : "") + ((get_StyleRenderOptions().RenderSize) ? ("height:" + SysUtils.IntToStr(FButtonHeight) + "; width:" + SysUtils.IntToStr(Width) + ";") : ""));
+						Sub.AddStringParam("style", ((get_StyleRenderOptions().RenderFont) ? WebFont.FontToStringStyle(AContext.WebApplication.Browser, null) : "") + ((get_StyleRenderOptions().RenderSize) ? ("height:" + SysUtils.IntToStr(FButtonHeight) + "; width:" + SysUtils.IntToStr(Width) + ";") : ""));
 						if (FBGColor!=IWColor.Units.IWColor.fromTColor(TColor.clNone)) {
 							Sub.Params["style"] = Sub.Params["style"] + "background-color:" + IWColor.Units.IWColor.ColorToRGBString(FBGColor);
 						}

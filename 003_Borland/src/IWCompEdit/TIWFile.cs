@@ -49,8 +49,8 @@ namespace IWCompEdit
 		/// </summary>
 		[Browsable(true)]
 		public new TIWFont WebFont {
-			get { return base.get_WebFont(); }
-			set { base.set_WebFont(value); }
+			get { return base.WebFont; }
+			set { base.WebFont = value; }
 		}
 		
 		/// <summary>

@@ -95,7 +95,7 @@ namespace IWCompEdit32
                 Result.AddIntegerParam("SIZE", this.Width/7);
                 // The text is HTML-encoded so quotes or angle brackets in it cannot end the
                 // attribute early.
-                Result.AddStringParam("VALUE", TIWBaseHTMLControl.TextToHTML(TObjectHelper.ClassType(this), Text, true, false));
+                Result.AddStringParam("VALUE", TIWBaseHTMLControl.TextToHTML(TObjectHelper.ClassType(this) as TIWBaseHTMLControl.dz, Text, true, false));
                 return Result;
             }
             catch (Exception)
@@ -253,13 +253,13 @@ namespace IWCompEdit32
         {
             get
             {
-                TIWFont Result = ((TIWBaseHTMLControl)this).get_WebFont();
+                TIWFont Result = ((TIWBaseHTMLControl)this).WebFont;
                 return Result;
             }
             
             set
             {
-                ((TIWBaseHTMLControl)this).set_WebFont(value);
+                ((TIWBaseHTMLControl)this).WebFont = value;
             }
         }
         static TIWEdit32()
@@ -564,13 +564,13 @@ namespace IWCompEdit32
         {
             get
             {
-                TIWFont Result = ((TIWBaseHTMLControl)this).get_WebFont();
+                TIWFont Result = ((TIWBaseHTMLControl)this).WebFont;
                 return Result;
             }
             
             set
             {
-                ((TIWBaseHTMLControl)this).set_WebFont(value);
+                ((TIWBaseHTMLControl)this).WebFont = value;
             }
         }
         [Browsable(true)]

@@ -6,6 +6,7 @@ namespace IWCompFlash
 	[Borland.Delphi.TUnitNameAttribute("IWCompFlash")]
 	public class TIWCustomFlash : IWCompObject.TIWCustomObject
 	{
+		protected internal IWFileReference.TIWFileReference FFlashFile;
 		protected internal IWCompFlash.TIWFlashAlign FAlign;
 		protected internal bool FAutoPlay;
 		protected internal Borland.Vcl.TColor FBGColor;

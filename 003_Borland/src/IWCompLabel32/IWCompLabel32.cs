@@ -58,7 +58,7 @@ namespace IWCompLabel32
                 // RawText skips encoding, so markup in Caption goes to the browser unchanged; the
                 // font wrapper is applied only on the encoded path.
                 if (!RawText)
-                    Result.Contents.AddTagAsObject(WebFont.FontToStringTag32(TIWBaseHTMLControl.TextToHTML(TObjectHelper.ClassType(this), Caption, true, false)), false);
+                    Result.Contents.AddTagAsObject(WebFont.FontToStringTag32(TIWBaseHTMLControl.TextToHTML(TObjectHelper.ClassType(this) as TIWBaseHTMLControl.dz, Caption, true, false)), false);
                 else
                     Result.Contents.AddText(Caption, false);
                 return Result;
@@ -94,13 +94,13 @@ namespace IWCompLabel32
         {
             get
             {
-                TIWFont Result = ((TIWBaseHTMLControl)this).get_WebFont();
+                TIWFont Result = ((TIWBaseHTMLControl)this).WebFont;
                 return Result;
             }
             
             set
             {
-                ((TIWBaseHTMLControl)this).set_WebFont(value);
+                ((TIWBaseHTMLControl)this).WebFont = value;
             }
         }
         

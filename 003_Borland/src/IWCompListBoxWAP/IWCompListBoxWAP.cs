@@ -151,7 +151,7 @@ namespace IWCompListBoxWAP
 			// of the current entry.
 			if (Editable == true)
 			{
-				Result = new IWWapTag.TIWWAPTag("select", IWMarkupLanguageTag.TIWCloseTag.Required, null, default(IWWapTag.xw));
+				Result = new IWWapTag.TIWWAPTag("select", IWMarkupLanguageTag.TIWCloseTag.cbTrue, null, default(IWWapTag.xw));
 				try
 				{
 					Result.AddStringParam("name", Name);
@@ -344,17 +344,17 @@ namespace IWCompListBoxWAP
 			TTabOrder Result = base.get_RealTabOrder();
 			return Result;
 		}
-		protected internal override bool get_ShouldRenderTabOrder()
+		protected internal override bool ShouldRenderTabOrder { get
 		{
-			bool Result = base.get_ShouldRenderTabOrder();
+			bool Result = base.ShouldRenderTabOrder;
 			return Result;
-		}
-		public override bool get_HasTabOrder()
+		} }
+		public override bool HasTabOrder { get
 		{
-			bool Result = base.get_HasTabOrder();
+			bool Result = base.HasTabOrder;
 			return Result;
-		}
-      bool IWBaseInterfaces.IIWTabOrder.HasTabOrder { get { return this.get_HasTabOrder(); } }
+		} }
+      bool IWBaseInterfaces.IIWTabOrder.HasTabOrder { get { return this.HasTabOrder; } }
   }
 
   [TUnitName("IWCompListBoxWAP")]
@@ -415,7 +415,7 @@ namespace IWCompListBoxWAP
 			Int32 stop;
 			IWMarkupLanguageTag.TIWMarkupLanguageTag VTag;
 			IWWapTag.TIWWAPTag Result = null;
-			if (AContext.PageContext.OutputTagType == TIWOutputTagType.sttWML)
+			if (AContext.PageContext.OutputTagType == IWTypes.TIWWAPOutputTagType.wotWML)
 			{
 				Result = RenderWML(AContext, TSelectControlType.sctCombobox);
 			}
@@ -762,7 +762,7 @@ namespace IWCompListBoxWAP
 			Int32 stop;
 			IWMarkupLanguageTag.TIWMarkupLanguageTag VTag;
 			IWWapTag.TIWWAPTag Result = null;
-			if (AContext.PageContext.OutputTagType == TIWOutputTagType.sttWML)
+			if (AContext.PageContext.OutputTagType == IWTypes.TIWWAPOutputTagType.wotWML)
 			{
 				Result = RenderWML(AContext, TSelectControlType.sctListbox);
 			}

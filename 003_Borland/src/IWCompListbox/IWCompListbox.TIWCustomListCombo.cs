@@ -56,7 +56,7 @@ namespace IWCompListbox
 
         protected internal void OnItemsChange(object ASender)
         {
-            set_DoRefreshControl(true);
+            DoRefreshControl = true;
             Invalidate();
         }
 
@@ -173,9 +173,9 @@ namespace IWCompListbox
                 if (AIndex < Items.Count && FItemIndex != AIndex)
                 {
                     FItemIndex = AIndex;
-                    set_DoRefreshControl(true);
+                    DoRefreshControl = true;
                     Invalidate();
-                    TIWApplication Application = IWCompListbox.Units.IWCompListbox.findApplication(this);
+                    TIWApplication Application = IWCompListbox.Units.IWCompListbox.FindApplication(this);
                     // OnChange fires from here only during callback processing, so assignments
                     // made from ordinary code do not raise it.
                     if (Application?.CallBackProcessing == true)
@@ -206,7 +206,7 @@ namespace IWCompListbox
         /// </summary>
         protected internal void SetUseSize(in bool AValue)
         {
-            set_RenderSize(AValue);
+            RenderSize = AValue;
             FUseSize = AValue;
         }
 
@@ -254,12 +254,12 @@ namespace IWCompListbox
             return Result;
         }
 
-        protected internal override bool get_ShouldRenderTabOrder()
+        protected internal override bool ShouldRenderTabOrder { get
         {
             // The tab order is rendered unless the control is non-editable and shown as a label.
             bool Result = (Editable || (!NonEditableAsLabel)) ? true : false;
             return Result;
-        }
+        } }
 
         protected internal TStringList Items
         { 
@@ -381,10 +381,10 @@ namespace IWCompListbox
         { 
             get
             {
-                TIWFont Result = base.get_WebFont();
+                TIWFont Result = base.WebFont;
                 return Result;
             }
-            set => base.set_WebFont(value);
+            set => base.WebFont = value;
         }
 
         [System.ComponentModel.Browsable(true)]
@@ -458,10 +458,10 @@ namespace IWCompListbox
         { 
             get
             {
-                TIWScriptEvents Result = base.get_ScriptEvents();
+                TIWScriptEvents Result = base.ScriptEvents;
                 return Result;
             }
-            set => base.set_ScriptEvents(value);
+            set => base.ScriptEvents = value;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]

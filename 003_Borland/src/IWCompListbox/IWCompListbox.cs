@@ -57,7 +57,7 @@ namespace IWCompListbox {
     }
 
     public partial class TIWListbox : TIWCustomListbox {
-        protected internal override void SetRequireSelection([In] bool AValue) {
+        protected internal override void SetRequireSelection(in bool AValue) {
             if (AValue) {
                 FMultiSelect = false;
             }
@@ -138,6 +138,8 @@ namespace IWGrids {
     using System.Runtime.InteropServices;
 
     public partial class TIWGridCell : Borland.Vcl.TCollectionItem {
+        protected internal IWFont.TIWFont FFont;
+        protected internal bool Disposed_;
         internal TIWCustomGrid FGrid;
         protected internal bool FDoRefreshControl;
         protected internal Borland.Vcl.TAlignment FAlignment;
@@ -334,7 +336,7 @@ namespace IWGrids {
                     Control.Visible = true;
                     lContext = new IWRenderContext.TIWComponent40Context(Control, lChildContext, 
                         AContext.PageContext);
-                    Result = ((IWBaseHTMLInterfaces.IIWBaseHTMLComponent)Control).RenderHTML(lContext);
+                    Result = Control.RenderHTML(lContext);
                     if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Control.get_Css(), "") != 0) {
                         Result.AddStringParam("CLASS", Control.get_Css());
                     }
@@ -359,7 +361,7 @@ namespace IWGrids {
                         }
                     }
                     FreeContext = !lChildContext.AddComponent(lContext, null, false);
-                    DoRefreshControl = Control.get_DoRefreshControl() ? true : DoRefreshControl;
+                    DoRefreshControl = Control.DoRefreshControl ? true : DoRefreshControl;
                     if (DoRefreshControl) {
                         Invalidate();
                     }

@@ -197,7 +197,7 @@ namespace IWCompListbox
 			}
 			// The value came from the browser, so the control does not need to be sent back to
 			// refresh it.
-			set_DoRefreshControl(false);
+			DoRefreshControl = false;
 		}
 
 		void IWBaseInterfaces.IIWInputControl.SetValue(string AValue)
@@ -268,7 +268,7 @@ namespace IWCompListbox
 						Options.AddStringParam("selected", "true");
 					}
 					Options.AddStringParam("value", RS);
-					Options.Contents.AddText(IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.@GetMetaFromObject(this) as TIWCustomListbox.@MetaTIWCustomListbox, LS), false);
+					Options.Contents.AddText(IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.@GetMetaFromObject(this) as TIWCustomListbox.qs, LS, true, false), false);
 				}
 				RenderAsyncCommonProperties(AContext, Result, IWControl.TIWAsyncCommonPropToRender.acpEnabled | IWControl.TIWAsyncCommonPropToRender.acpCSS | IWControl.TIWAsyncCommonPropToRender.acpVisible | IWControl.TIWAsyncCommonPropToRender.acpLeft | IWControl.TIWAsyncCommonPropToRender.acpTop | IWControl.TIWAsyncCommonPropToRender.acpHeight | IWControl.TIWAsyncCommonPropToRender.acpWidth | IWControl.TIWAsyncCommonPropToRender.acpZIndex | IWControl.TIWAsyncCommonPropToRender.acpHint | IWControl.TIWAsyncCommonPropToRender.acpFont | IWControl.TIWAsyncCommonPropToRender.acpAlignment);
 			}
@@ -378,7 +378,7 @@ namespace IWCompListbox
 							Options = Result.Contents.AddTag("OPTION", false);
 							Options.Add(SWSystem.iif(((ItemIndex == l) && !FMultiSelect) || (this[l] && FMultiSelect), "SELECTED", ""));
 							Options.AddStringParam("VALUE", RS);
-							Options.Contents.AddText(IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.@GetMetaFromObject(this) as TIWCustomListbox.@MetaTIWCustomListbox, LS), false);
+							Options.Contents.AddText(IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.@GetMetaFromObject(this) as TIWCustomListbox.qs, LS, true, false), false);
 						}
 					}
 					else
@@ -409,7 +409,7 @@ namespace IWCompListbox
 					Contents.BGColor = BGColor;
 					FFriendlyName = FriendlyName;
 					Contents.ExtraTagParams.Assign(ExtraTagParams);
-					Contents.get_ScriptEvents().Assign(ScriptEvents);
+					Contents.ScriptEvents.Assign(ScriptEvents);
 					Contents.Width = Width;
 					Contents.Height = Height;
 					Contents.Caption = "";
@@ -419,11 +419,11 @@ namespace IWCompListbox
 						{
 							// With item values, the label shows the part after "=" for the
 							// selected item.
-							Contents.Caption = IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.@GetMetaFromObject(Contents) as IWCompLabel.TIWLabel.@MetaTIWLabel, Items.get_Values(Items.get_Names(ItemIndex)));
+							Contents.Caption = IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.@GetMetaFromObject(Contents) as IWCompLabel.TIWCustomLabel.ns, Items.get_Values(Items.get_Names(ItemIndex)), true, false);
 						}
 						else
 						{
-							Contents.Caption = IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.@GetMetaFromObject(Contents) as IWCompLabel.TIWLabel.@MetaTIWLabel, Items.get_Strings(ItemIndex));
+							Contents.Caption = IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.@GetMetaFromObject(Contents) as IWCompLabel.TIWCustomLabel.ns, Items.get_Strings(ItemIndex), true, false);
 						}
 					}
 					Result = Contents.RenderHTML(AContext);

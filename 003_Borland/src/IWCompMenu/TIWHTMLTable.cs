@@ -46,7 +46,7 @@ namespace IWCompMenu
 			((TStrings)FIWMenu.FMenuItems).set_Strings(((TStrings)FIWMenu.FMenuItems).IndexOfObject(FMenuItem), FIWMenu.HTMLName + "_submenu" + SysUtils.IntToStr(((TStrings)FIWMenu.FMenuItems).IndexOfObject(FMenuItem)));
 			if (menuStyle is TIWMainMenuStyle)
 			{
-				AddStringParam("class", FIWMenu.Css);
+				AddStringParam("class", FIWMenu.get_Css());
 			}
 			else
 			{

@@ -124,7 +124,7 @@ namespace IWCompMenu
 			
 			// RenderSize is true only when the container lays controls out with the form layout
 			// manager. It is recomputed on every render.
-			set_RenderSize((AContext.ContainerContext.LayoutManager is IWLayoutMgrForm.TIWLayoutMgrForm));
+			RenderSize = (AContext.ContainerContext.LayoutManager is IWLayoutMgrForm.TIWLayoutMgrForm);
 			
 			// With no attached menu, or a menu with no items, nothing is emitted and the method
 			// returns null (Div is never created).
@@ -148,7 +148,7 @@ namespace IWCompMenu
 					result.Contents.AddText(".MenuContainer {", false);
 					// The menu is lifted 100 above the control's own z-index, so ZIndex 5 writes
 					// "z-index: 105".
-					result.Contents.AddText("  z-index: " + Borland.Vcl.Units.SysUtils.IntToStr(base.get_ZIndex() + 100) + ";", false);
+					result.Contents.AddText("  z-index: " + Borland.Vcl.Units.SysUtils.IntToStr(base.ZIndex + 100) + ";", false);
 					result.Contents.AddText(Font.FontToStringStyle(AContext.Browser, null), false);
 					// A colour equal to this fromTColor value falls back to the fixed grey in the
 					// else branch. Every style block below uses the same test.
@@ -172,7 +172,7 @@ namespace IWCompMenu
 				if (Borland.Vcl.Units.SysUtils.Trim(this.MainMenuStyle.SelectedMenuCss) == "" || Borland.Vcl.Units.SysUtils.Trim(this.MainMenuStyle.SelectedMenuCss) == "MenuSelectedItem")
 				{
 					result.Contents.AddText(".MenuSelectedItem {", false);
-					result.Contents.AddText("  z-index: " + Borland.Vcl.Units.SysUtils.IntToStr(base.get_ZIndex() + 100) + ";", false);
+					result.Contents.AddText("  z-index: " + Borland.Vcl.Units.SysUtils.IntToStr(base.ZIndex + 100) + ";", false);
 					result.Contents.AddText(SelectedItemFont.FontToStringStyle(AContext.Browser, null), false);
 					if (this.MainMenuStyle.SelectedItemBGColor != IWColor.Units.IWColor.fromTColor((Borland.Vcl.TColor)536870911))
 					{
@@ -191,7 +191,7 @@ namespace IWCompMenu
 				if (Borland.Vcl.Units.SysUtils.Trim(this.MainMenuStyle.Css) == "" || Borland.Vcl.Units.SysUtils.Trim(this.MainMenuStyle.Css) == "MenuMainItem")
 				{
 					result.Contents.AddText(".MenuMainItem {", false);
-					result.Contents.AddText("  z-index: " + Borland.Vcl.Units.SysUtils.IntToStr(base.get_ZIndex() + 100) + ";", false);
+					result.Contents.AddText("  z-index: " + Borland.Vcl.Units.SysUtils.IntToStr(base.ZIndex + 100) + ";", false);
 					result.Contents.AddText(MainItemFont.FontToStringStyle(AContext.Browser, null), false);
 					if (this.MainMenuStyle.ItemBGColor != IWColor.Units.IWColor.fromTColor((Borland.Vcl.TColor)536870911))
 					{
@@ -213,7 +213,7 @@ namespace IWCompMenu
 				{
 					result.Contents.AddText(".MenuDisabledItem {", false);
 					result.Contents.AddText("  text-align: left;", false);
-					result.Contents.AddText("  z-index: " + Borland.Vcl.Units.SysUtils.IntToStr(base.get_ZIndex() + 100) + ";", false);
+					result.Contents.AddText("  z-index: " + Borland.Vcl.Units.SysUtils.IntToStr(base.ZIndex + 100) + ";", false);
 					result.Contents.AddText(MainDItemFont.FontToStringStyle(AContext.Browser, null), false);
 					if (this.MainMenuStyle.DisabledItemBGColor != IWColor.Units.IWColor.fromTColor((Borland.Vcl.TColor)536870911))
 					{
@@ -230,7 +230,7 @@ namespace IWCompMenu
 				if (Borland.Vcl.Units.SysUtils.Trim(this.SubMenuCss) == "" || Borland.Vcl.Units.SysUtils.Trim(this.SubMenuCss) == "MenuSubContainer")
 				{
 					result.Contents.AddText(".MenuSubContainer {", false);
-					result.Contents.AddText("  z-index: " + Borland.Vcl.Units.SysUtils.IntToStr(base.get_ZIndex() + 100) + ";", false);
+					result.Contents.AddText("  z-index: " + Borland.Vcl.Units.SysUtils.IntToStr(base.ZIndex + 100) + ";", false);
 					if (this.SubMenuStyle.ItemBGColor != IWColor.Units.IWColor.fromTColor((Borland.Vcl.TColor)536870911))
 					{
 						result.Contents.AddText("  background-color:" + IWColor.Units.IWColor.ColorToRGBString(this.SubMenuStyle.ItemBGColor) + ";", false);
@@ -252,7 +252,7 @@ namespace IWCompMenu
 				if (Borland.Vcl.Units.SysUtils.Trim(this.SubMenuStyle.SelectedMenuCss) == "" || Borland.Vcl.Units.SysUtils.Trim(this.SubMenuStyle.SelectedMenuCss) == "MenuSubSelectedItem")
 				{
 					result.Contents.AddText(".MenuSubSelectedItem {", false);
-					result.Contents.AddText("  z-index: " + Borland.Vcl.Units.SysUtils.IntToStr(base.get_ZIndex() + 100) + ";", false);
+					result.Contents.AddText("  z-index: " + Borland.Vcl.Units.SysUtils.IntToStr(base.ZIndex + 100) + ";", false);
 					if (this.SubMenuStyle.SelectedItemBGColor != IWColor.Units.IWColor.fromTColor((Borland.Vcl.TColor)536870911))
 					{
 						result.Contents.AddText("  background-color:" + IWColor.Units.IWColor.ColorToRGBString(this.SubMenuStyle.SelectedItemBGColor) + ";", false);
@@ -271,7 +271,7 @@ namespace IWCompMenu
 				if (Borland.Vcl.Units.SysUtils.Trim(this.SubMenuStyle.Css) == "" || Borland.Vcl.Units.SysUtils.Trim(this.SubMenuStyle.Css) == "MenuSubItem")
 				{
 					result.Contents.AddText(".MenuSubItem {", false);
-					result.Contents.AddText("  z-index: " + Borland.Vcl.Units.SysUtils.IntToStr(base.get_ZIndex() + 100) + ";", false);
+					result.Contents.AddText("  z-index: " + Borland.Vcl.Units.SysUtils.IntToStr(base.ZIndex + 100) + ";", false);
 					if (this.SubMenuStyle.ItemBGColor != IWColor.Units.IWColor.fromTColor((Borland.Vcl.TColor)536870911))
 					{
 						result.Contents.AddText("  background-color:" + IWColor.Units.IWColor.ColorToRGBString(this.SubMenuStyle.ItemBGColor) + ";", false);
@@ -293,7 +293,7 @@ namespace IWCompMenu
 				{
 					result.Contents.AddText(".MenuSubDisabledItem {", false);
 					result.Contents.AddText("  text-align: left;", false);
-					result.Contents.AddText("  z-index: " + Borland.Vcl.Units.SysUtils.IntToStr(base.get_ZIndex() + 100) + ";", false);
+					result.Contents.AddText("  z-index: " + Borland.Vcl.Units.SysUtils.IntToStr(base.ZIndex + 100) + ";", false);
 					if (this.SubMenuStyle.DisabledItemBGColor != IWColor.Units.IWColor.fromTColor((Borland.Vcl.TColor)536870911))
 					{
 						result.Contents.AddText("  background-color:" + IWColor.Units.IWColor.ColorToRGBString(this.SubMenuStyle.DisabledItemBGColor) + ";", false);
@@ -304,7 +304,7 @@ namespace IWCompMenu
 					this.SubMenuStyle.DisabledMenuCss = "MenuSubDisabledItem";
 				}
 
-				Div = new IWHTMLTag.TIWHTMLTag("", (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, IWMarkupLanguageTag.TIWMarkupLanguageTag.TClosingTag.ctDefault);
+				Div = new IWHTMLTag.TIWHTMLTag("", (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, default(IWMarkupLanguageTag.xm));
 				try
 				{
 					// The main style is copied so generateMenu works on a private instance. The

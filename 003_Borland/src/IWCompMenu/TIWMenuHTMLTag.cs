@@ -49,7 +49,7 @@ namespace IWCompMenu {
       FIWMenu.FMenuItems.set_Strings(FIWMenu.FMenuItems.IndexOfObject(FMenuItem), string.Concat(FIWMenu.HTMLName, string.Intern("Span"), Borland.Vcl.Units.SysUtils.IntToStr(FIWMenu.FMenuItems.IndexOfObject(FMenuItem)), string.Intern("diva")));
       FIWMenu.FMenuItems.set_Strings(FIWMenu.FMenuItems.IndexOfObject(FMenuItem), string.Concat(FIWMenu.HTMLName, string.Intern("Div"), Borland.Vcl.Units.SysUtils.IntToStr(FIWMenu.FMenuItems.IndexOfObject(FMenuItem))));
       if(menuStyle is TIWMainMenuStyle) {
-        AddStringParam(string.Intern("class"), FIWMenu.Css);
+        AddStringParam(string.Intern("class"), FIWMenu.get_Css());
       }
       else {
         AddStringParam(string.Intern("class"), FIWMenu.SubMenuCss);

@@ -19,6 +19,9 @@ namespace IWCompOrderedListbox
 	[TUnitNameAttribute("IWCompOrderedListbox")]
 	public partial class TIWOrderedListbox : TIWCustomControl, IIWSubmitControl, IIWInputControl
 	{
+		protected internal TIWFont FItemsFont;
+		protected internal TIWFont FCaptionFont;
+		protected internal TIWFont FButtonsFont;
 		internal string FSubmitParam;
 		internal int FButtonWidth;
 		internal TStringList FItems;
@@ -217,7 +220,7 @@ namespace IWCompOrderedListbox
 				if (AIndex < ((TStrings)Items).Count && FItemIndex != AIndex)
 				{
 					FItemIndex = AIndex;
-					set_DoRefreshControl(true);
+					DoRefreshControl = true;
 					Invalidate();
 				}
 			}

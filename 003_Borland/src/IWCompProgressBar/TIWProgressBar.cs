@@ -167,12 +167,12 @@ namespace IWCompProgressBar
 			get
 			{
 				Borland.Vcl.TColor __result;
-				__result = base.get_WebColor();
+				__result = base.WebColor;
 				return __result;
 			}
 			set
 			{
-				base.set_WebColor(value);
+				base.WebColor = value;
 			}
 		}
 		
@@ -182,12 +182,12 @@ namespace IWCompProgressBar
 			get
 			{
 				IWFont.TIWFont __result;
-				__result = base.get_WebFont();
+				__result = base.WebFont;
 				return __result;
 			}
 			set
 			{
-				base.set_WebFont(value);
+				base.WebFont = value;
 			}
 		}
 		

@@ -125,7 +125,7 @@ namespace IWCompRadioButton
 		{
 			// The asynchronous update sends only the caption and common visual properties. Checked
 			// and Value are not included.
-			IWXMLTag.TIWXMLTag result = new IWXMLTag.TIWXMLTag("control", (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, IWMarkupLanguageTag.TIWMarkupLanguageTag.TClosingTag.cbAuto);
+			IWXMLTag.TIWXMLTag result = new IWXMLTag.TIWXMLTag("control", (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, default(IWMarkupLanguageTag.xm));
 			try
 			{
 				result.AddStringParam("id", HTMLName);
@@ -145,7 +145,7 @@ namespace IWCompRadioButton
 		public override IWHTMLTag.TIWHTMLTag RenderHTML(IWRenderContext.TIWBaseHTMLComponentContext AContext)
 		{
 			IWHTMLTag.TIWHTMLTag inputTag, captionTag;
-			IWHTMLTag.TIWHTMLTag result = new IWHTMLTag.TIWHTMLTag("SPAN", (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, IWMarkupLanguageTag.TIWMarkupLanguageTag.TClosingTag.cbAuto);
+			IWHTMLTag.TIWHTMLTag result = new IWHTMLTag.TIWHTMLTag("SPAN", (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, default(IWMarkupLanguageTag.xm));
 			try
 			{
 				result.AddStringParam("ID", HTMLName);
@@ -299,11 +299,11 @@ namespace IWCompRadioButton
 		{
 			get
 			{
-				return base.get_WebFont();
+				return base.WebFont;
 			}
 			set
 			{
-				base.set_WebFont(value);
+				base.WebFont = value;
 			}
 		}
 
@@ -312,11 +312,11 @@ namespace IWCompRadioButton
 		{
 			get
 			{
-				return base.get_ScriptEvents();
+				return base.ScriptEvents;
 			}
 			set
 			{
-				base.set_ScriptEvents(value);
+				base.ScriptEvents = value;
 			}
 		}
 

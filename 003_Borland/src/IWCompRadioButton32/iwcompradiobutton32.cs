@@ -66,8 +66,8 @@ namespace IWCompRadioButton32 {
         }
 
         [Browsable(true)] public TIWFont WebFont {
-            get { return base.get_WebFont(); }
-            set { base.set_WebFont(value); }
+            get { return base.WebFont; }
+            set { base.WebFont = value; }
         }
 
         protected internal string FValue;

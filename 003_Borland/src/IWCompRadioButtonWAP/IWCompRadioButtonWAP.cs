@@ -80,7 +80,7 @@ namespace IWCompRadioButtonWAP
 				try
 				{
 					Result.AddStringParam("type", "radio");
-					Result.AddStringParam("title", TextToXHTMLMP(Caption, true, false));
+					Result.AddStringParam("title", TextToXHTMLMP(Borland.Delphi.Units.System.GetMetaFromObject(this) as IWBaseWAPControl.TIWBaseWAPControl.va, Caption, true, false));
 					Result.AddStringParam("name", Name);
 					// Adds a raw checked="checked" attribute only when the button is checked, and
 					// an empty string when it is not.

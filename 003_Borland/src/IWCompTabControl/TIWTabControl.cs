@@ -3,6 +3,8 @@ namespace IWCompTabControl
 	[Borland.Delphi.TUnitNameAttribute("IWCompTabControl")]
 	public partial class TIWTabControl : IWRegion.TIWCustomRegion, IWBaseInterfaces.IIWInputControl, IWBaseInterfaces.IIWSubmitControl
 	{
+		protected internal IWFont.TIWFont FActiveTabFont;
+		protected internal IWFont.TIWFont FInactiveTabFont;
 		protected internal System.String FSubmitParam = null;
 		protected internal Borland.Vcl.TNotifyEvent FOnChange = null;
 		protected internal IWControl.TIWAsyncEvent FOnAsyncChange = null;
@@ -74,7 +76,7 @@ namespace IWCompTabControl
 			{
 				J_ = 0;
 			}
-			span = new IWHTMLTag.TIWHTMLTag("div", null, IWMarkupLanguageTag.TIWMarkupLanguageTag.TTagType.tpStart);
+			span = new IWHTMLTag.TIWHTMLTag("div", null, default(IWMarkupLanguageTag.xm));
 			span.AddStringParam("style", "z-index:1;white-space:nowrap;overflow:hidden;height:" + Borland.Vcl.Units.SysUtils.IntToStr(IWCompTabControl.Units.IWCompTabControl.TAB_ROW_HEIGHT) + ";margin-top: 0;");
 			Result.Contents.AddTagAsObject(span, false);
 			// AIndex is the parameter of the init function built below, so the selected tab is set
@@ -84,13 +86,13 @@ namespace IWCompTabControl
 			// the page script can read them when switching tabs, instead of the server rendering
 			// each tab's style.
 			tabStyle = FActiveTabFont.FontToStringStyle(AContext.Browser, null) + "background-color:" + IWColor.Units.IWColor.ColorToRGBString(FActiveTabColor) + ";cursor: pointer; height: 20px; padding: 3px;";
-			activeStyleInputTag = new IWHTMLTag.TIWHTMLTag("input", null, IWMarkupLanguageTag.TIWMarkupLanguageTag.TTagType.tpStart);
+			activeStyleInputTag = new IWHTMLTag.TIWHTMLTag("input", null, default(IWMarkupLanguageTag.xm));
 			activeStyleInputTag.AddStringParam("type", "hidden");
 			activeStyleInputTag.AddStringParam("id", "STYLEHOLDER_" + HTMLName + "_ACTIVE");
 			activeStyleInputTag.AddStringParam("style", tabStyle);
 			span.Contents.AddTagAsObject(activeStyleInputTag, false);
 			tabStyle = FInactiveTabFont.FontToStringStyle(AContext.Browser, null) + "background-color:" + IWColor.Units.IWColor.ColorToRGBString(FInactiveTabColor) + ";cursor: pointer; height: 20px; padding: 3px;";
-			extraSpan = new IWHTMLTag.TIWHTMLTag("input", null, IWMarkupLanguageTag.TIWMarkupLanguageTag.TTagType.tpStart);
+			extraSpan = new IWHTMLTag.TIWHTMLTag("input", null, default(IWMarkupLanguageTag.xm));
 			extraSpan.AddStringParam("type", "hidden");
 			extraSpan.AddStringParam("id", "STYLEHOLDER_" + HTMLName + "_INACTIVE");
 			extraSpan.AddStringParam("style", tabStyle);
@@ -103,7 +105,7 @@ namespace IWCompTabControl
 				if (((IWRegion.TIWCustomRegion) APage).Visible)
 				{
 					pagename = "PAGETITLE_" + APage.HTMLName;
-					titleSpan = new IWHTMLTag.TIWHTMLTag("span", null, IWMarkupLanguageTag.TIWMarkupLanguageTag.TTagType.tpStart);
+					titleSpan = new IWHTMLTag.TIWHTMLTag("span", null, default(IWMarkupLanguageTag.xm));
 					titleSpan.AddStringParam("id", pagename);
 					titleSpan.AddStringParam("style", "margin-top: 0;");
 					titleSpan.Contents.AddText(APage.Title, false);
@@ -168,7 +170,7 @@ namespace IWCompTabControl
 			WebColor = IWColor.Units.IWColor.fromTColor((Borland.Vcl.TColor) 0xc0c0c0);
 			FActiveTabFont = new IWFont.TIWFont();
 			FActiveTabFont.Color = IWColor.Units.IWColor.fromTColor((Borland.Vcl.TColor) 0xffffff);
-			FActiveTabFont.Style = Borland.Vcl.TFontStyles.Bold;
+			FActiveTabFont.Style = Borland.Vcl.TFontStyles.fsBold;
 			FActiveTabFont.FontFamily = "sans-serif";
 			FActiveTabColor = IWColor.Units.IWColor.fromTColor((Borland.Vcl.TColor) 0xa9a9a9);
 			FInactiveTabFont = new IWFont.TIWFont();
@@ -657,12 +659,12 @@ namespace IWCompTabControl
 			get
 			{
 				Borland.Vcl.TStringList Result = null;
-				Result = base.ExtraTagParams;
+				Result = base.get_ExtraTagParams();
 				return Result;
 			}
 			set
 			{
-				base.ExtraTagParams = value;
+				base.set_ExtraTagParams(value);
 			}
 		}
 		[System.ComponentModel.Browsable(true)]

@@ -43,12 +43,12 @@ namespace IWCompText
     {
       get
       {
-        IWFont.TIWFont result = base.get_WebFont();
+        IWFont.TIWFont result = base.WebFont;
         return result;
       }
       set
       {
-        base.set_WebFont(value);
+        base.WebFont = value;
       }
     }
 
@@ -100,12 +100,12 @@ namespace IWCompText
     {
       get
       {
-        bool result = base.get_UseFrame();
+        bool result = base.UseFrame;
         return result;
       }
       set
       {
-        base.set_UseFrame(value);
+        base.UseFrame = value;
       }
     }
 
@@ -144,7 +144,7 @@ namespace IWCompText
     protected internal bool FWantReturns;
     protected internal void OnItemsChange(object ASender)
     {
-      this.set_DoRefreshControl(true);
+      this.DoRefreshControl = true;
       ((IWControl.TIWCustomControl)this).Invalidate();
     }
 
@@ -178,8 +178,8 @@ namespace IWCompText
       // 536870911 acts as the "no colour" marker: while BGColor holds it, no background-color
       // style is emitted.
       this.BGColor = IWColor.Units.IWColor.fromTColor((TColor)536870911);
-      ((TWinControl)this).Height = 121;
-      ((TWinControl)this).Width = 121;
+      ((TControl)this).Height = 121;
+      ((TControl)this).Width = 121;
       // Lines is created after base.InitControl, so its change handler can mark the control for
       // refresh.
       this.FLines = new TStringList();
@@ -312,11 +312,11 @@ namespace IWCompText
     /// <summary>
     /// Text controls are never given a tab stop.
     /// </summary>
-    public override bool get_HasTabOrder()
+    public override bool HasTabOrder { get
     {
       bool result = false;
       return result;
-    }
+    } }
 
     public virtual void Clear()
     {

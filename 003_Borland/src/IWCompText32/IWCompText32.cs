@@ -123,7 +123,7 @@ namespace IWCompText32
 		public override IWHTMLTag.TIWHTMLTag RenderHTML(TIWBaseHTMLComponentContext AContext)
 		{
 			IWHTMLTag.TIWHTMLTag result;
-			result = new IWHTMLTag.TIWHTMLTag("DIV", null, IWMarkupLanguageTag.TIWMarkupLanguageTag.ClosingTag.None);
+			result = new IWHTMLTag.TIWHTMLTag("DIV", null, default(IWMarkupLanguageTag.xm));
 			try
 			{
 				string ALines;
@@ -197,12 +197,12 @@ namespace IWCompText32
 			get
 			{
 				IWFont.TIWFont result;
-				result = base.get_WebFont();
+				result = base.WebFont;
 				return result;
 			}
 			set
 			{
-				base.set_WebFont(value);
+				base.WebFont = value;
 			}
 		}
 

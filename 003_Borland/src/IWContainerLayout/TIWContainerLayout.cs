@@ -14,6 +14,8 @@ namespace IWContainerLayout
 	[Borland.Delphi.TUnitName("IWContainerLayout")]
 	public partial class TIWContainerLayout : IWBaseContainerLayout.TIWBaseContainerLayout
 	{
+		protected internal bool FAllowFrames;
+		protected internal IWContainerLayout.TIWLayoutType FLayoutType;
 		protected internal void SetAllowFrames(bool AValue)
 		{
 			FAllowFrames = AValue;
@@ -29,7 +31,7 @@ namespace IWContainerLayout
 		{
 			string _Result = default(string);
 			// With internal files or a DLL build, a version suffix is appended to the script URL.
-			if (IWGlobal.Units.IWGlobal.GServerController.UseInternalFiles || IWGlobal.Units.IWGlobal.GAppType == IWGlobal.Units.IWGlobal.TAppType.apDLL)
+			if (IWGlobal.Units.IWGlobal.GServerController.UseInternalFiles || IWGlobal.Units.IWGlobal.GAppType == global::IWGlobal.TIWAppType.atISAPI)
 			{
 				_Result = "<script type=\"text/javascript\" src=\"" + APageContext.WebApplication.InternalURLBase + "/js/IWPreScript.js_" + "9.0.42" + "\"></script>" + IWUtils.Units.IWUtils.DebugEOL;
 			}
@@ -232,7 +234,7 @@ namespace IWContainerLayout
 								// that are visible, or invisible while the container renders
 								// invisibles. Controls without the base control interface skip the
 								// visibility test.
-								if (IWBaseInterfaces.Units.IWBaseInterfaces.InputInterface(AControl.InterfaceInstance()).ControlEncode == IWBaseHTMLInterfaces.Units.IWBaseHTMLInterfaces.TIWBaseHTMLControlEncode.nbEncoded)
+								if (IWBaseInterfaces.Units.IWBaseInterfaces.InputInterface(AControl.InterfaceInstance()).ControlEncode == IWTypes.TIWControlEncode.ceMPFormData)
 								{
 									while (vIds.Count > 0)
 									{
@@ -244,7 +246,7 @@ namespace IWContainerLayout
 						}
 						else
 						{
-							if (IWBaseInterfaces.Units.IWBaseInterfaces.InputInterface(AControl.InterfaceInstance()).ControlEncode == IWBaseHTMLInterfaces.Units.IWBaseHTMLInterfaces.TIWBaseHTMLControlEncode.nbEncoded)
+							if (IWBaseInterfaces.Units.IWBaseInterfaces.InputInterface(AControl.InterfaceInstance()).ControlEncode == IWTypes.TIWControlEncode.ceMPFormData)
 							{
 								while (vIds.Count > 0)
 								{

@@ -169,8 +169,8 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
       // redraw.
       if(Editable!=aValue)
       {
-         base.set_Editable(aValue);
-         set_DoRefreshControl(true);
+         base.Editable = aValue;
+         DoRefreshControl = true;
       }
    }
 
@@ -242,24 +242,24 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
 
    protected internal TIWAsyncEvent FOnAsyncUnLoad;
 
-   protected internal bool get_UseFrame()
+   protected internal bool UseFrame { get
    {
       /*bool*/var Result = FUseFrame;
       return Result;
    }
 
-   protected internal void set_UseFrame(bool AValue)
+   set
    {
       // The OR keeps a refresh that is already pending. Setting the same value never clears the
       // flag.
-      set_DoRefreshControl(FUseFrame!=AValue || get_DoRefreshControl());
-      FUseFrame = AValue;
-   }
+      DoRefreshControl = FUseFrame!=value || DoRefreshControl;
+      FUseFrame = value;
+   } }
 
    // TIWHTMLControl
    protected internal override bool RequiresRefresh()
    {
-      /*bool*/var Result = get_DoRefreshControl();
+      /*bool*/var Result = DoRefreshControl;
       return Result;
    }
 
@@ -341,7 +341,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
    {
       // With RenderSize off, only the height and width bits are cleared from the flag set. The
       // default set thus loses acpHeight and acpWidth and keeps the other nine flags.
-      if(!get_RenderSize())
+      if(!RenderSize)
          // ignore size properties to render
          APropToRender = (TIWAsyncCommonPropToRender)((ushort)(((ushort)APropToRender)&~(ushort)(TIWAsyncCommonPropToRender.acpHeight|TIWAsyncCommonPropToRender.acpWidth)));
       HTMLControlImplementation().RenderAsyncCommonProperties(AComponentContext, aTag, APropToRender);
@@ -355,7 +355,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
          // The frame border width is sent to the client object only under a form layout manager.
          // The emitted script checks that the client object exists, e.g. "if (EDIT1IWCL) {
          // EDIT1IWCL.BorderWidthPixels = ...; }".
-         if(get_UseFrame() && AComponentContext.ContainerContext.LayoutManager is TIWLayoutMgrForm)
+         if(UseFrame && AComponentContext.ContainerContext.LayoutManager is TIWLayoutMgrForm)
          {
             TIWPageContext40 LPageContext = AComponentContext.PageContext as TIWPageContext40;
             LPageContext.AddToIWCLInitProc("if ("+HTMLName+"IWCL) {");
@@ -628,7 +628,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
          if(!string.IsNullOrEmpty(Confirmation))
          {
             Result = 
-               "if (window.confirm('"+TextToJSStringLiteral(this, Confirmation)+"')) {"+
+               "if (window.confirm('"+TextToJSStringLiteral(Borland.Delphi.Units.System.GetMetaFromObject(this) as TIWBaseHTMLControl.dz, Confirmation)+"')) {"+
                   Result+
                "}";
          }
@@ -637,12 +637,12 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
          if(AAlwaysReturnsFalse)
             Result = "SubmitClickConfirm('"+SWSystem.Units.SWSystem.iif(string.IsNullOrEmpty(AName), HTMLName, AName)+"','"+AParam+"'"+
                ", "+ SWSystem.Units.SWSystem.iif(DoSubmitValidation, "true", "false")+
-               ", '"+TextToJSStringLiteral(this, Confirmation)+"'"+
+               ", '"+TextToJSStringLiteral(Borland.Delphi.Units.System.GetMetaFromObject(this) as TIWBaseHTMLControl.dz, Confirmation)+"'"+
                ");return false;";
          else
             Result = "return SubmitClickConfirm('"+SWSystem.Units.SWSystem.iif(string.IsNullOrEmpty(AName), HTMLName, AName)+"','"+AParam+"'"+
                ", "+ SWSystem.Units.SWSystem.iif(DoSubmitValidation, "true", "false")+
-               ", '"+TextToJSStringLiteral(this, Confirmation)+"'"+
+               ", '"+TextToJSStringLiteral(Borland.Delphi.Units.System.GetMetaFromObject(this) as TIWBaseHTMLControl.dz, Confirmation)+"'"+
                ");";
       return Result;
    }
@@ -668,7 +668,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
             TIWScriptEvents LScriptEvents = new TIWScriptEvents(null);
             try
             {
-               LScriptEvents.Assign(get_ScriptEvents());
+               LScriptEvents.Assign(ScriptEvents);
                LScriptEvents.HookEvent("OnClick", SubmitHandler(LParams));
                if(!IsDesignMode)
                   Result.AddStringParam("OnClick", LScriptEvents.get_Values("OnClick"));
@@ -687,7 +687,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
                else
                   Result.AddStringParam("OnClick", SubmitHandler(LParams));
          HintEvents(Result);
-         Result.Contents.AddText(AHTML);
+         Result.Contents.AddText(AHTML, false);
       }
       catch (Exception LException) {
          object tempVar2 = Result;
@@ -713,9 +713,9 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
    {
       base.InitControl();
       ControlEncode = TIWControlEncode.ceNone;
-      set_Width(24);
-      set_Height(24);
-      set_Visible(true);
+      Width = 24;
+      Height = 24;
+      Visible = true;
       FConfirmation = "";
       FStatusText = "";
       FDoSubmitValidation = true;
@@ -770,13 +770,13 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
    protected internal override void ColorChanged()
    {
       base.ColorChanged();
-      set_DoRefreshControl(true);
+      DoRefreshControl = true;
    }
 
    protected internal override void TextChangedNotification()
    {
       base.TextChangedNotification();
-      set_DoRefreshControl(true);
+      DoRefreshControl = true;
    }
 
    protected internal override int get_HTMLWidth()
@@ -861,7 +861,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
    public override void Invalidate()
    {
       base.Invalidate();
-      set_DoRefreshControl(true);
+      DoRefreshControl = true;
    }
 
    // TIWControl
@@ -880,17 +880,17 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
          ATop = (Parent as TIWCustomRegion).BorderOptions.PixelWidth;
       // The bounds are compared after clamping. A pending refresh is kept by the OR, so an
       // unchanged call never clears it.
-      set_DoRefreshControl(ALeft!=Left
+      DoRefreshControl = ALeft!=Left
          || ATop!=Top
          || AWidth!=Width
          || AHeight!=Height
-      || get_DoRefreshControl());
+      || DoRefreshControl;
       base.SetBounds(ALeft, ATop  , AWidth, AHeight);
    }
 
    public void RepaintControl()
    {
-      set_DoRefreshControl(true);
+      DoRefreshControl = true;
    }
 
    // TIWHTMLControl
@@ -926,16 +926,16 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
       }
    }
 
-   public bool get_DoRefreshControl()
+   public bool DoRefreshControl { get
    {
       /*bool*/var Result = FDoRefreshControl;
       return Result;
    }
 
-   public void set_DoRefreshControl(bool AValue)
+   set
    {
-      FDoRefreshControl = AValue;
-   }
+      FDoRefreshControl = value;
+   } }
 
    public bool get_Clip()
    {
@@ -943,27 +943,27 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
       return Result;
    }
 
-   public TIWCursor get_WebCursor()
+   public TIWCursor WebCursor { get
    {
       /*TIWCursor*/var Result = HTMLControlImplementation().GetCursor();
       return Result;
    }
 
-   public void set_WebCursor(TIWCursor AValue)
+   set
    {
-      HTMLControlImplementation().SetCursor(AValue);
-   }
+      HTMLControlImplementation().SetCursor(value);
+   } }
 
-   public TIWScriptEvents get_ScriptEvents()
+   public TIWScriptEvents ScriptEvents { get
    {
       /*TIWScriptEvents*/var Result = HTMLControlImplementation().FScriptEvents;
       return Result;
    }
 
-   public void set_ScriptEvents(TIWScriptEvents Value)
+   set
    {
-      HTMLControlImplementation().SetScriptEvents(Value);
-   }
+      HTMLControlImplementation().SetScriptEvents(value);
+   } }
 
    public string get_SkinId()
    {
@@ -978,27 +978,27 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
 
    /*PUBLISHED*/
 
-   public TColor get_WebColor()
+   public TColor WebColor { get
    {
       /*TColor*/var Result = base.get_WebColor();
       return Result;
    }
 
-   public void set_WebColor( TColor Value)
+   set
    {
-      base.set_WebColor(Value);
-   }
+      base.set_WebColor(value);
+   } }
 
-   public TIWFont get_WebFont()
+   public TIWFont WebFont { get
    {
-      /*TIWFont*/var Result = base.get_WebFont();
+      /*TIWFont*/var Result = base.WebFont;
       return Result;
    }
 
-   public void set_WebFont( TIWFont AValue)
+   set
    {
-      base.set_WebFont(AValue);
-   }
+      base.WebFont = value;
+   } }
 
    [Browsable(false)]
    public string FriendlyName
@@ -1486,45 +1486,46 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
       }
    }
 
-   public override void set_Visible( bool Value)
+   public override bool Visible { get { return base.Visible; } set
    {
+      bool Value = value;
       // Visibility is compared before base.set_Visible changes it, so the flag sees the old value.
-      set_DoRefreshControl(Value!=Visible
-      || get_DoRefreshControl());
+      DoRefreshControl = Value!=Visible
+      || DoRefreshControl;
       base.Visible = Value;
-   }
-   public int get_ZIndex()
+   } }
+   public int ZIndex { get
    {
       /*int*/var Result = HTMLControlImplementation().FZIndex;
       return Result;
    }
 
-   public void set_ZIndex( int AValue)
+   set
    {
-      HTMLControlImplementation().FZIndex = AValue;
-   }
+      HTMLControlImplementation().FZIndex = value;
+   } }
 
-   public bool get_RenderSize()
+   public bool RenderSize { get
    {
       /*bool*/var Result = get_StyleRenderOptions().RenderSize;
       return Result;
    }
 
-   public void set_RenderSize(bool AValue)
+   set
    {
       // The change test reads the implementation's FRenderSize, while the getter reads
       // StyleRenderOptions. Both are set together here so they stay equal.
-      if(HTMLControlImplementation().FRenderSize!=AValue)
+      if(HTMLControlImplementation().FRenderSize!=value)
       {
-         HTMLControlImplementation().FRenderSize = AValue;
-         get_StyleRenderOptions().RenderSize = AValue;
+         HTMLControlImplementation().FRenderSize = value;
+         get_StyleRenderOptions().RenderSize = value;
          Invalidate();
       }
-   }
+   } }
 
    public void setRenderSize(bool AValue)
    {
-      set_RenderSize(AValue);
+      RenderSize = AValue;
    }
 
    public void setStyleRenderOptions(TIWStyleRenderOptions AValue)
@@ -1546,7 +1547,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
          // afterwards brings FRenderSize in line with the copied options.
          HTMLControlImplementation().FStyleRenderOptions.Assign(AValue);
          Invalidate();
-         set_RenderSize(HTMLControlImplementation().FStyleRenderOptions.RenderSize);
+         RenderSize = HTMLControlImplementation().FStyleRenderOptions.RenderSize;
       }
    }
 
@@ -1765,7 +1766,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
 
    protected internal string get_ComponentName()
    {
-      /*string*/var Result = base.get_ComponentName();
+      /*string*/var Result = base.ComponentName;
       return Result;
    }
    private static string FindFileControlName(Component AComponent)
@@ -1845,12 +1846,12 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
             }
       return Result;
    }
-    TIWCursor IWHTML40Interfaces.IIWHTML40Control.WebCursor { get { return this.get_WebCursor(); } set { this.set_WebCursor(value); } }
-    TIWScriptEvents IWHTML40Interfaces.IIWHTML40Control.ScriptEvents { get { return this.get_ScriptEvents(); } set { this.set_ScriptEvents(value); } }
+    TIWCursor IWHTML40Interfaces.IIWHTML40Control.WebCursor { get { return this.WebCursor; } set { this.WebCursor = value; } }
+    TIWScriptEvents IWHTML40Interfaces.IIWHTML40Control.ScriptEvents { get { return this.ScriptEvents; } set { this.ScriptEvents = value; } }
     string IWHTML40Interfaces.IIWHTML40Control.SkinId { get { return this.get_SkinId(); } set { this.set_SkinId(value); } }
-    TColor IWBaseHTMLInterfaces.IIWBaseHTMLControl.WebColor { get { return this.get_WebColor(); } set { this.set_WebColor(value); } }
-    int IWHTML40Interfaces.IIWHTML40Control.ZIndex { get { return this.get_ZIndex(); } set { this.set_ZIndex(value); } }
-    bool IWHTML40Interfaces.IIWHTML40Control.RenderSize { get { return this.get_RenderSize(); } }
+    TColor IWBaseHTMLInterfaces.IIWBaseHTMLControl.WebColor { get { return this.WebColor; } set { this.WebColor = value; } }
+    int IWHTML40Interfaces.IIWHTML40Control.ZIndex { get { return this.ZIndex; } set { this.ZIndex = value; } }
+    bool IWHTML40Interfaces.IIWHTML40Control.RenderSize { get { return this.RenderSize; } }
     string IWHTML40Interfaces.IIWHTML40Control.Css { get { return this.get_Css(); } set { this.set_Css(value); } }
     TAlign IWHTML40Interfaces.IIWHTML40Control.Align { get { return this.get_Align(); } set { this.set_Align(value); } }
     TAnchors IWHTML40Interfaces.IIWHTML40Control.Anchors { get { return this.get_Anchors(); } set { this.set_Anchors(value); } }
@@ -1858,12 +1859,12 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
     bool IWHTML40Interfaces.IIWHTML40Control.ShowHint { get { return this.get_ShowHint(); } set { this.set_ShowHint(value); } }
     string IWBaseHTMLInterfaces.IIWBaseHTMLComponent.HTMLName { get { return this.HTMLName; } }
     TStringList IWBaseInterfaces.IIWBaseComponent.ExtraTagParams { get { return this.ExtraTagParams; } set { this.ExtraTagParams = value; } }
-    bool IWHTML40Interfaces.IIWHTML40Component.DoRefreshControl { get { return this.get_DoRefreshControl(); } set { this.set_DoRefreshControl(value); } }
+    bool IWHTML40Interfaces.IIWHTML40Component.DoRefreshControl { get { return this.DoRefreshControl; } set { this.DoRefreshControl = value; } }
     bool IWHTML40Interfaces.IIWHTML40Control.Clip { get { return this.get_Clip(); } set { this.set_Clip(value); } }
     int IWHTML40Interfaces.IIWHTML40Control.HTMLLeft { get { return this.get_HTMLLeft(); } }
     int IWHTML40Interfaces.IIWHTML40Control.HTMLTop { get { return this.get_HTMLTop(); } }
     bool IWHTML40Interfaces.IIWHTML40Control.SupportsPartial { get { return this.get_SupportsPartial(); } set { this.set_SupportsPartial(value); } }
-    bool IWHTML40Interfaces.IIWHTML40Control.UseFrame { get { return this.get_UseFrame(); } set { this.set_UseFrame(value); } }
+    bool IWHTML40Interfaces.IIWHTML40Control.UseFrame { get { return this.UseFrame; } set { this.UseFrame = value; } }
     bool IWHTML40Interfaces.IIWHTML40Control.RequiresRefresh() { return this.RequiresRefresh(); }
 }
 }

@@ -38,6 +38,7 @@ namespace IWControl {
     // 
     [Borland.Delphi.TUnitName("IWControl")]
     public class TIWHTMLControlImplementation : IWBaseHTMLControl.TIWBaseHTMLControlImplementation {
+        protected internal IWTypes.TIWStyleRenderOptions FStyleRenderOptions;
         
         protected internal bool FRenderSize;
         
@@ -474,11 +475,11 @@ namespace IWControl {
                 if (((pageContext != null) 
                             && (pageContext.WebApplication != null))) {
                     Result = (Result + (SWSystem.Units.SWSystem.iif(htmlCtrl.get_StyleRenderOptions().RenderFont, 
-                            htmlCtrl.get_WebFont().FontToStringStyle(pageContext.WebApplication.Browser, null), "")));
+                            htmlCtrl.WebFont.FontToStringStyle(pageContext.WebApplication.Browser, null), "")));
                 }
                 else {
                     Result = (Result + (SWSystem.Units.SWSystem.iif(htmlCtrl.get_StyleRenderOptions().RenderFont, 
-                            htmlCtrl.get_WebFont().FontToStringStyle(IWTypes.TIWBrowser.brIE, null), "")));
+                            htmlCtrl.WebFont.FontToStringStyle(IWTypes.TIWBrowser.brIE, null), "")));
                 }
                 // crAuto writes nothing and leaves the browser default cursor in place. Any cursor
                 // value not matched below leaves a dangling "cursor :" in the style.

@@ -18,7 +18,7 @@ namespace IWControl
 		/// <summary>
 		/// Builds a new control for the given owner on every call. Nothing is cached.
 		/// </summary>
-		public override object CreateInstance(System.ComponentModel.Component AOwner)
+		public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
 		{
 			object result = new TIWCustomControl(AOwner);
 			return result;

@@ -245,17 +245,17 @@ namespace IWControl32
 		{
 		}
 
-		protected internal new void set_WebFont(TIWFont AValue)
+		protected internal new TIWFont WebFont { set
 		{
-			base.set_WebFont(AValue);
+			base.WebFont = value;
 		}
 
-		protected internal new TIWFont get_WebFont()
+		get
 		{
 			TIWFont result;
-			result = base.get_WebFont();
+			result = base.WebFont;
 			return result;
-		}
+		} }
 
 		protected internal new void set_WebColor(TColor Value)
 		{
@@ -359,13 +359,13 @@ namespace IWControl32
 		public TIWOnHTMLTag get_OnHTMLTag()
 		{
 			TIWOnHTMLTag result;
-			result = base.OnHTMLTag;
+			result = base.get_OnHTMLTag();
 			return result;
 		}
 
 		public void set_OnHTMLTag(TIWOnHTMLTag AValue)
 		{
-			base.OnHTMLTag = AValue;
+			base.set_OnHTMLTag(AValue);
 		}
 
 		protected internal new bool NeedsFormTag()
@@ -394,23 +394,23 @@ namespace IWControl32
 			return result;
 		}
 
-		protected internal override bool get_ShouldRenderTabOrder()
+		protected internal override bool ShouldRenderTabOrder { get
 		{
 			bool result;
 			result = base.ShouldRenderTabOrder;
 			return result;
-		}
+		} }
 
-		public override bool get_HasTabOrder()
+		public override bool HasTabOrder { get
 		{
 			bool result;
 			result = base.HasTabOrder;
 			return result;
-		}
+		} }
 		Borland.Vcl.TTabOrder IWBaseInterfaces.IIWTabOrder.TabOrder { get { return this.get_TabOrder(); } set { this.set_TabOrder(value); } }
 		Borland.Vcl.TStringList IWBaseInterfaces.IIWBaseComponent.ExtraTagParams { get { return this.ExtraTagParams; } set { this.ExtraTagParams = value; } }
 		string IWBaseHTMLInterfaces.IIWBaseHTMLComponent.HTMLName { get { return this.HTMLName; } }
-		bool IWBaseInterfaces.IIWTabOrder.HasTabOrder { get { return this.get_HasTabOrder(); } }
+		bool IWBaseInterfaces.IIWTabOrder.HasTabOrder { get { return this.HasTabOrder; } }
 	}
 
 	/// <summary>

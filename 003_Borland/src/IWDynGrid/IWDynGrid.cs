@@ -15,6 +15,11 @@ namespace IWDynGrid
 		internal Borland.Vcl.TColor FBGColor;
 		internal int FBorderSize;
 		internal bool FWrapTitles;
+		internal IWClientSideDatasetBase.TIWClientSideDatasetBase FData;
+		internal TIWDynGridBorderColors FBorderColors;
+		internal TIWDefaultDynGridCell FTitleCellProperties;
+		internal TIWDefaultDynGridCell FDataCellProperties;
+		internal TIWDefaultDynGridCell FFilterCellProperties;
 
 		public TIWCustomDynGrid(System.ComponentModel.Component AOwner) : base(AOwner) 
 		{

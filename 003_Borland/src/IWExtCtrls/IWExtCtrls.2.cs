@@ -205,6 +205,7 @@ namespace IWExtCtrls
     public partial class TIWImageFile : TIWCustomImage
     {
         protected internal bool FCacheable;
+        protected internal IWFileReference.TIWFileReference FImageFile;
         protected override void Dispose(bool ADispose)
         {
             // FreeAndNil works on an object ref, so the field goes through a local variable and is
@@ -513,6 +514,7 @@ namespace IWExtCtrls
     public partial class TIWImageButton : TIWImageFile
     {
         protected internal string FHotKey;
+        protected internal IWFileReference.TIWFileReference FHotImageFile;
         protected internal override void InitControl()
         {
             base.InitControl();

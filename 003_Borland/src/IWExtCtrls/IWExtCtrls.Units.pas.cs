@@ -11,6 +11,7 @@ namespace IWExtCtrls {
     public partial class TIWCustomImage : IWControl.TIWCustomControl, IWBaseInterfaces.IIWSubmitControl {
         
         protected internal string FAltText;
+        protected internal IWContainerBorderOptions.TIWBorderOptions FBorderOptions;
         
         protected internal TIWImageOnMouseDown FOnMouseDown;
         
@@ -143,7 +144,7 @@ namespace IWExtCtrls {
                                                     SWSystem.Units.SWSystem.iif(this.DoSubmitValidation, "true", "false"), 
                                                     ",", 
                                                     "\'", 
-                                                    IWBaseHTMLControl.TIWBaseHTMLControl.TextToJSStringLiteral(((TIWCustomImage)(this)), this.Confirmation), 
+                                                    IWBaseHTMLControl.TIWBaseHTMLControl.TextToJSStringLiteral(IWBaseHTMLControl.TIWBaseHTMLControl.dz.bhe, this.Confirmation), 
                                                     "\'", 
                                                     ");\""}));
                                 i.Contents.AddTagAsObject(Result, true);
@@ -195,7 +196,7 @@ namespace IWExtCtrls {
                                         "return ImageClick(this.name,event,", 
                                         SWSystem.Units.SWSystem.iif(this.DoSubmitValidation, "true", "false"), 
                                         ", \'", 
-                                        IWBaseHTMLControl.TIWBaseHTMLControl.TextToJSStringLiteral(((TIWCustomImage)(this)), this.Confirmation), 
+                                        IWBaseHTMLControl.TIWBaseHTMLControl.TextToJSStringLiteral(IWBaseHTMLControl.TIWBaseHTMLControl.dz.bhe, this.Confirmation), 
                                         "\');"}));
                 }
             }
@@ -318,10 +319,10 @@ namespace IWExtCtrls {
         /// <summary>
         /// Only controls with a click or async click handler take part in tab order.
         /// </summary>
-        public override bool get_HasTabOrder() {
+        public override bool HasTabOrder { get {
             bool Result = ((this.get_OnClick() != null) || (this.get_OnAsyncClick() != null));
             return Result;
-        }
+        } }
         
         public string GetSubmitParam() {
             string Result = this.FSubmitParam;
@@ -570,6 +571,7 @@ namespace IWExtCtrls {
     public partial class TIWDynamicImage : TIWCustomImage {
         
         protected internal Borland.Vcl.TColor FTransparentColor;
+        protected internal IWJpegOptions.TIWJpegOptions FJpegOptions;
         
         /// <summary>
         /// JpegOptions is owned here and freed before the base class frees the picture and border
@@ -736,6 +738,8 @@ namespace IWExtCtrls {
     [Borland.Delphi.TUnitNameAttribute("IWExtCtrls")]
     public partial class TIWDynamicImageFile : TIWDynamicImage {
         
+        protected internal IWFileReference.TIWFileReference FImageFile;
+
         /// <summary>
         /// Copies into the owned file reference rather than replacing it.
         /// </summary>

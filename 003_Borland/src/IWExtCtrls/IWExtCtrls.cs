@@ -143,7 +143,7 @@ namespace IWExtCtrls
 					   AnItem.AddStringParam("value",sValue);
 					   // Captions are encoded here, while the HTML render writes Items[i] as
 					   // given.
-					   AnItem.Contents.AddText(TextToHTML(this,sCaption,true,false),false);
+					   AnItem.Contents.AddText(TextToHTML(IWBaseHTMLControl.TIWBaseHTMLControl.dz.bhe,sCaption,true,false),false);
 				   } //for
 				   this.RenderAsyncCommonProperties(AContext,Result,TIWAsyncCommonPropToRender.acpEnabled | TIWAsyncCommonPropToRender.acpCSS | TIWAsyncCommonPropToRender.acpVisible | TIWAsyncCommonPropToRender.acpLeft | TIWAsyncCommonPropToRender.acpTop | TIWAsyncCommonPropToRender.acpHeight | TIWAsyncCommonPropToRender.acpWidth | TIWAsyncCommonPropToRender.acpZIndex | TIWAsyncCommonPropToRender.acpHint | TIWAsyncCommonPropToRender.acpFont | TIWAsyncCommonPropToRender.acpAlignment);
 			   }
@@ -295,23 +295,23 @@ namespace IWExtCtrls
 		   }
 		   protected internal TTabOrder get_RealTabOrder() 
 		   {
-		    TTabOrder temp = base.get_RealTabOrder();
+		    TTabOrder temp = base.RealTabOrder;
 		    return temp;
 		   }
-		   protected internal override bool get_ShouldRenderTabOrder() 
+		   protected internal override bool ShouldRenderTabOrder { get 
 		   {
 		    bool temp = base.ShouldRenderTabOrder;
 		    return temp;
-		   }
+		   } }
 		   public void set_TabOrder(TTabOrder AValue) 
 		   {
 			   base.set_TabOrder(AValue);
 		   }
-		   public override bool get_HasTabOrder() 
+		   public override bool HasTabOrder { get 
 		   {
 		    bool temp = base.HasTabOrder;
 		    return temp;
-		   }
+		   } }
 		   protected internal IWBaseInterfaces.TSubmitProc getSubmitProc() 
 		   {
 		    IWBaseInterfaces.TSubmitProc temp = base.getSubmitProc();
@@ -357,7 +357,7 @@ namespace IWExtCtrls
 		void IWBaseInterfaces.IIWInputControl.SetFileValue(IWNETFileParser.THTTPFile AFile) { this.SetFileValue(AFile); }
 		void IWBaseInterfaces.IIWSubmitControl.Submit([In]string AValue) { this.Submit(AValue); }
 		TTabOrder IWBaseInterfaces.IIWTabOrder.TabOrder { get { return this.get_TabOrder(); } set { this.set_TabOrder(value); } }
-		bool IWBaseInterfaces.IIWTabOrder.HasTabOrder { get { return this.get_HasTabOrder(); } }
+		bool IWBaseInterfaces.IIWTabOrder.HasTabOrder { get { return this.HasTabOrder; } }
 		IWTypes.TIWControlEncode IWBaseInterfaces.IIWInputControl.ControlEncode { get { return this.get_ControlEncode(); } set { this.set_ControlEncode(value); } }
 	}
 

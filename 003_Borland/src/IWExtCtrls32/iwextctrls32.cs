@@ -110,16 +110,16 @@ namespace IWExtCtrls32 {
             TIWHTMLTag Result = new TIWHTMLTag("DIV", null);
             try {
                 for (int i = 0; i < this.Items.Count; i++) {
-                    TIWHTMLTag Child = Result.Contents.AddTag("INPUT");
+                    TIWHTMLTag Child = Result.Contents.AddTag("INPUT", false);
                     Child.AddStringParam("TYPE", "RADIO");
                     Child.Add(SWSystem.Units.SWSystem.iif(this.ItemIndex == i, " CHECKED", ""));
                     Child.AddStringParam("NAME", this.HTMLName);
                     Child.AddStringParam("VALUE", Borland.Vcl.Units.SysUtils.IntToStr(i));
                     Child.Add(SWSystem.Units.SWSystem.iif(!this.Enabled, "DISABLED", ""));
-                    Result.Contents.AddTagAsObject(this.WebFont.FontToStringTag32(this.Items.get_Strings(i)));
+                    Result.Contents.AddTagAsObject(this.WebFont.FontToStringTag32(this.Items.get_Strings(i)), false);
                     // A vertical layout puts a line break after each item; any other layout
                     // separates the items with a space.
-                    Result.Contents.AddText(SWSystem.Units.SWSystem.iif(this.Layout == IWBaseHTMLControl.TIWRadioGroupLayout.glVertical, "<BR>", " "));
+                    Result.Contents.AddText(SWSystem.Units.SWSystem.iif(this.Layout == IWBaseHTMLControl.TIWRadioGroupLayout.glVertical, "<BR>", " "), false);
                 }
             } catch {
                 object _temp_Sender = Result;
@@ -287,8 +287,7 @@ namespace IWExtCtrls32 {
                 Result = new IWHTMLTag.TIWHTMLTag("INPUT");
                 try {
                     // The tag VALUE is the component Name encoded as HTML text.
-                    TIWCustomImage32 Self = Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as TIWCustomImage32;
-                    Result.AddStringParam("VALUE", IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(Self, base.Name, true, false));
+                    Result.AddStringParam("VALUE", IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(IWBaseHTMLControl.TIWBaseHTMLControl.dz.bhe, base.Name, true, false));
                     Result.AddStringParam("NAME", this.HTMLName);
                     Result.AddStringParam("TYPE", "image");
                     Result.AddStringParam("SRC", ASrc);
@@ -375,9 +374,9 @@ namespace IWExtCtrls32 {
         /// <summary>
         /// The image takes part in tab order only when clicking it submits.
         /// </summary>
-        public override bool get_HasTabOrder() {
+        public override bool HasTabOrder { get {
             return this.OnClick != null;
-        }
+        } }
 
         public string GetSubmitParam() {
             return FSubmitParam;
@@ -444,6 +443,7 @@ namespace IWExtCtrls32 {
 
     [TUnitName("IWExtCtrls32")]
     public partial class TIWDynamicImage32 : TIWCustomImage32 {
+        protected internal IWJpegOptions.TIWJpegOptions FJpegOptions;
         protected internal void SetJpegOptions([In] TIWJpegOptions AValue) {
             FJpegOptions.Assign(AValue);
         }
@@ -511,6 +511,7 @@ namespace IWExtCtrls32 {
     [TUnitName("IWExtCtrls32")]
     public partial class TIWImageFile32 : TIWCustomImage32 {
         protected internal bool FCacheable;
+        protected internal IWFileReference.TIWFileReference FImageFile;
 
         /// <summary>
         /// At design time the picture is reloaded from the referenced file, or cleared when the

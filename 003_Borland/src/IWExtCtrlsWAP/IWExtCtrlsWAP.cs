@@ -74,7 +74,7 @@ namespace IWExtCtrlsWAP
 
             // The auto output type writes every WML image attribute: localsrc, vspace, hspace and
             // align. The other branch writes only src, alt and, when UseSize is set, the size.
-            if (AContext.PageContext.OutputTagType == IWBaseWAPControl.TIWOutputTagType.ottAuto)
+            if (AContext.PageContext.OutputTagType == IWTypes.TIWWAPOutputTagType.wotWML)
             {
                 c = new IWWapTag.TIWWAPTag("img", null,
                     IWMarkupLanguageTag.xm.cal);
@@ -286,6 +286,7 @@ namespace IWExtCtrlsWAP
     [Borland.Delphi.TUnitNameAttribute("IWExtCtrlsWAP")]
     public partial class TIWDynamicImageWAP : TIWCustomImageWAP
     {
+        protected internal IWJpegOptions.TIWJpegOptions FJpegOptions;
         protected
         internal void SetJpegOptions([In] IWJpegOptions.TIWJpegOptions AValue)
         {
@@ -340,7 +341,7 @@ namespace IWExtCtrlsWAP
                 if (c)
                 {
                     if (AContext.PageContext.OutputTagType !=
-                     IWBaseWAPControl.TIWOutputTagType.ottAuto)
+                     IWTypes.TIWWAPOutputTagType.wotWML)
                     {
                         IWJpegOptions.Units.IWJpegOptions.ToJPEGFile(FPicture.Graphic, s, FJpegOptions);
                     }
@@ -404,6 +405,7 @@ namespace IWExtCtrlsWAP
     [Borland.Delphi.TUnitNameAttribute("IWExtCtrlsWAP")]
     public partial class TIWImageFileWAP : TIWCustomImageWAP
     {
+        protected internal IWFileReference.TIWFileReference FImageFile;
         /// <summary>
         /// Runs when the file reference changes. At design time it loads a preview from disk; at
         /// run time it only applies autosizing from a picture that is already present.
@@ -487,7 +489,7 @@ namespace IWExtCtrlsWAP
         {
             base.InitControl();
             FImageFile = new IWFileReference.TIWFileReference();
-            FImageFile.OnChange = new Borland.Vcl.TNotifyEvent(ReferenceChanged);
+            FImageFile.set_OnChange(new Borland.Vcl.TNotifyEvent(ReferenceChanged));
         }
 
         protected override void Dispose(bool ADispose)

@@ -11,6 +11,10 @@ namespace IWFileReference
     [TUnitNameAttribute("IWFileReference")]
     public partial class TIWFileReference : System.MarshalByRefObject, IPersistent
     {
+        protected internal string FFilename;
+        protected internal string FURL;
+        protected internal TNotifyEvent FOnChange;
+
         [System.CLSCompliant(false)]
         [ComVisible(false)]
         public partial class MetaTIWFileReference : TDelphiClass
@@ -380,6 +384,8 @@ namespace IWForm
     [TUnitNameAttribute("IWForm")]
     public partial class TIWBackground : IWFileReference.TIWFileReference
     {
+        protected internal bool FFixed;
+
         [System.CLSCompliant(false)]
         [ComVisible(false)]
         public partial class MetaTIWBackground : IWFileReference.TIWFileReference.MetaTIWFileReference
@@ -470,6 +476,11 @@ namespace IWServerControllerBase
     [TUnitNameAttribute("IWServerControllerBase")]
     public partial class TIWReEntryOptions : System.MarshalByRefObject, System.IDisposable, IPersistent
     {
+        protected internal bool FAutoCreateSession;
+        protected internal string FCmd;
+        protected internal IWFileReference.TIWFileReference FInvalidSession;
+        protected internal bool Disposed_;
+
         [System.CLSCompliant(false)]
         [ComVisible(false)]
         public partial class MetaTIWReEntryOptions : TDelphiClass
@@ -717,6 +728,18 @@ namespace IWTestFramework
     [TUnitNameAttribute("IWTestFramework")]
     public partial class TIWTestApplication : IWApplication.TIWApplication
     {
+        protected internal IWBaseForm.TIWBaseForm FMainForm;
+
+        /// <summary>
+        /// A session for tests: no browser, user agent, address or URL base of a request; AParams
+        /// (one name=value a line) become its run parameters.
+        /// </summary>
+        public TIWTestApplication( [In][DefaultParameterValue("")] String AParams )
+            : base( default(IWTypes.TIWBrowserType), "", "", "", "", "", null, "" )
+        {
+            FRunParams.Text = AParams;
+        }
+
         [System.CLSCompliant(false)]
         [ComVisible(false)]
         public partial class MetaTIWTestApplication : IWApplication.TIWApplication.MetaTIWApplication
@@ -725,7 +748,7 @@ namespace IWTestFramework
             public MetaTIWTestApplication() : base() 
             {
                 FInstanceTypeHandle = typeof(TIWTestApplication).TypeHandle;
-                FClassParent = IWApplication.TIWApplication.MetaTIWApplication.ApplicationMeta;
+                FClassParent = IWApplication.TIWApplication.MetaTIWApplication.amg;
             }
             
             static MetaTIWTestApplication()

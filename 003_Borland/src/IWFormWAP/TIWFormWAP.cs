@@ -444,14 +444,14 @@ namespace IWFormWAP
       }
     }
 
-    public new void set_LayoutMgr([In] TIWWapContainerLayout Value)
+    public new TIWWapContainerLayout LayoutMgr { set
     {
       if (FLayoutMgr != null)
       {
         FLayoutMgr.SetContainer(null);
         FLayoutMgr.RemoveFreeNotification(this);
       }
-      FLayoutMgr = Value;
+      FLayoutMgr = value;
       if (FLayoutMgr != null)
       {
         FLayoutMgr.FreeNotification(this);
@@ -459,11 +459,11 @@ namespace IWFormWAP
       }
     }
 
-    public new TIWWapContainerLayout get_LayoutMgr()
+    get
     {
       TIWWapContainerLayout Result = ((FLayoutMgr) as TIWWapContainerLayout);
       return Result;
-    }
+    } }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
     public Borland.Vcl.TNotifyEvent get_OnDefaultAction()

@@ -7,6 +7,9 @@ namespace IWGridCommon {
 	[TUnitNameAttribute(@"IWGridCommon")]
 	public partial class TIWGridBorderColors : MarshalByRefObject, __n55dcf512b8b3d981086a5e3e
 	{
+		protected internal TColor FColor;
+		protected internal TColor FLight;
+		protected internal TColor FDark;
 		
 		/// <summary>
 		/// All three colours start from the same value passed through fromTColor, so a new object

@@ -27,6 +27,7 @@ namespace IWGrids
     [TUnitName("IWGrids")]
     public abstract partial class TIWCustomGrid : IWControl.TIWCustomControl, IIWBaseContainer, IIWHTML40Container, IIWFreeNotification
     {
+        protected internal IWGridCommon.TIWGridBorderColors FBorderColors;
         
         internal IWContainer.TIWContainerImplementation FContainerImplementation;
         
@@ -422,22 +423,20 @@ namespace IWGrids
             return result;
 		}
 
-		[SpecialName]
-        protected internal IWBaseRenderContext.TIWContainerContext get_ContainerContext()
+		protected internal IWBaseRenderContext.TIWContainerContext ContainerContext { [SpecialName] get
         {
             IWBaseRenderContext.TIWContainerContext result = FContainerImplementation.ContainerContext;
             return result;
         }
 
-		[SpecialName]
-        protected internal void set_ContainerContext([System.Runtime.InteropServices.In]IWBaseRenderContext.TIWContainerContext AContainerContext)
+		[SpecialName] set
         {
             if (ContainerContext != null)
             {
                 ContainerContext.Free();
             }
-            FContainerImplementation.ContainerContext = AContainerContext;
-        }
+            FContainerImplementation.ContainerContext = value;
+        } }
 
 		protected internal string GenerateControlPositions()
 		{
@@ -528,11 +527,11 @@ namespace IWGrids
         /// <summary>
         /// The grid itself never takes part in tab order.
         /// </summary>
-        public override bool get_HasTabOrder()
+        public override bool HasTabOrder { get
         {
             bool result = false;
             return result;
-        }
+        } }
 
         public override IWHTMLTag.TIWHTMLTag RenderHTML(IWRenderContext.TIWBaseHTMLComponentContext AContext)
         {
@@ -789,18 +788,18 @@ namespace IWGrids
 			}
 		}
 
-		public override void set_Visible(bool Value)
+		public override bool Visible { set
 		{
 			// Changing visibility makes a TIWBaseContainer parent re-align its children so the
 			// layout reflects the change. DoRefreshControl then marks the control for
 			// re-rendering.
-			base.set_Visible(Value);
+			base.Visible = value;
 			if(Parent is IWVCLBaseContainer.TIWBaseContainer)
 			{
 				((IWVCLBaseContainer.TIWBaseContainer)(Parent)).ForceAlign();
 			}
 			DoRefreshControl = true;
-		}
+		} }
 
 		[Browsable(true)]
 		public bool UseFrame
@@ -889,7 +888,7 @@ namespace IWGrids
             int result = Height;
 			return result;
 		}
-        IWBaseRenderContext.TIWContainerContext IWBaseInterfaces.IIWBaseContainer.ContainerContext { get { return this.get_ContainerContext(); } set { this.set_ContainerContext(value); } }
+        IWBaseRenderContext.TIWContainerContext IWBaseInterfaces.IIWBaseContainer.ContainerContext { get { return this.ContainerContext; } set { this.ContainerContext = value; } }
         int IWBaseInterfaces.IIWBaseContainer.IWComponentsCount { get { return this.get_IWComponentsCount(); } }
         System.ComponentModel.Component IWBaseInterfaces.IIWBaseContainer.this[int AIndex] { get { return this.get_Component(AIndex); } }
         bool IWHTML40Interfaces.IIWHTML40Container.ShowHint { get { return this.get_ShowHint(); } set { this.set_ShowHint(value); } }

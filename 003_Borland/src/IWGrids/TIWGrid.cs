@@ -20,6 +20,7 @@ namespace IWGrids
 	public partial class TIWGrid : TIWCustomGrid, IIWSubmitControl
 	{
 		protected internal bool FShowEmptyCells;
+		protected internal TIWGridCells FCellCollection;
 		protected internal bool FShowInvisibleRows;
 		protected internal string FSubmitParam;
 		protected internal int FColumnCount;

@@ -18,6 +18,8 @@ namespace IWGrids32
     public partial class TIWGridCell32 : TCollectionItem
     {
         internal TIWCustomGrid32 FGrid;
+        protected internal TIWFont FFont;
+        protected internal bool Disposed_;
         protected internal TAlignment FAlignment;
         protected internal TColor FBGColor;
         protected internal TIWCustomControl32 FControl;
@@ -483,6 +485,7 @@ namespace IWGrids32
     public abstract partial class TIWCustomGrid32 : TIWCustomControl32
     {
         internal TColor FBGColor;
+        protected internal abstract void RenderCells(TIWComponent32Context AContext, TIWHTMLTag AGridTag);
         protected internal int FBorderSize;
         protected internal string FCaption;
         protected internal TIWGridCell32[][] FCells;

@@ -13,6 +13,7 @@ namespace IWGrids32
     [TUnitName("IWGrids32")]
     public partial class TIWGrid32 : TIWCustomGrid32, IWBaseInterfaces.IIWSubmitControl
     {
+        protected internal TIWGridCells32 FCellCollection;
         protected internal string FSubmitParam;
         protected internal int FColumnCount;
         protected internal int FRowCount;

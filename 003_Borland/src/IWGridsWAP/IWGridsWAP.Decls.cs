@@ -13,6 +13,7 @@ namespace IWGridsWAP
 		[TUnitName("IWGridsWAP")]
 		public partial class TIWGridWAP : TIWCustomGridWAP, IIWSubmitControl
 		{
+		protected internal TIWGridCellsWAP FCellCollection;
 		protected internal string FSubmitParam;
 		
 		protected internal TIWGridCellWAP GetCell( [In] int ARow, [In] int AColumn )

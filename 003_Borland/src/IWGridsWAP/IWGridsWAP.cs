@@ -18,6 +18,7 @@ namespace IWGridsWAP
 	[TUnitName("IWGridsWAP")]
 	public partial class TIWGridCellWAP : TCollectionItem
 	{
+		protected internal bool Disposed_;
 		protected internal TIWCustomControlWAP FControl;
 
 		protected internal bool FHeader;
@@ -197,10 +198,10 @@ namespace IWGridsWAP
 							// Text is rendered only when no control is embedded; with a control,
 							// the text is used just to decide that the cell is not blank.
 							if (ReferenceEquals(Control, null)) {
-								if (AContext.WebApplication.WAPClient.OutputTagType == TIWWAPOutputTagType.wotWML1_3) {
+								if (AContext.WebApplication.WAPClient.OutputTagType == TIWWAPOutputTagType.wotWML) {
 									// WML needs the text escaped for its markup; XHTML MP text is
 									// added unchanged.
-									AText = TIWBaseWAPControl.TextToWML(TIWBaseWAPControl.TMarkupType.mtWML, AText, true, false);
+									AText = TIWBaseWAPControl.TextToWML(TIWBaseWAPControl.va.bya, AText, true, false);
 								}
 								Result.Contents.AddText(AText, false);
 							}
@@ -327,6 +328,7 @@ namespace IWGridsWAP
 	[TUnitName("IWGridsWAP")]
 	public abstract partial class TIWCustomGridWAP : TIWCustomControlWAP
 	{
+		protected internal abstract void RenderCells(TIWBaseWAPComponentContext AContext, TIWWAPTag AGridTag);
 		protected internal int FColumnCount;
 
 		protected internal int FRowCount;
@@ -354,7 +356,7 @@ namespace IWGridsWAP
 
 		public override TIWWAPTag RenderWAP(TIWBaseWAPComponentContext AContext) {
 			TIWWAPTag Result = new TIWWAPTag("TABLE", null, 0);
-			if (AContext.WebApplication.WAPClient.OutputTagType == TIWWAPOutputTagType.wotWML1_3) {
+			if (AContext.WebApplication.WAPClient.OutputTagType == TIWWAPOutputTagType.wotWML) {
 				// When using XHTMLMP, this is not valid
 				Result.AddIntegerParam("columns", FColumnCount);
 			}

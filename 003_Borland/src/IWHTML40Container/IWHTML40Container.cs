@@ -175,10 +175,7 @@ namespace IWHTML40Container
 		}
 		
 		
-		[TMethodAttribute(18u)]
-		[return: TAliasTypeAttribute(typeof(IWContainerLayout.TIWContainerLayout))]
-		[return: THiddenArgAttribute()]
-		protected internal IWContainerLayout.TIWContainerLayout get_LayoutMgr()
+		protected internal IWContainerLayout.TIWContainerLayout LayoutMgr { [TMethodAttribute(18u)] [return: TAliasTypeAttribute(typeof(IWContainerLayout.TIWContainerLayout))] [return: THiddenArgAttribute()] get
 		{
 			IWContainerLayout.TIWContainerLayout Result = null;
 			Result = ((object) FLayoutMgr) as IWContainerLayout.TIWContainerLayout;
@@ -190,24 +187,23 @@ namespace IWHTML40Container
 		/// new one is attached. Without that step the old manager would keep a reference to this
 		/// container.
 		/// </summary>
-		[TMethodAttribute(130u)]
-		protected internal void set_LayoutMgr([TAliasTypeAttribute(typeof(IWContainerLayout.TIWContainerLayout))] [THiddenArgAttribute()] [In()] IWContainerLayout.TIWContainerLayout Value)
+		[TMethodAttribute(130u)] set
 		{
 			if (FLayoutMgr != null)
 			{
 				FLayoutMgr.SetContainer(null);
-				FLayoutMgr.RemoveFreeNotification(this);
+				Borland.Vcl.TComponentHelper.RemoveFreeNotification(FLayoutMgr, this);
 			}
 			
-			FLayoutMgr = Value;
+			FLayoutMgr = value;
 			if (FLayoutMgr != null)
 			{
 				// The free notification is registered so this container is told if the manager is
 				// destroyed while it is still assigned.
-				FLayoutMgr.FreeNotification(this);
+				Borland.Vcl.TComponentHelper.FreeNotification(FLayoutMgr, this);
 				FLayoutMgr.SetContainer(this);
 			}
-		}
+		} }
 		
 		/// <summary>
 		/// Forces the unit's class constructor to run so unit-level initialization happens before

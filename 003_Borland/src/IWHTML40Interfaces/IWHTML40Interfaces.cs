@@ -144,6 +144,8 @@ namespace IWHTML40Interfaces
     bool RequiresRefresh();
     string HintEvents(IWHTMLTag.TIWHTMLTag ATag);
     void HookEvents(IWRenderContext.TIWPageContext40 APageContext, TIWScriptEvents AScriptEvents);
+    TIWStyleRenderOptions get_StyleRenderOptions();
+    IWFont.TIWFont WebFont { get; }
   }
 
   [System.Runtime.InteropServices.GuidAttribute("4B079370-D1B7-4D13-9501-AD0D1572BF4D")]

@@ -27,12 +27,11 @@ public partial class TIWHRule : IWControl.TIWCustomControl
 	/// <summary>
 	/// The horizontal rule never takes part in tab order.
 	/// </summary>
-	public override bool
-	get_HasTabOrder()
+	public override bool HasTabOrder { get
 	{
 		bool result = false;
 		return result;
-	}
+	} }
 	
 	public override IWHTMLTag.TIWHTMLTag
 	RenderHTML(IWRenderContext.TIWBaseHTMLComponentContext AContext)
@@ -42,7 +41,7 @@ public partial class TIWHRule : IWControl.TIWCustomControl
 		IWHTMLTag.TIWHTMLTag result = new IWHTMLTag.TIWHTMLTag("HR", null/*Unassigned*/, IWMarkupLanguageTag.xm.cal);
 		try
 		{
-			if (RenderSize && StyleRenderOptions.RenderSize)
+			if (RenderSize && get_StyleRenderOptions().RenderSize)
 			{
 				result.AddIntegerParam("WIDTH", base.Width);
 				result.AddIntegerParam("HEIGHT", base.Height);
@@ -545,7 +544,7 @@ public partial class TIWLink : TIWLinkBase
 				LLabel.Height = base.Height;
 				LLabel.Visible = true;
 				LLabel.RenderSize = RenderSize;
-				LLabel.StyleRenderOptions.Assign(StyleRenderOptions);
+				LLabel.get_StyleRenderOptions().Assign(get_StyleRenderOptions());
 				LTag = LLabel.RenderHTML(AContext);
 			}
 			finally

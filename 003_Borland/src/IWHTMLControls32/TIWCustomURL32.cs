@@ -50,7 +50,7 @@ public partial class TIWCustomURL32 : TIWLinkBase32
 			result = new TIWHTMLTag("DIV");
 			try {
 				if (!FRawText) {
-					result.Contents.AddText(TIWBaseHTMLControl.TextToHTML(TUnitBridgeRT.AsInstance<TIWCustomURL32>(this), Caption, true, false), false);
+					result.Contents.AddText(TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as TIWCustomURL32.TIWCustomURL32Meta, Caption, true, false), false);
 				}
 				else {
 					result.Contents.AddText(Caption, false);
@@ -70,11 +70,11 @@ public partial class TIWCustomURL32 : TIWLinkBase32
 					l = FURL;
 					// The scheme match ignores case; a URL with any other scheme or none is
 					// appended unchanged.
-					if (SysUtils.AnsiSameText(TSystemBridgeRT.Copy(l, 1, 7), "http://")) {
-						TSystemBridgeRT.Delete(ref l, 1, 7);
+					if (SysUtils.AnsiSameText(Borland.Delphi.Units.System.Copy(l, 1, 7), "http://")) {
+						Borland.Delphi.Units.System.Delete(ref l, 1, 7);
 					}
-					else if (SysUtils.AnsiSameText(TSystemBridgeRT.Copy(l, 1, 8), "https://")) {
-						TSystemBridgeRT.Delete(ref l, 1, 8);
+					else if (SysUtils.AnsiSameText(Borland.Delphi.Units.System.Copy(l, 1, 8), "https://")) {
+						Borland.Delphi.Units.System.Delete(ref l, 1, 8);
 						l = "_s_." + l;
 					}
 					result.AddStringParam("HREF", "/STOP/" + AContext.WebApplication.AppID + "/" + l);
@@ -84,7 +84,7 @@ public partial class TIWCustomURL32 : TIWLinkBase32
 				}
 				// FRawText sends the caption as is; otherwise it is HTML-encoded first.
 				if (!FRawText) {
-					result.Contents.AddTagAsObject(WebFont.FontToStringTag32(TIWBaseHTMLControl.TextToHTML(TUnitBridgeRT.AsInstance<TIWCustomURL32>(this), Caption, true, false)), false);
+					result.Contents.AddTagAsObject(WebFont.FontToStringTag32(TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as TIWCustomURL32.TIWCustomURL32Meta, Caption, true, false)), false);
 				}
 				else {
 					result.Contents.AddTagAsObject(WebFont.FontToStringTag32(Caption), false);

@@ -38,18 +38,18 @@ namespace IWHTMLControls32 {
                     LFormActionUrl = LForm.FormAction;
                     // With URL-rewrite session tracking, the track ID and app ID are appended as
                     // path segments so the click reaches the right session without a cookie.
-                    if (IWGlobal.Units.IWGlobal.GServerController.SessionTrackingMethod == IWServerControllerBase.TIWSessionTrackingMethod.tmCookieURLRewrite || IWGlobal.Units.IWGlobal.GServerController.SessionTrackingMethod == IWServerControllerBase.TIWSessionTrackingMethod.tmURLRewrite) {
+                    if (IWGlobal.Units.IWGlobal.GServerController.SessionTrackingMethod == IWServerControllerBase.TIWSessionTrackingMethod.tmURL) {
                         // IncludeURLPathDelimiter presumably supplies the slash that the
                         // non-rewrite branch writes out explicitly before "call?".
-                        LTag.AddStringParam("HREF", IWUtils.Units.IWUtils.IncludeURLPathDelimiter(LFormActionUrl) + "call?" + HTMLName + "&IW_FormName=" + LForm.Name + "&IW_FormClass=" + Borland.Vcl.TControl.ClassName(Borland.Delphi.Units.System.Binary2Ordinal(LForm) as IWBaseForm.TIWBaseForm.TIWBaseForm_TControl) + "/" + Borland.Vcl.Units.SysUtils.IntToStr((long)AContext.WebApplication.TrackID) + "/" + AContext.WebApplication.AppID);
+                        LTag.AddStringParam("HREF", IWUtils.Units.IWUtils.IncludeURLPathDelimiter(LFormActionUrl) + "call?" + HTMLName + "&IW_FormName=" + LForm.Name + "&IW_FormClass=" + Borland.Vcl.TControl.ClassName(Borland.Delphi.Units.System.Binary2Ordinal(LForm)) + "/" + Borland.Vcl.Units.SysUtils.IntToStr((long)AContext.WebApplication.TrackID) + "/" + AContext.WebApplication.AppID);
                     } else {
-                        LTag.AddStringParam("HREF", LFormActionUrl + "/call?" + HTMLName + "&IW_FormName=" + LForm.Name + "&IW_FormClass=" + Borland.Vcl.TControl.ClassName(Borland.Delphi.Units.System.Binary2Ordinal(LForm) as IWBaseForm.TIWBaseForm.TIWBaseForm_TControl));
+                        LTag.AddStringParam("HREF", LFormActionUrl + "/call?" + HTMLName + "&IW_FormName=" + LForm.Name + "&IW_FormClass=" + Borland.Vcl.TControl.ClassName(Borland.Delphi.Units.System.Binary2Ordinal(LForm)));
                     }
 
                     if (!FRawText) {
                         // Without RawText the caption is HTML-encoded, so markup in it shows as
                         // text.
-                        LTag.Contents.AddTagAsObject(WebFont.FontToStringTag32(IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.Binary2Ordinal(this) as IWHTMLControls32.TIWHyperLink32.TIWHyperLink32_TIWBaseHTMLControl, Caption, true, false)), false);
+                        LTag.Contents.AddTagAsObject(WebFont.FontToStringTag32(IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.Binary2Ordinal(this) as IWHTMLControls32.TIWHyperLink32.TIWHyperLink32Meta, Caption, true, false)), false);
                     } else {
                         LTag.Contents.AddTagAsObject(WebFont.FontToStringTag32(Caption), false);
                     }

@@ -5,6 +5,7 @@ namespace IWImageList
 	using System.Web.UI;
 	using Borland.Delphi;
 	using Borland.Vcl;
+	using Borland.Vcl.Units;
 
 	/// <summary>
 	/// Image list that can write one of its images to the user cache as a JPEG file, for pages that

@@ -270,13 +270,13 @@ namespace IWLayoutMgrForm
 				IWHTML40Interfaces.IIWHTML40Control vHTML = IWHTML40Interfaces.Units.IWHTML40Interfaces.HTML40ControlInterface(AControl.InterfaceInstance());
 				if (IWBaseInterfaces.Units.IWBaseInterfaces.SupportsInterface(this.Container.InterfaceInstance(), typeof(IWHTML40Interfaces.IIWHTML40Form).TypeHandle))
 				{
-					_Result = base.RenderStyle(AControl) + SWSystem.Units.SWSystem.iif(vHTML.StyleRenderOptions.RenderPosition, SWSystem.Units.SWSystem.iif(vBase.ParentContainer() != null, SWSystem.Units.SWSystem.iif(vHTML.StyleRenderOptions.RenderAbsolute, "position:absolute;", "position:relative;") + "left:" + Borland.Vcl.Units.SysUtils.IntToStr(vHTML.HTMLLeft) + "px;" + "top:" + Borland.Vcl.Units.SysUtils.IntToStr(vHTML.HTMLTop) + "px;", ""), "");
+					_Result = base.RenderStyle(AControl) + SWSystem.Units.SWSystem.iif(vHTML.get_StyleRenderOptions().RenderPosition, SWSystem.Units.SWSystem.iif(vBase.ParentContainer() != null, SWSystem.Units.SWSystem.iif(vHTML.get_StyleRenderOptions().RenderAbsolute, "position:absolute;", "position:relative;") + "left:" + Borland.Vcl.Units.SysUtils.IntToStr(vHTML.HTMLLeft) + "px;" + "top:" + Borland.Vcl.Units.SysUtils.IntToStr(vHTML.HTMLTop) + "px;", ""), "");
 				}
 				else if (IWBaseInterfaces.Units.IWBaseInterfaces.SupportsInterface(this.Container.InterfaceInstance(), typeof(IWHTML40Interfaces.IIWHTML40Container).TypeHandle))
 				{
 					vLeft = vHTML.HTMLLeft;
 					vTop = vHTML.HTMLTop;
-					_Result = base.RenderStyle(AControl) + SWSystem.Units.SWSystem.iif(vHTML.StyleRenderOptions.RenderPosition, SWSystem.Units.SWSystem.iif(vBase.ParentContainer() != null, SWSystem.Units.SWSystem.iif(vHTML.StyleRenderOptions.RenderAbsolute, "position:absolute;", "position:relative;") + "left:" + Borland.Vcl.Units.SysUtils.IntToStr(vLeft) + "px;" + "top:" + Borland.Vcl.Units.SysUtils.IntToStr(vTop) + "px;", ""), "");
+					_Result = base.RenderStyle(AControl) + SWSystem.Units.SWSystem.iif(vHTML.get_StyleRenderOptions().RenderPosition, SWSystem.Units.SWSystem.iif(vBase.ParentContainer() != null, SWSystem.Units.SWSystem.iif(vHTML.get_StyleRenderOptions().RenderAbsolute, "position:absolute;", "position:relative;") + "left:" + Borland.Vcl.Units.SysUtils.IntToStr(vLeft) + "px;" + "top:" + Borland.Vcl.Units.SysUtils.IntToStr(vTop) + "px;", ""), "");
 				}
 			}
 			return _Result;

@@ -1579,7 +1579,7 @@ namespace IWNETBaseControl
                 int xHandle;
                 xHandle = (int)(System.IntPtr)((Borland.Vcl.TCanvas)this).Handle;
                 FGraphics.ReleaseHdc(new System.IntPtr(xHandle));
-                ((Borland.Vcl.TCanvas)this).Handle = System.IntPtr.Zero;
+                ((Borland.Vcl.TCanvas)this).Handle = 0u;
             }
             FGraphics = Value;
         } // SetGraphics
@@ -1598,7 +1598,7 @@ namespace IWNETBaseControl
             {
                 if(FGraphics != null)
                 {
-                    FGraphics.ReleaseHdc(((Borland.Vcl.TCanvas)this).Handle);
+                    FGraphics.ReleaseHdc((System.IntPtr)(long)((Borland.Vcl.TCanvas)this).Handle);
                     System.Object xObject = FGraphics;
                     Borland.Vcl.Units.SysUtils.FreeAndNil(ref xObject);
                     FGraphics = xObject as System.Drawing.Graphics;

@@ -312,7 +312,7 @@ namespace IWNETFileParser
 				object FreeRef = FStream;
 				Borland.Vcl.Units.SysUtils.FreeAndNil(ref FreeRef);
                 FStream = FreeRef as Borland.Vcl.TStream;
-				IWNETFileParser.Units.IWNETFileParser.UnlockFileStream(FTmpStreamName);
+				IWNETFileParser.Units.IWNETFileParser.ReleaseTempFileReference(FTmpStreamName);
 				Disposed_ = true;
 			}
 		}
@@ -372,8 +372,8 @@ namespace IWNETFileParser
 		}
 		public THTTPFile() : base()
 		{
-			FTmpStreamName = IWServerControllerBase.TIWServerControllerBase.NewCacheFile(IWServerControllerBase.TIWServerControllerBase.TCacheType.ctTemporary,"MIME",false);
-            IWNETFileParser.Units.IWNETFileParser.LockFileStream(FTmpStreamName);
+			FTmpStreamName = IWServerControllerBase.TIWServerControllerBase.NewCacheFile(IWServerControllerBase.TIWServerControllerBase.mm.avp,"MIME",false);
+            IWNETFileParser.Units.IWNETFileParser.AddTempFileReference(FTmpStreamName);
 		}
 
 		public THTTPFile([System.Runtime.InteropServices.In()] System.String AFieldName, System.String AFileName, [System.Runtime.InteropServices.In()] System.String AContentType) : this()
@@ -395,7 +395,7 @@ namespace IWNETFileParser
 			FContentType = AHTTPFile.FContentType;
 			FStream = null;
 			FTmpStreamName = AHTTPFile.FTmpStreamName;
-			IWNETFileParser.Units.IWNETFileParser.LockFileStream(FTmpStreamName);
+			IWNETFileParser.Units.IWNETFileParser.AddTempFileReference(FTmpStreamName);
 		}
 
 		public void CloseStream()

@@ -90,7 +90,7 @@ namespace IWNETJpeg
                 // The quality value is passed as a 64-bit value. The default of -1 is handed to
                 // the encoder unchanged.
                 reps[0] = new EncoderParameter(Encoder.Quality,(long)FCompression);
-                Image img = Image.FromStream(TStreamToCLRStream.GetStream(ms));
+                Image img = System.Drawing.Image.FromStream(TStreamToCLRStream.GetStream(ms));
                 // The JPEG is written at the current position of the caller's stream, which this
                 // method does not rewind.
                 img.Save(TStreamToCLRStream.GetStream(Stream),FJpegCodec,enps);

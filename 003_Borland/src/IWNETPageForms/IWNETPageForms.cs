@@ -25,10 +25,10 @@ namespace IWNETPageForms
         /// <summary>
         /// The value passed in is ignored. A page form always uses umAll.
         /// </summary>
-        protected internal override void set_UpdateMode([In] TIWFormUpdateMode Value)
+        protected internal override TIWFormUpdateMode UpdateMode { set
         {
             base.UpdateMode = TIWFormUpdateMode.umAll;
-        }
+        } }
 
         /// <summary>
         /// Setting a non-empty action turns PostToSelf off. An empty or null action leaves

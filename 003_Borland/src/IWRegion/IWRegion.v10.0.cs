@@ -200,7 +200,7 @@ namespace IWRegion
 				Tag = Result;
 				if ( Tag != null )
 				{
-					Tag.AddStringParam("style", Tag.Params["style"] + "left: " + SysUtils.IntToStr(Left) + ";top: " + SysUtils.IntToStr(Top) + ";width: " + SysUtils.IntToStr(get_HTMLWidth()) + ";height: " + SysUtils.IntToStr(get_HTMLHeight()) + ";");
+					Tag.AddStringParam("style", Tag.Params["style"] + "left: " + SysUtils.IntToStr(Left) + ";top: " + SysUtils.IntToStr(Top) + ";width: " + SysUtils.IntToStr(HTMLWidth) + ";height: " + SysUtils.IntToStr(HTMLHeight) + ";");
 				}
 			}
 			return Result;
@@ -586,12 +586,12 @@ namespace IWRegion
 			get
 			{
 				IWContainerLayout.TIWContainerLayout Result = default(IWContainerLayout.TIWContainerLayout);
-				Result = ((IWHTML40Container.TIWHTML40Container) this).get_LayoutMgr();
+				Result = ((IWHTML40Container.TIWHTML40Container) this).LayoutMgr;
 				return Result;
 			}
 			set
 			{
-				((IWHTML40Container.TIWHTML40Container) this).set_LayoutMgr(value);
+				((IWHTML40Container.TIWHTML40Container) this).LayoutMgr = value;
 			}
 		} // LayoutMgr
 		

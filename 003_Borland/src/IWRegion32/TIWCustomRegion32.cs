@@ -32,6 +32,7 @@ public partial class TIWCustomRegion32 : IWHTMLContainer.TIWHTMLContainer, IIWHT
 	internal IWBaseControl.TIWBaseControlImplementation FIWBaseControlImplementation;
 
 	internal int FBorderWidth;
+	internal TIWHTMLTag FTDTag;
 
 	internal void SetBorderWidth([In] int Value) {
 		FBorderWidth = Value;
@@ -41,7 +42,7 @@ public partial class TIWCustomRegion32 : IWHTMLContainer.TIWHTMLContainer, IIWHT
 	protected internal override void SetName([In][TComponentName] string AValue) {
 		base.SetName(AValue);
 		// A region named exactly "IWFrameRegion" fills its parent client area.
-		if (TSystemBridgeRT.StringCompare(AValue, "IWFrameRegion") == 0) {
+		if (Borland.Delphi.Units.System.CompStr(AValue, "IWFrameRegion") == 0) {
 			base.Align = TAlign.alClient;
 		}
 	}
@@ -57,7 +58,7 @@ public partial class TIWCustomRegion32 : IWHTMLContainer.TIWHTMLContainer, IIWHT
 
 		container = new TIWContainerContext(AWebApplication);
 
-		result = LayoutMgr;
+		result = get_LayoutMgr();
 		if (result == null) {
 			result = new TIWVertFlowLayoutMgr(this);
 		}
@@ -76,7 +77,7 @@ public partial class TIWCustomRegion32 : IWHTMLContainer.TIWHTMLContainer, IIWHT
 	}
 
 	protected internal TIWBaseComponentContext.di ComponentContextClass() {
-		TIWBaseComponentContext.di result = TIWComponent32Context.FactoryField.Implementation;
+		TIWBaseComponentContext.di result = TIWComponent32Context.MetaClass.Instance;
 		return result;
 	}
 
@@ -85,7 +86,7 @@ public partial class TIWCustomRegion32 : IWHTMLContainer.TIWHTMLContainer, IIWHT
 	}
 
 	protected internal override TIWPaintHandler InitPaintHandler() {
-		TIWPaintHandler result = TIWBaseControl.CreatePaintHandler(TIWBaseControl.TPaintHandlerKind.phkImage, TControl.ClassName(TUnitBridgeRT.As<TControl.__Intf4ca8c4fc9c8d6b046098b255>(TUnitBridgeRT.AsInstance<TIWCustomRegion32>(this))), this);
+		TIWPaintHandler result = TIWBaseControl.CreatePaintHandler(TIWBaseControl.ea.bhf, TControl.ClassName(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this)), this);
 		return result;
 	}
 
@@ -327,7 +328,7 @@ public partial class TIWCustomRegion32 : IWHTMLContainer.TIWHTMLContainer, IIWHT
 	/// before the base teardown. The implementation helpers are freed only on explicit disposal.
 	/// </summary>
 	protected override void Dispose(bool ADispose) {
-		LayoutMgr = null;
+		set_LayoutMgr(null);
 		base.Dispose(ADispose);
 		if (ADispose) {
 			object tempRef_FIWControl32Implementation = FIWControl32Implementation;
@@ -388,11 +389,11 @@ public partial class TIWCustomRegion32 : IWHTMLContainer.TIWHTMLContainer, IIWHT
 	public void set_LayoutMgr(TIWContainer32Layout Value) {
 		if (FLayoutMgr != null) {
 			FLayoutMgr.SetContainer(null);
-			FLayoutMgr.RemoveFreeNotification(this);
+			Borland.Vcl.TComponentHelper.RemoveFreeNotification(FLayoutMgr, this);
 		}
 		FLayoutMgr = Value;
 		if (FLayoutMgr != null) {
-			FLayoutMgr.FreeNotification(this);
+			Borland.Vcl.TComponentHelper.FreeNotification(FLayoutMgr, this);
 			FLayoutMgr.SetContainer(this);
 		}
 	}
@@ -584,12 +585,12 @@ public partial class TIWCustomRegion32 : IWHTMLContainer.TIWHTMLContainer, IIWHT
 	}
 
 	protected internal override bool get_ShouldRenderTabOrder() {
-		bool result = base.ShouldRenderTabOrder;
+		bool result = base.get_ShouldRenderTabOrder();
 		return result;
 	}
 
 	public override bool get_HasTabOrder() {
-		bool result = base.HasTabOrder;
+		bool result = base.get_HasTabOrder();
 		return result;
 	}
 

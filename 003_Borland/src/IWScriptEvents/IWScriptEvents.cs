@@ -19,6 +19,7 @@ namespace IWScriptEvents {
     /// </summary>
     [TUnitNameAttribute("IWScriptEvents")]
     public class TIWScriptEvents : TOwnedCollection {
+        protected internal bool Disposed_;
         /// <summary>
         /// Maps event name to its item through Objects. It is rebuilt in EndUpdate and kept in step
         /// by SetEvent and item Destroy.
@@ -279,6 +280,7 @@ namespace IWScriptEvents {
     /// </summary>
     [TUnitNameAttribute("IWScriptEvents")]
     public class TIWScriptEventsItem : TCollectionItem {
+        protected internal bool Disposed_;
         protected internal TStrings FEventCode;
         
         protected internal string FEvent;

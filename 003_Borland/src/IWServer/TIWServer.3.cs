@@ -587,7 +587,7 @@ namespace IWServer
 
 				if (IWServer.Units.IWServer.GTemplateReferenceFormClass != null)
 				{
-					LForm = IWServer.Units.IWServer.GTemplateReferenceFormClass.Create(AApplication) as IWBaseForm.TIWBaseForm;
+					LForm = IWServer.Units.IWServer.GTemplateReferenceFormClass.__n44d8890f883820620ec58307(AApplication) as IWBaseForm.TIWBaseForm;
 				}
 
 				if (LForm == null)
@@ -956,9 +956,9 @@ namespace IWServer
 
 			Result = IWTypes.TIWBrowser.brOther;
 
-			for (int i = 0; i < v.WAPDevices.Length; i++)
+			for (int i = 0; i < IWServer.Units.IWServer.WAPDevices.Length; i++)
 			{
-				if (Borland.Delphi.Units.System.Pos(v.WAPDevices[i], AAgent) > 0)
+				if (Borland.Delphi.Units.System.Pos(IWServer.Units.IWServer.WAPDevices[i], AAgent) > 0)
 				{
 					Result = IWTypes.TIWBrowser.brWAP;
 					break;

@@ -15,6 +15,7 @@ namespace IWServerControllerBase
 	public partial class TCachePurgeThread : Borland.Vcl.TThread
 	{
 		internal bool FPurging;
+		internal bool Disposed_;
 		protected internal string FCacheDir;
 		protected internal Borland.Vcl.TCriticalSection FLock;
 		internal void SetCacheDir([In] string Value)

@@ -11,6 +11,15 @@ using IWUtils;
 using IWVCLComponent;
 using SWSystem;
 using static SWSystem.Units.SWSystem;
+using static Borland.Vcl.Units.SysUtils;
+using static Borland.Vcl.Units.DateUtils;
+using static IWGlobal.Units.IWGlobal;
+using static IWApplication.Units.IWApplication;
+using static IWUtils.Units.IWUtils;
+using static IWServer.Units.IWServer;
+using static IWResourceStrings.Units.IWResourceStrings;
+using static IWTypes.Units.IWTypes;
+using static IWServerControllerBase.Units.IWServerControllerBase;
 using Borland.Delphi;
 using Borland.Vcl;
 using System;
@@ -27,6 +36,14 @@ namespace IWServerControllerBase
   [TUnitNameAttribute("IWServerControllerBase")]
   public partial class TIWServerControllerBase : TIWVCLDataModule
   {
+    protected internal TOnCloseSessionEvent FOnCloseSession;
+    protected internal TOnExceptionEvent FOnException;
+    protected internal TOnGetSessionID FOnGetSessionID;
+    protected internal TOnNewSessionEvent FOnNewSession;
+    protected internal TOnReEntryEvent FOnReEntry;
+    protected internal TOnWAPClientDetectEvent FOnWAPClientDetect;
+    protected internal TOnBeforeRenderEvent FOnBeforeRender;
+    protected internal TOnAfterRenderEvent FOnAfterRender;
     internal bool FPageTransitions;
     internal int FServerResizeTimeout;
     internal int FThreadPool;
@@ -179,7 +196,7 @@ namespace IWServerControllerBase
       if (!IsDesignMode)
       {
         string tmp = default;
-        if ((UseInternalFiles || GAppType == gaStandAlone))
+        if ((UseInternalFiles || GAppType == TIWAppType.atStandAlone))
         {
           tmp = Trim(Value);
           if (tmp != "")
@@ -265,7 +282,7 @@ namespace IWServerControllerBase
     {
       if (!IsDesignMode)
       {
-        if ((UseInternalFiles || GAppType == gaStandAlone))
+        if ((UseInternalFiles || GAppType == TIWAppType.atStandAlone))
         {
           if (Trim(Value) != "")
             FFilesDir = IncludeTrailingPathDelim(Value);
@@ -315,7 +332,7 @@ namespace IWServerControllerBase
       string Result = default;
       if (IsDesignMode)
         Result = FInternalFilesURL;
-      else if ((UseInternalFiles || GAppType == gaStandAlone))
+      else if ((UseInternalFiles || GAppType == TIWAppType.atStandAlone))
         Result = "/";
       else
         Result = FInternalFilesURL;
@@ -328,7 +345,7 @@ namespace IWServerControllerBase
     /// </summary>
     protected internal void SetUseInternalFiles([In] bool Value)
     {
-      if (GAppType != gaStandAlone || IsDesignMode)
+      if (GAppType != TIWAppType.atStandAlone || IsDesignMode)
         FUseInternalFiles = Value;
     }
     
@@ -429,11 +446,11 @@ namespace IWServerControllerBase
     {
       base.Loaded();
       if (!IsDesignMode && (
-        !GServerController.UseInternalFiles && GAppType != gaStandAlone))
+        !GServerController.UseInternalFiles && GAppType != TIWAppType.atStandAlone))
       {
         // save the internal files embedded in the DLL to disk!
         string Path = IncludeTrailingPathDelim(InternalFilesDir);
-        if (!DirectoryExists(Path) && !MakeDirectory(Path, false))
+        if (!SWSystem.Units.SWSystem.DirectoryExists(Path) && !MakeDirectory(Path, false))
           throw new Exception("Unable to create InternalFiles directory.");
         int I = default;
         var loopTo = GInternalFiles.Count - 1;
@@ -474,9 +491,9 @@ namespace IWServerControllerBase
       }
       // Debug output gets CR/LF line breaks; otherwise no line breaks are emitted.
       if (DebugHTML)
-        IWUtils.DebugEOL = "\r\n";
+        IWUtils.Units.IWUtils.DebugEOL = "\r\n";
       else
-        IWUtils.DebugEOL = "";
+        IWUtils.Units.IWUtils.DebugEOL = "";
     }
 
     /// <summary>
@@ -497,7 +514,7 @@ namespace IWServerControllerBase
         // with a trailing delimiter.
         if (string.IsNullOrEmpty(FTemplateDir))
           FTemplateDir = IncludeTrailingPathDelim(GetEnvAppPath() + "Templates");
-        else if (DirectoryExists(GetEnvAppPath() + FTemplateDir))
+        else if (SWSystem.Units.SWSystem.DirectoryExists(GetEnvAppPath() + FTemplateDir))
           FTemplateDir = IncludeTrailingPathDelim(GetEnvAppPath() + FTemplateDir);
         else
           FTemplateDir = IncludeTrailingPathDelim(FTemplateDir);
@@ -601,7 +618,7 @@ namespace IWServerControllerBase
       if (string.IsNullOrEmpty(FExecCmd))
         FExecCmd = "EXEC";
       FStartCmd = "";
-      IWStreams.GTempFileCleanThread.Resume();
+      IWStreams.Units.IWStreams.GTempFileCleanThread.Resume();
       FSpecialDeviceSupport = TIWBrowserSubTypes.brsIpod | TIWBrowserSubTypes.brsIphone;
     }
     /// <summary>
@@ -641,7 +658,7 @@ namespace IWServerControllerBase
       // This also runs when no purge thread was ever created, so the cache folder is removed on
       // every shutdown.
       CleanupCache(this);
-      IWStreams.GTempFileCleanThread.Terminate();
+      IWStreams.Units.IWStreams.GTempFileCleanThread.Terminate();
       object tmp3 = FSafePlace;
       FreeAndNil(ref tmp3);
       FSafePlace = tmp3 as TSafePlace;
@@ -855,12 +872,12 @@ namespace IWServerControllerBase
     /// </summary>
     private static void CleanupCache([In] TIWServerControllerBase Self)
     {
-      if (DirectoryExists(Self.FSafePlace.FCacheDir))
+      if (SWSystem.Units.SWSystem.DirectoryExists(Self.FSafePlace.FCacheDir))
       {
         try
         {
           PurgeDirectory(Self.FSafePlace.FCacheDir, 0, true);
-          RmDir(Self.FSafePlace.FCacheDir);
+          Borland.Delphi.Units.System.RmDir(Self.FSafePlace.FCacheDir);
         }
         catch (Exception)
         {

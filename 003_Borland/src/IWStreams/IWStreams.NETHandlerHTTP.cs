@@ -104,6 +104,7 @@ namespace IWStreams {
     }
     [TUnitName("IWStreams")]
     public partial class TTempFileStream : Borland.Vcl.TFileStream {
+        protected internal System.Boolean Disposed_;
         
         // Fields
         internal System.String FFilename;

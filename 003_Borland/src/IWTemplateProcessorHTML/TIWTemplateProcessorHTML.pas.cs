@@ -990,7 +990,7 @@ namespace IWTemplateProcessorHTML
                                             // The form close and the hidden form fields are
                                             // written only for a full page render, not for partial
                                             // updates.
-                                            if (!LTerminated && (LRec.APageContext as IWRenderContext.TIWPageContext40).UpdateMode == IWTypes.TIWUpdateMode.umAll)
+                                            if (!LTerminated && (LRec.APageContext as IWRenderContext.TIWPageContext40).UpdateMode == IWTypes.TIWFormUpdateMode.umAll)
                                             {
                                                 if (this.MasterFormTag && !this.NoFormTag)
                                                 {

@@ -26,6 +26,8 @@ public partial class TIWTreeView : IWControl.TIWCustomControl, IWBaseInterfaces.
   protected internal System.String FSubmitParam;
   protected internal System.String FTreeNodes;
   protected internal TIWTreeViewItems FTreeViewItems;
+  protected internal TIWTreeViewImages FTreeViewImages;
+  protected internal TIWTreeViewItemSpace FItemSpace;
   protected internal System.Int32 FTreeViewImagesWidth;
   protected internal System.Int32 FTreeViewImagesHeight;
   protected internal TIWTreeViewItem FTreeViewItem;
@@ -239,7 +241,7 @@ public partial class TIWTreeView : IWControl.TIWCustomControl, IWBaseInterfaces.
     this.FItemSpace.HorizontalSpace = 3;
     this.FItemSpace.VerticalSpace = 3;
     // Partial rendering is turned off for this control.
-    this.SupportsPartial = false;
+    this.set_SupportsPartial(false);
     this.FAutoIndent = true;
     this.FWrapItems = false;
   } //TIWTreeView.InitControl
@@ -301,7 +303,7 @@ public partial class TIWTreeView : IWControl.TIWCustomControl, IWBaseInterfaces.
     {
       this.FTreeViewImagesWidth = Value;
       // Only a real change of size triggers a refresh.
-      _ = this.DoRefreshControl;
+      this.DoRefreshControl = true;
     }
   } //TIWTreeView.SetTreeViewImagesWidth
   
@@ -310,7 +312,7 @@ public partial class TIWTreeView : IWControl.TIWCustomControl, IWBaseInterfaces.
     if (Value != this.FTreeViewImagesHeight)
     {
       this.FTreeViewImagesHeight = Value;
-      _ = this.DoRefreshControl;
+      this.DoRefreshControl = true;
     }
   } //TIWTreeView.SetTreeViewImagesHeight
   
@@ -412,7 +414,7 @@ public partial class TIWTreeView : IWControl.TIWCustomControl, IWBaseInterfaces.
         null), true, false);
       lContainerTag.AddStringParam("id", this.HTMLName + "Container");
       System.String lStyle = "";
-      if (this.StyleRenderOptions.RenderPosition)
+      if (this.get_StyleRenderOptions().RenderPosition)
         lStyle = lStyle + "position: absolute; left: 0; top: 0;";
       if (!this.WrapItems)
         lStyle = lStyle + "white-space:nowrap;";

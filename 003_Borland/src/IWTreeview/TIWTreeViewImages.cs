@@ -13,6 +13,12 @@ namespace IWTreeview
 	[TUnitNameAttribute("IWTreeview")]
 	public partial class TIWTreeViewImages : MarshalByRefObject, IDisposable, Borland.Vcl.__n55dcf512b8b3d981086a5e3e
 	{
+		protected internal bool Disposed_;
+		private TIWFileReference FOpenFolderImage;
+		private TIWFileReference FClosedFolderImage;
+		private TIWFileReference FDocumentImage;
+		private TIWFileReference FPlusImage;
+		private TIWFileReference FMinusImage;
 		[ComVisible(false)]
 		[CLSCompliant(false)]
 		public partial class TIWTreeViewImagesClass : Borland.Delphi.__na21253d601aa31a4612b438b {

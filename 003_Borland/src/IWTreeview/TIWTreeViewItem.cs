@@ -35,6 +35,9 @@ using IWMarkupLanguageTag;
 		/// </summary>
 		protected internal object FUserData;
 		protected internal string FCss;
+		protected internal TIWTreeViewImages FItemImages;
+		protected internal TIWFont FIWFont;
+		protected internal bool Disposed_;
 		#endregion
 
 		#region Setters & Getters
@@ -363,7 +366,7 @@ using IWMarkupLanguageTag;
 			INode_Width_px = TreeView.TreeViewImagesWidth;
 			INode_Height_px = TreeView.TreeViewImagesHeigth;
 
-			if (TreeView.ItemSpace.FHorizontalSpace > 0)
+			if (TreeView.ItemSpace.HorizontalSpace > 0)
 			{
 				cnt = INode_Width_px - 11;
 				HorizontalSpace = cnt / 2;
@@ -378,7 +381,7 @@ using IWMarkupLanguageTag;
 				HorizontalSpace = 0;
 			}
 
-			if (TreeView.ItemSpace.FHorizontalSpace > 0)
+			if (TreeView.ItemSpace.HorizontalSpace > 0)
 			{
 				cnt = INode_Height_px - 9;
 				i = cnt / 2;
@@ -913,7 +916,7 @@ using IWMarkupLanguageTag;
 			string result = default;
 			if (base.Collection != null)
 			{
-				result = (base.Collection as TIWTreeViewItems).GetOwner().GetNamePath() 
+				result = TPersistentHelper.GetNamePath((base.Collection as TIWTreeViewItems).GetOwner()) 
 					+ "." + GetDisplayName();
 			}
 			else

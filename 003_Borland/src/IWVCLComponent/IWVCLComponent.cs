@@ -47,7 +47,7 @@ namespace IWVCLComponent {
             /// </summary>
             public override object CreateNew(System.ComponentModel.Component AOwner, [DefaultParameterValue((int) 0)] int Dummy, [In, DefaultParameterValue((Borland.Vcl.TDataModule.TCreateOptions) 0)] Borland.Vcl.TDataModule.TCreateOptions CreateOptions) {
                 object Result;
-                Result = new IWVCLComponent.TIWVCLDataModule(AOwner, Dummy, CreateOptions);
+                Result = new IWVCLComponent.TIWVCLDataModule(AOwner, Dummy, default(Borland.Vcl.TDataModule.TDataModuleType));
                 return Result;
             }
         }
@@ -195,6 +195,9 @@ namespace Borland.Vcl {
     }
 
     internal partial class d : TAbstractWebRequestFiles {
+        // The request files of a request that carries none: no items.
+        protected internal override int GetCount() { return 0; }
+        protected internal override TAbstractWebRequestFile GetItem(int I) { return null; }
         [CLSCompliant(false), ComVisible(false)]
         new public partial class __ClassType : Borland.Vcl.TAbstractWebRequestFiles.__ClassType {
             public static __ClassType Instance;
@@ -432,7 +435,7 @@ namespace Borland.Vcl {
             /// </summary>
             public override object CreateNew(System.ComponentModel.Component AOwner, [DefaultParameterValue((int) 0)] int Dummy, [In, DefaultParameterValue((Borland.Vcl.TDataModule.TCreateOptions) 0)] Borland.Vcl.TDataModule.TCreateOptions CreateOptions) {
                 object Result;
-                Result = new Borland.Vcl.TCustomWebDispatcher(AOwner, Dummy, CreateOptions);
+                Result = new Borland.Vcl.TCustomWebDispatcher(AOwner, Dummy, default(Borland.Vcl.TDataModule.TCreateNewMarker));
                 return Result;
             }
         }
@@ -498,7 +501,7 @@ namespace Borland.Vcl {
             }
             public override object CreateNew(System.ComponentModel.Component AOwner, [DefaultParameterValue((int) 0)] int Dummy, [In, DefaultParameterValue((Borland.Vcl.TDataModule.TCreateOptions) 0)] Borland.Vcl.TDataModule.TCreateOptions CreateOptions) {
                 object Result;
-                Result = new Borland.Vcl.TWebDispatcher(AOwner, Dummy, CreateOptions);
+                Result = new Borland.Vcl.TWebDispatcher(AOwner, Dummy, default(Borland.Vcl.TDataModule.TCreateNewMarker));
                 return Result;
             }
         }
@@ -527,7 +530,7 @@ namespace Borland.Vcl {
             }
             public override object CreateNew(System.ComponentModel.Component AOwner, [DefaultParameterValue((int) 0)] int Dummy, [In, DefaultParameterValue((Borland.Vcl.TDataModule.TCreateOptions) 0)] Borland.Vcl.TDataModule.TCreateOptions CreateOptions) {
                 object Result;
-                Result = new Borland.Vcl.TWebModule(AOwner, Dummy, CreateOptions);
+                Result = new Borland.Vcl.TWebModule(AOwner, Dummy, default(Borland.Vcl.TDataModule.TCreateNewMarker));
                 return Result;
             }
         }

@@ -13,6 +13,7 @@ namespace IWVCLComponent
 	[TUnitName("IWVCLComponent")]
 	public partial class TIWVCLDataModule : TDataModule
 	{
+		protected internal bool Disposed_;
 		#region Unit routines
 		[Browsable(false)]
 		public bool IsDesignMode
@@ -29,7 +30,7 @@ namespace IWVCLComponent
 		{
 			// Tests only the csDesigning bit of the component state, so this is true inside a form
 			// designer regardless of any other state flags that are set.
-			bool result = (ComponentState.csDesigning & TComponentHelper.get_ComponentState(this)) != 0;
+			bool result = (TComponentState.csDesigning & TComponentHelper.get_ComponentState(this)) != 0;
 			return result;
 		}
 		#endregion

@@ -38,7 +38,7 @@ namespace IWVertFlowLayoutMgr
 			int i, last;
 			TIWHTMLTag tag;
 			TIWRenderStream buffer;
-			IIWHTML32Control control;
+			IWHTML32Interfaces.IIWHTML32Control control;
 			IIWBaseHTMLControl htmlControl;
 			// Read once up front; when the application is terminated the controls are still
 			// rendered but their output is kept out of the form.
@@ -53,7 +53,7 @@ namespace IWVertFlowLayoutMgr
 				last = AContainerContext.ComponentsCount - 1;
 				for (i = 0; i <= last; i++)
 				{
-					if (IWBaseInterfaces.Units.IWBaseInterfaces.SupportsInterface(AContainerContext.get_ComponentsList(i), typeof(IIWHTML32Control).TypeHandle))
+					if (IWBaseInterfaces.Units.IWBaseInterfaces.SupportsInterface(AContainerContext.get_ComponentsList(i), typeof(IWHTML32Interfaces.IIWHTML32Control).TypeHandle))
 					{
 						control = IWHTML32Interfaces.Units.IWHTML32Interfaces.HTML32ControlInterface(AContainerContext.get_ComponentsList(i));
 						htmlControl = IWBaseHTMLInterfaces.Units.IWBaseHTMLInterfaces.BaseHTMLControlInterface(AContainerContext.get_ComponentsList(i));

@@ -65,7 +65,7 @@ namespace IWWAPControls
 					{
 						ATag.AddStringParam("title", Caption);
             ATag.Contents.AddText(
-              TextToWML(Caption, true, false), false);
+              TextToWML(IWControlWAP.TIWCustomControlWAP.vh.byh, Caption, true, false), false);
 						Form = AContext.WebApplication.ActiveForm as IWBaseForm.TIWBaseForm;
 						FormAction = Form.FormAction;
 
@@ -103,7 +103,7 @@ namespace IWWAPControls
 
 						postfield = new TIWWAPTag("postfield", TIWCloseTag.cbSimpleClose, null, IWWapTag.xw.cav);
 						postfield.AddStringParam("name", "IW_FormClass");
-						postfield.AddStringParam("value", Form.ClassName());
+						postfield.AddStringParam("value", TObjectHelper.ClassName(TObjectHelper.ClassType(Form)));
 						GoTag.Contents.AddTagAsObject(postfield, false);
 
 						// Session fields and the {$FORMTAG$} marker go after the three postfields.
@@ -140,7 +140,7 @@ namespace IWWAPControls
 							ATag.AddStringParam("href", FormAction +
 								"/call?" + ComponentName +
 								"&IW_FormName=" + Form.Name +
-								"&IW_FormClass=" + Form.ClassName() + "/" +
+								"&IW_FormClass=" + TObjectHelper.ClassName(TObjectHelper.ClassType(Form)) + "/" +
 								SysUtils.IntToStr((long)(ulong)AContext.WebApplication.TrackID) + "/" + AContext.WebApplication.AppID);
 						}
 						else
@@ -148,9 +148,9 @@ namespace IWWAPControls
 							ATag.AddStringParam("href", FormAction +
 								"/call?" + ComponentName +
 								"&IW_FormName=" + Form.Name +
-								"&IW_FormClass=" + Form.ClassName());
+								"&IW_FormClass=" + TObjectHelper.ClassName(TObjectHelper.ClassType(Form)));
 						}
-						ATag.Contents.AddText(TextToXHTMLMP(Caption, true, false), false);
+						ATag.Contents.AddText(TextToXHTMLMP(IWControlWAP.TIWCustomControlWAP.vh.byh, Caption, true, false), false);
 					}
 					catch
 					{
@@ -172,11 +172,11 @@ namespace IWWAPControls
 					ALabel.Name = Name;
 					if (AContext.PageContext.OutputTagType == TIWWAPOutputTagType.wotWML)
 					{
-						ALabel.Caption = TextToWML(Caption, true, false);
+						ALabel.Caption = TextToWML(IWControlWAP.TIWCustomControlWAP.vh.byh, Caption, true, false);
 					}
 					else
 					{
-						ALabel.Caption = TextToXHTMLMP(Caption, true, false);
+						ALabel.Caption = TextToXHTMLMP(IWControlWAP.TIWCustomControlWAP.vh.byh, Caption, true, false);
 					}
 					ALabel.Width = Width;
 					ALabel.Height = Height;
@@ -338,7 +338,7 @@ namespace IWWAPControls
 						Result.AddStringParam("href", FURL);
 					}
 					// The caption is always WML-encoded, whatever the output type of the page.
-					Result.Contents.AddText(TextToWML(Caption, true, false), false);
+					Result.Contents.AddText(TextToWML(IWControlWAP.TIWCustomControlWAP.vh.byh, Caption, true, false), false);
 				}
 				catch
 				{

@@ -93,7 +93,7 @@ namespace IWWAPControls
                     {
                         l.AddStringParam("href", @as + "/call?" + ComponentName + by +
                             "IW_FormName=" + c.Name + by + "IW_FormClass=" +
-                            Borland.Vcl.TControl.ClassName(c.ClassType) + "/" +
+                            Borland.Vcl.TControl.ClassName(Borland.Delphi.TObjectHelper.ClassType(c)) + "/" +
                             Borland.Vcl.Units.SysUtils.IntToStr(AContext.WebApplication.TrackID)
                              + "/" + AContext.WebApplication.AppID);
                     }
@@ -101,18 +101,18 @@ namespace IWWAPControls
                     {
                         l.AddStringParam("href", @as + "/call?" + ComponentName + by +
                             "IW_FormName=" + c.Name + by + "IW_FormClass=" +
-                            Borland.Vcl.TControl.ClassName(c.ClassType));
+                            Borland.Vcl.TControl.ClassName(Borland.Delphi.TObjectHelper.ClassType(c)));
                     }
                     if (AContext.PageContext.OutputTagType ==
-                     IWBaseWAPControl.TIWOutputTagType.ottAuto)
+                     IWTypes.TIWWAPOutputTagType.wotWML)
                     {
                         // The caption is escaped for the markup in use, WML for auto output and
                         // XHTML-MP otherwise.
-                        l.Contents.AddText(IWBaseWAPControl.TIWBaseWAPControl.TextToWML(this, Caption, true, false), false);
+                        l.Contents.AddText(IWBaseWAPControl.TIWBaseWAPControl.TextToWML(IWControlWAP.TIWCustomControlWAP.vh.byh, Caption, true, false), false);
                     }
                     else
                     {
-                        l.Contents.AddText(IWBaseWAPControl.TIWBaseWAPControl.TextToXHTMLMP(this, Caption, true, false), false);
+                        l.Contents.AddText(IWBaseWAPControl.TIWBaseWAPControl.TextToXHTMLMP(IWControlWAP.TIWCustomControlWAP.vh.byh, Caption, true, false), false);
                     }
                 }
                 catch (Exception)
@@ -133,13 +133,13 @@ namespace IWWAPControls
                 {
                     s.Name = Name;
                     if (AContext.PageContext.OutputTagType ==
-                     IWBaseWAPControl.TIWOutputTagType.ottAuto)
+                     IWTypes.TIWWAPOutputTagType.wotWML)
                     {
-                        s.Caption = IWBaseWAPControl.TIWBaseWAPControl.TextToWML(this, Caption, true, false);
+                        s.Caption = IWBaseWAPControl.TIWBaseWAPControl.TextToWML(IWControlWAP.TIWCustomControlWAP.vh.byh, Caption, true, false);
                     }
                     else
                     {
-                        s.Caption = IWBaseWAPControl.TIWBaseWAPControl.TextToXHTMLMP(this, Caption, true, false);
+                        s.Caption = IWBaseWAPControl.TIWBaseWAPControl.TextToXHTMLMP(IWControlWAP.TIWCustomControlWAP.vh.byh, Caption, true, false);
                     }
 
                     s.Width = Width;

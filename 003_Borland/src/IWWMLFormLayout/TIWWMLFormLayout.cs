@@ -46,6 +46,7 @@ namespace IWWMLFormLayout
 	[TUnitName("IWWMLFormLayout")]
 	public partial class TIWWMLFormLayout : TIWWMLContainerLayout
 	{
+		private bool FNewLineAftereachControl;
 		protected internal override void InitControl()
 		{
 			base.InitControl();

@@ -17,7 +17,7 @@ namespace IWWapContainerLayout
 				FInstanceTypeHandle = typeof(TIWWMLContainerLayout).TypeHandle;
 				// The descriptor's parent is the base layout's descriptor, so framework code
 				// walking class parents reaches TIWWapContainerLayout.
-				FClassParent = TIWWapContainerLayout.ut.bxu;
+				FClassParent = TIWWapContainerLayout.ut.bdu;
 			}
 			public static TIWWMLContainerLayoutMeta bxv;
 			static TIWWMLContainerLayoutMeta()
@@ -47,7 +47,7 @@ namespace IWWapContainerLayout
 			public TIWXHTMLMPContainerLayoutMeta()
 			{
 				FInstanceTypeHandle = typeof(TIWXHTMLMPContainerLayout).TypeHandle;
-				FClassParent = TIWWapContainerLayout.ut.bxu;
+				FClassParent = TIWWapContainerLayout.ut.bdu;
 			}
 			static TIWXHTMLMPContainerLayoutMeta()
 			{

@@ -26,6 +26,7 @@ namespace IWWapContainerLayout
     [TUnitName("IWWapContainerLayout")]
     public partial class TIWWapContainerLayout : TIWBaseContainerLayout
     {
+        private string FPreHeadContent;
         public virtual void ProcessControl(TIWContainerContext AContainerContext, TIWBasePageContext APageContext, IIWBaseWAPComponent AControl)
         {
             // The "as" cast passes null instead of throwing when the stored context is not a WAP

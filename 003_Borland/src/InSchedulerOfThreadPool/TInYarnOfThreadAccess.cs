@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using InSchedulerOfThreadPool.Units;
-using Sysutils = Borland.Delphi.SysUtils;
 
 
 namespace InSchedulerOfThreadPool {

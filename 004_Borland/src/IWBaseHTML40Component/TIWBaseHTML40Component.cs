@@ -233,10 +233,10 @@ namespace IWBaseHTML40Component
       this.RemoveFreeNotifier(AObject);
     }
     
-    protected internal override string get_ComponentName() {
-      string Result = base.get_ComponentName();
+    protected internal override string ComponentName { get {
+      string Result = base.ComponentName;
       return Result;
-    }
+    } }
     
     /// <summary>
     /// Class reference for by-type creation; its parent link points at the base HTML component's

@@ -215,10 +215,10 @@ namespace IWBaseHTMLComponent {
       RemoveFreeNotifier (AObject);
     }
     
-    protected internal override string get_ComponentName () {
-      string c = base.get_ComponentName ();
+    protected internal override string ComponentName { get {
+      string c = base.ComponentName;
       return c;
-    }
+    } }
       string IWBaseHTMLInterfaces.IIWBaseHTMLComponent.HTMLName { get { return this.HTMLName; } }
       TStringList IWBaseInterfaces.IIWBaseComponent.ExtraTagParams { get { return this.ExtraTagParams; } set { this.ExtraTagParams = value; } }
   }

@@ -33,11 +33,11 @@ using Borland.Vcl;
                 return Result;
             }
 
-            protected internal System.String get_ComponentName()
+            protected internal System.String ComponentName { get
             {
                 System.String Result = this.HTMLName;
                 return Result;
-            }
+            } }
 
             protected internal System.ComponentModel.Component InterfaceInstance()
             {
@@ -247,18 +247,16 @@ using Borland.Vcl;
                 return Result;
             }
 
-            [System.Runtime.CompilerServices.SpecialName]
-            protected internal IWFont.TIWFont get_WebFont()
+            protected internal IWFont.TIWFont WebFont { [System.Runtime.CompilerServices.SpecialName] get
             {
                 IWFont.TIWFont Result = this.BaseHTMLControlImplementation.WebFont;
                 return Result;
             }
 
-            [System.Runtime.CompilerServices.SpecialName]
-            protected internal void set_WebFont(IWFont.TIWFont AValue)
+            [System.Runtime.CompilerServices.SpecialName] set
             {
-                this.BaseHTMLControlImplementation.SetWebFont(AValue);
-            }
+                this.BaseHTMLControlImplementation.SetWebFont(value);
+            } }
 
             protected internal override Borland.Vcl.TTabOrder getTabOrder()
             {
@@ -325,14 +323,13 @@ using Borland.Vcl;
                 ;
             }
 
-            [System.Runtime.CompilerServices.SpecialName]
-            protected internal virtual bool get_ShouldRenderTabOrder()
+            protected internal virtual bool ShouldRenderTabOrder { [System.Runtime.CompilerServices.SpecialName] get
             {
                 bool Result = true;
                 return Result;
-            }
+            } }
 
-            protected internal Borland.Vcl.TTabOrder get_RealTabOrder()
+            protected internal Borland.Vcl.TTabOrder RealTabOrder { get
             {
                 Borland.Vcl.TTabOrder Result = (Borland.Vcl.TTabOrder)(-1);
                 IWContainer.TIWContainer iCont = this.OwnerForm();
@@ -342,7 +339,7 @@ using Borland.Vcl;
                 }
                 ;
                 return Result;
-            }
+            } }
 
             protected internal override void AfterParentChanging(System.ComponentModel.Component AOldParent, System.ComponentModel.Component AParent)
             {
@@ -355,12 +352,11 @@ using Borland.Vcl;
                 };
             }
 
-            [System.Runtime.CompilerServices.SpecialName]
-            public virtual bool get_HasTabOrder()
+            public virtual bool HasTabOrder { [System.Runtime.CompilerServices.SpecialName] get
             {
                 bool Result = true;
                 return Result;
-            }
+            } }
 
             [System.ComponentModel.Browsable(false)]
             public Borland.Vcl.TTabOrder InternalTabOrder
@@ -679,15 +675,15 @@ using Borland.Vcl;
             }
 
 
-            bool IWBaseInterfaces.IIWTabOrder.HasTabOrder { get { return this.get_HasTabOrder(); } }
+            bool IWBaseInterfaces.IIWTabOrder.HasTabOrder { get { return this.HasTabOrder; } }
             System.String IWBaseHTMLInterfaces.IIWBaseHTMLComponent.HTMLName { get { return this.HTMLName; } }
             Borland.Vcl.TStringList IWBaseInterfaces.IIWBaseComponent.ExtraTagParams { get { return this.ExtraTagParams; } set { this.ExtraTagParams = value; } }
             Borland.Vcl.TTabOrder IWBaseInterfaces.IIWTabOrder.TabOrder { get { return this.get_TabOrder(); } set { this.set_TabOrder(value); } }
             System.Int32 IWBaseHTMLInterfaces.IIWBaseHTMLControl.HTMLHeight { get { return this.get_HTMLHeight(); } }
             System.Int32 IWBaseHTMLInterfaces.IIWBaseHTMLControl.HTMLWidth { get { return this.get_HTMLWidth(); } }
             Borland.Vcl.TColor IWBaseHTMLInterfaces.IIWBaseHTMLControl.WebColor { get { return this.get_WebColor(); } set { this.set_WebColor(value); } }
-            Borland.Vcl.TTabOrder IWBaseInterfaces.IIWTabOrder.RealTabOrder { get { return this.get_RealTabOrder(); } }
-            bool IWBaseInterfaces.IIWTabOrder.ShouldRenderTabOrder { get { return this.get_ShouldRenderTabOrder(); } }
-            System.String IWBaseInterfaces.IIWBaseComponent.ComponentName { get { return this.get_ComponentName(); } }
+            Borland.Vcl.TTabOrder IWBaseInterfaces.IIWTabOrder.RealTabOrder { get { return this.RealTabOrder; } }
+            bool IWBaseInterfaces.IIWTabOrder.ShouldRenderTabOrder { get { return this.ShouldRenderTabOrder; } }
+            System.String IWBaseInterfaces.IIWBaseComponent.ComponentName { get { return this.ComponentName; } }
         }
     }

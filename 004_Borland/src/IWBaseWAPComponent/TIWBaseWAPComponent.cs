@@ -222,6 +222,6 @@ namespace IWBaseWAPComponent {
 				return c;
 			}
 		}
-		string IWBaseInterfaces.IIWBaseComponent.ComponentName { get { return this.get_ComponentName(); } }
+		string IWBaseInterfaces.IIWBaseComponent.ComponentName { get { return this.ComponentName; } }
 	}
 }

@@ -45,12 +45,12 @@ namespace IWBaseWAPControl
 		}
 		
 		
-		protected internal string get_ComponentName()
+		protected internal string ComponentName { get
 		{
 			string Result;
 			Result = base.Name;
 			return Result;
-		}
+		} }
 		
 		
 		protected internal System.ComponentModel.Component InterfaceInstance()
@@ -238,7 +238,7 @@ namespace IWBaseWAPControl
 			FImplementation = new TIWBaseWAPControlImplementation(this);
 			Editable = true;
 			NonEditableAsLabel = true;
-			set_Visible(true);
+			Visible = true;
 			this.ShowHint = true;
 		}
 		
@@ -295,12 +295,12 @@ namespace IWBaseWAPControl
 		}
 		
 		
-		protected internal virtual bool get_ShouldRenderTabOrder()
+		protected internal virtual bool ShouldRenderTabOrder { get
 		{
 			bool Result;
 			Result = true;
 			return Result;
-		}
+		} }
 		
 		[TMethod(4u)]
 		public static string TextToWML(TIWBaseWAPControl.va Self, [In] string AText, [In, DefaultParameterValue(true)] bool AConvertEOLs, [In, DefaultParameterValue(false)] bool AConvertSpaces)
@@ -357,12 +357,12 @@ namespace IWBaseWAPControl
 			return Result;
 		}
 		
-		public virtual bool get_HasTabOrder()
+		public virtual bool HasTabOrder { get
 		{
 			bool Result;
 			Result = true;
 			return Result;
-		}
+		} }
 		
 		[return: TCaption]
 		public string get_Caption()
@@ -480,10 +480,10 @@ namespace IWBaseWAPControl
 		int IWBaseWAPInterfaces.IIWBaseWAPControl.WAPLeft { get { return this.get_WAPLeft(); } }
 		int IWBaseWAPInterfaces.IIWBaseWAPControl.WAPTop { get { return this.get_WAPTop(); } }
 		int IWBaseWAPInterfaces.IIWBaseWAPControl.WAPWidth { get { return this.get_WAPWidth(); } }
-		bool IWBaseInterfaces.IIWTabOrder.HasTabOrder { get { return this.get_HasTabOrder(); } }
+		bool IWBaseInterfaces.IIWTabOrder.HasTabOrder { get { return this.HasTabOrder; } }
 		Borland.Vcl.TTabOrder IWBaseInterfaces.IIWTabOrder.RealTabOrder { get { return this.get_RealTabOrder(); } }
-		bool IWBaseInterfaces.IIWTabOrder.ShouldRenderTabOrder { get { return this.get_ShouldRenderTabOrder(); } }
-		string IWBaseInterfaces.IIWBaseComponent.ComponentName { get { return this.get_ComponentName(); } }
+		bool IWBaseInterfaces.IIWTabOrder.ShouldRenderTabOrder { get { return this.ShouldRenderTabOrder; } }
+		string IWBaseInterfaces.IIWBaseComponent.ComponentName { get { return this.ComponentName; } }
 		Borland.Vcl.TStringList IWBaseInterfaces.IIWBaseComponent.ExtraTagParams { get { return this.ExtraTagParams; } set { this.ExtraTagParams = value; } }
 		Borland.Vcl.TTabOrder IWBaseInterfaces.IIWTabOrder.TabOrder { get { return this.get_TabOrder(); } set { this.set_TabOrder(value); } }
 	}

@@ -21,6 +21,9 @@ namespace IWClientSideDataset
     [Borland.Delphi.TUnitName("IWClientSideDataset")]
     public partial class TIWClientSideDataset : TIWClientSideDatasetBase
     {
+	protected internal TStringList FColumnNames;
+	protected internal TStringList FData;
+	protected internal bool Disposed_;
 	/// <summary>
 	/// property ColumnNames
 	/// </summary>

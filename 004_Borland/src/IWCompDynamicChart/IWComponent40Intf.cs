@@ -8,6 +8,7 @@ namespace IWCompDynamicChart
     [TUnitName("IWCompDynamicChart")]
     public partial class TIWCustomDynamicChart : IWControl.TIWCustomControl
     {
+        protected internal IWClientSideDatasetBase.TIWClientSideDatasetBase FData;
         protected internal IWNetClasses.TDotNetStringList FColors;
         protected internal string FHorzData;
         protected internal IWCompDynamicChartLegend.TIWCustomDynamicChartLegend FLegend;
@@ -35,7 +36,7 @@ namespace IWCompDynamicChart
             {
                 InException.EInException.Toss(IWException.EIWException.__ClassType.Instance, Convert.ToString("This component is not licensed for the version of DynChart"));
             }
-            set_RenderSize(true);
+            RenderSize = true;
             FColors = new IWNetClasses.TDotNetStringList();
             c = FColors;
             ((TStringList)c).Add(IWResourceStrings.Units.IWResourceStrings.RSColorRed);

@@ -16,7 +16,7 @@ namespace IWCompDynamicChartLegend
                 InException.EInException.Toss(IWException.EIWException.__ClassType.Instance, Convert.ToString("This component is not licensed for the version of DynChart"));
             }
             set_Clip(true);
-            set_RenderSize(true);
+            RenderSize = true;
             base.Height = 80;
             base.Width = 200;
             return;

@@ -37,7 +37,7 @@ namespace IWCompLabel
 		protected internal override void SetAutoSize(bool Value)
 		{
 			base.SetAutoSize(Value);
-			set_RenderSize(!Value);
+			RenderSize = !Value;
 		}
 		
 		protected internal void SetAlignment([In] TAlignment Value)
@@ -62,19 +62,19 @@ namespace IWCompLabel
 			AutoSize = true;
 			FRawText = false;
 			FAlignment = TAlignment.taLeftJustify;
-			set_WebColor(IWColor.Units.IWColor.fromTColor(TColor.clNone));
+			WebColor = IWColor.Units.IWColor.fromTColor(TColor.clNone);
 			FHasTaborder = false;
 		}
 		
 		protected internal void SetBGColor(TColor Value)
 		{
-			set_WebColor(Value);
+			WebColor = Value;
 		}
 		
 		protected internal TColor GetBGColor()
 		{
 			TColor result;
-			result = get_WebColor();
+			result = WebColor;
 			return result;
 		}
 		
@@ -83,7 +83,7 @@ namespace IWCompLabel
 			TIWXMLTag result;
 			string s;
 
-			result = new TIWXMLTag("control", null, default(xq));
+			result = new TIWXMLTag("control", null, default(IWMarkupLanguageTag.xm));
 			try
 			{
 				result.AddStringParam(String.Intern("id".ToUpper()), HTMLName);
@@ -121,12 +121,12 @@ namespace IWCompLabel
 			FHasTaborder = Value;
 		}
 		
-		protected internal override bool get_ShouldRenderTabOrder()
+		protected internal override bool ShouldRenderTabOrder { get
 		{
 			bool result;
 			result = HasTabOrder;
 			return result;
-		}
+		} }
 		
 		protected internal void RenderLabelText(TIWMarkupLanguageTag AParentTag)
 		{
@@ -136,11 +136,11 @@ namespace IWCompLabel
 			}
 			else if ( NoWrap )
 			{
-				AParentTag.Contents.AddText(String.Concat("<nobr>", SWSystem.Units.SWSystem.iif(RawText, Caption, TIWBaseHTMLControl.TextToHTML((object) (Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc((object) this) as TIWCustomLabel.ns), Caption, true, FConvertSpaces)), "</nobr>"), false);
+				AParentTag.Contents.AddText(String.Concat("<nobr>", SWSystem.Units.SWSystem.iif(RawText, Caption, TIWBaseHTMLControl.TextToHTML((Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc((object) this) as TIWCustomLabel.ns), Caption, true, FConvertSpaces)), "</nobr>"), false);
 			}
 			else
 			{
-				AParentTag.Contents.AddText(SWSystem.Units.SWSystem.iif(RawText, Caption, TIWBaseHTMLControl.TextToHTML((object) (Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc((object) this) as TIWCustomLabel.ns), Caption, true, FConvertSpaces)), false);
+				AParentTag.Contents.AddText(SWSystem.Units.SWSystem.iif(RawText, Caption, TIWBaseHTMLControl.TextToHTML((Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc((object) this) as TIWCustomLabel.ns), Caption, true, FConvertSpaces)), false);
 			}
 		}
 		
@@ -156,11 +156,6 @@ namespace IWCompLabel
 				bool result;
 				result = FHasTaborder;
 				return result;
-			}
-			[param: In]
-			set
-			{
-				SetHasTabOrder(value);
 			}
 		}
 		
@@ -196,9 +191,9 @@ namespace IWCompLabel
 							break;
 					}
 				}
-				if ( (int) IWColor.Units.IWColor.toTColor(get_WebColor()) != 536870911 )
+				if ( (int) IWColor.Units.IWColor.toTColor(WebColor) != 536870911 )
 				{
-					s = s + String.Intern("background-color:") + IWColor.Units.IWColor.ColorToRGBString(get_WebColor()) + String.Intern(";");
+					s = s + String.Intern("background-color:") + IWColor.Units.IWColor.ColorToRGBString(WebColor) + String.Intern(";");
 				}
 				if ( String.Compare(s, "style=\"") != 0 )
 				{
@@ -218,15 +213,15 @@ namespace IWCompLabel
 			string result;
 
 			bool SaveAutoSize = AutoSize;
-			bool SaveRenderSize = get_RenderSize();
-			if ( get_RenderSize() == AutoSize )
+			bool SaveRenderSize = RenderSize;
+			if ( RenderSize == AutoSize )
 			{
-				set_RenderSize(false);
+				RenderSize = false;
 				AutoSize = true;
 			}
 			result = base.RenderStyle(AComponentContext);
 			AutoSize = SaveAutoSize;
-			set_RenderSize(SaveRenderSize);
+			RenderSize = SaveRenderSize;
 			return result;
 		}
 		
@@ -297,12 +292,12 @@ namespace IWCompLabel
 			get
 			{
 				TIWFont result;
-				result = base.get_WebFont();;
+				result = base.WebFont;;
 				return result;
 			}
 			set
 			{
-				base.set_WebFont(value);
+				base.WebFont = value;
 			}
 		}
 		

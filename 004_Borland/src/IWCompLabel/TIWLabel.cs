@@ -21,7 +21,7 @@ namespace IWCompLabel {
     /// initialization is done before the first label is built or its static state is read.
     /// </summary>
     static TIWLabel() {
-      System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IWCompLabel.Units.IWCompLabel).TypeHandle);
+      System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::IWCompLabel.Units.IWCompLabel).TypeHandle);
     }
     
     /// <summary>

@@ -79,7 +79,7 @@ namespace IWCompListbox32
 			
 			if (Editable)
 			{
-				Result = new IWHTMLTag.TIWHTMLTag("SELECT", null, TIWClosingTag.cbTrue);
+				Result = new IWHTMLTag.TIWHTMLTag("SELECT", null, default(IWMarkupLanguageTag.xm));
 				try
 				{
 					Result.AddStringParam("", HTMLName);
@@ -115,7 +115,7 @@ namespace IWCompListbox32
 							LOpt = Result.Contents.AddTag("", false);
 							LOpt.Add(SWSystem.Units.SWSystem.iif(ItemIndex == Ix, "", ""));
 							LOpt.AddStringParam("", LValue);
-							LOpt.Contents.AddText(TIWBaseHTMLControl.TextToHTML(TObjectHelper.ClassType(this), LText, true, false), false);
+							LOpt.Contents.AddText(TIWBaseHTMLControl.TextToHTML(TObjectHelper.ClassType(this) as TIWBaseHTMLControl.dz, LText, true, false), false);
 						}
 					}
 					else
@@ -138,14 +138,14 @@ namespace IWCompListbox32
 				{
 					LLabel.Name = Name;
 					LLabel.ExtraTagParams.Assign(this.ExtraTagParams);
-					LLabel.WebFont.Assign(this.get_WebFont());
+					LLabel.WebFont.Assign(this.WebFont);
 					LLabel.Width = Width;
 					LLabel.Height = Height;
 					LLabel.Caption = "";
 					LLabel.RawText = false;
 					if ((Items.Count > 0) && (ItemIndex > -1))
 					{
-						LLabel.Caption = TIWBaseHTMLControl.TextToHTML(TObjectHelper.ClassType(LLabel), Items.get_Strings(ItemIndex), true, false);
+						LLabel.Caption = TIWBaseHTMLControl.TextToHTML(TObjectHelper.ClassType(LLabel) as TIWBaseHTMLControl.dz, Items.get_Strings(ItemIndex), true, false);
 					}
 					Result = LLabel.RenderHTML(AContext);
 				}
@@ -498,7 +498,7 @@ namespace IWCompListbox32
 			
 			if (Editable)
 			{
-				Result = new IWHTMLTag.TIWHTMLTag("SELECT", null, TIWClosingTag.cbTrue);
+				Result = new IWHTMLTag.TIWHTMLTag("SELECT", null, default(IWMarkupLanguageTag.xm));
 				try
 				{
 					Result.AddStringParam("", HTMLName);
@@ -539,7 +539,7 @@ namespace IWCompListbox32
 								LOpt = Result.Contents.AddTag("", false);
 								LOpt.Add(SWSystem.Units.SWSystem.iif((ItemIndex == Ix) && (!FMultiSelect) || (this[Ix] && FMultiSelect), "", ""));
 								LOpt.AddStringParam("", LValue);
-								LOpt.Contents.AddText(TIWBaseHTMLControl.TextToHTML(TObjectHelper.ClassType(this), LText, true, false), false);
+								LOpt.Contents.AddText(TIWBaseHTMLControl.TextToHTML(TObjectHelper.ClassType(this) as TIWBaseHTMLControl.dz, LText, true, false), false);
 							}
 						}
 					}
@@ -563,7 +563,7 @@ namespace IWCompListbox32
 				{
 					LLabel.Name = Name;
 					LLabel.ExtraTagParams.Assign(this.ExtraTagParams);
-					LLabel.WebFont.Assign(this.get_WebFont());
+					LLabel.WebFont.Assign(this.WebFont);
 					LLabel.Width = Width;
 					LLabel.Height = Height;
 					LLabel.Caption = "";
@@ -572,11 +572,11 @@ namespace IWCompListbox32
 					{
 						if (ItemsHaveValues)
 						{
-							LLabel.Caption = TIWBaseHTMLControl.TextToHTML(TObjectHelper.ClassType(LLabel), Items.get_Values(Items.get_Names(ItemIndex)), true, false);
+							LLabel.Caption = TIWBaseHTMLControl.TextToHTML(TObjectHelper.ClassType(LLabel) as TIWBaseHTMLControl.dz, Items.get_Values(Items.get_Names(ItemIndex)), true, false);
 						}
 						else
 						{
-							LLabel.Caption = TIWBaseHTMLControl.TextToHTML(TObjectHelper.ClassType(LLabel), Items.get_Strings(ItemIndex), true, false);
+							LLabel.Caption = TIWBaseHTMLControl.TextToHTML(TObjectHelper.ClassType(LLabel) as TIWBaseHTMLControl.dz, Items.get_Strings(ItemIndex), true, false);
 						}
 					}
 					Result = LLabel.RenderHTML(AContext);

@@ -24,6 +24,7 @@ namespace IWCompMPEG
 	[global::Borland.Delphi.TUnitName("IWCompMPEG")]
 	public partial class TIWMPEG : IWCompObject.TIWCustomObject
 	{
+		protected internal IWFileReference.TIWFileReference FMPEGFile;
 		internal bool FAutoStart;
 	
 	
@@ -40,7 +41,7 @@ namespace IWCompMPEG
 				this.CodeBase = IWGlobal.Units.IWGlobal.GServerController.FilesURL;
 				this.Data = this.MPEGFile.Location(this.CodeBase);
 				this.FFileReference = this.Data;
-				this.set_DoRefreshControl(true);
+				this.DoRefreshControl = true;
 			}
 		}
 		
@@ -59,7 +60,7 @@ namespace IWCompMPEG
 			if (AValue != this.FAutoStart)
 			{
 				this.FAutoStart = AValue;
-				this.set_DoRefreshControl(true);
+				this.DoRefreshControl = true;
 			}
 		}
 		

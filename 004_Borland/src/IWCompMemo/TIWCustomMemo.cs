@@ -25,7 +25,7 @@ namespace IWCompMemo
 		protected internal bool FInvisibleBorder;
 		protected internal void OnItemsChange(object ASender)
 		{
-			this.set_DoRefreshControl(true);
+			this.DoRefreshControl = true;
 			((TIWCustomControl) this).Invalidate();
 			return;
 		}
@@ -84,7 +84,7 @@ namespace IWCompMemo
 		protected internal override IWXMLTag.TIWXMLTag RenderAsync(TIWBaseHTMLComponentContext AContext)
 		{
 			IWXMLTag.TIWXMLTag result = default(IWXMLTag.TIWXMLTag);
-			result = new IWXMLTag.TIWXMLTag("control", (IWMarkupLanguageTag.TIWMarkupLanguageElement) null, default(IWXMLTag.xq));
+			result = new IWXMLTag.TIWXMLTag("control", (IWMarkupLanguageTag.TIWMarkupLanguageElement) null, default(IWMarkupLanguageTag.xm));
 			try
 			{
 				result.AddStringParam("name", this.HTMLName);
@@ -96,7 +96,7 @@ namespace IWCompMemo
 				
 				this.RenderAsyncProperty("ReadOnly", result, !this.Editable);
 				IWMarkupLanguageTag.TIWMarkupLanguageTag scMsg = result.Contents.AddTag("text", false);
-				string s = IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(this.Text, false, false);
+				string s = IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.GetMetaFromObject(this) as IWBaseHTMLControl.TIWBaseHTMLControl.dz, this.Text, false, false);
 				if ( !this.FEndsWithCRLF )
 				{
 					if ( (s == null ? 0 : s.Length) >= 2 )
@@ -130,7 +130,7 @@ namespace IWCompMemo
 			this.Width = 121;
 			this.FEndsWithCRLF = true;
 			this.FBGColor = IWColor.Units.IWColor.fromTColor(TColor.clNone);
-			this.set_RenderSize(true);
+			this.RenderSize = true;
 			this.FCanReceiveFocus = true;
 			this.FVertScrollBar = true;
 			this.FInvisibleBorder = false;
@@ -170,7 +170,7 @@ namespace IWCompMemo
 					result.AddStringParam("wrap", "soft");
 				}
 				
-				string s = IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(this.Text, false, false);
+				string s = IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.GetMetaFromObject(this) as IWBaseHTMLControl.TIWBaseHTMLControl.dz, this.Text, false, false);
 				if ( !this.FEndsWithCRLF )
 				{
 					if ( (s == null ? 0 : s.Length) >= 2 )
@@ -182,7 +182,7 @@ namespace IWCompMemo
 				}
 				
 				result.Contents.AddText(s, false);
-				this.set_UseFrame(false);
+				this.UseFrame = false;
 			}
 			catch
 			{
@@ -277,11 +277,11 @@ namespace IWCompMemo
 		{
 			get
 			{
-				return base.get_WebFont();
+				return base.WebFont;
 			}
 			set
 			{
-				base.set_WebFont(value);
+				base.WebFont = value;
 			}
 			
 		}
@@ -291,11 +291,11 @@ namespace IWCompMemo
 		{
 			get
 			{
-				return base.get_ScriptEvents();
+				return base.ScriptEvents;
 			}
 			set
 			{
-				base.set_ScriptEvents(value);
+				base.ScriptEvents = value;
 			}
 			
 		}

@@ -426,6 +426,7 @@ using IWControl;
 [Borland.Delphi.TUnitNameAttribute("IWCompActiveX")]
 public partial class TIWActiveX : IWCompObject.TIWCustomObject
 {
+	protected internal IWFileReference.TIWFileReference FActiveXObject;
 	protected internal bool FForceActivation;
 	protected internal void SetActiveXObject([In] IWFileReference.TIWFileReference Value)
 	{

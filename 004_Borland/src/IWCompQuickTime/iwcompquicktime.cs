@@ -33,6 +33,7 @@ namespace IWCompQuickTime
 	[TUnitName("IWCompQuickTime")]
 	public partial class TIWCustomQuickTime : TIWCustomObject
 	{
+		protected internal TIWFileReference FMovFile;
 		protected internal bool FAutoPlay;
 		protected internal TColor FBGColor;
 		protected internal bool FCache;

@@ -35,6 +35,7 @@ namespace IWCompRectangle
 	[TUnitName("IWCompRectangle")]
 	public class TIWCustomRectangle : TIWCustomControl
 	{
+		protected internal TIWBorderOptions FBorderOptions;
 		protected internal TAlignment FAlignment;
 		protected internal TIWGridVAlign FVAlign;
 		
@@ -76,7 +77,7 @@ namespace IWCompRectangle
 			TDStyle = "";
 			TDStyle += String.Intern("width:100%;height:100%;");
 			__with1203.AddStringParam(String.Intern("style".ToUpper()), TDStyle);
-			__with1203.AddColor(String.Intern("bgcolor".ToUpper()), get_WebColor());
+			__with1203.AddColor(String.Intern("bgcolor".ToUpper()), WebColor);
 			__with1203.AddIntegerParam(String.Intern("border".ToUpper()), BorderOptions.Width);
 			if ( (int) IWColor.Units.IWColor.toTColor(BorderOptions.Color) != 536870911 )
 			{
@@ -116,7 +117,7 @@ namespace IWCompRectangle
 			TIWXMLTag result;
 			TIWMarkupLanguageTag innerTag;
 
-			result = new TIWXMLTag("control", null, default(xq));
+			result = new TIWXMLTag("control", null, default(IWMarkupLanguageTag.xm));
 			try
 			{
 				result.AddStringParam(String.Intern("id".ToUpper()), HTMLName);
@@ -135,10 +136,10 @@ namespace IWCompRectangle
 		protected internal override void InitControl()
 		{
 			base.InitControl();
-			set_WebColor(IWColor.Units.IWColor.fromTColor(TColor.clNone));
+			WebColor = IWColor.Units.IWColor.fromTColor(TColor.clNone);
 			Width = 200;
 			Height = 100;
-			set_RenderSize(true);
+			RenderSize = true;
 			FBorderOptions = new TIWBorderOptions();
 			FBorderOptions.Control = this;
 			FBorderOptions.OnChange = this.BorderOptionsChange;
@@ -161,13 +162,13 @@ namespace IWCompRectangle
 			return result;
 		}
 		
-		public override bool get_HasTabOrder()
+		public override bool HasTabOrder { get
 		{
 			bool result;
 
 			result = false;
 			return result;
-		}
+		} }
 		
 		[Browsable(false)]
 		public TAlignment Alignment
@@ -242,12 +243,12 @@ namespace IWCompRectangle
 			get
 			{
 				TIWFont result;
-				result = base.get_WebFont();;
+				result = base.WebFont;;
 				return result;
 			}
 			set
 			{
-				base.set_WebFont(value);
+				base.WebFont = value;
 			}
 		}
 

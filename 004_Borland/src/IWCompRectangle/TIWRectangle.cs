@@ -29,8 +29,8 @@ namespace IWCompRectangle
 		[Browsable(true)]
 		public new TColor WebColor
 		{
-			get { return base.get_WebColor(); }
-			set { base.set_WebColor(value); }
+			get { return base.WebColor; }
+			set { base.WebColor = value; }
 		}
 		
 		[Browsable(true)]

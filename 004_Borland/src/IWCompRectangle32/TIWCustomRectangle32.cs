@@ -184,12 +184,12 @@ namespace IWCompRectangle32
             {
                 IWFont.TIWFont
                     result = default(IWFont.TIWFont);
-                result = base.get_WebFont();
+                result = base.WebFont;
                 return result;
             }
             set
             {
-                base.set_WebFont(value);
+                base.WebFont = value;
             }
         }
 

@@ -13,6 +13,7 @@ namespace IWContainer
 
 	public abstract partial class TIWContainer : TIWBaseContainer, IIWBaseContainer
 	{
+		protected internal IWBaseContainerLayout.TIWBaseContainerLayout FLayoutMgr;
 		internal TNotifyEvent FOnRender;
 		
 		internal TIWPaintHandler FPaintHandler;

@@ -9,6 +9,10 @@ using Borland.Delphi;
 namespace IWContainerBorderOptions {
   [TUnitName("IWContainerBorderOptions")]
   public partial class TIWBorderOptions : MarshalByRefObject, __n529e580687b6b2426e710764 {
+    protected internal TColor FColor;
+    protected internal int FWidth;
+    protected internal TControl FControl;
+    protected internal TNotifyEvent FOnChange;
     private const TColor ColorNone = (TColor) 0x1FFFFFFF;
     
     [CLSCompliant(false)]

@@ -165,20 +165,20 @@ namespace IWControlWAP
 			return result;
 		}
 		
-		protected internal override bool get_ShouldRenderTabOrder()
+		protected internal override bool ShouldRenderTabOrder { get
 		{
 			bool result = base.ShouldRenderTabOrder;
 			
 			return result;
-		}
+		} }
 		
-		public override bool get_HasTabOrder()
+		public override bool HasTabOrder { get
 		{
 			bool result = base.HasTabOrder;
 			
 			return result;
-		}
+		} }
 		TTabOrder IWBaseInterfaces.IIWTabOrder.TabOrder { get { return this.get_TabOrder(); } set { this.set_TabOrder(value); } }
-		bool IWBaseInterfaces.IIWTabOrder.HasTabOrder { get { return this.get_HasTabOrder(); } }
+		bool IWBaseInterfaces.IIWTabOrder.HasTabOrder { get { return this.HasTabOrder; } }
 	}
 }

@@ -47,6 +47,9 @@ namespace IWForm
         protected internal  string                      FTheme ;
         protected internal bool                         FXPTheme ;
         protected internal TList                        FRealTabOrderList ;
+        protected internal IWFileReference.TIWFileReference FStyleSheet ;
+        protected internal TIWBackground                FBackground ;
+        internal IWRenderContext.TIWPageContext40           a6f44a02f7397f2e ;
 
         internal TIWProgressIndicator GetProgressIndicator()
         {
@@ -325,7 +328,7 @@ namespace IWForm
                 con = IWHTML40Interfaces.Units.IWHTML40Interfaces.HTML40ControlInterface( AComponent ) ;
                 if( con.UseFrame && ( AComponentContext.ContainerContext.LayoutManager as TIWContainerLayout ).AllowFrames )
                 {
-                    RESULT = IWContainerBorderOptions.TIWContainerBorderOptions.CreateDefaultFrame( IWContainerBorderOptions.TIWContainerBorderOptions.fc.bih , htag , AComponentContext.BasePageContext as IWRenderContext.TIWPageContext40 , con ) ;
+                    RESULT = IWContainerBorderOptions.TIWContainerBorderOptions.CreateDefaultFrame( IWContainerBorderOptions.TIWContainerBorderOptions.MetaClass.Instance , htag , AComponentContext.BasePageContext as IWRenderContext.TIWPageContext40 , con ) ;
                     if( WebApplication.IsPartialUpdate )
                     {
                         RESULT?.AddStringParam( "style" , RESULT.Params["style"] + "left: " + SysUtils.IntToStr( ( AComponent as TControl ).Left ) + "px;top: " + SysUtils.IntToStr( ( AComponent as TControl ).Top ) + "px;width: " + SysUtils.IntToStr( ( AComponent as TControl ).Width ) + "px;height: " + SysUtils.IntToStr( ( AComponent as TControl ).Height ) + "px;" ) ;
@@ -707,8 +710,8 @@ namespace IWForm
                     } 
                     PageContext.AddToInitProc( SysUtils.Format( "IWTop().InitRects(%d, %d);" + IWUtils.Units.IWUtils.DebugEOL , new object[] { Width , Height } ) ) ;
                     PageContext.AddToInitProc( "IWTop().InitIWCLObjects();" + IWUtils.Units.IWUtils.DebugEOL ) ;
-                    PageContext.AddScriptFile( "/js/IWCL.js_" +IWGlobal.Units.IWGlobal.IWVersion ) ;
-                    PageContext.AddScriptFile( "/js/IWAcc.js_" +IWGlobal.Units.IWGlobal.IWVersion ) ;
+                    PageContext.AddScriptFile( "/js/IWCL.js_" +IWUtils.Units.IWUtils.GVersion ) ;
+                    PageContext.AddScriptFile( "/js/IWAcc.js_" +IWUtils.Units.IWUtils.GVersion ) ;
                     PageContext.AddScriptFile( "/js/IWAjax.js" ) ;
                     PageContext.AddToJavaScriptOnce( GenerateFileSubmitScript( this ) ) ;
                     ContainerContext = IWBaseInterfaces.Units.IWBaseInterfaces.BaseContainerInterface( this ).InitContainerContext( PageContext.WebApplication ) ;
@@ -839,8 +842,8 @@ namespace IWForm
                             } 
                             switch( WebApplication.BrowserSubType )
                             {
-                                case IWTypes.TIWBrowserSubtype.btiPhone:
-                                case IWTypes.TIWBrowserSubtype.btiPod:
+                                case IWTypes.TIWBrowserSubtype.brsIphone:
+                                case IWTypes.TIWBrowserSubtype.brsIpod:
                                     if( ( ( (ushort) IWGlobal.Units.IWGlobal.GServerController.SpecialDeviceSupport ) & ( 1 << (byte) WebApplication.BrowserSubType ) ) != 0 )
                                     {
                                         w += "<meta name=\"viewport\" content=\"width=320; initial-scale=1.0; maximum-scale=1.0; user-scalable=0;\"/>" ;
@@ -871,14 +874,14 @@ namespace IWForm
                             switch( PageContext.Browser )
                             {
                                 case IWTypes.TIWBrowser.brIE:
-                                    PageContext.AddScriptFile( "/js/ie.js_" +IWGlobal.Units.IWGlobal.IWVersion ) ;
+                                    PageContext.AddScriptFile( "/js/ie.js_" +IWUtils.Units.IWUtils.GVersion ) ;
                                     break;
                                 case IWTypes.TIWBrowser.brOpera:
-                                    PageContext.AddScriptFile( "/js/opera.js_" +IWGlobal.Units.IWGlobal.IWVersion ) ;
+                                    PageContext.AddScriptFile( "/js/opera.js_" +IWUtils.Units.IWUtils.GVersion ) ;
                                     break;
                                 case IWTypes.TIWBrowser.brGecko:
                                 case IWTypes.TIWBrowser.brSafari:
-                                    PageContext.AddScriptFile( "/js/gecko.js_"  +IWGlobal.Units.IWGlobal.IWVersion ) ;
+                                    PageContext.AddScriptFile( "/js/gecko.js_"  +IWUtils.Units.IWUtils.GVersion ) ;
                                     break;
                             }
                             LBackgroundImage = Background.Location( IWGlobal.Units.IWGlobal.GServerController.FilesURL ) ;

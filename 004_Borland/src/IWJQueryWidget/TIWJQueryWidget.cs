@@ -7,6 +7,11 @@ namespace IWJQueryWidget
   /* TIWJQueryWidget ancestor is TComponent */
   [Borland.Delphi.TUnitName(@"IWJQueryWidget")] 
   public partial class TIWJQueryWidget : System.ComponentModel.Component, IWBaseInterfaces.IIWRequieresFormRender, System.IDisposable, Borland.Vcl.__nee4b568280f14116b953c323, Borland.Vcl.__n529e580687b6b2426e710764 {
+      internal Borland.Vcl.TStringList atw;
+      internal Borland.Vcl.TStringList atx;
+      internal bool atv;
+      protected internal bool Disposed_;
+
     /// <summary>
     /// Assign copies the lines into the owned list rather than storing the caller's list, so the
     /// caller keeps ownership of Value and this widget keeps ownership of its own list.

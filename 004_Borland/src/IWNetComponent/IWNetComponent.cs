@@ -190,8 +190,8 @@ namespace IWNetComponent
                     InitializeUnits();
                     IWUtils.Units.IWUtils.UnitsInitialized = true;
                 }
-                Name = base.GetType().Name + Borland.Vcl.Units.SysUtils.IntToStr(IWNetComponent.Units.IWNetComponent.GComponentCounter);
-                IWNetComponent.Units.IWNetComponent.GComponentCounter = checked(IWNetComponent.Units.IWNetComponent.GComponentCounter + 1);
+                Name = base.GetType().Name + Borland.Vcl.Units.SysUtils.IntToStr(IWNetComponent.Units.IWNetComponent.unitCounter);
+                IWNetComponent.Units.IWNetComponent.unitCounter = checked(IWNetComponent.Units.IWNetComponent.unitCounter + 1);
                 InitControl();
             }
             finally

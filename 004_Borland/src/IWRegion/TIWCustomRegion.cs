@@ -73,7 +73,7 @@ namespace IWRegion
 			object obj = apr;
 			Borland.Vcl.Units.SysUtils.FreeAndNil(ref obj);
 			apr = obj as IWContainerBorderOptions.TIWContainerBorderOptions;
-			base.set_LayoutMgr(null);
+			base.LayoutMgr = null;
 			base.Dispose(ADispose);
 			if (ADispose)
 			{
@@ -122,7 +122,7 @@ namespace IWRegion
 		{
 			IWBaseContainerLayout.TIWBaseContainerLayout iWContainerLayout;
 			IWBaseRenderContext.TIWContainerContext tIWContainerContext = new IWBaseRenderContext.TIWContainerContext(AWebApplication);
-			iWContainerLayout = base.get_LayoutMgr();
+			iWContainerLayout = base.LayoutMgr;
 			if (iWContainerLayout == null)
 			{
 				iWContainerLayout = new IWLayoutMgrForm.TIWLayoutMgrForm(this);
@@ -814,8 +814,7 @@ namespace IWRegion
 		{
 			FUseFrame = AValue;
 		}
-		[System.Runtime.CompilerServices.SpecialName]
-		public int get_HTMLWidth()
+		public int HTMLWidth { [System.Runtime.CompilerServices.SpecialName] get
 		{
 			int result;
 			if (IsDesignMode)
@@ -843,9 +842,8 @@ namespace IWRegion
 				}
 			}
 			return result;
-		}
-		[System.Runtime.CompilerServices.SpecialName]
-		public int get_HTMLHeight()
+		} }
+		public int HTMLHeight { [System.Runtime.CompilerServices.SpecialName] get
 		{
 			int result;
 			if (IsDesignMode)
@@ -873,7 +871,7 @@ namespace IWRegion
 				}
 			}
 			return result;
-		}
+		} }
 		[System.ComponentModel.BrowsableAttribute(false)]
 		public IWContainerBorderOptions.TIWContainerBorderOptions BorderOptions
 		{
@@ -1057,11 +1055,11 @@ namespace IWRegion
 		}
 		protected internal void set_LayoutMgr(IWContainerLayout.TIWContainerLayout Value)
 		{
-			base.set_LayoutMgr(Value);
+			base.LayoutMgr = Value;
 		}
 		protected internal IWContainerLayout.TIWContainerLayout get_LayoutMgr()
 		{
-			IWContainerLayout.TIWContainerLayout result = base.get_LayoutMgr();
+			IWContainerLayout.TIWContainerLayout result = base.LayoutMgr;
 			return result;
 		}
 		protected internal string GenerateControlPositions()
@@ -1100,8 +1098,8 @@ namespace IWRegion
 		Borland.Vcl.TCanvas IWBaseInterfaces.IIWBaseControl.Canvas { get { return this.Canvas; } }
 		void IWBaseInterfaces.IIWBaseControl.Paint() { this.Paint(); }
 		void IWBaseInterfaces.IIWBaseControl.ParentChanging(System.ComponentModel.Component AOldParent, System.ComponentModel.Component AParent) { this.ParentChanging(AOldParent, AParent); }
-		int IWBaseHTMLInterfaces.IIWBaseHTMLControl.HTMLHeight { get { return this.get_HTMLHeight(); } }
-		int IWBaseHTMLInterfaces.IIWBaseHTMLControl.HTMLWidth { get { return this.get_HTMLWidth(); } }
+		int IWBaseHTMLInterfaces.IIWBaseHTMLControl.HTMLHeight { get { return this.HTMLHeight; } }
+		int IWBaseHTMLInterfaces.IIWBaseHTMLControl.HTMLWidth { get { return this.HTMLWidth; } }
 		Borland.Vcl.TColor IWBaseHTMLInterfaces.IIWBaseHTMLControl.WebColor { get { return this.WebColor; } set { this.WebColor = value; } }
 		bool IWHTML40Interfaces.IIWHTML40Control.Clip { get { return this.get_Clip(); } set { this.set_Clip(value); } }
 		string IWHTML40Interfaces.IIWHTML40Control.Css { get { return this.get_Css(); } set { this.set_Css(value); } }
@@ -1116,6 +1114,8 @@ namespace IWRegion
 		int IWHTML40Interfaces.IIWHTML40Control.ZIndex { get { return this.get_ZIndex(); } set { this.set_ZIndex(value); } }
 		string IWBaseInterfaces.IIWBaseComponent.ComponentName { get { return this.get_ComponentName(); } }
 		Borland.Vcl.TStringList IWBaseInterfaces.IIWBaseComponent.ExtraTagParams { get { return this.get_ExtraTagParams(); } set { this.set_ExtraTagParams(value); } }
+		IWTypes.TIWStyleRenderOptions IWHTML40Interfaces.IIWHTML40Control.get_StyleRenderOptions() { return this.get_StyleRenderOptions(); }
+		IWFont.TIWFont IWHTML40Interfaces.IIWHTML40Control.WebFont { get { return this.get_WebFont(); } }
 		bool IWBaseInterfaces.IIWBaseControl.Visible { get { return this.Visible; } set { this.Visible = value; } }
 		System.ComponentModel.Component IWBaseInterfaces.IIWBaseContainer.this[int AIndex] { get { return this.get_Component(AIndex); } }
 		void IWHTML40Interfaces.IIWHTML40Component.AddAsyncStyle(IWXMLTag.TIWXMLTag ATag, string AStyle) { this.AddAsyncStyle(ATag, AStyle); }

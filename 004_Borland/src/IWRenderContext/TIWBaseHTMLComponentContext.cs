@@ -20,7 +20,7 @@ namespace IWRenderContext
   [TUnitName("IWRenderContext")]
   public class TIWBaseHTMLComponentContext : IWBaseRenderContext.TIWBaseComponentContext
   {
-    internal TIWBrowser? FBrowser;
+    internal TIWBrowser FBrowser;
     internal TIWBaseHTMLPageContext? FPageContext;
 
     internal TIWHTMLTag? GetHTMLTag()

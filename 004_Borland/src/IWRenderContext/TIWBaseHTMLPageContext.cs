@@ -20,6 +20,8 @@ namespace IWRenderContext
 		internal TStringList fHiddenInputs;
 		internal TStringList fExtraHeader;
 		protected internal bool Disposed_;
+		internal TIWHTMLTag amv;
+		internal TIWHTMLTag amw;
 		public TIWBaseHTMLPageContext(TIWApplication AWebApplication) : base(AWebApplication)
 		{
 			if (AWebApplication != null)
@@ -87,7 +89,7 @@ namespace IWRenderContext
 		{
 			get
 			{
-				TIWBrowser result = null;
+				TIWBrowser result = default(TIWBrowser);
 				result = fBrowser;
 				return result;
 			}

@@ -65,6 +65,12 @@ public partial class TIWSilverlightVideo : TIWBaseSilverlight
   internal int FVolume;
   internal TIWFileReference FMedia;
   internal bool FShowControls;
+  // Markup pieces of RenderHTML (the 003 copy of this class writes them in place).
+  private const string StringLiteral3 = "\">";
+  private const string StringLiteral4 = "\"";
+  private const string StringLiteral5 = "\"";
+  private const string StringLiteral6 = "/>";
+  private const string StringLiteral7 = "DIV";
   internal void Set_Media([In] TIWFileReference Value)
    {
     FMedia.Assign(Value);
@@ -184,7 +190,7 @@ public partial class TIWSilverlightVideo : TIWBaseSilverlight
           MediaControlSL(str);
         }
        str.Add("</Canvas>");
-       filename = TIWServerControllerBase.NewCacheFile(IWGlobal.Units.IWGlobal.GServerController, "SVIDEO", true);
+       filename = TIWServerControllerBase.NewCacheFile(TObjectHelper.ClassType(IWGlobal.Units.IWGlobal.GServerController) as TIWServerControllerBase.mm, "SVIDEO", true);
        filename = SysUtils.ChangeFileExt(filename, ".xaml");
        str.SaveToFile(filename);
        filename = SysUtils.ExtractFileName(filename);
@@ -197,7 +203,7 @@ public partial class TIWSilverlightVideo : TIWBaseSilverlight
      }
     ((TIWComponent40Context) AContext).AddScriptFile("/js/Silverlight.js");
     ((TIWComponent40Context) AContext).AddToJavaScriptOnce(MediaControlJS(HTMLName + "media"));
-    Result = new TIWHTMLTag(StringLiteral7, null, IWMarkupLanguageTag.TIWClosingTag.cbTrue);
+    Result = new TIWHTMLTag(StringLiteral7, IWMarkupLanguageTag.TIWCloseTag.cbTrue, null);
     try
      {
        Result.Contents.AddText("<script type=\"text/javascript\">" + RenderCreateSilverLightJS(filename) + ";createSilverlight();</script>", false);

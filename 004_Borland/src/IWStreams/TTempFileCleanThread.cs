@@ -13,6 +13,7 @@ namespace IWStreams
 	[TUnitName("IWStreams")]
 	public class TTempFileCleanThread : TThread
 	{
+		protected internal bool Disposed_;
 		protected internal TCriticalSection FCS;
 		protected internal TStringList FFileList;
 

@@ -17,6 +17,8 @@ using _IWBaseInterfaces = IWBaseInterfaces.Units.IWBaseInterfaces;
 namespace IWBaseComponent {
     [TUnitName("IWBaseComponent")]
     public abstract partial class TIWBaseComponent : Component, IWBaseInterfaces.IIWBaseComponent, IDisposable, IComponentProtected, IPersistentProtected {
+        protected internal TIWBaseComponentImplementation FBaseComponentImplementation;
+        protected internal bool Disposed_;
         /// <summary>
         /// The base dispose runs first; after that the component is removed from its owner, and
         /// only when that owner is a base container. A component with no owner, or with an owner
@@ -69,11 +71,11 @@ namespace IWBaseComponent {
         /// The component name is the upper-cased Name, so two names that differ only in case give
         /// the same value.
         /// </summary>
-        protected internal virtual string get_ComponentName() {
+        protected internal virtual string ComponentName { get {
             string Result;
             Result = SysUtils.UpperCase(get_Name());
             return Result;
-        }
+        } }
         protected internal bool SupportsSubmit() {
             bool Result;
             Result = FBaseComponentImplementation.SupportsSubmit();
@@ -147,7 +149,7 @@ namespace IWBaseComponent {
         get
         {
             TStringList Result;
-            Result = FBaseComponentImplementation.aog;
+            Result = FBaseComponentImplementation.ExtraTagParams;
             return Result;
         }
         set
@@ -460,6 +462,6 @@ namespace IWBaseComponent {
             }
         }
         TStringList IWBaseInterfaces.IIWBaseComponent.ExtraTagParams { get { return this.ExtraTagParams; } set { this.ExtraTagParams = value; } }
-        string IWBaseInterfaces.IIWBaseComponent.ComponentName { get { return this.get_ComponentName(); } }
+        string IWBaseInterfaces.IIWBaseComponent.ComponentName { get { return this.ComponentName; } }
     }
 }

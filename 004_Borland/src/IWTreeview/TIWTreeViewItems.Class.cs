@@ -21,6 +21,7 @@ namespace IWTreeview
     [TUnitName("IWTreeview")]
     public partial class TIWTreeViewItems : TOwnedCollection
     {
+        protected internal bool Disposed_;
         protected internal IIWTreeViewDesigner FDesigner;     // TIWTreeViewItems
 
         /// <summary>

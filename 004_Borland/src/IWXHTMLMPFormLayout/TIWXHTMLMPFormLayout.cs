@@ -12,6 +12,7 @@ namespace IWXHTMLMPFormLayout {
 	[Borland.Delphi.TUnitName("IWXHTMLMPFormLayout")]
 	public partial class TIWXHTMLMPFormLayout : IWWapContainerLayout.TIWWMLContainerLayout
 	{
+		private bool ayi;
 		protected internal override void InitControl()
 		{
 			base.InitControl();
@@ -202,12 +203,13 @@ namespace IWXHTMLMPFormLayout {
 		/// Run-time type information implementation for class TIWXHTMLMPFormLayout
 		/// </summary>
 		[CLSCompliant(false), ComVisible(false)]
-		public partial class vd : IWWapContainerLayout.TIWWMLContainerLayout.uv
+		public partial class vd : IWWapContainerLayout.TIWWMLContainerLayout.TIWWMLContainerLayoutMeta
 		{
+			public static vd byd;
 			public vd()
 			{
 				FInstanceTypeHandle = typeof (TIWXHTMLMPFormLayout).TypeHandle;
-				FClassParent = IWWapContainerLayout.TIWWMLContainerLayout.uv.bxv;
+				FClassParent = IWWapContainerLayout.TIWWMLContainerLayout.TIWWMLContainerLayoutMeta.bxv;
 			}
 
 			static vd()

@@ -55,7 +55,7 @@ namespace IWDsnPageModeAppWizard.Units
             TRegistry LReg = new TRegistry();
             try
             {
-                LReg.RootKey = new IntPtr(unchecked((int)HKEY_CURRENT_USER));
+                LReg.RootKey = HKEY_CURRENT_USER;
                 string LSubKey = "2.0";
                 if (LReg.OpenKey(@"\Software\Borland\BDS\" + LSubKey + @"\", false))
                 {

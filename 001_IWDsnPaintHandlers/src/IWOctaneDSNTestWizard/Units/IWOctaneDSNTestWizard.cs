@@ -77,7 +77,7 @@ namespace IWOctaneDSNTestWizard.Units
             {
                 // HKEY_CURRENT_USER is 0x80000001, which does not fit in a signed int, so it is
                 // cast unchecked to its bit pattern for the IntPtr.
-                LRegistry.RootKey = new IntPtr(unchecked((int)HKEY_CURRENT_USER));
+                LRegistry.RootKey = HKEY_CURRENT_USER;
                 string LPersonalPath = "";
                 if (LRegistry.OpenKey(@"\Software\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders", false))
                 {

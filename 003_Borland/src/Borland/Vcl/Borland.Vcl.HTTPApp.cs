@@ -475,6 +475,8 @@ namespace Borland.Vcl
 		internal TMask FMask;
 		internal string FName;
 		internal System.ComponentModel.Component FProducerContent;
+		internal Borland.Vcl.TCustomContentProducer FProducer;
+		internal bool Disposed_;
 		
 		internal bool DispatchAction(TWebRequest Request, TWebResponse Response, bool DoDefault)
 		{

@@ -348,6 +348,7 @@ namespace Borland.Vcl
 	
     internal class TDefaultWebModuleFactory : TAbstractWebModuleFactory
 	{
+		internal Borland.Delphi.TClass FComponentClass;
         protected internal override string GetModuleName()
 		{
 			string Result = null;
@@ -374,10 +375,10 @@ namespace Borland.Vcl
 			Result = TWebModuleCacheMode.caCache;
 			return Result;
 		}
-        protected internal override Borland.Delphi.TClass GetComponentClass()
+        protected internal override Borland.Delphi.__na21253d601aa31a4612b438b GetComponentClass()
 		{
-			Borland.Delphi.TClass Result = null;
-			Result = FComponentClass;
+			Borland.Delphi.__na21253d601aa31a4612b438b Result = null;
+			Result = (Borland.Delphi.__na21253d601aa31a4612b438b)FComponentClass;
 			return Result;
 		}
         public TDefaultWebModuleFactory(Borland.Delphi.TClass AComponentClass) : base()

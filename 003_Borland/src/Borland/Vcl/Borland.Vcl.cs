@@ -9,6 +9,7 @@ namespace Borland.Vcl
     [ToolboxItem(false)]
     public partial class TCustomContentProducer : Component, ISetAppDispatcher, IGetAppDispatcher, IProduceContent, IProduceContentFrom, Borland.Vcl.__n540d45434920155a96117943, Borland.Vcl.__n55dcf512b8b3d981086a5e3e
     {
+        internal Component FDispatcher;
         [CLSCompliantAttribute(false)]
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]
         public partial class bg : Borland.Delphi.__na21253d601aa31a4612b438b
@@ -688,6 +689,7 @@ namespace Borland.Vcl
     [Borland.Delphi.TUnitNameAttribute("Borland.Vcl.HTTPApp")]
     public partial class TWebActionItems : TCollection
     {
+        internal TCustomWebDispatcher FWebDispatcher;
         [CLSCompliantAttribute(false)]
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]
         public partial class bi : TCollection.__n9b6f30f05d18bef4c68d63d9

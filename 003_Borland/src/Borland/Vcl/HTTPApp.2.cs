@@ -148,6 +148,7 @@ namespace Borland.Vcl
         
         protected internal TWebRequest FHTTPRequest;
         protected internal TStrings FCustomHeaders;
+        protected internal TCookieCollection FCookies;
         protected internal bool Disposed_;
         
         /// <summary>
@@ -985,6 +986,10 @@ namespace Borland.Vcl
         public abstract System.ComponentModel.Component FindModuleName([In] string AClass);
 
         public abstract System.ComponentModel.Component AddModuleName([In] string AClass);
+
+        public abstract System.ComponentModel.Component FindModuleClass(Borland.Delphi.TClass AClass);
+
+        public abstract System.ComponentModel.Component AddModuleClass(Borland.Delphi.TClass AClass);
 
         public void Free()
         {

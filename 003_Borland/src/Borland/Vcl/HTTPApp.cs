@@ -180,6 +180,35 @@ namespace Borland.Vcl
 			// is controlled entirely by the Separators and WhiteSpace byte sets passed in.
 			Borland.Vcl.Units.HTTPApp.ExtractHTTPFields(Separators, WhiteSpace, Content, Strings, false);
 		}
+
+		/// <summary>
+		/// The fields of a posted form body: name=value pairs separated by '&amp;', URL-decoded.
+		/// A request without a body adds nothing.
+		/// </summary>
+		public void ExtractContentFields(TStrings Strings)
+		{
+			if (this.ContentLength > 0)
+			{
+				ExtractFields(new byte[] { (byte)'&' }, new byte[0], this.Content, Strings);
+			}
+		}
+
+		/// <summary>
+		/// The cookies sent with the request: name=value pairs separated by ';', leading spaces
+		/// skipped, URL-decoded.
+		/// </summary>
+		public void ExtractCookieFields(TStrings Strings)
+		{
+			Borland.Vcl.Units.HTTPApp.ExtractHeaderFields(new byte[] { (byte)';' }, new byte[] { (byte)' ' }, this.Cookie, Strings, true, false);
+		}
+
+		/// <summary>
+		/// The fields of the query string: name=value pairs separated by '&amp;', URL-decoded.
+		/// </summary>
+		public void ExtractQueryFields(TStrings Strings)
+		{
+			ExtractFields(new byte[] { (byte)'&' }, new byte[0], this.Query, Strings);
+		}
 		#endregion
 		#region Unit routines
 		[Browsable(false)]

@@ -13,6 +13,8 @@ namespace Borland.Vcl
     [TUnitName("Borland.Vcl.HTTPApp")]
     public partial class TCustomWebDispatcher : global::Borland.Vcl.TDataModule , IWebRequestHandler, IWebDispatchActions, IWebDispatcherAccess, IMultiModuleSupport, IWebExceptionHandler
     {
+        internal TWebActionItems FActions;
+        protected internal bool Disposed_;
         /// <summary>
         /// Request and response of the request now being dispatched; set again on every
         /// HandleRequest, InitContext and DispatchAction call, so they describe only the latest

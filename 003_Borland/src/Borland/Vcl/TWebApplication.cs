@@ -10,6 +10,8 @@ namespace Borland.Vcl
     [TUnitName("Borland.Vcl.WebBroker")]
     public class TWebApplication : TWebRequestHandler
     {
+        internal string FTitle;
+        internal bool Disposed_;
         public override void Dispose()
         {
             // The flag makes a second Dispose a no-op.
@@ -64,8 +66,8 @@ namespace Borland.Vcl
         {
             // Constructing an instance replaces process-wide handlers, so the most recently
             // created application receives requests and exceptions.
-            WebReq.WebRequestHandlerProc = new j(WebBroker.WebRequestHandler);
-            Classes.ApplicationHandleException = new __na75a9faeccc24f52ada611af(this.HandleException);
+            WebReq.WebRequestHandlerProc = new WebRequestHandlerDelegate(WebBroker.WebRequestHandler);
+            Classes.ApplicationHandleException = new __n8abe25c78c435c6d4375f4fa(this.HandleException);
         }
 
         static TWebApplication()

@@ -83,6 +83,10 @@ namespace Borland.Vcl
 
         public abstract System.ComponentModel.Component FindModuleName([System.Runtime.InteropServices.In] System.String AClass);
 
+        public abstract System.ComponentModel.Component FindModuleClass(Borland.Delphi.TClass AClass);
+
+        public abstract System.Boolean FindDefaultPageInfo(Borland.Delphi.TClass AComponentClass, out TAbstractWebPageInfo APageInfo);
+
         public abstract System.Boolean FindPage([System.Runtime.InteropServices.In] System.String APage, TFindPageOptions AOptions, out System.Object AComponent);
 
         public abstract System.Boolean FindPageInfo([System.Runtime.InteropServices.In] System.String APage, TFindPageOptions AOptions, out TAbstractWebPageInfo APageInfo);

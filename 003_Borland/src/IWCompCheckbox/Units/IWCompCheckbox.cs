@@ -81,10 +81,10 @@ namespace IWCompCheckbox.Units {
         /// </summary>
         public static void Initialize() {
             // Image for the unchecked state, going by the False suffix on its name and file.
-            IWServer.TIWServer.AddInternalFile("IW_GFX_CoolCheckBox_False", "/gfx/CoolCheckBox_False.gif");
+            global::IWServer.TIWServer.AddInternalFile("IW_GFX_CoolCheckBox_False", "/gfx/CoolCheckBox_False.gif");
             // Image for the checked state. Keep its name and path in step with the False entry
             // above.
-            IWServer.TIWServer.AddInternalFile("IW_GFX_CoolCheckBox_True", "/gfx/CoolCheckBox_True.gif");
+            global::IWServer.TIWServer.AddInternalFile("IW_GFX_CoolCheckBox_True", "/gfx/CoolCheckBox_True.gif");
         }
         /// <summary>
         /// Each field names one type declared in this unit.

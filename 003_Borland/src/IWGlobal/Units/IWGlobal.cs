@@ -108,6 +108,14 @@ namespace IWGlobal.Units
 
         public static Type GMainFormWAPClass_NET;
 
+        /// <summary>
+        /// The class references of the main forms (HTML 4, HTML 3.2, WAP), set by the forms'
+        /// SetAsMainForm class methods; the _NET fields hold the same forms as .NET types.
+        /// </summary>
+        public static IWBaseForm.TIWBaseForm.gq GMainFormClass;
+        public static IWBaseForm.TIWBaseForm.gq GMainForm32Class;
+        public static IWBaseForm.TIWBaseForm.gq GMainFormWAPClass;
+
 
         /// <summary>
         /// A pointer to the currently used IW server controller object.
@@ -125,6 +133,8 @@ namespace IWGlobal.Units
         /// A type indicator for the .NET type of the Intraweb ServerController.
         /// </summary>
         public static Type GServerControllerClass_NET;
+        /// <summary>The class reference of the application's server controller, set by SetServerControllerClass.</summary>
+        public static IWServerControllerBase.TIWServerControllerBase.mm GServerControllerClass;
 
 
         /// <summary>

@@ -20,6 +20,8 @@ namespace IWNETBaseControl.Units
     using IWServer;
     using IWServerController;
     using IWVCLBaseControl;
+    using TAlign = global::IWNETBaseControl.TAlign;
+    using TAnchors = global::IWNETBaseControl.TAnchors;
 
     public sealed class IWNETBaseControl
     {

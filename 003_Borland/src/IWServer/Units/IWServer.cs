@@ -10,9 +10,15 @@ namespace IWServer.Units
     {
         internal static readonly string[] wdays = new string[] { "Sun", "Mon", "Tue", "Wed", "Thu", "Fri", "Sat" };
         internal static readonly string[] monthnames = new string[] { "Jan", "Feb", "Mar", "Apr", "May", "Jun", "Jul", "Aug", "Sep", "Oct", "Nov", "Dec" };
+        /// <summary>
+        /// User agent fragments of WAP phones and gateways (TIWServer.CheckWAPDevices): an agent
+        /// that contains one of them, case sensitive, is taken as a WAP browser.
+        /// </summary>
+        internal static readonly string[] WAPDevices = new string[] { "UP.Browser", "UP.Link", "Nokia", "SonyEricsson", "Ericsson", "SIE-", "MOT-", "SAMSUNG-", "SEC-", "LG-", "PHILIPS", "Panasonic", "SHARP-", "portalmmm", "WAP" };
         internal static bool GDoExtendedLog = false;
         public static TIWServer GIWServer = null;
         public static TStringList GInternalFiles = null;
+        public static IWBaseForm.TIWBaseForm.gq GTemplateReferenceFormClass = null;
         static IWServer()
         {
             Borland.Delphi.Units.System.__na72c6c8fc57917a5275fac75(new _FinalizeHandler(Finalization));
@@ -24,8 +30,8 @@ namespace IWServer.Units
             // GetUtcOffset is positive east of UTC, so the sign is flipped: for UTC+2, ii is -120,
             // giving a=2, b=0.
             int ii = (int)TimeZone.CurrentTimeZone.GetUtcOffset(DateTime.Now).TotalMinutes * -1;
-            int a = Math.Abs(ii) / 60;
-            int b = Math.Abs(ii) % 60;
+            int a = System.Math.Abs(ii) / 60;
+            int b = System.Math.Abs(ii) % 60;
             result = SysUtils.EncodeTime((ushort)a, (ushort)b, (ushort)0, (ushort)0);
             // A positive ii (west of UTC) makes the result negative; for UTC-5, ii is 300 and the
             // result is minus five hours.
@@ -38,7 +44,7 @@ namespace IWServer.Units
             string L = "";
             // The header name depends on the host: ISAPI exposes it as a CGI-style server
             // variable, the others under its HTTP name.
-            if (IWGlobal.Units.IWGlobal.GAppType == IWGlobal.TIWAppType.atException)
+            if (IWGlobal.Units.IWGlobal.GAppType == IWGlobal.TIWAppType.atStandAlone)
                 L = ARequest.GetFieldByName("If-Modified-Since");
             else
             if (IWGlobal.Units.IWGlobal.GAppType == IWGlobal.TIWAppType.atISAPI)

@@ -249,7 +249,7 @@ namespace IWUtils.Units
                                                 }
                                                 finally
                                                 {
-                                                    LKey.Free();
+                                                    Borland.Delphi.TObjectHelper.Free(LKey);
                                                 }
                                             }
                                         }

@@ -33,11 +33,11 @@ namespace Borland.Vcl {
             LHandled = false;
             // If the current exception is not an Exception, or the sender has no handler, LHandled
             // stays false and the exception is rethrown.
-            if (_System.ExceptObject() is Exception && ASender is IWebExceptionHandler) {
-                ((IWebExceptionHandler)ASender).HandleException((Exception)(_System.ExceptObject()), ref LHandled);
+            if (_System.ExceptObject is Exception && ASender is IWebExceptionHandler) {
+                ((IWebExceptionHandler)ASender).HandleException((Exception)(_System.ExceptObject), ref LHandled);
             }
             if (!LHandled) {
-                LException = _System.ExceptObject();
+                LException = _System.ExceptObject;
                 throw ((Exception)LException);
             }
         }

@@ -69,7 +69,7 @@ namespace Borland.Vcl
 				case 6:
 					// Each of these indexes looks up its field by name in the shared FieldNames
 					// table, so that table must have an entry at every index listed here.
-					Result = this.GetFieldByName(Borland.Vcl.Units.NETHandlerHTTP.FieldNames[Index]);
+					Result = this.GetFieldByName(Borland.Vcl.Units.NETHandlerHTTP.ServerVariables[Index]);
 					break;
 				case 25:
 					// The body is read only when the request declares a length. At most 32768
@@ -470,15 +470,15 @@ namespace Borland.Vcl
 			// stores it globally. Later factories reuse that instance, so initialization happens
 			// only once. The application must already be assigned before InitializeApplication
 			// runs, because the units it starts can register with it.
-			if (null == (object)Units.NETHandlerApp.GlobalWebApplication)
+			if (null == (object)Units.NETHandlerApp.GApplication)
 			{
 				Units.WebBroker.Application = new TDotNETApplication(null);
 				InitializeApplication();
-				Units.NETHandlerApp.GlobalWebApplication = Units.WebBroker.Application;
+				Units.NETHandlerApp.GApplication = Units.WebBroker.Application;
 			}
 			else
 			{
-				Units.WebBroker.Application = Units.NETHandlerApp.GlobalWebApplication;
+				Units.WebBroker.Application = Units.NETHandlerApp.GApplication;
 			}
 		}
 		

@@ -129,7 +129,7 @@ namespace Borland.Vcl
                     if (inactiveWebModules.Count > 0)
                     {
                         list = inactiveWebModules[0] as TWebModuleList;
-                        list.OnModuleAdded = null;
+                        list.set_OnModuleAdded(null);
                         inactiveWebModules.Delete(0);
                         activeWebModules.Add(list);
                     }
@@ -137,7 +137,7 @@ namespace Borland.Vcl
                     {
                         if ((webModuleFactories.ItemCount == 0) && (WebModuleClass != null))
                         {
-                            webModuleFactories.AddFactory(new f(WebModuleClass));
+                            webModuleFactories.AddFactory(new TDefaultWebModuleFactory(WebModuleClass));
                         }
                         if (webModuleFactories.ItemCount > 0)
                         {
@@ -299,7 +299,7 @@ namespace Borland.Vcl
         public void HandleException(object Sender)
         {
             bool handled = false;
-            if (Borland.Delphi.Units.System.ExceptObject() is Exception)
+            if (Borland.Delphi.Units.System.ExceptObject is Exception)
             {
                 object supported;
                 bool flag = SysUtils.Supports(Sender, typeof(IWebExceptionHandler).TypeHandle, out supported);
@@ -308,7 +308,7 @@ namespace Borland.Vcl
                 {
                     try
                     {
-                        handler.HandleException(Borland.Delphi.Units.System.ExceptObject() as Exception, ref handled);
+                        handler.HandleException(Borland.Delphi.Units.System.ExceptObject as Exception, ref handled);
                     }
                     catch (Exception exception1)
                     {

@@ -32,7 +32,7 @@ namespace IWCompTabControl.Units
 	sealed public class IWCompTabControl
 	{
 		internal static readonly bool DefaultOption = true;
-		internal static readonly int DefaultSize = 20;
+		internal static readonly int TAB_ROW_HEIGHT = 20;
 
 		static IWCompTabControl()
 		{		

@@ -66,6 +66,34 @@ namespace IWHTTPServer.Units
 
 		#endregion
 
+		#region LogFileAppend
+		private static readonly object GLogFileLock = new object();
+
+		/// <summary>
+		/// Appends AMsg, stamped with the date and time, as one line to the log file beside the
+		/// program: its name with the extension AExt ("log" for events, "err" for errors).
+		/// A log that cannot be written is skipped, so logging never stops the server.
+		/// </summary>
+		internal static void LogFileAppend(string AMsg, string AExt)
+		{
+			string LFileName = Borland.Vcl.Units.SysUtils.ChangeFileExt(Borland.Delphi.Units.System.ParamStr(0), "." + AExt);
+			string LLine = Borland.Vcl.Units.SysUtils.FormatDateTime("yyyy-mm-dd hh:nn:ss ", Borland.Vcl.Units.SysUtils.Now()) + AMsg + System.Environment.NewLine;
+			lock (GLogFileLock)
+			{
+				try
+				{
+					System.IO.File.AppendAllText(LFileName, LLine);
+				}
+				catch (System.IO.IOException)
+				{
+				}
+				catch (System.UnauthorizedAccessException)
+				{
+				}
+			}
+		}
+		#endregion
+
 		#region Initialization
 		public static void Initialization()
 		{

@@ -16,6 +16,8 @@ namespace InAntiFreezeBase.Units
         public const bool ID_Default_TInAntiFreezeBase_Active = true;
         public const bool ID_Default_TInAntiFreezeBase_ApplicationHasPriority = true;
         public const byte ID_Default_TInAntiFreezeBase_IdleTimeOut = 250;
+        /// <summary>The application's anti-freeze component, if one is placed (its class, TInAntiFreezeBase, is not in the parts).</summary>
+        public static System.ComponentModel.Component GAntiFreeze;
         public const bool ID_Default_TInAntiFreezeBase_OnlyWhenIdle = true;
         static InAntiFreezeBase()
         {

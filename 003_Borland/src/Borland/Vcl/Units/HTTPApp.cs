@@ -80,6 +80,13 @@ DaysOfWeek = new String [] {"Sun", "Mon", "Tue", "Wed", "Thu", "Fri", "Sat"};
 			return result;
 		}
 
+		public static string HTTPDecode(string AStr)
+		{
+			string result;
+			result = System.Web.HttpUtility.UrlDecode(AStr);
+			return result;
+		}
+
 		public static string HTMLEncode(string AStr)
 		{
 			string result;
@@ -223,7 +230,7 @@ DaysOfWeek = new String [] {"Sun", "Mon", "Tue", "Wed", "Thu", "Fri", "Sat"};
 								default:
 									// Any other character after '&' is rejected; the message shows
 									// the two characters and the 1-based position.
-									throw new Borland.Delphi.EConvertError(SysUtils.Format(Borland.Delphi.Units.System.LoadResString(typeof(WebConst), @"Borland.Vcl.WebConst:sInvalidHTMLEncodedChar"), new object [] {CharAt(AStr, I - 1).ToString() + CharAt(AStr, I).ToString(), I}));
+									throw new Borland.Vcl.EConvertError(SysUtils.Format(Borland.Delphi.Units.System.LoadResString(typeof(WebConst), @"Borland.Vcl.WebConst:sInvalidHTMLEncodedChar"), new object [] {CharAt(AStr, I - 1).ToString() + CharAt(AStr, I).ToString(), I}));
 							}
 							break;
 						default:
@@ -234,10 +241,10 @@ DaysOfWeek = new String [] {"Sun", "Mon", "Tue", "Wed", "Thu", "Fri", "Sat"};
 					I = (I + 1);
 				}
 			}
-			catch (Borland.Delphi.EConvertError)
+			catch (Borland.Vcl.EConvertError)
 			{
 				// Rethrown so the message reports the position reached when the failure happened.
-				throw new Borland.Delphi.EConvertError(SysUtils.Format(Borland.Delphi.Units.System.LoadResString(typeof(WebConst), @"Borland.Vcl.WebConst:sInvalidHTMLEncodedChar"), new object [] {CharAt(AStr, I - 1).ToString() + CharAt(AStr, I).ToString(), I}));
+				throw new Borland.Vcl.EConvertError(SysUtils.Format(Borland.Delphi.Units.System.LoadResString(typeof(WebConst), @"Borland.Vcl.WebConst:sInvalidHTMLEncodedChar"), new object [] {CharAt(AStr, I - 1).ToString() + CharAt(AStr, I).ToString(), I}));
 			}
 			result = SetLength(result, DestIdx - 1);
 			return result;
@@ -391,6 +398,59 @@ DaysOfWeek = new String [] {"Sun", "Mon", "Tue", "Wed", "Thu", "Fri", "Sat"};
 					} while (!((I == 0)));
 			}
 			return result;
+		}
+
+		/// <summary>
+		/// Splits Content into fields at the Separators and adds each non-empty field to Strings.
+		/// Characters of WhiteSpace at the start of a field are skipped; a separator inside a
+		/// quoted run ('"' or '\'') does not split. With Decode each field is URL-decoded
+		/// (HTTPDecode), and with StripQuotes its quotes are removed (DoStripQuotes).
+		/// For example ";" and " " split "a=1; b=\"x;y\"" into "a=1" and "b=\"x;y\"".
+		/// </summary>
+		public static void ExtractHeaderFields(byte[] Separators, byte[] WhiteSpace, string Content, TStrings Strings, bool Decode, [System.Runtime.InteropServices.DefaultParameterValue(false)] bool StripQuotes/*= False*/)
+		{
+			HeaderFieldsContext c = new HeaderFieldsContext();
+			c.StripQuotes = StripQuotes;
+			if (string.IsNullOrEmpty(Content))
+				return;
+			int I = 0;
+			int Len = Content.Length;
+			while (I < Len)
+			{
+				// Leading white space of the field.
+				while (I < Len && Array.IndexOf(WhiteSpace, (byte)Content[I]) >= 0)
+					I = I + 1;
+				int Head = I;
+				bool InQuote = false;
+				char QuoteChar = '\0';
+				while (I < Len)
+				{
+					char C = Content[I];
+					if (InQuote)
+					{
+						if (C == QuoteChar)
+							InQuote = false;
+					}
+					else if (C == '"' || C == '\'')
+					{
+						InQuote = true;
+						QuoteChar = C;
+					}
+					else if (Array.IndexOf(Separators, (byte)C) >= 0)
+						break;
+					I = I + 1;
+				}
+				if (I > Head)
+				{
+					string S = Content.Substring(Head, I - Head);
+					if (Decode)
+						S = HTTPDecode(S);
+					S = DoStripQuotes(ref c, S);
+					Strings.Add(S);
+				}
+				// Steps over the separator that ended the field.
+				I = I + 1;
+			}
 		}
 
 		public static void ExtractHTTPFields(byte[] Separators, byte[] WhiteSpace, string Content, TStrings Strings, [System.Runtime.InteropServices.DefaultParameterValue(false)] bool StripQuotes/*= False*/)

@@ -29,6 +29,7 @@ namespace Borland.Vcl.Units
 
         public static TThread DispatchThread;
         public static TDotNETFactory GHandlerFactory;
+        public static TWebApplication GApplication;
 
 
         /// <summary>

@@ -27,6 +27,7 @@ namespace Borland.Vcl.Units
 
 
         public static THandleShutdownException HandleShutdownException;
+        public static TWebApplication Application;
 
 
         /// <summary>

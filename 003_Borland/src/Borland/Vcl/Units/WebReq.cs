@@ -24,6 +24,7 @@ namespace Borland.Vcl.Units
         /// </summary>
         [ThreadStatic]
         internal static TWebModuleList AvailableWebModules;
+        public static WebRequestHandlerDelegate WebRequestHandlerProc;
 
 
         static WebReq()
