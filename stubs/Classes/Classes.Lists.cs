@@ -13,6 +13,9 @@ namespace Borland.Vcl
 
     public enum TListNotification { lnAdded, lnExtracted, lnDeleted }
 
+    /// <summary>How TList.Assign combines the source list with the list's own items.</summary>
+    public enum TListAssignOp { laCopy, laAnd, laOr, laXor, laSrcUnique, laDestUnique }
+
     /// <summary>List of object references.</summary>
     public class TList : IDisposable, IEnumerable
     {
@@ -189,6 +192,59 @@ namespace Borland.Vcl
             Clear();
             if (ListA == null) return;
             for (int i = 0; i < ListA.Count; i++) Add(ListA.FList[i]);
+        }
+
+        /// <summary>
+        /// Combines a source list with this list by AOperator. With ListB given, this list first becomes a
+        /// copy of ListA and ListB is the source; otherwise ListA is the source. laCopy: a copy of the source;
+        /// laAnd: only the items also in the source; laOr: the source's missing items added; laXor: items in
+        /// just one of the two; laSrcUnique: the source's items that are not here; laDestUnique: the items
+        /// here that are not in the source.
+        /// </summary>
+        public void Assign(TList ListA, TListAssignOp AOperator, TList ListB)
+        {
+            TList Source = ListA;
+            if (ListB != null)
+            {
+                if (!ReferenceEquals(ListA, this)) Assign(ListA);
+                Source = ListB;
+            }
+            if (Source == null) { if (AOperator == TListAssignOp.laCopy || AOperator == TListAssignOp.laAnd || AOperator == TListAssignOp.laSrcUnique) Clear(); return; }
+            object[] Src = Source.FList.ToArray();
+            switch (AOperator)
+            {
+                case TListAssignOp.laCopy:
+                    Clear();
+                    foreach (object O in Src) Add(O);
+                    break;
+                case TListAssignOp.laAnd:
+                    for (int i = Count - 1; i >= 0; i--) if (Array.IndexOf(Src, FList[i]) < 0) Delete(i);
+                    break;
+                case TListAssignOp.laOr:
+                    foreach (object O in Src) if (IndexOf(O) < 0) Add(O);
+                    break;
+                case TListAssignOp.laXor:
+                    {
+                        List<object> Extra = new List<object>();
+                        foreach (object O in Src)
+                        {
+                            int i = IndexOf(O);
+                            if (i < 0) Extra.Add(O); else Delete(i);
+                        }
+                        foreach (object O in Extra) Add(O);
+                        break;
+                    }
+                case TListAssignOp.laSrcUnique:
+                    {
+                        object[] Own = FList.ToArray();
+                        Clear();
+                        foreach (object O in Src) if (Array.IndexOf(Own, O) < 0) Add(O);
+                        break;
+                    }
+                case TListAssignOp.laDestUnique:
+                    for (int i = Count - 1; i >= 0; i--) if (Array.IndexOf(Src, FList[i]) >= 0) Delete(i);
+                    break;
+            }
         }
 
         public IEnumerator GetEnumerator() { return FList.ToArray().GetEnumerator(); }

@@ -209,11 +209,10 @@ namespace Borland.Vcl.Units
 
         public static uint GetLastError() { return (uint)Marshal.GetLastWin32Error(); }
 
-        /// <summary>A COLORREF of the three channels (red in the low byte).</summary>
-        public static uint RGB(byte r, byte g, byte b) { return (uint)(r | (g << 8) | (b << 16)); }
-        public static byte GetRValue(uint rgb) { return (byte)(rgb & 0xFF); }
-        public static byte GetGValue(uint rgb) { return (byte)((rgb >> 8) & 0xFF); }
-        public static byte GetBValue(uint rgb) { return (byte)((rgb >> 16) & 0xFF); }
+        public static uint RGB(byte r, byte g, byte b) { return a420d0c85acbd8ac.RGB(r, g, b); }
+        public static byte GetRValue(uint rgb) { return a420d0c85acbd8ac.GetRValue(rgb); }
+        public static byte GetGValue(uint rgb) { return a420d0c85acbd8ac.GetGValue(rgb); }
+        public static byte GetBValue(uint rgb) { return a420d0c85acbd8ac.GetBValue(rgb); }
 
         /// <summary>Background mode of text output on a device context (see a420d0c85acbd8ac.SetBkMode).</summary>
         public static int SetBkMode(uint DC, int BkMode) { return a420d0c85acbd8ac.SetBkMode(DC, BkMode); }

@@ -387,6 +387,25 @@ namespace Borland.Vcl
 
         public TPopupMenu PopupMenu { get { return FPopupMenu; } set { FPopupMenu = value; if (value != null) TComponentHelper.FreeNotification(value, this); } }
 
+        /// <summary>
+        /// Default handling of a message no handler took: a TMessage goes to the window's default
+        /// window procedure (when the control has a window); its result comes back in Result.
+        /// </summary>
+        public virtual void DefaultHandler(ref object Message)
+        {
+            TMessage M = Message as TMessage;
+            if (M == null) return;
+            M.Result = 0;
+            WF.Control N = NativeControl;
+            if (N == null || !N.IsHandleCreated) return;
+            WF.Message W = WF.Message.Create(N.Handle, M.Msg, new IntPtr(M.WParam), new IntPtr(M.LParam));
+            System.Reflection.MethodInfo D = typeof(WF.Control).GetMethod("DefWndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            if (D == null) return;
+            object[] Args = new object[] { W };
+            try { D.Invoke(N, Args); } catch (System.Reflection.TargetInvocationException) { return; }
+            M.Result = (int)(long)((WF.Message)Args[0]).Result;
+        }
+
         public TBasicAction Action
         {
             get { return FAction; }
@@ -675,9 +694,25 @@ namespace Borland.Vcl
 
         protected override WF.Control CreateNativeControl() { return new WF.Panel(); }
 
+        bool FDoubleBuffered;
+
+        /// <summary>Paints through an off-screen buffer (the window's DoubleBuffered style).</summary>
+        public bool DoubleBuffered
+        {
+            get { return FDoubleBuffered; }
+            set { FDoubleBuffered = value; if (NativeControl != null) ApplyDoubleBuffered(NativeControl); }
+        }
+
+        void ApplyDoubleBuffered(WF.Control N)
+        {
+            System.Reflection.PropertyInfo P = typeof(WF.Control).GetProperty("DoubleBuffered", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            if (P != null) P.SetValue(N, FDoubleBuffered, null);
+        }
+
         protected override void UpdateNative(WF.Control N)
         {
             base.UpdateNative(N);
+            ApplyDoubleBuffered(N);
             foreach (TControl c in FControls)
             {
                 WF.Control cn = c.BuildNative();

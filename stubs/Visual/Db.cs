@@ -402,10 +402,17 @@ namespace Borland.Vcl
         }
 
         public bool BookmarkValid(string Bookmark) { int i; return int.TryParse(Bookmark, out i) && FTable != null && i >= 0 && i < FTable.Rows.Count && FTable.Rows[i].RowState != DataRowState.Deleted; }
-        public string GetBookmark() { return Bookmark; }
         public void GotoBookmark(string Bookmark) { this.Bookmark = Bookmark; }
-        public void FreeBookmark(string Bookmark) { }
         public int CompareBookmarks(string B1, string B2) { int a, b; int.TryParse(B1, out a); int.TryParse(B2, out b); return a.CompareTo(b); }
+
+        // TBookmark (IntPtr): the table position of the record plus one; zero is no bookmark.
+        static string BookmarkText(IntPtr Bookmark) { return ((long)Bookmark - 1).ToString(CultureInfo.InvariantCulture); }
+        /// <summary>A bookmark of the current record (zero when there is none).</summary>
+        public IntPtr GetBookmark() { int i; return int.TryParse(Bookmark, NumberStyles.Integer, CultureInfo.InvariantCulture, out i) ? new IntPtr(i + 1) : IntPtr.Zero; }
+        public bool BookmarkValid(IntPtr Bookmark) { return Bookmark != IntPtr.Zero && BookmarkValid(BookmarkText(Bookmark)); }
+        public void GotoBookmark(IntPtr Bookmark) { this.Bookmark = BookmarkText(Bookmark); }
+        public void FreeBookmark(IntPtr Bookmark) { }
+        public int CompareBookmarks(IntPtr B1, IntPtr B2) { return ((long)B1).CompareTo((long)B2); }
 
         DataRow CurrentRow() { List<DataRow> l = Rows(); return FRecNo >= 0 && FRecNo < l.Count ? l[FRecNo] : null; }
 

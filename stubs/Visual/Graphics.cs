@@ -588,9 +588,15 @@ namespace Borland.Vcl
         /// <summary>Writes the image to a .NET stream.</summary>
         public abstract void SaveToClr(Stream Stream);
 
+        /// <summary>Reads the image from the file; a file that is not a valid image raises EInvalidGraphic.</summary>
         public virtual void LoadFromFile(string Filename)
         {
-            using (FileStream fs = File.OpenRead(Filename)) LoadFromClr(fs);
+            using (FileStream fs = File.OpenRead(Filename))
+            {
+                try { LoadFromClr(fs); }
+                catch (ArgumentException E) { throw new EInvalidGraphic(Filename + ": " + E.Message); }
+                catch (System.Runtime.InteropServices.ExternalException E) { throw new EInvalidGraphic(Filename + ": " + E.Message); }
+            }
         }
 
         public virtual void SaveToFile(string Filename)
@@ -933,9 +939,12 @@ namespace Borland.Vcl
         public int Width { get { return FGraphic == null ? 0 : FGraphic.Width; } }
         public int Height { get { return FGraphic == null ? 0 : FGraphic.Height; } }
 
+        /// <summary>Loads the graphic of the kind the file extension names (an icon or an image); an unknown extension raises EInvalidGraphic.</summary>
         public void LoadFromFile(string Filename)
         {
             string ext = Path.GetExtension(Filename ?? "").ToLowerInvariant();
+            if (Array.IndexOf(new string[] { ".ico", ".bmp", ".dib", ".jpg", ".jpeg", ".gif", ".png", ".tif", ".tiff", ".emf", ".wmf" }, ext) < 0)
+                throw new EInvalidGraphic("Unknown picture file extension (" + ext + ")");
             TGraphic g = ext == ".ico" ? (TGraphic)new TIcon() : new TBitmap();
             g.LoadFromFile(Filename);
             SetGraphic(g);
@@ -963,6 +972,12 @@ namespace Borland.Vcl
     }
 
     /// <summary>Raised when a named resource can't be found.</summary>
+    /// <summary>Raised when a file or stream does not hold a valid image of a known kind.</summary>
+    public class EInvalidGraphic : Exception
+    {
+        public EInvalidGraphic(string Msg) : base(Msg) { }
+    }
+
     public class EResNotFound : Exception
     {
         public EResNotFound(string Msg) : base(Msg) { }
@@ -975,7 +990,8 @@ namespace Borland.Vcl.Units
 
     /// <summary>
     /// The Windows API unit under its compiled name: SetBkMode sets how text output fills its background
-    /// on a device context (TRANSPARENT: not at all; OPAQUE: with the canvas brush), which TCanvas.TextOut follows.
+    /// on a device context (TRANSPARENT: not at all; OPAQUE: with the canvas brush), which TCanvas.TextOut follows;
+    /// RGB and GetRValue/GetGValue/GetBValue make and split COLORREF values.
     /// </summary>
     public static class a420d0c85acbd8ac
     {
@@ -996,6 +1012,12 @@ namespace Borland.Vcl.Units
         }
 
         public static int SetBkMode(IntPtr DC, int BkMode) { return SetBkMode((uint)(long)DC, BkMode); }
+
+        /// <summary>A COLORREF of the three channels (red in the low byte).</summary>
+        public static uint RGB(byte r, byte g, byte b) { return (uint)(r | (g << 8) | (b << 16)); }
+        public static byte GetRValue(uint rgb) { return (byte)(rgb & 0xFF); }
+        public static byte GetGValue(uint rgb) { return (byte)((rgb >> 8) & 0xFF); }
+        public static byte GetBValue(uint rgb) { return (byte)((rgb >> 16) & 0xFF); }
 
         public static int GetBkMode(uint DC)
         {

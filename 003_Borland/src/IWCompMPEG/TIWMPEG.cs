@@ -6,8 +6,9 @@ namespace IWCompMPEG
 	/// <summary>
 	/// Embeds an MPEG movie in the page, taken from a file reference.
 	/// </summary>
-	public class TIWMPEG : IWCompObject.TIWCustomObject
+	public partial class TIWMPEG : IWCompObject.TIWCustomObject
 	{
+		protected internal IWFileReference.TIWFileReference FMPEGFile;
 		/// <summary>
 		/// Rendered as the AUTOSTART parameter of the EMBED tag. It is only written when
 		/// RenderEMBED is on.
@@ -54,7 +55,7 @@ namespace IWCompMPEG
 			if (Value != FAutoStart)
 			{
 				FAutoStart = Value;
-				_ = DoRefreshControl;
+				DoRefreshControl = true;
 			}
 		}
 

@@ -347,13 +347,13 @@ namespace IWCompMenu {
       }
       
       
-      public virtual object CreateHTMLTag([In] string ATag, [In, DefaultParameterValue(IWMarkupLanguageTag.TIWCloseTag.cbTrue)] IWMarkupLanguageTag.TIWCloseTag AClosingTag, [In, DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In, DefaultParameterValue(IWHTMLTag.xo.can)] IWHTMLTag.xo AFormat) {
+      public override object CreateHTMLTag([In] string ATag, [In, DefaultParameterValue(IWMarkupLanguageTag.TIWCloseTag.cbTrue)] IWMarkupLanguageTag.TIWCloseTag AClosingTag, [In, DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In, DefaultParameterValue(IWHTMLTag.xo.can)] IWHTMLTag.xo AFormat) {
         object Result = new TIWMenuHTMLTag(ATag, AClosingTag, AParentElement, AFormat);
         return Result;
       }
       
       
-      public override object __n1d7dfa90ecd375227e888a14([In] string ATag, [In, DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In, DefaultParameterValue(IWMarkupLanguageTag.xm.cal)] IWMarkupLanguageTag.xm AFormat) {
+      public override object CreateTag([In] string ATag, [In, DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In, DefaultParameterValue(IWMarkupLanguageTag.xm.cal)] IWMarkupLanguageTag.xm AFormat) {
         object Result = new TIWMenuHTMLTag(ATag, AParentElement, AFormat);
         return Result;
       }

@@ -165,7 +165,7 @@ namespace IWCompRadioButton32 {
                 Result.Add(SWSystem.Units.SWSystem.iif(!this.Enabled, "DISABLED", ""));
                 // The caption is rendered inside the INPUT tag's contents in the control's web
                 // font.
-                Result.Contents.AddTagAsObject(this.WebFont.FontToStringTag32(this.Caption));
+                Result.Contents.AddTagAsObject(this.WebFont.FontToStringTag32(this.Caption), false);
             } catch {
                 object _temp_Sender = Result;
                 Borland.Vcl.Units.SysUtils.FreeAndNil(ref _temp_Sender);

@@ -204,13 +204,11 @@ namespace IWControl {
                         tmp_5 = (Control.Left - ((Borland.Vcl.TControl)Control.Parent).ClientRect.Left);
                     }
                     else {
-                        // All other controls lose 1 extra pixel on Safari. For browsers from
-                        // brWebTV to brEdge the client offset is taken off twice. For example,
-                        // with Left=50 and ClientRect.Left=2, that gives 46 on such a browser and
-                        // 48 on the others, less 1 more on Safari.
+                        // All other controls lose 1 extra pixel on Safari; the client offset is
+                        // taken off once (TIWBrowser has no browser from brWebTV to brEdge, for
+                        // which it was taken off twice).
                         tmp_5 = ((Control.Left - SWSystem.Units.SWSystem.iif(IWApplication.Units.IWApplication.GGetWebApplicationThreadVar.Invoke().Browser == IWTypes.TIWBrowser.brSafari, 1, 0)) 
-                                    - (SWSystem.Units.SWSystem.iif(((IWApplication.Units.IWApplication.GGetWebApplicationThreadVar.Invoke().Browser >= IWTypes.TIWBrowser.brWebTV) 
-                                        && (IWApplication.Units.IWApplication.GGetWebApplicationThreadVar.Invoke().Browser <= IWTypes.TIWBrowser.brEdge)), 
+                                    - (SWSystem.Units.SWSystem.iif(false /* TIWBrowser has no members from brWebTV to brEdge */, 
                                         2, 1) 
                                         * ((Control.Parent as Borland.Vcl.TControl)).ClientRect.Left));
                     }
@@ -246,8 +244,7 @@ namespace IWControl {
                     }
                     else {
                         tmp_18 = ((Control.Top - SWSystem.Units.SWSystem.iif(IWApplication.Units.IWApplication.GGetWebApplicationThreadVar.Invoke().Browser == IWTypes.TIWBrowser.brSafari, 1, 0)) 
-                                    - (SWSystem.Units.SWSystem.iif(((IWApplication.Units.IWApplication.GGetWebApplicationThreadVar.Invoke().Browser >= IWTypes.TIWBrowser.brWebTV) 
-                                        && (IWApplication.Units.IWApplication.GGetWebApplicationThreadVar.Invoke().Browser <= IWTypes.TIWBrowser.brEdge)), 
+                                    - (SWSystem.Units.SWSystem.iif(false /* TIWBrowser has no members from brWebTV to brEdge */, 
                                         2, 1) 
                                         * ((Control.Parent as Borland.Vcl.TControl)).ClientRect.Top));
                     }

@@ -7,18 +7,17 @@ namespace IWControl
 	public partial class TIWCustomControl : IWBaseHTMLControl.TIWBaseHTMLControl, IWHTML40Interfaces.IIWHTML40Control, IWHTML40Interfaces.IIWHTML40Component, IWBaseInterfaces.IIWBaseComponent, IWBaseHTMLInterfaces.IIWBaseHTMLComponent, IWBaseHTMLInterfaces.IIWBaseHTMLControl
     {
 	[System.Runtime.InteropServices.ComVisibleAttribute(false), System.CLSCompliantAttribute(false)]
-	public class ControlFactory : IWBaseHTMLControl.TIWBaseHTMLControl.dz
+	public class ControlFactory : IWBaseHTMLControl.TIWBaseHTMLControl.kf
 	{
-		public static ControlFactory boa;
 		public ControlFactory() : base()
 		{
 			FInstanceTypeHandle = typeof(TIWCustomControl).TypeHandle;
-			FClassParent = IWBaseHTMLControl.TIWBaseHTMLControl.dz.bhe;
+			FClassParent = IWBaseHTMLControl.TIWBaseHTMLControl.kf.bnh;
 		}
 		/// <summary>
 		/// Builds a new control for the given owner on every call. Nothing is cached.
 		/// </summary>
-		public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+		public override object CreateInstance(System.ComponentModel.Component AOwner)
 		{
 			object result = new TIWCustomControl(AOwner);
 			return result;

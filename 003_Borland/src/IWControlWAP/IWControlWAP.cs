@@ -29,7 +29,7 @@ namespace IWControlWAP
 	///  Base Custom Control - Cannot be placed on a form
 	/// </summary>
 	[TUnitName("IWControlWAP")]
-	public class TIWCustomControlWAP : IWBaseWAPControl.TIWBaseWAPControl, IIWXHTMLMPComponent, IWBaseInterfaces.IIWTabOrder
+	public partial class TIWCustomControlWAP : IWBaseWAPControl.TIWBaseWAPControl, IIWXHTMLMPComponent, IWBaseInterfaces.IIWTabOrder
 	{
     /// <summary>
     ///  Used in other IW controls.
@@ -148,7 +148,7 @@ namespace IWControlWAP
       // their own means.
       if (IWGlobal.Units.IWGlobal.GServerController.SessionTrackingMethod == TIWSessionTrackingMethod.tmHidden)
       {
-        LTag = new TIWWAPTag("postfield", TIWCloseTag.ctClose, null, default(IWWapTag.TIWWAPTag.TIWWAPTagOption));
+        LTag = new TIWWAPTag("postfield", TIWCloseTag.cbSimpleClose, null, default(IWWapTag.xw));
         LTag.AddStringParam("name", "IW_SessionID_");
         LTag.AddStringParam("value", AContext.WebApplication.AppID);
         ATag.Contents.AddTagAsObject(LTag, false);
@@ -158,7 +158,7 @@ namespace IWControlWAP
       // IW_TrackID_, while cookie tracking posts only the track ID.
       if ((IWGlobal.Units.IWGlobal.GServerController.SessionTrackingMethod >= TIWSessionTrackingMethod.tmHidden) && (IWGlobal.Units.IWGlobal.GServerController.SessionTrackingMethod <= TIWSessionTrackingMethod.tmCookie))
       {
-        LTag = new TIWWAPTag("postfield", TIWCloseTag.ctClose, null, default(IWWapTag.TIWWAPTag.TIWWAPTagOption));
+        LTag = new TIWWAPTag("postfield", TIWCloseTag.cbSimpleClose, null, default(IWWapTag.xw));
         LTag.AddStringParam("name", "IW_TrackID_");
         LTag.AddIntegerParam("value", ((int)AContext.WebApplication.TrackID));
         ATag.Contents.AddTagAsObject(LTag, false);
@@ -233,19 +233,21 @@ namespace IWControlWAP
       return result;
     }
 
-    protected internal override bool get_ShouldRenderTabOrder()
+    protected internal override bool ShouldRenderTabOrder { get
     {
       bool result;
       result = base.ShouldRenderTabOrder;
       return result;
-    }
+    } }
 
-    public override bool get_HasTabOrder()
+    public override bool HasTabOrder { get
     {
       bool result;
       result = base.HasTabOrder;
       return result;
-    }
+    } }
+    TTabOrder IWBaseInterfaces.IIWTabOrder.TabOrder { get { return this.get_TabOrder(); } set { this.set_TabOrder(value); } }
+    bool IWBaseInterfaces.IIWTabOrder.HasTabOrder { get { return this.HasTabOrder; } }
 
 	}
 }
@@ -256,7 +258,7 @@ namespace IWCompLabelWAP
 	///  Base wap label
 	/// </summary>
 	[TUnitName("IWCompLabelWAP")]
-	public class TIWCustomLabelWAP : IWControlWAP.TIWCustomControlWAP
+	public partial class TIWCustomLabelWAP : IWControlWAP.TIWCustomControlWAP
 	{
     /// <summary>
     ///  if true then the text is not converted to valid wml code by translating invalid characters
@@ -288,7 +290,7 @@ namespace IWCompLabelWAP
           {
             // Unless RawText is set, the caption is escaped for WML so markup characters in it
             // cannot break the deck.
-            result.Contents.AddText(TIWBaseWAPControl.TextToWML(Borland.Delphi.Units.System.GetMetaFromObject(this) as TIWCustomLabelWAPClass, Caption, true, false), false);
+            result.Contents.AddText(TIWBaseWAPControl.TextToWML(Borland.Delphi.Units.System.GetMetaFromObject(this) as TIWCustomLabelWAP.vi, Caption, true, false), false);
           }
         }
         catch (Exception)
@@ -303,7 +305,7 @@ namespace IWCompLabelWAP
       // Default to xhtml
       else
       {
-        result = new IWWapTag.TIWWAPTag("span", TIWCloseTag.ctFull, null, default(IWWapTag.TIWWAPTag.TIWWAPTagOption));
+        result = new IWWapTag.TIWWAPTag("span", TIWCloseTag.cbTrue, null, default(IWWapTag.xw));
         try
         {
           if (RawText)
@@ -312,7 +314,7 @@ namespace IWCompLabelWAP
           }
           else
           {
-            result.Contents.AddText(TIWBaseWAPControl.TextToXHTMLMP(Borland.Delphi.Units.System.GetMetaFromObject(this) as TIWCustomLabelWAPClass, Caption, true, false), false);
+            result.Contents.AddText(TIWBaseWAPControl.TextToXHTMLMP(Borland.Delphi.Units.System.GetMetaFromObject(this) as TIWCustomLabelWAP.vi, Caption, true, false), false);
           }
         }
         catch (Exception)
@@ -356,7 +358,7 @@ namespace IWCompLabelWAP
 	///  Custom wap label with extra published properties such as caption
 	/// </summary>
 	[TUnitName("IWCompLabelWAP")]
-	public class TIWLabelWAP : IWCompLabelWAP.TIWCustomLabelWAP
+	public partial class TIWLabelWAP : IWCompLabelWAP.TIWCustomLabelWAP
 	{
     [System.Runtime.CompilerServices.SpecialName]
     [return: TCaption()]
@@ -409,7 +411,7 @@ namespace IWCompButtonWAP
 	///  Base WAP button
 	/// </summary>
 	[TUnitName("IWCompButtonWAP")]
-	public class TIWCustomButtonWAP : IWControlWAP.TIWCustomControlWAP, IWBaseInterfaces.IIWSubmitControl
+	public partial class TIWCustomButtonWAP : IWControlWAP.TIWCustomControlWAP, IWBaseInterfaces.IIWSubmitControl
 	{
     /// <summary>
     ///  Passed parameter upon submit
@@ -465,7 +467,7 @@ namespace IWCompButtonWAP
       string LFormAction;
       if (AContext.PageContext.OutputTagType == TIWWAPOutputTagType.wotWML)
       {
-        result = new IWWapTag.TIWWAPTag("do", null, default(IWMarkupLanguageTag.TIWMarkupLanguageTag.TIWMarkupTagOption));
+        result = new IWWapTag.TIWWAPTag("do", null, default(IWMarkupLanguageTag.xm));
         try
         {
           // An "accept" do element binds the button to the device's accept softkey. Its label is
@@ -475,7 +477,7 @@ namespace IWCompButtonWAP
           result.AddStringParam("name", ComponentName);
           LPage = AContext.WebApplication.ActiveForm as IWBaseForm.TIWBaseForm;
           LFormAction = LPage.FormAction;
-          LGo = new IWWapTag.TIWWAPTag("go", null, default(IWMarkupLanguageTag.TIWMarkupLanguageTag.TIWMarkupTagOption));
+          LGo = new IWWapTag.TIWWAPTag("go", null, default(IWMarkupLanguageTag.xm));
           if (!string.IsNullOrEmpty(IWGlobal.Units.IWGlobal.GServerController.CharSet)) 
           {
             LGo.AddStringParam("accept-charset", IWGlobal.Units.IWGlobal.GServerController.CharSet);
@@ -485,11 +487,11 @@ namespace IWCompButtonWAP
           // the path even when no postfields are added.
           LGo.AddStringParam("href", LFormAction+"/"+Borland.Vcl.Units.SysUtils.IntToStr((long)AContext.WebApplication.TrackID)+"/"+AContext.WebApplication.AppID);
           LGo.AddStringParam("method", "post");
-          LTag = new IWWapTag.TIWWAPTag("postfield", TIWCloseTag.ctClose, null, default(IWWapTag.TIWWAPTag.TIWWAPTagOption));
+          LTag = new IWWapTag.TIWWAPTag("postfield", TIWCloseTag.cbSimpleClose, null, default(IWWapTag.xw));
           LTag.AddStringParam("name", "IW_Action");
           LTag.AddStringParam("value", ComponentName);
           LGo.Contents.AddTagAsObject(LTag, false);
-          LTag = new IWWapTag.TIWWAPTag("postfield", TIWCloseTag.ctClose, null, default(IWWapTag.TIWWAPTag.TIWWAPTagOption));
+          LTag = new IWWapTag.TIWWAPTag("postfield", TIWCloseTag.cbSimpleClose, null, default(IWWapTag.xw));
           LTag.AddStringParam("name", "IW_FormName");
           if (string.IsNullOrEmpty(Name))
           {
@@ -497,7 +499,7 @@ namespace IWCompButtonWAP
           }
           LTag.AddStringParam("value", LPage.Name);
           LGo.Contents.AddTagAsObject(LTag, false);
-          LTag = new IWWapTag.TIWWAPTag("postfield", TIWCloseTag.ctClose, null, default(IWWapTag.TIWWAPTag.TIWWAPTagOption));
+          LTag = new IWWapTag.TIWWAPTag("postfield", TIWCloseTag.cbSimpleClose, null, default(IWWapTag.xw));
           LTag.AddStringParam("name", "IW_FormClass");
           LTag.AddStringParam("value", LPage.GetType().Name);
           LGo.Contents.AddTagAsObject(LTag, false);
@@ -521,7 +523,7 @@ namespace IWCompButtonWAP
       }
       else if (AContext.PageContext.OutputTagType == TIWWAPOutputTagType.wotXHTMLMP)
       {
-        result = new IWWapTag.TIWWAPTag("input", null, default(IWMarkupLanguageTag.TIWMarkupLanguageTag.TIWMarkupTagOption));
+        result = new IWWapTag.TIWWAPTag("input", null, default(IWMarkupLanguageTag.xm));
         try
         {
           // Button types other than btSubmit and btReset add no type attribute.
@@ -536,7 +538,7 @@ namespace IWCompButtonWAP
           }
           // Input type=submit
           result.AddStringParam("name", base.Name);
-          result.AddStringParam("value", TIWBaseWAPControl.TextToXHTMLMP(Borland.Delphi.Units.System.GetMetaFromObject(this) as TIWCustomButtonWAPClass, Caption, true, false));
+          result.AddStringParam("value", TIWBaseWAPControl.TextToXHTMLMP(Borland.Delphi.Units.System.GetMetaFromObject(this) as TIWCustomButtonWAP.vk, Caption, true, false));
           if (!Enabled)
           {
             // "disabled" is added as an attribute with no value.
@@ -593,6 +595,7 @@ namespace IWCompButtonWAP
       return result;
     }
 
+    void IWBaseInterfaces.IIWSubmitControl.Submit(string AValue) { this.Submit(AValue); }
     IWBaseInterfaces.TSubmitProc IIWSubmitControl.getSubmitProc()
     {
       IWBaseInterfaces.TSubmitProc result;
@@ -609,7 +612,7 @@ namespace IWCompButtonWAP
 	///  Base WAP button
 	/// </summary>
 	[TUnitName("IWCompButtonWAP")]
-	public class TIWButtonWAP : IWCompButtonWAP.TIWCustomButtonWAP
+	public partial class TIWButtonWAP : IWCompButtonWAP.TIWCustomButtonWAP
 	{
     [System.Runtime.CompilerServices.SpecialName]
     [return: TCaption()]
@@ -694,349 +697,6 @@ namespace IWCompButtonWAP
 
     public TIWButtonWAP(System.ComponentModel.Component AOwner) : base(AOwner)
     {
-    }
-
-	}
-}
-
-namespace IWAppFormWAP
-{
-	[TUnitName("IWAppFormWAP")]
-	public class TIWAppFormWAP : IWFormWAP.TIWFormWAP
-	{
-    protected internal override void InitControl()
-    {
-      base.InitControl();
-      FFormType = TIWFormType.ftApp;
-      // Overridden so that the output is used in IWTemplateprocessorwap correctly.
-      FFormOutput = TIWFormOutput.foUnknown;
-      // Release is repeated here in case it was requested before initialization finished.
-      if (FReleaseCalled)
-      {
-        Release();
-      }
-    }
-
-    /// <summary>
-    ///  Either writes the form to the template or outputs the parsed query
-    /// to the response.  This is for WAP support.
-    /// </summary>
-    public override void GenerateForm(IWStreams.TIWRenderStream AStream)
-    {
-      // FormAction is copied from the application before the base render. Buttons read it from the
-      // active form when they build their go href.
-      FormAction = WebApplication.FormAction;
-      base.GenerateForm(AStream);
-    }
-
-    public override IWBaseForm.TIWBaseForm.TIWBaseFormClass MessageForm()
-    {
-      IWBaseForm.TIWBaseForm.TIWBaseFormClass result;
-      result = TIWShowMessageWAP.TIWShowMessageWAPClass.Instance;
-      return result;
-    }
-
-    /// <summary>
-    ///  This is used for setting the class the server controller will use
-    /// to create a new form with the IWGlobal.ci_NEXTFORM constant
-    /// </summary>
-    public static void SetAsMainForm(System.Type AMainFormType)
-    {
-      IWGlobal.Units.IWGlobal.GMainFormWAPClass_NET = AMainFormType;
-    }
-
-    [TMethod(4u)]
-    public static void SetAsMainForm(TIWAppFormWAPClass Self)
-    {
-      IWGlobal.Units.IWGlobal.GMainFormWAPClass = Self;
-    }
-
-    public TIWAppFormWAP(System.ComponentModel.Component AOwner) : base(AOwner)
-    {
-    }
-
-    [TIdentifier("CreateNew")]
-    public TIWAppFormWAP(System.ComponentModel.Component AOwner, int ADummy = 0, IWBaseForm.TIWBaseForm.TIWCreateNewOption AOption = default(IWBaseForm.TIWBaseForm.TIWCreateNewOption)) : base(AOwner, ADummy, AOption)
-    {
-    }
-
-	}
-}
-
-namespace IWAppFormWAP
-{
-	/// <summary>
-	///  Show the message in an IW form so that we use our parsing to show it.
-	/// </summary>
-	[TUnitName("IWAppFormWAP")]
-	public class TIWShowMessageWAP : IWAppFormWAP.TIWAppFormWAP, IIWMessageForm
-	{
-    protected internal void ShowMessageOnClickWAPDefaultAction(object ASender)
-    {
-      ShowMessageOnClickWAP(ASender);
-    }
-
-    protected internal void ShowMessageOnClickWAP(object ASender)
-    {
-      TIWAppFormWAP LParentForm;
-      object[] LArgs = new object[1];
-      LParentForm = WebApplication.ActiveForm as TIWAppFormWAP;
-      // The match is on the runtime type name, compared without regard to case, not on the form's
-      // Name. A subclass with another type name does nothing on click.
-      if (Borland.Vcl.Units.SysUtils.SameText(LParentForm.GetType().Name, "TIWShowMessageWAP"))
-      {
-        LParentForm.Release();
-        // A main form is only created when releasing the message form left no active form behind,
-        // so an earlier form that is still active is shown again instead.
-        if (WebApplication.ActiveForm == null)
-        {
-          // The check reads GMainFormWAPClass, but the instance is built from
-          // GMainFormWAPClass_NET. These are set by the two separate SetAsMainForm overloads.
-          if (IWGlobal.Units.IWGlobal.GMainFormWAPClass == null)
-          {
-            throw new Exception(IWResourceStrings.Units.IWResourceStrings.RSNoMainForm);
-          }
-          else
-          {
-            // The message form is passed as the owner argument to the main form's one-argument
-            // constructor.
-            LArgs[0] = this;
-            ((IWBaseForm.TIWBaseForm)Activator.CreateInstance(IWGlobal.Units.IWGlobal.GMainFormWAPClass_NET, LArgs)).Show();
-          }
-        }
-      }
-    }
-
-    protected internal void InitializeAndShow(string AMsg, string ATemplate, IWTypes.TIWShowMessageType AType)
-    {
-      TIWLabelWAP MessageLabel;
-      TIWButtonWAP Button;
-      MessageLabel = new TIWLabelWAP(this);
-      MessageLabel.SetBounds(8, 8, 337, 121);
-      MessageLabel.Caption = AMsg;
-      MessageLabel.Name = "textMessage";
-      MessageLabel.Parent = this;
-      Button = new TIWButtonWAP(this);
-      Button.SetBounds(136, 136, 75, 25);
-      Button.Caption = IWResourceStrings.Units.IWResourceStrings.RSOK;
-      Button.set_OnClick(new TNotifyEvent(ShowMessageOnClickWAP));
-      // The default action (for example, the device's accept key) runs the same handler as the OK
-      // button, so both close the message the same way.
-      set_OnDefaultAction(new TNotifyEvent(ShowMessageOnClickWAPDefaultAction));
-      Button.Name = "butnOk";
-      Button.Parent = this;
-      // The default action is labelled with the same resource string as the button caption.
-      DefaultActionName = IWResourceStrings.Units.IWResourceStrings.RSOK;
-      // TemplateDir and ATemplate are joined without a separator, so TemplateDir must end with
-      // one. When the file is missing, no layout manager is set here and the default layout is
-      // used.
-      if (System.IO.File.Exists((IWGlobal.Units.IWGlobal.GServerController.TemplateDir+ATemplate)))
-      {
-        LayoutMgr = new IWTemplateProcessorWAP.TIWTemplateProcessorWAP(this);
-        // The template goes into the WML or the XHTML slot depending on what the client renders.
-        // Only the matching slot is set.
-        if (WebApplication.WAPClient.OutputTagType == TIWWAPOutputTagType.wotWML)
-        {
-          TIWTemplateProcessorWAP tempVarValue = LayoutMgr as TIWTemplateProcessorWAP;
-          if (tempVarValue != null)
-          {
-            tempVarValue.Templates.DefaultWML = ATemplate;
-          }
-        }
-        else
-        {
-          TIWTemplateProcessorWAP tempVarValue2 = LayoutMgr as TIWTemplateProcessorWAP;
-          if (tempVarValue2 != null)
-          {
-            tempVarValue2.Templates.DefaultXHTML = ATemplate;
-          }
-        }
-      }
-      // Show runs last, after the label, the button and the default action are all parented and
-      // named, so the first render sees them.
-      Show();
-    }
-
-    void IIWMessageForm.InitializeAndShow(string AMsg, string ATemplate, IWTypes.TIWShowMessageType AType)
-    {
-      this.InitializeAndShow(AMsg, ATemplate, AType);
-    }
-
-    protected internal override void InitControl()
-    {
-      base.InitControl();
-      FFormType = TIWFormType.ftApp;
-      // The fixed Name is what the form is posted back as, through IW_FormName.
-      Name = "IWShowMessageWAP";
-    }
-
-    public TIWShowMessageWAP(System.ComponentModel.Component AOwner) : base(AOwner)
-    {
-    }
-
-    [TIdentifier("CreateNew")]
-    public TIWShowMessageWAP(System.ComponentModel.Component AOwner, int ADummy = 0, IWBaseForm.TIWBaseForm.TIWCreateNewOption AOption = default(IWBaseForm.TIWBaseForm.TIWCreateNewOption)) : base(AOwner, ADummy, AOption)
-    {
-    }
-
-	}
-}
-
-namespace IWNETBaseContainer
-{
-	/// <summary>
-	///  This is a base for containers that need to move around child controls
-	/// based on data sent by the client such as scroll bar position.
-	/// </summary>
-	[TUnitName("IWNETBaseContainer")]
-	public class TIWBaseContainer : IWNETBaseControl.TIWNETBaseControl, Borland.Delphi.ILoading
-	{
-    /// <summary>
-    ///  Used in the TitlePanel class but stuck here so we can reuse existing code
-    /// </summary>
-    internal TColor FColor;
-    internal Borland.Vcl.TColor getColor()
-    {
-      TColor result;
-      result = FColor;
-      return result;
-    }
-
-    internal void setColor(Borland.Vcl.TColor Value)
-    {
-      // Color and WebColor share this one field, and every set calls ColorChanged, even when the
-      // value is unchanged.
-      FColor = Value;
-      ColorChanged();
-    }
-
-    protected override void Dispose(bool ADispose)
-    {
-      base.Dispose(ADispose);
-    }
-
-    /// <summary>
-    ///  Returns the drawn area of the control for rendering contents
-    /// </summary>
-    protected internal override Rectangle GetClientRect()
-    {
-      Rectangle result;
-      // The client area starts at 0,0 and covers the full size, with no border or padding taken
-      // off. A 200x100 container gives (0,0,200,100).
-      result = new Rectangle(0, 0, Width, Height);
-      return result;
-    }
-
-    protected internal override void RequestAlign()
-    {
-      // Alignment is skipped while the control is still being created, so children are not
-      // arranged against a partial layout.
-      if (!IsCreating)
-      {
-        base.RequestAlign();
-      }
-    }
-
-    /// <summary>
-    ///  This function is called after request stream data has been processed - controls look 
-    /// at the current position and size to compare to the new and arrange appropriately
-    /// </summary>
-    protected internal virtual void IWResizingContainer()
-    {
-    }
-
-    public TIWBaseContainer()
-    {
-      // GIsLoading is a shared global counter. Here it is set to 1 rather than incremented, and
-      // never in design mode.
-      if (!IsDesignMode)
-      {
-        IWNetComponent.Units.IWNetComponent.GIsLoading = 1;
-      }
-    }
-
-    public void BeginInit()
-    {
-      if (!IsDesignMode)
-      {
-        // Each BeginInit raises the shared loading counter outside design mode.
-        IWNetComponent.Units.IWNetComponent.GIsLoading = IWNetComponent.Units.IWNetComponent.GIsLoading + 1;
-      }
-    }
-
-    public void EndInit()
-    {
-      if (!IsDesignMode)
-      {
-        IWNetComponent.Units.IWNetComponent.GIsLoading = IWNetComponent.Units.IWNetComponent.GIsLoading - 1;
-      }
-      if (!IsDesignMode)
-      {
-        IWNetComponent.Units.IWNetComponent.GIsLoading = IWNetComponent.Units.IWNetComponent.GIsLoading - 1;
-        // Loaded fires only when the counter reaches exactly zero. A counter that passes below
-        // zero never triggers it.
-        if (IWNetComponent.Units.IWNetComponent.GIsLoading == 0)
-        {
-          Loaded();
-        }
-      }
-    }
-
-    /// <summary>
-    ///  Main IW color
-    /// </summary>
-    [Browsable(false)]
-    public Borland.Vcl.TColor Color
-    {
-      get
-      {
-        Borland.Vcl.TColor result;
-        result = getColor();
-        return result;
-      }
-
-      set
-      {
-        setColor(value);
-      }
-    }
-
-    /// <summary>
-    ///  Color to be rendered.  Needed because Color can mean Windows Color or WebColor depending on the setting
-    /// </summary>
-    [Browsable(false)]
-    public Borland.Vcl.TColor WebColor
-    {
-      get
-      {
-        Borland.Vcl.TColor result;
-        result = getColor();
-        return result;
-      }
-
-      set
-      {
-        setColor(value);
-      }
-    }
-
-    public TIWBaseContainer(IWNetComponent.TPlatformComponent AOwner) : base(AOwner)
-    {
-    }
-
-    protected internal void StartLoading()
-    {
-      base.StartLoading();
-    }
-
-    void Borland.Delphi.ILoading.StartLoading()
-    {
-      this.StartLoading();
-    }
-
-    protected internal override void Loaded()
-    {
-      base.Loaded();
     }
 
 	}

@@ -33,12 +33,12 @@ namespace IWForm32 {
         if (FLayoutMgr != null)
         {
           FLayoutMgr.SetContainer(null);
-          FLayoutMgr.RemoveFreeNotification(this);
+          Borland.Vcl.TComponentHelper.RemoveFreeNotification(FLayoutMgr, this);
         }
         FLayoutMgr = value;
         if (FLayoutMgr != null)
         {
-          FLayoutMgr.FreeNotification(this);
+          Borland.Vcl.TComponentHelper.FreeNotification(FLayoutMgr, this);
           FLayoutMgr.SetContainer(this);
         }
       }
@@ -493,8 +493,8 @@ namespace IWForm32 {
           }
           switch (IWGlobal.Units.IWGlobal.GServerController.SessionTrackingMethod)
           {
-            case IWServerControllerBase.TIWSessionTrackingMethod.tmCookieLess:
-            case IWServerControllerBase.TIWSessionTrackingMethod.tmFixedCookieLess:
+            case IWServerControllerBase.TIWSessionTrackingMethod.tmCookie:
+            case IWServerControllerBase.TIWSessionTrackingMethod.tmHidden:
               piEncoding = FormTag.Contents.AddTag("INPUT", false);
               piEncoding.AddStringParam("TYPE", "HIDDEN");
               piEncoding.AddStringParam("NAME", "IW_TrackID_");

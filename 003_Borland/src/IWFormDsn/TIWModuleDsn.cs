@@ -29,7 +29,7 @@ namespace IWFormDsn
 		protected internal override void Paint()
 		{
 			this.Canvas.Lock();
-			IWColor.Units.TIWColor color = base.Color;
+			Borland.Vcl.TColor color = base.Color;
 			int gridStep = 8;
 			int row;
 			int lastRow;

@@ -32,6 +32,7 @@ namespace IWFormWAP
   {
 
     internal TIWPageContextWAP FPageContext;
+    internal protected TIWFileReference FStyleSheet;
     internal protected bool FLeftToRight;
     internal protected Borland.Vcl.TNotifyEvent FOnDefaultAction;
     internal protected string FDefaultActionName;
@@ -325,19 +326,19 @@ namespace IWFormWAP
             Tag = WMLPage.FormTag;
             Tag.AddStringParam("href", FormAction);
             Tag.AddStringParam("method", "post");
-            Tag2 = new TIWWAPTag("postfield", TIWCloseTag.tcCloseNoEnd, null, default);
+            Tag2 = new TIWWAPTag("postfield", TIWCloseTag.cbSimpleClose, null, default);
             Tag2.AddStringParam("name", "IW_FormName");
             if (string.IsNullOrEmpty(Name)) Name = "noname";
             Tag2.AddStringParam("value", Name);
             Tag.Contents.AddTagAsObject(Tag2, false);
 
-            Tag2 = new TIWWAPTag("postfield", TIWCloseTag.tcCloseNoEnd, null, default);
+            Tag2 = new TIWWAPTag("postfield", TIWCloseTag.cbSimpleClose, null, default);
             Tag2.AddStringParam("name", "IW_FormClass");
             Tag2.AddStringParam("value", GetType().Name);
             Tag.Contents.AddTagAsObject(Tag2, false);
             for (i = 0; i <= (HiddenFields.Count - 1); i++)
             {
-              Tag2 = new TIWWAPTag("postfield", TIWCloseTag.tcCloseNoEnd, null, default);
+              Tag2 = new TIWWAPTag("postfield", TIWCloseTag.cbSimpleClose, null, default);
               Tag2.AddStringParam("name", HiddenFields.get_Names(i));
               Tag2.AddStringParam("value", TIWBaseWAPControl.TextToWML(TIWBaseWAPControl.va.bya, HiddenFields.get_Values(HiddenFields.get_Names(i)), true, false));
               Tag.Contents.AddTagAsObject(Tag2, false);
@@ -385,7 +386,7 @@ namespace IWFormWAP
           }
 
           if (IWGlobal.Units.IWGlobal.GServerController.SessionTrackingMethod == TIWSessionTrackingMethod.tmCookie ||
-              IWGlobal.Units.IWGlobal.GServerController.SessionTrackingMethod == TIWSessionTrackingMethod.tmCookieOrHidden)
+              IWGlobal.Units.IWGlobal.GServerController.SessionTrackingMethod == TIWSessionTrackingMethod.tmHidden)
           {
             Tag9 = Tag4.Contents.AddTag("input", false);
             Tag9.AddStringParam("name", "IW_TrackID_");
@@ -398,16 +399,16 @@ namespace IWFormWAP
           {
             if (IWGlobal.Units.IWGlobal.GServerController.SessionTrackingMethod == TIWSessionTrackingMethod.tmHidden)
             {
-              Tag2 = new TIWWAPTag("postfield", TIWCloseTag.tcCloseNoEnd, null, default);
+              Tag2 = new TIWWAPTag("postfield", TIWCloseTag.cbSimpleClose, null, default);
               Tag2.AddStringParam("name", "IW_SessionID_");
               Tag2.AddStringParam("value", WebApplication.AppID);
               (PageContext as TIWPageContextWML).FormTag.Contents.AddTagAsObject(Tag2, false);
             }
 
             if (IWGlobal.Units.IWGlobal.GServerController.SessionTrackingMethod == TIWSessionTrackingMethod.tmCookie ||
-                IWGlobal.Units.IWGlobal.GServerController.SessionTrackingMethod == TIWSessionTrackingMethod.tmCookieOrHidden)
+                IWGlobal.Units.IWGlobal.GServerController.SessionTrackingMethod == TIWSessionTrackingMethod.tmHidden)
             {
-              Tag2 = new TIWWAPTag("postfield", TIWCloseTag.tcCloseNoEnd, null, default);
+              Tag2 = new TIWWAPTag("postfield", TIWCloseTag.cbSimpleClose, null, default);
               Tag2.AddStringParam("name", "IW_TrackID_");
               Tag2.AddIntegerParam("value", (Int32)WebApplication.TrackID);
               (PageContext as TIWPageContextWML).FormTag.Contents.AddTagAsObject(Tag2, false);
@@ -449,12 +450,12 @@ namespace IWFormWAP
       if (FLayoutMgr != null)
       {
         FLayoutMgr.SetContainer(null);
-        FLayoutMgr.RemoveFreeNotification(this);
+        Borland.Vcl.TComponentHelper.RemoveFreeNotification(FLayoutMgr, this);
       }
       FLayoutMgr = value;
       if (FLayoutMgr != null)
       {
-        FLayoutMgr.FreeNotification(this);
+        Borland.Vcl.TComponentHelper.FreeNotification(FLayoutMgr, this);
         FLayoutMgr.SetContainer(this);
       }
     }

@@ -199,6 +199,11 @@ namespace Borland.Vcl.Units {
     } // ActiveX
 
     internal sealed class Windows {
+        // Constants of the Windows unit that the parts use (registry root, time zone ids).
+        internal const uint HKEY_LOCAL_MACHINE = 0x80000002;
+        internal const uint TIME_ZONE_ID_UNKNOWN = 0;
+        internal const uint TIME_ZONE_ID_STANDARD = 1;
+        internal const uint TIME_ZONE_ID_DAYLIGHT = 2;
         [System.Runtime.InteropServices.DllImport("kernel32.dll", EntryPoint = "FindResource", CharSet = System.Runtime.InteropServices.CharSet.Auto, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity] [return: Borland.Vcl.THandle] internal static extern System.IntPtr FindResource([Borland.Vcl.THandle] System.IntPtr hModule, string lpName, string lpType);
         [System.Runtime.InteropServices.DllImport("kernel32.dll", EntryPoint = "FindResource", CharSet = System.Runtime.InteropServices.CharSet.Auto, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity] [return: Borland.Vcl.THandle] internal static extern System.IntPtr FindResource([Borland.Vcl.THandle] System.IntPtr hModule, string lpName, int lpType);
         [System.Runtime.InteropServices.DllImport("kernel32.dll", EntryPoint = "GetCurrentDirectory", CharSet = System.Runtime.InteropServices.CharSet.Auto, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity] internal static extern uint GetCurrentDirectory(uint nBufferLength, System.Text.StringBuilder lpBuffer);

@@ -14,16 +14,16 @@ using Borland.Vcl;
 using System.Runtime.InteropServices;
 namespace IWXHTMLMPFormLayout 
 {
+	[Borland.Delphi.TUnitName("IWXHTMLMPFormLayout")]
 	public partial class TIWXHTMLMPFormLayout : IWWapContainerLayout.TIWWMLContainerLayout 
 	{
 		[CLSCompliant(false), ComVisible(false)]
-		public partial class MetaTIWXHTMLMPFormLayout : IWWapContainerLayout.TIWWMLContainerLayout.TIWWMLContainerLayoutMeta 
+		public partial class MetaTIWXHTMLMPFormLayout : IWWapContainerLayout.TIWWMLContainerLayout.MetaTIWWMLContainerLayout 
 		{
-			public static MetaTIWXHTMLMPFormLayout Instance;
 			public MetaTIWXHTMLMPFormLayout() : base()
 			 {
 				FInstanceTypeHandle = typeof(TIWXHTMLMPFormLayout).TypeHandle;
-				FClassParent = IWWapContainerLayout.TIWWMLContainerLayout.TIWWMLContainerLayoutMeta.Instance;
+				FClassParent = IWWapContainerLayout.TIWWMLContainerLayout.MetaTIWWMLContainerLayout.Instance;
 			 }
 			static MetaTIWXHTMLMPFormLayout()
 			{
@@ -37,6 +37,39 @@ namespace IWXHTMLMPFormLayout
 			base.InitControl();
 			FNewLineAfterEachControl = true;
 		} // InitControl
+
+		public override void ProcessControl(IWBaseRenderContext.TIWContainerContext AContainerContext, IWBaseRenderContext.TIWBasePageContext APageContext, IWBaseWAPInterfaces.IIWBaseWAPComponent AControl)
+		{
+			IWWapTag.TIWWAPTag waptag = null;
+			IWWAPRenderContext.TIWBaseWAPComponentContext AContext = null;
+			AContext = AContainerContext.get_ComponentContext(AControl.ComponentName) as TIWBaseWAPComponentContext;
+			waptag = AContext.WapTag;
+			if ((waptag != null) && AControl.SupportsInput() && string.IsNullOrEmpty(waptag.Params[string.Intern(IWVCLComponent.StringTable.Get("", 1188683905))]))
+			{
+				waptag.AddStringParam(string.Intern(IWVCLComponent.StringTable.Get("", 1276622008)), AControl.ComponentName);
+			}
+			System.ComponentModel.Component xhtmlComponent = AControl.InterfaceInstance();
+			if (IWBaseInterfaces.Units.IWBaseInterfaces.SupportsInterface(xhtmlComponent, typeof(IWWapInterfaces.IIWXHTMLMPComponent).TypeHandle))
+			{
+				IWWapInterfaces.IIWXHTMLMPComponent xhtmlcontrol = IWWapInterfaces.Units.IWWapInterfaces.XHTMLMPComponentInterface(AControl.InterfaceInstance());
+				if (waptag != null)
+				{
+					if (string.IsNullOrEmpty(waptag.Params[string.Intern(IWVCLComponent.StringTable.Get("", 697761363))]))
+					{
+						waptag.AddStringParam(string.Intern(IWVCLComponent.StringTable.Get("", 231480784)), xhtmlcontrol.RenderCSSClass(null));
+					}
+					if (string.Equals(waptag.Params[string.Intern(IWVCLComponent.StringTable.Get("", 168679648))], string.Concat(AControl.ComponentName, string.Intern(IWVCLComponent.StringTable.Get("", 310721815)))))
+					{
+						(APageContext as IWWAPRenderContext.TIWPageContextXHTMLMP).AddStyle(string.Concat(new string[] { string.Intern(IWVCLComponent.StringTable.Get("", 1931709838)), AControl.ComponentName, string.Intern(IWVCLComponent.StringTable.Get("", 1770281436)), string.Intern(IWVCLComponent.StringTable.Get("", 1070790801)), xhtmlcontrol.RenderStyle(AContext), string.Intern(IWVCLComponent.StringTable.Get("", 1178786041)), string.Intern(IWVCLComponent.StringTable.Get("", 905608972)) }));
+					}
+					else
+					{
+						waptag.AddStringParam(string.Intern(IWVCLComponent.StringTable.Get("", 1690808769)), string.Concat(xhtmlcontrol.RenderStyle(AContext), waptag.Params[string.Intern(IWVCLComponent.StringTable.Get("", 81876497))]));
+					}
+				}
+			}
+			base.ProcessControl(AContainerContext, APageContext, AControl);
+		} // ProcessControl
 
 		public override void Process(IWStreams.TIWRenderStream AStream, IWBaseRenderContext.TIWContainerContext AContainerContext, IWBaseRenderContext.TIWBasePageContext APageContext)
 		{
@@ -89,7 +122,7 @@ namespace IWXHTMLMPFormLayout
 				{
 					if (!Terminated)
 					{
-						IWWapTag.TIWWAPTag pTag = new IWWapTag.TIWWAPTag("p", IWMarkupLanguageTag.TIWCloseTag.cbTrue, null, default(IWWapTag.xw));
+						IWWapTag.TIWWAPTag pTag = new IWWapTag.TIWWAPTag("p", IWMarkupLanguageTag.TIWCloseTag.ctStandAlone, null, default(IWWapTag.TIWWAPTag.TWAPTagOption));
 						pTag.Contents.AddBuffer(SemiStream, false);
 						WAPPageContext.FormTag.Contents.AddTagAsObject(pTag, false);
 					}
@@ -120,9 +153,33 @@ namespace IWXHTMLMPFormLayout
 			}
 		} // Process
 
+		public override string RenderStyle(IWBaseWAPInterfaces.IIWBaseWAPControl AControl)
+		{
+			string Result = default(string);
+			System.ComponentModel.Component controlComponent = AControl.InterfaceInstance();
+			if (IWBaseInterfaces.Units.IWBaseInterfaces.SupportsInterface(controlComponent, typeof(IWBaseWAPInterfaces.IIWBaseWAPControl).TypeHandle))
+			{
+				Result = base.RenderStyle(AControl);
+			}
+			return Result;
+		} // RenderStyle
+
 		static TIWXHTMLMPFormLayout()
 		{
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IWXHTMLMPFormLayout.Units.IWXHTMLMPFormLayout).TypeHandle);
 		}
+		public TIWXHTMLMPFormLayout(System.ComponentModel.Component AOnwer) : base(AOnwer)
+		 {
+		} // Create
+
+		[Browsable(false)]
+		public bool NewLineAftereachControl
+		{
+			get
+			{
+				return FNewLineAfterEachControl;
+			}
+			set	{ FNewLineAfterEachControl = value; }
+		} // NewLineAftereachControl
 	} // Class TIWXHTMLMPFormLayout
 } // Unit IWXHTMLMPFormLayout

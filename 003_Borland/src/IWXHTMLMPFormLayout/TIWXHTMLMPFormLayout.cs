@@ -6,6 +6,12 @@ using Borland.Delphi;
 using Borland.Delphi.Units;
 using Borland.Vcl;
 using Borland.Vcl.Units;
+using IWAccessibility;
+using IWAccessibility.Units;
+using IWAnim;
+using IWAnim.Units;
+using IWBaseDBLayout;
+using IWBaseExpander;
 using IWBaseForm;
 using IWBaseForm.Units;
 using IWBaseHTMLControl;
@@ -18,6 +24,9 @@ using IWBaseWAPComponent;
 using IWBaseWAPComponent.Units;
 using IWBaseWAPInterfaces;
 using IWBaseWAPInterfaces.Units;
+using IWConsts;
+using IWConsts.Units;
+using IWCoolCtrls;
 using IWExtCtrls;
 using IWGlobal;
 using IWGlobal.Units;
@@ -48,14 +57,18 @@ namespace IWXHTMLMPFormLayout
 	/// the output in html, head and body.
 	/// </summary>
 	[TUnitName("IWXHTMLMPFormLayout")]
-	public partial class TIWXHTMLMPFormLayout : TIWWMLContainerLayout
+	public class TIWXHTMLMPFormLayout : TIWWMLContainerLayout
 	{
+		protected internal override void InitControl()
+		{
+			base.InitControl();
+			FNewLineAftereachControl = true;
+		}
 
 		[CLSCompliant(false)]
 		[ComVisible(false)]
 		public class vc : TIWWMLContainerLayout.uu
 		{
-			public static vc bed;
 			public vc()
 			{
 				FInstanceTypeHandle = typeof(TIWXHTMLMPFormLayout).TypeHandle;
@@ -119,6 +132,85 @@ namespace IWXHTMLMPFormLayout
 			base.ProcessControl(AContainerContext, APageContext, AControl);
 		}
 
+		public override void Process(TIWRenderStream AStream, TIWContainerContext AContainerContext, TIWBasePageContext APageContext)
+		{
+			// The terminated flag is read once at the start and then used to decide whether the
+			// controls are added to the form.
+			bool terminated = APageContext.WebApplication.Terminated;
+			TIWPageContextWAP pageContext = APageContext as TIWPageContextWAP;
+			TIWRenderStream controlsStream = new TIWRenderStream();
+			try
+			{
+				for (int i = 0; i < AContainerContext.ComponentsCount; i++)
+				{
+					Component component = AContainerContext.get_ComponentsList(i);
+					if (IWBaseInterfaces.Units.IWBaseInterfaces.SupportsInterface(component, typeof(IIWBaseWAPControl).TypeHandle))
+					{
+						IIWBaseWAPControl iIWBaseWAPControl = IWBaseWAPInterfaces.Units.IWBaseWAPInterfaces.BaseWAPControlInterface(AContainerContext.get_ComponentsList(i));
+						TIWBaseWAPComponentContext tIWBaseWAPComponentContext = AContainerContext.get_ComponentContext(iIWBaseWAPControl.ComponentName) as TIWBaseWAPComponentContext;
+						TIWWAPTag tAG = tIWBaseWAPComponentContext.MarkupLanguageTag as TIWWAPTag;
+						if (IWBaseInterfaces.Units.IWBaseInterfaces.BaseControlInterface(AContainerContext.get_ComponentsList(i)).Visible && tAG != null)
+						{
+							if (iIWBaseWAPControl.SupportsInput() && string.IsNullOrEmpty(tAG.Params["NAME"]))
+							{
+								tAG.AddStringParam("NAME", iIWBaseWAPControl.ComponentName);
+							}
+							try
+							{
+								iIWBaseWAPControl.MakeWAPTag(tAG, controlsStream);
+								if (FNewLineAftereachControl)
+								{
+									// HTML-style break, unlike the self-closed WML break in the
+									// WML layout.
+									controlsStream.WriteString("<br>");
+								}
+							}
+							catch (EAbort)
+							{
+							}
+						}
+					}
+				}
+				Component component2 = ((TIWWapContainerLayout)this).Container.InterfaceInstance();
+				if (component2 is TIWBaseForm)
+				{
+					// Once the application has terminated, the controls paragraph is left out, and
+					// the form and body are rendered without it.
+					if (!terminated)
+					{
+						TIWWAPTag tIWWAPTag = new TIWWAPTag("p", TIWCloseTag.ctdCR, null, default(TIWWAPTag.xu));
+						tIWWAPTag.Contents.AddBuffer(controlsStream, false);
+						pageContext.FormTag.Contents.AddTagAsObject(tIWWAPTag, false);
+					}
+					TIWRenderStream tIWRenderStream = new TIWRenderStream();
+					try
+					{
+						// The form is rendered into its own buffer and added to the body, so it
+						// must be complete before the body is rendered.
+						pageContext.FormTag.Render(tIWRenderStream);
+						pageContext.BodyTag.Contents.AddBuffer(tIWRenderStream, false);
+					}
+					finally
+					{
+						tIWRenderStream.Free();
+					}
+					AStream.WriteString("<?xml version=\"1.0\"?>" + IWUtils.Units.IWUtils.DebugEOL + "<!DOCTYPE html PUBLIC \"-//WAPFORUM//DTD XHTML Mobile 1.0//EN\" \"http://www.wapforum.org/DTD/xhtml-mobile10.dtd\">" + IWUtils.Units.IWUtils.DebugEOL + "<html xmlns=\"http://www.w3.org/1999/xhtml\">" + IWUtils.Units.IWUtils.DebugEOL + PreHeadContent + IWUtils.Units.IWUtils.DebugEOL + "<head>" + IWUtils.Units.IWUtils.DebugEOL + HeadContent + IWUtils.Units.IWUtils.DebugEOL + "<title>" + pageContext.Title + "</title>" + IWUtils.Units.IWUtils.DebugEOL);
+					(pageContext as TIWPageContextXHTMLMP).StyleTag.Render(AStream);
+					AStream.WriteString(IWUtils.Units.IWUtils.DebugEOL + "</head>" + IWUtils.Units.IWUtils.DebugEOL);
+					pageContext.BodyTag.Render(AStream);
+					AStream.WriteString(IWUtils.Units.IWUtils.DebugEOL + "</html>");
+				}
+				else
+				{
+					AStream.WriteRenderStream(controlsStream);
+				}
+			}
+			finally
+			{
+				controlsStream.Free();
+			}
+		}
+
 		/// <summary>
 		/// Returns null for components that lack the WAP control interface; otherwise the base
 		/// class produces the style.
@@ -147,6 +239,11 @@ namespace IWXHTMLMPFormLayout
 			{
 				FNewLineAftereachControl = value;
 			}
+		}
+
+		static TIWXHTMLMPFormLayout()
+		{
+			RuntimeHelpers.RunClassConstructor(typeof(IWXHTMLMPFormLayout.Units.IWXHTMLMPFormLayout).TypeHandle);
 		}
 
 		public TIWXHTMLMPFormLayout(Component AOnwer)

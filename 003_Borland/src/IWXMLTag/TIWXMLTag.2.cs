@@ -4,18 +4,52 @@ using System.Runtime.InteropServices;
 using System.ComponentModel;
 using Borland.Delphi;
 using IWMarkupLanguageTag;
+
+    [TUnitName("IWXMLTag")]
     public partial class TIWXMLTag : IWMarkupLanguageTag.TIWMarkupLanguageTag {
+            internal void SetCDATA(/* In */ bool AValue) {
+                        aos = AValue;
+            }
+		protected internal override void RenderElementContent(IWStreams.TIWRenderStream ABuffer, /* DefaultParameter */ int AIndent = 0) {
+			if (aos) {
+				ABuffer.WriteString(@"<![CDATA[");
+			}
+			base.RenderElementContent(ABuffer, AIndent);
+			if (aos) {
+				ABuffer.WriteString(@"]]>");
+			}			
+		}
+
+		protected internal void CheckCDATA() {
+			if (Tag == @"innerhtml") {
+				aos = true;
+			} else {
+				aos = false;
+			}
+		}
+		public TIWXMLTag(IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement) : base(AParentElement) {
+            CheckCDATA();
+		}
 		[TIdentifier("CreateTag")]
-		public TIWXMLTag(/* In */ string ATag, /* In , DefaultParameter */ IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement = null, /* In , DefaultParameter */ IWMarkupLanguageTag.xm ANodeKind = default(IWMarkupLanguageTag.xm)) : base(ATag, AParentElement, (IWMarkupLanguageTag.xm)ANodeKind) {
+		public TIWXMLTag(/* In */ string ATag, /* In , DefaultParameter */ IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement = null, /* In , DefaultParameter */ TIWXMLTag.xu ANodeKind = default(TIWXMLTag.xu)) : base(ATag, AParentElement, (IWMarkupLanguageTag.TIWMarkupLanguageTag.xm)ANodeKind) {
 			CheckCDATA();
 		}
+		[Browsable(false)]
+		public bool CDATA {
+			get { bool result = default(bool);			
+                    result = aos;
+				return result; }
+			set { SetCDATA(value); }
+         }
+        static TIWXMLTag() {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IWXMLTag.Units.IWXMLTag).TypeHandle);
+        }
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public partial class kn : IWMarkupLanguageTag.TIWMarkupLanguageTag.TagMeta {
-            public static kn bnp;
+        public partial class kn : IWMarkupLanguageTag.TIWMarkupLanguageTag.ea {
             public kn() : base() {
                 FInstanceTypeHandle = typeof(TIWXMLTag).TypeHandle;
-                FClassParent = IWMarkupLanguageTag.TIWMarkupLanguageTag.TagMeta.TagClassRef;
+                FClassParent = IWMarkupLanguageTag.TIWMarkupLanguageTag.ea.bhf;
             }
 
             static kn() {
@@ -28,7 +62,7 @@ using IWMarkupLanguageTag;
                 return result;
             }
 
-            public override object __n1d7dfa90ecd375227e888a14(/* In */ string ATag, /* In , DefaultParameter */ IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement = null, /* In , DefaultParameter */ IWMarkupLanguageTag.xm ANodeKind = default(IWMarkupLanguageTag.xm)) {
+            public override object __n1d7dfa90ecd375227e888a14(/* In */ string ATag, /* In , DefaultParameter */ IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement = null, /* In , DefaultParameter */ TIWXMLTag.xu ANodeKind = default(TIWXMLTag.xu)) {
                 object result = new TIWXMLTag(ATag, AParentElement, ANodeKind);
                 return result;
             }

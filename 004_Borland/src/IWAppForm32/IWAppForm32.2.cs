@@ -64,7 +64,7 @@ namespace IWAppForm32
 			/// </summary>
 			public static void Initialize()
 			{
-				IWGlobal.Units.IWGlobal.RegisterIWFormType(TIWAppForm32.__classref);
+				IWGlobal.Units.IWGlobal.RegisterIWFormType(TIWAppForm32.rm.ban);
 			}
 
 		}

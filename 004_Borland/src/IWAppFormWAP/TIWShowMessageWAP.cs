@@ -10,6 +10,7 @@ namespace IWAppFormWAP
 	
 	
 
+	[TUnitName("IWAppFormWAP")]
 	public partial class TIWShowMessageWAP : TIWAppFormWAP, IWBaseForm.IIWMessageForm
 	{
 		protected internal void ShowMessageOnClickWAPDefaultAction(object ASender)
@@ -22,7 +23,7 @@ namespace IWAppFormWAP
 			TIWAppFormWAP activeForm;
 			object[] args = new object[1];
 			activeForm = this.WebApplication.ActiveForm as TIWAppFormWAP;
-			if (SysUtils.SameText(TControl.ClassName((TControl.MetaClass)((object)Borland.Delphi.Units.System.GetMetaFromObject((object)activeForm) as TIWAppFormWAP.vm)), "TIWShowMessageWAP"))
+			if (SysUtils.SameText(TControl.ClassName((TControl.MetaClass)((object)Borland.Delphi.Units.System.GetMetaFromObject((object)activeForm) as TIWAppFormWAP.MetaClass)), "TIWShowMessageWAP"))
 			{
 				activeForm.Release();
 				if (this.WebApplication.ActiveForm == null)
@@ -82,7 +83,7 @@ namespace IWAppFormWAP
 		}
 
 		[TIdentifier("CreateNew")]
-		public TIWShowMessageWAP(System.ComponentModel.Component AOwner, [In] [System.Runtime.InteropServices.DefaultParameterValue(0)] int ADummy, [In] [System.Runtime.InteropServices.DefaultParameterValue(IWBaseForm.xn.cam)] IWBaseForm.xn Create) : base(AOwner, ADummy, Create)
+		public TIWShowMessageWAP(System.ComponentModel.Component AOwner, [In] [System.Runtime.InteropServices.DefaultParameterValue(0)] int ADummy, [In] [System.Runtime.InteropServices.DefaultParameterValue(IWBaseForm.TIWCreateNewKind.cnDefault)] IWBaseForm.TIWCreateNewKind Create) : base(AOwner, ADummy, Create)
 		{
 		}
 

@@ -90,7 +90,9 @@ namespace IWBaseContainerLayout
             if ((object)AControl != null && (object)AControl.Parent != null)
             {
                 IWHTML40Interfaces.IIWHTML40Container AParentContainerLayout = IWHTML40Interfaces.Units.IWHTML40Interfaces.HTML40ContainerInterface(AControl.Parent);
-                if (AParentContainerLayout != null && (object)AParentContainerLayout.LayoutMgr != null && (object)AParentContainerLayout.LayoutMgr is IWTemplateProcessorHTML.TIWTemplateProcessorHTML && ((object)AParentContainerLayout.LayoutMgr as IWTemplateProcessorHTML.TIWTemplateProcessorHTML).Able())
+                // The container's layout manager is read from the container itself (the interface does not expose it).
+                object LParentLayoutMgr = ((object)AControl.Parent as IWContainer.TIWContainer) != null ? ((object)AControl.Parent as IWContainer.TIWContainer).FLayoutMgr : null;
+                if (AParentContainerLayout != null && LParentLayoutMgr != null && LParentLayoutMgr is IWTemplateProcessorHTML.TIWTemplateProcessorHTML && (LParentLayoutMgr as IWTemplateProcessorHTML.TIWTemplateProcessorHTML).Able())
                 {
                     Result = true;
                 }

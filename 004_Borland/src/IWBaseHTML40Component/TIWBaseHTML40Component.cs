@@ -5,6 +5,7 @@ namespace IWBaseHTML40Component
 /* TIWBaseHTML40Component ancestor is TIWBaseHTMLComponent */
 [Borland.Delphi.TUnitName(@"IWBaseHTML40Component")] 
   public partial class TIWBaseHTML40Component : IWBaseHTMLComponent.TIWBaseHTMLComponent, IWHTML40Interfaces.IIWHTML40Component, IWBaseInterfaces.IIWBaseComponent, IWBaseHTMLInterfaces.IIWBaseHTMLComponent {
+    internal bool aug;
     /// <summary>
     /// The base returns null, which means no async update tag; subclasses that support async
     /// rendering override this.

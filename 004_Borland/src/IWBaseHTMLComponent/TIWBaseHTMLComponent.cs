@@ -8,6 +8,7 @@ using Borland.Delphi;
 namespace IWBaseHTMLComponent {
   [TUnitName("IWBaseHTMLComponent")]
   public partial class TIWBaseHTMLComponent : IWBaseComponent.TIWBaseComponent, IWBaseHTMLInterfaces.IIWBaseHTMLComponent, IWBaseInterfaces.IIWBaseComponent {
+    protected internal bool FNeedsFormTag;
     [CLSCompliant(false)]
     [ComVisible(false)]
     public partial class nx : IWBaseComponent.TIWBaseComponent.ng {
@@ -122,7 +123,7 @@ namespace IWBaseHTMLComponent {
     }
     
     public IWBaseHTMLInterfaces.TIWOnHTMLTag get_OnHTMLTag () {
-      IWBaseHTMLInterfaces.TIWOnHTMLTag c = BaseHTMLComponentImplementation ().FOnHTMLTag;
+      IWBaseHTMLInterfaces.TIWOnHTMLTag c = BaseHTMLComponentImplementation ().getOnHTMLTag();
       return c;
     }
     

@@ -13,6 +13,7 @@ namespace IWBaseHTMLComponent
 	[TUnitName("IWBaseHTMLComponent")]
 	public partial class TIWBaseHTMLComponentImplementation : TIWBaseComponentImplementation
     {
+        internal TIWOnHTMLTag aof;
         /// <summary>
         /// Uses the component name uppercased; control implementations override this to add
         /// container or frame prefixes.

@@ -117,14 +117,22 @@ using Borland.Vcl;
 
             protected internal virtual System.Int32 get_HTMLWidth()
             {
-                System.Int32 Result = this.BaseHTMLControlImplementation.WebWidth;
+                System.Int32 Result = this.BaseHTMLControlImplementation.HTMLWidth;
                 return Result;
             }
 
             protected internal virtual System.Int32 get_HTMLHeight()
             {
-                System.Int32 Result = this.BaseHTMLControlImplementation.WebHeight;
+                System.Int32 Result = this.BaseHTMLControlImplementation.HTMLHeight;
                 return Result;
+            }
+
+            /// <summary>
+            /// Writes the control's place in its form's tab order as the tag's tabindex.
+            /// </summary>
+            protected internal virtual void RenderTabOrder(IWHTMLTag.TIWHTMLTag ATag)
+            {
+                ATag.AddIntegerParam("tabindex", (int)this.getTabOrder());
             }
 
             protected internal void MakeHTMLTag(IWHTMLTag.TIWHTMLTag ATag, IWStreams.TIWRenderStream ABuffer)
@@ -249,13 +257,13 @@ using Borland.Vcl;
 
             protected internal IWFont.TIWFont WebFont { [System.Runtime.CompilerServices.SpecialName] get
             {
-                IWFont.TIWFont Result = this.BaseHTMLControlImplementation.WebFont;
+                IWFont.TIWFont Result = this.BaseHTMLControlImplementation.Font;
                 return Result;
             }
 
             [System.Runtime.CompilerServices.SpecialName] set
             {
-                this.BaseHTMLControlImplementation.SetWebFont(value);
+                this.BaseHTMLControlImplementation.SetFont(value);
             } }
 
             protected internal override Borland.Vcl.TTabOrder getTabOrder()

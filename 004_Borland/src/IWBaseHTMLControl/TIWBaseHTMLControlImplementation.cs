@@ -15,6 +15,7 @@ namespace IWBaseHTMLControl
 	[TUnitName("IWBaseHTMLControl")]
 	public partial class TIWBaseHTMLControlImplementation : TIWBaseHTMLComponentImplementation
     {
+        internal TIWFont b437daea66e2734c;
         internal Borland.Vcl.TControl FControl;
         internal bool FVisible;
         internal Borland.Vcl.TColor FIWColor;

@@ -29,6 +29,10 @@ namespace IWBaseRenderContext {
         
         internal protected bool Disposed_;
         
+        internal IWMarkupLanguageTag.TIWMarkupLanguageTag FMarkupLanguageTag;
+        
+        internal IWApplication.TIWApplication FWebApplication;
+        
         /// <summary>
         /// Replaces the reference without freeing the previous tag. Dispose frees only the tag held
         /// at that time.
@@ -194,6 +198,8 @@ namespace IWBaseRenderContext {
     
     [TUnitName("IWBaseRenderContext")]
     public partial class TIWBasePageContext {
+        
+        internal IWApplication.TIWApplication FWebApplication;
         
         /// <summary>
         /// Page-level render state bound to one web application, which is fixed at construction.

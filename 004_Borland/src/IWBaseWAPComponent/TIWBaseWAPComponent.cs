@@ -76,7 +76,7 @@ namespace IWBaseWAPComponent {
 
 		public IWBaseWAPInterfaces.TIWOnWAPTag get_OnWAPTag()
 		{
-			IWBaseWAPInterfaces.TIWOnWAPTag c = BaseWAPComponentImplementation().aya;
+			IWBaseWAPInterfaces.TIWOnWAPTag c = BaseWAPComponentImplementation().getOnWapTag();
 			return c;
 		}
 

@@ -16,6 +16,7 @@ namespace IWBaseWAPComponent
 {
     public partial class TIWBaseWAPComponentImplementation : IWBaseComponent.TIWBaseComponentImplementation
     {
+        internal IWBaseWAPInterfaces.TIWOnWAPTag aya;
         /// <summary>
         /// Backing accessors for the tag event; the synchronized wrappers below go through them.
         /// </summary>

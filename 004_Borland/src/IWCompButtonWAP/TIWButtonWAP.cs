@@ -10,7 +10,7 @@ namespace IWCompButtonWAP
 	
 
 	[TUnitName("IWCompButtonWAP")]
-	public partial class TIWButtonWAP : TIWCustomButtonWAP
+	public class TIWButtonWAP : TIWCustomButtonWAP
 	{
 		[System.Runtime.CompilerServices.SpecialName]
 		[return: TCaption]

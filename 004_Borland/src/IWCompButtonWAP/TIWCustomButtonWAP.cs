@@ -77,7 +77,7 @@ namespace IWCompButtonWAP
 					formTag.Contents.AddTagAsObject(fieldTag, false);
 					fieldTag = new IWWapTag.TIWWAPTag(string.Intern(Base.__ls("IW_RESSTR_Postfield")), IWMarkupLanguageTag.TIWCloseTag.tcNone, null, IWWapTag.TIWWAPTagOption.None);
 					fieldTag.AddStringParam(string.Intern(Base.__ls("IW_HTML_NAME_ATTR")), string.Intern(Base.__ls("IW_FIELDNAME_APPCLASS")));
-					fieldTag.AddStringParam(string.Intern(Base.__ls("IW_HTML_VALUE_ATTR")), Borland.Vcl.TControl.ClassName((Borland.Vcl.TControl.MetaClass)((object)Borland.Delphi.Units.System.GetMetaFromObject((object)form) as IWBaseForm.TIWBaseForm.gq)));
+					fieldTag.AddStringParam(string.Intern(Base.__ls("IW_HTML_VALUE_ATTR")), Borland.Vcl.TControl.ClassName((Borland.Vcl.TControl.MetaClass)((object)Borland.Delphi.Units.System.GetMetaFromObject((object)form) as IWBaseForm.TIWBaseForm.MetaClass)));
 					formTag.Contents.AddTagAsObject(fieldTag, false);
 					this.AddSessionFields(formTag, AContext);
 					formTag.Contents.AddText("{$FORMTAG$}", false);
@@ -113,7 +113,7 @@ namespace IWCompButtonWAP
 							break;
 						}
 					tag.AddStringParam(string.Intern(Base.__ls("IW_HTML_NAME_ATTR")), this.Name);
-					tag.AddStringParam(string.Intern(Base.__ls("IW_HTML_VALUE_ATTR_XHTML_SINGLE_QUOTE_SPACE")), IWBaseWAPControl.TIWBaseWAPControl.TextToXHTMLMP((object)Borland.Delphi.Units.System.GetMetaFromObject((object)this) as TIWCustomButtonWAP.vk, this.Caption, true, false));
+					tag.AddStringParam(string.Intern(Base.__ls("IW_HTML_VALUE_ATTR_XHTML_SINGLE_QUOTE_SPACE")), IWBaseWAPControl.TIWBaseWAPControl.TextToXHTMLMP((object)Borland.Delphi.Units.System.GetMetaFromObject((object)this) as TIWCustomButtonWAP.MetaClass, this.Caption, true, false));
 					if (this.Enabled == false)
 					{
 						tag.Add(string.Intern(Base.__ls("IW_HTML_DISABLED_XHTML_SINGLE_QUOTE_SPACE")));
@@ -174,6 +174,5 @@ namespace IWCompButtonWAP
 		{
 			return this.getSubmitProc();
 		}
-		void IWBaseInterfaces.IIWSubmitControl.Submit([In] string AValue) { this.Submit(AValue); }
 	}
 }

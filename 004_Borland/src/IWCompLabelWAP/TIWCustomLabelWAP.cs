@@ -35,7 +35,7 @@ namespace IWCompLabelWAP
 					}
 					else
 					{
-						tag.Contents.AddText(IWBaseWAPControl.TIWBaseWAPControl.TextToWML((object)Borland.Delphi.Units.System.GetMetaFromObject((object)this) as TIWCustomLabelWAP.vi, this.Caption, true, false), false);
+						tag.Contents.AddText(IWBaseWAPControl.TIWBaseWAPControl.TextToWML((object)Borland.Delphi.Units.System.GetMetaFromObject((object)this) as TIWCustomLabelWAP.MetaClass, this.Caption, true, false), false);
 					}
 				}
 				catch (System.Exception e)
@@ -62,7 +62,7 @@ namespace IWCompLabelWAP
 					}
 					else
 					{
-						tag.Contents.AddText(IWBaseWAPControl.TIWBaseWAPControl.TextToXHTMLMP((object)Borland.Delphi.Units.System.GetMetaFromObject((object)this) as TIWCustomLabelWAP.vi, this.Caption, true, false), false);
+						tag.Contents.AddText(IWBaseWAPControl.TIWBaseWAPControl.TextToXHTMLMP((object)Borland.Delphi.Units.System.GetMetaFromObject((object)this) as TIWCustomLabelWAP.MetaClass, this.Caption, true, false), false);
 					}
 				}
 				catch (System.Exception e)

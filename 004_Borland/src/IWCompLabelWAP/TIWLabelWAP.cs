@@ -10,7 +10,7 @@ namespace IWCompLabelWAP
 	
 
 	[TUnitName("IWCompLabelWAP")]
-	public partial class TIWLabelWAP : TIWCustomLabelWAP
+	public class TIWLabelWAP : TIWCustomLabelWAP
 	{
 		[System.Runtime.CompilerServices.SpecialName]
 		[return: TCaption]

@@ -2,6 +2,7 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
+using Borland.Delphi.Classes;
 using Borland.Vcl;
 using Borland.Vcl.Units;
 using IWBaseRenderContext;
@@ -10,10 +11,20 @@ using IWFileReference;
 using IWControl;
 using IWRenderContext;
 using IWScriptEvents;
+using IWSystem;
 using Microsoft.Win32;
 using Microsoft.CSharp;
 using SWSystem;
+using SysInit;
 using System.Web;
+using Borland.Vcl.Design.ConvUtils;
+using Borland.Vcl.Design.FileCtrl;
+using Borland.Vcl.Design.DBCtrls;
+using Borland.Vcl.Design.DBConsts;
+using Borland.Vcl.Design.PkgIntf;
+using Borland.Vcl.Design.DesignIntf;
+using Borland.Vcl.Design.DesignEditors;
+using Texts = IWCompMPEG.Units.Texts;
 using IWCompText;
 using IWMarkupLanguageTag;
 using IWXMLTag;
@@ -22,9 +33,8 @@ using IWHTMLTag;
 namespace IWCompMPEG
 {
 	[global::Borland.Delphi.TUnitName("IWCompMPEG")]
-	public partial class TIWMPEG : IWCompObject.TIWCustomObject
+	public class TIWMPEG : IWCompObject.TIWCustomObject
 	{
-		protected internal IWFileReference.TIWFileReference FMPEGFile;
 		internal bool FAutoStart;
 	
 	

@@ -374,11 +374,11 @@ namespace IWCompMemo
 		{
 			get
 			{
-				return ((IWBaseControl.TIWBaseControl) this).SubmitOnAsyncEvent;
+				return base.SubmitOnAsyncEvent;
 			}
 			set
 			{
-				((IWBaseControl.TIWBaseControl) this).SubmitOnAsyncEvent = value;
+				base.SubmitOnAsyncEvent = value;
 			}
 			
 		}

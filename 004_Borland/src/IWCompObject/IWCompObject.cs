@@ -40,7 +40,7 @@ namespace IWCompObject
         }
         public override void Assign(MarshalByRefObject Source) {
             TIWObjectParam P = default;
-            if (!Equals(ClassType(), TObjectHelper.ClassType(Source)))
+            if (!Equals(TObjectHelper.ClassType(this), TObjectHelper.ClassType(Source)))
                 base.Assign(Source);
             else {
                 P = (TIWObjectParam)Source;

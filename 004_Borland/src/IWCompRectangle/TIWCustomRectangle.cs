@@ -142,7 +142,7 @@ namespace IWCompRectangle
 			RenderSize = true;
 			FBorderOptions = new TIWBorderOptions();
 			FBorderOptions.Control = this;
-			FBorderOptions.OnChange = this.BorderOptionsChange;
+			FBorderOptions.set_OnChange(this.BorderOptionsChange);
 		}
 		
 		public override TIWHTMLTag RenderHTML(TIWBaseHTMLComponentContext AContext)

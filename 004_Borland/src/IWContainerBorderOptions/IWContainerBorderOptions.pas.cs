@@ -225,7 +225,7 @@ namespace IWContainerBorderOptions
 			
 			if (AContent != null && Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(AContent.Tag, "") != 0)
 			{
-				LStyle = AControl.get_WebFont().FontToStringStyle(APageContext.WebApplication.Browser, null);
+				LStyle = IWHTML40Interfaces.Units.IWHTML40Interfaces.HTML40ControlInterface(AControl).WebFont.FontToStringStyle(APageContext.WebApplication.Browser, null);
 				AContent.Params[string.Intern("style")] = LStyle;
 			}
 			
@@ -235,7 +235,7 @@ namespace IWContainerBorderOptions
 			
 			try
 			{
-				((TIWFrameHTMLTag) RESULT2).Content = AContent;
+				((TIWFrameHTMLTag) RESULT2).FEmbededTag = AContent;
 				
 				if (IWColor.Units.IWColor.toTColor(this.Color) != Borland.Vcl.TColor.clNone)
 				{

@@ -18,6 +18,7 @@ namespace IWContainerBorderOptions {
 
 	[TUnitNameAttribute("IWContainerBorderOptions")]
 	public partial class TIWFrameHTMLTag : IWHTMLTag.TIWHTMLTag {
+		internal IWHTMLTag.TIWHTMLTag FEmbededTag;
 
 		/// <summary>
 		/// Exposes the tag held in the aqe field, read-only; callers can reach it but cannot swap
@@ -27,7 +28,7 @@ namespace IWContainerBorderOptions {
 		public IWHTMLTag.TIWHTMLTag EmbededTag {
 			get {
 				IWHTMLTag.TIWHTMLTag Result = default(IWHTMLTag.TIWHTMLTag);
-				Result = aqe;
+				Result = FEmbededTag;
 				return Result;
 			}
 		}
@@ -83,19 +84,19 @@ namespace IWContainerBorderOptions {
 			/// Each factory override calls the matching constructor, so creating a tag through the
 			/// metaclass yields a TIWFrameHTMLTag and not a plain base tag.
 			/// </summary>
-			public override object __ne3f1152e20c521d58828afef([In] string ATag, [In, DefaultParameterValue(IWMarkupLanguageTag.TIWCloseTag.cbTrue)] IWMarkupLanguageTag.TIWCloseTag AClosingTag, [In, DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In, DefaultParameterValue(default(IWHTMLTag.xo))] IWHTMLTag.xo AOptions) {
+			public override object CreateHTMLTag([In] string ATag, [In, DefaultParameterValue(IWMarkupLanguageTag.TIWCloseTag.cbTrue)] IWMarkupLanguageTag.TIWCloseTag AClosingTag, [In, DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In, DefaultParameterValue(default(IWHTMLTag.xo))] IWHTMLTag.xo AOptions) {
 				object Result = default(object);
 				Result = new TIWFrameHTMLTag(ATag, AClosingTag, AParentElement, AOptions);
 				return Result;
 			}
 
-			public override object __n1d7dfa90ecd375227e888a14([In] string ATag, [In, DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In, DefaultParameterValue(default(IWMarkupLanguageTag.xm))] IWMarkupLanguageTag.xm AOptions) {
+			public override object CreateTag([In] string ATag, [In, DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In, DefaultParameterValue(default(IWMarkupLanguageTag.xm))] IWMarkupLanguageTag.xm AOptions) {
 				object Result = default(object);
 				Result = new TIWFrameHTMLTag(ATag, AParentElement, AOptions);
 				return Result;
 			}
 
-			public override object __n44d8890f883820620ec58307(IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement) {
+			public override object Create(IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement) {
 				object Result = default(object);
 				Result = new TIWFrameHTMLTag(AParentElement);
 				return Result;

@@ -10,7 +10,7 @@ namespace IWControlWAP
 	
 
 	[TUnitName("IWControlWAP")]
-	public partial class TIWCustomControlWAP : IWBaseWAPControl.TIWBaseWAPControl, IWWapInterfaces.IIWXHTMLMPComponent, IWBaseInterfaces.IIWTabOrder
+	public class TIWCustomControlWAP : IWBaseWAPControl.TIWBaseWAPControl, IWWapInterfaces.IIWXHTMLMPComponent, IWBaseInterfaces.IIWTabOrder
 	{
 		internal string FTitle;
 		internal IWTypes.TIWControlEncode FControlEncode;
@@ -165,20 +165,18 @@ namespace IWControlWAP
 			return result;
 		}
 		
-		protected internal override bool ShouldRenderTabOrder { get
+		protected internal override bool get_ShouldRenderTabOrder()
 		{
 			bool result = base.ShouldRenderTabOrder;
 			
 			return result;
-		} }
+		}
 		
-		public override bool HasTabOrder { get
+		public override bool get_HasTabOrder()
 		{
 			bool result = base.HasTabOrder;
 			
 			return result;
-		} }
-		TTabOrder IWBaseInterfaces.IIWTabOrder.TabOrder { get { return this.get_TabOrder(); } set { this.set_TabOrder(value); } }
-		bool IWBaseInterfaces.IIWTabOrder.HasTabOrder { get { return this.HasTabOrder; } }
+		}
 	}
 }

@@ -1126,12 +1126,12 @@ namespace IWForm
                 if( FLayoutMgr != null )
                 {
                     FLayoutMgr.SetContainer( null ) ;
-                    FLayoutMgr.RemoveFreeNotification( this ) ;
+                    Borland.Vcl.TComponentHelper.RemoveFreeNotification( FLayoutMgr , this ) ;
                 }
                 FLayoutMgr = value ;
                 if( FLayoutMgr != null )
                 {
-                    FLayoutMgr.FreeNotification( this ) ;
+                    Borland.Vcl.TComponentHelper.FreeNotification( FLayoutMgr , this ) ;
                     FLayoutMgr.SetContainer( this ) ;
                 }
             }
@@ -1514,6 +1514,10 @@ namespace IWForm
                 int RESULT = base.Width ;
                 return RESULT ;
             }
+            set
+            {
+                base.Width = value ;
+            }
         }
 
         public new int Height
@@ -1522,6 +1526,10 @@ namespace IWForm
             {
                 int RESULT = base.Height ;
                 return RESULT ;
+            }
+            set
+            {
+                base.Height = value ;
             }
         }
 

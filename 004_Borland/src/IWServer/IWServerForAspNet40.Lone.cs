@@ -465,7 +465,8 @@ namespace IWContainer
                         
                         public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
                         {
-                                object instance = new TIWContainer(AOwner);
+                                // TIWContainer is abstract: the class this reference stands for is created.
+                                object instance = System.Activator.CreateInstance(System.Type.GetTypeFromHandle(FInstanceTypeHandle), new object[] { AOwner });
                                 return instance;
                         }
                 }
@@ -499,7 +500,8 @@ namespace IWVCLBaseContainer
                         
                         public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
                         {
-                                object instance = new TIWBaseContainer(AOwner);
+                                // TIWBaseContainer is abstract: the class this reference stands for is created.
+                                object instance = System.Activator.CreateInstance(System.Type.GetTypeFromHandle(FInstanceTypeHandle), new object[] { AOwner });
                                 return instance;
                         }
                 }

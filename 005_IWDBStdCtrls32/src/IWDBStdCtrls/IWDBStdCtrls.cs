@@ -217,156 +217,156 @@ namespace IWDBStdCtrls
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public IWControl.TIWAsyncEvent get_OnAsyncClick()
 		{
-			IWControl.TIWAsyncEvent result = base.OnAsyncClick;
+			IWControl.TIWAsyncEvent result = base.get_OnAsyncClick();
 			return result;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public void set_OnAsyncClick(IWControl.TIWAsyncEvent Value)
 		{
-			base.OnAsyncClick = Value;
+			base.set_OnAsyncClick(Value);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public IWControl.TIWAsyncEvent get_OnAsyncDoubleClick()
 		{
-			IWControl.TIWAsyncEvent result = base.OnAsyncDoubleClick;
+			IWControl.TIWAsyncEvent result = base.get_OnAsyncDoubleClick();
 			return result;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public void set_OnAsyncDoubleClick(IWControl.TIWAsyncEvent Value)
 		{
-			base.OnAsyncDoubleClick = Value;
+			base.set_OnAsyncDoubleClick(Value);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public IWControl.TIWAsyncEvent get_OnAsyncChange()
 		{
-			IWControl.TIWAsyncEvent result = base.OnAsyncChange;
+			IWControl.TIWAsyncEvent result = base.get_OnAsyncChange();
 			return result;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public void set_OnAsyncChange(IWControl.TIWAsyncEvent Value)
 		{
-			base.OnAsyncChange = Value;
+			base.set_OnAsyncChange(Value);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public IWControl.TIWAsyncEvent get_OnAsyncEnter()
 		{
-			IWControl.TIWAsyncEvent result = base.OnAsyncEnter;
+			IWControl.TIWAsyncEvent result = base.get_OnAsyncEnter();
 			return result;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public void set_OnAsyncEnter(IWControl.TIWAsyncEvent Value)
 		{
-			base.OnAsyncEnter = Value;
+			base.set_OnAsyncEnter(Value);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public IWControl.TIWAsyncEvent get_OnAsyncExit()
 		{
-			IWControl.TIWAsyncEvent result = base.OnAsyncExit;
+			IWControl.TIWAsyncEvent result = base.get_OnAsyncExit();
 			return result;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public void set_OnAsyncExit(IWControl.TIWAsyncEvent Value)
 		{
-			base.OnAsyncExit = Value;
+			base.set_OnAsyncExit(Value);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public IWControl.TIWAsyncEvent get_OnAsyncKeyDown()
 		{
-			IWControl.TIWAsyncEvent result = base.OnAsyncKeyDown;
+			IWControl.TIWAsyncEvent result = base.get_OnAsyncKeyDown();
 			return result;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public void set_OnAsyncKeyDown(IWControl.TIWAsyncEvent Value)
 		{
-			base.OnAsyncKeyDown = Value;
+			base.set_OnAsyncKeyDown(Value);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public IWControl.TIWAsyncEvent get_OnAsyncKeyUp()
 		{
-			IWControl.TIWAsyncEvent result = base.OnAsyncKeyUp;
+			IWControl.TIWAsyncEvent result = base.get_OnAsyncKeyUp();
 			return result;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public void set_OnAsyncKeyUp(IWControl.TIWAsyncEvent Value)
 		{
-			base.OnAsyncKeyUp = Value;
+			base.set_OnAsyncKeyUp(Value);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public IWControl.TIWAsyncEvent get_OnAsyncKeyPress()
 		{
-			IWControl.TIWAsyncEvent result = base.OnAsyncKeyPress;
+			IWControl.TIWAsyncEvent result = base.get_OnAsyncKeyPress();
 			return result;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public void set_OnAsyncKeyPress(IWControl.TIWAsyncEvent Value)
 		{
-			base.OnAsyncKeyPress = Value;
+			base.set_OnAsyncKeyPress(Value);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public IWControl.TIWAsyncEvent get_OnAsyncMouseDown()
 		{
-			IWControl.TIWAsyncEvent result = base.OnAsyncMouseDown;
+			IWControl.TIWAsyncEvent result = base.get_OnAsyncMouseDown();
 			return result;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public void set_OnAsyncMouseDown(IWControl.TIWAsyncEvent Value)
 		{
-			base.OnAsyncMouseDown = Value;
+			base.set_OnAsyncMouseDown(Value);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public IWControl.TIWAsyncEvent get_OnAsyncMouseMove()
 		{
-			IWControl.TIWAsyncEvent result = base.OnAsyncMouseMove;
+			IWControl.TIWAsyncEvent result = base.get_OnAsyncMouseMove();
 			return result;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public void set_OnAsyncMouseMove(IWControl.TIWAsyncEvent Value)
 		{
-			base.OnAsyncMouseMove = Value;
+			base.set_OnAsyncMouseMove(Value);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public IWControl.TIWAsyncEvent get_OnAsyncMouseOver()
 		{
-			IWControl.TIWAsyncEvent result = base.OnAsyncMouseOver;
+			IWControl.TIWAsyncEvent result = base.get_OnAsyncMouseOver();
 			return result;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public void set_OnAsyncMouseOver(IWControl.TIWAsyncEvent Value)
 		{
-			base.OnAsyncMouseOver = Value;
+			base.set_OnAsyncMouseOver(Value);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public IWControl.TIWAsyncEvent get_OnAsyncMouseOut()
 		{
-			IWControl.TIWAsyncEvent result = base.OnAsyncMouseOut;
+			IWControl.TIWAsyncEvent result = base.get_OnAsyncMouseOut();
 			return result;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public void set_OnAsyncMouseOut(IWControl.TIWAsyncEvent Value)
 		{
-			base.OnAsyncMouseOut = Value;
+			base.set_OnAsyncMouseOut(Value);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public IWControl.TIWAsyncEvent get_OnAsyncMouseUp()
 		{
-			IWControl.TIWAsyncEvent result = base.OnAsyncMouseUp;
+			IWControl.TIWAsyncEvent result = base.get_OnAsyncMouseUp();
 			return result;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public void set_OnAsyncMouseUp(IWControl.TIWAsyncEvent Value)
 		{
-			base.OnAsyncMouseUp = Value;
+			base.set_OnAsyncMouseUp(Value);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public IWControl.TIWAsyncEvent get_OnAsyncSelect()
 		{
-			IWControl.TIWAsyncEvent result = base.OnAsyncSelect;
+			IWControl.TIWAsyncEvent result = base.get_OnAsyncSelect();
 			return result;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public void set_OnAsyncSelect(IWControl.TIWAsyncEvent Value)
 		{
-			base.OnAsyncSelect = Value;
+			base.set_OnAsyncSelect(Value);
 		}
 
 		/// <summary>

@@ -240,72 +240,72 @@ namespace IWDBStdCtrls
         public new IWControl.TIWAsyncEvent OnAsyncClick {
             [MethodImpl(MethodImplOptions.Synchronized)]
             get {
-                IWControl.TIWAsyncEvent Result = base.OnAsyncClick;
+                IWControl.TIWAsyncEvent Result = base.get_OnAsyncClick();
                 return Result;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set {
-                base.OnAsyncClick = value;
+                base.set_OnAsyncClick(value);
             }
         }
 
         public new IWControl.TIWAsyncEvent OnAsyncMouseDown {
             [MethodImpl(MethodImplOptions.Synchronized)]
             get {
-                IWControl.TIWAsyncEvent Result = base.OnAsyncMouseDown;
+                IWControl.TIWAsyncEvent Result = base.get_OnAsyncMouseDown();
                 return Result;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set {
-                base.OnAsyncMouseDown = value;
+                base.set_OnAsyncMouseDown(value);
             }
         }
 
         public new IWControl.TIWAsyncEvent OnAsyncMouseMove {
             [MethodImpl(MethodImplOptions.Synchronized)]
             get {
-                IWControl.TIWAsyncEvent Result = base.OnAsyncMouseMove;
+                IWControl.TIWAsyncEvent Result = base.get_OnAsyncMouseMove();
                 return Result;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set {
-                base.OnAsyncMouseMove = value;
+                base.set_OnAsyncMouseMove(value);
             }
         }
 
         public new IWControl.TIWAsyncEvent OnAsyncMouseOver {
             [MethodImpl(MethodImplOptions.Synchronized)]
             get {
-                IWControl.TIWAsyncEvent Result = base.OnAsyncMouseOver;
+                IWControl.TIWAsyncEvent Result = base.get_OnAsyncMouseOver();
                 return Result;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set {
-                base.OnAsyncMouseOver = value;
+                base.set_OnAsyncMouseOver(value);
             }
         }
 
         public new IWControl.TIWAsyncEvent OnAsyncMouseOut {
             [MethodImpl(MethodImplOptions.Synchronized)]
             get {
-                IWControl.TIWAsyncEvent Result = base.OnAsyncMouseOut;
+                IWControl.TIWAsyncEvent Result = base.get_OnAsyncMouseOut();
                 return Result;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set {
-                base.OnAsyncMouseOut = value;
+                base.set_OnAsyncMouseOut(value);
             }
         }
 
         public new IWControl.TIWAsyncEvent OnAsyncMouseUp {
             [MethodImpl(MethodImplOptions.Synchronized)]
             get {
-                IWControl.TIWAsyncEvent Result = base.OnAsyncMouseUp;
+                IWControl.TIWAsyncEvent Result = base.get_OnAsyncMouseUp();
                 return Result;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set {
-                base.OnAsyncMouseUp = value;
+                base.set_OnAsyncMouseUp(value);
             }
         }
 

@@ -136,6 +136,9 @@ namespace IWStandAloneServer.Units {
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IWUtils.Units.IWUtils).TypeHandle);
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(SWSystem.Units.SWSystem).TypeHandle);
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IWTypes.Units.IWTypes).TypeHandle);
+            // The unit uses IWInit: its initialization installs GAppModeInit, which the standalone
+            // server's constructor calls.
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IWInit.Units.IWInit).TypeHandle);
             Initialization();
         }
         /// <summary>

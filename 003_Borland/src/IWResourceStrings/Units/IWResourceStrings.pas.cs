@@ -113,6 +113,8 @@ namespace IWResourceStrings.Units {
         public const string DeviceNotSupported = "IWResourceStrings:DeviceNotSupported";
         [TResourceKeyString]
         public const string NoServerControllerClass = "IWResourceStrings:NoServerControllerClass";
+        public const string ControlProcessException = "IWResourceStrings:ControlProcessException";
+        public const string ControlProcessException_1 = "IWResourceStrings:ControlProcessException_1";
         [TResourceKeyString]
         public const string IWInitMissing = "IWResourceStrings:IWInitMissing";
         [TResourceKeyString]
@@ -533,6 +535,8 @@ namespace IWResourceStrings.Units {
         public static string RSDeviceNotSupported;
 
         public static string RSNoServerControllerClass;
+        public static string RSControlProcessException;
+        public static string RSControlProcessException_1;
 
         public static string RSIWInitMissing;
 
@@ -904,6 +908,8 @@ namespace IWResourceStrings.Units {
             RSNoMainForm = Load(NoMainForm);
             RSDeviceNotSupported = Load(DeviceNotSupported);
             RSNoServerControllerClass = Load(NoServerControllerClass);
+            RSControlProcessException = Load(ControlProcessException);
+            RSControlProcessException_1 = Load(ControlProcessException_1);
             RSIWInitMissing = Load(IWInitMissing);
             RSUnknownSessionMethod = Load(UnknownSessionMethod);
             RSInvalidBrowser = Load(InvalidBrowser);

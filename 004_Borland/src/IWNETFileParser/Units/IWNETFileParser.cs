@@ -99,7 +99,11 @@ namespace IWNETFileParser.Units
 			}
 			else
 			{
+#if HIDDEN_STRINGS // the message is held in a string class that no file holds
 				throw new System.Exception(string.Intern(String157faf7c840941f680da9c7cd64357eb.s));
+#else
+				throw new System.Exception();
+#endif
 			}
 		}
 

@@ -46,11 +46,19 @@ namespace InCustomHTTPServer.Units
 		public const ushort Id_TId_HTTPMaximumHeaderLineCount = 1024;
 		public readonly static string[] HTTPRequestStrings = new string[] {
 			"UNKNOWN",
+#if HIDDEN_STRINGS // these four are held in string classes that no file holds
 			string.Intern(String440228411e56433eb54673d25f322464.s),
 			string.Intern(String0f32a99c7c5f4cd6a70c225d0f72f600.s),
 			string.Intern(String3305b359243e4d45b15b276657c166bb.s),
+#else
+			null, null, null,
+#endif
 			"DELETE",
+#if HIDDEN_STRINGS
 			string.Intern(String04163937b97f4e9786273f6ffdd12130.s),
+#else
+			null,
+#endif
 			"TRACE",
 			"OPTIONS"
 		};

@@ -47,7 +47,7 @@ namespace IWDBGrids32.Units
         {
             // The string is the palette page name; the grid appears under the page with exactly
             // this text. The array carries one entry, so only one component is registered.
-            Borland.Vcl.Units.Classes.RegisterComponents("Intraweb 32", new Borland.Delphi.Object[] { TIWDBGrid32.MetaTIWDBGrid32.Instance });
+            Borland.Vcl.Units.Classes.RegisterComponents("Intraweb 32", new object[] { TIWDBGrid32.MetaTIWDBGrid32.Instance });
         }
 
         public static void Initialize()

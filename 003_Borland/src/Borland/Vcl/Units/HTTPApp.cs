@@ -347,7 +347,7 @@ DaysOfWeek = new String [] {"Sun", "Mon", "Tue", "Wed", "Thu", "Fri", "Sat"};
 				{
 					// Parser is freed before the stream it reads from, since the inner finally
 					// runs first.
-					c.Parser.Free();
+					Borland.Delphi.TObjectHelper.Free(c.Parser);
 				}
 			}
 			finally
@@ -418,7 +418,7 @@ DaysOfWeek = new String [] {"Sun", "Mon", "Tue", "Wed", "Thu", "Fri", "Sat"};
 			while (I < Len)
 			{
 				// Leading white space of the field.
-				while (I < Len && Array.IndexOf(WhiteSpace, (byte)Content[I]) >= 0)
+				while (I < Len && Content[I] < 256 && Array.IndexOf(WhiteSpace, (byte)Content[I]) >= 0)
 					I = I + 1;
 				int Head = I;
 				bool InQuote = false;
@@ -436,7 +436,7 @@ DaysOfWeek = new String [] {"Sun", "Mon", "Tue", "Wed", "Thu", "Fri", "Sat"};
 						InQuote = true;
 						QuoteChar = C;
 					}
-					else if (Array.IndexOf(Separators, (byte)C) >= 0)
+					else if (C < 256 && Array.IndexOf(Separators, (byte)C) >= 0)
 						break;
 					I = I + 1;
 				}
