@@ -20,7 +20,11 @@ namespace IWCompButton
 
     private static string Decoded(int key)
     {
+#if HIDDEN_STRINGS // the decoder that holds the button's markup strings is in no file
       return string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", key));
+#else
+      return null;
+#endif
     }
 
     private static T Freed<T>(T tag) where T : class
@@ -64,7 +68,7 @@ namespace IWCompButton
 
     protected internal override IWXMLTag.TIWXMLTag RenderAsync(IWRenderContext.TIWBaseHTMLComponentContext AContext)
     {
-      IWXMLTag.TIWXMLTag tag = new IWXMLTag.TIWXMLTag("control", null, default(IWXMLTag.xq));
+      IWXMLTag.TIWXMLTag tag = new IWXMLTag.TIWXMLTag("control", null, default(IWMarkupLanguageTag.xm));
       try
       {
         tag.AddStringParam(Decoded(381077034), HTMLName);

@@ -181,9 +181,11 @@ namespace IWRegion
 			if (AComponentContext.ContainerContext.LayoutManager is IWLayoutMgrForm.TIWLayoutMgrForm)
 			{
 				var tIWPageContext = AComponentContext.PageContext as IWRenderContext.TIWPageContext40;
+#if HIDDEN_STRINGS // calls the hidden-string decoder, which no file holds
 				tIWPageContext.AddToIWCLInitProc(string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1253247228)) + HTMLName + string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 938431084)));
 				tIWPageContext.AddToIWCLInitProc(HTMLName + "IWCL.BorderWidthPixels = " + Borland.Vcl.Units.SysUtils.IntToStr(apr.PixelWidth) + string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1464882436)));
 				tIWPageContext.AddToIWCLInitProc(string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1048811515)));
+#endif
 			}
 		}
 		void IIWHTML40Component.RenderScripts(IWRenderContext.TIWBaseHTMLComponentContext AComponentContext)
@@ -329,14 +331,18 @@ namespace IWRegion
 		}
 		protected internal override void SetName([System.Runtime.InteropServices.In] [Borland.Vcl.TComponentName] string AValue)
 		{
+#if HIDDEN_STRINGS // calls the hidden-string decoder, which no file holds
 			if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Name, string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1023693133))) != 0)
+#endif
 			{
 				base.SetName(AValue);
 			}
+#if HIDDEN_STRINGS
 			else
 			{
 				Align = Borland.Vcl.TAlign.alClient;
 			}
+#endif
 		}
 		protected internal override void RenderComponents(IWBaseRenderContext.TIWContainerContext AContainerContext, IWBaseRenderContext.TIWBasePageContext APageContext)
 		{
@@ -430,7 +436,9 @@ namespace IWRegion
 		{
 			if (ShowHint && Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Hint, "") != 0)
 			{
+#if HIDDEN_STRINGS // calls the hidden-string decoder, which no file holds
 				ATag.AddStringParam(string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1009346202)), Borland.Vcl.Units.SysUtils.StringReplace(Hint, string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1668618537)), string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1332414549)), Borland.Vcl.TReplaceFlags.rfReplaceAll));
+#endif
 			}
 			string result = default(string);
 			return result;
