@@ -17,7 +17,9 @@ namespace Start
             IWServerControllerBase.TIWServerControllerBase.SetServerControllerClass(typeof(TIWServerController));
             TIWForm1.SetAsMainForm(typeof(TIWForm1));
             Forms.Application.Initialize();
-            Forms.Application.Run(new TFormIWMain(null));
+            object formIWMain = null;
+            Forms.Application.CreateForm(typeof(TFormIWMain), ref formIWMain);
+            Forms.Application.Run();
         }
     }
 }
