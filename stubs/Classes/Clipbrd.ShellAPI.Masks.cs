@@ -95,7 +95,6 @@ namespace Borland.Vcl
         public bool Matches(string FileName) { return FRegex.IsMatch(FileName ?? string.Empty); }
 
         public virtual void Destroy() { }
-        public void Free() { ((IDisposable)this).Dispose(); }
         void IDisposable.Dispose() { Destroy(); }
     }
 }

@@ -718,6 +718,10 @@ namespace Borland.Vcl
                 WF.Control cn = c.BuildNative();
                 if (!N.Controls.Contains(cn)) N.Controls.Add(cn);
             }
+            // WinForms docks the front-most child last: a client-aligned child goes in front, so it
+            // fills what the edge-aligned ones leave, as the VCL lays them out.
+            foreach (TControl c in FControls)
+                if (c.Align == TAlign.alClient && c.NativeControl != null) c.NativeControl.BringToFront();
         }
 
         protected override void ReadBackNative(WF.Control N)

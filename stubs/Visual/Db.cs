@@ -129,16 +129,24 @@ namespace Borland.Vcl
         public void Free() { Dispose(); }
     }
 
-    public class TStringField : TField { public TStringField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftString); Size = 20; } }
-    public class TWideStringField : TStringField { public TWideStringField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftWideString); } }
-    public class TNumericField : TField { public string DisplayFormat = string.Empty; public TNumericField(Component AOwner) : base(AOwner) { Alignment = TAlignment.taRightJustify; } }
-    public class TIntegerField : TNumericField { public TIntegerField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftInteger); } protected override object ConvertIn(object V) { return Convert.ToInt32(V, CultureInfo.CurrentCulture); } }
-    public class TSmallintField : TIntegerField { public TSmallintField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftSmallint); } }
-    public class TWordField : TIntegerField { public TWordField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftWord); } }
-    public class TAutoIncField : TIntegerField { public TAutoIncField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftAutoInc); } }
-    public class TLargeintField : TNumericField { public TLargeintField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftLargeint); } protected override object ConvertIn(object V) { return Convert.ToInt64(V, CultureInfo.CurrentCulture); } }
+    /// <summary>The class reference of a field class T ("class of T", a TFieldClass): each field class below names its own, so
+    /// the class of a field object is a TFieldClass (IsBlob...).</summary>
+    public class TFieldClassOf<T> : TField.__n0a334d9a714ffb93c2afa89e where T : TField
+    {
+        public TFieldClassOf() { FInstanceTypeHandle = typeof(T).TypeHandle; }
+    }
+
+    public class TStringField : TField { public class Meta : TFieldClassOf<TStringField> { } public TStringField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftString); Size = 20; } }
+    public class TWideStringField : TStringField { public class Meta : TFieldClassOf<TWideStringField> { } public TWideStringField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftWideString); } }
+    public class TNumericField : TField { public class Meta : TFieldClassOf<TNumericField> { } public string DisplayFormat = string.Empty; public TNumericField(Component AOwner) : base(AOwner) { Alignment = TAlignment.taRightJustify; } }
+    public class TIntegerField : TNumericField { public class Meta : TFieldClassOf<TIntegerField> { } public TIntegerField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftInteger); } protected override object ConvertIn(object V) { return Convert.ToInt32(V, CultureInfo.CurrentCulture); } }
+    public class TSmallintField : TIntegerField { public class Meta : TFieldClassOf<TSmallintField> { } public TSmallintField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftSmallint); } }
+    public class TWordField : TIntegerField { public class Meta : TFieldClassOf<TWordField> { } public TWordField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftWord); } }
+    public class TAutoIncField : TIntegerField { public class Meta : TFieldClassOf<TAutoIncField> { } public TAutoIncField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftAutoInc); } }
+    public class TLargeintField : TNumericField { public class Meta : TFieldClassOf<TLargeintField> { } public TLargeintField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftLargeint); } protected override object ConvertIn(object V) { return Convert.ToInt64(V, CultureInfo.CurrentCulture); } }
     public class TFloatField : TNumericField
     {
+        public class Meta : TFieldClassOf<TFloatField> { }
         public bool currency;
         public TFloatField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftFloat); }
         protected override object ConvertIn(object V) { return Convert.ToDouble(V, CultureInfo.CurrentCulture); }
@@ -150,11 +158,12 @@ namespace Borland.Vcl
             return ADisplayText && !string.IsNullOrEmpty(DisplayFormat) ? d.ToString(DisplayFormat.Replace("#,##", "#,##"), CultureInfo.CurrentCulture) : d.ToString(CultureInfo.CurrentCulture);
         }
     }
-    public class TCurrencyField : TFloatField { public TCurrencyField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftCurrency); } }
-    public class TBCDField : TNumericField { public TBCDField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftBCD); } protected override object ConvertIn(object V) { return Convert.ToDecimal(V, CultureInfo.CurrentCulture); } }
-    public class TFMTBCDField : TBCDField { public TFMTBCDField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftFMTBcd); } }
+    public class TCurrencyField : TFloatField { public class Meta : TFieldClassOf<TCurrencyField> { } public TCurrencyField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftCurrency); } }
+    public class TBCDField : TNumericField { public class Meta : TFieldClassOf<TBCDField> { } public TBCDField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftBCD); } protected override object ConvertIn(object V) { return Convert.ToDecimal(V, CultureInfo.CurrentCulture); } }
+    public class TFMTBCDField : TBCDField { public class Meta : TFieldClassOf<TFMTBCDField> { } public TFMTBCDField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftFMTBcd); } }
     public class TBooleanField : TField
     {
+        public class Meta : TFieldClassOf<TBooleanField> { }
         public string DisplayValues = "True;False";
         public TBooleanField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftBoolean); }
         protected override object ConvertIn(object V)
@@ -172,6 +181,7 @@ namespace Borland.Vcl
     }
     public class TDateTimeField : TField
     {
+        public class Meta : TFieldClassOf<TDateTimeField> { }
         public string DisplayFormat = string.Empty;
         public TDateTimeField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftDateTime); }
         protected override object ConvertIn(object V) { return V is string ? DateTime.Parse((string)V, CultureInfo.CurrentCulture) : Convert.ToDateTime(V, CultureInfo.CurrentCulture); }
@@ -183,18 +193,19 @@ namespace Borland.Vcl
             return d.ToString(ADisplayText && !string.IsNullOrEmpty(DisplayFormat) ? DisplayFormat : DefaultFormat, CultureInfo.CurrentCulture);
         }
     }
-    public class TSQLTimeStampField : TDateTimeField { public TSQLTimeStampField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftTimeStamp); } }
-    public class TDateField : TDateTimeField { public TDateField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftDate); } protected override string DefaultFormat { get { return "d"; } } }
-    public class TTimeField : TDateTimeField { public TTimeField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftTime); } protected override string DefaultFormat { get { return "T"; } } }
-    public class TGuidField : TStringField { public TGuidField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftGuid); Size = 38; } }
-    public class TBinaryField : TField { public TBinaryField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftBytes); } }
-    public class TBytesField : TBinaryField { public TBytesField(Component AOwner) : base(AOwner) { } }
-    public class TVarBytesField : TBytesField { public TVarBytesField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftVarBytes); } }
-    public class TVariantField : TField { public TVariantField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftVariant); } }
+    public class TSQLTimeStampField : TDateTimeField { public class Meta : TFieldClassOf<TSQLTimeStampField> { } public TSQLTimeStampField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftTimeStamp); } }
+    public class TDateField : TDateTimeField { public class Meta : TFieldClassOf<TDateField> { } public TDateField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftDate); } protected override string DefaultFormat { get { return "d"; } } }
+    public class TTimeField : TDateTimeField { public class Meta : TFieldClassOf<TTimeField> { } public TTimeField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftTime); } protected override string DefaultFormat { get { return "T"; } } }
+    public class TGuidField : TStringField { public class Meta : TFieldClassOf<TGuidField> { } public TGuidField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftGuid); Size = 38; } }
+    public class TBinaryField : TField { public class Meta : TFieldClassOf<TBinaryField> { } public TBinaryField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftBytes); } }
+    public class TBytesField : TBinaryField { public class Meta : TFieldClassOf<TBytesField> { } public TBytesField(Component AOwner) : base(AOwner) { } }
+    public class TVarBytesField : TBytesField { public class Meta : TFieldClassOf<TVarBytesField> { } public TVarBytesField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftVarBytes); } }
+    public class TVariantField : TField { public class Meta : TFieldClassOf<TVariantField> { } public TVariantField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftVariant); } }
 
     /// <summary>A large binary or text value.</summary>
     public class TBlobField : TField
     {
+        public class Meta : TFieldClassOf<TBlobField> { }
         public TBlobField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftBlob); }
         public override bool IsBlob() { return true; }
         public byte[] AsBytes
@@ -213,8 +224,8 @@ namespace Borland.Vcl
         public void LoadFromFile(string FileName) { AsBytes = System.IO.File.ReadAllBytes(FileName); }
         public void SaveToFile(string FileName) { System.IO.File.WriteAllBytes(FileName, AsBytes); }
     }
-    public class TMemoField : TBlobField { public TMemoField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftMemo); } }
-    public class TGraphicField : TBlobField { public TGraphicField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftGraphic); } }
+    public class TMemoField : TBlobField { public class Meta : TFieldClassOf<TMemoField> { } public TMemoField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftMemo); } }
+    public class TGraphicField : TBlobField { public class Meta : TFieldClassOf<TGraphicField> { } public TGraphicField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftGraphic); } }
 
     /// <summary>The fields of a data set.</summary>
     public class TFields : MarshalByRefObject, IEnumerable
@@ -429,6 +440,7 @@ namespace Borland.Vcl
         internal void SetFieldValue(TField F, object V)
         {
             CheckActive();
+            if (F.ReadOnly) throw new EDatabaseError("Field '" + F.DisplayName + "' cannot be modified");
             if (FState != TDataSetState.dsEdit && FState != TDataSetState.dsInsert) Edit();
             int col = FTable.Columns.IndexOf(F.FieldName);
             if (col < 0) throw new EDatabaseError("Field '" + F.FieldName + "' has no column");

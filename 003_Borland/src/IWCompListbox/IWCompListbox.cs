@@ -434,7 +434,7 @@ namespace IWGrids {
                             lContext.HTMLTag = null;
                         }
                         if (FreeContext) {
-                            lContext.Free();
+                            Borland.Delphi.TObjectHelper.Free(lContext);
                         }
                     } catch(Exception _ex) {
                         if (_ex is System.Runtime.CompilerServices.RuntimeWrappedException) {

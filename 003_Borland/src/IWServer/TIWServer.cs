@@ -912,7 +912,8 @@ namespace IWServer
 
 		public void IWServerBeforeDispatch(System.Object Sender, Borland.Vcl.TWebRequest Request, Borland.Vcl.TWebResponse Response, ref bool VHandled)
 		{
-			System.Threading.Thread.CurrentThread.ApartmentState = IWGlobal.Units.IWGlobal.GServerController.ApartmentState;
+			if (System.Threading.Thread.CurrentThread.GetApartmentState() != IWGlobal.Units.IWGlobal.GServerController.ApartmentState)
+				System.Threading.Thread.CurrentThread.ApartmentState = IWGlobal.Units.IWGlobal.GServerController.ApartmentState;
 
 			if ((IWGlobal.Units.IWGlobal.GServerController.get_OnBeforeDispatch() != null) && IWKlooch.Units.IWKlooch.GLicense.CanIDoThis(IWKlooch.TLicenseAbility.laProcessDispatch))
 			{

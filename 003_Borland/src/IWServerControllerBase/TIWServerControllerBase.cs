@@ -658,7 +658,7 @@ namespace IWServerControllerBase
       // This also runs when no purge thread was ever created, so the cache folder is removed on
       // every shutdown.
       CleanupCache(this);
-      IWStreams.Units.IWStreams.GTempFileCleanThread.Terminate();
+      IWStreams.Units.IWStreams.GTempFileCleanThread?.Terminate();
       object tmp3 = FSafePlace;
       FreeAndNil(ref tmp3);
       FSafePlace = tmp3 as TSafePlace;

@@ -205,7 +205,7 @@ namespace IWBaseControl
 				int s = IWBaseControl.Units.IWBaseControl.GIWRegisteredPaints.IndexOf(AClassName);
 				if (s > -1)
 				{
-					c = (Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(((TStrings)IWBaseControl.Units.IWBaseControl.GIWRegisteredPaints).get_Objects(s)) as TIWPaintHandler.dm).__n44d8890f883820620ec58307(AControl) as TIWPaintHandler;
+					c = (((TStrings)IWBaseControl.Units.IWBaseControl.GIWRegisteredPaints).get_Objects(s) as TIWPaintHandler.dm).__n44d8890f883820620ec58307(AControl) as TIWPaintHandler;
 				}
 				else if (IWBaseControl.Units.IWBaseControl.GDefaultPaintHandler != null)
 				{

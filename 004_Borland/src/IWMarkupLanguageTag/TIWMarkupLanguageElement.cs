@@ -189,7 +189,7 @@ namespace IWMarkupLanguageTag
         [return: TAliasType(typeof(TClass))]
         public TClass ClassType()
         {
-            return TObjectHelper.ClassType(this);
+            return TClass.ForType(GetType());
         }
 
         [TMethod(4)]

@@ -78,6 +78,12 @@ namespace InHTTPWebBrokerBridge
                 case 22: return FRequestInfo.RemoteIP;
                 case 23: return "";
                 case 24: return FRequestInfo.ServerPort.ToString();
+                case 10:
+                    // The host name alone: the port of the Host field is the server port (24),
+                    // and callers put "host:port" together from the two.
+                    string LHost = FRequestInfo.GetHeader("Host");
+                    int LColon = LHost.LastIndexOf(':');
+                    return LColon > LHost.LastIndexOf(']') ? LHost.Substring(0, LColon) : LHost;
                 case 25:
                     if (FContent == null)
                     {

@@ -268,26 +268,26 @@ namespace IWDBStdCtrls
 			}
 			public static void iwdbstdctrlsinit()
 			{
-				IWServer.TIWServer.AddInternalFile(global::System.String.Intern("DBControls/Previous.gif"), global::System.String.Intern("RESBMPIWDBNAV3.BMP"));
-				IWServer.TIWServer.AddInternalFile(global::System.String.Intern("DBControls/PreviewSet.gif"), global::System.String.Intern("RESBMPIWDBNAV4.BMP"));
-				IWServer.TIWServer.AddInternalFile(global::System.String.Intern("DBControls/Previous_Dis.gif"), global::System.String.Intern("RESBMPIWDBNAV1.BMP"));
-				IWServer.TIWServer.AddInternalFile(global::System.String.Intern("DBControls/Prior.gif"), global::System.String.Intern("RESBMPIWDBNAV5.BMP"));
-				IWServer.TIWServer.AddInternalFile(global::System.String.Intern("DBControls/Next.gif"), global::System.String.Intern("RESBMPIWDBNAV6.BMP"));
-				IWServer.TIWServer.AddInternalFile(global::System.String.Intern("DBControls/NextSet.gif"), global::System.String.Intern("RESBMPIWDBNAV7.BMP"));
-				IWServer.TIWServer.AddInternalFile(global::System.String.Intern("DBControls/Next_Dis.gif"), global::System.String.Intern("RESBMPIWDBNAV8.BMP"));
-				IWServer.TIWServer.AddInternalFile(global::System.String.Intern("DBControls/Last.gif"), global::System.String.Intern("RESBMPIWDBNAV10.BMP"));
-				IWServer.TIWServer.AddInternalFile(global::System.String.Intern("DBControls/Last_Dis.gif"), global::System.String.Intern("RESBMPIWDBNAV9.BMP"));
-				IWServer.TIWServer.AddInternalFile(global::System.String.Intern("DBControls/First.gif"), global::System.String.Intern("RESBMPIWDBNAV2.BMP"));
-				IWServer.TIWServer.AddInternalFile(global::System.String.Intern("DBControls/First_Dis.gif"), global::System.String.Intern("RESBMPIWDBNAV0.BMP"));
-				IWServer.TIWServer.AddInternalFile(global::System.String.Intern("DBControls/Check.gif"), global::System.String.Intern("RESBMPIWDBNAV13.BMP"));
-				IWServer.TIWServer.AddInternalFile(global::System.String.Intern("DBControls/Check_Dis.gif"), global::System.String.Intern("RESBMPIWDBNAV12.BMP"));
-				IWServer.TIWServer.AddInternalFile(global::System.String.Intern("DBControls/Cancel.gif"), global::System.String.Intern("RESBMPIWDBNAV11.BMP"));
-				IWServer.TIWServer.AddInternalFile(global::System.String.Intern("DBControls/Cancel_Dis.gif"), global::System.String.Intern("RESBMPIWDBNAV14.BMP"));
-				IWServer.TIWServer.AddInternalFile(global::System.String.Intern("DBControls/Delete.gif"), global::System.String.Intern("RESBMPIWDBNAV15.BMP"));
-				IWServer.TIWServer.AddInternalFile(global::System.String.Intern("DBControls/Delete_Dis.gif"), global::System.String.Intern("RESBMPIWDBNAV16.BMP"));
-				IWServer.TIWServer.AddInternalFile(global::System.String.Intern("DBControls/Edit.gif"), global::System.String.Intern("RESBMPIWDBNAV17.BMP"));
-				IWServer.TIWServer.AddInternalFile(global::System.String.Intern("DBControls/Edit_Dis.gif"), global::System.String.Intern("RESBMPIWDBNAV18.BMP"));
-				IWServer.TIWServer.AddInternalFile(global::System.String.Intern("DBControls/Insert.gif"), global::System.String.Intern("RESBMPIWDBNAV19.BMP"));
+				IWServer.TIWServer.AddInternalFile(global::System.String.Intern("RESBMPIWDBNAV3.BMP"), global::System.String.Intern("DBControls/Previous.gif"));
+				IWServer.TIWServer.AddInternalFile(global::System.String.Intern("RESBMPIWDBNAV4.BMP"), global::System.String.Intern("DBControls/PreviewSet.gif"));
+				IWServer.TIWServer.AddInternalFile(global::System.String.Intern("RESBMPIWDBNAV1.BMP"), global::System.String.Intern("DBControls/Previous_Dis.gif"));
+				IWServer.TIWServer.AddInternalFile(global::System.String.Intern("RESBMPIWDBNAV5.BMP"), global::System.String.Intern("DBControls/Prior.gif"));
+				IWServer.TIWServer.AddInternalFile(global::System.String.Intern("RESBMPIWDBNAV6.BMP"), global::System.String.Intern("DBControls/Next.gif"));
+				IWServer.TIWServer.AddInternalFile(global::System.String.Intern("RESBMPIWDBNAV7.BMP"), global::System.String.Intern("DBControls/NextSet.gif"));
+				IWServer.TIWServer.AddInternalFile(global::System.String.Intern("RESBMPIWDBNAV8.BMP"), global::System.String.Intern("DBControls/Next_Dis.gif"));
+				IWServer.TIWServer.AddInternalFile(global::System.String.Intern("RESBMPIWDBNAV10.BMP"), global::System.String.Intern("DBControls/Last.gif"));
+				IWServer.TIWServer.AddInternalFile(global::System.String.Intern("RESBMPIWDBNAV9.BMP"), global::System.String.Intern("DBControls/Last_Dis.gif"));
+				IWServer.TIWServer.AddInternalFile(global::System.String.Intern("RESBMPIWDBNAV2.BMP"), global::System.String.Intern("DBControls/First.gif"));
+				IWServer.TIWServer.AddInternalFile(global::System.String.Intern("RESBMPIWDBNAV0.BMP"), global::System.String.Intern("DBControls/First_Dis.gif"));
+				IWServer.TIWServer.AddInternalFile(global::System.String.Intern("RESBMPIWDBNAV13.BMP"), global::System.String.Intern("DBControls/Check.gif"));
+				IWServer.TIWServer.AddInternalFile(global::System.String.Intern("RESBMPIWDBNAV12.BMP"), global::System.String.Intern("DBControls/Check_Dis.gif"));
+				IWServer.TIWServer.AddInternalFile(global::System.String.Intern("RESBMPIWDBNAV11.BMP"), global::System.String.Intern("DBControls/Cancel.gif"));
+				IWServer.TIWServer.AddInternalFile(global::System.String.Intern("RESBMPIWDBNAV14.BMP"), global::System.String.Intern("DBControls/Cancel_Dis.gif"));
+				IWServer.TIWServer.AddInternalFile(global::System.String.Intern("RESBMPIWDBNAV15.BMP"), global::System.String.Intern("DBControls/Delete.gif"));
+				IWServer.TIWServer.AddInternalFile(global::System.String.Intern("RESBMPIWDBNAV16.BMP"), global::System.String.Intern("DBControls/Delete_Dis.gif"));
+				IWServer.TIWServer.AddInternalFile(global::System.String.Intern("RESBMPIWDBNAV17.BMP"), global::System.String.Intern("DBControls/Edit.gif"));
+				IWServer.TIWServer.AddInternalFile(global::System.String.Intern("RESBMPIWDBNAV18.BMP"), global::System.String.Intern("DBControls/Edit_Dis.gif"));
+				IWServer.TIWServer.AddInternalFile(global::System.String.Intern("RESBMPIWDBNAV19.BMP"), global::System.String.Intern("DBControls/Insert.gif"));
 			}
 		}
 	}

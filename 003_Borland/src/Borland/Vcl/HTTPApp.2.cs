@@ -171,7 +171,7 @@ namespace Borland.Vcl
                 // The content stream, header list and cookies are owned here and freed once;
                 // Disposed_ guards against a second call. FContentStream may be null when no
                 // stream was set, so Free must accept a null target.
-                this.FContentStream.Free();
+                Borland.Delphi.TObjectHelper.Free(this.FContentStream);
                 this.FCustomHeaders.Free();
                 this.FCookies.Free();
                 this.Disposed_ = true;
@@ -260,7 +260,7 @@ namespace Borland.Vcl
                 // replaced, so a caller must not keep using a stream after handing a different one
                 // to this setter. Assigning the same stream again is skipped, so that stream is
                 // not freed while it is still in use.
-                this.FContentStream.Free();
+                Borland.Delphi.TObjectHelper.Free(this.FContentStream);
                 this.FContentStream = Value;
                 if (this.FContentStream != null) {
                     long Size;

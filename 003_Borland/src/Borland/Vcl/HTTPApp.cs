@@ -164,12 +164,12 @@ namespace Borland.Vcl
 			// the parser are freed at most once.
 			if (!this.Disposed_)
 			{
-				this.FContentFields.Free();
-				this.FCookieFields.Free();
-				this.FQueryFields.Free();
+				Borland.Delphi.TObjectHelper.Free(this.FContentFields);
+				Borland.Delphi.TObjectHelper.Free(this.FCookieFields);
+				Borland.Delphi.TObjectHelper.Free(this.FQueryFields);
 				// The parser is freed along with the request, because the request created it in
 				// GetContentParser and owns it.
-				this.FContentParser.Free();
+				Borland.Delphi.TObjectHelper.Free(this.FContentParser);
 				this.Disposed_ = true;
 			}
 		}
@@ -1049,8 +1049,8 @@ namespace Borland.Vcl
 			// list and the files collection it created.
 			if (!this.Disposed_)
 			{
-				this.FContentFields.Free();
-				this.FFiles.Free();
+				Borland.Delphi.TObjectHelper.Free(this.FContentFields);
+				Borland.Delphi.TObjectHelper.Free(this.FFiles);
 				this.Disposed_ = true;
 			}
 		}

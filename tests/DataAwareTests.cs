@@ -1,0 +1,351 @@
+// The data-aware controls (005/006) in a session of the running program: they are created on a
+// form the way a program's form does, rendered by the form (GenerateForm, each control's own
+// RenderHTML with the program's render contexts) and submitted through the form's submit path
+// (ExecuteForm with the posted fields in Params), as the server does for a browser request. The
+// data set is the stand-in TDataSet over a DataTable the test fills.
+using System;
+using System.Runtime.CompilerServices;
+using Borland.Vcl;
+using IWAppForm;
+using IWAppForm32;
+using IWDBGrids;
+using IWDBStdCtrls;
+using IWDBStdCtrls32;
+using IWTestFramework;
+using Xunit;
+
+namespace Tests
+{
+    public class DataAwareTests
+    {
+        /// <summary>
+        /// A session as IWTestFramework.NewSession makes it, with start/'s server controller and
+        /// main form, bound to a request of the standalone server (the forms read it while they
+        /// render). A test session names no browser: the controller serves it HTML 3.2 (ub32).
+        /// </summary>
+        static TIWTestApplication NewSession()
+        {
+            if (IWGlobal.Units.IWGlobal.GServerController == null)
+            {
+                IWServerControllerBase.TIWServerControllerBase.SetServerControllerClass(typeof(Start.TIWServerController));
+                RuntimeHelpers.RunClassConstructor(typeof(IWInit.Units.IWInit).TypeHandle);
+                IWGlobal.Units.IWGlobal.GAppModeInit(Borland.Vcl.Units.Forms.Application);
+            }
+            if (IWGlobal.Units.IWGlobal.GMainFormClass_NET == null)
+                Start.TIWForm1.SetAsMainForm(typeof(Start.TIWForm1));
+            var c = IWGlobal.Units.IWGlobal.GServerController;
+            var a = c.UnknownBrowserAction;
+            c.UnknownBrowserAction = IWTypes.TIWUnknownBrowserAction.ub32;
+            TIWTestApplication app;
+            try { app = IWTestFramework.Units.IWTestFramework.NewSession(""); }
+            finally { c.UnknownBrowserAction = a; }
+            var info = new InCustomHTTPServer.TInHTTPRequestInfo();
+            info.RawHeaders.Add("Host=127.0.0.1:8888");
+            app.Initialize(new InHTTPWebBrokerBridge.TInHTTPAppRequest(null, info, null), null);
+            return app;
+        }
+
+        static TDataSet People(System.ComponentModel.Component AOwner, string AName = "People")
+        {
+            var d = new TDataSet(AOwner) { Name = AName };
+            d.Table.Columns.Add("ID", typeof(int));
+            d.Table.Columns.Add("Name", typeof(string));
+            d.Table.Columns.Add("CityID", typeof(int));
+            d.Table.Rows.Add(1, "Ann", 10);
+            d.Table.Rows.Add(2, "Bob", 20);
+            d.Table.Rows.Add(3, "Cid", 10);
+            d.Open();
+            return d;
+        }
+
+        static TDataSource Source(System.ComponentModel.Component AOwner, TDataSet ADataSet)
+        {
+            return new TDataSource(AOwner) { Name = ADataSet.Name + "Src", DataSet = ADataSet };
+        }
+
+        static string Render(IWBaseForm.TIWBaseForm AForm)
+        {
+            var s = new IWStreams.TIWRenderStream();
+            AForm.GenerateForm(s);
+            return s.Extract();
+        }
+
+        /// <summary>Posts the fields (name, value, ...) and the submit of AControl with AParam.</summary>
+        static void Submit(IWBaseForm.TIWBaseForm AForm, string AControl, string AParam, params string[] AFields)
+        {
+            AForm.Params.Clear();
+            for (int i = 0; i < AFields.Length; i += 2)
+                AForm.Params.set_Values(AFields[i], AFields[i + 1]);
+            AForm.Params.set_Values("IW_MainPageSubmitControl", AControl);
+            AForm.Params.set_Values("IW_MainPageSubmitControlParam", AParam);
+            AForm.ExecuteForm();
+        }
+
+        static (TIWAppForm, TDataSet, TIWDBMemo, TIWDBNavigator) NavigatorForm()
+        {
+            var form = new TIWAppForm(NewSession()) { Name = "NavForm" };
+            var ds = People(form);
+            var src = Source(form, ds);
+            var memo = new TIWDBMemo(form) { Name = "DBMemo1", Parent = form, DataSource = src, DataField = "Name" };
+            var nav = new TIWDBNavigator(form) { Name = "DBNav1", Parent = form, DataSource = src, Top = 150 };
+            return (form, ds, memo, nav);
+        }
+
+        // ---- the jobs ----------------------------------------------------------------------
+
+        [Fact]
+        public void Edit_ShowsTheFieldAndPostsTheSubmittedValue()
+        {
+            var form = new TIWAppForm32(NewSession()) { Name = "EditForm" };
+            var ds = People(form);
+            new TIWDBEdit32(form) { Name = "DBEdit1", Parent = form, DataSource = Source(form, ds), DataField = "Name" };
+
+            Assert.Contains("name=\"DBEDIT1\" size=\"17\" value=\"Ann\"", Render(form));
+
+            form.Params.Clear();
+            form.Params.set_Values("DBEDIT1", "Annie");
+            form.ExecuteForm();
+            ds.Post();
+            Assert.Equal("Annie", ds.Table.Rows[0]["Name"]);
+        }
+
+        [Fact]
+        public void Grid_ShowsTheRows()
+        {
+            var form = new TIWAppForm(NewSession()) { Name = "GridForm" };
+            var ds = People(form);
+            new TIWDBGrid(form) { Name = "DBGrid1", Parent = form, DataSource = Source(form, ds) };
+
+            string html = Render(form);
+
+            int ann = html.IndexOf(">Ann<"), bob = html.IndexOf(">Bob<"), cid = html.IndexOf(">Cid<");
+            Assert.True(html.IndexOf(">Name<") < ann && ann < bob && bob < cid, html);
+        }
+
+        [Fact]
+        public void Navigator_NextAndPostWork()
+        {
+            var (form, ds, memo, nav) = NavigatorForm();
+            Render(form);
+
+            Submit(form, "DBNAV1", "btnNameNext");
+            Assert.Equal(2, ds.RecNo);
+            Assert.Contains(">Bob</textarea>", Render(form));
+
+            Submit(form, "DBNAV1", "btnNamePost", "DBMEMO1", "Bobby");
+            Assert.Equal(TDataSetState.dsBrowse, ds.State);
+            Assert.Equal("Bobby", ds.Table.Rows[1]["Name"]);
+            Assert.Contains(">Bobby</textarea>", Render(form));
+        }
+
+        [Fact]
+        public void LookupComboBox_ListsTheLookupValues()
+        {
+            var form = new TIWAppForm(NewSession()) { Name = "LookupForm" };
+            var ds = People(form);
+            var cities = new TDataSet(form) { Name = "Cities" };
+            cities.Table.Columns.Add("CityID", typeof(int));
+            cities.Table.Columns.Add("City", typeof(string));
+            cities.Table.Rows.Add(10, "Oslo");
+            cities.Table.Rows.Add(20, "Rome");
+            cities.Open();
+            new TIWDBLookupComboBox(form)
+            {
+                Name = "DBLookup1", Parent = form, DataSource = Source(form, ds), DataField = "CityID",
+                ListSource = Source(form, cities), KeyField = "CityID", ListField = "City",
+            };
+
+            string html = Render(form);
+
+            Assert.Contains("<option SELECTED VALUE=\"0\">Oslo</option>", html);
+            Assert.Contains("<option VALUE=\"1\">Rome</option>", html);
+        }
+
+        // ---- binding: the data link, the field lookup, a closed data set --------------------
+
+        [Fact]
+        public void Binding_AFieldTheDataSetLacksFailsTheRender()
+        {
+            var form = new TIWAppForm(NewSession()) { Name = "BadFieldForm" };
+            var ds = People(form);
+            new TIWDBText(form) { Name = "DBText1", Parent = form, DataSource = Source(form, ds), DataField = "Nope" };
+
+            var e = Assert.ThrowsAny<Exception>(() => Render(form));
+            Assert.Contains("Nope", e.ToString());
+        }
+
+        [Fact]
+        public void Binding_AClosedDataSetShowsNothingAndDisablesTheNavigator()
+        {
+            var (form, ds, memo, nav) = NavigatorForm();
+            ds.Close();
+
+            string html = Render(form);
+
+            Assert.Contains("tabindex=\"0\"></textarea>", html);
+            Assert.Equal(10, Count(html, "Disabled.gif"));
+            Assert.DoesNotContain("SubmitClickConfirm('DBNAV1'", html);
+        }
+
+        [Fact]
+        public void Binding_TheDataLinkFollowsTheDataSourcesDataSet()
+        {
+            var (form, ds, memo, nav) = NavigatorForm();
+            var other = People(form, "Others");
+            other.Table.Rows[0]["Name"] = "Zed";
+            memo.DataSource.DataSet = other;
+
+            Assert.Contains(">Zed</textarea>", Render(form));
+        }
+
+        // ---- posting what a user submits --------------------------------------------------
+
+        [Fact]
+        public void Post_AnUnchangedValueLeavesTheRecordAlone()
+        {
+            var (form, ds, memo, nav) = NavigatorForm();
+            Render(form);
+
+            Submit(form, "DBNAV1", "btnNameNext", "DBMEMO1", "Ann");
+
+            Assert.Equal(2, ds.RecNo);
+            Assert.Equal(TDataSetState.dsBrowse, ds.State);
+            Assert.Equal("Ann", ds.Table.Rows[0]["Name"]);
+        }
+
+        [Fact]
+        public void Post_AReadOnlyFieldRefusesTheValue()
+        {
+            var form = new TIWAppForm32(NewSession()) { Name = "ReadOnlyForm" };
+            var ds = People(form);
+            ds.FieldByName("Name").ReadOnly = true;
+            var edit = new TIWDBEdit32(form) { Name = "DBEdit1", Parent = form, DataSource = Source(form, ds), DataField = "Name" };
+            Render(form);
+
+            Assert.Throws<EDatabaseError>(() => ((IWBaseInterfaces.IIWInputControl)edit).SetValue("Annie"));
+            ds.Cancel();
+            Assert.Equal("Ann", ds.Table.Rows[0]["Name"]);
+        }
+
+        [Fact]
+        public void Post_AnAutoEditableControlTakesInputOnlyWhileTheDataSetEdits()
+        {
+            var (form, ds, memo, nav) = NavigatorForm();
+            memo.AutoEditable = true;
+
+            Assert.Contains("<textarea name=\"DBMEMO1\" readonly=", Render(form));
+            Submit(form, "DBNAV1", "btnNameEdit");
+            Assert.Contains("<textarea name=\"DBMEMO1\" class=", Render(form));
+        }
+
+        // ---- the navigator's buttons ------------------------------------------------------
+
+        [Fact]
+        public void Navigator_ButtonsFollowTheRecordAndTheState()
+        {
+            var (form, ds, memo, nav) = NavigatorForm();
+
+            string first = Render(form);
+            Assert.Contains("DBNav_FirstDisabled.gif", first);
+            Assert.Contains("DBNav_PriorDisabled.gif", first);
+            Assert.Contains("DBNav_Next.gif", first);
+            Assert.Contains("DBNav_PostDisabled.gif", first);
+
+            Submit(form, "DBNAV1", "btnNameLast");
+            string last = Render(form);
+            Assert.Contains("DBNav_NextDisabled.gif", last);
+            Assert.Contains("DBNav_LastDisabled.gif", last);
+
+            Submit(form, "DBNAV1", "btnNameEdit");
+            string editing = Render(form);
+            Assert.Equal(TDataSetState.dsEdit, ds.State);
+            Assert.Contains("DBNav_Post.gif", editing);
+            Assert.Contains("DBNav_Cancel.gif", editing);
+            Assert.Contains("DBNav_EditDisabled.gif", editing);
+        }
+
+        [Fact]
+        public void Navigator_InsertPostsANewRecordAndDeleteRemovesTheCurrentOne()
+        {
+            var (form, ds, memo, nav) = NavigatorForm();
+            Render(form);
+
+            Submit(form, "DBNAV1", "btnNameInsert");
+            Assert.Equal(TDataSetState.dsInsert, ds.State);
+            Render(form);
+            Submit(form, "DBNAV1", "btnNamePost", "DBMEMO1", "Dee");
+            Assert.Equal(4, ds.RecordCount);
+            Assert.Equal("Dee", ds.FieldByName("Name").AsString);
+
+            Submit(form, "DBNAV1", "btnNameDelete");
+            Assert.Equal(3, ds.RecordCount);
+            Assert.DoesNotContain(">Dee</textarea>", Render(form));
+        }
+
+        [Fact]
+        public void Navigator_CancelDropsTheSubmittedValue()
+        {
+            var (form, ds, memo, nav) = NavigatorForm();
+            Render(form);
+
+            Submit(form, "DBNAV1", "btnNameCancel", "DBMEMO1", "Annie");
+
+            Assert.Equal(TDataSetState.dsBrowse, ds.State);
+            Assert.Equal("Ann", ds.Table.Rows[0]["Name"]);
+            Assert.Contains(">Ann</textarea>", Render(form));
+        }
+
+        // ---- grid and lookup --------------------------------------------------------------
+
+        static (TIWAppForm, TDataSet) LookupForm()
+        {
+            var form = new TIWAppForm(NewSession()) { Name = "LookupPostForm" };
+            var ds = People(form);
+            var cities = new TDataSet(form) { Name = "Cities" };
+            cities.Table.Columns.Add("CityID", typeof(int));
+            cities.Table.Columns.Add("City", typeof(string));
+            cities.Table.Rows.Add(10, "Oslo");
+            cities.Table.Rows.Add(20, "Rome");
+            cities.Open();
+            var src = Source(form, ds);
+            new TIWDBLookupComboBox(form)
+            {
+                Name = "DBLookup1", Parent = form, DataSource = src, DataField = "CityID",
+                ListSource = Source(form, cities), KeyField = "CityID", ListField = "City",
+            };
+            new TIWDBNavigator(form) { Name = "DBNav1", Parent = form, DataSource = src, Top = 150 };
+            return (form, ds);
+        }
+
+        [Fact]
+        public void Lookup_ChoosingAnItemPostsItsKey()
+        {
+            var (form, ds) = LookupForm();
+            Render(form);
+
+            Submit(form, "DBNAV1", "btnNamePost", "DBLOOKUP1", "1");
+
+            Assert.Equal(20, ds.Table.Rows[0]["CityID"]);
+            Assert.Contains("<option SELECTED VALUE=\"1\">Rome</option>", Render(form));
+        }
+
+        [Fact]
+        public void Lookup_AKeyNotInTheListSelectsNothing()
+        {
+            var (form, ds) = LookupForm();
+            ds.Table.Rows[0]["CityID"] = 99;
+
+            string html = Render(form);
+
+            Assert.Contains("<option SELECTED value=\"-1\">", html);
+            Assert.Contains("<option VALUE=\"0\">Oslo</option>", html);
+        }
+
+        static int Count(string AText, string APart)
+        {
+            int n = 0;
+            for (int i = AText.IndexOf(APart); i >= 0; i = AText.IndexOf(APart, i + 1)) n++;
+            return n;
+        }
+    }
+}
