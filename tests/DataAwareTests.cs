@@ -170,8 +170,8 @@ namespace Tests
             var ds = People(form);
             new TIWDBText(form) { Name = "DBText1", Parent = form, DataSource = Source(form, ds), DataField = "Nope" };
 
-            var e = Assert.ThrowsAny<Exception>(() => Render(form));
-            Assert.Contains("Nope", e.ToString());
+            var e = Assert.Throws<EDatabaseError>(() => Render(form));
+            Assert.Contains("'Nope'", e.Message);
         }
 
         [Fact]
@@ -339,6 +339,64 @@ namespace Tests
 
             Assert.Contains("<option SELECTED value=\"-1\">", html);
             Assert.Contains("<option VALUE=\"0\">Oslo</option>", html);
+        }
+
+        // ---- the other bound controls show the current record -----------------------------
+
+        [Fact]
+        public void Other_Html4ControlsSelectTheCurrentRecordsValue()
+        {
+            var form = new TIWAppForm(NewSession()) { Name = "OtherForm" };
+            var ds = People(form);
+            var src = Source(form, ds);
+            new TIWDBLabel(form) { Name = "DBLabel1", Parent = form, DataSource = src, DataField = "Name" };
+            var list = new TIWDBListbox(form) { Name = "DBList1", Parent = form, DataSource = src, DataField = "Name", Top = 40 };
+            list.Items.Add("Ann");
+            list.Items.Add("Bob");
+            var radio = new IWDBExtCtrls.TIWDBRadioGroup(form) { Name = "DBRadio1", Parent = form, DataSource = src, DataField = "Name", Top = 200 };
+            radio.Items.Add("Bob");
+            radio.Items.Add("Ann");
+            ds.Next();
+
+            string html = Render(form);
+
+            Assert.Contains("id=\"DBLABEL1\">Bob</span>", html);
+            Assert.Contains("<option SELECTED value=\"1\">Bob</option>", html);
+            Assert.Contains("CHECKED name=\"DBRADIO1_INPUT\" id=\"DBRADIO1_INPUT_1\" value=\"0\"", html);
+        }
+
+        [Fact]
+        public void Other_Html32AndWapControlsShowTheCurrentRecord()
+        {
+            var app = NewSession();
+            var form32 = new TIWAppForm32(app) { Name = "Other32Form" };
+            var ds = People(form32);
+            new TIWDBText32(form32) { Name = "DBText1", Parent = form32, DataSource = Source(form32, ds), DataField = "Name" };
+            var wap = new IWAppFormWAP.TIWAppFormWAP(app) { Name = "OtherWapForm" };
+            new IWDBStdCtrlsWAP.TIWDBEditWAP(wap) { Name = "DBEdit1", Parent = wap, DataSource = Source(wap, ds), DataField = "Name" };
+            ds.Last();
+
+            Assert.Contains("Cid<br/></div>", Render(form32));
+            Assert.Contains("<input name=\"DBEdit1\" emptyok=\"true\" value=\"Cid\"", Render(wap));
+        }
+
+        [Fact]
+        public void ClientSide_TheDataSetLinkSendsTheRecordsToTheBrowser()
+        {
+            var form = new TIWAppForm(NewSession()) { Name = "ClientForm" };
+            var ds = new TDataSet(form) { Name = "Cities" };
+            ds.Table.Columns.Add("CityID", typeof(int));
+            ds.Table.Columns.Add("City", typeof(string));
+            ds.Table.Rows.Add(10, "Oslo");
+            ds.Table.Rows.Add(20, "Rome");
+            ds.Open();
+            var link = new IWClientSideDatasetDBLink.TIWClientSideDatasetDBLink(form) { DataSource = Source(form, ds) };
+            TComponentHelper.set_Name(link, "CSCities");
+
+            string html = Render(form);
+
+            Assert.Contains("CSCITIES[0] = [10,'Oslo'];", html);
+            Assert.Contains("CSCITIES[1] = [20,'Rome'];", html);
         }
 
         static int Count(string AText, string APart)

@@ -420,27 +420,5 @@ namespace Tests
                 LController.SessionTrackingMethod = LOldTracking;
             }
         }
-
-        [Fact]
-        public void ProbeTemplate()
-        {
-            IWServerControllerBase.TIWServerControllerBase LController = Controller();
-            if (IWGlobal.Units.IWGlobal.GMainFormClass_NET == null)
-                Start.TIWForm1.SetAsMainForm(typeof(Start.TIWForm1));
-            string LDir = LController.TemplateDir;
-            System.IO.Directory.CreateDirectory(LDir);
-            System.IO.File.WriteAllText(System.IO.Path.Combine(LDir, "T1Probe.html"), "<html><head><title>t</title></head><body bgcolor=\"red\">A {%IWLabel1%} B {%Nope%} C</body></html>");
-            var LApp = NewApplication();
-            IWApplication.Units.IWApplication.GSetWebApplicationThreadVar(LApp);
-            var LForm = new Start.TIWForm1(LApp);
-            var LTp = new IWTemplateProcessorHTML.TIWTemplateProcessorHTML(LForm);
-            LTp.Templates.Default = "T1Probe.html";
-            LTp.set_OnUnknownTag((string AName, ref string VValue) => VValue = "[" + AName + "]");
-            LForm.LayoutMgr = LTp;
-            var s = new IWStreams.TIWRenderStream();
-            string html = "";
-            try { LForm.GenerateForm(s); html = s.Extract(); } catch (Exception e) { html = e.ToString(); }
-            Assert.Equal("", LDir + "\n" + html);
-        }
     }
 }

@@ -203,9 +203,23 @@ namespace Borland.Vcl
     public class TVariantField : TField { public class Meta : TFieldClassOf<TVariantField> { } public TVariantField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftVariant); } }
 
     /// <summary>A large binary or text value.</summary>
-    public class TBlobField : TField
+    public class TBlobField : TField, IAssignable
     {
         public class Meta : TFieldClassOf<TBlobField> { }
+        /// <summary>Assigning a blob field to a picture (Picture.Assign(Field)) loads the image its bytes hold; an empty
+        /// field leaves the picture empty.</summary>
+        void IAssignable.AssignTo(MarshalByRefObject Dest)
+        {
+            TPicture p = Dest as TPicture;
+            if (p == null) { TPersistentHelper.AssignTo(this, Dest); return; }
+            byte[] b = AsBytes;
+            if (b.Length == 0) { p.Graphic = null; return; }
+            TBitmap g = new TBitmap();
+            g.LoadFromClr(new System.IO.MemoryStream(b));
+            p.Graphic = g;
+        }
+        void IAssignable.DefineProperties(TFiler Filer) { }
+        MarshalByRefObject IAssignable.GetOwner() { return DataSet; }
         public TBlobField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftBlob); }
         public override bool IsBlob() { return true; }
         public byte[] AsBytes

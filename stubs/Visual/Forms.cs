@@ -339,6 +339,8 @@ namespace Borland.Vcl
             TCloseAction a = TCloseAction.caHide;
             if (OnClose != null) OnClose(this, ref a);
             if (a == TCloseAction.caNone) return;
+            // Closing the main form ends the application, as in the VCL.
+            if (ReferenceEquals(Units.Forms.Application.MainForm, this)) { Units.Forms.Application.Terminate(); return; }
             if (a == TCloseAction.caMinimize) { WindowState = TWindowState.wsMinimized; return; }
             Visible = false;
             if (a == TCloseAction.caFree) Release();

@@ -116,8 +116,16 @@ namespace Borland.Vcl
         public bool WordWrap = true;
         public bool WantReturns = true;
         public bool WantTabs;
-        public TCustomMemo(Component AOwner) : base(AOwner) { Width = 185; Height = 89; }
+        public TCustomMemo(Component AOwner) : base(AOwner) { Width = 185; Height = 89; FLines.OnChange = LinesChanged; }
         public TStrings Lines { get { return FLines; } set { FLines.Assign(value); } }
+        /// <summary>Shows the changed lines in the native control (on its own thread when another thread changed them).</summary>
+        void LinesChanged(object Sender)
+        {
+            WF.Control N = NativeControl;
+            if (N == null) return;
+            string S = FLines.Text;
+            if (N.InvokeRequired) N.BeginInvoke((Action)(() => N.Text = S)); else N.Text = S;
+        }
         public override string GetText() { return FLines.Text; }
         public override void SetText([In][TCaption] string Value) { FLines.Text = Value ?? string.Empty; TextChanged(); }
         protected override WF.Control CreateNativeControl() { return new WF.TextBox { Multiline = true }; }

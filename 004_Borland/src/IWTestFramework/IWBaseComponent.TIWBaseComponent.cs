@@ -36,6 +36,9 @@ namespace IWBaseComponent {
         /// every other case nothing is registered.
         /// </summary>
         protected internal virtual void InitControl() {
+            // The implementation the container's registration (AddFreeNotifier) reaches; an HTML or
+            // WAP component replaces it with its own after this.
+            FBaseComponentImplementation = new TIWBaseComponentImplementation(this);
             if (_IWBaseInterfaces.isBaseContainer(TComponentHelper.get_Owner(this))) {
                 _IWBaseInterfaces.BaseContainerInterface(TComponentHelper.get_Owner(this)).IWAddComponent(this);
             } else {
