@@ -1,0 +1,71 @@
+// The client side of the page's controls: one object a control (NewIWCL) whose HookEvent hooks a
+// handler to the control's element, and the submit of a button (SubmitClickConfirm): the values
+// of the controls go with the main form, which names the control that submitted it.
+var IWCLForm = null;
+var GWidth = 0;
+var GHeight = 0;
+
+function NewIWCL(AParent, AName, AIsForm) {
+  var LElement = document.getElementById(AName);
+  if (LElement == null) {
+    return null;
+  }
+  return {
+    Element: LElement,
+    HookEvent: function (AEvent, AHandler) {
+      if (AEvent != "") {
+        LElement["on" + AEvent] = AHandler;
+      }
+    }
+  };
+}
+
+function InitRects(AWidth, AHeight) {
+  GWidth = AWidth;
+  GHeight = AHeight;
+}
+
+function InitObjects() {
+}
+
+function Body_OnResize() {
+  return true;
+}
+
+function FormUnLoad() {
+}
+
+function OnControlContentChange(AEvent) {
+  return true;
+}
+
+function SubmitClickConfirm(AName, AConfirmation, ADoValidation, AParam) {
+  if (AConfirmation != "" && !confirm(AConfirmation)) {
+    return false;
+  }
+  var LMain = document.forms["mainform"];
+  for (var i = 0; i < document.forms.length; i++) {
+    var LForm = document.forms[i];
+    if (LForm == LMain) {
+      continue;
+    }
+    for (var j = 0; j < LForm.elements.length; j++) {
+      var LElement = LForm.elements[j];
+      if (LElement.name && LMain.elements[LElement.name] == null) {
+        var LField = document.createElement("input");
+        LField.type = "hidden";
+        LField.name = LElement.name;
+        LField.value = LElement.value;
+        LMain.appendChild(LField);
+      }
+    }
+  }
+  LMain.elements["IW_MainPageSubmitControl"].value = AName;
+  LMain.elements["IW_MainPageSubmitControlParam"].value = AParam;
+  if (GActivateLock && GLocker != null) {
+    GLocker.style.display = "";
+  }
+  GSubmitting = true;
+  LMain.submit();
+  return false;
+}

@@ -1,5 +1,6 @@
 // Stand-in for the VCL Clipbrd unit (Borland.Vcl.Units.Clipbrd.Clipboard(), TClipboard over
-// System.Windows.Forms.Clipboard), the ShellAPI record _NOTIFYICONDATA, and the Masks unit's TMask
+// System.Windows.Forms.Clipboard), the ShellAPI unit (_NOTIFYICONDATA, Shell_NotifyIcon over a
+// System.Windows.Forms.NotifyIcon), and the Masks unit's TMask
 // (file-name style wildcard matching with *, ? and [set]).
 namespace Borland.Vcl
 {
@@ -116,4 +117,62 @@ namespace Borland.Vcl.Units
 
     /// <summary>The Masks unit (its TMask lives in Borland.Vcl; the parts only run its initialization).</summary>
     public static class Masks { }
+}
+
+namespace Borland.Vcl.Units
+{
+    using System;
+    using System.Collections.Generic;
+    using WF = System.Windows.Forms;
+
+    /// <summary>The ShellAPI unit: the notification-area (tray) icon.</summary>
+    public static class ShellAPI
+    {
+        public const uint NIM_ADD = 0, NIM_MODIFY = 1, NIM_DELETE = 2;
+        private static readonly Dictionary<long, WF.NotifyIcon> FIcons = new Dictionary<long, WF.NotifyIcon>();
+
+        /// <summary>
+        /// Adds, changes or removes the icon (Wnd, uID). Clicks on it reach the application's window
+        /// hooks as the callback message with the mouse message in LParam, as the shell sends them.
+        /// </summary>
+        public static Borland.Delphi.LongBool Shell_NotifyIcon(uint dwMessage, ref _NOTIFYICONDATA lpData)
+        {
+            long key = (lpData.Wnd.ToInt64() << 32) ^ lpData.uID;
+            WF.NotifyIcon icon;
+            lock (FIcons)
+            {
+                FIcons.TryGetValue(key, out icon);
+                if (dwMessage == NIM_DELETE)
+                {
+                    if (icon == null) return false;
+                    FIcons.Remove(key);
+                    icon.Visible = false;
+                    icon.Dispose();
+                    return true;
+                }
+                if (dwMessage == NIM_ADD)
+                {
+                    if (icon != null) return false;
+                    icon = new WF.NotifyIcon();
+                    uint callback = lpData.uCallbackMessage;
+                    icon.MouseDown += (s, e) => Notify(callback, e.Button == WF.MouseButtons.Right ? 0x204 : 0x201);
+                    icon.MouseUp += (s, e) => Notify(callback, e.Button == WF.MouseButtons.Right ? 0x205 : 0x202);
+                    icon.MouseDoubleClick += (s, e) => Notify(callback, e.Button == WF.MouseButtons.Right ? 0x206 : 0x203);
+                    FIcons[key] = icon;
+                }
+                else if (icon == null) return false;
+            }
+            icon.Icon = lpData.hIcon != IntPtr.Zero ? System.Drawing.Icon.FromHandle(lpData.hIcon) : System.Drawing.SystemIcons.Application;
+            string tip = lpData.szTip ?? "";
+            icon.Text = tip.Length > 63 ? tip.Substring(0, 63) : tip;
+            icon.Visible = true;
+            return true;
+        }
+
+        private static void Notify(uint ACallbackMessage, int AMouseMessage)
+        {
+            TMessage msg = new TMessage((int)ACallbackMessage, 0, AMouseMessage);
+            Forms.Application.DispatchHooks(ref msg);
+        }
+    }
 }

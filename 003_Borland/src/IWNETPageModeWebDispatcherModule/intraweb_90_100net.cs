@@ -1,7 +1,7 @@
 namespace IWNETPageModeWebDispatcherModule {
     [Borland.Delphi.TUnitNameAttribute("IWNETPageModeWebDispatcherModule")]
-    public partial class TIWPageModeWebDispatcherModule : Borland.Vcl.TCustomWebDispatcher {
-        protected internal override void DoDefaultAction(object Sender, Borland.Vcl.TWebRequest Request, Borland.Vcl.TWebResponse Response, ref bool Handled) {
+    public class TIWPageModeWebDispatcherModule : Borland.Vcl.TCustomWebDispatcher {
+        protected override void DoDefaultAction(object Sender, Borland.Vcl.TWebRequest Request, Borland.Vcl.TWebResponse Response, ref bool Handled) {
             System.Type wireType = default;
             int i;
             System.Reflection.Assembly LAssembly;
@@ -179,7 +179,7 @@ namespace IWNETPageModeWebDispatcherModule {
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IWNETPageModeWebDispatcherModule.Units.IWNETPageModeWebDispatcherModule).TypeHandle);
         }
         [Borland.Delphi.TIdentifierAttribute("CreateNew")]
-        public TIWPageModeWebDispatcherModule(System.ComponentModel.Component AOwner, int Dummy = 0, Borland.Vcl.TDataModule.__nd1a772a4158d8e747f033a34 Selector = default(Borland.Vcl.TDataModule.__nd1a772a4158d8e747f033a34)) : base(AOwner, Dummy, default(Borland.Vcl.TDataModule.TCreateNewMarker)) {
+        public TIWPageModeWebDispatcherModule(System.ComponentModel.Component AOwner, int Dummy = 0, Borland.Vcl.TDataModule.__nd1a772a4158d8e747f033a34 Selector = default(Borland.Vcl.TDataModule.__nd1a772a4158d8e747f033a34)) : base(AOwner, Dummy, Selector) {
         }
     }
 } // IWNETPageModeWebDispatcherModule
@@ -199,11 +199,6 @@ namespace Borland.Vcl.Units {
     } // ActiveX
 
     internal sealed class Windows {
-        // Constants of the Windows unit that the parts use (registry root, time zone ids).
-        internal const uint HKEY_LOCAL_MACHINE = 0x80000002;
-        internal const uint TIME_ZONE_ID_UNKNOWN = 0;
-        internal const uint TIME_ZONE_ID_STANDARD = 1;
-        internal const uint TIME_ZONE_ID_DAYLIGHT = 2;
         [System.Runtime.InteropServices.DllImport("kernel32.dll", EntryPoint = "FindResource", CharSet = System.Runtime.InteropServices.CharSet.Auto, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity] [return: Borland.Vcl.THandle] internal static extern System.IntPtr FindResource([Borland.Vcl.THandle] System.IntPtr hModule, string lpName, string lpType);
         [System.Runtime.InteropServices.DllImport("kernel32.dll", EntryPoint = "FindResource", CharSet = System.Runtime.InteropServices.CharSet.Auto, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity] [return: Borland.Vcl.THandle] internal static extern System.IntPtr FindResource([Borland.Vcl.THandle] System.IntPtr hModule, string lpName, int lpType);
         [System.Runtime.InteropServices.DllImport("kernel32.dll", EntryPoint = "GetCurrentDirectory", CharSet = System.Runtime.InteropServices.CharSet.Auto, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity] internal static extern uint GetCurrentDirectory(uint nBufferLength, System.Text.StringBuilder lpBuffer);
