@@ -42,6 +42,8 @@ namespace Example
                 try
                 {
                     Component c = designer.Place(t);
+                    // A tab control is drawn as its row of tabs: the user gives it a page with its "Add page" verb.
+                    if (c is IWCompTabControl.TIWTabControl) DesignIntf.GetComponentEditor(c, designer).ExecuteVerb(0);
                     string png = Path.Combine(paintDir, t.Name + ".png");
                     int inked = Designer.PaintToPng(c, png);
                     Console.WriteLine("painted {0,-28} {1}x{2}, {3} pixels drawn -> {4}", t.Name,
@@ -109,15 +111,18 @@ namespace Example
 
         public static IEnumerable<Type> ControlClasses()
         {
-            Dictionary<string, Type> byName = new Dictionary<string, Type>();
+            // Class names are matched as the paint handler registry matches them: case ignored (TIWListBox is
+            // the runtime's TIWListbox).
+            Dictionary<string, Type> byName = new Dictionary<string, Type>(StringComparer.OrdinalIgnoreCase);
             foreach (Type t in typeof(IWBaseControl.TIWBaseControl).Assembly.GetTypes())
-                if (t.IsPublic && !t.IsAbstract && typeof(TControl).IsAssignableFrom(t) && !byName.ContainsKey(t.Name))
+                if (t.IsPublic && !t.IsAbstract && typeof(Component).IsAssignableFrom(t) && (!byName.ContainsKey(t.Name) || typeof(TControl).IsAssignableFrom(t)))
                     byName[t.Name] = t;
             foreach (string name in PaintedClasses)
             {
                 Type t;
-                if (byName.TryGetValue(name, out t)) yield return t;
-                else Console.WriteLine("palette {0,-28} not in the runtime", name);
+                if (!byName.TryGetValue(name, out t)) Console.WriteLine("palette {0,-28} not in the runtime", name);
+                else if (!typeof(TControl).IsAssignableFrom(t)) Console.WriteLine("palette {0,-28} a non-visual component (nothing to paint)", name);
+                else yield return t;
             }
         }
 
@@ -131,7 +136,9 @@ namespace Example
             c.Name = name;
             PropertyInfo caption = T.GetProperty("Caption", BindingFlags.Public | BindingFlags.Instance, null, typeof(string), Type.EmptyTypes, null);
             if (caption != null && caption.CanWrite && string.IsNullOrEmpty((string)caption.GetValue(c, null))) caption.SetValue(c, name, null);
-            c.Parent = Form;
+            // A tab page can only be dropped on a tab control.
+            if (c is IWCompTabControl.TIWTabPage) c.Parent = (TWinControl)Place(typeof(IWCompTabControl.TIWTabControl));
+            else c.Parent = Form;
             c.SetBounds(8, 8, Math.Max(c.Width, 120), Math.Max(c.Height, 25));
             return c;
         }

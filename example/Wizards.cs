@@ -19,7 +19,10 @@ namespace Example
                 try
                 {
                     int written = Run(wizard, dir, Answer);
-                    Console.WriteLine("wizard  {0,-28} \"{1}\": {2} files -> {3}", wizard.GetType().Name, wizard.get_Name(), written, dir);
+                    // The repository shows the wizard with its glyph (an icon handle).
+                    IOTARepositoryWizard item = wizard as IOTARepositoryWizard;
+                    string glyph = item == null ? "no glyph" : "glyph " + System.Drawing.Icon.FromHandle(item.get_Glyph()).Size;
+                    Console.WriteLine("wizard  {0,-28} \"{1}\", {2}: {3} files -> {4}", wizard.GetType().Name, wizard.get_Name(), glyph, written, dir);
                     if (written == 0) failures++;
                 }
                 catch (Exception e)
@@ -28,7 +31,8 @@ namespace Example
                     Console.WriteLine("wizard  {0,-28} FAILED: {1}", wizard.GetType().Name, Designer.Describe(e));
                 }
             }
-            // The page-mode application wizard's class is held by no file; its option dialog is all there is.
+            // The page-mode application wizard's class is held by no file (only a kept-out copy of its unit names it,
+            // with no member, creator or template); its option dialog is all there is.
             failures += PageModeDialog(OutDir);
             return failures;
         }

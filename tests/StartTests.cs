@@ -74,6 +74,22 @@ namespace Tests
             Assert.Contains("name=\"IWEDIT1\"", LPage);
             Assert.Contains("name=\"IWBUTTON1\"", LPage);
             Assert.Contains("/EXEC/1/" + LSessionID, LPage);
+            Assert.Contains("<span style=\"text-align:left;\" class=\"IWLABEL1CSS\"", LPage);
+            // Every script the page names is one the server registered (a name it does not know gets 500).
+            Uri LBase = new Uri(GStartURL.Value);
+            MatchCollection LScripts = Regex.Matches(LPage, "<script type=\"text/javascript\" src=\"([^\"]+)\"");
+            Assert.True(LScripts.Count >= 4);
+            foreach (Match M in LScripts)
+                Assert.Equal(M.Groups[1].Value + " 200", M.Groups[1].Value + " " + (int)Status(new Uri(LBase, M.Groups[1].Value).ToString()));
+        }
+
+        static HttpStatusCode Status(string AURL)
+        {
+            var LRequest = (HttpWebRequest)WebRequest.Create(AURL);
+            LRequest.UserAgent = Browser;
+            LRequest.KeepAlive = false;
+            try { using (var R = (HttpWebResponse)LRequest.GetResponse()) return R.StatusCode; }
+            catch (WebException E) when (E.Response != null) { using (var R = (HttpWebResponse)E.Response) return R.StatusCode; }
         }
 
         [Fact]

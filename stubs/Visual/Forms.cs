@@ -245,8 +245,11 @@ namespace Borland.Vcl
                 if (OnClose != null) OnClose(this, ref a);
                 if (a == TCloseAction.caNone) e.Cancel = true;
             };
-            f.Shown += (s, e) => { if (OnShow != null) OnShow(this); };
-            f.Activated += (s, e) => { if (OnActivate != null) OnActivate(this); };
+            // A form that is shown becomes the active one, as in the VCL; the X11 driver without a window manager
+            // (Xvfb) reports no activation, so OnActivate is raised on showing unless the native Activated came first.
+            bool activated = false;
+            f.Shown += (s, e) => { if (OnShow != null) OnShow(this); if (!activated && OnActivate != null) OnActivate(this); };
+            f.Activated += (s, e) => { activated = true; if (OnActivate != null) OnActivate(this); };
             f.Deactivate += (s, e) => { if (OnDeactivate != null) OnDeactivate(this); };
             return f;
         }

@@ -8,7 +8,7 @@ namespace IWDsnColorDialog
 	using Borland.Vcl.Units;
 
 	[TUnitNameAttribute("IWDsnColorDialog")]
-	public class TIWColorForm : TForm
+	public partial class TIWColorForm : TForm
 	{
         public TStatusBar StatusBar1;
         public TLabel LabelSelection;
@@ -997,7 +997,7 @@ namespace IWDsnColorDialog
 		}
 
 		public TIWColorForm(Component AOWner, TStringList CustomProperties)
-      : base(AOWner)
+      : base(AOWner, 0)
 		{
 			// The list is shared with the caller rather than copied, so custom colors added in the
 			// dialog stay in the caller's list.
@@ -1007,6 +1007,7 @@ namespace IWDsnColorDialog
 			FX = -1;
 			FY = -1;
 			FIsMarkerEnabled = false;
+			DoCreate();
 		}
 
 	}

@@ -53,6 +53,7 @@ namespace IWServer
 			AddInternalFile("IW_JS_IWPRESCRIPT", "/js/IWPreScript.js");
 			AddInternalFile("IW_JS_IWPARTIALUPDATE", "/js/IWPartialUpdate.js");
 			AddInternalFile("IW_JS_IWAJAX", "/js/IWAjax.js");
+			AddInternalFile("IW_JS_IWACC", "/js/IWAcc.js");
 
 			AddInternalFile("IW_GFX_Tp", "/gfx/Tp.gif");
 			AddInternalFile("IW_GFX_LogoTorrerix", "/gfx/TorrerixLogo.gif");

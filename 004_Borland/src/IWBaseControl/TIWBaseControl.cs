@@ -54,7 +54,7 @@ namespace IWBaseControl
 		/// </summary>
 		protected internal virtual TIWPaintHandler InitPainthandler()
 		{
-			TIWPaintHandler c = CreatePaintHandler(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as ea, TControl.ClassName(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as TIWBaseControl.ea), this);
+			TIWPaintHandler c = CreatePaintHandler(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as ea, TControl.ClassName(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this)), this);
 			return c;
 		}
 

@@ -163,7 +163,7 @@ namespace IWCompLabel
 		{
 			TIWHTMLTag result;
 			string s;
-			s = "style=\"";
+			s = "style=";
 			if ( ForControl != null )
 			{
 				result = new TIWHTMLTag("LABEL", null, default(xm));
@@ -195,7 +195,7 @@ namespace IWCompLabel
 				{
 					s = s + String.Intern("background-color:") + IWColor.Units.IWColor.ColorToRGBString(WebColor) + String.Intern(";");
 				}
-				if ( String.Compare(s, "style=\"") != 0 )
+				if ( String.Compare(s, "style=") != 0 )
 				{
 					result.Add(s);
 				}

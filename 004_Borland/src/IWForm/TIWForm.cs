@@ -712,7 +712,7 @@ namespace IWForm
                     PageContext.AddToInitProc( "IWTop().InitIWCLObjects();" + IWUtils.Units.IWUtils.DebugEOL ) ;
                     PageContext.AddScriptFile( "/js/IWCL.js_" +IWUtils.Units.IWUtils.GVersion ) ;
                     PageContext.AddScriptFile( "/js/IWAcc.js_" +IWUtils.Units.IWUtils.GVersion ) ;
-                    PageContext.AddScriptFile( "/js/IWAjax.js" ) ;
+                    PageContext.AddScriptFile( "/js/IWAjax.js_" +IWUtils.Units.IWUtils.GVersion ) ;
                     PageContext.AddToJavaScriptOnce( GenerateFileSubmitScript( this ) ) ;
                     ContainerContext = IWBaseInterfaces.Units.IWBaseInterfaces.BaseContainerInterface( this ).InitContainerContext( PageContext.WebApplication ) ;
                     RenderComponents( ContainerContext , (TIWBasePageContext) PageContext ) ;
@@ -874,14 +874,14 @@ namespace IWForm
                             switch( PageContext.Browser )
                             {
                                 case IWTypes.TIWBrowser.brIE:
-                                    PageContext.AddScriptFile( "/js/ie.js_" +IWUtils.Units.IWUtils.GVersion ) ;
+                                    PageContext.AddScriptFile( "/js/IWExplorer.js_" +IWUtils.Units.IWUtils.GVersion ) ;
                                     break;
                                 case IWTypes.TIWBrowser.brOpera:
-                                    PageContext.AddScriptFile( "/js/opera.js_" +IWUtils.Units.IWUtils.GVersion ) ;
+                                    PageContext.AddScriptFile( "/js/IWOpera.js_" +IWUtils.Units.IWUtils.GVersion ) ;
                                     break;
                                 case IWTypes.TIWBrowser.brGecko:
                                 case IWTypes.TIWBrowser.brSafari:
-                                    PageContext.AddScriptFile( "/js/gecko.js_"  +IWUtils.Units.IWUtils.GVersion ) ;
+                                    PageContext.AddScriptFile( "/js/IWGecko.js_"  +IWUtils.Units.IWUtils.GVersion ) ;
                                     break;
                             }
                             LBackgroundImage = Background.Location( IWGlobal.Units.IWGlobal.GServerController.FilesURL ) ;

@@ -14,7 +14,7 @@ namespace IWServerControllerBase.Units
         }
         internal static string GetEnvAppPath()
         {
-            string result = AppDomain.CurrentDomain.BaseDirectory;
+            string result = SysUtils.IncludeTrailingPathDelimiter(AppDomain.CurrentDomain.BaseDirectory);
             // Forward slashes are replaced so later path handling sees backslashes only.
             result = SysUtils.StringReplace(result, "/", "\\", (TReplaceFlags)1);
             return result;

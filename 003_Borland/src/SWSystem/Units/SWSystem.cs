@@ -219,12 +219,15 @@ namespace SWSystem.Units
         /// The instance handle of the first loaded module that holds the resource AResName, or
         /// zero when none does. Resources are the modules' embedded (manifest) resources, matched
         /// by name or by a name ending in "." + AResName, case ignored; AResType (2 is a bitmap)
-        /// does not narrow the search, as embedded resources carry no type.
+        /// does not narrow the search, as embedded resources carry no type. Callers hold the handle
+        /// in 32 bits (an HINST), so it is the module's place among the loaded assemblies, from 1.
         /// </summary>
         public static IntPtr FindInstanceContainingResource(string AResName, int AResType)
         {
-            foreach (Assembly LAssembly in AppDomain.CurrentDomain.GetAssemblies())
+            Assembly[] LAssemblies = AppDomain.CurrentDomain.GetAssemblies();
+            for (int LIndex = 0; LIndex < LAssemblies.Length; LIndex++)
             {
+                Assembly LAssembly = LAssemblies[LIndex];
                 if (LAssembly.IsDynamic)
                 {
                     continue;
@@ -243,7 +246,7 @@ namespace SWSystem.Units
                     if (string.Equals(LName, AResName, StringComparison.OrdinalIgnoreCase)
                         || LName.EndsWith("." + AResName, StringComparison.OrdinalIgnoreCase))
                     {
-                        return Marshal.GetHINSTANCE(LAssembly.ManifestModule);
+                        return new IntPtr(LIndex + 1);
                     }
                 }
             }

@@ -262,7 +262,7 @@ DaysOfWeek = new String [] {"Sun", "Mon", "Tue", "Wed", "Thu", "Fri", "Sat"};
 				c.Month = 1;
 
 				// Searches Months by the current token; reaching 13 means no name matched.
-				while (((!(c.Parser.TokenSymbolIs(Months[c.Month - 1]))) && (c.Month < 13)))
+				while (((c.Month < 13) && (!(c.Parser.TokenSymbolIs(Months[c.Month - 1])))))
 				{
 					c.Month = (c.Month + 1);
 				}
@@ -301,9 +301,7 @@ DaysOfWeek = new String [] {"Sun", "Mon", "Tue", "Wed", "Thu", "Fri", "Sat"};
 
 				try
 				{
-					// The first token is read as an integer into Month; a non-numeric weekday name
-					// here depends on TParser.TokenInt.
-					c.Month = checked((int)c.Parser.TokenInt());
+					// The first token (the weekday name) is skipped; Month stays 13 until GetMonth finds it.
 					c.Parser.NextToken();
 					if ((c.Parser.Token == ':'))
 						c.Parser.NextToken();
