@@ -58,6 +58,106 @@ namespace Tests
             Assert.Single(user.Seen);
         }
 
+        [Fact]
+        public void RegionPaintsItsBorderAndRendersAsADivAtRunTime()
+        {
+            IWRegion.TIWRegion region = (IWRegion.TIWRegion)FDesigner.Place(typeof(IWRegion.TIWRegion));
+            region.BorderOptions.Style = IWContainerBorderOptions.TIWContainerBorderStyle.cbsSolid;
+            region.BorderOptions.BorderWidth = IWContainerBorderOptions.TIWContainerBorderWidth.cbwNumeric;
+            region.BorderOptions.NumericWidth = 4;
+            region.BorderOptions.Color = TColor.clRed;
+            TBitmap bitmap = new TBitmap(region.Width, region.Height);
+            ((IWBaseInterfaces.IIWBaseControl)region).PaintTo(bitmap.Canvas);
+            Assert.Equal(System.Drawing.Color.Red.ToArgb(), bitmap.Image.GetPixel(1, region.Height / 2).ToArgb());
+
+            if (IWGlobal.Units.IWGlobal.GServerController == null)
+            {
+                IWServerControllerBase.TIWServerControllerBase.SetServerControllerClass(typeof(Start.TIWServerController));
+                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IWInit.Units.IWInit).TypeHandle);
+                IWGlobal.Units.IWGlobal.GAppModeInit(Borland.Vcl.Units.Forms.Application);
+            }
+            IWApplication.TIWApplication app = new IWApplication.TIWApplication(new IWTypes.TIWBrowserType { Browser = IWTypes.TIWBrowser.brIE },
+                "UA", "127.0.0.1", "", "", "", new TStringList(), "");
+            IWApplication.Units.IWApplication.GSetWebApplicationThreadVar.Invoke(app);
+            try
+            {
+                string html = ((IWHTMLTag.TIWHTMLTag)((IWBaseInterfaces.IIWBaseComponent)region).RenderMarkupLanguageTag(null)).Render();
+                Assert.StartsWith("<div", html, StringComparison.OrdinalIgnoreCase);
+                Assert.Contains("border-style:solid;border-width:4px;", html);
+            }
+            finally
+            {
+                IWApplication.Units.IWApplication.GSetWebApplicationThreadVar.Invoke(null);
+                app.Dispose();
+            }
+        }
+
+        [Fact]
+        public void FileControlPaintsItsBoxAndButton()
+        {
+            string png = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "design-test-file.png");
+            Assert.True(Designer.PaintToPng(FDesigner.Place(typeof(IWCompEdit.TIWFile)), png) > 0);
+        }
+
+        [Fact]
+        public void DesignTimeBitmapsAndGlyphsLoad()
+        {
+            // The DB navigator draws its ten button bitmaps (24 wide, a 6 pixel frame) and takes their width.
+            TControl navigator = (TControl)FDesigner.Place(typeof(IWDBStdCtrls.TIWDBNavigator));
+            Designer.PaintToPng(navigator, System.IO.Path.Combine(System.IO.Path.GetTempPath(), "design-test-nav.png"));
+            Assert.Equal(10 * 30, navigator.Width);
+            Assert.Equal(new System.Drawing.Size(32, 32), System.Drawing.Icon.FromHandle(new IWOctaneDSNWizard.TIWFrameWizard().get_Glyph()).Size);
+        }
+
+        [Fact]
+        public void ColorDialogOpensAndKeepsTheChosenColour()
+        {
+            TControl label = (TControl)FDesigner.Place(typeof(IWCompLabel.TIWLabel));
+            Borland.Vcl.Design.TPropertyEditor editor = DesignIntf.GetPropertyEditor(label, "WebColor", FDesigner);
+            editor.SetValue("clRed");
+            string red = editor.GetValue();
+            User user;
+            using (user = new User(F => User.Press(F, "Ok"))) editor.Edit();
+            Assert.Equal(new[] { "IWColorForm" }, user.Seen);
+            Assert.Equal(red, editor.GetValue());   // the dialog opens on the property's colour; Ok sets it back
+        }
+
+        [Fact]
+        public void TreeViewItemsEditorShowsItsTreeView()
+        {
+            TControl tree = (TControl)FDesigner.Place(typeof(IWTreeview.TIWTreeView));
+            DesignIntf.GetPropertyEditor(tree, "Items", FDesigner).Edit();
+            IWDsnTreeView.TIWDsnTreeView form = IWDsnTreeView.Units.IWDsnTreeView.formDsnTreeView;
+            try
+            {
+                for (int i = 0; i < 50 && form.Caption != tree.Name; i++) { System.Windows.Forms.Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                Assert.True(form.Visible);
+                Assert.Equal(tree.Name, form.Caption);   // set when the form becomes active
+            }
+            finally { form.Close(); }
+        }
+
+        // ---- rules: the colour dialog's custom colours
+
+        [Fact]
+        public void ColorFormPadsTheCallersCustomColours_AndAnAddedColourCanBePickedAgain()
+        {
+            TStringList custom = new TStringList();
+            IWDsnColorDialog.TIWColorForm form = new IWDsnColorDialog.TIWColorForm(null, custom);
+            try
+            {
+                Assert.Equal(2 * 8 + 1, custom.Count);   // the caller's list is kept and padded to the grid (and one more)
+                form.SelectedIdentifier = "clRed";
+                form.ButtonAddClick(null);
+                Assert.StartsWith("$", custom[0]);
+                bool can = true;
+                form.GridCustomColorsSelectCell(null, 0, 0, ref can);
+                Assert.Equal(custom[0], form.SelectedIdentifier);
+                Assert.Equal(2, form.PageControl1.ActivePageIndex);   // a numeric colour is shown on the RGB page
+            }
+            finally { form.Release(); }
+        }
+
         // ---- rules: which paint handler a control gets
 
         [Fact]
@@ -70,6 +170,23 @@ namespace Tests
             Assert.IsType<IWDsnPaintHandlers.TIWPaintHandlerEdit>(IWBaseControl.TIWBaseControl.CreatePaintHandler(null, "TIWTimeEdit", label));
             // A name registered by nobody gets the default handler the part installs (the component outline).
             Assert.IsType<IWDsnPaint.TIWPaintHandlerComponent>(IWBaseControl.TIWBaseControl.CreatePaintHandler(null, "TNoSuchControl", label));
+            // Names are matched with case ignored: the runtime's TIWListbox gets the handler registered as TIWListBox.
+            Assert.IsType<IWDsnPaintHandlers.TIWPaintHandlerListBox>(IWBaseControl.TIWBaseControl.CreatePaintHandler(null, "TIWListbox", label));
+        }
+
+        [Fact]
+        public void PlacedControlIsPaintedByTheHandlerOfItsClass_AndAClassWithoutABitmapGetsBlank()
+        {
+            // The label's own handler draws its caption only; the default handler would outline the control.
+            TControl label = (TControl)FDesigner.Place(typeof(IWCompLabel.TIWLabel));
+            TBitmap bitmap = new TBitmap(label.Width, label.Height);
+            ((IWBaseInterfaces.IIWBaseControl)label).PaintTo(bitmap.Canvas);
+            Assert.Equal(System.Drawing.Color.White.ToArgb(), bitmap.Image.GetPixel(0, 0).ToArgb());
+            // An empty text shows the bitmap named after its class, or BLANK (24 x 24, silver edge) when there is none.
+            TControl text = (TControl)FDesigner.Place(typeof(IWCompText.TIWText));
+            bitmap = new TBitmap(text.Width, text.Height);
+            ((IWBaseInterfaces.IIWBaseControl)text).PaintTo(bitmap.Canvas);
+            Assert.Equal(System.Drawing.Color.Silver.ToArgb(), bitmap.Image.GetPixel((text.Width - 24) / 2, (text.Height - 24) / 2 + 5).ToArgb());
         }
 
         // ---- rules: what the creators fill the templates with

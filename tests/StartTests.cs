@@ -61,7 +61,11 @@ namespace Tests
             string LAction = Regex.Match(LStart, "action=\"([^\"]+)\"").Groups[1].Value;
             Assert.NotEqual("", ASessionID);
             Uri LBase = new Uri(GStartURL.Value);
-            return Send(new Uri(LBase, LAction).ToString(), "IW_width=800&IW_height=600&IW_SessionID_=" + ASessionID + "&IW_TrackID_=0");
+            string LPage = Send(new Uri(LBase, LAction).ToString(), "IW_width=800&IW_height=600&IW_SessionID_=" + ASessionID + "&IW_TrackID_=0");
+            // Without a licence key the program now and then answers with its evaluation notice
+            // first; a user follows its Continue link to the form.
+            Match LContinue = Regex.Match(LPage, "<A HREF=\"([^\"]+)\">Continue</A>");
+            return LContinue.Success ? Send(new Uri(LBase, LContinue.Groups[1].Value).ToString()) : LPage;
         }
 
         [Fact]

@@ -25,6 +25,29 @@ namespace IWRenderContext
   [TUnitName("IWRenderContext")]
   public class TIWPageContext40 : TIWBaseHTMLPageContext
   {
+    private string FOnReadyProc;
+    private string FInitProc;
+    private string FInitProcPageUnlockCode;
+    private string FInitProcFocusCode;
+    private string FInitProcNewWindowCode;
+    private string FInitProcDoLastCode;
+    private string FIWCLInitProc;
+    private string FUpdateInitProc;
+    private string FUpdateInitProcPageUnlockCode;
+    private string FUpdateInitProcFocusCode;
+    private string FUpdateInitProcNewWindowCode;
+    private string FUpdateControlsProc;
+    private string FJavaScript;
+    private string FDocType;
+    private bool FServerResize;
+    private TStringList FPreScriptFiles;
+    private TStringList FScriptFiles;
+    private TStringList FLinkFiles;
+    private TStringList FValidation;
+    private TStringList FValidationMsg;
+    private TIWHTMLTag FStyleTag;
+    private TIWProgressIndicator FProgressIndicator;
+
     internal string GetOnReadyProc()
     {
 	  string result = default;
@@ -57,7 +80,7 @@ namespace IWRenderContext
 	  // Order is update code, then unlock code, then focus and new-window code. The last two are
 	  // escaped into a JavaScript string literal and run through setTimeout with no delay, so they
 	  // start only after the current script block has finished.
-	  string result = this.FUpdateInitProc + this.FUpdateInitProcPageUnlockCode + "setTimeout(\"" + IWBaseHTMLControl.TIWBaseHTMLControl.TextToJSStringLiteral(IWBaseHTMLControl.TIWBaseHTMLControl.kg.atj, this.FUpdateInitProcFocusCode) + IWBaseHTMLControl.TIWBaseHTMLControl.TextToJSStringLiteral(IWBaseHTMLControl.TIWBaseHTMLControl.kg.atj, this.FUpdateInitProcNewWindowCode) + "\");" + IWUtils.Units.IWUtils.DebugEOL;
+	  string result = this.FUpdateInitProc + this.FUpdateInitProcPageUnlockCode + "setTimeout(\"" + IWBaseHTMLControl.TIWBaseHTMLControl.TextToJSStringLiteral(IWBaseHTMLControl.TIWBaseHTMLControl.dz.bhe, this.FUpdateInitProcFocusCode) + IWBaseHTMLControl.TIWBaseHTMLControl.TextToJSStringLiteral(IWBaseHTMLControl.TIWBaseHTMLControl.dz.bhe, this.FUpdateInitProcNewWindowCode) + "\");" + IWUtils.Units.IWUtils.DebugEOL;
 	  return result;
 	}
 
@@ -75,7 +98,7 @@ namespace IWRenderContext
 	  this.FJavaScript = "";
 	  // The style tag always carries type="text/css" and starts with a line break, so later
 	  // AddStyle text is appended after it.
-	  this.FStyleTag = new TIWHTMLTag("style", (IWMarkupLanguageTag.TIWMarkupLanguageElement) null, default(IWMarkupLanguageTag.TIWMarkupLanguageTag.xq));
+	  this.FStyleTag = new TIWHTMLTag("style", (IWMarkupLanguageTag.TIWMarkupLanguageElement) null, default(IWMarkupLanguageTag.xm));
 	  this.FStyleTag.AddStringParam("type", "text/css");
 	  this.FStyleTag.Contents.AddText(IWUtils.Units.IWUtils.DebugEOL, false);
 	  this.FValidation = new TStringList();
@@ -147,7 +170,7 @@ namespace IWRenderContext
 		{
 		  // With internal files in use, or for the mobile application type, an underscore and a
 		  // fixed suffix are appended to the file name.
-		  if (((IWGlobal.Units.IWGlobal.GServerController.UseInternalFiles == true) || (IWGlobal.Units.IWGlobal.GAppType == TIWApplicationType.atIntraMobile)))
+		  if (((IWGlobal.Units.IWGlobal.GServerController.UseInternalFiles == true) || (IWGlobal.Units.IWGlobal.GAppType == IWGlobal.TIWAppType.atStandAlone)))
 			{
 			  result = IWUtils.Units.IWUtils.DebugEOL + "<script type=\"text/javascript\" src=\"" + this.WebApplication.InternalURLBase + AScriptFile + "_" + "9.0.42" + "\">" + "</" + "script>" + IWUtils.Units.IWUtils.DebugEOL;
 			}
@@ -225,13 +248,13 @@ namespace IWRenderContext
 	  this.AddToInitProc(((TIWComponent40Context) (AContext)).FInitProc);
 	  // The guard matters here. AddToJavaScriptOnce given null or empty code would still append a
 	  // bare line break.
-	  if (!string.IsNullOrEmpty(((TIWComponent40Context) (AContext)).FJavaScript))
+	  if (!string.IsNullOrEmpty(((TIWComponent40Context) (AContext)).FJavaScriptToAddOnce))
 		{
-		  this.AddToJavaScriptOnce(((TIWComponent40Context) (AContext)).FJavaScript);
+		  this.AddToJavaScriptOnce(((TIWComponent40Context) (AContext)).FJavaScriptToAddOnce);
 		}
-	  this.AddToIWCLInitProc(((TIWComponent40Context) (AContext)).FIWCLInitProc);
+	  this.AddToIWCLInitProc(((TIWComponent40Context) (AContext)).FIWClientInitProc);
 	  this.AddToUpdateInitProc(((TIWComponent40Context) (AContext)).FUpdateInitProc);
-	  this.AddToInitProcDoLastCode(((TIWComponent40Context) (AContext)).FInitProcDoLastCode);
+	  this.AddToInitProcDoLastCode(((TIWComponent40Context) (AContext)).FLastInitProc);
 	}
 
     public void FinalizeContext()
@@ -613,8 +636,9 @@ namespace IWRenderContext
 
     [ComVisible(false)]
     [CLSCompliant(false)]
-    public class MetaTIWPageContext40 : TIWBaseHTMLPageContext.kc
+    public class MetaTIWPageContext40 : TIWBaseHTMLPageContext.dr
     {
+      public static MetaTIWPageContext40 ate;
       static MetaTIWPageContext40()
 	  {
 		ate = new TIWPageContext40.MetaTIWPageContext40();
@@ -624,7 +648,7 @@ namespace IWRenderContext
       public MetaTIWPageContext40()
 	  {
 		this.FInstanceTypeHandle = typeof(TIWPageContext40).TypeHandle;
-		this.FClassParent = TIWBaseHTMLPageContext.kc.atf;
+		this.FClassParent = TIWBaseHTMLPageContext.dr.bgy;
 	  }
 
       /// <summary>

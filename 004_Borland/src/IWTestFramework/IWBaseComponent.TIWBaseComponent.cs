@@ -22,11 +22,12 @@ namespace IWBaseComponent {
         /// <summary>
         /// The base dispose runs first; after that the component is removed from its owner, and
         /// only when that owner is a base container. A component with no owner, or with an owner
-        /// that is not a container, skips the removal.
+        /// that is not a container, skips the removal, and so does the finalizer's call (ADispose
+        /// false), which runs after the owner may already be gone.
         /// </summary>
         protected override void Dispose(bool ADispose) {
             base.Dispose(ADispose);
-            if (TComponentHelper.get_Owner(this) != null && _IWBaseInterfaces.isBaseContainer(TComponentHelper.get_Owner(this))) {
+            if (ADispose && TComponentHelper.get_Owner(this) != null && _IWBaseInterfaces.isBaseContainer(TComponentHelper.get_Owner(this))) {
                 _IWBaseInterfaces.BaseContainerInterface(TComponentHelper.get_Owner(this)).IWRemoveComponent(this);
             }
         }
