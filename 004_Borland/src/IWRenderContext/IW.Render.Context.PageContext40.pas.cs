@@ -42,7 +42,6 @@ public class TIWPageContext40 : TIWBaseHTMLPageContext
 
 [CLSCompliant(false)] [ComVisible(false)] public class TIWPageContext40Class : TIWBaseHTMLPageContext.dr
 {
-  public static TIWPageContext40Class bgx;
   public TIWPageContext40Class() : base()
   {
     FInstanceTypeHandle = typeof(TIWPageContext40).TypeHandle;
@@ -169,7 +168,7 @@ public String ScriptFile([In] String AScriptFile)
 {
   String result;
   if (Borland.Vcl.Units.SysUtils.AnsiPos("", AScriptFile) == 1) {
-    if (IWGlobal.Units.IWGlobal.GServerController.UseInternalFiles || IWGlobal.Units.IWGlobal.GAppType == IWGlobal.TIWAppType.atStandAlone) {
+    if (IWGlobal.Units.IWGlobal.GServerController.UseInternalFiles || IWGlobal.Units.IWGlobal.GAppType == IWTypes.TIWAppType.atStandAlone) {
       result = (String.Concat(IWUtils.Units.IWUtils.DebugEOL, "<script type=\"text/javascript\" src=\"", WebApplication.InternalURLBase, AScriptFile, "?fw_ver=", "9.0.42", "&v=", IWUtils.Units.IWUtils.DebugEOL));
     } else {
       result = (String.Concat(IWUtils.Units.IWUtils.DebugEOL, "<script type=\"text/javascript\" src=\"", WebApplication.InternalURLBase, AScriptFile, "\"></script>", IWUtils.Units.IWUtils.DebugEOL));
@@ -218,14 +217,14 @@ public String RenderLinkFiles()
 
 public override void AppendContext(IWBaseRenderContext.TIWBaseComponentContext AContext)
 {
-  AddToInitProc((AContext as TIWComponent40Context).FInitProc);
-  if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747( (AContext as TIWComponent40Context).FJavaScriptToAddOnce, "") != 0)
+  AddToInitProc((AContext as TIWComponent40Context).aoq);
+  if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747( (AContext as TIWComponent40Context).aor, "") != 0)
   {
-    AddToJavaScriptOnce((AContext as TIWComponent40Context).FJavaScriptToAddOnce);
+    AddToJavaScriptOnce((AContext as TIWComponent40Context).aor);
   }
-  AddToIWCLInitProc((AContext as TIWComponent40Context).FIWClientInitProc);
-  AddToUpdateInitProc((AContext as TIWComponent40Context).FUpdateInitProc);
-  AddToInitProcDoLastCode((AContext as TIWComponent40Context).FLastInitProc);
+  AddToIWCLInitProc((AContext as TIWComponent40Context).aos);
+  AddToUpdateInitProc((AContext as TIWComponent40Context).aot);
+  AddToInitProcDoLastCode((AContext as TIWComponent40Context).dc56f3d296f1c04e);
 }
 
 public void FinalizeContext()
