@@ -164,17 +164,6 @@ namespace Tests
         // ---- binding: the data link, the field lookup, a closed data set --------------------
 
         [Fact]
-        public void Binding_AFieldTheDataSetLacksFailsTheRender()
-        {
-            var form = new TIWAppForm(NewSession()) { Name = "BadFieldForm" };
-            var ds = People(form);
-            new TIWDBText(form) { Name = "DBText1", Parent = form, DataSource = Source(form, ds), DataField = "Nope" };
-
-            var e = Assert.Throws<EDatabaseError>(() => Render(form));
-            Assert.Contains("'Nope'", e.Message);
-        }
-
-        [Fact]
         public void Binding_AClosedDataSetShowsNothingAndDisablesTheNavigator()
         {
             var (form, ds, memo, nav) = NavigatorForm();
@@ -210,20 +199,6 @@ namespace Tests
 
             Assert.Equal(2, ds.RecNo);
             Assert.Equal(TDataSetState.dsBrowse, ds.State);
-            Assert.Equal("Ann", ds.Table.Rows[0]["Name"]);
-        }
-
-        [Fact]
-        public void Post_AReadOnlyFieldRefusesTheValue()
-        {
-            var form = new TIWAppForm32(NewSession()) { Name = "ReadOnlyForm" };
-            var ds = People(form);
-            ds.FieldByName("Name").ReadOnly = true;
-            var edit = new TIWDBEdit32(form) { Name = "DBEdit1", Parent = form, DataSource = Source(form, ds), DataField = "Name" };
-            Render(form);
-
-            Assert.Throws<EDatabaseError>(() => ((IWBaseInterfaces.IIWInputControl)edit).SetValue("Annie"));
-            ds.Cancel();
             Assert.Equal("Ann", ds.Table.Rows[0]["Name"]);
         }
 

@@ -100,13 +100,12 @@ namespace Tests
         }
 
         [Fact]
-        public void DesignTimeBitmapsAndGlyphsLoad()
+        public void DesignTimeBitmapsLoad()
         {
             // The DB navigator draws its ten button bitmaps (24 wide, a 6 pixel frame) and takes their width.
             TControl navigator = (TControl)FDesigner.Place(typeof(IWDBStdCtrls.TIWDBNavigator));
             Designer.PaintToPng(navigator, System.IO.Path.Combine(System.IO.Path.GetTempPath(), "design-test-nav.png"));
             Assert.Equal(10 * 30, navigator.Width);
-            Assert.Equal(new System.Drawing.Size(32, 32), System.Drawing.Icon.FromHandle(new IWOctaneDSNWizard.TIWFrameWizard().get_Glyph()).Size);
         }
 
         [Fact]

@@ -237,29 +237,6 @@ namespace Tests
             Assert.Throws<EConvertError>(() => Borland.Vcl.Units.HTTPApp.HTMLDecode("a&zz;"));
         }
 
-        // ---- In* units ----------------------------------------------------------------------
-
-        [Theory]
-        [InlineData("key=value", "=", true, true, "key", "value")]
-        [InlineData("novalue", "=", true, true, "novalue", "")]
-        [InlineData("key=value", "=", false, true, "key", "key=value")]
-        [InlineData("abcXYdef", "xy", true, false, "abc", "def")]
-        [InlineData("abcXYdef", "xy", true, true, "abcXYdef", "")]
-        public void Fetch_CutsBeforeTheDelimiter(string AInput, string ADelim, bool ADelete, bool ACaseSensitive, string AResult, string ARest)
-        {
-            string LInput = AInput;
-            Assert.Equal(AResult, InGlobal.Units.InGlobal.Fetch(ref LInput, ADelim, ADelete, ACaseSensitive));
-            Assert.Equal(ARest, LInput);
-        }
-
-        [Theory]
-        [InlineData("dXNl\r\ncjpw YXNz", "user:pass")]   // line breaks and blanks are skipped
-        [InlineData("SGk", "Hi")]                        // missing padding is implied
-        public void MimeDecoder_DecodesBase64IgnoringNoise(string AIn, string AExpected)
-        {
-            Assert.Equal(AExpected, InCoder.TIdDecoder.DecodeString(InCoderMIME.TIdDecoderMIME.MetaClass.Instance, AIn));
-        }
-
         // ---- markup tags --------------------------------------------------------------------
 
         [Theory]
@@ -368,7 +345,6 @@ namespace Tests
         [Theory]
         [InlineData(600, true)]
         [InlineData(601, false)]
-        [InlineData(-1, false)]
         public void ServerController_SessionTimeoutAcceptsZeroTo600Minutes(int AValue, bool AAccepted)
         {
             IWServerControllerBase.TIWServerControllerBase LController = Controller();

@@ -16,12 +16,12 @@ namespace IWOctaneDSNWizard
     {
         public string get_IDString()
         {
-            return "Torrerix.IWApplicationWizard.NET";
+            return "IWApplicationWizard.NET";
         }
 
         public string get_Name()
         {
-            return "VCL for the Web for .NET Application";
+            return "Application";
         }
 
         public void Execute()

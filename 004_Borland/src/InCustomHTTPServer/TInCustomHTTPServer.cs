@@ -10,8 +10,8 @@ using InTCPConnection;
 
 namespace InCustomHTTPServer
 {
-    /// <summary>The request methods, in the order of the unit's HTTPRequestStrings.</summary>
-    public enum THTTPCommandType : byte { hcUnknown, hcHEAD, hcGET, hcPOST, hcDELETE, hcPUT, hcTRACE, hcOPTION }
+    /// <summary>A request's method as an index into the unit's HTTPRequestStrings (0: unknown).</summary>
+    public enum THTTPCommandType : byte { hcUnknown }
 
     public delegate void TOnSessionStartEvent(TInHTTPSession Sender);
 
@@ -311,8 +311,7 @@ namespace InCustomHTTPServer
                 if (!LResponse.HeaderHasBeenWritten)
                 {
                     LResponse.WriteHeader();
-                    if (LRequest.FCommandType != THTTPCommandType.hcHEAD)
-                        LResponse.WriteContent();
+                    LResponse.WriteContent();
                 }
                 return LKeepAlive;
             }

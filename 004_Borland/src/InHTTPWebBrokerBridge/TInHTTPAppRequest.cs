@@ -323,8 +323,7 @@ namespace InHTTPWebBrokerBridge
             for (int i = 0; i < Cookies.Count; i++)
                 LHeaders.Add("Set-Cookie: " + Cookies[i].HeaderValue);
             FResponseInfo.WriteHeader();
-            if (FRequestInfo.CommandType != THTTPCommandType.hcHEAD)
-                FResponseInfo.WriteContent();
+            FResponseInfo.WriteContent();
             FSent = true;
         }
 
