@@ -85,7 +85,6 @@ namespace Borland.Vcl
         protected internal virtual void AssignTo(MarshalByRefObject Dest) { TPersistentHelper.AssignTo(this, Dest); }
         protected internal virtual void DefineProperties(TFiler Filer) { }
         protected internal virtual MarshalByRefObject GetOwner() { return FCollection; }
-        public virtual IDesignerNotify GetRootDesigner() { return TPersistentHelper.GetRootDesigner(this); }
 
         void __n55dcf512b8b3d981086a5e3e.AssignTo(MarshalByRefObject Dest) { AssignTo(Dest); }
         void __n55dcf512b8b3d981086a5e3e.DefineProperties(TFiler Filer) { DefineProperties(Filer); }
@@ -159,10 +158,8 @@ namespace Borland.Vcl
             }
         }
 
-        public TCollectionItem.__n60825413b35711fca7359582 ItemClass { get { return FItemClass; } }
         public int Count { get { return FItems.Count; } }
         public int UpdateCount { get { return FUpdateCount; } }
-        public int NextID { get { return FNextID; } }
         /// <summary>The persistent that owns the collection (a function, as callers call it).</summary>
         public MarshalByRefObject Owner() { return GetOwner(); }
         internal MarshalByRefObject GetOwnerObject() { return GetOwner(); }
@@ -187,7 +184,6 @@ namespace Borland.Vcl
         protected internal virtual void SetItem(int Index, TCollectionItem Value) { GetItem(Index).Assign(Value); }
 
         public TCollectionItem get_Items(int Index) { return GetItem(Index); }
-        public void set_Items(int Index, TCollectionItem Value) { SetItem(Index, Value); }
 
         [IndexerName("Item")]
         public TCollectionItem this[int Index] { get { return GetItem(Index); } set { SetItem(Index, value); } }
@@ -198,13 +194,6 @@ namespace Borland.Vcl
             if (FItemClass == null) throw new InvalidOperationException("Collection has no item class");
             TCollectionItem result = (TCollectionItem)FItemClass.__n44d8890f883820620ec58307(this);
             Added(ref result);
-            return result;
-        }
-
-        public TCollectionItem Insert(int Index)
-        {
-            TCollectionItem result = Add();
-            result.Index = Index;
             return result;
         }
 
@@ -319,7 +308,6 @@ namespace Borland.Vcl
         protected internal virtual void AssignTo(MarshalByRefObject Dest) { TPersistentHelper.AssignTo(this, Dest); }
         protected internal virtual void DefineProperties(TFiler Filer) { }
         protected internal virtual MarshalByRefObject GetOwner() { return null; }
-        public virtual IDesignerNotify GetRootDesigner() { return TPersistentHelper.GetRootDesigner(this); }
 
         void __n55dcf512b8b3d981086a5e3e.AssignTo(MarshalByRefObject Dest) { AssignTo(Dest); }
         void __n55dcf512b8b3d981086a5e3e.DefineProperties(TFiler Filer) { DefineProperties(Filer); }
@@ -344,11 +332,6 @@ namespace Borland.Vcl
             public __n9b6f30f05d18bef4c68d63d9()
             {
                 FInstanceTypeHandle = typeof(TCollection).TypeHandle;
-            }
-
-            public virtual object __n44d8890f883820620ec58307(TCollectionItem.__n60825413b35711fca7359582 ItemClass)
-            {
-                return Activator.CreateInstance(InstanceType, new object[] { ItemClass });
             }
         }
     }

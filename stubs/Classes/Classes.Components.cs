@@ -8,9 +8,6 @@ namespace Borland.Vcl
     using System.Drawing;
     using System.Runtime.InteropServices;
 
-    /// <summary>Marker of the CreateNew constructor of TDataModule and its descendants.</summary>
-    public enum __nc9517ec8e1f70ab85f638fd0 { ctNew }
-
     /// <summary>
     /// A non-visual container of components. The constructors with a marker argument are CreateNew
     /// (no form resources are read); the plain one is Create.
@@ -26,8 +23,6 @@ namespace Borland.Vcl
         private TNotifyEvent FOnCreate;
         private TNotifyEvent FOnDestroy;
         private bool FOldCreateOrder;
-        private Point FDesignOffset;
-        private Point FDesignSize;
         private bool FDestroyed;
 
         public TDataModule(Component AOwner) : this(AOwner, 0, default(__nd1a772a4158d8e747f033a34))
@@ -42,7 +37,6 @@ namespace Borland.Vcl
             if (add != null) add(this);
         }
 
-        public TDataModule(Component AOwner, int Dummy, __nc9517ec8e1f70ab85f638fd0 c) : this(AOwner, Dummy, default(__nd1a772a4158d8e747f033a34)) { }
         public TDataModule(Component AOwner, int Dummy, TDataModuleType c) : this(AOwner, Dummy, default(__nd1a772a4158d8e747f033a34)) { }
         public TDataModule(Component AOwner, int Dummy, TCreateOptions c) : this(AOwner, Dummy, default(__nd1a772a4158d8e747f033a34)) { }
         public TDataModule(Component AOwner, int Dummy, TCreateNewMarker c) : this(AOwner, Dummy, default(__nd1a772a4158d8e747f033a34)) { }
@@ -50,8 +44,6 @@ namespace Borland.Vcl
         public TNotifyEvent OnCreate { get { return FOnCreate; } set { FOnCreate = value; } }
         public TNotifyEvent OnDestroy { get { return FOnDestroy; } set { FOnDestroy = value; } }
         public bool OldCreateOrder { get { return FOldCreateOrder; } set { FOldCreateOrder = value; } }
-        public Point DesignOffset { get { return FDesignOffset; } set { FDesignOffset = value; } }
-        public Point DesignSize { get { return FDesignSize; } set { FDesignSize = value; } }
 
         [Browsable(false)]
         public string Name
@@ -59,12 +51,6 @@ namespace Borland.Vcl
             get { return TComponentHelper.get_Name(this); }
             set { SetName(value); }
         }
-
-        public object Tag { get { return TComponentHelper.GetTag(this); } set { TComponentHelper.SetTag(this, value); } }
-        public Component Owner { get { return TComponentHelper.get_Owner(this); } }
-        public int ComponentCount { get { return TComponentHelper.get_ComponentCount(this); } }
-        public TComponentState ComponentState { get { return TComponentHelper.get_ComponentState(this); } }
-        public Component get_Components(int Index) { return TComponentHelper.get_Components(this, Index); }
 
         protected internal virtual void DoCreate()
         {
@@ -76,7 +62,6 @@ namespace Borland.Vcl
             if (FOnDestroy != null) FOnDestroy(this);
         }
 
-        public virtual void AfterConstruction() { }
         public virtual void BeforeDestruction() { TComponentHelper.Destroying(this); }
 
         /// <summary>The destructor: OnDestroy, the remove hook, then the owned components go.</summary>
@@ -123,17 +108,6 @@ namespace Borland.Vcl
         protected internal virtual void DefineProperties(TFiler Filer) { }
         protected internal virtual MarshalByRefObject GetOwner() { return TComponentHelper.get_Owner(this); }
 
-        public virtual void Assign(MarshalByRefObject Source) { TPersistentHelper.Assign(this, Source); }
-        public virtual string GetNamePath() { return TComponentHelper.get_Name(this); }
-        public Component FindComponent(string AName) { return TComponentHelper.FindComponent(this, AName); }
-        public void FreeNotification(Component AComponent) { TComponentHelper.FreeNotification(this, AComponent); }
-        public void RemoveFreeNotification(Component AComponent) { TComponentHelper.RemoveFreeNotification(this, AComponent); }
-        public void InsertComponent(Component AComponent) { TComponentHelper.InsertComponent(this, AComponent); }
-        public void RemoveComponent(Component AComponent) { TComponentHelper.RemoveComponent(this, AComponent); }
-        public void DestroyComponents() { TComponentHelper.DestroyComponents(this); }
-        public TComponentEnumerator GetEnumerator() { return TComponentHelper.GetEnumerator(this); }
-        public void Free() { Dispose(); }
-
         void __n540d45434920155a96117943.SetName(string NewName) { SetName(NewName); }
         void __n540d45434920155a96117943.GetChildren(TGetChildProc Proc, Component Root) { GetChildren(Proc, Root); }
         Component __n540d45434920155a96117943.GetChildOwner() { return GetChildOwner(); }
@@ -158,7 +132,6 @@ namespace Borland.Vcl
         public class __ClassType : Borland.Delphi.__na21253d601aa31a4612b438b
         {
             public static __ClassType Instance = new __ClassType();
-            public static __ClassType __nb235c1e93c71e7796b98d39c { get { return Instance; } }
 
             public __ClassType()
             {
@@ -181,11 +154,6 @@ namespace Borland.Vcl
             {
                 return Activator.CreateInstance(InstanceType, new object[] { AOwner, Dummy, c });
             }
-
-            public virtual object __n031d950c2947446590b0e203(Component AOwner, int Dummy, __nc9517ec8e1f70ab85f638fd0 c)
-            {
-                return Activator.CreateInstance(InstanceType, new object[] { AOwner, Dummy, c });
-            }
         }
     }
 
@@ -194,9 +162,7 @@ namespace Borland.Vcl
     public class TBasicAction : Component
     {
         private TNotifyEvent FOnExecute;
-        private TNotifyEvent FOnUpdate;
         private TNotifyEvent FOnChange;
-        private Component FActionComponent;
 
         public TBasicAction(Component AOwner)
         {
@@ -206,9 +172,7 @@ namespace Borland.Vcl
         public string Name { get { return TComponentHelper.get_Name(this); } set { TComponentHelper.SetName(this, value); } }
 
         public TNotifyEvent OnExecute { get { return FOnExecute; } set { FOnExecute = value; Change(); } }
-        public TNotifyEvent OnUpdate { get { return FOnUpdate; } set { FOnUpdate = value; Change(); } }
         public TNotifyEvent OnChange { get { return FOnChange; } set { FOnChange = value; } }
-        public Component ActionComponent { get { return FActionComponent; } set { FActionComponent = value; } }
 
         protected internal virtual void Change()
         {
@@ -224,16 +188,6 @@ namespace Borland.Vcl
             if (FOnExecute != null)
             {
                 FOnExecute(this);
-                return true;
-            }
-            return false;
-        }
-
-        public virtual bool Update()
-        {
-            if (FOnUpdate != null)
-            {
-                FOnUpdate(this);
                 return true;
             }
             return false;

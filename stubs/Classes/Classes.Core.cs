@@ -253,8 +253,6 @@ namespace Borland.Vcl
         public Component Current { get { return TComponentHelper.get_Components(FComponent, FIndex); } }
         object IEnumerator.Current { get { return Current; } }
 
-        public Component GetCurrent() { return Current; }
-
         public bool MoveNext()
         {
             if (FIndex >= TComponentHelper.get_ComponentCount(FComponent) - 1) return false;
@@ -307,7 +305,6 @@ namespace Borland.Vcl
         }
 
         private static readonly ConditionalWeakTable<Component, Data> FData = new ConditionalWeakTable<Component, Data>();
-        private static readonly object FLock = new object();
 
         internal static Data D(Component C)
         {
@@ -359,27 +356,6 @@ namespace Borland.Vcl
         {
             V(C, i => i.ValidateContainer(AComponent), i => i.ValidateContainer(AComponent), i => i.ValidateContainer(AComponent),
               () => ValidateContainer(C, AComponent));
-        }
-
-        internal static void DoLoaded(Component C)
-        {
-            V(C, i => i.Loaded(), i => i.Loaded(), i => i.Loaded(), () => Loaded(C));
-        }
-
-        internal static void DoUpdating(Component C)
-        {
-            V(C, i => i.Updating(), i => i.Updating(), i => i.Updating(), () => Updating(C));
-        }
-
-        internal static void DoUpdated(Component C)
-        {
-            V(C, i => i.Updated(), i => i.Updated(), i => i.Updated(), () => Updated(C));
-        }
-
-        internal static void DoGetChildren(Component C, TGetChildProc Proc, Component Root)
-        {
-            V(C, i => i.GetChildren(Proc, Root), i => i.GetChildren(Proc, Root), i => i.GetChildren(Proc, Root),
-              () => GetChildren(C, Proc, Root));
         }
 
         // ---- construction / destruction ----
@@ -647,12 +623,9 @@ namespace Borland.Vcl
         // ---- state, tag and flags ----
 
         public static TComponentState get_ComponentState(Component Self) { return D(Self).State; }
-        public static TComponentStyle get_ComponentStyle(Component Self) { return D(Self).Style; }
 
         public static object GetTag(Component Self) { return D(Self).Tag; }
         public static void SetTag(Component Self, object Value) { D(Self).Tag = Value; }
-        public static object get_Tag(Component Self) { return GetTag(Self); }
-        public static void set_Tag(Component Self, object Value) { SetTag(Self, Value); }
 
         public static void SetAncestor(Component Self, bool Value)
         {

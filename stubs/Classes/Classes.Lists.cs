@@ -48,12 +48,6 @@ namespace Borland.Vcl
             }
         }
 
-        public int Capacity
-        {
-            get { return FList.Capacity; }
-            set { if (value >= FList.Count) FList.Capacity = value; }
-        }
-
         public object[] List { get { return FList.ToArray(); } }
 
         public object get_Items(int Index)
@@ -129,33 +123,7 @@ namespace Borland.Vcl
             return result;
         }
 
-        public void Exchange(int Index1, int Index2)
-        {
-            CheckIndex(Index1, FList.Count - 1);
-            CheckIndex(Index2, FList.Count - 1);
-            object t = FList[Index1];
-            FList[Index1] = FList[Index2];
-            FList[Index2] = t;
-        }
-
-        public void Move(int CurIndex, int NewIndex)
-        {
-            if (CurIndex == NewIndex) return;
-            CheckIndex(CurIndex, FList.Count - 1);
-            CheckIndex(NewIndex, FList.Count - 1);
-            object t = FList[CurIndex];
-            FList.RemoveAt(CurIndex);
-            FList.Insert(NewIndex, t);
-        }
-
-        public object First() { return get_Items(0); }
         public object Last() { return get_Items(FList.Count - 1); }
-        public TList Expand() { return this; }
-
-        public void Pack()
-        {
-            for (int i = FList.Count - 1; i >= 0; i--) if (FList[i] == null) FList.RemoveAt(i);
-        }
 
         /// <summary>Sorts with Compare (quick sort, as the original list does).</summary>
         public void Sort(TListSortCompare Compare)
@@ -262,11 +230,6 @@ namespace Borland.Vcl
             {
                 FInstanceTypeHandle = typeof(TList).TypeHandle;
             }
-
-            public virtual object __n44d8890f883820620ec58307()
-            {
-                return Activator.CreateInstance(InstanceType);
-            }
         }
     }
 
@@ -300,13 +263,6 @@ namespace Borland.Vcl
             finally { UnlockList(); }
         }
 
-        public void Remove(object Item)
-        {
-            LockList();
-            try { FList.Remove(Item); }
-            finally { UnlockList(); }
-        }
-
         public void Clear()
         {
             LockList();
@@ -321,7 +277,6 @@ namespace Borland.Vcl
             finally { UnlockList(); }
         }
 
-        public void Free() { ((IDisposable)this).Dispose(); }
         void IDisposable.Dispose() { Destroy(); }
     }
 
@@ -329,22 +284,9 @@ namespace Borland.Vcl
     public interface IInterfaceList
     {
         object Get(int Index);
-        int GetCapacity();
         int GetCount();
-        void Put(int Index, object Item);
-        void SetCapacity(int NewCapacity);
-        void SetCount(int NewCount);
         void Clear();
-        void Delete(int Index);
-        void Exchange(int Index1, int Index2);
-        object First();
-        int IndexOf(object Item);
         int Add(object Item);
-        void Insert(int Index, object Item);
-        object Last();
-        int Remove(object Item);
-        void Lock();
-        void Unlock();
     }
 
     /// <summary>Thread-safe list of interface references.</summary>
@@ -361,13 +303,6 @@ namespace Borland.Vcl
             finally { FList.UnlockList(); }
         }
 
-        public int GetCapacity()
-        {
-            TList l = FList.LockList();
-            try { return l.Capacity; }
-            finally { FList.UnlockList(); }
-        }
-
         public int GetCount()
         {
             TList l = FList.LockList();
@@ -375,56 +310,7 @@ namespace Borland.Vcl
             finally { FList.UnlockList(); }
         }
 
-        public void Put(int Index, object Item)
-        {
-            TList l = FList.LockList();
-            try { l.set_Items(Index, Item); }
-            finally { FList.UnlockList(); }
-        }
-
-        public void SetCapacity(int NewCapacity)
-        {
-            TList l = FList.LockList();
-            try { l.Capacity = NewCapacity; }
-            finally { FList.UnlockList(); }
-        }
-
-        public void SetCount(int NewCount)
-        {
-            TList l = FList.LockList();
-            try { l.Count = NewCount; }
-            finally { FList.UnlockList(); }
-        }
-
-        public int Count { get { return GetCount(); } set { SetCount(value); } }
-        public object get_Items(int Index) { return Get(Index); }
-        public void set_Items(int Index, object Item) { Put(Index, Item); }
-
         public void Clear() { FList.Clear(); }
-
-        public void Delete(int Index)
-        {
-            TList l = FList.LockList();
-            try { l.Delete(Index); }
-            finally { FList.UnlockList(); }
-        }
-
-        public void Exchange(int Index1, int Index2)
-        {
-            TList l = FList.LockList();
-            try { l.Exchange(Index1, Index2); }
-            finally { FList.UnlockList(); }
-        }
-
-        public object First() { return Get(0); }
-        public object Last() { return Get(GetCount() - 1); }
-
-        public int IndexOf(object Item)
-        {
-            TList l = FList.LockList();
-            try { return l.IndexOf(Item); }
-            finally { FList.UnlockList(); }
-        }
 
         public int Add(object Item)
         {
@@ -432,23 +318,6 @@ namespace Borland.Vcl
             try { return l.Add(Item); }
             finally { FList.UnlockList(); }
         }
-
-        public void Insert(int Index, object Item)
-        {
-            TList l = FList.LockList();
-            try { l.Insert(Index, Item); }
-            finally { FList.UnlockList(); }
-        }
-
-        public int Remove(object Item)
-        {
-            TList l = FList.LockList();
-            try { return l.Remove(Item); }
-            finally { FList.UnlockList(); }
-        }
-
-        public void Lock() { FList.LockList(); }
-        public void Unlock() { FList.UnlockList(); }
     }
 
     /// <summary>Array of bits that grows with Size; OpenBit finds the first clear bit.</summary>
@@ -511,17 +380,6 @@ namespace Borland.Vcl
 
         public new object get_Items(int Index) { return base.get_Items(Index); }
         public new void set_Items(int Index, object AObject) { base.set_Items(Index, AObject); }
-
-        public int FindInstanceOf(Type AClass, bool AExact = true, int AStartAt = 0)
-        {
-            for (int i = AStartAt; i < Count; i++)
-            {
-                object o = base.get_Items(i);
-                if (o == null) continue;
-                if (AExact ? o.GetType() == AClass : AClass.IsInstanceOfType(o)) return i;
-            }
-            return -1;
-        }
     }
 
     /// <summary>A list of components; a component freed elsewhere leaves the list by itself.</summary>
@@ -530,7 +388,6 @@ namespace Borland.Vcl
         private readonly Dictionary<Component, EventHandler> FHooks = new Dictionary<Component, EventHandler>();
 
         public TComponentList() : base(true) { }
-        public TComponentList(bool AOwnsObjects) : base(AOwnsObjects) { }
 
         public new Component get_Items(int Index) { return (Component)base.get_Items(Index); }
         public new void set_Items(int Index, Component AComponent) { base.set_Items(Index, AComponent); }
@@ -539,11 +396,6 @@ namespace Borland.Vcl
         public new Component this[int Index] { get { return get_Items(Index); } set { set_Items(Index, value); } }
 
         public int Add(Component AComponent) { return base.Add(AComponent); }
-        public int Remove(Component AComponent) { return base.Remove(AComponent); }
-        public int IndexOf(Component AComponent) { return base.IndexOf(AComponent); }
-        public void Insert(int Index, Component AComponent) { base.Insert(Index, AComponent); }
-        public Component First() { return (Component)base.First(); }
-        public Component Last() { return (Component)base.Last(); }
 
         protected internal override void Notify(object Ptr, TListNotification Action)
         {
@@ -585,8 +437,5 @@ namespace Borland.Vcl
         public new Borland.Delphi.TClass this[int Index] { get { return get_Items(Index); } set { set_Items(Index, value); } }
 
         public int Add(Borland.Delphi.TClass AClass) { return base.Add(AClass); }
-        public int Remove(Borland.Delphi.TClass AClass) { return base.Remove(AClass); }
-        public int IndexOf(Borland.Delphi.TClass AClass) { return base.IndexOf(AClass); }
-        public void Insert(int Index, Borland.Delphi.TClass AClass) { base.Insert(Index, AClass); }
     }
 }

@@ -44,19 +44,10 @@ namespace Borland.Vcl
             NextToken();
         }
 
-        public TParser(TStream Stream) : this(Stream, null) { }
-
         public char Token { get { return FToken; } }
-        public int SourceLine { get { return FSourceLine; } }
-        public int SourcePos { get { return FTokenStart; } }
-
-        /// <summary>The text of the current token (a string token without its quotes).</summary>
-        public string TokenString() { return FTokenString; }
 
         /// <summary>The current token as an integer (EConvertError if it is not one).</summary>
         public long TokenInt() { return Borland.Vcl.Units.SysUtils.StrToInt64(FTokenString); }
-
-        public double TokenFloat() { return double.Parse(FTokenString, System.Globalization.CultureInfo.InvariantCulture); }
 
         /// <summary>True if the current token is the symbol S (case-insensitive).</summary>
         public bool TokenSymbolIs(string S)

@@ -33,8 +33,6 @@ namespace Borland.Vcl
             InsertObject(Index, S, o);
         }
         protected internal virtual void PutObject(int Index, object AObject) { }
-        protected internal virtual int GetCapacity() { return Count; }
-        protected internal virtual void SetCapacity(int NewCapacity) { }
         protected internal virtual void SetUpdateState(bool Updating) { }
         public abstract void Clear();
         public abstract void Delete(int Index);
@@ -42,8 +40,6 @@ namespace Borland.Vcl
 
         // ---- properties ----
         public int Count { get { return GetCount(); } }
-        public int Capacity { get { return GetCapacity(); } set { SetCapacity(value); } }
-        protected int UpdateCount { get { return FUpdateCount; } }
 
         public string get_Strings(int Index) { return Get(Index); }
         public void set_Strings(int Index, string Value) { Put(Index, Value); }
@@ -82,9 +78,7 @@ namespace Borland.Vcl
         }
 
         public char Delimiter { get { return FDelimiter; } set { FDelimiter = value; } }
-        public char QuoteChar { get { return FQuoteChar; } set { FQuoteChar = value; } }
         public char NameValueSeparator { get { return FNameValueSeparator; } set { FNameValueSeparator = value; } }
-        public bool StrictDelimiter { get { return FStrictDelimiter; } set { FStrictDelimiter = value; } }
 
         /// <summary>The name part of the Index-th "name=value" string ('' when it has no separator).</summary>
         public string get_Names(int Index)
@@ -123,19 +117,6 @@ namespace Borland.Vcl
             string s = Get(Index);
             int p = s.IndexOf(FNameValueSeparator);
             return p >= 0 ? s.Substring(p + 1) : string.Empty;
-        }
-
-        public void set_ValueFromIndex(int Index, string Value)
-        {
-            if (!string.IsNullOrEmpty(Value))
-            {
-                if (Index < 0) Index = Add(string.Empty);
-                Put(Index, get_Names(Index) + FNameValueSeparator + Value);
-            }
-            else if (Index >= 0)
-            {
-                Delete(Index);
-            }
         }
 
         /// <summary>The strings, each followed by a line break.</summary>
@@ -179,9 +160,6 @@ namespace Borland.Vcl
             }
             finally { EndUpdate(); }
         }
-
-        public string GetText() { return GetTextStr(); }
-        public void SetText(string Text) { SetTextStr(Text); }
 
         public string CommaText
         {
@@ -301,8 +279,6 @@ namespace Borland.Vcl
             return result;
         }
 
-        public void Append(string S) { Add(S); }
-
         public virtual void AddStrings(TStrings Strings)
         {
             if (Strings == null) return;
@@ -311,14 +287,6 @@ namespace Borland.Vcl
             {
                 for (int i = 0; i < Strings.Count; i++) AddObject(Strings.Get(i), Strings.GetObject(i));
             }
-            finally { EndUpdate(); }
-        }
-
-        public void AddStrings(string[] Strings)
-        {
-            if (Strings == null) return;
-            BeginUpdate();
-            try { foreach (string s in Strings) Add(s); }
             finally { EndUpdate(); }
         }
 
@@ -355,20 +323,6 @@ namespace Borland.Vcl
             finally { EndUpdate(); }
         }
 
-        public virtual void Move(int CurIndex, int NewIndex)
-        {
-            if (CurIndex == NewIndex) return;
-            BeginUpdate();
-            try
-            {
-                string s = Get(CurIndex);
-                object o = GetObject(CurIndex);
-                Delete(CurIndex);
-                InsertObject(NewIndex, s, o);
-            }
-            finally { EndUpdate(); }
-        }
-
         protected internal virtual int CompareStrings(string S1, string S2)
         {
             return string.Compare(S1, S2, StringComparison.CurrentCultureIgnoreCase);
@@ -400,27 +354,6 @@ namespace Borland.Vcl
             return -1;
         }
 
-        public bool Equals(TStrings Strings)
-        {
-            if (Strings == null || Strings.Count != Count) return false;
-            for (int i = 0; i < Count; i++) if (Get(i) != Strings.Get(i)) return false;
-            return true;
-        }
-
-        public string[] ToStringArray()
-        {
-            string[] r = new string[Count];
-            for (int i = 0; i < r.Length; i++) r[i] = Get(i);
-            return r;
-        }
-
-        public object[] ToObjectArray()
-        {
-            object[] r = new object[Count];
-            for (int i = 0; i < r.Length; i++) r[i] = GetObject(i);
-            return r;
-        }
-
         // ---- files and streams ----
         public virtual void LoadFromFile(string FileName)
         {
@@ -430,20 +363,6 @@ namespace Borland.Vcl
         public virtual void SaveToFile(string FileName)
         {
             File.WriteAllText(FileName, GetTextStr(), Encoding.Default);
-        }
-
-        public virtual void LoadFromStream(TStream Stream)
-        {
-            long size = Stream.Size - Stream.Position;
-            byte[] buf = new byte[size];
-            Stream.ReadBuffer(buf, (int)size);
-            SetTextStr(Encoding.Default.GetString(buf));
-        }
-
-        public virtual void SaveToStream(TStream Stream)
-        {
-            byte[] buf = Encoding.Default.GetBytes(GetTextStr());
-            Stream.WriteBuffer(buf, buf.Length);
         }
 
         public IEnumerator GetEnumerator()
@@ -476,7 +395,6 @@ namespace Borland.Vcl
         protected internal virtual void AssignTo(MarshalByRefObject Dest) { TPersistentHelper.AssignTo(this, Dest); }
         protected internal virtual void DefineProperties(TFiler Filer) { }
         protected internal virtual MarshalByRefObject GetOwner() { return null; }
-        public virtual string GetNamePath() { return GetType().Name; }
 
         void __n55dcf512b8b3d981086a5e3e.AssignTo(MarshalByRefObject Dest) { AssignTo(Dest); }
         void __n55dcf512b8b3d981086a5e3e.DefineProperties(TFiler Filer) { DefineProperties(Filer); }
@@ -507,12 +425,10 @@ namespace Borland.Vcl
         private bool FUpdating;
 
         public TStringList() { }
-        public TStringList(bool OwnsObjects) { FOwnsObjects = OwnsObjects; }
 
         public TNotifyEvent OnChange { get { return FOnChange; } set { FOnChange = value; } }
         public TNotifyEvent OnChanging { get { return FOnChanging; } set { FOnChanging = value; } }
         public TDuplicates Duplicates { get { return FDuplicates; } set { FDuplicates = value; } }
-        public bool OwnsObjects { get { return FOwnsObjects; } set { FOwnsObjects = value; } }
 
         public bool Sorted
         {
@@ -523,19 +439,6 @@ namespace Borland.Vcl
                 {
                     if (value) Sort();
                     FSorted = value;
-                }
-            }
-        }
-
-        public bool CaseSensitive
-        {
-            get { return FCaseSensitive; }
-            set
-            {
-                if (FCaseSensitive != value)
-                {
-                    FCaseSensitive = value;
-                    if (FSorted) Sort();
                 }
             }
         }
@@ -596,13 +499,6 @@ namespace Borland.Vcl
             it.O = AObject;
             FList[Index] = it;
             Changed();
-        }
-
-        protected internal override int GetCapacity() { return FList.Capacity; }
-
-        protected internal override void SetCapacity(int NewCapacity)
-        {
-            if (NewCapacity >= FList.Count) FList.Capacity = NewCapacity;
         }
 
         public override int Add(string S) { return AddObject(S, null); }

@@ -1,6 +1,6 @@
 // Stand-in for the VCL Classes unit's routines and globals (Borland.Vcl.Units.Classes): class registration
 // (RegisterClass/GetClass/RegisterComponents), global component lookup hooks, data module add/remove hooks,
-// the application exception hook, ident maps (IdentToInt/IntToIdent), LineStart, fmCreate, FindRootDesigner,
+// the application exception hook, ident maps (IdentToInt/IntToIdent), LineStart, FindRootDesigner,
 // plus the Borland.Vcl delegate and record types these use.
 namespace Borland.Vcl
 {
@@ -36,9 +36,6 @@ namespace Borland.Vcl.Units
 
     public static class Classes
     {
-        /// <summary>File mode of TFileStream that creates (or truncates) the file.</summary>
-        public const int fmCreate = 0xFFFF;
-
         public static __n65969f024862edd3609c1a70 AddDataModule;
         public static __n706c23bb272e22e7e1dcca09 RemoveDataModule;
         public static __n8abe25c78c435c6d4375f4fa ApplicationHandleException;
@@ -66,11 +63,6 @@ namespace Borland.Vcl.Units
                 if (AFindGlobalComponent != null && !FFindGlobalComponentProcs.Contains(AFindGlobalComponent))
                     FFindGlobalComponentProcs.Add(AFindGlobalComponent);
             }
-        }
-
-        public static void UnregisterFindGlobalComponentProc(TFindGlobalComponent AFindGlobalComponent)
-        {
-            lock (FLock) FFindGlobalComponentProcs.Remove(AFindGlobalComponent);
         }
 
         /// <summary>Asks each registered lookup, last registered first, for the component of that name.</summary>
@@ -209,13 +201,6 @@ namespace Borland.Vcl.Units
         {
             int i = BufPos - 1;
             while (i >= 0 && Buffer[i] != 10) i--;
-            return i + 1;
-        }
-
-        public static int LineStart(char[] Buffer, int BufPos)
-        {
-            int i = BufPos - 1;
-            while (i >= 0 && Buffer[i] != '\n') i--;
             return i + 1;
         }
 

@@ -25,9 +25,6 @@ namespace Borland.Vcl
                 else System.Windows.Forms.Clipboard.SetText(value);
             }
         }
-
-        public void Clear() { System.Windows.Forms.Clipboard.Clear(); }
-        public bool HasFormat(ushort Format) { return System.Windows.Forms.Clipboard.ContainsText(); }
     }
 
     /// <summary>The Shell_NotifyIcon record (tray icon data).</summary>
@@ -128,7 +125,7 @@ namespace Borland.Vcl.Units
     /// <summary>The ShellAPI unit: the notification-area (tray) icon.</summary>
     public static class ShellAPI
     {
-        public const uint NIM_ADD = 0, NIM_MODIFY = 1, NIM_DELETE = 2;
+        public const uint NIM_ADD = 0, NIM_DELETE = 2;
         private static readonly Dictionary<long, WF.NotifyIcon> FIcons = new Dictionary<long, WF.NotifyIcon>();
 
         /// <summary>

@@ -18,11 +18,6 @@ namespace Borland.Vcl
 
         public abstract string ReadString(string Section, string Ident, string Default);
         public abstract void WriteString(string Section, string Ident, string Value);
-        public abstract void ReadSection(string Section, TStrings Strings);
-        public abstract void ReadSections(TStrings Strings);
-        public abstract void ReadSectionValues(string Section, TStrings Strings);
-        public abstract void EraseSection(string Section);
-        public abstract void DeleteKey(string Section, string Ident);
         public abstract void UpdateFile();
 
         public virtual int ReadInteger(string Section, string Ident, int Default)
@@ -43,28 +38,6 @@ namespace Borland.Vcl
 
         public virtual void WriteBool(string Section, string Ident, bool Value) { WriteString(Section, Ident, Value ? "1" : "0"); }
 
-        public virtual double ReadFloat(string Section, string Ident, double Default)
-        {
-            double d;
-            return double.TryParse(ReadString(Section, Ident, string.Empty), out d) ? d : Default;
-        }
-
-        public virtual void WriteFloat(string Section, string Ident, double Value) { WriteString(Section, Ident, Value.ToString()); }
-
-        public bool SectionExists(string Section)
-        {
-            TStringList s = new TStringList();
-            ReadSection(Section, s);
-            return s.Count > 0;
-        }
-
-        public virtual bool ValueExists(string Section, string Ident)
-        {
-            TStringList s = new TStringList();
-            ReadSection(Section, s);
-            return s.IndexOf(Ident) >= 0;
-        }
-
         public virtual void Destroy() { }
         public void Free() { ((IDisposable)this).Dispose(); }
         void IDisposable.Dispose() { Destroy(); }
@@ -83,8 +56,6 @@ namespace Borland.Vcl
         private bool FCaseSensitive;
 
         public TMemIniFile(string FileName) : base(FileName) { LoadValues(); }
-
-        public bool CaseSensitive { get { return FCaseSensitive; } set { FCaseSensitive = value; } }
 
         private StringComparison Cmp { get { return FCaseSensitive ? StringComparison.Ordinal : StringComparison.OrdinalIgnoreCase; } }
 
@@ -140,57 +111,6 @@ namespace Borland.Vcl
             if (i < 0) s.Values.Add(kv); else s.Values[i] = kv;
         }
 
-        public override void ReadSection(string Section, TStrings Strings)
-        {
-            Strings.BeginUpdate();
-            try
-            {
-                Strings.Clear();
-                Section s = FindSection(Section, false);
-                if (s != null) foreach (KeyValuePair<string, string> kv in s.Values) Strings.Add(kv.Key);
-            }
-            finally { Strings.EndUpdate(); }
-        }
-
-        public override void ReadSections(TStrings Strings)
-        {
-            Strings.BeginUpdate();
-            try
-            {
-                Strings.Clear();
-                foreach (Section s in FSections) Strings.Add(s.Name);
-            }
-            finally { Strings.EndUpdate(); }
-        }
-
-        public override void ReadSectionValues(string Section, TStrings Strings)
-        {
-            Strings.BeginUpdate();
-            try
-            {
-                Strings.Clear();
-                Section s = FindSection(Section, false);
-                if (s != null) foreach (KeyValuePair<string, string> kv in s.Values) Strings.Add(kv.Key + "=" + kv.Value);
-            }
-            finally { Strings.EndUpdate(); }
-        }
-
-        public override void EraseSection(string Section)
-        {
-            Section s = FindSection(Section, false);
-            if (s != null) FSections.Remove(s);
-        }
-
-        public override void DeleteKey(string Section, string Ident)
-        {
-            Section s = FindSection(Section, false);
-            if (s == null) return;
-            int i = IndexOfKey(s, Ident);
-            if (i >= 0) s.Values.RemoveAt(i);
-        }
-
-        public void Clear() { FSections.Clear(); }
-
         public void GetStrings(TStrings List)
         {
             List.BeginUpdate();
@@ -224,18 +144,6 @@ namespace Borland.Vcl
         public override void WriteString(string Section, string Ident, string Value)
         {
             base.WriteString(Section, Ident, Value);
-            UpdateFile();
-        }
-
-        public override void EraseSection(string Section)
-        {
-            base.EraseSection(Section);
-            UpdateFile();
-        }
-
-        public override void DeleteKey(string Section, string Ident)
-        {
-            base.DeleteKey(Section, Ident);
             UpdateFile();
         }
     }

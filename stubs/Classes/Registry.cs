@@ -31,12 +31,6 @@ namespace Borland.Vcl
             set { if (value != FRootKey) { CloseKey(); FRootKey = value; } }
         }
 
-        public uint Access { get { return FAccess; } set { FAccess = value; } }
-
-        public RegistryKey CurrentKey { get { return FCurrentKey; } }
-
-        public string CurrentPath { get { return FCurrentPath; } }
-
         RegistryKey Root()
         {
             RegistryHive Hive;

@@ -30,8 +30,6 @@ namespace Borland.Delphi
             }
         }
 
-        public RuntimeTypeHandle InstanceTypeHandle { get { return FInstanceTypeHandle; } }
-
         /// <summary>A .NET type taken as a class reference: the class reference of that type (see ForType).</summary>
         public static implicit operator TClass(Type T) { return ForType(T); }
 

@@ -60,8 +60,6 @@ namespace Borland.Delphi
 
         public AnsiString(byte[] AData) { Data = AData; }
 
-        public int Length { get { return Data == null ? 0 : Data.Length; } }
-
         public static implicit operator string(AnsiString S)
         {
             return Borland.Delphi.Units.System.AnsiStringToString(S.Data);

@@ -21,12 +21,6 @@ namespace Borland.Delphi.Units
             return S.IndexOf(SubStr, StringComparison.Ordinal) + 1;
         }
 
-        public static int Pos(char SubStr, string S)
-        {
-            if (string.IsNullOrEmpty(S)) return 0;
-            return S.IndexOf(SubStr) + 1;
-        }
-
         /// <summary>Count characters of S from 1-based Index; out-of-range parts are clipped.</summary>
         public static string Copy(string S, int Index, int Count)
         {
@@ -181,7 +175,6 @@ namespace Borland.Delphi.Units
             return P >= 0 ? Key.Substring(P + 1) : Key;
         }
 
-        public static string LoadStr(Type UnitType, string Key) { return LoadResString(UnitType, Key); }
         public static string __n1ed976cf218efd4876055e6d(Type UnitType, string Key) { return LoadResString(UnitType, Key); }
 
         // ---- class references ---------------------------------------------------------------
@@ -193,7 +186,6 @@ namespace Borland.Delphi.Units
         }
 
         public static TClass __nef0726f7190bd53527b35cfc(object Obj) { return GetMetaFromObject(Obj); }
-        public static TClass TypeOf(object Obj) { return GetMetaFromObject(Obj); }
         public static TClass Binary2Ordinal(object Obj) { return GetMetaFromObject(Obj); }
 
         /// <summary>The class reference of the type with that handle.</summary>
@@ -230,7 +222,6 @@ namespace Borland.Delphi.Units
             throw new Borland.Vcl.EAssertionFailed(string.Format("{0} ({1}, line {2})", Message, FileName, LineNumber));
         }
 
-        public static void Assert(string Message, string FileName, int LineNumber) { _Assert(Message, FileName, LineNumber); }
         public static void __na9e2653a6652c9751c5e0669(string Message, string FileName, int LineNumber) { _Assert(Message, FileName, LineNumber); }
 
         // ---- numbers ------------------------------------------------------------------------
@@ -238,8 +229,6 @@ namespace Borland.Delphi.Units
         /// <summary>Rounds to the nearest integer, halves to even (as Delphi does).</summary>
         public static long Round(double X) { return (long)Math.Round(X, MidpointRounding.ToEven); }
         public static long __nc995c433d07adee8dfab3c3e(double X) { return Round(X); }
-
-        public static long Trunc(double X) { return (long)Math.Truncate(X); }
 
         private static global::System.Random FRandom = new global::System.Random(0);
         private static readonly object FRandomLock = new object();
@@ -249,11 +238,6 @@ namespace Borland.Delphi.Units
         {
             if (Range <= 0) return 0;
             lock (FRandomLock) return FRandom.Next(Range);
-        }
-
-        public static double Random()
-        {
-            lock (FRandomLock) return FRandom.NextDouble();
         }
 
         public static void Randomize()
@@ -318,13 +302,6 @@ namespace Borland.Delphi.Units
             throw new Borland.Vcl.EInOutError(FInOutMsg ?? ("I/O error " + R), R);
         }
 
-        public static int IOResult()
-        {
-            int R = FInOutRes;
-            FInOutRes = 0;
-            return R;
-        }
-
         /// <summary>Current directory of drive D (0 = current drive, 1 = A: ...).</summary>
         public static void GetDir(byte D, ref string S)
         {
@@ -334,8 +311,6 @@ namespace Borland.Delphi.Units
             if (Cur.StartsWith(Drive, StringComparison.OrdinalIgnoreCase)) S = Cur;
             else S = Drive + "\\";
         }
-
-        public static void __ne2d5f235f60b4e710c6a8c22(byte D, ref string S) { GetDir(D, ref S); }
 
         // ---- finalization -------------------------------------------------------------------
 

@@ -1,4 +1,4 @@
-// Stand-in for the types of the VCL SysUtils/SysConst units (namespace Borland.Vcl): the exception
+// Stand-in for the types of the VCL SysUtils unit (namespace Borland.Vcl): the exception
 // classes, TReplaceFlags, TSearchRec, TFormatSettings, TTimeStamp, TSysLocale, the TFileName marker.
 using System;
 using System.Globalization;
@@ -18,7 +18,6 @@ namespace Borland.Vcl
     {
         public EConvertError() { }
         public EConvertError(string Msg) : base(Msg) { }
-        public EConvertError(string Msg, Exception Inner) : base(Msg, Inner) { }
     }
 
     [Serializable]
@@ -49,14 +48,6 @@ namespace Borland.Vcl
         public EInOutError() { }
         public EInOutError(string Msg) : base(Msg) { }
         public EInOutError(string Msg, int AErrorCode) : base(Msg) { ErrorCode = AErrorCode; }
-    }
-
-    [Serializable]
-    public class EOSError : Exception
-    {
-        public uint ErrorCode;
-        public EOSError() { }
-        public EOSError(string Msg) : base(Msg) { }
     }
 
     /// <summary>Options of StringReplace (a Delphi set: one bit each).</summary>
@@ -183,14 +174,5 @@ namespace Borland.Vcl
     public class TFileNameAttribute : Borland.Delphi.TUniqueTypeModifier
     {
         public TFileNameAttribute() { }
-    }
-}
-
-namespace Borland.Vcl.Units
-{
-    /// <summary>Stand-in for the SysConst unit: the message texts of the run-time errors.</summary>
-    public static class SysConst
-    {
-        public const string SRangeError = "Range check error";
     }
 }

@@ -20,17 +20,10 @@ namespace Borland.Vcl.Units
         public const int faVolumeID = 0x08;
         public const int faDirectory = 0x10;
         public const int faArchive = 0x20;
-        public const int faAnyFile = 0x3F;
 
         public const int fmOpenRead = 0x0000;
-        public const int fmOpenWrite = 0x0001;
-        public const int fmOpenReadWrite = 0x0002;
-        public const int fmShareExclusive = 0x0010;
         public const int fmShareDenyWrite = 0x0020;
-        public const int fmShareDenyRead = 0x0030;
-        public const int fmShareDenyNone = 0x0040;
 
-        public const int HoursPerDay = 24;
         public const int MinsPerDay = 24 * 60;
         public const int SecsPerDay = MinsPerDay * 60;
         public const int MSecsPerDay = SecsPerDay * 1000;
@@ -118,7 +111,6 @@ namespace Borland.Vcl.Units
 
         /// <summary>Upper-case hex of Value with at least Digits digits.</summary>
         public static string IntToHex(int Value, int Digits) { return Value.ToString("X" + global::System.Math.Max(0, Digits), CultureInfo.InvariantCulture); }
-        public static string IntToHex(long Value, int Digits) { return Value.ToString("X" + global::System.Math.Max(0, Digits), CultureInfo.InvariantCulture); }
 
         private static bool TryParseInt64(string S, out long Value)
         {
@@ -230,14 +222,6 @@ namespace Borland.Vcl.Units
             return S.Substring(L);
         }
 
-        public static string TrimRight(string S)
-        {
-            if (string.IsNullOrEmpty(S)) return string.Empty;
-            int R = S.Length - 1;
-            while (R >= 0 && S[R] <= ' ') R--;
-            return S.Substring(0, R + 1);
-        }
-
         /// <summary>Upper case of the ASCII letters a..z only.</summary>
         public static string UpperCase(string S)
         {
@@ -254,15 +238,6 @@ namespace Borland.Vcl.Units
             char[] C = S.ToCharArray();
             for (int I = 0; I < C.Length; I++) if (C[I] >= 'A' && C[I] <= 'Z') C[I] = (char)(C[I] + 32);
             return new string(C);
-        }
-
-        public static string AnsiUpperCase(string S) { return (S ?? string.Empty).ToUpper(CultureInfo.CurrentCulture); }
-        public static string AnsiLowerCase(string S) { return (S ?? string.Empty).ToLower(CultureInfo.CurrentCulture); }
-
-        /// <summary>Ordinal comparison: negative, zero or positive.</summary>
-        public static int CompareStr(string S1, string S2)
-        {
-            return string.CompareOrdinal(S1 ?? string.Empty, S2 ?? string.Empty);
         }
 
         /// <summary>Comparison ignoring the case of ASCII letters.</summary>
@@ -502,7 +477,6 @@ namespace Borland.Vcl.Units
 
         public static TDateTime Now() { return new TDateTime(DateTime.Now.ToOADate()); }
         public static TDateTime Date() { return new TDateTime(DateTime.Today.ToOADate()); }
-        public static TDateTime Time() { return new TDateTime(DateTime.Now.TimeOfDay.TotalDays); }
 
         public static bool IsLeapYear(int Year)
         {
@@ -795,19 +769,6 @@ namespace Borland.Vcl.Units
             catch (Exception) { return false; }
         }
 
-        public static bool RemoveDir(string Dir) { return RemoveDir(Dir, false); }
-
-        public static bool CreateDir(string Dir)
-        {
-            try
-            {
-                if (global::System.IO.Directory.Exists(Dir)) return false;
-                global::System.IO.Directory.CreateDirectory(Dir);
-                return true;
-            }
-            catch (Exception) { return false; }
-        }
-
         /// <summary>The name part: what follows the last \ / or :.</summary>
         public static string ExtractFileName(string FileName)
         {
@@ -873,12 +834,6 @@ namespace Borland.Vcl.Units
         {
             if (string.IsNullOrEmpty(S)) return PathDelim;
             return IsDelim(S[S.Length - 1]) ? S : S + PathDelim;
-        }
-
-        public static string ExcludeTrailingPathDelimiter(string S)
-        {
-            if (string.IsNullOrEmpty(S)) return string.Empty;
-            return IsDelim(S[S.Length - 1]) ? S.Substring(0, S.Length - 1) : S;
         }
 
         /// <summary>True if the character at 1-based Index of S is a path delimiter.</summary>

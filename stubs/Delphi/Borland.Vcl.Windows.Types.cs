@@ -36,16 +36,6 @@ namespace Borland.Vcl
         public int Width { get { return Right - Left; } }
         public int Height { get { return Bottom - Top; } }
 
-        public System.Drawing.Rectangle ToRectangle()
-        {
-            return System.Drawing.Rectangle.FromLTRB(Left, Top, Right, Bottom);
-        }
-
-        public static TRect FromRectangle(System.Drawing.Rectangle R)
-        {
-            return new TRect(R.Left, R.Top, R.Right, R.Bottom);
-        }
-
         public override string ToString() { return "(" + Left + "," + Top + "," + Right + "," + Bottom + ")"; }
     }
 
@@ -56,9 +46,6 @@ namespace Borland.Vcl
         public int Y;
 
         public TPoint(int AX, int AY) { X = AX; Y = AY; }
-
-        public System.Drawing.Point ToPoint() { return new System.Drawing.Point(X, Y); }
-        public static TPoint FromPoint(System.Drawing.Point P) { return new TPoint(P.X, P.Y); }
 
         public override string ToString() { return "(" + X + "," + Y + ")"; }
     }
@@ -112,10 +99,6 @@ namespace Borland.Vcl
         [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 128)] public string szCSDVersion;
     }
 
-    /// <summary>Marks an integer or pointer as a Windows handle.</summary>
-    [AttributeUsage(AttributeTargets.All, AllowMultiple = false, Inherited = false)]
-    public class THandleAttribute : Attribute { public THandleAttribute() { } }
-
     /// <summary>Marks a value as a window handle.</summary>
     [AttributeUsage(AttributeTargets.All, AllowMultiple = false, Inherited = false)]
     public class HWNDAttribute : Attribute { public HWNDAttribute() { } }
@@ -151,8 +134,6 @@ namespace Borland.Vcl
 
         public ushort WParamLo { get { return (ushort)(WParam & 0xFFFF); } }
         public ushort WParamHi { get { return (ushort)((WParam >> 16) & 0xFFFF); } }
-        public ushort LParamLo { get { return (ushort)(LParam & 0xFFFF); } }
-        public ushort LParamHi { get { return (ushort)((LParam >> 16) & 0xFFFF); } }
     }
 
     /// <summary>WM_PAINT: DC is the device context to paint on (0 = the control's own).</summary>
@@ -173,9 +154,6 @@ namespace Borland.Vcl
     public class TWMMouse : TMessage
     {
         public int Keys { get { return WParam; } set { WParam = value; } }
-        public short XPos { get { return (short)LParamLo; } set { LParam = (LParam & unchecked((int)0xFFFF0000)) | (ushort)value; } }
-        public short YPos { get { return (short)LParamHi; } set { LParam = (LParam & 0xFFFF) | ((ushort)value << 16); } }
-        public TPoint Pos { get { return new TPoint(XPos, YPos); } }
     }
 }
 
@@ -198,24 +176,14 @@ namespace Borland.Vcl.Units
     /// <summary>Stand-in for the Windows unit: the routines done with managed code.</summary>
     public static class Windows
     {
-        public const uint HKEY_CLASSES_ROOT = 0x80000000;
         public const uint HKEY_CURRENT_USER = 0x80000001;
         public const uint HKEY_LOCAL_MACHINE = 0x80000002;
-        public const uint HKEY_USERS = 0x80000003;
 
         public const uint TIME_ZONE_ID_UNKNOWN = 0;
         public const uint TIME_ZONE_ID_STANDARD = 1;
         public const uint TIME_ZONE_ID_DAYLIGHT = 2;
 
         public static uint GetLastError() { return (uint)Marshal.GetLastWin32Error(); }
-
-        public static uint RGB(byte r, byte g, byte b) { return a420d0c85acbd8ac.RGB(r, g, b); }
-        public static byte GetRValue(uint rgb) { return a420d0c85acbd8ac.GetRValue(rgb); }
-        public static byte GetGValue(uint rgb) { return a420d0c85acbd8ac.GetGValue(rgb); }
-        public static byte GetBValue(uint rgb) { return a420d0c85acbd8ac.GetBValue(rgb); }
-
-        /// <summary>Background mode of text output on a device context (see a420d0c85acbd8ac.SetBkMode).</summary>
-        public static int SetBkMode(uint DC, int BkMode) { return a420d0c85acbd8ac.SetBkMode(DC, BkMode); }
 
         public static uint GetCurrentThreadId()
         {
@@ -295,23 +263,16 @@ namespace Borland.Vcl.Units
             W.SuspendLayout();
             return true;
         }
-
-        public static bool LockWindowUpdate(int hWndLock) { return LockWindowUpdate(new IntPtr(hWndLock)); }
     }
 
     /// <summary>Stand-in for the Math unit.</summary>
     public static class Math
     {
         public static int Max(int A, int B) { return A > B ? A : B; }
-        public static long Max(long A, long B) { return A > B ? A : B; }
-        public static double Max(double A, double B) { return A > B ? A : B; }
         public static int Min(int A, int B) { return A < B ? A : B; }
-        public static long Min(long A, long B) { return A < B ? A : B; }
-        public static double Min(double A, double B) { return A < B ? A : B; }
 
         /// <summary>The greatest integer not above X.</summary>
         public static int Floor(double X) { return (int)global::System.Math.Floor(X); }
-        public static int Ceil(double X) { return (int)global::System.Math.Ceiling(X); }
     }
 
     /// <summary>Stand-in for the Variants unit.</summary>
@@ -319,9 +280,6 @@ namespace Borland.Vcl.Units
     {
         /// <summary>The Null variant (a value that is known to be absent).</summary>
         public static object Null() { return DBNull.Value; }
-        public static object Unassigned() { return null; }
-        public static bool VarIsNull(object V) { return V is DBNull; }
-        public static bool VarIsEmpty(object V) { return V == null; }
     }
 
     /// <summary>Stand-in for the DateUtils unit.</summary>

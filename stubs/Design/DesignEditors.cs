@@ -33,20 +33,6 @@ namespace Borland.Vcl.Design
 
         // ---- set up by the host (object inspector) ----
 
-        /// <summary>Tells the editor that entry Index is the property APropInfo of AInstance.</summary>
-        public void SetPropEntry(int Index, MarshalByRefObject AInstance, PropertyInfo APropInfo)
-        {
-            SetPropEntry(Index, AInstance, (MemberInfo)APropInfo);
-        }
-
-        /// <summary>Tells the editor that entry Index is the property (or field) APropName of AInstance.</summary>
-        public void SetPropEntry(int Index, MarshalByRefObject AInstance, string APropName)
-        {
-            MemberInfo m = AInstance == null ? null : FindMember(AInstance.GetType(), APropName);
-            if (m == null) throw new ArgumentException("No property " + APropName, "APropName");
-            SetPropEntry(Index, AInstance, m);
-        }
-
         internal void SetPropEntry(int Index, MarshalByRefObject AInstance, MemberInfo AMember)
         {
             FInstances[Index] = AInstance;

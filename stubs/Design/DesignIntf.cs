@@ -87,11 +87,6 @@ namespace Borland.Vcl.Design.Units
             lock (FLock) FPropertyEditors.Add(new TPropertyEditorRegistration(PropertyType, ComponentClass, PropertyName, EditorClass));
         }
 
-        public static void RegisterPropertyEditor(Type PropertyType, Borland.Delphi.TClass ComponentClass, string PropertyName, Type EditorClass)
-        {
-            RegisterPropertyEditor(PropertyType, ComponentClass == null ? null : ComponentClass.InstanceType, PropertyName, EditorClass);
-        }
-
         /// <summary>Registers ComponentEditor (a TComponentEditor descendant) for ComponentClass and its descendants.</summary>
         public static void RegisterComponentEditor(Type ComponentClass, Type ComponentEditor)
         {
@@ -100,11 +95,6 @@ namespace Borland.Vcl.Design.Units
             if (!typeof(TComponentEditor).IsAssignableFrom(ComponentEditor))
                 throw new ArgumentException(ComponentEditor.FullName + " is not a component editor class", "ComponentEditor");
             lock (FLock) FComponentEditors.Add(new TComponentEditorRegistration(ComponentClass, ComponentEditor));
-        }
-
-        public static void RegisterComponentEditor(Borland.Delphi.TClass ComponentClass, Type ComponentEditor)
-        {
-            RegisterComponentEditor(ComponentClass == null ? null : ComponentClass.InstanceType, ComponentEditor);
         }
 
         /// <summary>The property editors registered so far, in registration order.</summary>

@@ -1,4 +1,4 @@
-// Stand-in for the IDE host behind the Open Tools API (Borland.Studio.ToolsAPI.BorlandIDE): a service registry
+// Stand-in for the IDE host behind the wizard API (Borland.Studio.ToolsAPI.BorlandIDE): a service registry
 // whose module services record the modules (and their sources) that wizards create, plus plain module, project
 // and project-group objects to open in it, an action service that records reloads and a wizard service that
 // records installed wizards. No editors, no designer: created sources are read back from the modules.
@@ -34,22 +34,6 @@ namespace Borland.Studio.ToolsAPI
             }
         }
 
-        /// <summary>Registers (or replaces) the service for ServiceType.</summary>
-        public static void AddService(Type ServiceType, object Service)
-        {
-            if (ServiceType == null) throw new ArgumentNullException("ServiceType");
-            lock (FLock)
-            {
-                if (Service == null) FServices.Remove(ServiceType);
-                else FServices[ServiceType] = Service;
-            }
-        }
-
-        public static void RemoveService(Type ServiceType)
-        {
-            AddService(ServiceType, null);
-        }
-
         /// <summary>Starts over with empty module, action and wizard services.</summary>
         public static void Reset()
         {
@@ -67,9 +51,6 @@ namespace Borland.Studio.ToolsAPI
 
         /// <summary>The stand-in module services installed by Reset.</summary>
         public static OTAModuleServices ModuleServices { get { lock (FLock) return FModuleServices; } }
-
-        /// <summary>The stand-in action service installed by Reset.</summary>
-        public static OTAActionService ActionService { get { lock (FLock) return FActionService; } }
 
         /// <summary>The stand-in wizard service installed by Reset.</summary>
         public static OTAWizardService WizardService { get { lock (FLock) return FWizardService; } }
@@ -230,17 +211,6 @@ namespace Borland.Studio.ToolsAPI
             lock (FModules) if (!FModules.Contains(AModule)) FModules.Add(AModule);
         }
 
-        public void CloseModule(IOTAModule AModule)
-        {
-            lock (FModules) FModules.Remove(AModule);
-        }
-
-        /// <summary>Every open module, in opening order.</summary>
-        public ReadOnlyCollection<IOTAModule> Modules
-        {
-            get { lock (FModules) return new List<IOTAModule>(FModules).AsReadOnly(); }
-        }
-
         /// <summary>The modules CreateModule made, in creation order.</summary>
         public ReadOnlyCollection<OTAModule> CreatedModules
         {
@@ -255,15 +225,6 @@ namespace Borland.Studio.ToolsAPI
                     }
                 return result.AsReadOnly();
             }
-        }
-
-        /// <summary>The open module whose file name is FileName (case ignored), or nil.</summary>
-        public IOTAModule FindModule(string FileName)
-        {
-            lock (FModules)
-                foreach (IOTAModule m in FModules)
-                    if (OTAProject.SameFile(m.FileName, FileName)) return m;
-            return null;
         }
 
         public IOTAModule CreateModule(IOTACreator Creator)
@@ -318,11 +279,6 @@ namespace Borland.Studio.ToolsAPI
             lock (FReloaded) FReloaded.Add(FileName);
             return true;
         }
-
-        public ReadOnlyCollection<string> ReloadedFiles
-        {
-            get { lock (FReloaded) return new List<string>(FReloaded).AsReadOnly(); }
-        }
     }
 
     /// <summary>The stand-in IDE's wizard service: keeps the installed wizards.</summary>
@@ -338,19 +294,6 @@ namespace Borland.Studio.ToolsAPI
                 FWizards.Add(AWizard);
                 return FWizards.Count - 1;
             }
-        }
-
-        /// <summary>Uninstalls wizard number Index (its slot stays, empty) and tells it so.</summary>
-        public void RemoveWizard(int Index)
-        {
-            IOTAWizard wizard;
-            lock (FWizards)
-            {
-                if (Index < 0 || Index >= FWizards.Count || FWizards[Index] == null) return;
-                wizard = FWizards[Index];
-                FWizards[Index] = null;
-            }
-            wizard.Destroyed();
         }
 
         /// <summary>The installed wizards, in installation order.</summary>

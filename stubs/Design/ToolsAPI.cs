@@ -1,4 +1,4 @@
-// Stand-in for the IDE's Open Tools API (Borland.Studio.ToolsAPI; the IDE is a host program): the interfaces a wizard
+// Stand-in for the IDE's wizard API (Borland.Studio.ToolsAPI; the IDE is a host program): the interfaces a wizard
 // implements (IOTAWizard, IOTARepositoryWizard, IOTAFormWizard, IOTACreator, IOTAModuleCreator, IOTAFile,
 // IOTAGalleryCategory) in the shape the parts implement them, the IDE interfaces they call (modules, projects,
 // project groups, editors, module/action/wizard services), OTAFile and the OTA* constants.
@@ -205,6 +205,5 @@ namespace Borland.Studio.ToolsAPI
     public interface IOTAWizardService
     {
         int AddWizard(IOTAWizard AWizard);
-        void RemoveWizard(int Index);
     }
 }

@@ -23,7 +23,6 @@ namespace Borland.Vcl
         }
 
         public EInvalidOperation(string Msg) : base(Msg) { }
-        public static EInvalidOperation CreateFmt(string Msg, object[] Args) { return new EInvalidOperation(Borland.Vcl.Units.SysUtils.Format(Msg, Args)); }
         /// <summary>CreateFmt through a class reference: the message is formatted with SysUtils.Format.</summary>
         public static Exception CreateFmt(__n2638342b4b50bc1af2eb73ee Self, string Msg, object[] Args)
         {
@@ -43,9 +42,6 @@ namespace Borland.Vcl
     }
 
     public enum TAnchorKind { akLeft, akTop, akRight, akBottom }
-
-    /// <summary>Another name of TAnchorKind used by some callers.</summary>
-    public enum TAnchor { akLeft, akTop, akRight, akBottom }
 
     /// <summary>Set of TAnchorKind: bit (1 shl Ord(kind)).</summary>
     [Flags]
@@ -78,8 +74,6 @@ namespace Borland.Vcl
     }
 
     public enum TBevelCut { bvNone, bvLowered, bvRaised, bvSpace }
-
-    public enum TBorderStyle { bsNone, bsSingle }
 
     public enum TImageType { itImage, itMask }
 
@@ -155,9 +149,7 @@ namespace Borland.Vcl
 
         public TControlStyle ControlStyle = TControlStyle.csCaptureMouse | TControlStyle.csClickEvents | TControlStyle.csSetCaption | TControlStyle.csDoubleClicks;
         public TControlState ControlState;
-        public int Cursor;
         public int HelpContext;
-        public bool ParentBiDiMode = true;
         public TModalResult ModalResult;
         public TNotifyEvent OnClick;
         public TNotifyEvent OnDblClick;
@@ -179,18 +171,9 @@ namespace Borland.Vcl
 
         public string Name { get { return TComponentHelper.get_Name(this); } set { TComponentHelper.set_Name(this, value); } }
         public Component Owner { get { return TComponentHelper.get_Owner(this); } }
-        public int ComponentCount { get { return TComponentHelper.get_ComponentCount(this); } }
-        public Component get_Components(int Index) { return TComponentHelper.get_Components(this, Index); }
-        public TComponentState ComponentState { get { return TComponentHelper.get_ComponentState(this); } }
         public int ComponentIndex { get { return TComponentHelper.get_ComponentIndex(this); } set { TComponentHelper.set_ComponentIndex(this, value); } }
-        public object Tag { get { return TComponentHelper.get_Tag(this); } set { TComponentHelper.set_Tag(this, value); } }
         public Component FindComponent(string AName) { return TComponentHelper.FindComponent(this, AName); }
-        public void InsertComponent(Component AComponent) { TComponentHelper.InsertComponent(this, AComponent); }
-        public void RemoveComponent(Component AComponent) { TComponentHelper.RemoveComponent(this, AComponent); }
         public void FreeNotification(Component AComponent) { TComponentHelper.FreeNotification(this, AComponent); }
-        public void RemoveFreeNotification(Component AComponent) { TComponentHelper.RemoveFreeNotification(this, AComponent); }
-        public void DestroyComponents() { TComponentHelper.DestroyComponents(this); }
-        public TComponentEnumerator GetEnumerator() { return new TComponentEnumerator(this); }
 
         protected internal virtual void SetName([In] string NewName) { TComponentHelper.ChangeName(this, NewName); }
         protected internal virtual void Loaded() { TComponentHelper.Loaded(this); }
@@ -237,8 +220,6 @@ namespace Borland.Vcl
         void __n529e580687b6b2426e710764.AssignTo(MarshalByRefObject Dest) { AssignTo(Dest); }
         void __n529e580687b6b2426e710764.DefineProperties(TFiler Filer) { DefineProperties(Filer); }
         MarshalByRefObject __n529e580687b6b2426e710764.GetOwner() { return GetOwner(); }
-
-        public virtual void Assign(MarshalByRefObject Source) { TPersistentHelper.Assign(this, Source); }
 
         /// <summary>The destructor: frees the native control and the owned components.</summary>
         public virtual void Destroy()
@@ -298,29 +279,10 @@ namespace Borland.Vcl
 
         protected internal virtual void Resize() { if (OnResize != null) OnResize(this); }
 
-        public TRect BoundsRect
-        {
-            get { return Units.Types.Rect(FLeft, FTop, FLeft + FWidth, FTop + FHeight); }
-            set { SetBounds(value.Left, value.Top, value.Right - value.Left, value.Bottom - value.Top); }
-        }
-
         protected internal virtual TRect GetClientRect() { return Units.Types.Rect(0, 0, FWidth, FHeight); }
         public TRect ClientRect { get { return GetClientRect(); } }
         public int ClientWidth { get { TRect r = GetClientRect(); return r.Right - r.Left; } set { Width = value + (FWidth - ClientWidth); } }
         public int ClientHeight { get { TRect r = GetClientRect(); return r.Bottom - r.Top; } set { Height = value + (FHeight - ClientHeight); } }
-
-        public TPoint ClientToScreen(TPoint Point)
-        {
-            TPoint p = Point;
-            for (TControl c = this; c != null; c = c.FParent) { p.X += c.FLeft; p.Y += c.FTop; }
-            return p;
-        }
-
-        public TPoint ScreenToClient(TPoint Point)
-        {
-            TPoint o = ClientToScreen(Units.Types.Point(0, 0));
-            return Units.Types.Point(Point.X - o.X, Point.Y - o.Y);
-        }
 
         public TAlign Align { get { return FAlign; } set { if (FAlign != value) { FAlign = value; RequestAlign(); } } }
         public TAnchors Anchors { get { return FAnchors; } set { FAnchors = value; } }
@@ -343,7 +305,6 @@ namespace Borland.Vcl
             RequestAlign();
         }
         public void Show() { Visible = true; }
-        public void Hide() { Visible = false; }
 
         public bool Enabled { get { return FEnabled; } set { if (FEnabled != value) { FEnabled = value; if (FNative != null) FNative.Enabled = value; EnabledChanged(); } } }
         protected virtual void EnabledChanged() { Invalidate(); }
@@ -363,10 +324,6 @@ namespace Borland.Vcl
         }
 
         protected virtual void TextChanged() { Invalidate(); }
-
-        public string GetTextBuf() { return GetText(); }
-        public int GetTextLen() { return GetText().Length; }
-        public void SetTextBuf(string Buffer) { SetText(Buffer); }
 
         public string Hint { get { return FHint; } set { FHint = value ?? string.Empty; } }
         public bool ShowHint { get { return FShowHint; } set { FShowHint = value; FParentShowHint = false; } }
@@ -440,7 +397,6 @@ namespace Borland.Vcl
         public bool stored_ShowHint() { return !FParentShowHint; }
         public bool stored_Font() { return !FParentFont; }
         public bool stored_OnClick() { return FAction == null || !Equals(OnClick, FAction.OnExecute); }
-        public bool stored_Name() { return true; }
 
         protected virtual void ActionChange(object Sender, bool CheckDefaults)
         {
@@ -454,11 +410,9 @@ namespace Borland.Vcl
 
         public virtual void Invalidate() { if (FNative != null) FNative.Invalidate(); }
         public virtual void Repaint() { Invalidate(); Update(); }
-        public virtual void Refresh() { Repaint(); }
         public virtual void Update() { if (FNative != null) FNative.Update(); }
 
         public void BringToFront() { if (FParent != null) FParent.MoveControl(this, FParent.ControlCount - 1); if (FNative != null) FNative.BringToFront(); }
-        public void SendToBack() { if (FParent != null) FParent.MoveControl(this, 0); if (FNative != null) FNative.SendToBack(); }
 
         public virtual void Click()
         {
@@ -467,12 +421,6 @@ namespace Borland.Vcl
         }
 
         protected virtual void DblClick() { if (OnDblClick != null) OnDblClick(this); }
-
-        public bool HasParent() { return FParent != null; }
-        public Component GetParentComponent() { return FParent; }
-        public void SetParentComponent(Component Value) { SetParent(Value as TWinControl); }
-
-        public bool IsDesigning { get { return (ComponentState & TComponentState.csDesigning) != 0; } }
 
         // ---- native (System.Windows.Forms) side ----
 
@@ -548,10 +496,7 @@ namespace Borland.Vcl
         int FAlignLevel;
         public TBevelCut BevelInner = TBevelCut.bvNone;
         public TBevelCut BevelOuter = TBevelCut.bvRaised;
-        public int BevelWidth = 1;
         public int BorderWidth;
-        public TNotifyEvent OnEnter;
-        public TNotifyEvent OnExit;
         public TKeyEvent OnKeyDown;
         public TKeyEvent OnKeyUp;
         public TKeyPressEvent OnKeyPress;
@@ -567,12 +512,6 @@ namespace Borland.Vcl
         public int ControlCount { get { return FControls.Count; } }
         public TControl get_Controls(int Index) { return FControls[Index]; }
         public TControl[] Controls { get { return FControls.ToArray(); } }
-
-        public bool ContainsControl(TControl Control)
-        {
-            for (TControl c = Control; c != null; c = c.Parent) if (ReferenceEquals(c, this)) return true;
-            return false;
-        }
 
         public void InsertControl(TControl AControl)
         {
@@ -601,37 +540,14 @@ namespace Borland.Vcl
 
         protected internal virtual void ControlChange(bool Inserting, TControl Child) { }
 
-        public TControl FindChildControl(string ControlName)
-        {
-            foreach (TControl c in FControls) if (string.Equals(c.Name, ControlName, StringComparison.OrdinalIgnoreCase)) return c;
-            return null;
-        }
-
-        public void GetTabOrderList(System.Collections.IList List)
-        {
-            List<TWinControl> l = new List<TWinControl>();
-            foreach (TControl c in FControls) { TWinControl w = c as TWinControl; if (w != null) l.Add(w); }
-            l.Sort((a, b) => ((int)a.TabOrder).CompareTo((int)b.TabOrder));
-            foreach (TWinControl w in l) { List.Add(w); w.GetTabOrderList(List); }
-        }
-
         public TTabOrder TabOrder { get { return GetTabOrder(); } set { SetTabOrder(value); } }
         protected virtual TTabOrder GetTabOrder() { return Parent == null ? (TTabOrder)(-1) : FTabOrder; }
         protected virtual void SetTabOrder(TTabOrder Value) { FTabOrder = Value; if (NativeControl != null) NativeControl.TabIndex = Math.Max(0, (int)Value); }
         public bool TabStop { get { return FTabStop; } set { FTabStop = value; } }
 
-        public bool Showing { get { return Visible && (Parent == null || Parent.Showing); } }
-        public bool HandleAllocated() { return NativeControl != null && NativeControl.IsHandleCreated; }
         public IntPtr Handle { get { if (NativeControl == null) BuildNative(); return NativeControl.Handle; } }
-        public void HandleNeeded() { if (NativeControl == null) BuildNative(); }
 
-        public bool Focused() { return NativeControl != null && NativeControl.Focused; }
-        public bool CanFocus() { return Visible && Enabled && (Parent == null || Parent.CanFocus()); }
         public virtual void SetFocus() { if (NativeControl != null) NativeControl.Focus(); }
-
-        public void DisableAlign() { FAlignLevel++; }
-        public void EnableAlign() { if (--FAlignLevel == 0) AlignControls(); }
-        public void Realign() { AlignControls(); }
 
         protected internal virtual void AdjustClientRect(ref TRect Rect) { }
 
@@ -683,13 +599,6 @@ namespace Borland.Vcl
         {
             PaintWindow(Message.DC);
             Message.Result = 0;
-        }
-
-        public void PaintTo(TCanvas Canvas, int X, int Y) { }
-
-        public void ScaleBy(int M, int D)
-        {
-            foreach (TControl c in FControls) c.SetBounds(c.Left * M / D, c.Top * M / D, c.Width * M / D, c.Height * M / D);
         }
 
         protected override WF.Control CreateNativeControl() { return new WF.Panel(); }
@@ -786,7 +695,6 @@ namespace Borland.Vcl
             WF.Control n = FControl == null ? null : FControl.NativeControl;
             if (n != null && n.IsHandleCreated) SetGraphicsSurface(n.CreateGraphics());
         }
-        public void UpdateTextFlags() { }
     }
 
     /// <summary>A list of same-sized images (handing on to System.Windows.Forms.ImageList).</summary>
@@ -831,29 +739,18 @@ namespace Borland.Vcl
             return b;
         }
 
-        public int Add(TBitmap Image, TBitmap Mask) { FImages.Add(Fit(Image)); Change(); return FImages.Count - 1; }
         public int AddMasked(TBitmap Image, TColor MaskColor)
         {
             SD.Bitmap b = Fit(Image);
             if (MaskColor != TColor.clNone && MaskColor != TColor.clDefault) b.MakeTransparent(Units.Graphics.ToSystemColor(MaskColor));
             FImages.Add(b); Change(); return FImages.Count - 1;
         }
-        public void Delete(int Index) { if (Index < 0) Clear(); else { FImages[Index].Dispose(); FImages.RemoveAt(Index); Change(); } }
         public void Clear() { foreach (SD.Bitmap b in FImages) b.Dispose(); FImages.Clear(); Change(); }
-        public void Replace(int Index, TBitmap Image, TBitmap Mask) { FImages[Index].Dispose(); FImages[Index] = Fit(Image); Change(); }
 
         public void GetBitmap(int Index, TBitmap Image)
         {
             Image.SetSize(FWidth, FHeight);
             Image.Canvas.GraphicsSurface.DrawImageUnscaled(FImages[Index], 0, 0);
-        }
-
-        public void Draw(TCanvas Canvas, int X, int Y, int Index, bool Enabled = true)
-        {
-            SD.Graphics g = Canvas == null ? null : Canvas.GraphicsSurface;
-            if (g == null || Index < 0 || Index >= FImages.Count) return;
-            if (Enabled) g.DrawImage(FImages[Index], X, Y, FWidth, FHeight);
-            else WF.ControlPaint.DrawImageDisabled(g, FImages[Index], X, Y, SD.Color.Transparent);
         }
 
         public WF.ImageList ToImageList()
@@ -869,14 +766,6 @@ namespace Borland.Vcl
         protected internal virtual void Notification(Component AComponent, TOperation Operation) { TComponentHelper.Notification(this, AComponent, Operation); }
         protected internal virtual void DefineProperties(TFiler Filer) { }
         protected internal virtual void AssignTo(MarshalByRefObject Dest) { TPersistentHelper.AssignTo(this, Dest); }
-        public virtual void Assign(MarshalByRefObject Source)
-        {
-            TCustomImageList l = Source as TCustomImageList;
-            if (l == null) { TPersistentHelper.Assign(this, Source); return; }
-            Clear(); FWidth = l.FWidth; FHeight = l.FHeight;
-            foreach (SD.Bitmap b in l.FImages) FImages.Add(new SD.Bitmap(b));
-            Change();
-        }
 
         void __nee4b568280f14116b953c323.SetName(string NewName) { SetName(NewName); }
         void __nee4b568280f14116b953c323.GetChildren(TGetChildProc Proc, Component Root) { }
@@ -899,7 +788,6 @@ namespace Borland.Vcl
 
         public virtual void Destroy() { if (Disposed_) return; Disposed_ = true; foreach (SD.Bitmap b in FImages) b.Dispose(); FImages.Clear(); base.Dispose(true); }
         protected override void Dispose(bool ADispose) { if (ADispose && !Disposed_) { Destroy(); return; } base.Dispose(ADispose); }
-        public void Free() { Destroy(); }
     }
 
     public class TImageList : TCustomImageList
@@ -916,34 +804,11 @@ namespace Borland.Vcl.Units
     /// <summary>Routines and constants of the Controls unit.</summary>
     public static class Controls
     {
-        public const int mrNone = 0, mrOk = 1, mrCancel = 2, mrAbort = 3, mrRetry = 4, mrIgnore = 5, mrYes = 6, mrNo = 7, mrAll = 8, mrNoToAll = 9, mrYesToAll = 10;
-        public const int crDefault = 0, crNone = -1, crArrow = -2, crCross = -3, crIBeam = -4, crSizeNESW = -6, crSizeNS = -7,
-            crSizeNWSE = -8, crSizeWE = -9, crUpArrow = -10, crHourGlass = -11, crDrag = -12, crNoDrop = -13, crHSplit = -14,
-            crVSplit = -15, crMultiDrag = -16, crSQLWait = -17, crNo = -18, crAppStart = -19, crHelp = -20, crHandPoint = -21, crSizeAll = -22;
-        /// <summary>A carriage return (the character).</summary>
-        public const string CR = "\r";
+        public const int mrNone = 0, mrOk = 1, mrCancel = 2, mrAbort = 3, mrRetry = 4, mrIgnore = 5, mrYes = 6, mrNo = 7;
 
         [ThreadStatic] static TControl FCaptureControl;
 
         public static TControl GetCaptureControl() { return FCaptureControl; }
         public static void SetCaptureControl(TControl Control) { FCaptureControl = Control; }
-
-        public static TControl FindControl(IntPtr Handle)
-        {
-            WF.Control n = WF.Control.FromHandle(Handle);
-            return n == null ? null : n.Tag as TControl;
-        }
-
-        public static bool IsAccel(int VK, string Str)
-        {
-            if (string.IsNullOrEmpty(Str)) return false;
-            int i = Str.IndexOf('&');
-            while (i >= 0 && i < Str.Length - 1)
-            {
-                if (Str[i + 1] == '&') { i = Str.IndexOf('&', i + 2); continue; }
-                return char.ToUpperInvariant(Str[i + 1]) == char.ToUpperInvariant((char)VK);
-            }
-            return false;
-        }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for the VCL Db unit: data sets, fields, data sources, data links, parameters and bookmarks, handing on to
+// Stand-in for the VCL Db unit: data sets, fields, data sources, data links and bookmarks, handing on to
 // System.Data - a data set's records are the rows of a DataTable the caller fills (TDataSet.Table); moving, editing,
 // inserting, posting, cancelling and deleting work on that table.
 using System;
@@ -28,9 +28,6 @@ namespace Borland.Vcl
         deCheckBrowseMode, dePropertyChange, deFieldListChange, deFocusControl, deParentScroll, deConnectChange, deReconcileError, deDisabledStateChange,
     }
 
-    public enum TFieldKind { fkData, fkCalculated, fkLookup, fkInternalCalc, fkAggregate }
-    public enum TParamType { ptUnknown, ptInput, ptOutput, ptInputOutput, ptResult }
-
     public delegate void TFieldGetTextEvent(TField Sender, ref string Text, bool DisplayText);
     public delegate void TFieldNotifyEvent(TField Sender);
     public delegate void TDataChangeEvent(object Sender, TField Field);
@@ -58,10 +55,7 @@ namespace Borland.Vcl
         public bool Visible = true;
         public bool ReadOnly;
         public bool Required;
-        public int DisplayWidth = 10;
         public TAlignment Alignment = TAlignment.taLeftJustify;
-        public TFieldKind FieldKind = TFieldKind.fkData;
-        public string EditMask = string.Empty;
         public TFieldGetTextEvent OnGetText;
         public TFieldNotifyEvent OnChange;
         public TFieldNotifyEvent OnValidate;
@@ -77,9 +71,7 @@ namespace Borland.Vcl
         public string DisplayLabel { get { return string.IsNullOrEmpty(FDisplayLabel) ? FFieldName : FDisplayLabel; } set { FDisplayLabel = value; } }
         public string DisplayName { get { return DisplayLabel; } }
         public int Index { get { return FDataSet == null ? -1 : FDataSet.Fields.IndexOf(this); } }
-        public int FieldNo { get { return Index + 1; } }
         public virtual bool IsBlob() { return false; }
-        public bool CanModify { get { return !ReadOnly && FDataSet != null && FDataSet.CanModify; } }
 
         /// <summary>The value in the current record (null when there is none or it is NULL).</summary>
         public object Value
@@ -107,10 +99,8 @@ namespace Borland.Vcl
         public int AsInteger { get { object v = Value; return v == null ? 0 : Convert.ToInt32(v, CultureInfo.CurrentCulture); } set { Value = value; } }
         public long AsLargeInt { get { object v = Value; return v == null ? 0 : Convert.ToInt64(v, CultureInfo.CurrentCulture); } set { Value = value; } }
         public double AsFloat { get { object v = Value; return v == null ? 0 : Convert.ToDouble(v, CultureInfo.CurrentCulture); } set { Value = value; } }
-        public decimal AsCurrency { get { object v = Value; return v == null ? 0 : Convert.ToDecimal(v, CultureInfo.CurrentCulture); } set { Value = value; } }
         public bool AsBoolean { get { object v = Value; return v != null && Convert.ToBoolean(v, CultureInfo.CurrentCulture); } set { Value = value; } }
         public DateTime AsDateTime { get { object v = Value; return v == null ? DateTime.MinValue : Convert.ToDateTime(v, CultureInfo.CurrentCulture); } set { Value = value; } }
-        public object AsVariant { get { return Value; } set { Value = value; } }
 
         protected virtual string GetText(bool ADisplayText) { return AsString; }
 
@@ -123,10 +113,6 @@ namespace Borland.Vcl
 
         public string Text { get { return TextOf(false); } set { AsString = value; } }
         public string DisplayText { get { return TextOf(true); } }
-
-        public void FocusControl() { if (FDataSet != null) FDataSet.DataEvent(TDataEvent.deFocusControl, this); }
-        public void Assign(MarshalByRefObject Source) { TField f = Source as TField; if (f != null) Value = f.Value; else TPersistentHelper.Assign(this, Source); }
-        public void Free() { Dispose(); }
     }
 
     /// <summary>The class reference of a field class T ("class of T", a TFieldClass): each field class below names its own, so
@@ -137,7 +123,6 @@ namespace Borland.Vcl
     }
 
     public class TStringField : TField { public class Meta : TFieldClassOf<TStringField> { } public TStringField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftString); Size = 20; } }
-    public class TWideStringField : TStringField { public class Meta : TFieldClassOf<TWideStringField> { } public TWideStringField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftWideString); } }
     public class TNumericField : TField { public class Meta : TFieldClassOf<TNumericField> { } public string DisplayFormat = string.Empty; public TNumericField(Component AOwner) : base(AOwner) { Alignment = TAlignment.taRightJustify; } }
     public class TIntegerField : TNumericField { public class Meta : TFieldClassOf<TIntegerField> { } public TIntegerField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftInteger); } protected override object ConvertIn(object V) { return Convert.ToInt32(V, CultureInfo.CurrentCulture); } }
     public class TSmallintField : TIntegerField { public class Meta : TFieldClassOf<TSmallintField> { } public TSmallintField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftSmallint); } }
@@ -147,7 +132,6 @@ namespace Borland.Vcl
     public class TFloatField : TNumericField
     {
         public class Meta : TFieldClassOf<TFloatField> { }
-        public bool currency;
         public TFloatField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftFloat); }
         protected override object ConvertIn(object V) { return Convert.ToDouble(V, CultureInfo.CurrentCulture); }
         protected override string GetText(bool ADisplayText)
@@ -158,9 +142,7 @@ namespace Borland.Vcl
             return ADisplayText && !string.IsNullOrEmpty(DisplayFormat) ? d.ToString(DisplayFormat.Replace("#,##", "#,##"), CultureInfo.CurrentCulture) : d.ToString(CultureInfo.CurrentCulture);
         }
     }
-    public class TCurrencyField : TFloatField { public class Meta : TFieldClassOf<TCurrencyField> { } public TCurrencyField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftCurrency); } }
     public class TBCDField : TNumericField { public class Meta : TFieldClassOf<TBCDField> { } public TBCDField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftBCD); } protected override object ConvertIn(object V) { return Convert.ToDecimal(V, CultureInfo.CurrentCulture); } }
-    public class TFMTBCDField : TBCDField { public class Meta : TFieldClassOf<TFMTBCDField> { } public TFMTBCDField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftFMTBcd); } }
     public class TBooleanField : TField
     {
         public class Meta : TFieldClassOf<TBooleanField> { }
@@ -193,13 +175,8 @@ namespace Borland.Vcl
             return d.ToString(ADisplayText && !string.IsNullOrEmpty(DisplayFormat) ? DisplayFormat : DefaultFormat, CultureInfo.CurrentCulture);
         }
     }
-    public class TSQLTimeStampField : TDateTimeField { public class Meta : TFieldClassOf<TSQLTimeStampField> { } public TSQLTimeStampField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftTimeStamp); } }
-    public class TDateField : TDateTimeField { public class Meta : TFieldClassOf<TDateField> { } public TDateField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftDate); } protected override string DefaultFormat { get { return "d"; } } }
     public class TTimeField : TDateTimeField { public class Meta : TFieldClassOf<TTimeField> { } public TTimeField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftTime); } protected override string DefaultFormat { get { return "T"; } } }
     public class TGuidField : TStringField { public class Meta : TFieldClassOf<TGuidField> { } public TGuidField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftGuid); Size = 38; } }
-    public class TBinaryField : TField { public class Meta : TFieldClassOf<TBinaryField> { } public TBinaryField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftBytes); } }
-    public class TBytesField : TBinaryField { public class Meta : TFieldClassOf<TBytesField> { } public TBytesField(Component AOwner) : base(AOwner) { } }
-    public class TVarBytesField : TBytesField { public class Meta : TFieldClassOf<TVarBytesField> { } public TVarBytesField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftVarBytes); } }
     public class TVariantField : TField { public class Meta : TFieldClassOf<TVariantField> { } public TVariantField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftVariant); } }
 
     /// <summary>A large binary or text value.</summary>
@@ -232,14 +209,9 @@ namespace Borland.Vcl
             get { object v = Value; if (v == null) return string.Empty; byte[] b = v as byte[]; return b != null ? System.Text.Encoding.Default.GetString(b) : Convert.ToString(v, CultureInfo.CurrentCulture); }
             set { Value = DataType == TFieldType.ftMemo || DataType == TFieldType.ftFmtMemo ? (object)value : System.Text.Encoding.Default.GetBytes(value ?? string.Empty); }
         }
-        public int BlobSize { get { return AsBytes.Length; } }
-        public void LoadFromStream(TStream Stream) { System.IO.MemoryStream ms = new System.IO.MemoryStream(); VisualStreams.ToClr(Stream).CopyTo(ms); AsBytes = ms.ToArray(); }
         public void SaveToStream(TStream Stream) { byte[] b = AsBytes; Stream.Write(b, 0, b.Length); }
-        public void LoadFromFile(string FileName) { AsBytes = System.IO.File.ReadAllBytes(FileName); }
-        public void SaveToFile(string FileName) { System.IO.File.WriteAllBytes(FileName, AsBytes); }
     }
     public class TMemoField : TBlobField { public class Meta : TFieldClassOf<TMemoField> { } public TMemoField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftMemo); } }
-    public class TGraphicField : TBlobField { public class Meta : TFieldClassOf<TGraphicField> { } public TGraphicField(Component AOwner) : base(AOwner) { SetDataType(TFieldType.ftGraphic); } }
 
     /// <summary>The fields of a data set.</summary>
     public class TFields : MarshalByRefObject, IEnumerable
@@ -247,17 +219,13 @@ namespace Borland.Vcl
         readonly List<TField> FList = new List<TField>();
         readonly TDataSet FDataSet;
         public TFields(TDataSet ADataSet) { FDataSet = ADataSet; }
-        public TDataSet DataSet { get { return FDataSet; } }
         public int Count { get { return FList.Count; } }
         public TField get_Fields(int Index) { return FList[Index]; }
-        public TField this[int Index] { get { return FList[Index]; } }
         public void Add(TField Field) { if (!FList.Contains(Field)) { FList.Add(Field); Field.SetDataSetField(FDataSet); } }
         public void Remove(TField Field) { if (FList.Remove(Field)) Field.SetDataSetField(null); }
-        public void Clear() { foreach (TField f in FList) f.SetDataSetField(null); FList.Clear(); }
         public int IndexOf(TField Field) { return FList.IndexOf(Field); }
         public TField FindField(string FieldName) { foreach (TField f in FList) if (string.Equals(f.FieldName, FieldName, StringComparison.OrdinalIgnoreCase)) return f; return null; }
         public TField FieldByName(string FieldName) { TField f = FindField(FieldName); if (f == null) throw new EDatabaseError("Field '" + FieldName + "' not found"); return f; }
-        public TField FieldByNumber(int FieldNo) { return FieldNo >= 1 && FieldNo <= FList.Count ? FList[FieldNo - 1] : null; }
         public void GetFieldNames(TStrings List) { foreach (TField f in FList) List.Add(f.FieldName); }
         public IEnumerator GetEnumerator() { return FList.GetEnumerator(); }
     }
@@ -285,9 +253,6 @@ namespace Borland.Vcl
         public TDataSet(Component AOwner) { TComponentHelper.Create(this, AOwner); FFields = new TFields(this); }
 
         public string Name { get { return TComponentHelper.get_Name(this); } set { TComponentHelper.set_Name(this, value); } }
-        public Component Owner { get { return TComponentHelper.get_Owner(this); } }
-        public void FreeNotification(Component AComponent) { TComponentHelper.FreeNotification(this, AComponent); }
-        public void RemoveFreeNotification(Component AComponent) { TComponentHelper.RemoveFreeNotification(this, AComponent); }
 
         /// <summary>The table holding the records (made empty on first use; the caller adds columns and rows).</summary>
         public DataTable Table
@@ -305,7 +270,6 @@ namespace Borland.Vcl
         public bool Eof { get { return FEof; } }
         public bool Modified { get { return FBuffer != null; } }
         public virtual bool CanModify { get { return true; } }
-        public bool ControlsDisabled() { return FDisableCount > 0; }
         public bool IsEmpty() { return RecordCount == 0; }
         public int RecordCount { get { return FTable == null ? 0 : Rows().Count; } }
         List<DataRow> Rows()
@@ -427,8 +391,6 @@ namespace Borland.Vcl
         }
 
         public bool BookmarkValid(string Bookmark) { int i; return int.TryParse(Bookmark, out i) && FTable != null && i >= 0 && i < FTable.Rows.Count && FTable.Rows[i].RowState != DataRowState.Deleted; }
-        public void GotoBookmark(string Bookmark) { this.Bookmark = Bookmark; }
-        public int CompareBookmarks(string B1, string B2) { int a, b; int.TryParse(B1, out a); int.TryParse(B2, out b); return a.CompareTo(b); }
 
         // TBookmark (IntPtr): the table position of the record plus one; zero is no bookmark.
         static string BookmarkText(IntPtr Bookmark) { return ((long)Bookmark - 1).ToString(CultureInfo.InvariantCulture); }
@@ -436,8 +398,6 @@ namespace Borland.Vcl
         public IntPtr GetBookmark() { int i; return int.TryParse(Bookmark, NumberStyles.Integer, CultureInfo.InvariantCulture, out i) ? new IntPtr(i + 1) : IntPtr.Zero; }
         public bool BookmarkValid(IntPtr Bookmark) { return Bookmark != IntPtr.Zero && BookmarkValid(BookmarkText(Bookmark)); }
         public void GotoBookmark(IntPtr Bookmark) { this.Bookmark = BookmarkText(Bookmark); }
-        public void FreeBookmark(IntPtr Bookmark) { }
-        public int CompareBookmarks(IntPtr B1, IntPtr B2) { return ((long)B1).CompareTo((long)B2); }
 
         DataRow CurrentRow() { List<DataRow> l = Rows(); return FRecNo >= 0 && FRecNo < l.Count ? l[FRecNo] : null; }
 
@@ -489,7 +449,6 @@ namespace Borland.Vcl
         }
 
         public void Insert() { StartInsert(Math.Max(0, FRecNo)); }
-        public void Append() { StartInsert(RecordCount); }
 
         public void Post()
         {
@@ -550,25 +509,6 @@ namespace Borland.Vcl
             if (AfterDelete != null) AfterDelete(this);
         }
 
-        public void ClearFields() { if (FBuffer != null) for (int i = 0; i < FBuffer.Length; i++) FBuffer[i] = DBNull.Value; DataEvent(TDataEvent.deRecordChange, null); }
-
-        /// <summary>Moves to the first record whose KeyFields (';'-separated) equal KeyValues (one value or an array).</summary>
-        public bool Locate(string KeyFields, object KeyValues, int Options = 0)
-        {
-            CheckBrowseMode();
-            string[] names = KeyFields.Split(';');
-            object[] vals = names.Length == 1 ? new object[] { KeyValues } : (object[])KeyValues;
-            List<DataRow> l = Rows();
-            for (int i = 0; i < l.Count; i++)
-            {
-                bool ok = true;
-                for (int k = 0; k < names.Length && ok; k++)
-                    ok = string.Equals(Convert.ToString(l[i][names[k].Trim()], CultureInfo.CurrentCulture), Convert.ToString(vals[k], CultureInfo.CurrentCulture), StringComparison.OrdinalIgnoreCase);
-                if (ok) { MoveBy(i - FRecNo); return true; }
-            }
-            return false;
-        }
-
         public TField FindField(string FieldName) { return FFields.FindField(FieldName); }
         public TField FieldByName(string FieldName) { return FFields.FieldByName(FieldName); }
         public void GetFieldNames(TStrings List)
@@ -577,11 +517,9 @@ namespace Borland.Vcl
             if (FFields.Count > 0) FFields.GetFieldNames(List);
             else foreach (DataColumn c in Table.Columns) List.Add(c.ColumnName);
         }
-        public object FieldValues(string FieldName) { return FieldByName(FieldName).Value; }
 
         /// <summary>Adds to List the data sets whose master is this one.</summary>
         public virtual void GetDetailDataSets(TList List) { foreach (TDataSet d in FDetails) List.Add(d); }
-        public void AddDetail(TDataSet Detail) { if (!FDetails.Contains(Detail)) FDetails.Add(Detail); }
 
         public void DisableControls() { FDisableCount++; }
         public void EnableControls() { if (FDisableCount > 0 && --FDisableCount == 0) DataEvent(TDataEvent.deDataSetChange, null); }
@@ -595,8 +533,6 @@ namespace Borland.Vcl
             if (FDisableCount > 0 && Event != TDataEvent.deUpdateState && Event != TDataEvent.deCheckBrowseMode && Event != TDataEvent.deUpdateRecord) return;
             foreach (TDataSource s in FDataSources.ToArray()) s.DataEvent(Event, Info);
         }
-
-        public void Free() { Close(); Dispose(); }
     }
 
     /// <summary>Connects data-aware controls (through data links) to a data set.</summary>
@@ -613,7 +549,6 @@ namespace Borland.Vcl
         public TDataSource(Component AOwner) { TComponentHelper.Create(this, AOwner); }
 
         public string Name { get { return TComponentHelper.get_Name(this); } set { TComponentHelper.set_Name(this, value); } }
-        public Component Owner { get { return TComponentHelper.get_Owner(this); } }
         public void FreeNotification(Component AComponent) { TComponentHelper.FreeNotification(this, AComponent); }
         public void RemoveFreeNotification(Component AComponent) { TComponentHelper.RemoveFreeNotification(this, AComponent); }
 
@@ -632,7 +567,6 @@ namespace Borland.Vcl
 
         public bool Enabled { get { return FEnabled; } set { FEnabled = value; NotifyLinks(l => l.ActiveChangedInternal()); } }
         public TDataSetState State { get { return FDataSet == null || !FEnabled ? TDataSetState.dsInactive : FDataSet.State; } }
-        public bool IsLinkedTo(TDataSet DataSet) { return FDataSet == DataSet; }
 
         public void Edit() { if (AutoEdit && State == TDataSetState.dsBrowse) FDataSet.Edit(); }
 
@@ -659,17 +593,14 @@ namespace Borland.Vcl
         {
             public static __n856b4730ce9f3567d49ab462 __nb235c1e93c71e7796b98d39c = new __n856b4730ce9f3567d49ab462();
             public __n856b4730ce9f3567d49ab462() { FInstanceTypeHandle = typeof(TDataLink).TypeHandle; }
-            public virtual object Create() { return Activator.CreateInstance(InstanceType); }
         }
 
         TDataSource FDataSource;
         bool FActive;
         bool FEditing;
         bool FReadOnly;
-        int FBufferCount = 1;
         bool FUpdating;
         protected bool Disposed_;
-        public bool VisualControl;
 
         public TDataLink() { }
 
@@ -686,13 +617,7 @@ namespace Borland.Vcl
             }
         }
 
-        public TDataSet DataSet { get { return FDataSource == null ? null : FDataSource.DataSet; } }
-        public bool Active { get { return FActive; } }
-        public bool Editing { get { return FEditing; } }
         public bool ReadOnly { get { return FReadOnly; } set { FReadOnly = value; UpdateEditing(); } }
-        public int BufferCount { get { return FBufferCount; } set { FBufferCount = Math.Max(1, value); } }
-        public int ActiveRecord { get { return 0; } set { } }
-        public int RecordCount { get { TDataSet d = DataSet; return d == null || !d.Active ? 0 : Math.Min(FBufferCount, d.RecordCount); } }
 
         internal void ActiveChangedInternal()
         {
@@ -706,13 +631,6 @@ namespace Borland.Vcl
             TDataSetState s = FDataSource == null ? TDataSetState.dsInactive : FDataSource.State;
             bool e = !FReadOnly && (s == TDataSetState.dsEdit || s == TDataSetState.dsInsert);
             if (e != FEditing) { FEditing = e; EditingChanged(); }
-        }
-
-        public bool Edit()
-        {
-            if (!FReadOnly && FDataSource != null) FDataSource.Edit();
-            UpdateEditing();
-            return FEditing;
         }
 
         public void UpdateRecord()
@@ -749,47 +667,6 @@ namespace Borland.Vcl
 
         public virtual void Destroy() { if (Disposed_) return; Disposed_ = true; DataSource = null; }
         public void Dispose() { Destroy(); }
-        public void Free() { Destroy(); }
-    }
-
-    /// <summary>A named parameter value (of a query or a command).</summary>
-    public class TParam : MarshalByRefObject
-    {
-        public string Name = string.Empty;
-        public TFieldType DataType;
-        public TParamType ParamType = TParamType.ptInput;
-        public object Value;
-        public int Size;
-        public TParam() { }
-        public TParam(TParams AParams, TParamType AParamType) { ParamType = AParamType; if (AParams != null) AParams.AddParam(this); }
-        public bool IsNull { get { return Value == null || Value is DBNull; } }
-        public void Clear() { Value = null; }
-        public string AsString { get { return IsNull ? string.Empty : Convert.ToString(Value, CultureInfo.CurrentCulture); } set { Value = value; DataType = TFieldType.ftString; } }
-        public int AsInteger { get { return IsNull ? 0 : Convert.ToInt32(Value, CultureInfo.CurrentCulture); } set { Value = value; DataType = TFieldType.ftInteger; } }
-        public double AsFloat { get { return IsNull ? 0 : Convert.ToDouble(Value, CultureInfo.CurrentCulture); } set { Value = value; DataType = TFieldType.ftFloat; } }
-        public bool AsBoolean { get { return !IsNull && Convert.ToBoolean(Value, CultureInfo.CurrentCulture); } set { Value = value; DataType = TFieldType.ftBoolean; } }
-        public DateTime AsDateTime { get { return IsNull ? DateTime.MinValue : Convert.ToDateTime(Value, CultureInfo.CurrentCulture); } set { Value = value; DataType = TFieldType.ftDateTime; } }
-        public void AssignField(TField Field) { Name = Field.FieldName; DataType = Field.DataType; Value = Field.Value; }
-    }
-
-    /// <summary>A list of parameters, found by name.</summary>
-    public class TParams : MarshalByRefObject, IEnumerable
-    {
-        readonly List<TParam> FList = new List<TParam>();
-        public TParams() { }
-        public int Count { get { return FList.Count; } }
-        public TParam get_Items(int Index) { return FList[Index]; }
-        public TParam this[int Index] { get { return FList[Index]; } }
-        public void AddParam(TParam Value) { if (!FList.Contains(Value)) FList.Add(Value); }
-        public void RemoveParam(TParam Value) { FList.Remove(Value); }
-        public TParam CreateParam(TFieldType FldType, string ParamName, TParamType ParamType) { TParam p = new TParam { Name = ParamName, DataType = FldType, ParamType = ParamType }; FList.Add(p); return p; }
-        public TParam FindParam(string Value) { foreach (TParam p in FList) if (string.Equals(p.Name, Value, StringComparison.OrdinalIgnoreCase)) return p; return null; }
-        public TParam ParamByName(string Value) { TParam p = FindParam(Value); if (p == null) throw new EDatabaseError("Parameter '" + Value + "' not found"); return p; }
-        public object get_ParamValues(string ParamName) { return ParamByName(ParamName).Value; }
-        public void set_ParamValues(string ParamName, object Value) { ParamByName(ParamName).Value = Value; }
-        public void Clear() { FList.Clear(); }
-        public void Assign(TParams Source) { FList.Clear(); foreach (TParam p in Source.FList) FList.Add(new TParam { Name = p.Name, DataType = p.DataType, ParamType = p.ParamType, Value = p.Value, Size = p.Size }); }
-        public IEnumerator GetEnumerator() { return FList.GetEnumerator(); }
     }
 }
 
@@ -800,17 +677,5 @@ namespace Borland.Vcl.Units
     /// <summary>Routines of the Db unit.</summary>
     public static class Db
     {
-        public static void DatabaseError(string Message, Component Component = null)
-        {
-            string n = Component == null ? null : TComponentHelper.get_Name(Component);
-            throw new EDatabaseError(string.IsNullOrEmpty(n) ? Message : n + ": " + Message);
-        }
-
-        public static void DatabaseErrorFmt(string Message, object[] Args, Component Component = null)
-        {
-            int n = 0;
-            string f = System.Text.RegularExpressions.Regex.Replace(Message.Replace("{", "{{").Replace("}", "}}"), "%[-0-9.]*[sdfgxenmpu]", m => "{" + (n++) + "}");
-            DatabaseError(string.Format(f, Args), Component);
-        }
     }
 }

@@ -17,16 +17,9 @@ namespace Borland.Vcl
     public enum TFormStyle { fsNormal, fsMDIChild, fsMDIForm, fsStayOnTop }
     [Flags]
     public enum TBorderIcons { biSystemMenu = 1, biMinimize = 2, biMaximize = 4, biHelp = 8 }
-    public enum TBorderIcon { biSystemMenu, biMinimize, biMaximize, biHelp }
 
     public delegate void TCloseEvent(object Sender, ref TCloseAction Action);
     public delegate void TCloseQueryEvent(object Sender, ref bool CanClose);
-
-    /// <summary>How a form is made by CreateNew (the kind of creation; the value is not otherwise used).</summary>
-    public enum CreateOptions { coNone }
-
-    /// <summary>The creation-kind marker of TFormIWMain's constructor.</summary>
-    public enum __n42ae3995bb5a27f8201ec102 { ckNone }
 
 
     public enum TScrollBarKind { sbHorizontal, sbVertical }
@@ -44,9 +37,7 @@ namespace Borland.Vcl
 
         public TControlScrollBar(TScrollingWinControl AControl, TScrollBarKind AKind) { FControl = AControl; FKind = AKind; }
 
-        public TScrollBarKind Kind { get { return FKind; } }
         public bool Visible { get { return FVisible; } set { FVisible = value; FControl.UpdateScrollBars(); } }
-        public int Range { get { return FRange; } set { FRange = Math.Max(0, value); Position = FPosition; } }
 
         /// <summary>The extent of the visible area along this bar.</summary>
         public int ControlSize { get { return FKind == TScrollBarKind.sbHorizontal ? FControl.ClientWidth : FControl.ClientHeight; } }
@@ -107,16 +98,6 @@ namespace Borland.Vcl
 
         protected internal virtual void Resizing(TWindowState State) { }
 
-        /// <summary>Scrolls so that the control is inside the visible area.</summary>
-        public void ScrollInView(TControl AControl)
-        {
-            if (AControl == null) return;
-            if (AControl.Left < 0) FHorzScrollBar.Position += AControl.Left;
-            else if (AControl.Left + AControl.Width > ClientWidth) FHorzScrollBar.Position += Math.Min(AControl.Left, AControl.Left + AControl.Width - ClientWidth);
-            if (AControl.Top < 0) FVertScrollBar.Position += AControl.Top;
-            else if (AControl.Top + AControl.Height > ClientHeight) FVertScrollBar.Position += Math.Min(AControl.Top, AControl.Top + AControl.Height - ClientHeight);
-        }
-
         /// <summary>Moves every child by the given offsets (the contents scroll under the window).</summary>
         public void ScrollBy(int DeltaX, int DeltaY)
         {
@@ -168,11 +149,9 @@ namespace Borland.Vcl
         public TPosition Position = TPosition.poDesigned;
         public TFormStyle FormStyle;
         public bool KeyPreview;
-        public bool Scaled = true;
-        public int PixelsPerInch = 96;
         public TMainMenu Menu;
         public TIcon Icon = new TIcon();
-        public TNotifyEvent OnCreate, OnDestroy, OnShow, OnHide, OnActivate, OnDeactivate, OnPaint;
+        public TNotifyEvent OnCreate, OnDestroy, OnShow, OnActivate, OnDeactivate;
         public TCloseEvent OnClose;
         public TCloseQueryEvent OnCloseQuery;
 
@@ -187,8 +166,6 @@ namespace Borland.Vcl
 
         public TCustomForm(Component AOwner, int Dummy, [In] __n0be0df517a220723ab663310 Marker) : this(AOwner, Dummy) { }
         public TCustomForm(Component AOwner, int Dummy, [In] bg Marker) : this(AOwner, Dummy) { }
-        public TCustomForm(Component AOwner, int Dummy, [In] CreateOptions Marker) : this(AOwner, Dummy) { }
-        public TCustomForm(Component AOwner, int Dummy, [In] __n42ae3995bb5a27f8201ec102 Marker) : this(AOwner, Dummy) { }
 
         protected virtual void DoCreate() { if (OnCreate != null) OnCreate(this); }
 
@@ -351,8 +328,6 @@ namespace Borland.Vcl
 
         public void Release() { Destroy(); }
 
-        public void BringToFront2() { if (NativeControl != null) NativeControl.BringToFront(); }
-
         public override void Destroy()
         {
             if (Disposed_) return;
@@ -379,8 +354,6 @@ namespace Borland.Vcl
         public TForm(Component AOwner, int Dummy) : base(AOwner, Dummy) { }
         public TForm(Component AOwner, int Dummy, [In] __n0be0df517a220723ab663310 Marker) : base(AOwner, Dummy, Marker) { }
         public TForm(Component AOwner, int Dummy, [In] bg Marker) : base(AOwner, Dummy, Marker) { }
-        public TForm(Component AOwner, int Dummy, [In] CreateOptions Marker) : base(AOwner, Dummy, Marker) { }
-        public TForm(Component AOwner, int Dummy, [In] __n42ae3995bb5a27f8201ec102 Marker) : base(AOwner, Dummy, Marker) { }
     }
 
     /// <summary>A reusable group of controls placed on a form.</summary>
@@ -405,15 +378,7 @@ namespace Borland.Vcl
         bool FTerminated;
         public TIcon Icon = new TIcon();
         public bool ShowMainForm = true;
-        public string HelpFile = string.Empty;
-        public bool ShowHint = true;
-        public int HintPause = 500;
         public TNotifyEvent OnMinimize;
-        public TNotifyEvent OnRestore;
-        public TNotifyEvent OnActivate;
-        public TNotifyEvent OnDeactivate;
-        public TNotifyEvent OnIdle;
-        public TExceptionEvent OnException;
 
         public TApplication(Component AOwner) { TComponentHelper.Create(this, AOwner); }
 
@@ -443,7 +408,6 @@ namespace Borland.Vcl
         }
 
         public TCustomForm MainForm { get { return FMainForm; } }
-        public bool Terminated { get { return FTerminated; } }
 
         public void Initialize() { }
 
@@ -475,21 +439,12 @@ namespace Borland.Vcl
 
         public void Terminate() { FTerminated = true; WF.Application.Exit(); }
         public void ProcessMessages() { WF.Application.DoEvents(); }
-        public void HandleMessage() { WF.Application.DoEvents(); }
 
         public void Minimize()
         {
             if (FMainForm != null) FMainForm.WindowState = TWindowState.wsMinimized;
             if (OnMinimize != null) OnMinimize(this);
         }
-
-        public void Restore()
-        {
-            if (FMainForm != null) FMainForm.WindowState = TWindowState.wsNormal;
-            if (OnRestore != null) OnRestore(this);
-        }
-
-        public void BringToFront() { if (FMainForm != null && FMainForm.NativeControl != null) FMainForm.NativeControl.BringToFront(); }
 
         public void HookMainWindow(TWindowHook Hook) { if (Hook != null) FHooks.Add(Hook); }
         public void UnhookMainWindow(TWindowHook Hook)
@@ -504,26 +459,7 @@ namespace Borland.Vcl
             foreach (TWindowHook h in FHooks.ToArray()) if (h(ref Message)) return true;
             return false;
         }
-
-        public void HandleException(object Sender)
-        {
-            Exception e = new Exception("Unhandled exception");
-            if (OnException != null) OnException(Sender, e);
-            else ShowException(e);
-        }
-
-        public void ShowException(Exception E)
-        {
-            WF.MessageBox.Show(E.Message, Title, WF.MessageBoxButtons.OK, WF.MessageBoxIcon.Error);
-        }
-
-        public int MessageBox(string Text, string Caption, int Flags = 0)
-        {
-            return (int)WF.MessageBox.Show(Text, Caption ?? Title, (WF.MessageBoxButtons)(Flags & 0xF));
-        }
     }
-
-    public delegate void TExceptionEvent(object Sender, Exception E);
 
 }
 

@@ -59,8 +59,6 @@ namespace Borland.Vcl
 
     public enum TBrushStyle { bsSolid, bsClear, bsHorizontal, bsVertical, bsFDiagonal, bsBDiagonal, bsCross, bsDiagCross }
 
-    public enum TFillStyle { fsSurface, fsBorder }
-
     [Flags]
     public enum TCanvasState { csHandleValid = 1, csFontValid = 2, csPenValid = 4, csBrushValid = 8 }
 
@@ -97,8 +95,6 @@ namespace Borland.Vcl
         public TColor Color { get { return FColor; } set { if (FColor != value) { FColor = value; Changed(); } } }
         public TFontStyles Style { get { return FStyle; } set { if (FStyle != value) { FStyle = value; Changed(); } } }
         public TFontCharset Charset { get { return FCharset; } set { if (FCharset != value) { FCharset = value; Changed(); } } }
-        public TFontPitch Pitch { get { return FPitch; } set { if (FPitch != value) { FPitch = value; Changed(); } } }
-        public int PixelsPerInch { get { return FPixelsPerInch; } set { FPixelsPerInch = value; } }
         /// <summary>Height in pixels; negative means the character height without internal leading.</summary>
         public int Height { get { return FHeight; } set { if (FHeight != value) { FHeight = value; Changed(); } } }
         /// <summary>Size in points, derived from Height and PixelsPerInch.</summary>
@@ -186,7 +182,6 @@ namespace Borland.Vcl
             }
         }
         public TBrushStyle Style { get { return FStyle; } set { if (FStyle != value) { FStyle = value; Changed(); } } }
-        public TBitmap Bitmap { get { return FBitmap; } set { FBitmap = value; Changed(); } }
 
         public override void Assign(MarshalByRefObject Source)
         {
@@ -220,7 +215,6 @@ namespace Borland.Vcl
         {
             public static TCanvasClassType ClassInstance = new TCanvasClassType();
             public TCanvasClassType() { FInstanceTypeHandle = typeof(TCanvas).TypeHandle; }
-            public virtual object Create() { return Activator.CreateInstance(InstanceType); }
         }
 
         readonly TFont FFont = new TFont();
@@ -247,7 +241,6 @@ namespace Borland.Vcl
         public TFont Font { get { return FFont; } set { FFont.Assign(value); } }
         public TPen Pen { get { return FPen; } set { FPen.Assign(value); } }
         public TBrush Brush { get { return FBrush; } set { FBrush.Assign(value); } }
-        public TPoint PenPos { get { return FPenPos; } set { FPenPos = value; } }
 
         /// <summary>The device context drawn on; setting it wraps it in a System.Drawing.Graphics (0 releases it).</summary>
         public uint Handle
@@ -265,8 +258,6 @@ namespace Borland.Vcl
                 }
             }
         }
-
-        public bool HandleAllocated() { return FHandle != 0 || FGraphics != null; }
 
         /// <summary>The System.Drawing surface in use (null when none has been given).</summary>
         public SD.Graphics GraphicsSurface { get { RequiredState(TCanvasState.csHandleValid); return FGraphics; } }
@@ -308,9 +299,7 @@ namespace Borland.Vcl
         }
 
         public void Lock() { System.Threading.Monitor.Enter(this); FLockCount++; }
-        public bool TryLock() { if (System.Threading.Monitor.TryEnter(this)) { FLockCount++; return true; } return false; }
         public void Unlock() { FLockCount--; System.Threading.Monitor.Exit(this); }
-        public int LockCount { get { return FLockCount; } }
 
         protected virtual void Changing() { if (OnChanging != null) OnChanging(this); }
         protected virtual void Changed() { if (OnChange != null) OnChange(this); }
@@ -345,44 +334,6 @@ namespace Borland.Vcl
 
         public void Rectangle(TRect Rect) { Rectangle(Rect.Left, Rect.Top, Rect.Right, Rect.Bottom); }
 
-        public void Ellipse(int X1, int Y1, int X2, int Y2)
-        {
-            SD.Graphics g = G;
-            if (g == null) return;
-            Changing();
-            SD.Brush b = FBrush.ToBrush();
-            if (b != null) { using (b) g.FillEllipse(b, X1, Y1, X2 - X1, Y2 - Y1); }
-            if (FPen.Style != TPenStyle.psClear)
-                using (SD.Pen p = FPen.ToPen()) g.DrawEllipse(p, X1, Y1, X2 - X1 - 1, Y2 - Y1 - 1);
-            Changed();
-        }
-
-        public void Ellipse(TRect Rect) { Ellipse(Rect.Left, Rect.Top, Rect.Right, Rect.Bottom); }
-
-        public void RoundRect(int X1, int Y1, int X2, int Y2, int X3, int Y3)
-        {
-            SD.Graphics g = G;
-            if (g == null) return;
-            using (GraphicsPath path = RoundPath(X1, Y1, X2 - X1 - 1, Y2 - Y1 - 1, Math.Max(1, X3), Math.Max(1, Y3)))
-            {
-                SD.Brush b = FBrush.ToBrush();
-                if (b != null) { using (b) g.FillPath(b, path); }
-                if (FPen.Style != TPenStyle.psClear) using (SD.Pen p = FPen.ToPen()) g.DrawPath(p, path);
-            }
-        }
-
-        static GraphicsPath RoundPath(int x, int y, int w, int h, int rx, int ry)
-        {
-            GraphicsPath gp = new GraphicsPath();
-            rx = Math.Min(rx, Math.Max(1, w)); ry = Math.Min(ry, Math.Max(1, h));
-            gp.AddArc(x, y, rx, ry, 180, 90);
-            gp.AddArc(x + w - rx, y, rx, ry, 270, 90);
-            gp.AddArc(x + w - rx, y + h - ry, rx, ry, 0, 90);
-            gp.AddArc(x, y + h - ry, rx, ry, 90, 90);
-            gp.CloseFigure();
-            return gp;
-        }
-
         public void FillRect(TRect Rect)
         {
             SD.Graphics g = G;
@@ -392,14 +343,6 @@ namespace Borland.Vcl
             Changing();
             using (b) g.FillRectangle(b, Rect.Left, Rect.Top, Rect.Right - Rect.Left, Rect.Bottom - Rect.Top);
             Changed();
-        }
-
-        public void FrameRect(TRect Rect)
-        {
-            SD.Graphics g = G;
-            if (g == null) return;
-            using (SD.Pen p = new SD.Pen(Units.Graphics.ToSystemColor(FBrush.Color)))
-                g.DrawRectangle(p, Rect.Left, Rect.Top, Rect.Right - Rect.Left - 1, Rect.Bottom - Rect.Top - 1);
         }
 
         public void DrawFocusRect(TRect Rect)
@@ -515,24 +458,6 @@ namespace Borland.Vcl
             Changed();
         }
 
-        public void StretchDraw(TRect Rect, TGraphic Graphic)
-        {
-            if (Graphic == null || Graphic.Empty) return;
-            Changing();
-            Graphic.DrawOn(this, Rect);
-            Changed();
-        }
-
-        public void CopyRect(TRect Dest, TCanvas Canvas, TRect Source)
-        {
-            SD.Graphics g = G;
-            TBitmap owner = Canvas == null ? null : Canvas.FBitmapOwner;
-            if (g == null || owner == null || owner.Image == null) return;
-            g.DrawImage(owner.Image,
-                new SD.Rectangle(Dest.Left, Dest.Top, Dest.Right - Dest.Left, Dest.Bottom - Dest.Top),
-                new SD.Rectangle(Source.Left, Source.Top, Source.Right - Source.Left, Source.Bottom - Source.Top), GraphicsUnit.Pixel);
-        }
-
         internal TBitmap FBitmapOwner;
 
         public TColor get_Pixels(int X, int Y)
@@ -547,8 +472,6 @@ namespace Borland.Vcl
             if (FBitmapOwner != null && FBitmapOwner.Image != null && X >= 0 && Y >= 0 && X < FBitmapOwner.Image.Width && Y < FBitmapOwner.Image.Height)
                 FBitmapOwner.Image.SetPixel(X, Y, Units.Graphics.ToSystemColor(Value));
         }
-
-        public void Refresh() { }
 
         public override void Destroy()
         {
@@ -579,7 +502,6 @@ namespace Borland.Vcl
         public abstract int Width { get; set; }
         public abstract int Height { get; set; }
         public virtual bool Transparent { get { return FTransparent; } set { if (FTransparent != value) { FTransparent = value; Changed(this); } } }
-        public bool Modified { get { return FModified; } set { FModified = value; } }
 
         public virtual void LoadFromStream(TStream Stream) { LoadFromClr(VisualStreams.ToClr(Stream)); }
         public virtual void SaveToStream(TStream Stream) { SaveToClr(VisualStreams.ToClr(Stream)); }
@@ -656,7 +578,6 @@ namespace Borland.Vcl
         TCanvas FCanvas;
         TColor FTransparentColor = TColor.clDefault;
         TTransparentMode FTransparentMode = TTransparentMode.tmAuto;
-        bool FMonochrome;
 
         public TBitmap() { }
 
@@ -709,7 +630,6 @@ namespace Borland.Vcl
         public override int Width { get { return FImage == null ? 0 : FImage.Width; } set { SetSize(value, Height == 0 ? 1 : Height); } }
         public override int Height { get { return FImage == null ? 0 : FImage.Height; } set { SetSize(Width == 0 ? 1 : Width, value); } }
         public override bool Empty { get { return FImage == null; } }
-        public bool Monochrome { get { return FMonochrome; } set { FMonochrome = value; } }
 
         public TColor TransparentColor
         {
@@ -721,8 +641,6 @@ namespace Borland.Vcl
             }
             set { FTransparentColor = value; FTransparentMode = TTransparentMode.tmFixed; Changed(this); }
         }
-
-        public TTransparentMode TransparentMode { get { return FTransparentMode; } set { FTransparentMode = value; } }
 
         /// <summary>The bitmap's GDI handle (0 while empty).</summary>
         public IntPtr Handle
@@ -789,8 +707,6 @@ namespace Borland.Vcl
             }
         }
 
-        /// <summary>Loads a bitmap resource embedded in the given assembly handle's module (or any loaded assembly) under that name.</summary>
-        public void LoadFromResourceName(uint Instance, string ResName) { LoadFromResourceName(ResName); }
         public void LoadFromResourceName(IntPtr Instance, string ResName) { LoadFromResourceName(ResName); }
 
         public void LoadFromResourceName(string ResName)
@@ -816,9 +732,6 @@ namespace Borland.Vcl
             }
             throw new EResNotFound("Resource " + ResName + " not found");
         }
-
-        public void FreeImage() { }
-        public void Dormant() { }
 
         public override void Destroy()
         {
@@ -926,16 +839,6 @@ namespace Borland.Vcl
             set { Graphic = value; }
         }
 
-        public TIcon Icon
-        {
-            get
-            {
-                if (!(FGraphic is TIcon)) SetGraphic(new TIcon());
-                return (TIcon)FGraphic;
-            }
-            set { Graphic = value; }
-        }
-
         public int Width { get { return FGraphic == null ? 0 : FGraphic.Width; } }
         public int Height { get { return FGraphic == null ? 0 : FGraphic.Height; } }
 
@@ -949,8 +852,6 @@ namespace Borland.Vcl
             g.LoadFromFile(Filename);
             SetGraphic(g);
         }
-
-        public void SaveToFile(string Filename) { if (FGraphic != null) FGraphic.SaveToFile(Filename); }
 
         public override void Assign(MarshalByRefObject Source)
         {
@@ -1011,8 +912,6 @@ namespace Borland.Vcl.Units
             }
         }
 
-        public static int SetBkMode(IntPtr DC, int BkMode) { return SetBkMode((uint)(long)DC, BkMode); }
-
         /// <summary>A COLORREF of the three channels (red in the low byte).</summary>
         public static uint RGB(byte r, byte g, byte b) { return (uint)(r | (g << 8) | (b << 16)); }
         public static byte GetRValue(uint rgb) { return (byte)(rgb & 0xFF); }
@@ -1034,22 +933,10 @@ namespace Borland.Vcl.Units
     /// <summary>Routines and constants of the Graphics unit.</summary>
     public static class Graphics
     {
-        public const TColor clBlack = TColor.clBlack, clMaroon = TColor.clMaroon, clGreen = TColor.clGreen, clOlive = TColor.clOlive,
-            clNavy = TColor.clNavy, clPurple = TColor.clPurple, clTeal = TColor.clTeal, clGray = TColor.clGray,
-            clSilver = TColor.clSilver, clRed = TColor.clRed, clLime = TColor.clLime, clYellow = TColor.clYellow,
-            clBlue = TColor.clBlue, clFuchsia = TColor.clFuchsia, clAqua = TColor.clAqua, clLtGray = TColor.clLtGray,
-            clDkGray = TColor.clDkGray, clWhite = TColor.clWhite, clMoneyGreen = TColor.clMoneyGreen, clSkyBlue = TColor.clSkyBlue,
-            clCream = TColor.clCream, clMedGray = TColor.clMedGray, clNone = TColor.clNone, clDefault = TColor.clDefault,
-            clScrollBar = TColor.clScrollBar, clBackground = TColor.clBackground, clActiveCaption = TColor.clActiveCaption,
-            clInactiveCaption = TColor.clInactiveCaption, clMenu = TColor.clMenu, clWindow = TColor.clWindow,
-            clWindowFrame = TColor.clWindowFrame, clMenuText = TColor.clMenuText, clWindowText = TColor.clWindowText,
-            clCaptionText = TColor.clCaptionText, clActiveBorder = TColor.clActiveBorder, clInactiveBorder = TColor.clInactiveBorder,
-            clAppWorkSpace = TColor.clAppWorkSpace, clHighlight = TColor.clHighlight, clHighlightText = TColor.clHighlightText,
-            clBtnFace = TColor.clBtnFace, clBtnShadow = TColor.clBtnShadow, clGrayText = TColor.clGrayText,
-            clBtnText = TColor.clBtnText, clInactiveCaptionText = TColor.clInactiveCaptionText, clBtnHighlight = TColor.clBtnHighlight,
-            cl3DDkShadow = TColor.cl3DDkShadow, cl3DLight = TColor.cl3DLight, clInfoText = TColor.clInfoText, clInfoBk = TColor.clInfoBk,
-            clHotLight = TColor.clHotLight, clGradientActiveCaption = TColor.clGradientActiveCaption,
-            clGradientInactiveCaption = TColor.clGradientInactiveCaption, clMenuHighlight = TColor.clMenuHighlight, clMenuBar = TColor.clMenuBar;
+        public const TColor clBlack = TColor.clBlack, clGray = TColor.clGray,
+            clSilver = TColor.clSilver, clRed = TColor.clRed,
+            clBlue = TColor.clBlue, clFuchsia = TColor.clFuchsia, clLtGray = TColor.clLtGray,
+            clDkGray = TColor.clDkGray, clNone = TColor.clNone;
 
         static readonly string[] ColorNames;
         static readonly TColor[] ColorValues;

@@ -1,4 +1,4 @@
-// Stand-in for the VCL StdCtrls, ExtCtrls, ComCtrls, Menus, ActnList, Dialogs, Buttons and Grids units: the standard
+// Stand-in for the VCL StdCtrls, ExtCtrls, ComCtrls, Menus, ActnList, Dialogs and Grids units: the standard
 // controls, menus, actions and dialogs, each handing on to its System.Windows.Forms counterpart when shown.
 using System;
 using System.Collections.Generic;
@@ -15,18 +15,13 @@ namespace Borland.Vcl
     public enum TListBoxStyle { lbStandard, lbOwnerDrawFixed, lbOwnerDrawVariable, lbVirtual, lbVirtualOwnerDraw }
     public enum TCheckBoxState { cbUnchecked, cbChecked, cbGrayed }
     public enum TEditCharCase { ecNormal, ecUpperCase, ecLowerCase }
-    public enum TPanelBevel { bvNone, bvLowered, bvRaised, bvSpace }
     public enum TToolButtonStyle { tbsButton, tbsCheck, tbsDropDown, tbsSeparator, tbsDivider }
     public enum TStatusPanelStyle { psText, psOwnerDraw }
-    public enum TTabPosition { tpTop, tpBottom, tpLeft, tpRight }
     public enum TTrackBarOrientation { trHorizontal, trVertical }
     public enum TMsgDlgType { mtWarning, mtError, mtInformation, mtConfirmation, mtCustom }
-    public enum TMsgDlgBtn { mbYes, mbNo, mbOK, mbCancel, mbAbort, mbRetry, mbIgnore, mbAll, mbNoToAll, mbYesToAll, mbHelp }
     /// <summary>Set of TMsgDlgBtn: bit (1 shl Ord(button)).</summary>
     [Flags]
     public enum TMsgDlgButtons { mbYes = 1, mbNo = 2, mbOK = 4, mbCancel = 8, mbAbort = 16, mbRetry = 32, mbIgnore = 64, mbAll = 128, mbNoToAll = 256, mbYesToAll = 512, mbHelp = 1024 }
-    /// <summary>Another name of TMsgDlgBtn.</summary>
-    public enum TMsgDlgButton { mbYes, mbNo, mbOK, mbCancel, mbAbort, mbRetry, mbIgnore, mbAll, mbNoToAll, mbYesToAll, mbHelp }
     [Flags]
     public enum TOpenOptions
     {
@@ -47,7 +42,6 @@ namespace Borland.Vcl
     public delegate void TTVChangedEvent(object Sender, TTreeNode Node);
     public delegate void TTVExpandedEvent(object Sender, TTreeNode Node);
     public delegate void TTVEditedEvent(object Sender, TTreeNode Node, ref string S);
-    public delegate void TTabChangingEvent(object Sender, ref bool AllowChange);
 
     // ---------------------------------------------------------------- StdCtrls
 
@@ -77,9 +71,6 @@ namespace Borland.Vcl
         public bool ReadOnly;
         public char PasswordChar;
         public TEditCharCase CharCase;
-        public bool AutoSelect = true;
-        public bool HideSelection = true;
-        public TBorderStyle BorderStyle = TBorderStyle.bsSingle;
         public TNotifyEvent OnChange;
         public TCustomEdit(Component AOwner) : base(AOwner) { TabStop = true; Width = 121; Height = 21; Color = TColor.clWindow; }
         protected override void TextChanged() { base.TextChanged(); if (OnChange != null) OnChange(this); }
@@ -100,11 +91,9 @@ namespace Borland.Vcl
         }
         protected override void ReadBackNative(WF.Control N) { base.ReadBackNative(N); SetText(N.Text); }
         public void Clear() { Text = string.Empty; }
-        public void SelectAll() { WF.TextBox t = NativeControl as WF.TextBox; if (t != null) t.SelectAll(); }
         public int SelStart { get { WF.TextBox t = NativeControl as WF.TextBox; return t == null ? 0 : t.SelectionStart; } set { WF.TextBox t = NativeControl as WF.TextBox; if (t != null) t.SelectionStart = value; } }
         public int SelLength { get { WF.TextBox t = NativeControl as WF.TextBox; return t == null ? 0 : t.SelectionLength; } set { WF.TextBox t = NativeControl as WF.TextBox; if (t != null) t.SelectionLength = value; } }
         public string SelText { get { WF.TextBox t = NativeControl as WF.TextBox; return t == null ? string.Empty : t.SelectedText; } set { WF.TextBox t = NativeControl as WF.TextBox; if (t != null) t.SelectedText = value; else Text += value; } }
-        public bool Modified;
     }
 
     public class TEdit : TCustomEdit { public TEdit(Component AOwner) : base(AOwner) { } }
@@ -146,7 +135,6 @@ namespace Borland.Vcl
     {
         readonly TStringList FItems = new TStringList();
         int FItemIndex = -1;
-        public bool Sorted;
         public int ItemHeight = 13;
         public TNotifyEvent OnChange;
         public TDrawItemEvent OnDrawItem;
@@ -157,10 +145,7 @@ namespace Borland.Vcl
             get { return FItemIndex < FItems.Count ? FItemIndex : -1; }
             set { FItemIndex = value < -1 || value >= FItems.Count ? -1 : value; SyncIndex(); }
         }
-        public virtual int Count { get { return FItems.Count; } }
         protected virtual void SyncIndex() { }
-        public void Clear() { FItems.Clear(); FItemIndex = -1; }
-        public void AddItem(string Item, object AObject) { FItems.AddObject(Item, AObject); }
         protected void SetIndexField(int Value) { FItemIndex = Value; }
         protected void FillNative(System.Collections.IList L) { L.Clear(); for (int i = 0; i < FItems.Count; i++) L.Add(FItems.get_Strings(i)); }
     }
@@ -168,7 +153,6 @@ namespace Borland.Vcl
     public class TCustomListBox : TCustomListControl
     {
         public TListBoxStyle Style;
-        public bool MultiSelect;
         public int Columns;
         TControlCanvas FCanvas;
         public TCustomListBox(Component AOwner) : base(AOwner) { Width = 121; Height = 97; }
@@ -207,9 +191,6 @@ namespace Borland.Vcl
         }
         protected override void SyncIndex() { WF.ListBox l = NativeControl as WF.ListBox; if (l != null && l.Items.Count == Items.Count) l.SelectedIndex = ItemIndex; }
         protected override void ReadBackNative(WF.Control N) { base.ReadBackNative(N); SetIndexField(((WF.ListBox)N).SelectedIndex); }
-        public bool get_Selected(int Index) { return Index == ItemIndex; }
-        public void set_Selected(int Index, bool Value) { if (Value) ItemIndex = Index; else if (Index == ItemIndex) ItemIndex = -1; }
-        public int TopIndex;
     }
 
     public class TListBox : TCustomListBox { public TListBox(Component AOwner) : base(AOwner) { } }
@@ -220,7 +201,6 @@ namespace Borland.Vcl
         public int DropDownCount = 8;
         public int MaxLength;
         public TNotifyEvent OnSelect;
-        public TNotifyEvent OnDropDown;
         public TCustomComboBox(Component AOwner) : base(AOwner) { Width = 145; Height = 21; }
         public override string GetText() { return Style == TComboBoxStyle.csDropDownList && ItemIndex >= 0 ? Items.get_Strings(ItemIndex) : base.GetText(); }
         protected override void SyncIndex()
@@ -246,8 +226,6 @@ namespace Borland.Vcl
             if (Style != TComboBoxStyle.csDropDownList && ItemIndex < 0) c.Text = base.GetText();
         }
         protected override void ReadBackNative(WF.Control N) { base.ReadBackNative(N); WF.ComboBox c = (WF.ComboBox)N; SetIndexField(c.SelectedIndex); base.SetText(c.Text); }
-        public bool DroppedDown;
-        public void SelectAll() { }
     }
 
     public class TComboBox : TCustomComboBox { public TComboBox(Component AOwner) : base(AOwner) { } }
@@ -291,26 +269,6 @@ namespace Borland.Vcl
 
     public class TCheckBox : TCustomCheckBox { public TCheckBox(Component AOwner) : base(AOwner) { } }
 
-    public class TRadioButton : TButtonControl
-    {
-        bool FChecked;
-        public TRadioButton(Component AOwner) : base(AOwner) { Width = 113; Height = 17; }
-        public bool Checked
-        {
-            get { return FChecked; }
-            set
-            {
-                if (FChecked == value) return;
-                FChecked = value;
-                if (value && Parent != null)
-                    foreach (TControl c in Parent.Controls) { TRadioButton r = c as TRadioButton; if (r != null && r != this) r.FChecked = false; }
-                if (value) Click();
-            }
-        }
-        protected override WF.Control CreateNativeControl() { WF.RadioButton r = new WF.RadioButton(); r.CheckedChanged += (s, e) => { if (r.Checked) Checked = true; else FChecked = false; }; return r; }
-        protected override void UpdateNative(WF.Control N) { base.UpdateNative(N); ((WF.RadioButton)N).Checked = FChecked; }
-    }
-
     public class TCustomGroupBox : TCustomControl
     {
         public TCustomGroupBox(Component AOwner) : base(AOwner) { Width = 185; Height = 105; ControlStyle |= TControlStyle.csAcceptsControls; }
@@ -347,22 +305,10 @@ namespace Borland.Vcl
 
     public class TRadioGroup : TCustomRadioGroup { public TRadioGroup(Component AOwner) : base(AOwner) { } }
 
-    public class TScrollBar : TWinControl
-    {
-        public int Min, Max = 100, Position, SmallChange = 1, LargeChange = 1;
-        public TNotifyEvent OnChange;
-        public TScrollBar(Component AOwner) : base(AOwner) { }
-        protected override WF.Control CreateNativeControl() { return new WF.HScrollBar { Minimum = Min, Maximum = Max, Value = Math.Max(Min, Math.Min(Max, Position)) }; }
-    }
-
     // ---------------------------------------------------------------- ExtCtrls
 
     public class TCustomPanel : TCustomControl
     {
-        public TPanelBevel BevelInner2;
-        public bool FullRepaint = true;
-        public bool ParentBackground = true;
-        public TBorderStyle BorderStyle;
         public TCustomPanel(Component AOwner) : base(AOwner) { Width = 185; Height = 41; ControlStyle |= TControlStyle.csAcceptsControls; }
         protected override WF.Control CreateNativeControl() { return new WF.Panel { BorderStyle = BevelOuter == TBevelCut.bvNone ? WF.BorderStyle.None : WF.BorderStyle.FixedSingle }; }
     }
@@ -403,30 +349,12 @@ namespace Borland.Vcl
         }
     }
 
-    public class TBevel : TGraphicControl { public TBevel(Component AOwner) : base(AOwner) { } }
-
-    public class TSplitter : TGraphicControl { public int MinSize = 30; public TSplitter(Component AOwner) : base(AOwner) { Align = TAlign.alLeft; Width = 3; } }
-
-    public class TTimer : Component
-    {
-        readonly WF.Timer FTimer = new WF.Timer();
-        bool FEnabled = true;
-        int FInterval = 1000;
-        public TNotifyEvent OnTimer;
-        public TTimer(Component AOwner) { TComponentHelper.Create(this, AOwner); FTimer.Tick += (s, e) => { if (OnTimer != null) OnTimer(this); }; Update(); }
-        public bool Enabled { get { return FEnabled; } set { FEnabled = value; Update(); } }
-        public int Interval { get { return FInterval; } set { FInterval = value; Update(); } }
-        void Update() { FTimer.Interval = Math.Max(1, FInterval); FTimer.Enabled = FEnabled && FInterval > 0 && OnTimer != null; }
-        protected override void Dispose(bool disposing) { if (disposing) FTimer.Dispose(); base.Dispose(disposing); }
-    }
-
     // ---------------------------------------------------------------- ComCtrls
 
     public class TTabSheet : TWinControl
     {
         TPageControl FPageControl;
         public int ImageIndex = -1;
-        public bool TabVisible = true;
         public TTabSheet(Component AOwner) : base(AOwner) { Visible = false; ControlStyle |= TControlStyle.csAcceptsControls; }
         public TPageControl PageControl
         {
@@ -451,16 +379,11 @@ namespace Borland.Vcl
         TTabSheet FActivePage;
         public bool MultiLine;
         public bool HotTrack;
-        public TTabPosition TabPosition;
-        public TCustomImageList Images;
         public TNotifyEvent OnChange;
-        public TTabChangingEvent OnChanging;
         public TPageControl(Component AOwner) : base(AOwner) { TabStop = true; Width = 289; Height = 193; }
         internal void InsertPage(TTabSheet Page) { if (!FPages.Contains(Page)) FPages.Add(Page); if (FActivePage == null) ActivePage = Page; }
         internal void RemovePage(TTabSheet Page) { FPages.Remove(Page); if (FActivePage == Page) FActivePage = FPages.Count > 0 ? FPages[0] : null; }
         internal int IndexOfPage(TTabSheet Page) { return FPages.IndexOf(Page); }
-        public int PageCount { get { return FPages.Count; } }
-        public TTabSheet get_Pages(int Index) { return FPages[Index]; }
         public TTabSheet ActivePage
         {
             get { return FActivePage; }
@@ -476,14 +399,6 @@ namespace Borland.Vcl
         }
         public int ActivePageIndex { get { return FActivePage == null ? -1 : FPages.IndexOf(FActivePage); } set { ActivePage = value >= 0 && value < FPages.Count ? FPages[value] : null; } }
         public int TabIndex { get { return ActivePageIndex; } set { ActivePageIndex = value; } }
-        public TTabSheet FindNextPage(TTabSheet CurPage, bool GoForward, bool CheckTabVisible)
-        {
-            if (FPages.Count == 0) return null;
-            int i = CurPage == null ? (GoForward ? -1 : FPages.Count) : FPages.IndexOf(CurPage);
-            i = ((GoForward ? i + 1 : i - 1) % FPages.Count + FPages.Count) % FPages.Count;
-            return FPages[i];
-        }
-        public void SelectNextPage(bool GoForward, bool CheckTabVisible = true) { ActivePage = FindNextPage(FActivePage, GoForward, CheckTabVisible); }
         protected override WF.Control CreateNativeControl()
         {
             WF.TabControl t = new WF.TabControl();
@@ -504,7 +419,6 @@ namespace Borland.Vcl
     {
         public string Text = string.Empty;
         public int Width = 50;
-        public TAlignment Alignment;
         public TStatusPanelStyle Style;
     }
 
@@ -513,10 +427,8 @@ namespace Borland.Vcl
         readonly List<TStatusPanel> FPanels = new List<TStatusPanel>();
         string FSimpleText = string.Empty;
         public bool SimplePanel;
-        public bool SizeGrip = true;
         public TStatusBar(Component AOwner) : base(AOwner) { Align = TAlign.alBottom; Height = 19; }
         public string SimpleText { get { return FSimpleText; } set { FSimpleText = value ?? string.Empty; WF.StatusStrip s = NativeControl as WF.StatusStrip; if (s != null && s.Items.Count > 0 && SimplePanel) s.Items[0].Text = FSimpleText; } }
-        public List<TStatusPanel> Panels { get { return FPanels; } }
         protected override WF.Control CreateNativeControl() { return new WF.StatusStrip(); }
         protected override void UpdateNative(WF.Control N)
         {
@@ -532,13 +444,10 @@ namespace Borland.Vcl
     {
         readonly List<TToolButton> FButtons = new List<TToolButton>();
         public TCustomImageList Images;
-        public TCustomImageList HotImages;
-        public TCustomImageList DisabledImages;
         public int ButtonWidth = 23, ButtonHeight = 22;
         public bool Flat;
         public bool ShowCaptions;
         public bool List;
-        public bool Wrapable = true;
         public bool Transparent;
         public TToolBar(Component AOwner) : base(AOwner) { Align = TAlign.alTop; Height = 29; ControlStyle |= TControlStyle.csAcceptsControls; }
         public int ButtonCount { get { return FButtons.Count; } }
@@ -574,11 +483,7 @@ namespace Borland.Vcl
         public int ImageIndex = -1;
         public TToolButtonStyle Style;
         public bool Down;
-        public bool Grouped;
-        public bool AllowAllUp;
         public bool Wrap;
-        public TPopupMenu DropdownMenu;
-        public TMenuItem MenuItem;
         public TToolButton(Component AOwner) : base(AOwner) { Width = 23; Height = 22; }
         protected override void ActionChange(object Sender, bool CheckDefaults)
         {
@@ -592,7 +497,7 @@ namespace Borland.Vcl
     public class TTrackBar : TWinControl
     {
         int FPosition;
-        public int Min, Max = 10, Frequency = 1, PageSize = 2, LineSize = 1;
+        public int Min, Max = 10, Frequency = 1;
         public TTrackBarOrientation Orientation;
         public TNotifyEvent OnChange;
         public TTrackBar(Component AOwner) : base(AOwner) { Width = 150; Height = 45; }
@@ -612,35 +517,13 @@ namespace Borland.Vcl
         public object Data;
         public int ImageIndex = -1;
         public int SelectedIndex = -1;
-        public int StateIndex = -1;
         public bool Selected;
         public TTreeNode(TTreeNodes AOwner) { FOwner = AOwner; }
-        public TTreeNodes Owner { get { return FOwner; } }
         public TTreeNode Parent { get { return FParent; } }
-        public int Count { get { return FChildren.Count; } }
-        public bool HasChildren { get { return FChildren.Count > 0; } }
-        public TTreeNode get_Item(int Index) { return FChildren[Index]; }
         public int Index { get { return FParent == null ? FOwner.RootIndex(this) : FParent.FChildren.IndexOf(this); } }
-        public int Level { get { int l = 0; for (TTreeNode p = FParent; p != null; p = p.FParent) l++; return l; } }
-        public int AbsoluteIndex { get { return FOwner.AbsoluteIndexOf(this); } }
         public bool Expanded { get { return FExpanded; } set { if (value) Expand(false); else Collapse(false); } }
         public void Expand(bool Recurse) { FExpanded = true; if (FOwner.TreeView != null) FOwner.TreeView.DoExpanded(this); if (Recurse) foreach (TTreeNode c in FChildren) c.Expand(true); }
         public void Collapse(bool Recurse) { FExpanded = false; if (FOwner.TreeView != null) FOwner.TreeView.DoCollapsed(this); if (Recurse) foreach (TTreeNode c in FChildren) c.Collapse(true); }
-        public TTreeNode getFirstChild() { return FChildren.Count > 0 ? FChildren[0] : null; }
-        public TTreeNode GetFirstChild() { return getFirstChild(); }
-        public TTreeNode GetLastChild() { return FChildren.Count > 0 ? FChildren[FChildren.Count - 1] : null; }
-        public TTreeNode GetNextSibling() { List<TTreeNode> l = FParent == null ? FOwner.Roots : FParent.FChildren; int i = l.IndexOf(this); return i + 1 < l.Count ? l[i + 1] : null; }
-        public TTreeNode GetPrevSibling() { List<TTreeNode> l = FParent == null ? FOwner.Roots : FParent.FChildren; int i = l.IndexOf(this); return i > 0 ? l[i - 1] : null; }
-        public TTreeNode GetNext()
-        {
-            if (FChildren.Count > 0) return FChildren[0];
-            for (TTreeNode n = this; n != null; n = n.FParent) { TTreeNode s = n.GetNextSibling(); if (s != null) return s; }
-            return null;
-        }
-        public bool IsFirstNode() { return FParent == null && Index == 0; }
-        public void Delete() { FOwner.Delete(this); }
-        public void DeleteChildren() { foreach (TTreeNode c in FChildren.ToArray()) c.Delete(); }
-        public void MakeVisible() { for (TTreeNode p = FParent; p != null; p = p.FParent) p.Expand(false); }
         /// <summary>Starts editing the node's text in place (in the tree view's window, when it has one).</summary>
         public bool EditText()
         {
@@ -664,7 +547,6 @@ namespace Borland.Vcl
             }
             return null;
         }
-        public bool HasAsParent(TTreeNode Value) { for (TTreeNode p = FParent; p != null; p = p.FParent) if (p == Value) return true; return false; }
         internal List<TTreeNode> Children { get { return FChildren; } }
         internal void SetParent(TTreeNode P) { FParent = P; }
     }
@@ -681,12 +563,9 @@ namespace Borland.Vcl
         internal int RootIndex(TTreeNode N) { return FRoots.IndexOf(N); }
         List<TTreeNode> All() { List<TTreeNode> l = new List<TTreeNode>(); foreach (TTreeNode r in FRoots) Walk(r, l); return l; }
         static void Walk(TTreeNode N, List<TTreeNode> L) { L.Add(N); foreach (TTreeNode c in N.Children) Walk(c, L); }
-        internal int AbsoluteIndexOf(TTreeNode N) { return All().IndexOf(N); }
         public int Count { get { return All().Count; } }
-        public TTreeNode get_Item(int Index) { return All()[Index]; }
         [System.Runtime.CompilerServices.IndexerName("Nodes")]
         public TTreeNode this[int Index] { get { return All()[Index]; } }
-        public TTreeNode GetFirstNode() { return FRoots.Count > 0 ? FRoots[0] : null; }
         TTreeNode Make(string S, object Ptr) { TTreeNode n = new TTreeNode(this); n.Text = S ?? string.Empty; n.Data = Ptr; return n; }
         void Changed() { if (FUpdate == 0 && FOwner != null) FOwner.NodesChanged(); }
         public TTreeNode AddObject(TTreeNode Sibling, string S, object Ptr)
@@ -695,27 +574,12 @@ namespace Borland.Vcl
             if (Sibling == null || Sibling.Parent == null) FRoots.Add(n); else { n.SetParent(Sibling.Parent); Sibling.Parent.Children.Add(n); }
             Changed(); return n;
         }
-        public TTreeNode Add(TTreeNode Sibling, string S) { return AddObject(Sibling, S, null); }
         public TTreeNode AddChildObject(TTreeNode Parent, string S, object Ptr)
         {
             if (Parent == null) return AddObject(null, S, Ptr);
             TTreeNode n = Make(S, Ptr); n.SetParent(Parent); Parent.Children.Add(n); Changed(); return n;
         }
         public TTreeNode AddChild(TTreeNode Parent, string S) { return AddChildObject(Parent, S, null); }
-        public TTreeNode AddChildObjectFirst(TTreeNode Parent, string S, object Ptr)
-        {
-            TTreeNode n = Make(S, Ptr);
-            if (Parent == null) FRoots.Insert(0, n); else { n.SetParent(Parent); Parent.Children.Insert(0, n); }
-            Changed(); return n;
-        }
-        public TTreeNode Insert(TTreeNode Sibling, string S)
-        {
-            TTreeNode n = Make(S, null);
-            List<TTreeNode> l = Sibling == null || Sibling.Parent == null ? FRoots : Sibling.Parent.Children;
-            if (Sibling != null && Sibling.Parent != null) n.SetParent(Sibling.Parent);
-            int i = Sibling == null ? l.Count : l.IndexOf(Sibling);
-            l.Insert(Math.Max(0, i), n); Changed(); return n;
-        }
         public void Delete(TTreeNode Node)
         {
             if (Node == null) return;
@@ -735,26 +599,17 @@ namespace Borland.Vcl
         public bool ReadOnly;
         public bool HideSelection = true;
         public bool RightClickSelect;
-        public bool ShowButtons = true, ShowLines = true, ShowRoot = true, AutoExpand, RowSelect;
-        public TCustomImageList Images, StateImages;
+        public bool ShowButtons = true, ShowLines = true, ShowRoot = true;
+        public TCustomImageList Images;
         public TTVChangedEvent OnChange;
         public TTVExpandedEvent OnExpanded, OnCollapsed;
         public TTVEditedEvent OnEdited;
         public TTreeView(Component AOwner) : base(AOwner) { FItems = new TTreeNodes(this); TabStop = true; Width = 121; Height = 97; Color = TColor.clWindow; }
         public TTreeNodes Items { get { return FItems; } }
         public TTreeNode Selected { get { return FSelected; } set { if (FSelected != value) { FSelected = value; if (OnChange != null) OnChange(this, value); } } }
-        public TTreeNode TopItem { get { return FItems.GetFirstNode(); } }
         internal void DoExpanded(TTreeNode N) { if (OnExpanded != null) OnExpanded(this, N); }
         internal void DoCollapsed(TTreeNode N) { if (OnCollapsed != null) OnCollapsed(this, N); }
         internal void NodesChanged() { if (NativeControl != null) UpdateNative(NativeControl); }
-        public void FullExpand() { foreach (TTreeNode n in FItems.Roots) n.Expand(true); }
-        public void FullCollapse() { foreach (TTreeNode n in FItems.Roots) n.Collapse(true); }
-        public TTreeNode GetNodeAt(int X, int Y)
-        {
-            WF.TreeView t = NativeControl as WF.TreeView;
-            WF.TreeNode n = t == null ? null : t.GetNodeAt(X, Y);
-            return n == null ? null : n.Tag as TTreeNode;
-        }
         protected override WF.Control CreateNativeControl()
         {
             WF.TreeView t = new WF.TreeView();
@@ -788,9 +643,8 @@ namespace Borland.Vcl
 
     public class TCustomGrid : TCustomControl
     {
-        public int ColCount = 5, RowCount = 5, FixedCols = 1, FixedRows = 1, DefaultColWidth = 64, DefaultRowHeight = 24, Col, Row, TopRow, LeftCol;
+        public int ColCount = 5, RowCount = 5, FixedCols = 1, FixedRows = 1, DefaultColWidth = 64, DefaultRowHeight = 24, Col, Row;
         public TGridOptions Options = TGridOptions.goFixedVertLine | TGridOptions.goFixedHorzLine | TGridOptions.goVertLine | TGridOptions.goHorzLine | TGridOptions.goRangeSelect;
-        public bool DefaultDrawing = true;
         public TCustomGrid(Component AOwner) : base(AOwner) { TabStop = true; Width = 320; Height = 120; Color = TColor.clWindow; }
         public TRect CellRect(int ACol, int ARow) { return Units.Types.Rect(ACol * DefaultColWidth, ARow * DefaultRowHeight, (ACol + 1) * DefaultColWidth, (ARow + 1) * DefaultRowHeight); }
         public void MouseToCell(int X, int Y, ref int ACol, ref int ARow) { ACol = X / Math.Max(1, DefaultColWidth); ARow = Y / Math.Max(1, DefaultRowHeight); }
@@ -821,25 +675,20 @@ namespace Borland.Vcl
         readonly List<TMenuItem> FItems = new List<TMenuItem>();
         TMenuItem FParent;
         string FCaption = string.Empty;
-        public bool Checked, Default, RadioItem, AutoCheck;
+        public bool Checked, Default, AutoCheck;
         public bool Enabled = true;
         public bool Visible = true;
         public int ImageIndex = -1;
-        public int GroupIndex;
         public int ShortCut;
         public string Hint = string.Empty;
         public TNotifyEvent OnClick;
         TBasicAction FAction;
         public TMenuItem(Component AOwner) { TComponentHelper.Create(this, AOwner); }
         public string Name { get { return TComponentHelper.get_Name(this); } set { TComponentHelper.set_Name(this, value); } }
-        public Component Owner { get { return TComponentHelper.get_Owner(this); } }
-        public object Tag { get { return TComponentHelper.get_Tag(this); } set { TComponentHelper.set_Tag(this, value); } }
         public string Caption { [return: TCaption] get { return FCaption; } [param: TCaption] set { FCaption = value ?? string.Empty; } }
         public bool IsLine() { return FCaption == "-"; }
-        public TMenuItem Parent { get { return FParent; } }
         public int Count { get { return FItems.Count; } }
         public TMenuItem get_Items(int Index) { return FItems[Index]; }
-        public int MenuIndex { get { return FParent == null ? -1 : FParent.FItems.IndexOf(this); } }
         public void Add(TMenuItem Item) { Insert(FItems.Count, Item); }
         public void Add(TMenuItem[] AItems) { foreach (TMenuItem i in AItems) Add(i); }
         public void Insert(int Index, TMenuItem Item)
@@ -849,15 +698,6 @@ namespace Borland.Vcl
             Item.FParent = this;
         }
         public void Remove(TMenuItem Item) { if (FItems.Remove(Item)) Item.FParent = null; }
-        public void Delete(int Index) { TMenuItem i = FItems[Index]; FItems.RemoveAt(Index); i.FParent = null; }
-        public void Clear() { foreach (TMenuItem i in FItems.ToArray()) { Remove(i); TObjectHelper.Free(i); } }
-        public int IndexOf(TMenuItem Item) { return FItems.IndexOf(Item); }
-        public TMenuItem Find(string ACaption)
-        {
-            string a = ACaption.Replace("&", "");
-            foreach (TMenuItem i in FItems) if (string.Equals(i.FCaption.Replace("&", ""), a, StringComparison.OrdinalIgnoreCase)) return i;
-            return null;
-        }
         public TBasicAction Action
         {
             get { return FAction; }
@@ -895,7 +735,6 @@ namespace Borland.Vcl
 
     public class TMainMenu : TMenu
     {
-        public bool AutoMerge;
         public TMainMenu(Component AOwner) : base(AOwner) { }
         internal WF.MenuStrip BuildNative(WF.Form Form)
         {
@@ -908,11 +747,8 @@ namespace Borland.Vcl
 
     public class TPopupMenu : TMenu
     {
-        Component FPopupComponent;
-        public bool AutoPopup = true;
         public TNotifyEvent OnPopup;
         public TPopupMenu(Component AOwner) : base(AOwner) { }
-        public Component PopupComponent { get { return FPopupComponent; } set { FPopupComponent = value; } }
         public virtual void Popup(int X, int Y)
         {
             if (OnPopup != null) OnPopup(this);
@@ -936,8 +772,6 @@ namespace Borland.Vcl
         public int ImageIndex = -1;
         public int ShortCut;
         public int HelpContext;
-        public int GroupIndex;
-        public bool AutoCheck;
         TActionList FActionList;
         public TAction(Component AOwner) : base(AOwner) { }
         public TActionList ActionList
@@ -956,31 +790,12 @@ namespace Borland.Vcl
         readonly List<TAction> FActions = new List<TAction>();
         public TCustomImageList Images;
         public TNotifyEvent OnChange;
-        public TActionEvent OnExecute;
         public TActionEvent OnUpdate;
         public TActionList(Component AOwner) { TComponentHelper.Create(this, AOwner); }
         public string Name { get { return TComponentHelper.get_Name(this); } set { TComponentHelper.set_Name(this, value); } }
-        public int ActionCount { get { return FActions.Count; } }
-        public TAction get_Actions(int Index) { return FActions[Index]; }
         internal void AddAction(TAction A) { if (!FActions.Contains(A)) FActions.Add(A); }
         internal void RemoveAction(TAction A) { FActions.Remove(A); }
         internal int IndexOfAction(TAction A) { return FActions.IndexOf(A); }
-
-        /// <summary>Runs OnExecute for the action; true if the list handled it.</summary>
-        public virtual bool ExecuteAction(TBasicAction Action)
-        {
-            bool Handled = false;
-            if (OnExecute != null) OnExecute(Action, ref Handled);
-            return Handled;
-        }
-
-        /// <summary>Runs OnUpdate for the action; true if the list handled it.</summary>
-        public virtual bool UpdateAction(TBasicAction Action)
-        {
-            bool Handled = false;
-            if (OnUpdate != null) OnUpdate(Action, ref Handled);
-            return Handled;
-        }
     }
 
     // ---------------------------------------------------------------- Dialogs
@@ -1047,48 +862,6 @@ namespace Borland.Vcl
             }
         }
     }
-
-    public class TFontDialog : TCommonDialog
-    {
-        public TFont Font = new TFont();
-        public TFontDialog(Component AOwner) : base(AOwner) { }
-        public override bool Execute()
-        {
-            using (WF.FontDialog d = new WF.FontDialog { Font = Font.ToFont(), ShowColor = true, Color = Units.Graphics.ToSystemColor(Font.Color) })
-            {
-                if (d.ShowDialog() != WF.DialogResult.OK) return false;
-                Font.Name = d.Font.Name; Font.Size = (int)Math.Round(d.Font.SizeInPoints); Font.Color = Units.Graphics.FromSystemColor(d.Color);
-                TFontStyles st = 0;
-                if (d.Font.Bold) st |= TFontStyles.fsBold; if (d.Font.Italic) st |= TFontStyles.fsItalic;
-                if (d.Font.Underline) st |= TFontStyles.fsUnderline; if (d.Font.Strikeout) st |= TFontStyles.fsStrikeOut;
-                Font.Style = st;
-                return true;
-            }
-        }
-    }
-
-    // ---------------------------------------------------------------- Buttons
-
-    public enum TButtonLayout { blGlyphLeft, blGlyphRight, blGlyphTop, blGlyphBottom }
-    public enum TButtonState { bsUp, bsDisabled, bsDown, bsExclusive }
-
-    public class TSpeedButton : TGraphicControl
-    {
-        public TBitmap Glyph = new TBitmap();
-        public bool Flat, Down, AllowAllUp, Transparent = true;
-        public int GroupIndex, NumGlyphs = 1, Spacing = 4, Margin = -1;
-        public TButtonLayout Layout;
-        public TSpeedButton(Component AOwner) : base(AOwner) { Width = 23; Height = 22; }
-        protected override WF.Control CreateNativeControl() { WF.Button b = new WF.Button { FlatStyle = WF.FlatStyle.Flat }; return b; }
-    }
-
-    public class TBitBtn : TButton
-    {
-        public TBitmap Glyph = new TBitmap();
-        public TButtonLayout Layout;
-        public int NumGlyphs = 1, Spacing = 4, Margin = -1;
-        public TBitBtn(Component AOwner) : base(AOwner) { }
-    }
 }
 
 namespace Borland.Vcl.Units
@@ -1120,24 +893,6 @@ namespace Borland.Vcl.Units
                 case WF.DialogResult.Ignore: return Controls.mrIgnore;
             }
             return Controls.mrNone;
-        }
-
-        public static void ShowMessage(string Msg) { WF.MessageBox.Show(Msg, Forms.Application.Title); }
-
-        public static bool InputQuery(string ACaption, string APrompt, ref string Value)
-        {
-            using (WF.Form f = new WF.Form { Text = ACaption, Width = 320, Height = 140, FormBorderStyle = WF.FormBorderStyle.FixedDialog, StartPosition = WF.FormStartPosition.CenterScreen, MinimizeBox = false, MaximizeBox = false })
-            {
-                WF.Label l = new WF.Label { Text = APrompt, Left = 8, Top = 8, Width = 290 };
-                WF.TextBox t = new WF.TextBox { Text = Value, Left = 8, Top = 30, Width = 290 };
-                WF.Button ok = new WF.Button { Text = "OK", DialogResult = WF.DialogResult.OK, Left = 140, Top = 62 };
-                WF.Button cancel = new WF.Button { Text = "Cancel", DialogResult = WF.DialogResult.Cancel, Left = 222, Top = 62 };
-                f.Controls.AddRange(new WF.Control[] { l, t, ok, cancel });
-                f.AcceptButton = ok; f.CancelButton = cancel;
-                if (f.ShowDialog() != WF.DialogResult.OK) return false;
-                Value = t.Text;
-                return true;
-            }
         }
     }
 
