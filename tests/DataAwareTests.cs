@@ -110,6 +110,45 @@ namespace Tests
         }
 
         [Fact]
+        public void Edit_Html4ShowsTheFieldAndPostsTheSubmittedValue()
+        {
+            var form = new TIWAppForm(NewSession()) { Name = "Edit4Form" };
+            var ds = People(form);
+            var src = Source(form, ds);
+            new TIWDBEdit(form) { Name = "DBEdit1", Parent = form, DataSource = src, DataField = "Name" };
+            new TIWDBNavigator(form) { Name = "DBNav1", Parent = form, DataSource = src, Top = 150 };
+
+            Assert.Contains("name=\"DBEDIT1\" maxlength=\"2147483647\" value=\"Ann\"", Render(form));
+
+            Submit(form, "DBNAV1", "btnNamePost", "DBEDIT1", "Annie");
+            Assert.Equal(TDataSetState.dsBrowse, ds.State);
+            Assert.Equal("Annie", ds.Table.Rows[0]["Name"]);
+        }
+
+        [Fact]
+        public void CheckBox_Html4ShowsAndPostsTheBoolean()
+        {
+            var form = new TIWAppForm(NewSession()) { Name = "Check4Form" };
+            var ds = new TDataSet(form) { Name = "Flags" };
+            ds.Table.Columns.Add("Active", typeof(bool));
+            ds.Table.Rows.Add(true);
+            ds.Table.Rows.Add(false);
+            ds.Open();
+            var src = Source(form, ds);
+            var cb = new TIWDBCheckBox(form) { Name = "DBCheck1", Parent = form, DataSource = src, DataField = "Active" };
+            new TIWDBNavigator(form) { Name = "DBNav1", Parent = form, DataSource = src, Top = 150 };
+
+            Render(form);
+            Assert.True(cb.Checked);
+            ds.Next();
+            Render(form);
+            Assert.False(cb.Checked);
+
+            Submit(form, "DBNAV1", "btnNamePost", "DBCHECK1_CHECKBOX", "On");
+            Assert.Equal(true, ds.Table.Rows[1]["Active"]);
+        }
+
+        [Fact]
         public void Grid_ShowsTheRows()
         {
             var form = new TIWAppForm(NewSession()) { Name = "GridForm" };
