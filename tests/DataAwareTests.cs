@@ -149,6 +149,21 @@ namespace Tests
         }
 
         [Fact]
+        public void CheckBox_Html4RendersTheInputAndTakesThePostedState()
+        {
+            var form = new TIWAppForm(NewSession()) { Name = "PlainCheckForm" };
+            var cb = new IWCompCheckbox.TIWCheckBox(form) { Name = "Check1", Parent = form, Caption = "Agree" };
+
+            string html = Render(form);
+            Assert.Contains("<input type=\"CHECKBOX\" name=\"CHECK1_CHECKBOX\"", html);
+            Assert.Contains(">Agree</span>", html);
+
+            Submit(form, "CHECK1", "", "CHECK1_CHECKBOX", "on");
+            Assert.True(cb.Checked);
+            Assert.Contains("<input type=\"CHECKBOX\" CHECKED name=\"CHECK1_CHECKBOX\"", Render(form));
+        }
+
+        [Fact]
         public void Grid_ShowsTheRows()
         {
             var form = new TIWAppForm(NewSession()) { Name = "GridForm" };
