@@ -36,6 +36,12 @@ namespace IWNETFileParser
                 object Result = new TIWFileParser(AWebRequest);
                 return Result;
             }
+
+            // The parser takes multipart form posts; other bodies go on to the next parser.
+            public override bool CanParse(Borland.Vcl.TWebRequest AWebRequest)
+            {
+                return Borland.Vcl.Units.SysUtils.AnsiPos("multipart/form-data", Borland.Vcl.Units.SysUtils.LowerCase(AWebRequest.ContentType)) == 1;
+            }
         }
     }
 }
