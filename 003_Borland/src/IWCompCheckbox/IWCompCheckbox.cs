@@ -67,16 +67,9 @@ namespace IWCompCheckbox
             // the current state neither invalidates the control nor raises OnChange.
             if (Checked != ChangeState)
             {
-                // Assigning through Checked also runs SetChecked. That invalidates the control and
-                // fires OnChange itself, and the two lines below then repeat both steps, so one
-                // posted change calls the OnChange handler twice.
+                // Assigning through Checked runs SetChecked, which invalidates the control and
+                // fires OnChange once.
                 Checked = ChangeState;
-                Invalidate();
-                // The handler is read twice, once to test for null and once to call it. Both reads
-                // go through the synchronized getter, but the handler can still be replaced
-                // between them.
-                if (get_OnChange() != null)
-                    get_OnChange()(this);
             }
         }
 
