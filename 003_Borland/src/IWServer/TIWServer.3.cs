@@ -265,6 +265,8 @@ namespace IWServer
 		{
 			IWTypes.TIWWAPOutputTagType Result;
 
+			AUserAgent = Borland.Vcl.Units.SysUtils.UpperCase(AUserAgent);
+
 			if (Borland.Delphi.Units.System.Pos("SYMBIAN OS", AUserAgent) > 0 && Borland.Delphi.Units.System.Pos("OPERA 6.0", AUserAgent) > 0 || Borland.Delphi.Units.System.Pos("SONYERICSSON", AUserAgent) > 0)
 			{
 				Result = IWTypes.TIWWAPOutputTagType.wotXHTMLMP;

@@ -12,9 +12,10 @@ namespace IWServer.Units
         internal static readonly string[] monthnames = new string[] { "Jan", "Feb", "Mar", "Apr", "May", "Jun", "Jul", "Aug", "Sep", "Oct", "Nov", "Dec" };
         /// <summary>
         /// User agent fragments of WAP phones and gateways (TIWServer.CheckWAPDevices): an agent
-        /// that contains one of them, case sensitive, is taken as a WAP browser.
+        /// that contains one of them (in upper case, as DetermineBrowser upper-cases the agent) is
+        /// taken as a WAP browser.
         /// </summary>
-        internal static readonly string[] WAPDevices = new string[] { "UP.Browser", "UP.Link", "Nokia", "SonyEricsson", "Ericsson", "SIE-", "MOT-", "SAMSUNG-", "SEC-", "LG-", "PHILIPS", "Panasonic", "SHARP-", "portalmmm", "WAP" };
+        internal static readonly string[] WAPDevices = new string[] { "UP.BROWSER", "UP.LINK", "NOKIA", "SONYERICSSON", "ERICSSON", "SIE-", "MOT-", "SAMSUNG-", "SEC-", "LG-", "PHILIPS", "PANASONIC", "SHARP-", "PORTALMMM", "WAP" };
         internal static bool GDoExtendedLog = false;
         public static TIWServer GIWServer = null;
         public static TStringList GInternalFiles = null;
