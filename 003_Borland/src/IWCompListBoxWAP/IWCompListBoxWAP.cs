@@ -735,9 +735,10 @@ namespace IWCompListBoxWAP
 			}
 			else
 			{
-				// Only the first comma-separated index is taken, so a multi-choice post such as
-				// "1,3" selects item 1 alone.
-				ItemIndex = SysUtils.StrToIntDef(SWStrings.Units.SWStrings.Fetch(ref S, ",", true, true), -1);
+				// Only the first index is taken, so a multi-choice post such as "1;3" (WML joins
+				// the choices with ';') or "1,3" (the form joins repeated XHTML-MP fields with
+				// ',') selects item 1 alone.
+				ItemIndex = SysUtils.StrToIntDef(SWStrings.Units.SWStrings.Fetch(ref S, SWSystem.Units.SWSystem.iif(Borland.Delphi.Units.System.Pos(";", S) > 0, ";", ","), true, true), -1);
 			}
 			Invalidate();
 		}

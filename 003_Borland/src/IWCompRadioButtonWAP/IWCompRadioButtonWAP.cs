@@ -41,9 +41,9 @@ namespace IWCompRadioButtonWAP
 			{
 				IWBaseInterfaces.Units.IWBaseInterfaces.UpdateNotifiedInterface(Parent).NotifyUpdate(this, AValue);
 			}
-			// Only "checked", compared without regard to case, means checked. The "on" and "0"
-			// values that the checkbox accepts leave a radio button unchecked.
-			FChecked = SysUtils.AnsiSameText(AValue, "checked");
+			// As for the check box: "checked", "on" (what an XHTML-MP browser posts for the input,
+			// which has no value) and "0" (the index the WML select posts) mean checked.
+			FChecked = SysUtils.AnsiSameText(AValue, "checked") || SysUtils.AnsiSameText(AValue, "0") || SysUtils.AnsiSameText(AValue, "on");
 			Invalidate();
 		}
 		void IWBaseInterfaces.IIWInputControl.SetValue(string AValue)
@@ -65,8 +65,8 @@ namespace IWCompRadioButtonWAP
 		}
 
 		/// <summary>
-		/// XHTML-MP renders a native radio input. Every other output type is handed to the base
-		/// control's rendering.
+		/// XHTML-MP renders a native radio input. WML has no radio button, so, as for the check
+		/// box, a one-item select list is rendered, preselected when the button is checked.
 		/// </summary>
 		public override TIWWAPTag RenderWAP(TIWBaseWAPComponentContext AContext)
 		{
@@ -82,9 +82,10 @@ namespace IWCompRadioButtonWAP
 					Result.AddStringParam("type", "radio");
 					Result.AddStringParam("title", TextToXHTMLMP(Borland.Delphi.Units.System.GetMetaFromObject(this) as IWBaseWAPControl.TIWBaseWAPControl.va, Caption, true, false));
 					Result.AddStringParam("name", Name);
-					// Adds a raw checked="checked" attribute only when the button is checked, and
-					// an empty string when it is not.
-					Result.Add(SWSystem.Units.SWSystem.iif(FChecked, "checked=\"checked\"", ""));
+					if (FChecked)
+					{
+						Result.AddStringParam("checked", "checked");
+					}
 				}
 				catch
 				{
@@ -96,7 +97,22 @@ namespace IWCompRadioButtonWAP
 			}
 			else
 			{
-				Result = base.RenderWAP(AContext);
+				IWCompListBoxWAP.TIWCustomListBoxWAP AListbox = new IWCompListBoxWAP.TIWCustomListBoxWAP(this);
+				try
+				{
+					AListbox.Name = Name;
+					AListbox.Items.Add(Caption);
+					AListbox.RequireSelection = true;
+					if (FChecked)
+					{
+						AListbox.ItemIndex = 0;
+					}
+					Result = AListbox.RenderWML(AContext, TSelectControlType.sctCheckBox);
+				}
+				finally
+				{
+					AListbox.Free();
+				}
 			}
 			return Result;
 		}

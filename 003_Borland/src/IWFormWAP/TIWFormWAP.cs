@@ -205,7 +205,7 @@ namespace IWFormWAP
           if (!string.IsNullOrEmpty(Params.get_Values(Ss.get_Names(0))))
             Params.set_Values(Ss.get_Names(0), Params.get_Values(Ss.get_Names(0)) + "," + Ss.get_Values(Ss.get_Names(0)));
           else
-            Params.set_Values(Ss.get_Names(0), Ss.get_Values(Ss.get_Names(0)));
+            Params.Add(Ss.get_Strings(0));
           Ss.Delete(0);
         }
       }
@@ -376,7 +376,7 @@ namespace IWFormWAP
 
         if (PageContext.OutputTagType == TIWWAPOutputTagType.wotXHTMLMP)
         {
-          Tag4 = (FPageContext as TIWPageContextWML).FormTag;
+          Tag4 = PageContext.FormTag;
           if (IWGlobal.Units.IWGlobal.GServerController.SessionTrackingMethod == TIWSessionTrackingMethod.tmHidden)
           {
             Tag8 = Tag4.Contents.AddTag("input", false);

@@ -219,7 +219,7 @@ namespace IWTemplateProcessorWAP
                         if (c == '{')
                         {
                             string text = tcopyParser.SkipTo(2);
-                            if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(text, "{$M") == 0 && TagType == TIWTemplateLayoutWAPTagType.ttwIntraWeb)
+                            if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(text, "{%") == 0 && TagType == TIWTemplateLayoutWAPTagType.ttwIntraWeb)
                             {
                                 IWUtils.Units.IWUtils.StreamWrite(ii.AStream, RenderTag(this, ref ii, tcopyParser, '%', '}'));
                             }
@@ -241,7 +241,7 @@ namespace IWTemplateProcessorWAP
                     {
                         string gValue = tcopyParser.TokenString();
                         gValue += tcopyParser.SkipToToken('>');
-                        int num = Borland.Delphi.Units.System.Pos("MP", gValue);
+                        int num = Borland.Delphi.Units.System.Pos(" ", gValue);
                         string text2;
                         if (num > 0)
                         {
@@ -406,7 +406,7 @@ namespace IWTemplateProcessorWAP
                         }
                         else
                         {
-                            IWUtils.Units.IWUtils.StreamWrite(ii.AStream, "{$" + SysUtils.Trim(gValue + "LAYOUT" + text2) + "}");
+                            IWUtils.Units.IWUtils.StreamWrite(ii.AStream, "<" + SysUtils.Trim(gValue + " " + text2) + ">");
                             tcopyParser.SkipToken(true);
                         }
                     }
@@ -548,9 +548,9 @@ namespace IWTemplateProcessorWAP
                             {
                                 if (ii.GWML)
                                 {
-                                    ii.LPostTag = new TIWWAPTag("input", TIWCloseTag.cbTrue, null, IWWapTag.xw.cav);
-                                    ii.LPostTag.AddStringParam("title", ii.LComponent.ComponentName);
-                                    ii.LPostTag.AddStringParam("name", "IW_PostVariable_" + ii.LComponent.ComponentName);
+                                    ii.LPostTag = new TIWWAPTag("postfield", TIWCloseTag.cbSimpleClose, null, IWWapTag.xw.cav);
+                                    ii.LPostTag.AddStringParam("name", ii.LComponent.ComponentName);
+                                    ii.LPostTag.AddStringParam("value", "$(" + ii.LComponent.ComponentName + ")");
                                     ii.LContext.FormTag.Contents.AddTagAsObject(ii.LPostTag, false);
                                     ii.LContext.PostFields = ii.LContext.PostFields + ii.LPostTag.Render();
                                 }

@@ -88,9 +88,9 @@ namespace IWXHTMLMPFormLayout {
 							tag = componentContext.MarkupLanguageTag as IWWapTag.TIWWAPTag;
 							if (IWBaseInterfaces.Units.IWBaseInterfaces.BaseControlInterface(AContainerContext.get_ComponentsList(index)).Visible && tag != null)
                             {
-								if (control.SupportsInput() && Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(tag.Params["value"], "") == 0)
+								if (control.SupportsInput() && Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(tag.Params["name"], "") == 0)
 								{
-									tag.AddStringParam("value", control.ComponentName);
+									tag.AddStringParam("name", control.ComponentName);
 								}
 
 								try
