@@ -1,0 +1,120 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Text.RegularExpressions;
+using IWAppFormWAP;
+using IWCompButtonWAP;
+using IWCompEditWAP;
+using IWCompLabelWAP;
+using IWCompListBoxWAP;
+using IWCompRadioButtonWAP;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>A WAP main form: a label, an edit, a list box, a radio button and a button whose click shows what was posted.</summary>
+    public class TWapForm : TIWAppFormWAP
+    {
+        public TIWLabelWAP Label1;
+        public TIWEditWAP Edit1;
+        public TIWListBoxWAP List1;
+        public TIWRadioButtonWAP Radio1;
+        public TIWButtonWAP Button1;
+
+        public TWapForm(Component AOwner) : base(AOwner)
+        {
+            Label1 = new TIWLabelWAP(this) { Name = "Label1", Parent = this };
+            Label1.set_Caption("start");
+            Edit1 = new TIWEditWAP(this) { Name = "Edit1", Parent = this, Text = "old" };
+            List1 = new TIWListBoxWAP(this) { Name = "List1", Parent = this };
+            List1.Items.Add("Ann");
+            List1.Items.Add("Bob");
+            List1.Items.Add("Cid");
+            Radio1 = new TIWRadioButtonWAP(this) { Name = "Radio1", Parent = this, Caption = "Yes" };
+            Button1 = new TIWButtonWAP(this) { Name = "Button1", Parent = this };
+            Button1.set_Caption("Go");
+            Button1.set_OnClick(S => Label1.set_Caption("[" + Edit1.Text + "|" + List1.ItemIndex + "|" + Radio1.Checked + "]"));
+        }
+    }
+
+    /// <summary>The same form laid out by a WML template in the controller's TemplateDir.</summary>
+    public class TWapTemplateForm : TWapForm
+    {
+        public TWapTemplateForm(Component AOwner) : base(AOwner)
+        {
+            var LTemplate = new IWTemplateProcessorWAP.TIWTemplateProcessorWAP(this);
+            LTemplate.Templates.DefaultWML = "WapTests_WML.thtml";
+            LayoutMgr = LTemplate;
+        }
+    }
+
+    /// <summary>WAP browsers and phones served by the standalone server: WML and XHTML-MP forms, posts and templates.</summary>
+    public class WapTests
+    {
+        const string Nokia = "Nokia6230/2.0 (04.44) Profile/MIDP-2.0 Configuration/CLDC-1.1 UP.Link/6.3.0.0.0";
+        const string SonyEricsson = "SonyEricssonK750i/R1AA Browser/SEMC-Browser/4.2 Profile/MIDP-2.0 Configuration/CLDC-1.1";
+
+        /// <summary>A new WAP session whose first form is AForm: the start URL redirects a WAP agent to the form's page.</summary>
+        static string Open(string AAgent, Type AForm, out string AAction)
+        {
+            Type LOld = IWGlobal.Units.IWGlobal.GMainFormWAPClass_NET;
+            TIWAppFormWAP.SetAsMainForm(AForm);
+            string LPage;
+            try { LPage = Http.Send(Http.StartURL, AUserAgent: AAgent); }
+            finally { TIWAppFormWAP.SetAsMainForm(LOld); }
+            AAction = Regex.Match(LPage, "(?:go href|form action)=\"([^\"]+)\"").Groups[1].Value;
+            Assert.NotEqual("", AAction);
+            return LPage;
+        }
+
+        [Fact]
+        public void XhtmlMpFormRendersAndPostsItsFields()
+        {
+            string LPage = Open("XHTML MP", typeof(TWapForm), out string LAction);
+            Assert.Contains("XHTML Mobile", LPage);
+            Assert.Contains("<input type=\"radio\" title=\"Yes\" name=\"Radio1\" class=\"Radio1_Wrapper\">", LPage);
+            // The edit emptied, two list choices, the radio button ticked (a browser posts "on").
+            LPage = Http.Send(Http.URL(LAction), "Edit1=&List1=1&List1=2&Radio1=on&Button1=Go", "XHTML MP");
+            Assert.Contains("<span class=\"Label1_Wrapper\">[|1|True]</span>", LPage);
+            Assert.Contains("<input name=\"Edit1\" tabindex=\"1\" class=\"Edit1_Wrapper\">", LPage);
+            Assert.Contains("name=\"Radio1\" checked=\"checked\"", LPage);
+        }
+
+        [Fact]
+        public void WmlFormPostsEmptiedEditListChoicesAndRadio()
+        {
+            string LPage = Open("WML", typeof(TWapForm), out string LAction);
+            Assert.Contains("<select name=\"Radio1\" multiple=\"true\" tabindex=\"0\">", LPage);
+            Assert.Contains("<postfield name=\"Radio1\" value=\"$(Radio1)\" />", LPage);
+            // WML posts a multiple select's choices joined with ';', the radio's one option as "0".
+            LPage = Http.Send(Http.URL(LAction), "IW_Action=Button1&Edit1=&List1=0%3B2&Radio1=0", "WML");
+            Assert.Contains("<p>[|0|True]<br/><input name=\"Edit1\" emptyok=\"true\" tabindex=\"1\" />", LPage);
+            Assert.Contains("<select name=\"Radio1\" multiple=\"true\" value=\"0\"", LPage);
+        }
+
+        [Fact]
+        public void PhonesGetWapPages()
+        {
+            Assert.Contains("<wml><card", Open(Nokia, typeof(TWapForm), out _));
+            Assert.Contains("XHTML Mobile", Open(SonyEricsson, typeof(TWapForm), out _));
+        }
+
+        [Fact]
+        public void WmlTemplateRendersControlsAndPosts()
+        {
+            string LFile = IWGlobal.Units.IWGlobal.GServerController.TemplateDir + "WapTests_WML.thtml";
+            Directory.CreateDirectory(Path.GetDirectoryName(LFile));
+            File.WriteAllText(LFile, "<?xml version=\"1.0\"?>\n<wml>\n<card id=\"main\" title=\"Tpl\">\n<p align=\"center\">Hello {%Label1%}<br/>\n{%Edit1%}\n{%Button1%}\n</p>\n</card>\n</wml>\n");
+            try
+            {
+                string LPage = Open("WML", typeof(TWapTemplateForm), out string LAction);
+                Assert.Contains("<wml>\n<card id=\"main\" title=\"Tpl\">\n<p align=\"center\">Hello start<br/>", LPage);
+                Assert.Contains("<postfield name=\"Edit1\" value=\"$(Edit1)\" /></go></do>", LPage);
+                Assert.EndsWith("</card>\n</wml>\n", LPage);
+                LPage = Http.Send(Http.URL(LAction), "IW_Action=Button1&Edit1=Zoe", "WML");
+                Assert.Matches("Hello \\[Zoe\\|-1\\|False\\]<br/>\\s*<input name=\"Edit1\" emptyok=\"true\" value=\"Zoe\"", LPage);
+            }
+            finally { File.Delete(LFile); }
+        }
+    }
+}
