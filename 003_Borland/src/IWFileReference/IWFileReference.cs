@@ -731,11 +731,12 @@ namespace IWTestFramework
         protected internal IWBaseForm.TIWBaseForm FMainForm;
 
         /// <summary>
-        /// A session for tests: no browser, user agent, address or URL base of a request; AParams
-        /// (one name=value a line) become its run parameters.
+        /// A session for tests: an HTML 4 browser (NewSession gives it the HTML 4 main form), no
+        /// user agent, address or URL base of a request; AParams (one name=value a line) become
+        /// its run parameters.
         /// </summary>
         public TIWTestApplication( [In][DefaultParameterValue("")] String AParams )
-            : base( default(IWTypes.TIWBrowserType), "", "", "", "", "", null, "" )
+            : base( new IWTypes.TIWBrowserType { Browser = IWTypes.TIWBrowser.brIE }, "", "", "", "", "", null, "" )
         {
             FRunParams.Text = AParams;
         }

@@ -347,7 +347,7 @@ namespace IWServer
                     {
                         if (IWGlobal.Units.IWGlobal.GServerController.ShowResyncWarning)
                         {
-                            AWebApplication.ShowMessage(IWResourceStrings.Units.IWResourceStrings.RSRefreshWarning, IWTypes.TIWShowMessageType.smNewWindow);
+                            AWebApplication.ShowMessage(IWResourceStrings.Units.IWResourceStrings.RSRefreshWarning, IWTypes.TIWShowMessageType.smAlert);
                         }
                     }
                     else if (LDoGFXRedirect)

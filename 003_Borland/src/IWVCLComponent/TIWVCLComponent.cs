@@ -11,7 +11,7 @@ using Borland.Delphi;
 namespace IWVCLComponent
 {
 	[TUnitName("IWVCLComponent")]
-	public partial class TIWVCLComponent : Component, __n540d45434920155a96117943
+	public partial class TIWVCLComponent : Component, IDisposable, __n540d45434920155a96117943
 	{
 		protected internal bool Disposed_;
 

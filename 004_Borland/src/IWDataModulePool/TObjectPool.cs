@@ -162,8 +162,7 @@ namespace IWDataModulePool
 
         /// <summary>
         /// Returns a free object and marks it used, or null when inactive or exhausted with
-        /// exceptions off. The usage count rises before the slot search, so it also counts calls
-        /// that find no object.
+        /// exceptions off. Only an object handed out is counted in use.
         /// </summary>
         public virtual object Acquire()
         {
@@ -185,7 +184,6 @@ namespace IWDataModulePool
                 FLock.Enter();
                 try
                 {
-                    FUsageCount = FUsageCount + 1;
                     // The first clear bit; an index at or past the pool size means every slot is
                     // taken.
                     i = FUsed.OpenBit();
@@ -214,6 +212,7 @@ namespace IWDataModulePool
                         FObjects.Add(result);
                         FUsed[FPoolSize - 1] = true;
                     }
+                    FUsageCount = FUsageCount + 1;
                 }
                 finally
                 {

@@ -223,7 +223,7 @@ namespace IWGlobal.Units
             {
                 for (int LIndex = 0; LIndex < GIWFormTypes.Count; LIndex++)
                 {
-                    TIWBaseForm.gq LFormType = Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(GIWFormTypes.get_Items(LIndex)) as TIWBaseForm.gq;
+                    TIWBaseForm.gq LFormType = GIWFormTypes.get_Items(LIndex) as TIWBaseForm.gq;
                     // Matches subclasses as well, because IsInstanceOfType accepts derived
                     // instances. The first match ends the scan.
                     if (((__na21253d601aa31a4612b438b)LFormType).InstanceType.IsInstanceOfType(AType))
