@@ -69,7 +69,7 @@ namespace IWCompListbox32
 	using IWHTMLTag;
 	using IWRenderContext;
 
-	public class TIWCustomListbox32 : TIWCustomListCombo32, IWBaseInterfaces.IIWInputControl
+	public partial class TIWCustomListbox32 : TIWCustomListCombo32, IWBaseInterfaces.IIWInputControl
 	{
 		public TIWCustomListbox32(Component AOwner) : base(AOwner)
 		{
@@ -159,6 +159,12 @@ namespace IWCompListbox32
 		{
 			this.SetValue(AValue);
 		}
+		bool IWBaseInterfaces.IIWInputControl.Editable { get { return this.get_Editable(); } set { this.set_Editable(value); } }
+		IWTypes.TIWControlEncode IWBaseInterfaces.IIWInputControl.ControlEncode { get { return this.get_ControlEncode(); } set { this.set_ControlEncode(value); } }
+		void IWBaseInterfaces.IIWInputControl.GetInputControlNames(TStringList ANames) { this.GetInputControlNames(ANames); }
+		bool IWBaseInterfaces.IIWInputControl.IsForThisControl(string AName) { return this.IsForThisControl(AName); }
+		bool IWBaseInterfaces.IIWInputControl.NonEditableAsLabel { get { return this.get_NonEditableAsLabel(); } set { this.set_NonEditableAsLabel(value); } }
+		void IWBaseInterfaces.IIWInputControl.SetFileValue(IWNETFileParser.THTTPFile AFile) { this.SetFileValue(AFile); }
 
 		protected internal  bool  get_NonEditableAsLabel() 
 		{
@@ -275,17 +281,15 @@ namespace IWCompListbox32
 			}
 		}
 
-		public  new bool Editable
+		public bool get_Editable()
 		{
-			get
-			{
-				bool  result = base.Editable;
-				return result;
-			}
-			set
-			{
-				base.Editable = value;
-			}
+			bool  result = base.Editable;
+			return result;
+		}
+
+		public virtual void set_Editable(bool aValue)
+		{
+			base.Editable = aValue;
 		}
 
 		[Browsable(true)]
@@ -415,7 +419,7 @@ namespace IWCompListbox32
 			result = null;
 			if (this.Editable)
 			{
-				result = new TIWHTMLTag("SELECT", null, IWMarkupLanguageTag.TIWMarkupLanguageTag.TEndTags.etRequired);
+				result = new TIWHTMLTag("SELECT", null, IWMarkupLanguageTag.xm.cal);
 				try
 				{
 					result.AddStringParam("NAME", HTMLName);
@@ -460,7 +464,7 @@ namespace IWCompListbox32
 						// held in the selection list.
 						tag.Add(SWSystem.Units.SWSystem.iif((this.ItemIndex == i) && (MultiSelect == false) || (this[i] && MultiSelect), "SELECTED", ""));
 						tag.AddStringParam("VALUE", sValue);
-						tag.Contents.AddText(TextToHTML(sItem, true, false), false);
+						tag.Contents.AddText(TextToHTML(Borland.Delphi.TObjectHelper.ClassType(this) as IWBaseHTMLControl.TIWBaseHTMLControl.dz, sItem, true, false), false);
 						;} while (++i != l);}}
 					}
 					else
@@ -496,11 +500,11 @@ namespace IWCompListbox32
 						{
 							// When items have values, the label shows the value part of the entry,
 							// not the name.
-							lLabel.Caption = TextToHTML(this.Items.get_Values(this.Items.get_Names(this.ItemIndex)), true, false);
+							lLabel.Caption = TextToHTML(Borland.Delphi.TObjectHelper.ClassType(lLabel) as IWBaseHTMLControl.TIWBaseHTMLControl.dz, this.Items.get_Values(this.Items.get_Names(this.ItemIndex)), true, false);
 						}
 						else
 						{
-							lLabel.Caption = TextToHTML(this.Items.get_Strings(this.ItemIndex), true, false);
+							lLabel.Caption = TextToHTML(Borland.Delphi.TObjectHelper.ClassType(lLabel) as IWBaseHTMLControl.TIWBaseHTMLControl.dz, this.Items.get_Strings(this.ItemIndex), true, false);
 						}
 					}
 					result = lLabel.RenderHTML(AContext);
@@ -599,6 +603,7 @@ namespace IWCompListbox32
 	}
 }
 
+#if COPY_BUILT_ELSEWHERE // the rectangle is built from 004_Borland/src/IWCompRectangle32, the platform component from 004_Borland/src/IWNetComponent
 namespace IWCompRectangle32
 {
 	using IWHTMLTag;
@@ -1176,3 +1181,4 @@ namespace IWNetComponent
 		}
 	}
 }
+#endif

@@ -11,26 +11,21 @@ using IWRenderContext;
 using IWScriptEvents;
 using IWBaseHTMLControl;
 using IWControl;
-using SWListClasses;
 using IWMarkupLanguageTag;
-using IWCommonClasses;
 using IWBaseControl;
-using IWBaseControl32;
 using IWControl32;
 using IWTypes;
-using IWAccessibility;
 using IWHTMLTag;
 using IWCompLabel32;
 using IWVCLBaseControl;
-using IWPopupInterface;
 using IWBaseInterfaces;
-using IWExecuteOnceScript;
 using Borland.Vcl;
 using Borland.Vcl.Units;
 using static Borland.Vcl.Units.SysUtils;
 
 namespace IWCompListbox32
 {
+#if COPY_BUILT_ELSEWHERE // TIWCustomListCombo32 is built from 004_Borland/src/IWCompObject/IWCompObject.2.cs
 //=====================================================================
   [TUnitName("IWCompListbox32")]
   public class TIWCustomListCombo32 : TIWCustomControl32
@@ -294,9 +289,10 @@ namespace IWCompListbox32
     }
   }
 
+#endif
 //=====================================================================
   [TUnitName("IWCompListbox32")]
-  public class TIWCustomComboBox32 : TIWCustomListCombo32, IIWInputControl
+  public partial class TIWCustomComboBox32 : TIWCustomListCombo32, IIWInputControl
   {
     protected internal override void InitControl()
     {
@@ -341,6 +337,12 @@ namespace IWCompListbox32
     {
       this.SetValue(AValue);
     }
+    bool IIWInputControl.Editable { get { return this.get_Editable(); } set { this.set_Editable(value); } }
+    TIWControlEncode IIWInputControl.ControlEncode { get { return this.get_ControlEncode(); } set { this.set_ControlEncode(value); } }
+    void IIWInputControl.GetInputControlNames(TStringList ANames) { this.GetInputControlNames(ANames); }
+    bool IIWInputControl.IsForThisControl(string AName) { return this.IsForThisControl(AName); }
+    bool IIWInputControl.NonEditableAsLabel { get { return this.get_NonEditableAsLabel(); } set { this.set_NonEditableAsLabel(value); } }
+    void IIWInputControl.SetFileValue(IWNETFileParser.THTTPFile AFile) { this.SetFileValue(AFile); }
 
 
     public override TIWHTMLTag RenderHTML(TIWBaseHTMLComponentContext AContext)
@@ -355,7 +357,7 @@ namespace IWCompListbox32
         try
         {
           // In all cases we assume that we pass to the server a name and a value.
-          LResult = new TIWHTMLTag("SELECT", null, TIWMarkupLanguageTag.xq.qStandardClosingNoSlash);
+          LResult = new TIWHTMLTag("SELECT", null, xm.cal);
           LResult.AddStringParam("NAME", HTMLName);
           // IW 3.6.11 Patch does not pass a SIZE=1 parameter, which means that it
           // defaults to a multiple select list which has a lot of issues.
@@ -391,7 +393,7 @@ namespace IWCompListbox32
               LTag = LResult.Contents.AddTag("OPTION", false);
               LTag.Add(SWSystem.Units.SWSystem.iif(ItemIndex == LIdx, "SELECTED", ""));
               LTag.AddStringParam("VALUE", sName);
-              LTag.Contents.AddText(TIWBaseHTMLControl.TextToHTML(this, sText, true, false), false);
+              LTag.Contents.AddText(TIWBaseHTMLControl.TextToHTML(TObjectHelper.ClassType(this) as TIWBaseHTMLControl.dz, sText, true, false), false);
             }
           }
           else
@@ -424,7 +426,7 @@ namespace IWCompListbox32
           if (((TStrings)Items).Count > 0)
             if (ItemIndex > -1)
             {
-                LCustomLabel32.Caption = TIWBaseHTMLControl.TextToHTML(LCustomLabel32, ((TStrings)Items).get_Strings(ItemIndex), true, false);
+                LCustomLabel32.Caption = TIWBaseHTMLControl.TextToHTML(TObjectHelper.ClassType(LCustomLabel32) as TIWBaseHTMLControl.dz, ((TStrings)Items).get_Strings(ItemIndex), true, false);
             }
           LResult = LCustomLabel32.RenderHTML(AContext);
         }
@@ -473,7 +475,7 @@ namespace IWCompListbox32
       return Result;
     }
 
-    public override void set_Editable(bool aValue)
+    public virtual void set_Editable(bool aValue)
     {
       base.Editable = aValue;
     }
