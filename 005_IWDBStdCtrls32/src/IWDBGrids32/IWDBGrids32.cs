@@ -265,8 +265,9 @@ namespace IWDBGrids32
 				// Render DATASET
 				// --------------------------
 				TDataSet ds = FDataSource.DataSet;
-				// The dataset cursor is moved to the first record and left after the last row
-				// drawn, so rendering changes the current record of the linked dataset.
+				// The dataset cursor is moved to the first record and put back on the current one
+				// by its bookmark after the last row drawn, as the HTML 4 grid does.
+				string LCurrentMark = ds.Bookmark;
 				ds.First();
 				int rl;
 				// A RowLimit of 0 means no limit; the loop then runs until Eof.
@@ -360,6 +361,10 @@ namespace IWDBGrids32
 					ds.Next();
 					lDoStop = ds.Eof;
 				}
+				if (!string.IsNullOrEmpty(LCurrentMark))
+					ds.Bookmark = LCurrentMark;
+				else
+					ds.First();
 			}
 			if (FRenderBuffer != null)
 				AGridTag.Contents.AddTagCollection(FRenderBuffer, false, false);
