@@ -1,0 +1,109 @@
+// HTML 3.2 forms served by the standalone server to a browser that names itself "HTML 3.2": the list
+// and combo boxes, the memo and the data-aware grid, rendered and posted over HTTP.
+using System;
+using System.Text.RegularExpressions;
+using Borland.Vcl;
+using IWAppForm32;
+using IWCompListbox32;
+using IWCompMemo32;
+using IWDBGrids32;
+using IWDBStdCtrls32;
+using Xunit;
+
+namespace Tests
+{
+    public class Html32ListForm : TIWAppForm32
+    {
+        public Html32ListForm(System.ComponentModel.Component AOwner) : base(AOwner)
+        {
+            var combo = new TIWComboBox32(this) { Name = "CMB32", Parent = this };
+            combo.Items.Add("Red");
+            combo.Items.Add("Green");
+            var list = new TIWListbox32(this) { Name = "LST32", Parent = this, Top = 40 };
+            list.Items.Add("One");
+            list.Items.Add("Two");
+        }
+    }
+
+    public class Html32MemoForm : TIWAppForm32
+    {
+        public Html32MemoForm(System.ComponentModel.Component AOwner) : base(AOwner)
+        {
+            new TIWMemo32(this) { Name = "MEMO32", Parent = this }.Lines.Add("Hello");
+            new TIWDBMemo32(this) { Name = "DBMEMO1", Parent = this, Top = 150, DataSource = Html32Tests.People(this), DataField = "Name" };
+        }
+    }
+
+    public class Html32GridForm : TIWAppForm32
+    {
+        public Html32GridForm(System.ComponentModel.Component AOwner) : base(AOwner)
+        {
+            TDataSource src = Html32Tests.People(this);
+            new TIWDBEdit32(this) { Name = "DBEDIT1", Parent = this, DataSource = src, DataField = "Name" };
+            new TIWDBGrid32(this) { Name = "DBGRID1", Parent = this, DataSource = src, Top = 40 };
+            new IWCompButton32.TIWButton32(this) { Name = "POST", Parent = this, Caption = "Post", Top = 300 }.OnClick = delegate { src.DataSet.Post(); };
+        }
+    }
+
+    public class Html32Tests
+    {
+        const string Agent = "HTML 3.2";
+
+        public static TDataSource People(System.ComponentModel.Component AOwner)
+        {
+            var ds = new TDataSet(AOwner) { Name = "People" };
+            ds.Table.Columns.Add("Name", typeof(string));
+            ds.Table.Rows.Add("Ann");
+            ds.Table.Rows.Add("Bob");
+            ds.Table.Rows.Add("Cid");
+            ds.Open();
+            return new TDataSource(AOwner) { Name = "PeopleSrc", DataSet = ds };
+        }
+
+        /// <summary>A new HTML 3.2 session whose first form is AForm: its page, and the form's action.</summary>
+        static string Open(Type AForm, out string AAction)
+        {
+            Type LOld = IWGlobal.Units.IWGlobal.GMainForm32Class_NET;
+            TIWAppForm32.SetAsMainForm(AForm);
+            string LPage;
+            try { LPage = Http.Send(Http.StartURL, null, Agent); }
+            finally { TIWAppForm32.SetAsMainForm(LOld); }
+            Match LContinue = Regex.Match(LPage, "<A HREF=\"([^\"]+)\">Continue</A>");
+            if (LContinue.Success) LPage = Http.Send(Http.URL(LContinue.Groups[1].Value), null, Agent);
+            AAction = Regex.Match(LPage, "action=\"([^\"]+)\"").Groups[1].Value;
+            return LPage;
+        }
+
+        [Fact]
+        public void ListAndComboBox_RenderTheirOptionsAndTakeThePostedChoice()
+        {
+            string LPage = Open(typeof(Html32ListForm), out string LAction);
+            Assert.Contains("<select name=\"CMB32\" size=\"1\">", LPage);
+            Assert.Contains("<option value=\"1\">Green</option>", LPage);
+            Assert.Contains("<select name=\"LST32\" size=\"7\">", LPage);
+
+            LPage = Http.Send(Http.URL(LAction), "CMB32=1&LST32=0&IW_FormName=&IW_FormClass=Html32ListForm", Agent);
+            Assert.Contains("<option SELECTED value=\"1\">Green</option>", LPage);
+            Assert.Contains("<option SELECTED value=\"0\">One</option>", LPage);
+        }
+
+        [Fact]
+        public void Memo_RendersItsLinesAndTakesThePostedText()
+        {
+            string LPage = Open(typeof(Html32MemoForm), out string LAction);
+            Assert.Contains("<textarea name=\"MEMO32\">Hello", LPage);
+            Assert.Contains("<textarea name=\"DBMEMO1\">Ann</textarea>", LPage);
+
+            LPage = Http.Send(Http.URL(LAction), "MEMO32=Changed&IW_FormName=&IW_FormClass=Html32MemoForm", Agent);
+            Assert.Contains("<textarea name=\"MEMO32\">Changed</textarea>", LPage);
+        }
+
+        [Fact]
+        public void DBGrid_LeavesTheDataSetOnItsRecordSoAPostWritesThatRecord()
+        {
+            Open(typeof(Html32GridForm), out string LAction);
+            string LPage = Http.Send(Http.URL(LAction), "DBEDIT1=Annie&POST=Post&IW_FormName=&IW_FormClass=Html32GridForm", Agent);
+            Assert.Matches(">\\s*Annie</td>[\\s\\S]*>\\s*Bob</td>[\\s\\S]*>\\s*Cid</td>", LPage);
+        }
+    }
+}
