@@ -53,9 +53,9 @@ namespace IWCallBack
       // re-encode below.
       AStream.WriteString("<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"yes\"?>");
       this.FResponseTag.Render(AStream);
-      // When the server charset is already UTF-8 the rendered text is left as written; otherwise
-      // the whole stream is extracted and rewritten as UTF-8.
-      if (!Borland.Vcl.Units.SysUtils.SameText(IWGlobal.Units.IWGlobal.GServerController.CharSet, "utf-8"))
+      // When the server charset is UTF-8 (or empty, which means UTF-8) the rendered text is left
+      // as written; otherwise the whole stream is extracted and rewritten as UTF-8.
+      if (!string.IsNullOrEmpty(IWGlobal.Units.IWGlobal.GServerController.CharSet) && !Borland.Vcl.Units.SysUtils.SameText(IWGlobal.Units.IWGlobal.GServerController.CharSet, "utf-8"))
       {
         Borland.Vcl.TStringStream utf8Stream;
         string utf8Text = Borland.Delphi.Units.System.__n295aa26e710f203661a48328(SWStrings.Units.SWStrings.AnsiToUtf8(AStream.Extract()).Data);

@@ -587,6 +587,10 @@ namespace IWCompOrderedListbox
 				FButtonsFont = value;
 			}
 		}
+		static TIWOrderedListbox()
+		{
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IWCompOrderedListbox.Units.IWCompOrderedListbox).TypeHandle);
+		}
 		public TIWOrderedListbox(System.ComponentModel.Component AOwner) : base(AOwner)
 		{
 		}

@@ -323,7 +323,7 @@ namespace IWServer
 
 					if (ACommand == TCmdCondition.cmdCallback)
 					{
-						if (Borland.Delphi.Units.System.StringCompare(Borland.Vcl.Units.SysUtils.LowerCase(IWGlobal.Units.IWGlobal.GServerController.CharSet), "utf-8") != 0)
+						if (!string.IsNullOrEmpty(IWGlobal.Units.IWGlobal.GServerController.CharSet) && Borland.Delphi.Units.System.StringCompare(Borland.Vcl.Units.SysUtils.LowerCase(IWGlobal.Units.IWGlobal.GServerController.CharSet), "utf-8") != 0)
 						{
 							Borland.Delphi.AnsiString LAnsiText = new Borland.Delphi.AnsiString();
 							LAnsiText.Data = System.Text.Encoding.Default.GetBytes(AParams.Text);

@@ -311,6 +311,8 @@ namespace IWContainerBorderOptions
 						break;
 				}
 				
+				LStyle += string.Intern("; ");
+				
 				LFixupCloseOffset = checked(PixelWidth * 2);
 				
 				LClip = true;

@@ -51,31 +51,26 @@ namespace IWForm
         protected internal TIWBackground                FBackground ;
         internal IWRenderContext.TIWPageContext40           a6f44a02f7397f2e ;
 
+        // Held by the form: the page context is freed after every render.
+        protected internal TIWProgressIndicator         FProgressIndicator ;
+
         internal TIWProgressIndicator GetProgressIndicator()
         {
-            TIWProgressIndicator RESULT ; 
-            if( a6f44a02f7397f2e != null )
-            {
-                RESULT = a6f44a02f7397f2e.ProgressIndicator ;
-            } 
-            else 
-            {
-                RESULT = null ;
-            } 
+            TIWProgressIndicator RESULT = FProgressIndicator ; 
             return RESULT ; 
         }
 
         internal void SetProgressIndicator(
             [In] TIWProgressIndicator AValue )
         {
-            if( ( a6f44a02f7397f2e.ProgressIndicator != null ) )
+            if( ( FProgressIndicator != null ) )
             {
-                a6f44a02f7397f2e.ProgressIndicator.RemoveFreeNotification( this ) ;
+                FProgressIndicator.RemoveFreeNotification( this ) ;
             }
-            a6f44a02f7397f2e.ProgressIndicator = AValue ;
-            if( ( a6f44a02f7397f2e.ProgressIndicator != null ) )
+            FProgressIndicator = AValue ;
+            if( ( FProgressIndicator != null ) )
             {
-                a6f44a02f7397f2e.ProgressIndicator.FreeNotification( this ) ;
+                FProgressIndicator.FreeNotification( this ) ;
             }
         }
 
@@ -1771,7 +1766,7 @@ namespace IWForm
                         }
                         catch( Exception E )
                         {
-                            NotEditable.Add( IWResourceStrings.Units.IWResourceStrings.RSControlProcessException + ( l.get_Objects( i ) as TIWCustomControl ).FriendlyName + IWResourceStrings.Units.IWResourceStrings.RSControlProcessException_1 + E.Message ) ;
+                            NotEditable.Add( IWResourceStrings.Units.IWResourceStrings.RSControlProcessException + ( ( l.get_Objects( i ) as TIWCustomControl )?.FriendlyName ?? TComponentHelper.get_Name( l.get_Objects( i ) as Component ) ) + IWResourceStrings.Units.IWResourceStrings.RSControlProcessException_1 + E.Message ) ;
                         } 
                     }
                     if( NotEditable.Count > 0 )
