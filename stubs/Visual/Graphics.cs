@@ -523,7 +523,7 @@ namespace Borland.Vcl
 
         public virtual void SaveToFile(string Filename)
         {
-            using (FileStream fs = File.Create(Filename)) SaveToClr(fs);
+            using (FileStream fs = File.Create(Filename)) SaveToStream(new TFileStream(fs));
         }
 
         /// <summary>

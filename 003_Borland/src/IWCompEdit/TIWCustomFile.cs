@@ -165,9 +165,13 @@ namespace IWCompEdit {
 		/// control.
 		/// </summary>
 		protected override void Dispose(bool ADispose) {
-			object temp = FFile;
-			SysUtils.FreeAndNil(ref temp);
-			FFile = temp as THTTPFile;
+			// The finalizer's call (ADispose false) leaves the upload alone: the file parser's
+			// counters may be gone by then.
+			if (ADispose) {
+				object temp = FFile;
+				SysUtils.FreeAndNil(ref temp);
+				FFile = temp as THTTPFile;
+			}
 			base.Dispose(ADispose);
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]

@@ -907,11 +907,11 @@ namespace IWServer
 		{
 			try
 			{
-				String LBase = System.IO.Path.GetFullPath(String.IsNullOrEmpty(ABaseDir) ? "." : ABaseDir.Replace('/', '\\'));
-				String LPath = System.IO.Path.GetFullPath(String.IsNullOrEmpty(APathName) ? "." : APathName.Replace('/', '\\'));
-				if (!LBase.EndsWith("\\"))
+				String LBase = System.IO.Path.GetFullPath(String.IsNullOrEmpty(ABaseDir) ? "." : ABaseDir.Replace('\\', System.IO.Path.DirectorySeparatorChar));
+				String LPath = System.IO.Path.GetFullPath(String.IsNullOrEmpty(APathName) ? "." : APathName.Replace('\\', System.IO.Path.DirectorySeparatorChar));
+				if (!LBase.EndsWith(System.IO.Path.DirectorySeparatorChar.ToString()))
 				{
-					LBase = LBase + "\\";
+					LBase = LBase + System.IO.Path.DirectorySeparatorChar;
 				}
 				return LPath.StartsWith(LBase, StringComparison.OrdinalIgnoreCase);
 			}

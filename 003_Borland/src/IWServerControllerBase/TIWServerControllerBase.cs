@@ -613,8 +613,9 @@ namespace IWServerControllerBase
       DecodeDateTime(Now(), out var Y, out var M, out var D, out var h, out var n, out var s, out var Ms);
       FStartDateTime = EncodeDateTime(Y, M, D, h, n, s, 0);
       // An empty value picks the default folder: the cache base, then ProcessID, then a trailing
-      // backslash.
+      // backslash; for FilesDir, the application's Files folder.
       CacheDir = "";
+      FilesDir = "";
       if (string.IsNullOrEmpty(FExecCmd))
         FExecCmd = "EXEC";
       FStartCmd = "";

@@ -1756,7 +1756,7 @@ namespace IWForm
                                 } 
                                 if( fe.ControlEncode == IWTypes.TIWControlEncode.ceMPFormData )
                                 {
-                                    fe.SetFileValue( AForm.PageContext.WebApplication.FindFile( l.get_Names( i ) ) ) ;
+                                    fe.SetFileValue( AForm.PageContext.WebApplication.FileList == null ? null : AForm.PageContext.WebApplication.FindFile( l.get_Names( i ) ) ) ;
                                 } 
                             }
                             finally

@@ -30,7 +30,7 @@ namespace IWGIF
 			private const int ColorNone = 0x1FFFFFFF;
 
 			[DllImport("KERNEL32.DLL", EntryPoint="RtlMoveMemory", SetLastError=true, CharSet=CharSet.Auto)]
-			internal static extern void RtlMoveMemory(int hpvDest, [In] [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=2)]  byte[] hpvSource, int cbCopy);
+			internal static extern void RtlMoveMemory(System.IntPtr hpvDest, [In] [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=2)]  byte[] hpvSource, int cbCopy);
 
 			static IWGIF()
 			{
@@ -112,12 +112,12 @@ namespace IWGIF
 			{
 				TGifInfo LGifInfo = default(TGifInfo);
 				int LColors = 0;
-				System.Drawing.Bitmap LSrc = System.Drawing.Image.FromHbitmap((System.IntPtr) ((System.Int32) (((TBitmap) AGraphic).Handle)));
+				System.Drawing.Bitmap LSrc = System.Drawing.Image.FromHbitmap(((TBitmap) AGraphic).Handle);
 				System.Drawing.Bitmap LCopy;
 				System.Drawing.Imaging.BitmapData LData;
 				System.Drawing.Bitmap lBmp = null;
 				byte[] lDataArr = null;
-				int lDataPtr;
+				System.IntPtr lDataPtr;
 				// The target is 8 bits per pixel, so the palette is requested for 256 colours.
 				LColors = (int) (256);
 				LGifInfo.LEntriesInPalette = 0;
@@ -148,11 +148,11 @@ namespace IWGIF
 					// from there.
 					if(LData.Stride > 0)
 					{
-						lDataPtr = lPtr.ToInt32();
+						lDataPtr = lPtr;
 					}
 					else
 					{
-						lDataPtr = lPtr.ToInt32() + LData.Stride * (lHeight - 1);
+						lDataPtr = lPtr + LData.Stride * (lHeight - 1);
 					}
 					// The transparent colour takes palette entry 0 with alpha 0 before any pixel
 					// is mapped, so pixels of that colour get index 0.
@@ -185,7 +185,9 @@ namespace IWGIF
 					// UnlockBits commits them.
 					RtlMoveMemory(lDataPtr, lDataArr, lHeight * lAbsStride);
 					lBmp.UnlockBits(LData);
-					lBmp.Save(APathname, System.Drawing.Imaging.ImageFormat.Gif);
+					// Written through a managed file stream, which takes this program's path names as
+					// its other files do.
+					using (System.IO.FileStream LFile = System.IO.File.Create(APathname)) lBmp.Save(LFile, System.Drawing.Imaging.ImageFormat.Gif);
 					LCopy.Dispose();
 					lBmp.Dispose();
 				}
