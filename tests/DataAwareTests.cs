@@ -294,6 +294,21 @@ namespace Tests
         }
 
         [Fact]
+        public void Navigator_ButtonsFollowTheRecordWithAGridOnTheForm()
+        {
+            // The grid walks the rows to the end and goes back to the current one by its bookmark: on the
+            // last record that is a move of no distance, which leaves Eof as it is.
+            var (form, ds, memo, nav) = NavigatorForm();
+            new TIWDBGrid(form) { Name = "DBGrid1", Parent = form, DataSource = memo.DataSource, Top = 200 };
+
+            Submit(form, "DBNAV1", "btnNameLast");
+            Render(form);
+            string last = Render(form);
+            Assert.Contains("DBNav_NextDisabled.gif", last);
+            Assert.Contains("DBNav_LastDisabled.gif", last);
+        }
+
+        [Fact]
         public void Navigator_InsertPostsANewRecordAndDeleteRemovesTheCurrentOne()
         {
             var (form, ds, memo, nav) = NavigatorForm();

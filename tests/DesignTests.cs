@@ -109,6 +109,17 @@ namespace Tests
         }
 
         [Fact]
+        public void CSNavigatorPaintsAFaceForEachButton()
+        {
+            // The handler passes each button's x as the bevel width; the face it gets back is the button's, whatever the bevel.
+            IWCSStdCtrls.TIWCSNavigator navigator = (IWCSStdCtrls.TIWCSNavigator)FDesigner.Place(typeof(IWCSStdCtrls.TIWCSNavigator));
+            TBitmap bitmap = new TBitmap(navigator.Width, navigator.Height);
+            ((IWBaseInterfaces.IIWBaseControl)navigator).PaintTo(bitmap.Canvas);
+            for (int i = 1; i < 4; i++)
+                Assert.NotEqual(System.Drawing.Color.Black.ToArgb(), bitmap.Image.GetPixel(i * (navigator.ImageWidth + 2) + 3, 3).ToArgb());
+        }
+
+        [Fact]
         public void ColorDialogOpensAndKeepsTheChosenColour()
         {
             TControl label = (TControl)FDesigner.Place(typeof(IWCompLabel.TIWLabel));

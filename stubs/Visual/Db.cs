@@ -356,8 +356,8 @@ namespace Borland.Vcl
         {
             CheckBrowseMode();
             int n = RecordCount;
-            FBof = false; FEof = false;
             if (Distance == 0) return 0;
+            FBof = false; FEof = false;
             if (BeforeScroll != null) BeforeScroll(this);
             int target = FRecNo + Distance;
             if (target >= n) { target = n - 1; FEof = true; }

@@ -909,8 +909,9 @@ namespace Borland.Vcl.Units
                 WF.ControlPaint.DrawButton(g, r, IsDown ? WF.ButtonState.Pushed : WF.ButtonState.Normal);
                 if (IsFocused) WF.ControlPaint.DrawFocusRectangle(g, SD.Rectangle.Inflate(r, -BevelWidth - 1, -BevelWidth - 1));
             }
+            // The face's content lies inside its one-pixel edge, whatever the bevel width (as the VCL's does).
             TRect res = Client;
-            res.Left += BevelWidth + 1; res.Top += BevelWidth + 1; res.Right -= BevelWidth + 1; res.Bottom -= BevelWidth + 1;
+            res.Left += 1; res.Top += 1; res.Right -= 2; res.Bottom -= 2;
             if (IsDown) { res.Left++; res.Top++; res.Right++; res.Bottom++; }
             return res;
         }
