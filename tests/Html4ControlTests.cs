@@ -1,0 +1,120 @@
+using System.ComponentModel;
+using System.Text.RegularExpressions;
+using Borland.Vcl;
+using IWAppForm;
+using IWCompButton;
+using IWCompCheckbox;
+using IWCompLabel;
+using IWCompMemo;
+using IWCompOrderedListbox;
+using IWGrids;
+using IWProgressIndicator;
+using IWRegion;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>A form with the HTML 4 controls and containers the tests below post to.</summary>
+    public class TControlsForm : TIWAppForm
+    {
+        public static int GChanges;
+        public static string GAsyncText;
+        public TIWCheckBox IWCheckBox1;
+        public TIWMemo IWMemo1;
+        public TIWLabel IWLabel1;
+
+        public TControlsForm(Component AOwner) : base(AOwner)
+        {
+            IWCheckBox1 = new TIWCheckBox(this) { Name = "IWCheckBox1", Parent = this, Left = 8, Top = 8 };
+            IWCheckBox1.OnChange += S => GChanges++;
+            new TIWButton(this) { Name = "IWButton1", Parent = this, Left = 8, Top = 40 };
+            IWMemo1 = new TIWMemo(this) { Name = "IWMemo1", Parent = this, Left = 8, Top = 72 };
+            IWLabel1 = new TIWLabel(this) { Name = "IWLabel1", Parent = this, Left = 8, Top = 160 };
+            IWMemo1.OnAsyncChange += (S, P) => IWLabel1.Caption = GAsyncText = IWMemo1.Text;
+            new TIWRegion(this) { Name = "IWRegion1", Parent = this, Align = TAlign.alLeft, Width = 100, Splitter = true };
+            var LGrid = new TIWGrid(this) { Name = "IWGrid1", Parent = this, Left = 200, Top = 200, RowCount = 1, ColumnCount = 1, UseFrame = true };
+            LGrid[0, 0].Text = "cell";
+            LGrid[0, 0].Font.FontName = "Arial";
+            LGrid[0, 0].Font.Style = TFontStyles.fsBold;
+            var LList = new TIWOrderedListbox(this) { Name = "IWOrderedListbox1", Parent = this, Left = 200, Top = 8 };
+            LList.Items.Add("one");
+            ProgressIndicator = new TIWProgressIndicator(this);
+        }
+    }
+
+    /// <summary>HTML 4 controls and containers over HTTP, as a browser posts them.</summary>
+    public class Html4ControlTests
+    {
+        /// <summary>A session whose first form is TControlsForm (the server started first, since starting it sets start/'s form).</summary>
+        internal static string Open(out string ASessionID)
+        {
+            Assert.NotEmpty(Http.StartURL);
+            return Http.OpenSession(out ASessionID, typeof(TControlsForm));
+        }
+
+        static string Post(string ASessionID, string APage, string AFields, string ACmd = "EXEC")
+        {
+            string LTrack = Regex.Match(APage, "/EXEC/(\\d+)/").Groups[1].Value;
+            return Http.Send(Http.URL("/" + ACmd + "/" + LTrack + "/" + ASessionID), AFields + "&IW_FormId_=TControlsForm&IW_TrackID_=" + LTrack + "&IW_SessionID_=" + ASessionID);
+        }
+
+        const string Submit = "IWBUTTON1=&IW_MainPageSubmitControl=IWBUTTON1";
+
+        [Fact]
+        public void CheckBoxChangeFiresOnChangeOnce()
+        {
+            string LPage = Open(out string LSessionID);
+            TControlsForm.GChanges = 0;
+            Post(LSessionID, LPage, "IWCHECKBOX1_CHECKBOX=On&" + Submit);
+            Assert.Equal(1, TControlsForm.GChanges);
+        }
+
+        [Fact]
+        public void OrderedListboxScriptIsServed()
+        {
+            string LPage = Open(out string LSessionID);
+            string LScript = Regex.Match(LPage, "src=\"(/js/IWOrderedListbox.js[^\"]*)\"").Groups[1].Value;
+            Assert.Equal(200, (int)Http.Status(Http.URL(LScript)));
+        }
+
+        [Fact]
+        public void FramedControlsBorderWidthEndsItsDeclaration()
+        {
+            Assert.Matches("BORDER-WIDTH: \\w+; ", Open(out string LSessionID));
+        }
+
+        [Fact]
+        public void GridCellWritesItsFontAsAttributesAndTags()
+        {
+            Assert.Contains("<font FACE=\"Arial\" style=\"font-size:13px;\"><B>cell</B></font>", Open(out string LSessionID));
+        }
+
+        [Fact]
+        public void ProgressIndicatorIsOnEveryPage()
+        {
+            string LPage = Open(out string LSessionID);
+            Assert.Contains("id=\"ProgressIndicator\"", LPage);
+            Assert.Contains("id=\"ProgressIndicator\"", Post(LSessionID, LPage, Submit));
+        }
+
+        [Fact]
+        public void BadValuePostedToARegionGetsTheFormsMessage()
+        {
+            string LPage = Open(out string LSessionID);
+            string LAnswer = Post(LSessionID, LPage, "IWREGION1_data=wide&" + Submit);
+            Assert.Contains("alert(\"" + IWResourceStrings.Units.IWResourceStrings.RSTrappedException.Split('%')[0], LAnswer);
+        }
+
+        [Fact]
+        public void AsyncPostKeepsEveryLineAndNonAsciiText()
+        {
+            string LPage = Open(out string LSessionID);
+            TControlsForm.GAsyncText = null;
+            string LText = "Grüße\r\nline two";
+            string LAnswer = Post(LSessionID, LPage, "IWMEMO1=" + System.Uri.EscapeDataString(LText) + "&callback=IWMEMO1.DoOnAsyncChange", "CALLBACK");
+            Assert.Equal(LText, TControlsForm.GAsyncText);
+            // The update that goes back (the label the handler set) is UTF-8 as its declaration says.
+            Assert.Contains("<![CDATA[Grüße", LAnswer);
+        }
+    }
+}
