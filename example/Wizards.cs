@@ -34,6 +34,21 @@ namespace Example
             // The page-mode application wizard's class is held by no file (only a kept-out copy of its unit names it,
             // with no member, creator or template); its option dialog is all there is.
             failures += PageModeDialog(OutDir);
+            // The application wizard once more, the user picking an ASP.NET application this time.
+            AspNet = true;
+            try
+            {
+                string dir = Path.Combine(OutDir, "TIWApplicationWizard.ASPNET");
+                int written = Run(new IWOctaneDSNWizard.TIWApplicationWizard(), dir, Answer);
+                Console.WriteLine("wizard  {0,-28} ASP.NET application: {1} files -> {2}", "TIWApplicationWizard", written, dir);
+                if (written == 0) failures++;
+            }
+            catch (Exception e)
+            {
+                failures++;
+                Console.WriteLine("wizard  {0,-28} ASP.NET FAILED: {1}", "TIWApplicationWizard", Designer.Describe(e));
+            }
+            finally { AspNet = false; }
             return failures;
         }
 
@@ -68,7 +83,10 @@ namespace Example
             return 1;
         }
 
-        /// <summary>What the user picks in each wizard's dialog: the second kind of form, a session, an ASP.NET application.</summary>
+        /// <summary>Whether the user picks an ASP.NET application in the application wizard (else a standalone one).</summary>
+        public static bool AspNet;
+
+        /// <summary>What the user picks in each wizard's dialog: the second kind of form, a session, the kind of application.</summary>
         public static void Answer(WF.Form F)
         {
             if (F.Text.IndexOf("Application Wizard", StringComparison.OrdinalIgnoreCase) >= 0)
@@ -76,7 +94,7 @@ namespace Example
                 WF.TextBox name = User.Find<WF.TextBox>(F, t => t.Left == 100 && t.Top == 5);
                 if (name != null) name.Text = "MyWebApp";
                 WF.RadioButton asp = User.Find<WF.RadioButton>(F, r => r.Text.Replace("&", "").StartsWith("ASP.NET"));
-                if (asp != null) asp.Checked = true;
+                if (asp != null && AspNet) asp.Checked = true;
                 WF.CheckBox session = User.Find<WF.CheckBox>(F, c => c.Text.Replace("&", "").StartsWith("Create User Session"));
                 if (session != null) session.Checked = true;
             }

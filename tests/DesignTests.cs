@@ -50,6 +50,38 @@ namespace Tests
         }
 
         [Fact]
+        public void ApplicationWizardWritesAnApplicationWhoseProgramUsesItsUnits()
+        {
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "design-test-app");
+            Assert.Equal(4, Wizards.Run(new IWOctaneDSNWizard.TIWApplicationWizard(), dir, Wizards.Answer));
+            string program = System.IO.File.ReadAllText(System.IO.Path.Combine(dir, "MyWebApp.dpr"));
+            Assert.StartsWith("program MyWebApp;", program);
+            foreach (string unit in new[] { "ServerController", "Unit1", "UserSessionUnit" })
+            {
+                Assert.StartsWith("unit " + unit + ";", System.IO.File.ReadAllText(System.IO.Path.Combine(dir, unit + ".pas")));
+                Assert.Contains(unit + " in '" + unit + ".pas'", program);
+            }
+            Assert.Contains("Application.CreateForm(TFormIWMain, formIWMain);", program);
+            // The controller registers its class as the runtime reads it, and links the user session.
+            string controller = System.IO.File.ReadAllText(System.IO.Path.Combine(dir, "ServerController.pas"));
+            Assert.Contains("TIWServerController.SetServerControllerClass(typeof(TIWServerController));", controller);
+            Assert.Contains("OnNewSession := IWServerControllerBaseNewSession;", controller);
+            Assert.Contains("TIWForm1.SetAsMainForm(typeof(TIWForm1));", System.IO.File.ReadAllText(System.IO.Path.Combine(dir, "Unit1.pas")));
+        }
+
+        [Fact]
+        public void ApplicationWizardWritesAnAspNetLibraryWhoseWebConfigNamesTheFactorysAssembly()
+        {
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "design-test-aspnet");
+            Wizards.AspNet = true;
+            try { Assert.Equal(5, Wizards.Run(new IWOctaneDSNWizard.TIWApplicationWizard(), dir, Wizards.Answer)); }
+            finally { Wizards.AspNet = false; }
+            Assert.StartsWith("library MyWebApp;", System.IO.File.ReadAllText(System.IO.Path.Combine(dir, "MyWebApp.dpr")));
+            string type = System.Xml.Linq.XDocument.Load(System.IO.Path.Combine(dir, "web.config")).Descendants("add").Single().Attribute("type").Value;
+            Assert.Equal(typeof(Borland.Vcl.TDotNETFactory), Type.GetType(type));
+        }
+
+        [Fact]
         public void ScriptEventsEditorOpens()
         {
             TControl edit = (TControl)FDesigner.Place(typeof(IWCompEdit.TIWEdit));

@@ -7,10 +7,9 @@ namespace IWOctaneDSNWizard
     /// The new-application wizard of the unit: asks for the application's options in the
     /// application wizard dialog (IWDsnAppWizForm) and, on OK, has the IDE create the application's
     /// modules in the current project through the unit's creators - the server controller, the main
-    /// form's unit, the user session when asked for, and web.config for an ASP.NET application - in
-    /// the way the form and frame wizards beside it name and create theirs. No file holds the
-    /// project, project group or project file creators' bodies, so the project itself is the one
-    /// the IDE has open.
+    /// form's unit, the user session when asked for, web.config for an ASP.NET application, and the
+    /// project source that uses them - in the way the form and frame wizards beside it name and
+    /// create theirs. The project (and its group) is the one the IDE has open.
     /// </summary>
     public class TIWApplicationWizard : Borland.Studio.ToolsAPI.IOTAWizard
     {
@@ -59,6 +58,7 @@ namespace IWOctaneDSNWizard
                     {
                         LMods.CreateModule(new TIWWebConfigCreator());
                     }
+                    LMods.CreateModule(new TIWProjectCreator(LForm.FAppType));
                 }
             }
             finally
@@ -80,11 +80,66 @@ namespace IWOctaneDSNWizard
     /// <summary>Creates the project group of a new application.</summary>
     public class TIWProjectGroupCreator { }
 
-    /// <summary>Creates the project of a new application.</summary>
-    public class TIWProjectCreator { }
+    /// <summary>
+    /// Creates the project source of a new application (ProjectFile.dpr in the project folder), which
+    /// uses the modules the wizard created and, for a standalone application, starts it.
+    /// </summary>
+    public class TIWProjectCreator : Borland.Studio.ToolsAPI.IOTACreator, Borland.Studio.ToolsAPI.IOTAModuleCreator
+    {
+        internal TIWAppType FAppType;
 
-    /// <summary>The project source file of a new application.</summary>
-    public class TIWProjectFile { }
+        public TIWProjectCreator(TIWAppType AAppType)
+        {
+            FAppType = AAppType;
+        }
+
+        public string get_CreatorType() { return Borland.Studio.ToolsAPI.OTACreatorTypes.sText; }
+        public bool get_Existing() { return false; }
+        public string get_FileSystem() { return ""; }
+        public Borland.Studio.ToolsAPI.IOTAModule get_Owner() { return Units.IWOctaneDSNWizard.LProject; }
+        public bool get_Unnamed() { return false; }
+        public string get_AncestorName() { return ""; }
+        public string get_ImplFileName() { return Units.IWOctaneDSNWizard.GetProjectPath() + Units.IWOctaneDSNWizard.ProjectOptions.ProjectFile + ".dpr"; }
+        public string get_IntfFileName() { return ""; }
+        public string get_FormName() { return ""; }
+        public bool get_MainForm() { return false; }
+        public bool get_ShowForm() { return false; }
+        public bool get_ShowSource() { return true; }
+        public Borland.Studio.ToolsAPI.IOTAFile NewFormFile(string FormIdent, string AncestorIdent) { return null; }
+        public Borland.Studio.ToolsAPI.IOTAFile NewImplSource(string ModuleIdent, string FormIdent, string AncestorIdent) { return new TIWProjectFile(FAppType); }
+        public Borland.Studio.ToolsAPI.IOTAFile NewIntfSource(string ModuleIdent, string FormIdent, string AncestorIdent) { return null; }
+    }
+
+    /// <summary>
+    /// The project source of a new application: a standalone application is a program that opens the
+    /// standalone server's main window (PROJECT), an ASP.NET application a library (PROJECT_LIBRARY).
+    /// Each uses, in this order, the server controller, the main form's unit and the user session, whose
+    /// initializations register the controller and the main form before the program runs.
+    /// </summary>
+    public class TIWProjectFile : Borland.Studio.ToolsAPI.IOTAFile
+    {
+        internal TIWAppType FAppType;
+
+        public TIWProjectFile(TIWAppType AAppType)
+        {
+            FAppType = AAppType;
+        }
+
+        public string Source
+        {
+            get
+            {
+                string LUses = "ServerController in 'ServerController.pas',\r\n  " + Units.IWOctaneDSNWizard.ProjectOptions.FormUnit
+                    + " in '" + Units.IWOctaneDSNWizard.ProjectOptions.FormFile + ".pas'";
+                if (Units.IWOctaneDSNWizard.ProjectOptions.CreateSession)
+                    LUses = LUses + ",\r\n  UserSessionUnit in 'UserSessionUnit.pas'";
+                return Borland.Vcl.Units.SysUtils.Format(Units.IWOctaneDSNWizard.GetText(FAppType == TIWAppType.atISAPI ? "PROJECT_LIBRARY" : "PROJECT"),
+                    new object[] { Units.IWOctaneDSNWizard.ProjectOptions.ProjectFile, LUses });
+            }
+        }
+
+        public System.DateTime Age { get { return Units.IWOctaneDSNWizard.LCreationTime; } }
+    }
 
     /// <summary>Creates the deployment file of a new application.</summary>
     public class TIWDeployCreator { }
