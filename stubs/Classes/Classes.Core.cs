@@ -373,19 +373,21 @@ namespace Borland.Vcl
         }
 
         /// <summary>
-        /// The virtual constructor called through a class reference: the metaclass's own Create(AOwner)
-        /// when it has one, else the class's (Component) constructor.
+        /// The virtual constructor called through a class reference: the Create(AOwner) (under either
+        /// of its names) that the metaclass or its nearest parent metaclass declares, else the class's
+        /// (Component) constructor.
         /// </summary>
         public static Component Create(Borland.Delphi.TClass AClass, Component AOwner)
         {
             if (AClass == null) throw new ArgumentNullException("AClass");
-            const System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance;
-            foreach (string name in new string[] { "Create", "__n44d8890f883820620ec58307" })
-            {
-                System.Reflection.MethodInfo m = AClass.GetType().GetMethod(name, flags, null, new Type[] { typeof(Component) }, null);
-                if (m != null && m.DeclaringType != typeof(Borland.Delphi.TClass))
-                    return (Component)m.Invoke(AClass, new object[] { AOwner });
-            }
+            const System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly;
+            for (Type t = AClass.GetType(); t != typeof(Borland.Delphi.TClass); t = t.BaseType)
+                foreach (string name in new string[] { "Create", "__n44d8890f883820620ec58307" })
+                {
+                    System.Reflection.MethodInfo m = t.GetMethod(name, flags, null, new Type[] { typeof(Component) }, null);
+                    if (m != null)
+                        return (Component)m.Invoke(AClass, new object[] { AOwner });
+                }
             return (Component)Activator.CreateInstance(AClass.InstanceType, new object[] { AOwner });
         }
 

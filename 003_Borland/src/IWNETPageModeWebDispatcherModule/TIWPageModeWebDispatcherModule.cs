@@ -40,7 +40,10 @@ namespace IWNETPageModeWebDispatcherModule {
                     if (IWNETPageModeWebDispatcherModule.Units.IWNETPageModeWebDispatcherModule.GReferenceService != null) {
                         Response.Content = this.GenerateForm(wireType, Request, Response, FormName);
                     } else {
-                        LAssembly = System.Reflection.Assembly.GetAssembly(Borland.Vcl.Units.NETHandlerApp.GHandlerFactory.GetType());
+                        // Page forms are the application's, in its assemblies in bin/.
+                        foreach (System.Reflection.Assembly LAppAssembly in System.Web.Compilation.BuildManager.GetReferencedAssemblies()) {
+                        LAssembly = LAppAssembly;
+                        if (Handled || LAssembly.GlobalAssemblyCache) continue;
                         aTypeArray = LAssembly.GetTypes();
                         for (i = 0; i < (aTypeArray != null ? aTypeArray.Length : 0); i++) {
                             wireType = aTypeArray[i];
@@ -49,6 +52,7 @@ namespace IWNETPageModeWebDispatcherModule {
                                 Handled = true;
                                 break;
                             }
+                        }
                         }
                     }
                 }

@@ -128,7 +128,7 @@ namespace IWNetClasses
 
 		protected internal new int IndexOf(object AObject)
 		{
-			int Result = IndexOf(AObject as string);
+			int Result = base.IndexOf(AObject as string);
 			return Result;
 		}
 
@@ -139,7 +139,7 @@ namespace IWNetClasses
 
 		protected internal new void Insert(int AIndex, object AObject)
 		{
-			Insert(AIndex, AObject as string);
+			base.Insert(AIndex, AObject as string);
 		}
 
 		void IList.Insert(int AIndex, object AObject)

@@ -27,6 +27,8 @@ namespace Borland.Vcl
 			int TBLoc;
 			string Result = default(string);
 			byte[] Buffer = null;
+			if (this.FHTTPRequest == null)
+				return "";
 			switch (Index)
 			{
 				case 0:
@@ -59,7 +61,6 @@ namespace Borland.Vcl
 				case 20:
 				case 21:
 				case 22:
-				case 23:
 				case 24:
 				case 26:
 				case 27:
@@ -70,6 +71,11 @@ namespace Borland.Vcl
 					// Each of these indexes looks up its field by name in the shared FieldNames
 					// table, so that table must have an entry at every index listed here.
 					Result = this.GetFieldByName(Borland.Vcl.Units.NETHandlerHTTP.ServerVariables[Index]);
+					break;
+				case 23:
+					// The callers join ScriptName, "/" and a command, so the site root's script
+					// name "/" is given as "", as the standalone server gives it.
+					Result = this.GetFieldByName(Borland.Vcl.Units.NETHandlerHTTP.ServerVariables[Index]).TrimEnd('/');
 					break;
 				case 25:
 					// The body is read only when the request declares a length. At most 32768
@@ -127,6 +133,8 @@ namespace Borland.Vcl
 		{
 			this.FHTTPRequest = AHTTPContext.Request;
 			this.FContext = AHTTPContext;
+			// The base constructor asked for the method before the request was set.
+			this.UpdateMethodType();
 		}
 		
 		/// <summary>
@@ -425,14 +433,17 @@ namespace Borland.Vcl
 		protected internal string FBaseURL;
 		
 		/// <summary>
-		/// Runs the static initializer of every type named "Unit" in this assembly, so that each
-		/// unit's initialization code, such as registering modules, runs before any request is
-		/// served.
+		/// Runs the static initializer of every type named "Unit" in the application's assemblies
+		/// (those in its bin folder), so that each unit's initialization code, such as registering
+		/// modules, runs before any request is served.
 		/// </summary>
 		internal void LibInitModules()
 		{
 			Type Module;
-			Assembly ThisAssembly = Assembly.GetExecutingAssembly();
+			foreach (Assembly ThisAssembly in System.Web.Compilation.BuildManager.GetReferencedAssemblies())
+			{
+			if (ThisAssembly.GlobalAssemblyCache)
+				continue;
 			System.Type[] Types = ThisAssembly.GetTypes();
 			int LastIndex = ((Types != null) ? Types.Length : 0) - 1;
 			for (int I = 0; I <= LastIndex; I++)
@@ -442,6 +453,7 @@ namespace Borland.Vcl
 				{
 					RuntimeHelpers.RunClassConstructor(Module.TypeHandle);
 				}
+			}
 			}
 		}
 		
@@ -458,6 +470,16 @@ namespace Borland.Vcl
 		protected internal virtual void InitializeApplication()
 		{
 			this.LibInitModules();
+			// Application mode: the application's units set a server controller class and no web
+			// module (page mode's IWRun creates its dispatcher), so TIWServer serves, and the
+			// application mode starts as the standalone server starts it.
+			if ((object)Units.WebBroker.Application.WebModuleClass == null && IWGlobal.Units.IWGlobal.GServerControllerClass_NET != null)
+			{
+				object LServer = null;
+				Units.WebBroker.Application.CreateForm(IWServer.TIWServer.me.avh, ref LServer);
+				IWGlobal.Units.IWGlobal.GAppType = IWGlobal.TIWAppType.atDotNET;
+				IWGlobal.Units.IWGlobal.GAppModeInit(Units.WebBroker.Application);
+			}
 		}
 		
 		public TDotNETFactory()

@@ -230,6 +230,23 @@ namespace Borland.Vcl
                     {
                         flag = services.HandleRequest();
                     }
+                    catch (Exception E)
+                    {
+                        // The application's exception hook hands the exception to the dispatcher's
+                        // handler (its OnException, else the error page), which answers.
+                        if (Borland.Vcl.Units.Classes.ApplicationHandleException == null)
+                            throw;
+                        Borland.Delphi.Units.System.ExceptObject = E;
+                        try
+                        {
+                            Borland.Vcl.Units.Classes.ApplicationHandleException((services as TDefaultWebAppServices)?.get_ExceptionHandler());
+                        }
+                        finally
+                        {
+                            Borland.Delphi.Units.System.ExceptObject = null;
+                        }
+                        flag = true;
+                    }
                     finally
                     {
                         services.FinishContext();

@@ -54,6 +54,12 @@ namespace IWNETPageModeInit.Units
 			{
 				IWGlobal.Units.IWGlobal.GIWApplicationPool = new Borland.Vcl.TThreadList();
 			}
+			// The dispatcher serves the runtime's scripts and pictures, and its error page, through
+			// the server that IWServer.GIWServer holds; a TIWServer sets it as it is created.
+			if (IWServer.Units.IWServer.GIWServer == null)
+			{
+				new IWServer.TIWServer(null);
+			}
 		} //function
 
 		#endregion
