@@ -8,9 +8,12 @@ using System.Text;
 using System.Text.RegularExpressions;
 using Borland.Vcl;
 using IWAppForm;
+using IWAppForm32;
 using IWCompButton;
-using IWCompEdit;
+using IWCompButton32;
+using IWCompEdit32;
 using IWCompLabel;
+using IWCompLabel32;
 using IWExtCtrls;
 using Xunit;
 
@@ -34,27 +37,34 @@ namespace Tests
         }
     }
 
-    /// <summary>A form with two upload controls, an edit and a button that saves both uploads.</summary>
-    public class TFilesUploadForm : TIWAppForm
+    /// <summary>An HTML 3.2 form with two upload controls, an edit and a button that saves both uploads.</summary>
+    public class TFilesUploadForm : TIWAppForm32
     {
         public static string GSaved;
-        public TIWFile IWFile1, IWFile2;
-        public TIWEdit IWEdit1;
-        public TIWLabel IWLabel1;
 
         public TFilesUploadForm(Component AOwner) : base(AOwner)
         {
-            IWFile1 = new TIWFile(this) { Name = "IWFile1", Parent = this, Left = 8, Top = 8 };
-            IWFile2 = new TIWFile(this) { Name = "IWFile2", Parent = this, Left = 8, Top = 100 };
-            IWEdit1 = new TIWEdit(this) { Name = "IWEdit1", Parent = this, Left = 8, Top = 200 };
-            IWLabel1 = new TIWLabel(this) { Name = "IWLabel1", Parent = this, Left = 8, Top = 230, Caption = "none" };
-            var b = new TIWButton(this) { Name = "IWButton1", Parent = this, Left = 8, Top = 260, Caption = "Save" };
-            b.OnClick = Sender =>
+            var f1 = new TIWFile32(this) { Name = "IWFile1", Parent = this };
+            var f2 = new TIWFile32(this) { Name = "IWFile2", Parent = this, Top = 40 };
+            var e = new TIWEdit32(this) { Name = "IWEdit1", Parent = this, Top = 80 };
+            var l = new TIWLabel32(this) { Name = "IWLabel1", Parent = this, Top = 120 };
+            new TIWButton32(this) { Name = "IWButton1", Parent = this, Top = 160, Caption = "Save" }.OnClick = Sender =>
             {
-                IWFile1.SaveToFile(Path.Combine(GSaved, "1-" + IWFile1.Filename));
-                IWFile2.SaveToFile(Path.Combine(GSaved, "2-" + IWFile2.Filename));
-                IWLabel1.Caption = "saved " + IWEdit1.Text;
+                f1.SaveToFile(Path.Combine(GSaved, "1-" + f1.Filename));
+                f2.SaveToFile(Path.Combine(GSaved, "2-" + f2.Filename));
+                l.Caption = "saved " + e.Text;
             };
+        }
+    }
+
+    /// <summary>A form with a data-aware upload control and a button.</summary>
+    public class TFilesDBFileForm : TIWAppForm
+    {
+        public TFilesDBFileForm(Component AOwner) : base(AOwner)
+        {
+            new IWDBStdCtrls.TIWDBFile(this) { Name = "IWDBFile1", Parent = this, Left = 8, Top = 8 };
+            var l = new TIWLabel(this) { Name = "IWLabel1", Parent = this, Left = 8, Top = 100 };
+            new TIWButton(this) { Name = "IWButton1", Parent = this, Left = 8, Top = 130 }.OnClick = Sender => l.Caption = "clicked";
         }
     }
 
@@ -62,20 +72,14 @@ namespace Tests
     {
         static byte[] Get(string APath) => Http.Bytes(Http.Request(APath));
 
-        /// <summary>A session whose first form is AForm (the server started first, since starting it sets start/'s form).</summary>
-        static string Open(out string ASessionID, Type AForm)
-        {
-            Assert.NotEmpty(Http.StartURL);
-            return Http.OpenSession(out ASessionID, AForm);
-        }
-
         static bool StartsWith(byte[] AData, params byte[] AMagic) =>
             AData.Length >= AMagic.Length && AMagic.Select((b, i) => AData[i] == b).All(x => x);
 
         [Fact]
         public void PicturesAreServedFromTheCacheAsJpegAndGif()
         {
-            string LPage = Open(out _, typeof(TFilesImageForm));
+            Assert.NotEmpty(Http.StartURL);
+            string LPage = Http.OpenSession(out _, typeof(TFilesImageForm));
             string Source(string AName) => Regex.Match(LPage, "<img src=\"(/Cache/[^\"]+)\" name=\"" + AName + "\"").Groups[1].Value;
             Assert.True(StartsWith(Get(Source("IWIMAGEJPG")), 0xFF, 0xD8), LPage);
             Assert.True(StartsWith(Get(Source("IWIMAGEGIF")), (byte)'G', (byte)'I', (byte)'F', (byte)'8'), LPage);
@@ -84,39 +88,55 @@ namespace Tests
         [Fact]
         public void AFileOfTheFilesFolderIsServed()
         {
-            Http.Send(Http.StartURL);
+            Assert.NotEmpty(Http.StartURL);
             string LFolder = IWGlobal.Units.IWGlobal.GServerController.FilesDir;
             Directory.CreateDirectory(LFolder);
             File.WriteAllText(LFolder + "readme.txt", "from the files folder");
             Assert.Equal("from the files folder", Encoding.UTF8.GetString(Get("/Files/readme.txt")));
         }
 
+        /// <summary>What a browser posts for the HTML 3.2 form: both files and the other fields in one multipart body.</summary>
         [Fact]
         public void AMultipartPostOfTwoFilesReachesTheFormAndTheUploadControls()
         {
-            TFilesUploadForm.GSaved = Path.Combine(Path.GetTempPath(), "h11-upload-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(TFilesUploadForm.GSaved);
-            string LPage = Open(out string LSessionID, typeof(TFilesUploadForm));
-            string LAction = Regex.Match(LPage, "name=\"mainform\" method=\"post\" action=\"([^\"]+)\"").Groups[1].Value;
-            string LTrackID = Regex.Match(LAction, "/EXEC/(\\d+)/").Groups[1].Value;
-            const string B = "----h11boundary";
+            const string Agent = "HTML 3.2", B = "----boundary";
+            TFilesUploadForm.GSaved = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
+            Assert.NotEmpty(Http.StartURL);
+            Type LOld = IWGlobal.Units.IWGlobal.GMainForm32Class_NET;
+            TIWAppForm32.SetAsMainForm(typeof(TFilesUploadForm));
+            string LPage;
+            try { LPage = Http.Send(Http.StartURL, null, Agent); }
+            finally { TIWAppForm32.SetAsMainForm(LOld); }
+            Match LContinue = Regex.Match(LPage, "<A HREF=\"([^\"]+)\">Continue</A>");
+            if (LContinue.Success) LPage = Http.Send(Http.URL(LContinue.Groups[1].Value), null, Agent);
+            string LAction = Regex.Match(LPage, "action=\"([^\"]+)\"").Groups[1].Value;
+
             var LBody = new StringBuilder();
-            void Field(string AName, string AValue) => LBody.Append("--" + B + "\r\nContent-Disposition: form-data; name=\"" + AName + "\"\r\n\r\n" + AValue + "\r\n");
-            void Upload(string AName, string AFile, string AText) => LBody.Append("--" + B + "\r\nContent-Disposition: form-data; name=\"" + AName + "\"; filename=\"" + AFile + "\"\r\nContent-Type: text/plain\r\n\r\n" + AText + "\r\n");
-            Field("IW_SessionID_", LSessionID);
-            Field("IW_TrackID_", LTrackID);
-            Field("IW_FormId_", "TFilesUploadForm");
-            Field("IWEDIT1", "hello");
-            Upload("IWFILE1", "one.txt", "first file\r\nline two");
-            Upload("IWFILE2", "two.txt", "second file");
-            Field("IWBUTTON1", "");
-            Field("IW_MainPageSubmitControl", "IWBUTTON1");
-            Field("IW_MainPageSubmitControlParam", "");
+            void Part(string AName, string AValue, string AFile = null) => LBody.Append("--" + B + "\r\nContent-Disposition: form-data; name=\"" + AName + "\""
+                + (AFile == null ? "" : "; filename=\"" + AFile + "\"\r\nContent-Type: text/plain") + "\r\n\r\n" + AValue + "\r\n");
+            Part("IW_FormName", "");
+            Part("IW_FormClass", "TFilesUploadForm");
+            Part("IWFILE1", "first file\r\nline two", "one.txt");
+            Part("IWFILE2", "second file", "two.txt");
+            Part("IWEDIT1", "hello");
+            Part("IWBUTTON1", "Save");
             LBody.Append("--" + B + "--\r\n");
-            string LAnswer = Encoding.UTF8.GetString(Http.Bytes(Http.Request(Http.URL(LAction), Encoding.UTF8.GetBytes(LBody.ToString()), "multipart/form-data; boundary=" + B)));
-            Assert.Contains("saved hello", LAnswer);
+            var LResponse = Http.Request(Http.URL(LAction), Encoding.UTF8.GetBytes(LBody.ToString()), "multipart/form-data; boundary=" + B, Agent);
+            Assert.Contains("saved hello", Encoding.UTF8.GetString(Http.Bytes(LResponse)));
             Assert.Equal("first file\r\nline two", File.ReadAllText(Path.Combine(TFilesUploadForm.GSaved, "1-one.txt")));
             Assert.Equal("second file", File.ReadAllText(Path.Combine(TFilesUploadForm.GSaved, "2-two.txt")));
+        }
+
+        /// <summary>A urlencoded post carries no files: the upload control's field is taken all the same.</summary>
+        [Fact]
+        public void AUrlencodedPostWithAnUploadControlsFieldRunsTheClick()
+        {
+            Assert.NotEmpty(Http.StartURL);
+            string LPage = Http.OpenSession(out string LSessionID, typeof(TFilesDBFileForm));
+            string LAction = Regex.Match(LPage, "name=\"mainform\" method=\"post\" action=\"([^\"]+)\"").Groups[1].Value;
+            string LTrack = Regex.Match(LAction, "/EXEC/(\\d+)/").Groups[1].Value;
+            LPage = Http.Send(Http.URL(LAction), "IWDBFILE1=&IWBUTTON1=&IW_MainPageSubmitControl=IWBUTTON1&IW_FormId_=TFilesDBFileForm&IW_TrackID_=" + LTrack + "&IW_SessionID_=" + LSessionID);
+            Assert.Contains(">clicked<", LPage);
         }
     }
 }

@@ -377,9 +377,14 @@ namespace IWCompEdit32
         /// </summary>
         protected override void Dispose(bool ADispose)
         {
-            object Obj = FFile;
-            SysUtils.FreeAndNil(ref Obj);
-            FFile = Obj as THTTPFile;
+            // The finalizer's call (ADispose false) leaves the upload alone: the file parser's
+            // counters may be gone by then.
+            if (ADispose)
+            {
+                object Obj = FFile;
+                SysUtils.FreeAndNil(ref Obj);
+                FFile = Obj as THTTPFile;
+            }
             base.Dispose(ADispose);
         }
         
