@@ -28,6 +28,13 @@ function InitRects(AWidth, AHeight) {
 function InitObjects() {
 }
 
+// The page's Initialize (the start-up script of its controls) runs once the page has loaded.
+window.addEventListener("load", function () {
+  if (typeof Initialize == "function") {
+    Initialize();
+  }
+});
+
 function Body_OnResize() {
   return true;
 }
@@ -68,4 +75,14 @@ function SubmitClickConfirm(AName, AConfirmation, ADoValidation, AParam) {
   GSubmitting = true;
   LMain.submit();
   return false;
+}
+
+// A control's submit with no confirmation question (tree view items, menu items).
+function SubmitClick(AName, AParam, ADoValidation, AConfirmation) {
+  return SubmitClickConfirm(AName, AConfirmation || "", ADoValidation, AParam || "");
+}
+
+// The page's element of that id (or, failing that, name).
+function FindElem(AName) {
+  return document.getElementById(AName) || document.getElementsByName(AName)[0] || null;
 }

@@ -12,9 +12,12 @@ namespace IWClientSideDataset
 	[TUnitNameAttribute("IWClientSideDataset")]
 	public partial class TIWClientSideDataset : TIWClientSideDatasetBase
 	{
+		protected internal TStringList FColumnNames;
+		protected internal TStringList FData;
 		[ComVisible(false)]
 		[CLSCompliant(false)]
 		public partial class TIWClientSideDatasetClass : TIWClientSideDatasetBase.TIWClientSideDatasetBaseClass {
+			public static new TIWClientSideDatasetClass Instance;
 			public TIWClientSideDatasetClass() {
 				FInstanceTypeHandle = typeof(TIWClientSideDataset).TypeHandle;
 				FClassParent = TIWClientSideDatasetBase.TIWClientSideDatasetBaseClass.Instance;

@@ -20,10 +20,11 @@ namespace IWClientSideDatasetBase
 	{
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public partial class TIWClientSideDatasetBaseClass : TIWBaseHTML40Component.TIWBaseHTML40ComponentClass {
+		public partial class TIWClientSideDatasetBaseClass : TIWBaseHTML40Component.MetaTIWBaseHTML40Component {
+			public static TIWClientSideDatasetBaseClass Instance;
 			public TIWClientSideDatasetBaseClass() {
 				FInstanceTypeHandle = typeof(TIWClientSideDatasetBase).TypeHandle;
-				FClassParent = TIWBaseHTML40Component.TIWBaseHTML40ComponentClass.Instance;
+				FClassParent = TIWBaseHTML40Component.MetaTIWBaseHTML40Component.btp;
 			}
 			static TIWClientSideDatasetBaseClass() {
 				Instance = new TIWClientSideDatasetBase.TIWClientSideDatasetBaseClass();
@@ -37,15 +38,15 @@ namespace IWClientSideDatasetBase
 			}
 		}
 
-		protected internal override TIWBaseComponentContext.TIWBaseComponentContextClass ComponentContextClass()
+		protected internal override TIWBaseComponentContext.di ComponentContextClass()
 		{
-			return TIWComponent40Context.TIWComponent40ContextClass.Instance;
+			return TIWComponent40Context.em.bhr;
 		}
 		public TIWClientSideDatasetBase(Component AOwner) : base(AOwner)
 		{
 			// Check if we licensed for klooch before doing anything.
 			if (!IWKlooch.Units.IWKlooch.GLicense.CanIDoThis(IWKlooch.TLicenseAbility.laCSDS)) {
-				EInException.Toss(EIWException.DLicenseMsg1.rstring, "Client side data is only available in this edition.");
+				EInException.Toss(EIWException.__ClassType.Instance, "Client side data is only available in this edition.");
 			}
 		}
 		public virtual string RenderColNames()

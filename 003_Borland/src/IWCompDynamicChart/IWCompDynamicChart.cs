@@ -12,9 +12,10 @@ using IWRenderContext;
 namespace IWCompDynamicChart
 {
 	[TUnitName("IWCompDynamicChart")]
-	public class TIWCustomDynamicChart : IWControl.TIWCustomControl 
+	public partial class TIWCustomDynamicChart : IWControl.TIWCustomControl 
 	{
 		protected internal IWNetClasses.TDotNetStringList FColors;
+		protected internal IWClientSideDatasetBase.TIWClientSideDatasetBase FData;
 		protected internal string FHorzData;
 		protected internal IWCompDynamicChartLegend.TIWCustomDynamicChartLegend FLegend;
 		protected internal bool FValuesInBars;
@@ -22,6 +23,11 @@ namespace IWCompDynamicChart
 
 		public TIWCustomDynamicChart(System.ComponentModel.Component AOwner) : base(AOwner) 
 		{
+		}
+
+		static TIWCustomDynamicChart()
+		{
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IWCompDynamicChart.Units.IWCompDynamicChart).TypeHandle);
 		}
 
 		/// <summary>
@@ -49,7 +55,7 @@ namespace IWCompDynamicChart
 			base.InitControl();
 			if (! IWKlooch.Units.IWKlooch.GLicense.CanIDoThis(IWKlooch.TLicenseAbility.laDynChart)) 
 			{
-				InException.EInException.Toss(IWException.EIWException.cb.alj, "Dynamic Charts are not available in this edition of IntraWeb");
+				InException.EInException.Toss(IWException.EIWException.__ClassType.Instance, "Dynamic Charts are not available in this edition of IntraWeb");
 			}
 			base.RenderSize = true;
 			FColors = new IWNetClasses.TDotNetStringList();
@@ -125,7 +131,7 @@ namespace IWCompDynamicChart
 				TempScript = TempScript + "];" + "\r\n";
 				Context.AddToJavaScriptOnce(TempScript);
 				Context.AddScriptFile("/js/IWChart.js");
-				__result = new IWHTMLTag.TIWHTMLTag("DIV", null, default(IWMarkupLanguageTag.TIWMarkupLanguageTag.xq));
+				__result = new IWHTMLTag.TIWHTMLTag("DIV", null, default(IWMarkupLanguageTag.xm));
 				try 
 				{
 					__result.AddStringParam("NAME", base.HTMLName);
@@ -221,7 +227,7 @@ namespace IWCompDynamicChart
 
 	}
 	[TUnitName("IWCompDynamicChart")]
-	public class TIWDynamicChart : TIWCustomDynamicChart 
+	public partial class TIWDynamicChart : TIWCustomDynamicChart 
 	{
 		public TIWDynamicChart(System.ComponentModel.Component AOwner) : base(AOwner) 
 		{

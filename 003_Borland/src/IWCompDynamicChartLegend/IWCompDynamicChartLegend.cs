@@ -9,7 +9,7 @@ using IWRenderContext;
 namespace IWCompDynamicChartLegend
 {
 	[TUnitName("IWCompDynamicChartLegend")]
-	public class TIWCustomDynamicChartLegend : IWControl.TIWCustomControl 
+	public partial class TIWCustomDynamicChartLegend : IWControl.TIWCustomControl 
 	{
 		public TIWCustomDynamicChartLegend(System.ComponentModel.Component AOwner) : base(AOwner) 
 		{
@@ -22,7 +22,7 @@ namespace IWCompDynamicChartLegend
 			// before any size or clip defaults are set.
 			if (! IWKlooch.Units.IWKlooch.GLicense.CanIDoThis(IWKlooch.TLicenseAbility.laDynChart)) 
 			{
-				InException.EInException.Toss(IWException.EIWException.cb.alj, "Dynamic Charts are not available in this edition of IntraWeb");
+				InException.EInException.Toss(IWException.EIWException.__ClassType.Instance, "Dynamic Charts are not available in this edition of IntraWeb");
 			}
 			// The legend is a fixed-size box filled in the browser, so content that overflows is
 			// clipped rather than growing the box.
@@ -38,7 +38,7 @@ namespace IWCompDynamicChartLegend
 		/// </summary>
 		public override IWHTMLTag.TIWHTMLTag RenderHTML(IWRenderContext.TIWBaseHTMLComponentContext AContext) 
 		{
-			IWHTMLTag.TIWHTMLTag LDIV = new IWHTMLTag.TIWHTMLTag("DIV", null, default(IWMarkupLanguageTag.TIWMarkupLanguageTag.xq));
+			IWHTMLTag.TIWHTMLTag LDIV = new IWHTMLTag.TIWHTMLTag("DIV", null, default(IWMarkupLanguageTag.xm));
 			try 
 			{
 				LDIV.AddStringParam("NAME", base.HTMLName);
@@ -61,7 +61,7 @@ namespace IWCompDynamicChartLegend
 
 	}
 	[TUnitName("IWCompDynamicChartLegend")]
-	public class TIWDynamicChartLegend : TIWCustomDynamicChartLegend 
+	public partial class TIWDynamicChartLegend : TIWCustomDynamicChartLegend 
 	{
 		public TIWDynamicChartLegend(System.ComponentModel.Component AOwner) : base(AOwner) 
 		{

@@ -31,14 +31,13 @@ namespace IWSilverlight
 
 		/// <summary>
 		/// The script that defines createSilverlight(): it creates the Silverlight plug-in inside this
-		/// control's element, at the control's size, loading AXamlFile. AXamlFile is the bare name of a
-		/// file the control wrote to the session's user cache (NewCacheFile with AUserCache), so its
-		/// URL is the session's user cache URL plus that name.
+		/// control's element, at the control's size, loading the XAML page at the URL AXamlFile (the
+		/// video's file in the session's user cache, TIWSilverlight's Page).
 		/// </summary>
 		protected internal string RenderCreateSilverLightJS([In] string AXamlFile)
 		{
 			string Result;
-			string LSource = IWApplication.Units.IWApplication.GGetWebApplicationThreadVar().UserCacheURL + AXamlFile;
+			string LSource = AXamlFile;
 			Result = "function createSilverlight() {Silverlight.createObject(\"" + LSource + "\", "
 				+ "document.getElementById(\"" + HTMLName + "\"), \"" + HTMLName + "Plugin\", "
 				+ "{width:\"" + SysUtils.IntToStr(Width) + "\", height:\"" + SysUtils.IntToStr(Height) + "\", version:\"1.0\"}, "

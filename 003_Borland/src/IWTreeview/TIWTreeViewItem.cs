@@ -819,7 +819,7 @@ using IWMarkupLanguageTag;
 			 */
 			do
 			{
-				OwnerPy = FOwnerItem.GetOwner();
+				OwnerPy = (FOwnerItem.Collection as TIWTreeViewItems).GetOwner();
 
 				if ( OwnerPy is TIWTreeView )
 				{

@@ -111,7 +111,7 @@ public partial class TIWCustomObject : IWControl.TIWCustomControl
 			try
 			{
 				res.AddStringParam(string.Intern("ID"), this.HTMLName);
-				res.AddStringParam(string.Intern("CLSID"), ClassID);
+				res.AddStringParam(string.Intern("CLASSID"), ClassID);
 				res.AddStringParam(string.Intern("CODEBASE"), CodeBase);
 				res.AddStringParam(string.Intern("TYPE"), ObjectType);
 				res.AddStringParam(string.Intern("ARCHIVE"), Archive);
@@ -154,7 +154,7 @@ public partial class TIWCustomObject : IWControl.TIWCustomControl
 							ps = string.Intern("data");
 							break;
 					}
-					childrenTags.AddText(string.Intern("PARAM NAME=\"") + Params[i].Name + string.Intern("\" VALUE=\"") + Params[i].Value + string.Intern("\" VALUETYPE=\"") + ps + string.Intern("\""), false);
+					childrenTags.AddText(string.Intern("<PARAM NAME=\"") + Params[i].Name + string.Intern("\" VALUE=\"") + Params[i].Value + string.Intern("\" VALUETYPE=\"") + ps + string.Intern("\">"), false);
 				}
 			}
 			catch (System.Exception _in)

@@ -42,6 +42,17 @@ public class TIWSilverlight : TIWBaseSilverlight
     }
    }
 
+  // The DIV with the script that creates the plug-in on the Page, as TIWSilverlightVideo does
+  // with the page it writes.
+  public override TIWHTMLTag RenderHTML(TIWBaseHTMLComponentContext AContext)
+   {
+    TIWHTMLTag Result;
+    ((TIWComponent40Context) AContext).AddScriptFile("/js/Silverlight.js");
+    Result = new TIWHTMLTag("DIV", IWMarkupLanguageTag.TIWCloseTag.cbTrue, null);
+    Result.Contents.AddText("<script type=\"text/javascript\">" + RenderCreateSilverLightJS(Page) + ";createSilverlight();</script>", false);
+    return Result;
+   }
+
  static TIWSilverlight()
   {
    System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IWSilverlight.Units.IWSilverlight).TypeHandle);
@@ -206,7 +217,7 @@ public partial class TIWSilverlightVideo : TIWBaseSilverlight
     Result = new TIWHTMLTag(StringLiteral7, IWMarkupLanguageTag.TIWCloseTag.cbTrue, null);
     try
      {
-       Result.Contents.AddText("<script type=\"text/javascript\">" + RenderCreateSilverLightJS(filename) + ";createSilverlight();</script>", false);
+       Result.Contents.AddText("<script type=\"text/javascript\">" + RenderCreateSilverLightJS(AContext.WebApplication.UserCacheURL + filename) + ";createSilverlight();</script>", false);
      }
     catch
      {

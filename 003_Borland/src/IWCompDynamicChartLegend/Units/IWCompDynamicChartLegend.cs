@@ -9,7 +9,6 @@ using IWKlooch;
 using IWResourceStrings;
 using Borland.Vcl.Units;
 using InException;
-using IWBaseRenderEvent;
 using Borland.Vcl;
 using IWMarkupLanguageTag;
 using IWBaseHTMLControl;

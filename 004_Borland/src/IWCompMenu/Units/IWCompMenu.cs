@@ -72,6 +72,8 @@ public sealed class IWCompMenu
     {
         IWServer.TIWServer.AddInternalFile("IW_BCCSW", "IW_BCCSW_IMG");
         IWServer.TIWServer.AddInternalFile("IW_BCCSF", "IW_BCCSFIMG");
+        IWServer.TIWServer.AddInternalFile("IW_JS_IWMENU", "/js/IWMenu.js");
+        IWServer.TIWServer.AddInternalFile("IW_GFX_menu_arrow_right", "/gfx/menu_arrow_right.gif");
     }
     private static class TypeReferences
     {
