@@ -82,11 +82,12 @@ namespace Tests
         /// </summary>
         public static string OpenSession(out string ASessionID, Type AMainForm = null)
         {
+            string LStartURL = StartURL; // the server's start registers start/'s main form
             if (AMainForm != null) IWAppForm.TIWAppForm.SetAsMainForm(AMainForm);
             string LPage;
             try
             {
-                string LStart = Send(StartURL);
+                string LStart = Send(LStartURL);
                 ASessionID = Regex.Match(LStart, "name=\"IW_SessionID_\" value=\"([^\"]+)\"").Groups[1].Value;
                 string LAction = Regex.Match(LStart, "action=\"([^\"]+)\"").Groups[1].Value;
                 Assert.NotEqual("", ASessionID);
