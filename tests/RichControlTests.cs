@@ -68,7 +68,7 @@ namespace Tests
     public class MediaForm : TIWAppForm
     {
         public TIWSilverlight Silverlight1;
-        public TIWActiveX ActiveX1;
+        public TIWActiveX ActiveX1, ActiveX2;
 
         public MediaForm(Component AOwner) : base(AOwner)
         {
@@ -77,6 +77,7 @@ namespace Tests
             var LParam = ActiveX1.Params.Add();
             LParam.Name = "quality";
             LParam.Value = "high";
+            ActiveX2 = new TIWActiveX(this) { Name = "ActiveX2", Parent = this, Left = 8, Top = 280, ClassID = "clsid:D27CDB6E-AE6D-11cf-96B8-444553540000", ForceActivation = true };
         }
     }
 
@@ -188,6 +189,8 @@ namespace Tests
             Assert.Contains("createObject: function", Scripts(LPage));
             Assert.Contains("<object id=\"ACTIVEX1\" classid=\"clsid:D27CDB6E-AE6D-11cf-96B8-444553540000\"", LPage);
             Assert.Contains("><PARAM NAME=\"quality\" VALUE=\"high\" VALUETYPE=\"data\"></object>", LPage);
+            Assert.Contains("DoAXReWrite( \"ACTIVEX2_ToBeReWritten\" );", LPage);
+            AssertDefined(LPage, "DoAXReWrite");
         }
 
         [Fact]

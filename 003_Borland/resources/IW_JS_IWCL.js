@@ -82,6 +82,15 @@ function SubmitClick(AName, AParam, ADoValidation, AConfirmation) {
   return SubmitClickConfirm(AName, AConfirmation || "", ADoValidation, AParam || "");
 }
 
+// An ActiveX control's activation (its ForceActivation): the OBJECT held in the comment element
+// AID is written into the page afresh.
+function DoAXReWrite(AID) {
+  var LComment = document.getElementById(AID);
+  if (LComment != null) {
+    LComment.outerHTML = LComment.innerHTML;
+  }
+}
+
 // The page's element of that id (or, failing that, name).
 function FindElem(AName) {
   return document.getElementById(AName) || document.getElementsByName(AName)[0] || null;
