@@ -103,14 +103,6 @@ namespace Tests
     public class RichControlTests
     {
         /// <summary>
-        /// The server is started before a test names its form (starting it sets start/'s main form).
-        /// </summary>
-        public RichControlTests()
-        {
-            Assert.NotNull(Http.StartURL);
-        }
-
-        /// <summary>
         /// The text of the scripts the page names; each of them, and each picture the page shows,
         /// is served (200).
         /// </summary>
