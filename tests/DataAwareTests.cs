@@ -443,6 +443,34 @@ namespace Tests
             Assert.Contains("CSCITIES[1] = [20,'Rome'];", html);
         }
 
+        /// <summary>A form with a data set sent to the browser, a label showing its Name and a navigator moving it there.</summary>
+        public class ClientSideForm : TIWAppForm
+        {
+            public ClientSideForm(System.ComponentModel.Component AOwner) : base(AOwner)
+            {
+                var link = new IWClientSideDatasetDBLink.TIWClientSideDatasetDBLink(this) { DataSource = Source(this, People(this)) };
+                TComponentHelper.set_Name(link, "CSPeople");
+                new IWCSStdCtrls.TIWCSLabel(this) { Name = "CSLabel1", Parent = this, ClientSideDataSet = link, FieldName = "Name" };
+                new IWCSStdCtrls.TIWCSNavigator(this) { Name = "CSNav1", Parent = this, ClientSideDataSet = link, Top = 40 };
+            }
+        }
+
+        [Fact]
+        public void ClientSide_LabelAndNavigatorBindToTheDataSetInTheBrowser()
+        {
+            string page = Http.OpenSession(out string id, typeof(ClientSideForm));
+            Assert.Contains("CSDSCSPEOPLE = new CSDataSet(CSDSFieldNames_CSPEOPLE,CSDSDataArray_CSPEOPLE);", page);
+            Assert.Contains("CSLABEL1IWCL.SetIWCLType(iwclLabel);\r\nCSLABEL1IWCL.SetFieldName(\"Name\");\r\nCSLABEL1IWCL.SetDataSet(CSDSCSPEOPLE);", page);
+            Assert.Contains("CSNAV1IWCL.SetIWCLType(iwclDBNav);\r\nCSNAV1IWCL.SetDataSet(CSDSCSPEOPLE);", page);
+            // What those calls name is defined by the scripts the page loads (each served with 200).
+            string scripts = "";
+            foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(page, "<script type=\"text/javascript\" src=\"([^\"]+)\""))
+                scripts += Http.Send(Http.URL(m.Groups[1].Value));
+            foreach (string name in new[] { "function CSDataSet(", "function NewIWCL(", "SetIWCLType: function", "SetFieldName: function",
+                "SetDataSet: function", "DataChange: function", "var iwclLabel", "var iwclDBNav" })
+                Assert.True(scripts.Contains(name), name);
+        }
+
         static int Count(string AText, string APart)
         {
             int n = 0;

@@ -16,6 +16,24 @@ function NewIWCL(AParent, AName, AIsForm) {
       if (AEvent != "") {
         LElement["on" + AEvent] = AHandler;
       }
+    },
+    // A control bound to a client-side data set (IWCSData.js): its kind, the field it shows, and the
+    // data set, which tells it of every move (DataChange) from the start.
+    SetIWCLType: function (AType) {
+      this.IWCLType = AType;
+    },
+    SetFieldName: function (AFieldName) {
+      this.FieldName = AFieldName;
+    },
+    SetDataSet: function (ADataSet) {
+      this.DataSet = ADataSet;
+      if (ADataSet != null) {
+        ADataSet.AddLink(this);
+        this.DataChange(ADataSet);
+      }
+    },
+    DataChange: function (ADataSet) {
+      this.IWCLType.DataChange(this, ADataSet);
     }
   };
 }

@@ -45,3 +45,24 @@ CSDataSet.prototype.First = function () { this.MoveTo(0); };
 CSDataSet.prototype.Prior = function () { this.MoveTo(this.RecNo - 1); };
 CSDataSet.prototype.Next = function () { this.MoveTo(this.RecNo + 1); };
 CSDataSet.prototype.Last = function () { this.MoveTo(this.Data.length - 1); };
+
+// The kinds of control bound to a data set (SetIWCLType). A label shows its field of the current
+// record; a navigator shows each button (the IMG whose id is the control's, "IWCL_" and the button's
+// name) disabled where it cannot move: First and Prior at the first record, Next and Last at the last.
+var iwclLabel = {
+  DataChange: function (AControl, ADataSet) {
+    AControl.Element.innerHTML = "";
+    AControl.Element.appendChild(document.createTextNode(String(ADataSet.FieldByName(AControl.FieldName))));
+  }
+};
+
+var iwclDBNav = {
+  DataChange: function (AControl, ADataSet) {
+    var LImages = AControl.Element.getElementsByTagName("img");
+    for (var i = 0; i < LImages.length; i++) {
+      var LName = LImages[i].id.substring(AControl.Element.id.length + "IWCL_".length);
+      var LOff = /(First|Prior)$/.test(LName) ? ADataSet.Bof() : /(Next|Last)$/.test(LName) && ADataSet.Eof();
+      LImages[i].src = AControl[LName + (LOff ? "_Disabled" : "_Enabled")];
+    }
+  }
+};
