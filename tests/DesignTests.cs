@@ -248,6 +248,18 @@ namespace Tests
         }
 
         [Fact]
+        public void EmbeddedTemplatesAreTheResxsTemplates()
+        {
+            // IWWizard8.resources (what the build embeds) is compiled from IWWizard8.resx by make-resources.py.
+            string resx = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(SourceFile()), "..", "001_IWDsnPaintHandlers", "resources", "IWWizard8.resx");
+            var manager = new System.Resources.ResourceManager("IWWizard8", typeof(IWOctaneDSNWizard.TIWUnitCreator).Assembly);
+            foreach (var data in System.Xml.Linq.XDocument.Load(resx).Root.Elements("data"))
+                Assert.Equal(data.Element("value").Value, manager.GetString(data.Attribute("name").Value));
+        }
+
+        static string SourceFile([System.Runtime.CompilerServices.CallerFilePath] string APath = "") => APath;
+
+        [Fact]
         public void FrameFormAlignsOnlyTheApplicationFrame()
         {
             Assert.Contains("Align = alClient", new IWOctaneDSNWizard.TIWFrameForm("", IWOctaneDSNWizard.TIWFormType.ftApp).Source);
