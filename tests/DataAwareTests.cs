@@ -21,7 +21,7 @@ namespace Tests
         /// <summary>
         /// A session as IWTestFramework.NewSession makes it, with start/'s server controller and
         /// main form, bound to a request of the standalone server (the forms read it while they
-        /// render). A test session names no browser: the controller serves it HTML 3.2 (ub32).
+        /// render).
         /// </summary>
         static TIWTestApplication NewSession()
         {
@@ -33,12 +33,7 @@ namespace Tests
             }
             if (IWGlobal.Units.IWGlobal.GMainFormClass_NET == null)
                 Start.TIWForm1.SetAsMainForm(typeof(Start.TIWForm1));
-            var c = IWGlobal.Units.IWGlobal.GServerController;
-            var a = c.UnknownBrowserAction;
-            c.UnknownBrowserAction = IWTypes.TIWUnknownBrowserAction.ub32;
-            TIWTestApplication app;
-            try { app = IWTestFramework.Units.IWTestFramework.NewSession(""); }
-            finally { c.UnknownBrowserAction = a; }
+            TIWTestApplication app = IWTestFramework.Units.IWTestFramework.NewSession("");
             var info = new InCustomHTTPServer.TInHTTPRequestInfo();
             info.RawHeaders.Add("Host=127.0.0.1:8888");
             app.Initialize(new InHTTPWebBrokerBridge.TInHTTPAppRequest(null, info, null), null);

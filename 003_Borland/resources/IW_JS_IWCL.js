@@ -64,7 +64,7 @@ function OnControlContentChange(AEvent) {
   return true;
 }
 
-function SubmitClickConfirm(AName, AConfirmation, ADoValidation, AParam) {
+function SubmitClickConfirm(AName, AParam, ADoValidation, AConfirmation) {
   if (AConfirmation != "" && !confirm(AConfirmation)) {
     return false;
   }
@@ -97,7 +97,7 @@ function SubmitClickConfirm(AName, AConfirmation, ADoValidation, AParam) {
 
 // A control's submit with no confirmation question (tree view items, menu items).
 function SubmitClick(AName, AParam, ADoValidation, AConfirmation) {
-  return SubmitClickConfirm(AName, AConfirmation || "", ADoValidation, AParam || "");
+  return SubmitClickConfirm(AName, AParam || "", ADoValidation, AConfirmation || "");
 }
 
 // An ActiveX control's activation (its ForceActivation): the OBJECT held in the comment element

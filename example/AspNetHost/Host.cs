@@ -1,4 +1,3 @@
-#if ASPNETHOST
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -195,4 +194,3 @@ namespace AspNetHost
         }
     }
 }
-#endif

@@ -1,4 +1,3 @@
-#if ASPNETHOST
 namespace Project1
 {
     /// <summary>
@@ -15,4 +14,3 @@ namespace Project1
         }
     }
 }
-#endif
