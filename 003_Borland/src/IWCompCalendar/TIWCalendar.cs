@@ -629,7 +629,6 @@ namespace IWCompCalendar
             FCaptionNext = RSNext;
             FCaptionPrevious = RSPrevious;
             FLongDayNames = false;
-            FStartDate = SysUtils.Now();
             // A fixed 8 x 7 grid: a title row, a day-name row and six week rows.
             FRowCount = 8;
             FColumnCount = 7;
@@ -641,6 +640,9 @@ namespace IWCompCalendar
             }
 
             FLocaleID = SysUtils.SysLocale.DefaultLCID;
+            // The start date defaults to now; set through SetStartDate, which takes its month and
+            // (at run time) fills the cells, once the grid is sized.
+            SetStartDate(SysUtils.Now());
         }
 
         protected internal override void InitDesignTime()
