@@ -265,40 +265,40 @@ namespace IWTemplateProcessorWAP
                         {
                             text2 = "";
                         }
-                        if (ii.GWML && SysUtils.AnsiSameText(gValue, "FormBegin") || !ii.GWML && SysUtils.AnsiSameText(gValue, "Head"))
+                        if (ii.GWML && SysUtils.AnsiSameText(gValue, "card") || !ii.GWML && SysUtils.AnsiSameText(gValue, "body"))
                         {
                             while (text2 != null && text2.Length > 0)
                             {
                                 string a = SysUtils.Trim(SWStrings.Units.SWStrings.Fetch(ref text2, " ", true, true));
                                 string b2 = a;
-                                a = SysUtils.Trim(SWStrings.Units.SWStrings.Fetch(ref b2, ":", true, true));
+                                a = SysUtils.Trim(SWStrings.Units.SWStrings.Fetch(ref b2, "=", true, true));
                                 bool flag = false;
-                                if (SysUtils.AnsiPos("Style=", b2) > 0)
+                                if (SysUtils.AnsiPos("\"", b2) > 0)
                                 {
                                     flag = true;
                                     SWStrings.Units.SWStrings.Fetch(ref b2, "\"", true, true);
                                     if (SysUtils.AnsiPos("\"", b2) == 0)
                                     {
                                         text2 = b2 + text2;
-                                        b2 = SWStrings.Units.SWStrings.Fetch(ref text2, ">", true, true);
+                                        b2 = SWStrings.Units.SWStrings.Fetch(ref text2, "\"", true, true);
                                     }
                                     else
                                     {
                                         b2 = SWStrings.Units.SWStrings.Fetch(ref b2, "\"", true, true);
                                     }
                                 }
-                                else if (SysUtils.AnsiPos("Class=", b2) > 0)
+                                else if (SysUtils.AnsiPos("'", b2) > 0)
                                 {
-                                    SWStrings.Units.SWStrings.Fetch(ref b2, "\"", true, true);
+                                    SWStrings.Units.SWStrings.Fetch(ref b2, "'", true, true);
                                     flag = true;
-                                    if (SysUtils.AnsiPos("\"", b2) == 0)
+                                    if (SysUtils.AnsiPos("'", b2) == 0)
                                     {
                                         text2 = b2 + text2;
-                                        b2 = SWStrings.Units.SWStrings.Fetch(ref text2, ">", true, true);
+                                        b2 = SWStrings.Units.SWStrings.Fetch(ref text2, "'", true, true);
                                     }
                                     else
                                     {
-                                        b2 = SWStrings.Units.SWStrings.Fetch(ref b2, "\"", true, true);
+                                        b2 = SWStrings.Units.SWStrings.Fetch(ref b2, "'", true, true);
                                     }
                                 }
                                 if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(a, "") != 0)
@@ -338,7 +338,7 @@ namespace IWTemplateProcessorWAP
                                 }
                             }
                         }
-                        else if (ii.GWML && SysUtils.AnsiSameText(gValue, "FormEnd") || (!ii.GWML && SysUtils.AnsiSameText(gValue, "FormFinish")))
+                        else if (ii.GWML && SysUtils.AnsiSameText(gValue, "/card") || (!ii.GWML && SysUtils.AnsiSameText(gValue, "/body")))
                         {
                             if (!threadTerminated)
                             {
@@ -355,7 +355,7 @@ namespace IWTemplateProcessorWAP
                                     else
                                     {
                                         string text3 = ii.LContext.FormTag.Render();
-                                        text3 = SysUtils.StringReplace(text3, "\">", "><p>", default(TReplaceFlags));
+                                        text3 = SysUtils.StringReplace(text3, ">", "><p>", default(TReplaceFlags));
                                         IWUtils.Units.IWUtils.StreamWrite(ii.AStream, text3);
                                     }
                                 }
