@@ -44,6 +44,7 @@ namespace Tests
         {
             var LTemplate = new IWTemplateProcessorWAP.TIWTemplateProcessorWAP(this);
             LTemplate.Templates.DefaultWML = "WapTests_WML.thtml";
+            LTemplate.Templates.DefaultXHTML = "WapTests_XHTML.thtml";
             LayoutMgr = LTemplate;
         }
     }
@@ -78,6 +79,8 @@ namespace Tests
             Assert.Contains("<span class=\"Label1_Wrapper\">[|1|True]</span>", LPage);
             Assert.Contains("<input name=\"Edit1\" tabindex=\"1\" class=\"Edit1_Wrapper\">", LPage);
             Assert.Contains("name=\"Radio1\" checked=\"checked\"", LPage);
+            // The list box (multi-select by default) shows both posted choices selected.
+            Assert.Matches("<option value=\"0\">Ann</option>\\s*<option selected=\"selected\" value=\"1\">Bob</option>\\s*<option selected=\"selected\" value=\"2\">Cid</option>", LPage);
         }
 
         [Fact]
@@ -113,6 +116,25 @@ namespace Tests
                 Assert.EndsWith("</card>\n</wml>\n", LPage);
                 LPage = Http.Send(Http.URL(LAction), "IW_Action=Button1&Edit1=Zoe", "WML");
                 Assert.Matches("Hello \\[Zoe\\|-1\\|False\\]<br/>\\s*<input name=\"Edit1\" emptyok=\"true\" value=\"Zoe\"", LPage);
+            }
+            finally { File.Delete(LFile); }
+        }
+
+        [Fact]
+        public void XhtmlMpTemplateOpensBodyAndFormAtBodyAndClosesThem()
+        {
+            _ = Http.StartURL; // the server's start creates the controller
+            string LFile = IWGlobal.Units.IWGlobal.GServerController.TemplateDir + "WapTests_XHTML.thtml";
+            Directory.CreateDirectory(Path.GetDirectoryName(LFile));
+            File.WriteAllText(LFile, "<?xml version=\"1.0\"?>\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\n<head><title>Tpl</title></head>\n<body class=\"main\" id='b1'>\n<p>Hello {%Label1%} {%Edit1%} {%Button1%}</p>\n</body>\n</html>\n");
+            try
+            {
+                string LPage = Open("XHTML MP", typeof(TWapTemplateForm), out string LAction);
+                Assert.Contains("<html xmlns=\"http://www.w3.org/1999/xhtml\">\n<head>", LPage);
+                Assert.Contains("<body class=\"main\" id=\"b1\">\n<form action=\"" + LAction + "\" method=\"post\"><p>", LPage);
+                Assert.EndsWith("</p>\n</p></form></body>\n</html>\n", LPage);
+                LPage = Http.Send(Http.URL(LAction), "Edit1=Zoe&Button1=Go", "XHTML MP");
+                Assert.Contains("<span>[Zoe|-1|False]</span>", LPage);
             }
             finally { File.Delete(LFile); }
         }

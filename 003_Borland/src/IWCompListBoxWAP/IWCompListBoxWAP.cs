@@ -719,8 +719,7 @@ namespace IWCompListBoxWAP
 			{
 				for (I = 0, stop = Items.Count - 1; I <= stop; I++)
 				{
-					// As in the combo box, the match is on the value part, and a list box posting
-					// sets only ItemIndex here, not the multi-select list.
+					// As in the combo box, the match is on the value part.
 					if (string.CompareOrdinal(S, Items.get_Values(Items.get_Names(I))) == 0)
 					{
 						ItemIndex = I;
@@ -735,10 +734,28 @@ namespace IWCompListBoxWAP
 			}
 			else
 			{
-				// Only the first index is taken, so a multi-choice post such as "1;3" (WML joins
+				// ItemIndex takes the first index of a multi-choice post such as "1;3" (WML joins
 				// the choices with ';') or "1,3" (the form joins repeated XHTML-MP fields with
-				// ',') selects item 1 alone.
+				// ',').
 				ItemIndex = SysUtils.StrToIntDef(SWStrings.Units.SWStrings.Fetch(ref S, SWSystem.Units.SWSystem.iif(Borland.Delphi.Units.System.Pos(";", S) > 0, ";", ","), true, true), -1);
+			}
+			if (FMultiSelect)
+			{
+				// A multi-select list box selects every posted choice, which its render marks.
+				FSelectedList.Clear();
+				S = AValue;
+				while (S != null && S.Length > 0)
+				{
+					string LChoice = SWStrings.Units.SWStrings.Fetch(ref S, SWSystem.Units.SWSystem.iif(Borland.Delphi.Units.System.Pos(";", AValue) > 0, ";", ","), true, true);
+					for (I = 0, stop = Items.Count - 1; I <= stop; I++)
+					{
+						if (ItemsHaveValues ? string.CompareOrdinal(LChoice, Items.get_Values(Items.get_Names(I))) == 0 : SysUtils.StrToIntDef(LChoice, -1) == I)
+						{
+							FSelectedList.Add(I);
+							break;
+						}
+					}
+				}
 			}
 			Invalidate();
 		}
