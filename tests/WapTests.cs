@@ -105,6 +105,7 @@ namespace Tests
         [Fact]
         public void WmlTemplateRendersControlsAndPosts()
         {
+            _ = Http.StartURL; // the server's start creates the controller
             string LFile = IWGlobal.Units.IWGlobal.GServerController.TemplateDir + "WapTests_WML.thtml";
             Directory.CreateDirectory(Path.GetDirectoryName(LFile));
             File.WriteAllText(LFile, "<?xml version=\"1.0\"?>\n<wml>\n<card id=\"main\" title=\"Tpl\">\n<p align=\"center\">Hello {%Label1%}<br/>\n{%Edit1%}\n{%Button1%}\n</p>\n</card>\n</wml>\n");
