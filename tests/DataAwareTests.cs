@@ -115,7 +115,7 @@ namespace Tests
 
             Assert.Contains("name=\"DBEDIT1\" maxlength=\"2147483647\" value=\"Ann\"", Render(form));
 
-            Submit(form, "DBNAV1", "btnNamePost", "DBEDIT1", "Annie");
+            Submit(form, "DBNAV1", "Post", "DBEDIT1", "Annie");
             Assert.Equal(TDataSetState.dsBrowse, ds.State);
             Assert.Equal("Annie", ds.Table.Rows[0]["Name"]);
         }
@@ -139,7 +139,7 @@ namespace Tests
             Render(form);
             Assert.False(cb.Checked);
 
-            Submit(form, "DBNAV1", "btnNamePost", "DBCHECK1_CHECKBOX", "On");
+            Submit(form, "DBNAV1", "Post", "DBCHECK1_CHECKBOX", "On");
             Assert.Equal(true, ds.Table.Rows[1]["Active"]);
         }
 
@@ -177,11 +177,11 @@ namespace Tests
             var (form, ds, memo, nav) = NavigatorForm();
             Render(form);
 
-            Submit(form, "DBNAV1", "btnNameNext");
+            Submit(form, "DBNAV1", "Next");
             Assert.Equal(2, ds.RecNo);
             Assert.Contains(">Bob</textarea>", Render(form));
 
-            Submit(form, "DBNAV1", "btnNamePost", "DBMEMO1", "Bobby");
+            Submit(form, "DBNAV1", "Post", "DBMEMO1", "Bobby");
             Assert.Equal(TDataSetState.dsBrowse, ds.State);
             Assert.Equal("Bobby", ds.Table.Rows[1]["Name"]);
             Assert.Contains(">Bobby</textarea>", Render(form));
@@ -244,7 +244,7 @@ namespace Tests
             var (form, ds, memo, nav) = NavigatorForm();
             Render(form);
 
-            Submit(form, "DBNAV1", "btnNameNext", "DBMEMO1", "Ann");
+            Submit(form, "DBNAV1", "Next", "DBMEMO1", "Ann");
 
             Assert.Equal(2, ds.RecNo);
             Assert.Equal(TDataSetState.dsBrowse, ds.State);
@@ -258,7 +258,7 @@ namespace Tests
             memo.AutoEditable = true;
 
             Assert.Contains("<textarea name=\"DBMEMO1\" readonly=", Render(form));
-            Submit(form, "DBNAV1", "btnNameEdit");
+            Submit(form, "DBNAV1", "Edit");
             Assert.Contains("<textarea name=\"DBMEMO1\" class=", Render(form));
         }
 
@@ -275,12 +275,12 @@ namespace Tests
             Assert.Contains("DBNav_Next.gif", first);
             Assert.Contains("DBNav_PostDisabled.gif", first);
 
-            Submit(form, "DBNAV1", "btnNameLast");
+            Submit(form, "DBNAV1", "Last");
             string last = Render(form);
             Assert.Contains("DBNav_NextDisabled.gif", last);
             Assert.Contains("DBNav_LastDisabled.gif", last);
 
-            Submit(form, "DBNAV1", "btnNameEdit");
+            Submit(form, "DBNAV1", "Edit");
             string editing = Render(form);
             Assert.Equal(TDataSetState.dsEdit, ds.State);
             Assert.Contains("DBNav_Post.gif", editing);
@@ -296,7 +296,7 @@ namespace Tests
             var (form, ds, memo, nav) = NavigatorForm();
             new TIWDBGrid(form) { Name = "DBGrid1", Parent = form, DataSource = memo.DataSource, Top = 200 };
 
-            Submit(form, "DBNAV1", "btnNameLast");
+            Submit(form, "DBNAV1", "Last");
             Render(form);
             string last = Render(form);
             Assert.Contains("DBNav_NextDisabled.gif", last);
@@ -309,14 +309,14 @@ namespace Tests
             var (form, ds, memo, nav) = NavigatorForm();
             Render(form);
 
-            Submit(form, "DBNAV1", "btnNameInsert");
+            Submit(form, "DBNAV1", "Insert");
             Assert.Equal(TDataSetState.dsInsert, ds.State);
             Render(form);
-            Submit(form, "DBNAV1", "btnNamePost", "DBMEMO1", "Dee");
+            Submit(form, "DBNAV1", "Post", "DBMEMO1", "Dee");
             Assert.Equal(4, ds.RecordCount);
             Assert.Equal("Dee", ds.FieldByName("Name").AsString);
 
-            Submit(form, "DBNAV1", "btnNameDelete");
+            Submit(form, "DBNAV1", "Delete");
             Assert.Equal(3, ds.RecordCount);
             Assert.DoesNotContain(">Dee</textarea>", Render(form));
         }
@@ -327,7 +327,7 @@ namespace Tests
             var (form, ds, memo, nav) = NavigatorForm();
             Render(form);
 
-            Submit(form, "DBNAV1", "btnNameCancel", "DBMEMO1", "Annie");
+            Submit(form, "DBNAV1", "Cancel", "DBMEMO1", "Annie");
 
             Assert.Equal(TDataSetState.dsBrowse, ds.State);
             Assert.Equal("Ann", ds.Table.Rows[0]["Name"]);
@@ -362,7 +362,7 @@ namespace Tests
             var (form, ds) = LookupForm();
             Render(form);
 
-            Submit(form, "DBNAV1", "btnNamePost", "DBLOOKUP1", "1");
+            Submit(form, "DBNAV1", "Post", "DBLOOKUP1", "1");
 
             Assert.Equal(20, ds.Table.Rows[0]["CityID"]);
             Assert.Contains("<option SELECTED VALUE=\"1\">Rome</option>", Render(form));
