@@ -12,10 +12,36 @@ function NewIWCL(AParent, AName, AIsForm) {
   }
   return {
     Element: LElement,
+    // The element's value and picture, which the validation conditions and image events name.
+    get value() {
+      return LElement.value;
+    },
+    set value(AValue) {
+      LElement.value = AValue;
+    },
+    get src() {
+      return LElement.src;
+    },
+    set src(AValue) {
+      LElement.src = AValue;
+    },
+    // A control may hook several handlers on one event (its own and an async one): each runs, and
+    // one that returns false cancels the event's default action.
     HookEvent: function (AEvent, AHandler) {
       if (AEvent != "") {
-        LElement["on" + AEvent] = AHandler;
+        LElement.addEventListener(AEvent, function (AEvent) {
+          if (AHandler(AEvent) === false) {
+            AEvent.preventDefault();
+          }
+        });
       }
+    },
+    // The alignment and anchors the form layout writes for a control (SetAlign(alClient), ...).
+    SetAlign: function (AAlign) {
+      this.Align = AAlign;
+    },
+    SetAnchors: function (AAnchors) {
+      this.Anchors = AAnchors;
     },
     // A control bound to a client-side data set (IWCSData.js): its kind, the field it shows, and the
     // data set, which tells it of every move (DataChange) from the start.
@@ -43,7 +69,9 @@ function InitRects(AWidth, AHeight) {
   GHeight = AHeight;
 }
 
+// The async answers post the main form under the name SubmitForm.
 function InitObjects() {
+  document.SubmitForm = getSubmitForm();
 }
 
 // The page's Initialize (the start-up script of its controls) runs once the page has loaded.
@@ -64,11 +92,13 @@ function OnControlContentChange(AEvent) {
   return true;
 }
 
-function SubmitClickConfirm(AName, AParam, ADoValidation, AConfirmation) {
-  if (AConfirmation != "" && !confirm(AConfirmation)) {
-    return false;
-  }
-  var LMain = document.forms["mainform"];
+// The values of the page's controls, as their SetValue reads them: [name, value] pairs of every
+// named field of the forms other than the main form (each control sits in a form of its own). A
+// check box posts On or Off, ticked or not; a radio button posts its value when checked; a list
+// posts its chosen values joined by commas (none chosen: an empty value).
+function GetControlValues() {
+  var LMain = getSubmitForm();
+  var LValues = [];
   for (var i = 0; i < document.forms.length; i++) {
     var LForm = document.forms[i];
     if (LForm == LMain) {
@@ -76,23 +106,77 @@ function SubmitClickConfirm(AName, AParam, ADoValidation, AConfirmation) {
     }
     for (var j = 0; j < LForm.elements.length; j++) {
       var LElement = LForm.elements[j];
-      if (LElement.name && LMain.elements[LElement.name] == null) {
-        var LField = document.createElement("input");
-        LField.type = "hidden";
-        LField.name = LElement.name;
-        LField.value = LElement.value;
-        LMain.appendChild(LField);
+      var LType = (LElement.type || "").toLowerCase();
+      if (!LElement.name || LElement.disabled || LType == "button" || LType == "submit" || LType == "reset"
+        || LType == "image" || LType == "file") {
+        continue;
+      }
+      if (LType == "checkbox") {
+        LValues.push([LElement.name, LElement.checked ? "On" : "Off"]);
+      } else if (LType == "radio") {
+        if (LElement.checked) {
+          LValues.push([LElement.name, LElement.value]);
+        }
+      } else if (LType.indexOf("select") == 0) {
+        var LChosen = [];
+        for (var k = 0; k < LElement.options.length; k++) {
+          if (LElement.options[k].selected) {
+            LChosen.push(LElement.options[k].value);
+          }
+        }
+        LValues.push([LElement.name, LChosen.join(",")]);
+      } else {
+        LValues.push([LElement.name, LElement.value]);
       }
     }
   }
-  LMain.elements["IW_MainPageSubmitControl"].value = AName;
-  LMain.elements["IW_MainPageSubmitControlParam"].value = AParam;
+  return LValues;
+}
+
+// The main form's field AName (made, hidden, if the form has none), set to AValue.
+function SetSubmitField(AName, AValue) {
+  var LMain = getSubmitForm();
+  var LField = LMain.elements[AName];
+  if (LField == null) {
+    LField = document.createElement("input");
+    LField.type = "hidden";
+    LField.name = AName;
+    LMain.appendChild(LField);
+  }
+  LField.value = AValue;
+}
+
+// A control's submit: asks AConfirmation (if any), runs the page's Validate (if ADoValidation),
+// then posts the main form with every control's value, naming the control AName and its
+// parameter AParam.
+function SubmitClickConfirm(AName, AParam, ADoValidation, AConfirmation) {
+  if (AConfirmation && !confirm(AConfirmation)) {
+    return false;
+  }
+  if (ADoValidation && !Validate()) {
+    return false;
+  }
+  var LValues = GetControlValues();
+  for (var i = 0; i < LValues.length; i++) {
+    SetSubmitField(LValues[i][0], LValues[i][1]);
+  }
+  SetSubmitField("IW_MainPageSubmitControl", AName);
+  SetSubmitField("IW_MainPageSubmitControlParam", AParam);
   if (GActivateLock && GLocker != null) {
     GLocker.style.display = "";
   }
   GSubmitting = true;
-  LMain.submit();
+  getSubmitForm().submit();
   return false;
+}
+
+// The window that holds the page's main form, and that form (the async answers name both).
+function topmost() {
+  return window;
+}
+
+function getSubmitForm() {
+  return document.forms["mainform"];
 }
 
 // A control's submit with no confirmation question (tree view items, menu items).
@@ -112,4 +196,75 @@ function DoAXReWrite(AID) {
 // The page's element of that id (or, failing that, name).
 function FindElem(AName) {
   return document.getElementById(AName) || document.getElementsByName(AName)[0] || null;
+}
+
+// The element a page focuses first (GActiveControl names it).
+function FindFocus(AName) {
+  return FindElem(AName);
+}
+
+// The status line text of a control's hint (OnMouseOver/OnFocus), cleared with ''.
+function Status(AText) {
+  window.status = AText;
+  return true;
+}
+
+// A radio button (TIWRadioButton): checks the input AID and unchecks the others of its group,
+// which may sit in other forms.
+function SelectRadioButton(AGroup, AID) {
+  var LInputs = document.getElementsByName(AGroup);
+  for (var i = 0; i < LInputs.length; i++) {
+    LInputs[i].checked = LInputs[i].id == AID;
+  }
+  return true;
+}
+
+// An edit's OnKeyPress when it submits on Enter (its OnSubmit, or the form's OnDefaultAction).
+function CheckReturnKey(AKey, AName, ADoValidation) {
+  if (AKey == 13) {
+    SubmitClickConfirm(AName, "", ADoValidation, "");
+    return false;
+  }
+  return true;
+}
+
+// A URL control: its page in a window of its own (NewWindow) or in this one (LoadURL).
+function NewWindow(AURL, AName, AOptions) {
+  window.open(AURL, AName, AOptions);
+  return false;
+}
+
+function LoadURL(AURL) {
+  window.location.href = AURL;
+  return false;
+}
+
+// An image with OnMouseDown: the submit's parameter is the point clicked, "x,y" in the image.
+function ImageClick(AName, AEvent, ADoValidation, AConfirmation) {
+  return SubmitClickConfirm(AName, AEvent.offsetX + "," + AEvent.offsetY, ADoValidation, AConfirmation);
+}
+
+// The same where the image sits in a link (AAnchor): the link's click submits the point.
+function ImageSetEvent(AAnchor, AName, ADoValidation, AConfirmation) {
+  AAnchor.onclick = function (AEvent) {
+    return ImageClick(AName, AEvent, ADoValidation, AConfirmation);
+  };
+  return true;
+}
+
+// The alignments and anchors of SetAlign and SetAnchors.
+var alNone = "alNone", alTop = "alTop", alBottom = "alBottom", alLeft = "alLeft", alRight = "alRight", alClient = "alClient";
+
+function CreateAnchors(ALeft, ARight, ATop, ABottom) {
+  this.Left = ALeft;
+  this.Right = ARight;
+  this.Top = ATop;
+  this.Bottom = ABottom;
+}
+
+// The busy picture while a file control's frame posts its file.
+function ShowBusy(AShow) {
+  if (GLocker != null) {
+    GLocker.style.display = AShow ? "" : "none";
+  }
 }

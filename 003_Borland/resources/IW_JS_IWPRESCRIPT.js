@@ -15,3 +15,11 @@ function createIWLocker(ASrc) {
 function ActivateLock() {
   GActivateLock = true;
 }
+
+// A submit that did not go (its validation failed) or has been answered: the lock goes.
+function ReleaseLock() {
+  GSubmitting = false;
+  if (GLocker != null) {
+    GLocker.style.display = "none";
+  }
+}
