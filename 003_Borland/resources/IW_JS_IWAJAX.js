@@ -23,8 +23,13 @@ function SendNextAjaxEvent() {
   if (GAjaxBusy || GAjaxQueue.length == 0) {
     return;
   }
-  GAjaxBusy = true;
   var LName = GAjaxQueue.shift();
+  if (typeof LName == "function") {
+    // A submit that waited for the events before it.
+    LName();
+    return;
+  }
+  GAjaxBusy = true;
   var LMain = getSubmitForm();
   var LFields = {};
   for (var i = 0; i < LMain.elements.length; i++) {
@@ -42,7 +47,7 @@ function SendNextAjaxEvent() {
     LBody.push(encodeURIComponent(LField) + "=" + encodeURIComponent(LFields[LField]));
   }
   var LRequest = new XMLHttpRequest();
-  LRequest.open("POST", LMain.getAttribute("action").replace("/EXEC/", "/CALLBACK/"), true);
+  LRequest.open("POST", LMain.getAttribute("action").replace(/\/(EXEC|UPDATE)\//, "/CALLBACK/"), true);
   LRequest.setRequestHeader("Content-Type", "application/x-www-form-urlencoded; charset=UTF-8");
   // The answer is an XML document, whatever content type the server gives it.
   LRequest.overrideMimeType("text/xml");
@@ -80,7 +85,10 @@ function ProcessAjaxResponse(AResponse) {
         }
       }
     } else if (LTag == "submit") {
-      getSubmitForm().setAttribute("action", LNode.textContent);
+      // The next submit's URL (a form in partial update mode keeps posting for an update).
+      var LForm = getSubmitForm();
+      var LPartial = LForm.getAttribute("action").indexOf("/UPDATE/") >= 0;
+      LForm.setAttribute("action", LPartial ? LNode.textContent.replace("/EXEC/", "/UPDATE/") : LNode.textContent);
     }
   }
 }

@@ -10,6 +10,7 @@ function NewIWCL(AParent, AName, AIsForm) {
   if (LElement == null) {
     return null;
   }
+  var LEvents = {};
   return {
     Element: LElement,
     // The element's value and picture, which the validation conditions and image events name.
@@ -26,14 +27,21 @@ function NewIWCL(AParent, AName, AIsForm) {
       LElement.src = AValue;
     },
     // A control may hook several handlers on one event (its own and an async one): each runs, and
-    // one that returns false cancels the event's default action.
+    // one that returns false cancels the event's default action. The control's objects are made
+    // afresh after a partial update; so are the handlers of its element.
     HookEvent: function (AEvent, AHandler) {
       if (AEvent != "") {
-        LElement.addEventListener(AEvent, function (AEvent) {
-          if (AHandler(AEvent) === false) {
-            AEvent.preventDefault();
+        var LHandlers = LEvents[AEvent] = LEvents[AEvent] || [];
+        LHandlers.push(AHandler);
+        LElement["on" + AEvent] = function (AEvent) {
+          var LResult = true;
+          for (var i = 0; i < LHandlers.length; i++) {
+            if (LHandlers[i](AEvent) === false) {
+              LResult = false;
+            }
           }
-        });
+          return LResult;
+        };
       }
     },
     // The alignment and anchors the form layout writes for a control (SetAlign(alClient), ...).
@@ -69,9 +77,10 @@ function InitRects(AWidth, AHeight) {
   GHeight = AHeight;
 }
 
-// The async answers post the main form under the name SubmitForm.
+// The async answers post the main form under the name SubmitForm (HiddenSubmitForm in partial
+// update mode).
 function InitObjects() {
-  document.SubmitForm = getSubmitForm();
+  document.SubmitForm = document.HiddenSubmitForm = getSubmitForm();
 }
 
 // The page's Initialize (the start-up script of its controls) runs once the page has loaded.
@@ -156,6 +165,13 @@ function SubmitClickConfirm(AName, AParam, ADoValidation, AConfirmation) {
   if (ADoValidation && !Validate()) {
     return false;
   }
+  // A submit waits for the async events still on their way: their answers move the page on.
+  if (GAjaxBusy) {
+    GAjaxQueue.push(function () {
+      SubmitClickConfirm(AName, AParam, false, "");
+    });
+    return false;
+  }
   var LValues = GetControlValues();
   for (var i = 0; i < LValues.length; i++) {
     SetSubmitField(LValues[i][0], LValues[i][1]);
@@ -170,13 +186,15 @@ function SubmitClickConfirm(AName, AParam, ADoValidation, AConfirmation) {
   return false;
 }
 
-// The window that holds the page's main form, and that form (the async answers name both).
+// The window that holds the page's main form, and that form (the async answers name both); in
+// partial update mode the main form is in the hidden frame IW_FileUpload (IWPartialUpdate.js).
 function topmost() {
   return window;
 }
 
 function getSubmitForm() {
-  return document.forms["mainform"];
+  var LFrame = document.getElementById("IW_FileUpload");
+  return document.forms["mainform"] || LFrame.contentWindow.document.forms["mainform"];
 }
 
 // A control's submit with no confirmation question (tree view items, menu items).

@@ -415,7 +415,8 @@ namespace IWForm
             string LFile = default , AHeader , LFooter , LCacheFile = default ;
             if( !lPartial )
             {
-                LCacheFile = IWServerControllerBase.TIWServerControllerBase.NewCacheFile( TObjectHelper.ClassType( IWGlobal.Units.IWGlobal.GServerController ) as IWServerControllerBase.TIWServerControllerBase.mm , "uld_" , true ) ;
+                // The cache serves a .tmp file under the type its name starts with: the frame is HTML.
+                LCacheFile = IWServerControllerBase.TIWServerControllerBase.NewCacheFile( TObjectHelper.ClassType( IWGlobal.Units.IWGlobal.GServerController ) as IWServerControllerBase.TIWServerControllerBase.mm , "html" , true ) ;
                 itag = PageContext.BodyTag.Contents.AddTag( "iframe" , false ) ;
                 itag.AddStringParam( "src" , WebApplication.UserCacheURL + SysUtils.ExtractFileName( LCacheFile ) ) ;
                 itag.AddStringParam( "ID" , "IW_FileUpload" ) ;
