@@ -13,6 +13,7 @@ function NewIWCL(AParent, AName, AIsForm) {
   var LEvents = {};
   return {
     Element: LElement,
+    Parent: AParent,
     // The element's value and picture, which the validation conditions and image events name.
     get value() {
       return LElement.value;
@@ -44,12 +45,15 @@ function NewIWCL(AParent, AName, AIsForm) {
         };
       }
     },
-    // The alignment and anchors the form layout writes for a control (SetAlign(alClient), ...).
+    // The alignment and anchors the form layout writes for a control (SetAlign(alClient), ...),
+    // which Body_OnResize keeps as the window's size changes.
     SetAlign: function (AAlign) {
       this.Align = AAlign;
+      AddAligned(this);
     },
     SetAnchors: function (AAnchors) {
       this.Anchors = AAnchors;
+      AddAligned(this);
     },
     // A control bound to a client-side data set (IWCSData.js): its kind, the field it shows, and the
     // data set, which tells it of every move (DataChange) from the start.
@@ -90,7 +94,75 @@ window.addEventListener("load", function () {
   }
 });
 
+// The aligned and anchored controls, parents before their children, each with the place the
+// server gave it (Base): the server lays the page out for the window size of its first load.
+var GAligned = [];
+var GBaseWidth = null;
+var GBaseHeight = null;
+
+function AddAligned(AIWCL) {
+  if (AIWCL.Base != null) {
+    return;
+  }
+  var LStyle = window.getComputedStyle(AIWCL.Element);
+  AIWCL.Base = { Left: parseFloat(LStyle.left) || 0, Top: parseFloat(LStyle.top) || 0,
+    Width: parseFloat(LStyle.width) || 0, Height: parseFloat(LStyle.height) || 0 };
+  for (var i = GAligned.length - 1; i >= 0; i--) {
+    if (GAligned[i].Element.id == AIWCL.Element.id) {
+      GAligned.splice(i, 1);
+    }
+  }
+  GAligned.push(AIWCL);
+}
+
+// The window's size changed: each aligned control takes its parent's change of size (a top or
+// bottom one its width, a left or right one its height, a client one both; alBottom and alRight
+// move with it), an anchored one keeps its distance to the sides it is anchored to.
 function Body_OnResize() {
+  if (GBaseWidth == null) {
+    GBaseWidth = window.innerWidth;
+    GBaseHeight = window.innerHeight;
+  }
+  for (var i = 0; i < GAligned.length; i++) {
+    var LControl = GAligned[i];
+    var LParent = LControl.Parent;
+    var LDW = 0, LDH = 0;
+    if (LParent == null) {
+      LDW = window.innerWidth - GBaseWidth;
+      LDH = window.innerHeight - GBaseHeight;
+    } else if (LParent.Size != null) {
+      LDW = LParent.Size[0] - LParent.Base.Width;
+      LDH = LParent.Size[1] - LParent.Base.Height;
+    }
+    var L = LControl.Base.Left, T = LControl.Base.Top, W = LControl.Base.Width, H = LControl.Base.Height;
+    var LAnchors = LControl.Anchors || new CreateAnchors(true, false, true, false);
+    if (LControl.Align == alTop || LControl.Align == alBottom || LControl.Align == alClient) {
+      W += LDW;
+    }
+    if (LControl.Align == alLeft || LControl.Align == alRight || LControl.Align == alClient) {
+      H += LDH;
+    }
+    if (LControl.Align == alBottom) {
+      T += LDH;
+    } else if (LControl.Align == alRight) {
+      L += LDW;
+    } else if (LControl.Align == null || LControl.Align == alNone) {
+      if (LAnchors.Right) {
+        LAnchors.Left ? W += LDW : L += LDW;
+      }
+      if (LAnchors.Bottom) {
+        LAnchors.Top ? H += LDH : T += LDH;
+      }
+    }
+    // Left as the server placed it until a size changes.
+    if (LControl.Size != null || LDW != 0 || LDH != 0) {
+      LControl.Size = [Math.max(W, 0), Math.max(H, 0)];
+      LControl.Element.style.left = L + "px";
+      LControl.Element.style.top = T + "px";
+      LControl.Element.style.width = LControl.Size[0] + "px";
+      LControl.Element.style.height = LControl.Size[1] + "px";
+    }
+  }
   return true;
 }
 
