@@ -51,11 +51,18 @@ function SendNextAjaxEvent() {
   LRequest.setRequestHeader("Content-Type", "application/x-www-form-urlencoded; charset=UTF-8");
   // The answer is an XML document, whatever content type the server gives it.
   LRequest.overrideMimeType("text/xml");
+  // The form's progress indicator shows while the answer is on its way.
+  if (PreScript) {
+    PreProgressScript();
+  }
   LRequest.onreadystatechange = function () {
     if (LRequest.readyState != 4) {
       return;
     }
     GAjaxBusy = false;
+    if (PostScript) {
+      PostProgressScript();
+    }
     if (LRequest.responseXML != null) {
       ProcessAjaxResponse(LRequest.responseXML.documentElement);
     }

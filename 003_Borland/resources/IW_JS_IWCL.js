@@ -253,6 +253,10 @@ function SubmitClickConfirm(AName, AParam, ADoValidation, AConfirmation) {
   if (GActivateLock && GLocker != null) {
     GLocker.style.display = "";
   }
+  // The form's progress indicator shows while the page is on its way.
+  if (PreScript) {
+    PreProgressScript();
+  }
   GSubmitting = true;
   getSubmitForm().submit();
   return false;

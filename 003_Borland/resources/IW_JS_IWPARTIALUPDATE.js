@@ -7,6 +7,9 @@ function IWTop() {
 
 window.addEventListener("load", function () {
   updateControls();
+  if (IWTop().PostScript) {
+    IWTop().PostProgressScript();
+  }
 });
 
 // The control AName's markup, in the page's span "<AName>_UPDATE".
