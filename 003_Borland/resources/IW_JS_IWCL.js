@@ -362,3 +362,9 @@ function ShowBusy(AShow) {
     GLocker.style.display = AShow ? "" : "none";
   }
 }
+
+// A time edit's validation: a number of minutes, or one with its unit (1.5h, 2d, 1w, 30m), or
+// hours:minutes (2:30), as its SetValue reads it; left empty, it is zero.
+function ValidateTimeEdit(AName) {
+  return /^\s*(\d+(\.\d+)?[wdhmWDHM]?|\d+:\d+)?\s*$/.test(FindElem(AName).value);
+}
