@@ -104,9 +104,10 @@ function AddAligned(AIWCL) {
   if (AIWCL.Base != null) {
     return;
   }
+  // The place is the element's own, kept while a partial update leaves the element in the page.
   var LStyle = window.getComputedStyle(AIWCL.Element);
-  AIWCL.Base = { Left: parseFloat(LStyle.left) || 0, Top: parseFloat(LStyle.top) || 0,
-    Width: parseFloat(LStyle.width) || 0, Height: parseFloat(LStyle.height) || 0 };
+  AIWCL.Base = AIWCL.Element.IWBase = AIWCL.Element.IWBase || { Left: parseFloat(LStyle.left) || 0,
+    Top: parseFloat(LStyle.top) || 0, Width: parseFloat(LStyle.width) || 0, Height: parseFloat(LStyle.height) || 0 };
   for (var i = GAligned.length - 1; i >= 0; i--) {
     if (GAligned[i].Element.id == AIWCL.Element.id) {
       GAligned.splice(i, 1);
