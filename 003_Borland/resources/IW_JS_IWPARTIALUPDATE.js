@@ -5,8 +5,10 @@ function IWTop() {
   return window.parent;
 }
 
+// The page stays, so the lock and progress indicator a submit showed go once the answer is in.
 window.addEventListener("load", function () {
   updateControls();
+  IWTop().ReleaseLock();
   if (IWTop().PostScript) {
     IWTop().PostProgressScript();
   }
