@@ -1070,7 +1070,7 @@ namespace IWServer
 			AData.Response.Expires = (Borland.Delphi.TDateTime)(-1);
 			AData.Response.StatusCode = 500;
 			AData.Response.ReasonString = "Server error";
-			AData.Response.Content = ServeMessage(TIWServer.me.avh, AData.Request, "SESSIONTIMEOUT", "", "", null);
+			AData.Response.Content = ServeMessage(TIWServer.me.avh, AData.Request, "SESSIONTIMEOUT", "", "", AException);
 			AData.Response.ContentStream = null;
 			AData.Response.CustomHeaders.set_Values("Pragma", "no-cache");
 		}
