@@ -1,6 +1,9 @@
 // Stand-in for the VCL Registry unit: TRegistry (reads keys and values of the system registry through
-// Microsoft.Win32.Registry; under Mono that is Mono's own registry store).
+// Microsoft.Win32.Registry; under Mono that is Mono's own registry store). The keys through which a Windows
+// program finds a web browser, which no store here holds, are answered with this system's URL launcher, xdg-open.
 using System;
+using System.Collections.Generic;
+using System.IO;
 using Microsoft.Win32;
 
 namespace Borland.Vcl
@@ -19,6 +22,44 @@ namespace Borland.Vcl
         uint FAccess;
         RegistryKey FCurrentKey;
         string FCurrentPath = string.Empty;
+
+        /// <summary>
+        /// What this system answers for the keys (under any root) where a Windows program looks up the web
+        /// browser: the http and https open commands, and the program paths that the Firefox, Mozilla and
+        /// Netscape look-ups read, name xdg-open when it is on the PATH (nothing is answered when it is not).
+        /// </summary>
+        static readonly Dictionary<string, Dictionary<string, string>> FLauncherKeys = LauncherKeys();
+
+        static Dictionary<string, Dictionary<string, string>> LauncherKeys()
+        {
+            Dictionary<string, Dictionary<string, string>> R = new Dictionary<string, Dictionary<string, string>>(StringComparer.OrdinalIgnoreCase);
+            string L = null;
+            foreach (string D in (Environment.GetEnvironmentVariable("PATH") ?? string.Empty).Split(Path.PathSeparator))
+                if (D.Length > 0 && File.Exists(Path.Combine(D, "xdg-open"))) { L = Path.Combine(D, "xdg-open"); break; }
+            if (L == null) return R;
+            string[,] Values = {
+                { @"SOFTWARE\Classes\http\shell\open\command", "", "\"" + L + "\" \"%1\"" },
+                { @"SOFTWARE\Classes\https\shell\open\command", "", "\"" + L + "\" \"%1\"" },
+                { @"Software\Mozilla\Mozilla Firefox", "CurrentVersion", "xdg-open" },
+                { @"Software\Mozilla\Mozilla Firefox\xdg-open\Main", "PathToExe", L },
+                { @"Software\Mozilla\Mozilla\bin", "PathToExe", L },
+                { @"Software\Netscape\Netscape 6", "CurrentVersion", "xdg-open" },
+                { @"Software\Netscape\Netscape 6\xdg-open\Main", "PathToExe", L } };
+            for (int i = 0; i < Values.GetLength(0); i++)
+            {
+                if (!R.ContainsKey(Values[i, 0])) R[Values[i, 0]] = new Dictionary<string, string>();
+                R[Values[i, 0]][Values[i, 1]] = Values[i, 2];
+            }
+            return R;
+        }
+
+        /// <summary>True if Path is one of the launcher's keys or a key above one.</summary>
+        static bool IsLauncherKey(string Path)
+        {
+            foreach (string K in FLauncherKeys.Keys)
+                if (string.Equals(K, Path, StringComparison.OrdinalIgnoreCase) || K.StartsWith(Path + "\\", StringComparison.OrdinalIgnoreCase)) return true;
+            return false;
+        }
 
         public TRegistry() : this(KEY_ALL_ACCESS) { }
 
@@ -53,7 +94,7 @@ namespace Borland.Vcl
             string K = (Key ?? string.Empty).Replace('/', '\\');
             bool Absolute = K.StartsWith("\\");
             K = K.Trim('\\');
-            if (Absolute || FCurrentKey == null || FCurrentPath.Length == 0) return K;
+            if (Absolute || FCurrentPath.Length == 0) return K;
             return K.Length == 0 ? FCurrentPath : FCurrentPath + "\\" + K;
         }
 
@@ -79,7 +120,7 @@ namespace Borland.Vcl
         {
             string P = FullPath(Key);
             RegistryKey K = OpenPath(P, (FAccess & KEY_WRITE_BITS) != 0, CanCreate);
-            if (K == null) return false;
+            if (K == null && !IsLauncherKey(P)) return false;
             ChangeKey(K, P);
             return true;
         }
@@ -89,7 +130,7 @@ namespace Borland.Vcl
         {
             string P = FullPath(Key);
             RegistryKey K = OpenPath(P, false, false);
-            if (K == null) return false;
+            if (K == null && !IsLauncherKey(P)) return false;
             ChangeKey(K, P);
             return true;
         }
@@ -97,8 +138,9 @@ namespace Borland.Vcl
         /// <summary>True if Key exists (relative to the open key unless it begins with '\').</summary>
         public bool KeyExists(string Key)
         {
-            RegistryKey K = OpenPath(FullPath(Key), false, false);
-            if (K == null) return false;
+            string P = FullPath(Key);
+            RegistryKey K = OpenPath(P, false, false);
+            if (K == null) return IsLauncherKey(P);
             if (K != FCurrentKey) K.Close();
             return true;
         }
@@ -121,9 +163,10 @@ namespace Borland.Vcl
         /// <summary>The value of that name in the open key as a string ('' when there is no such value).</summary>
         public string ReadString(string Name)
         {
-            if (FCurrentKey == null) return string.Empty;
-            object V = FCurrentKey.GetValue(Name ?? string.Empty);
-            if (V == null) return string.Empty;
+            object V = FCurrentKey == null ? null : FCurrentKey.GetValue(Name ?? string.Empty);
+            Dictionary<string, string> L;
+            string S;
+            if (V == null) return FLauncherKeys.TryGetValue(FCurrentPath, out L) && L.TryGetValue(Name ?? string.Empty, out S) ? S : string.Empty;
             string[] Multi = V as string[];
             if (Multi != null) return string.Join("\0", Multi);
             return Convert.ToString(V);
@@ -133,8 +176,11 @@ namespace Borland.Vcl
         public void GetKeyNames(TStrings Strings)
         {
             Strings.Clear();
-            if (FCurrentKey == null) return;
-            foreach (string N in FCurrentKey.GetSubKeyNames()) Strings.Add(N);
+            SortedSet<string> Names = new SortedSet<string>(StringComparer.OrdinalIgnoreCase);
+            if (FCurrentKey != null) Names.UnionWith(FCurrentKey.GetSubKeyNames());
+            foreach (string K in FLauncherKeys.Keys)
+                if (FCurrentPath.Length > 0 && K.StartsWith(FCurrentPath + "\\", StringComparison.OrdinalIgnoreCase)) Names.Add(K.Substring(FCurrentPath.Length + 1).Split('\\')[0]);
+            foreach (string N in Names) Strings.Add(N);
         }
 
         public void Dispose()
