@@ -426,6 +426,15 @@ namespace Borland.Vcl
         {
             if (FMainForm != null && !FTerminated)
             {
+                // As the VCL's HandleException: an exception raised in a handler shows its message (EAbort
+                // silently) and the loop goes on.
+                WF.Application.ThreadException += (s, e) =>
+                {
+                    if (e.Exception is EAbort) return;
+                    string Msg = e.Exception.Message;
+                    if (Msg.Length > 0 && Msg[Msg.Length - 1] > '.') Msg += ".";
+                    WF.MessageBox.Show(Msg, Title, WF.MessageBoxButtons.OK, WF.MessageBoxIcon.Error);
+                };
                 WF.Form f = (WF.Form)FMainForm.BuildNative();
                 f.Resize += (s, e) =>
                 {
