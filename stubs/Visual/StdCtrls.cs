@@ -456,7 +456,10 @@ namespace Borland.Vcl
         {
             TToolButton b = Child as TToolButton;
             if (b == null) return;
-            if (Inserting) { if (!FButtons.Contains(b)) FButtons.Add(b); } else FButtons.Remove(b);
+            // As in the VCL, a button placed at run time goes where its Left puts it: before the first button
+            // at or right of it (so buttons left at 0 stand in the reverse order of their placing).
+            if (Inserting) { if (!FButtons.Contains(b)) { int i = FButtons.FindIndex(x => x.Left >= b.Left); FButtons.Insert(i < 0 ? FButtons.Count : i, b); } }
+            else FButtons.Remove(b);
         }
         protected override WF.Control CreateNativeControl() { return new WF.ToolStrip(); }
         protected override void UpdateNative(WF.Control N)
