@@ -444,6 +444,8 @@ namespace Borland.Vcl
                 else WF.Application.Run();
             }
             FTerminated = true;
+            // As the VCL when the application ends: its forms are freed, and theirs in turn.
+            TComponentHelper.DestroyComponents(this);
         }
 
         public void Terminate() { FTerminated = true; WF.Application.Exit(); }
