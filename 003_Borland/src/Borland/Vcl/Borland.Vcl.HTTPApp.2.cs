@@ -125,7 +125,7 @@ namespace Borland.Vcl
             }
             else
             {
-                throw new EWebBrokerException(BrkrConst.sNoDispatcherComponent);
+                throw new EWebBrokerException(Borland.Delphi.Units.System.LoadResString(typeof(BrkrConst), BrkrConst.sNoDispatcherComponent));
             }
             return result;
         }
