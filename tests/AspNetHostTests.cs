@@ -92,7 +92,11 @@ namespace Tests
             Assert.Equal("IWLabel1", Label(LPage));
             foreach (Match M in Regex.Matches(LPage, "src=\"(/[^\"]+)\""))
                 using (var R = Request(LURL + M.Groups[1].Value.Substring(1))) Assert.Equal(HttpStatusCode.OK, R.StatusCode);
-            using (var R = Request(LURL + "gfx/Tp.gif")) Assert.Equal(HttpStatusCode.OK, R.StatusCode);
+            using (var R = Request(LURL + "gfx/Tp.gif"))
+            {
+                Assert.Equal(HttpStatusCode.OK, R.StatusCode);
+                Assert.Equal("image/gif", R.ContentType);   // as application mode sends it
+            }
             // A browser's multipart post: its fields reach the form.
             string LBoundary = "----b1";
             string LBody = "";

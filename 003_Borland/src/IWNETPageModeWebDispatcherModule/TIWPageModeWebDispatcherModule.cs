@@ -20,7 +20,7 @@ namespace IWNETPageModeWebDispatcherModule {
                     }
                 } else if (Token == "GFX") {
                     Response.ContentStream = IWServer.Units.IWServer.GIWServer.ResourceAsStream("IW_GFX_" + Borland.Vcl.Units.SysUtils.StringReplace(SWStrings.Units.SWStrings.Fetch(ref FirstPart, ".", true, true), "/", "_", (Borland.Vcl.TReplaceFlags)1));
-                    Response.ContentType = IWUtils.Units.IWUtils.GetContentType("." + CopyFrom(Request.PathInfo, 6));
+                    Response.ContentType = IWUtils.Units.IWUtils.GetContentType(Borland.Vcl.Units.SysUtils.ExtractFileExt(Request.PathInfo));
                 } else if (Token == "JS") {
                     Response.ContentStream = IWServer.Units.IWServer.GIWServer.ResourceAsStream("IW_JS_" + SWStrings.Units.SWStrings.Fetch(ref FirstPart, ".", true, true));
                     Response.ContentType = IWUtils.Units.IWUtils.GetContentType(".js");
