@@ -396,5 +396,39 @@ namespace Tests
                 LController.SessionTrackingMethod = LOldTracking;
             }
         }
+
+        /// <summary>A controller of the start project's kind with its own class reference, as the compiler makes one.</summary>
+        public class TClassRefController : Start.TIWServerController
+        {
+            public TClassRefController(System.ComponentModel.Component AOwner) : base(AOwner) { }
+
+            public new class mm : IWServerControllerBase.TIWServerControllerBase.mm
+            {
+                public static new mm avp = new mm();
+                public mm() { FInstanceTypeHandle = typeof(TClassRefController).TypeHandle; }
+                public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) { return new TClassRefController(AOwner); }
+            }
+        }
+
+        [Fact]
+        public void ServerController_RegisteredByClassReference_IsCreatedFromIt()
+        {
+            IWServerControllerBase.TIWServerControllerBase LController = Controller();
+            var LClass = IWGlobal.Units.IWGlobal.GServerControllerClass;
+            Type LType = IWGlobal.Units.IWGlobal.GServerControllerClass_NET;
+            try
+            {
+                IWGlobal.Units.IWGlobal.GServerControllerClass_NET = null;
+                IWServerControllerBase.TIWServerControllerBase.SetServerControllerClass(TClassRefController.mm.avp);
+                IWGlobal.Units.IWGlobal.GAppModeInit(null);
+                Assert.IsType<TClassRefController>(IWGlobal.Units.IWGlobal.GServerController);
+            }
+            finally
+            {
+                IWGlobal.Units.IWGlobal.GServerControllerClass = LClass;
+                IWGlobal.Units.IWGlobal.GServerControllerClass_NET = LType;
+                IWGlobal.Units.IWGlobal.GServerController = LController;
+            }
+        }
     }
 }
