@@ -49,6 +49,29 @@ namespace Tests
         }
     }
 
+    /// <summary>A WAP form whose combo and list box hold items with values, and a button that shows both choices.</summary>
+    public class TWapValuesForm : TIWAppFormWAP
+    {
+        public TIWLabelWAP Label1;
+        public TIWComboBoxWAP Combo1;
+        public TIWListBoxWAP List1;
+        public TIWButtonWAP Button1;
+
+        public TWapValuesForm(Component AOwner) : base(AOwner)
+        {
+            Label1 = new TIWLabelWAP(this) { Name = "Label1", Parent = this };
+            Combo1 = new TIWComboBoxWAP(this) { Name = "Combo1", Parent = this, ItemsHaveValues = true };
+            List1 = new TIWListBoxWAP(this) { Name = "List1", Parent = this, ItemsHaveValues = true };
+            Combo1.Items.Add("Small=s");
+            Combo1.Items.Add("Large=l");
+            List1.Items.Add("Small=s");
+            List1.Items.Add("Large=l");
+            Button1 = new TIWButtonWAP(this) { Name = "Button1", Parent = this };
+            Button1.set_Caption("Go");
+            Button1.set_OnClick(S => Label1.set_Caption("[" + Combo1.ItemIndex + "|" + List1.ItemIndex + "]"));
+        }
+    }
+
     /// <summary>WAP browsers and phones served by the standalone server: WML and XHTML-MP forms, posts and templates.</summary>
     public class WapTests
     {
@@ -96,6 +119,16 @@ namespace Tests
         }
 
         [Fact]
+        public void WmlListsWithValuesOfferAndTakeBackTheItemsValues()
+        {
+            string LPage = Open("WML", typeof(TWapValuesForm), out string LAction);
+            Assert.Matches("<select name=\"Combo1\"[^>]*>\\s*<option value=\"-1\">[^<]*</option>\\s*<option value=\"s\">Small</option>\\s*<option value=\"l\">Large</option>", LPage);
+            Assert.Matches("<select name=\"List1\"[^>]*>\\s*<option value=\"-1\">[^<]*</option>\\s*<option value=\"s\">Small</option>\\s*<option value=\"l\">Large</option>", LPage);
+            LPage = Http.Send(Http.URL(LAction), "IW_Action=Button1&Combo1=l&List1=s", "WML");
+            Assert.Contains("[1|0]", LPage);
+        }
+
+        [Fact]
         public void PhonesGetWapPages()
         {
             Assert.Contains("<wml><card", Open(Nokia, typeof(TWapForm), out _));
@@ -132,6 +165,9 @@ namespace Tests
             {
                 string LPage = Open("XHTML MP", typeof(TWapTemplateForm), out string LAction);
                 Assert.Contains("<html xmlns=\"http://www.w3.org/1999/xhtml\">\n<head>", LPage);
+                // The form has no Title: the template's title goes whole, and the page stays well-formed XML.
+                Assert.Contains("<head><title/></head>", LPage);
+                System.Xml.Linq.XDocument.Parse(LPage);
                 Assert.Contains("<body class=\"main\" id=\"b1\">\n<form action=\"" + LAction + "\" method=\"post\"><p>", LPage);
                 Assert.EndsWith("</p>\n</p></form></body>\n</html>\n", LPage);
                 LPage = Http.Send(Http.URL(LAction), "Edit1=Zoe&Button1=Go", "XHTML MP");

@@ -197,7 +197,6 @@ namespace IWCompListBoxWAP
 							{
 								S = SysUtils.IntToStr(I);
 							}
-							S = SysUtils.IntToStr(I);
 							VTag = Result.Contents.AddTag("option", false);
 							VTag.AddStringParam("value", S);
 							VTag.Contents.AddText(FValue, false);

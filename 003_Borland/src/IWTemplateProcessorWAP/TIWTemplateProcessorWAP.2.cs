@@ -400,8 +400,8 @@ namespace IWTemplateProcessorWAP
                             }
                             else
                             {
+                                SkipTitle(tcopyParser);
                                 IWUtils.Units.IWUtils.StreamWrite(ii.AStream, "<title/>");
-                                tcopyParser.SkipToken(true);
                             }
                         }
                         else
