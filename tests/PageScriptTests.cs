@@ -2,6 +2,7 @@ using System.ComponentModel;
 using System.Text.RegularExpressions;
 using IWAppForm;
 using IWCompEdit;
+using IWCompMemo;
 using Xunit;
 
 namespace Tests
@@ -13,6 +14,16 @@ namespace Tests
         {
             UpdateMode = IWTypes.TIWFormUpdateMode.umPartial;
             new TIWEdit(this) { Name = "IWEdit1", Parent = this };
+        }
+    }
+
+    /// <summary>A form with a required memo and a required edit.</summary>
+    public class TRequiredForm : TIWAppForm
+    {
+        public TRequiredForm(Component AOwner) : base(AOwner)
+        {
+            new TIWMemo(this) { Name = "IWMemo1", Parent = this, Required = true };
+            new TIWEdit(this) { Name = "IWEdit1", Parent = this, Top = 100, Required = true };
         }
     }
 
@@ -28,6 +39,24 @@ namespace Tests
             var LResponse = Http.Request(LFrame);
             Assert.Equal("text/html", LResponse.ContentType);
             Assert.Contains("<form name=\"mainform\"", System.Text.Encoding.UTF8.GetString(Http.Bytes(LResponse)));
+        }
+
+        /// <summary>Each required field's check in Validate names a control object the page declares.</summary>
+        [Fact]
+        public void RequiredChecksNameDeclaredObjects()
+        {
+            string LPage = Http.OpenSession(out string LSessionID, typeof(TRequiredForm));
+            MatchCollection LChecks = Regex.Matches(Regex.Match(LPage, "function Validate\\(\\) \\{(.*?)return true;\\}", RegexOptions.Singleline).Groups[1].Value, @"(\w+)\.value\.length");
+            Assert.Equal(2, LChecks.Count);
+            foreach (Match M in LChecks) Assert.Contains("var " + M.Groups[1].Value + " = null;", LPage);
+        }
+
+        /// <summary>A hooked event handler (a TIWImage's mouse-down: ImageClick(this.name, ...)) runs with its element as this.</summary>
+        [Fact]
+        public void HookedHandlersRunOnTheirElement()
+        {
+            string LPage = Http.OpenSession(out string LSessionID, typeof(TRequiredForm));
+            Assert.Contains("LHandlers[i].call(this, AEvent)", Http.Send(Regex.Match(LPage, "src=\"(/js/IWCL.js[^\"]*)\"").Groups[1].Value));
         }
     }
 }

@@ -37,7 +37,7 @@ function NewIWCL(AParent, AName, AIsForm) {
         LElement["on" + AEvent] = function (AEvent) {
           var LResult = true;
           for (var i = 0; i < LHandlers.length; i++) {
-            if (LHandlers[i](AEvent) === false) {
+            if (LHandlers[i].call(this, AEvent) === false) {
               LResult = false;
             }
           }

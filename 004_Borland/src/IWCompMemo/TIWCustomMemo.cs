@@ -197,7 +197,7 @@ namespace IWCompMemo
 			
 			if ( this.Required && BaseComponentInterface(this).SupportsInput() )
 			{
-				(AContext as TIWComponent40Context).AddValidation(this.HTMLName + "" + this.HTMLName + ".value.length == 0", Borland.Vcl.Units.SysUtils.Format(IWResourceStrings.Units.IWResourceStrings.RSValidationRequeredField, new object[] { this.FriendlyName }));
+				(AContext as TIWComponent40Context).AddValidation(this.HTMLName + "IWCL != null && " + this.HTMLName + "IWCL.value.length==0", Borland.Vcl.Units.SysUtils.Format(IWResourceStrings.Units.IWResourceStrings.RSValidationRequeredField, new object[] { this.FriendlyName }));
 			}
 			
 			return result;
