@@ -126,6 +126,7 @@ namespace Tests
             Assert.Matches("<select name=\"List1\"[^>]*>\\s*<option value=\"-1\">[^<]*</option>\\s*<option value=\"s\">Small</option>\\s*<option value=\"l\">Large</option>", LPage);
             LPage = Http.Send(Http.URL(LAction), "IW_Action=Button1&Combo1=l&List1=s", "WML");
             Assert.Contains("[1|0]", LPage);
+            Assert.Matches("<select name=\"Combo1\"[^>]* value=\"l\"", LPage); // the page keeps the choice
         }
 
         [Fact]

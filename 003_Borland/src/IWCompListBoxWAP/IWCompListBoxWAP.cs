@@ -164,7 +164,7 @@ namespace IWCompListBoxWAP
 					}
 					if (ItemIndex >= 0)
 					{
-						Result.AddIntegerParam("value", ItemIndex);
+						Result.AddStringParam("value", ItemsHaveValues ? Items.get_ValueFromIndex(ItemIndex) : SysUtils.IntToStr(ItemIndex));
 					}
 					Result.AddIntegerParam("tabindex", TabOrder);
 					if (Items.Count > 0)
