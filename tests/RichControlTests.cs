@@ -58,7 +58,7 @@ namespace Tests
             var LOpen = new TMenuItem(this) { Caption = "&Open" };
             LOpen.OnClick = ASender => Label1.Caption = "opened";
             LFile.Add(LOpen);
-            LFile.Add(new TMenuItem(this) { Caption = "Close" });
+            LFile.Add(new TMenuItem(this) { Caption = "Close", Enabled = false, OnClick = ASender => Label1.Caption = "closed" });
             MainMenu1.Items.Add(LFile);
             Menu1 = new TIWMenu(this) { Name = "Menu1", Parent = this, Left = 8, Top = 8 };
             Menu1.AttachedMenu = MainMenu1;
@@ -161,7 +161,7 @@ namespace Tests
         }
 
         [Fact]
-        public void MenuRendersItsItemsAndAnItemsClickRunsItsOnClick()
+        public void MenuRendersItsItemsAndAnEnabledItemsClickRunsItsOnClick()
         {
             string LPage = Http.OpenSession(out string LID, typeof(MenuForm));
             Assert.Contains("<table id=\"MENU1\" class=\"MenuContainer\"", LPage);
@@ -169,6 +169,8 @@ namespace Tests
             Assert.Contains("<td>Open</td>", LPage);
             AssertDefined(LPage, "initMenu", "addMenuItem", "moHorizontal", "moVertical");
             LPage = Post(LPage, "IW_MainPageSubmitControl=MENU1&IW_MainPageSubmitControlParam=MENU1_submenu2");
+            Assert.Contains("id=\"LABEL1\">opened</span>", LPage);
+            LPage = Post(LPage, "IW_MainPageSubmitControl=MENU1&IW_MainPageSubmitControlParam=MENU1_submenu3"); // disabled
             Assert.Contains("id=\"LABEL1\">opened</span>", LPage);
         }
 

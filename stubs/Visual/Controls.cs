@@ -622,15 +622,15 @@ namespace Borland.Vcl
         {
             base.UpdateNative(N);
             ApplyDoubleBuffered(N);
-            foreach (TControl c in FControls)
+            // WinForms docks the front-most child last: a client-aligned child goes in front of the
+            // edge-aligned ones, so it fills what they leave, as the VCL lays them out; the others in front
+            // of them, a later sibling over an earlier one, as the VCL paints them.
+            foreach (TControl c in System.Linq.Enumerable.OrderBy(FControls, k => k.Align == TAlign.alNone ? 2 : k.Align == TAlign.alClient ? 1 : 0))
             {
                 WF.Control cn = c.BuildNative();
                 if (!N.Controls.Contains(cn)) N.Controls.Add(cn);
+                if (!(N is WF.TabControl)) cn.BringToFront(); // a page control's pages keep their tab order
             }
-            // WinForms docks the front-most child last: a client-aligned child goes in front, so it
-            // fills what the edge-aligned ones leave, as the VCL lays them out.
-            foreach (TControl c in FControls)
-                if (c.Align == TAlign.alClient && c.NativeControl != null) c.NativeControl.BringToFront();
         }
 
         protected override void ReadBackNative(WF.Control N)

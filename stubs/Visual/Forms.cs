@@ -257,6 +257,7 @@ namespace Borland.Vcl
                 : Position == TPosition.poMainFormCenter || Position == TPosition.poOwnerFormCenter ? WF.FormStartPosition.CenterParent
                 : Position == TPosition.poDesigned ? WF.FormStartPosition.Manual : WF.FormStartPosition.WindowsDefaultLocation;
             if (Icon != null && Icon.Image != null) f.Icon = Icon.Image;
+            if (f.MainMenuStrip != null) f.MainMenuStrip.Dispose();
             if (Menu != null) f.MainMenuStrip = Menu.BuildNative(f);
         }
 
@@ -436,6 +437,12 @@ namespace Borland.Vcl
                     WF.MessageBox.Show(Msg, Title, WF.MessageBoxButtons.OK, WF.MessageBoxIcon.Error);
                 };
                 WF.Form f = (WF.Form)FMainForm.BuildNative();
+                // As the VCL's application when idle: the main form's action lists run their OnUpdate.
+                WF.Application.Idle += (s, e) =>
+                {
+                    for (int i = 0; i < TComponentHelper.get_ComponentCount(FMainForm); i++)
+                        if (TComponentHelper.get_Components(FMainForm, i) is TActionList l) l.UpdateActions();
+                };
                 f.Resize += (s, e) =>
                 {
                     if (f.WindowState == WF.FormWindowState.Minimized) { if (OnMinimize != null) OnMinimize(this); }

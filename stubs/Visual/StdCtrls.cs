@@ -713,6 +713,7 @@ namespace Borland.Vcl
         }
         public virtual void Click()
         {
+            if (!Enabled) return;
             if (AutoCheck) Checked = !Checked;
             if (OnClick != null) OnClick(this);
             else if (FAction is TAction) ((TAction)FAction).Execute();
@@ -723,7 +724,16 @@ namespace Borland.Vcl
             WF.ToolStripMenuItem m = new WF.ToolStripMenuItem(FCaption) { Checked = Checked, Enabled = Enabled, Visible = Visible, ToolTipText = Hint };
             foreach (TMenuItem c in FItems) m.DropDownItems.Add(c.BuildNative());
             if (FItems.Count == 0) m.Click += (s, e) => Click();
+            // As the VCL when a menu drops down: each item takes its action's state, the native menu the item's.
+            m.DropDownOpening += (s, e) => { for (int i = 0; i < FItems.Count; i++) FItems[i].Follow(m.DropDownItems[i]); };
             return m;
+        }
+        void Follow(WF.ToolStripItem N)
+        {
+            TAction a = FAction as TAction;
+            if (a != null) { Checked = a.Checked; Enabled = a.Enabled; }
+            N.Enabled = Enabled;
+            if (N is WF.ToolStripMenuItem m) m.Checked = Checked;
         }
     }
 
@@ -799,6 +809,7 @@ namespace Borland.Vcl
         internal void AddAction(TAction A) { if (!FActions.Contains(A)) FActions.Add(A); }
         internal void RemoveAction(TAction A) { FActions.Remove(A); }
         internal int IndexOfAction(TAction A) { return FActions.IndexOf(A); }
+        internal void UpdateActions() { foreach (TAction a in FActions) { bool h = false; if (OnUpdate != null) OnUpdate(a, ref h); } }
     }
 
     // ---------------------------------------------------------------- Dialogs
