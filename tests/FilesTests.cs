@@ -10,6 +10,7 @@ using Borland.Vcl;
 using IWAppForm;
 using IWAppForm32;
 using IWCompButton;
+using IWCompEdit;
 using IWCompButton32;
 using IWCompEdit32;
 using IWCompLabel;
@@ -68,6 +69,18 @@ namespace Tests
         }
     }
 
+    /// <summary>A form with an upload control and a button that names the file it got, or says none came.</summary>
+    public class TFilesFrameUploadForm : TIWAppForm
+    {
+        public TFilesFrameUploadForm(Component AOwner) : base(AOwner)
+        {
+            var f = new TIWFile(this) { Name = "IWFile1", Parent = this, Left = 8, Top = 8 };
+            var l = new TIWLabel(this) { Name = "IWLabel1", Parent = this, Left = 8, Top = 100 };
+            new TIWButton(this) { Name = "IWButton1", Parent = this, Left = 8, Top = 130 }.OnClick = Sender =>
+                l.Caption = f.Filename != "" && f.ContentType != "" ? "got " + f.Filename : "no file chosen";
+        }
+    }
+
     public class FilesTests
     {
         static byte[] Get(string APath) => Http.Bytes(Http.Request(APath));
@@ -95,7 +108,46 @@ namespace Tests
             Assert.Equal("from the files folder", Encoding.UTF8.GetString(Get("/Files/readme.txt")));
         }
 
-        /// <summary>What a browser posts for the HTML 3.2 form: both files and the other fields in one multipart body.</summary>
+        static string Multipart(string ABoundary, params string[] ANameValueFile)
+        {
+            var LBody = new StringBuilder();
+            for (int i = 0; i < ANameValueFile.Length; i += 3)
+                LBody.Append("--" + ABoundary + "\r\nContent-Disposition: form-data; name=\"" + ANameValueFile[i] + "\""
+                    + (ANameValueFile[i + 2] == null ? "" : "; filename=\"" + ANameValueFile[i + 2] + "\"\r\nContent-Type: text/plain") + "\r\n\r\n" + ANameValueFile[i + 1] + "\r\n");
+            return LBody.Append("--" + ABoundary + "--\r\n").ToString();
+        }
+
+        /// <summary>
+        /// What a browser posts for an upload control: the file in its frame's post to /upload/
+        /// (naming the button), then the main form's post, which carries the control's field
+        /// without the file; the button's click on the last page sees the file, and after a later
+        /// click with no file chosen, none.
+        /// </summary>
+        [Fact]
+        public void AnUploadThroughItsFrameReachesTheClickOfTheMainFormsPost()
+        {
+            const string B = "----boundary";
+            string Post(string AURL, params string[] ANameValueFile) => Encoding.UTF8.GetString(Http.Bytes(Http.Request(Http.URL(AURL),
+                Encoding.UTF8.GetBytes(Multipart(B, ANameValueFile)), "multipart/form-data; boundary=" + B)));
+            string Upload(string APage, string AFile)
+            {
+                string LFrame = Http.Send(Http.URL(Regex.Match(APage, "<iframe src=\"(/Cache/[^\"]+)\"", RegexOptions.IgnoreCase).Groups[1].Value));
+                string LAnswer = Post(Regex.Match(LFrame, "action=\"(/upload/[^\"]+)\"").Groups[1].Value, "IWFILE1", "uploaded", AFile,
+                    "IW_ActionParam", "IWFILE1", null, "IW_MainPageSubmitControl", "IWBUTTON1", null, "IW_MainPageSubmitControlParam", "", null);
+                string LNext = Regex.Match(LAnswer, "location.host \\+ \"([^\"]+)\"").Groups[1].Value;
+                Assert.NotEqual("", LNext);
+                return Post(LNext, "IWFILE1", "", null, "IWBUTTON1", "", null, "IW_MainPageSubmitControl", "IWBUTTON1", null,
+                    "IW_MainPageSubmitControlParam", "", null, "IW_FormName_", "", null, "IW_FormId_", "TFilesFrameUploadForm", null);
+            }
+            string LPage = Upload(Http.OpenSession(out _, typeof(TFilesFrameUploadForm)), "note.txt");
+            Assert.Contains(">got note.txt<", LPage);
+            Assert.Contains(">no file chosen<", Upload(LPage, ""));
+        }
+
+        /// <summary>
+        /// What a browser posts for the HTML 3.2 form: both files and the other fields in one
+        /// multipart body, text and file names in UTF-8 as the page declares.
+        /// </summary>
         [Fact]
         public void AMultipartPostOfTwoFilesReachesTheFormAndTheUploadControls()
         {
@@ -117,14 +169,14 @@ namespace Tests
             Part("IW_FormName", "");
             Part("IW_FormClass", "TFilesUploadForm");
             Part("IWFILE1", "first file\r\nline two", "one.txt");
-            Part("IWFILE2", "second file", "two.txt");
-            Part("IWEDIT1", "hello");
+            Part("IWFILE2", "second file", "é.txt");
+            Part("IWEDIT1", "Grüße");
             Part("IWBUTTON1", "Save");
             LBody.Append("--" + B + "--\r\n");
             var LResponse = Http.Request(Http.URL(LAction), Encoding.UTF8.GetBytes(LBody.ToString()), "multipart/form-data; boundary=" + B, Agent);
-            Assert.Contains("saved hello", Encoding.UTF8.GetString(Http.Bytes(LResponse)));
+            Assert.Contains("saved Grüße", Encoding.UTF8.GetString(Http.Bytes(LResponse)));
             Assert.Equal("first file\r\nline two", File.ReadAllText(Path.Combine(TFilesUploadForm.GSaved, "1-one.txt")));
-            Assert.Equal("second file", File.ReadAllText(Path.Combine(TFilesUploadForm.GSaved, "2-two.txt")));
+            Assert.Equal("second file", File.ReadAllText(Path.Combine(TFilesUploadForm.GSaved, "2-é.txt")));
         }
 
         /// <summary>A urlencoded post carries no files: the upload control's field is taken all the same.</summary>

@@ -112,7 +112,9 @@ namespace IWNETFileParser
 								Borland.Vcl.Units.SysUtils.FreeAndNil(ref FreeRef);
 								FHTTPFile = FreeRef as THTTPFile;
 							}
-                            FContentFields.Add(Param + "=" + Borland.Vcl.Units.SysUtils.Trim(FFieldValue));
+                            // The text gathered byte for byte is read as UTF-8, as HTTPDecode reads the
+                            // urlencoded fields.
+                            FContentFields.Add(Param + "=" + Borland.Vcl.Units.SysUtils.Trim(System.Text.Encoding.UTF8.GetString(IWNETFileParser.Units.IWNETFileParser.EncodeASCII8(FFieldValue))));
                             FFieldValue = "";
 						}
 					}
@@ -128,8 +130,8 @@ namespace IWNETFileParser
 						FieldNameLoc += 4;
 
 						// At this point FFieldValue holds the header lines of the new part, not a
-						// field value.
-						FieldValues.Text = Borland.Vcl.Units.SysUtils.Trim(FFieldValue);
+						// field value; read as UTF-8 like the values, so a file name keeps its letters.
+						FieldValues.Text = Borland.Vcl.Units.SysUtils.Trim(System.Text.Encoding.UTF8.GetString(IWNETFileParser.Units.IWNETFileParser.EncodeASCII8(FFieldValue)));
 						FFieldValue = "";
 						FileName = "";
 						LastIndex = FieldValues.Count - 1;

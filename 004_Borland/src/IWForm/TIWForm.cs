@@ -1735,6 +1735,12 @@ namespace IWForm
                             try
                             {
                                 fe = IWBaseInterfaces.Units.IWBaseInterfaces.InputInterface( l.get_Objects( i ) ) ;
+                                // A file control's field counts in its frame's post, which names it in IW_ActionParam:
+                                // the main form's post carries the field alone and leaves the upload and its name.
+                                if( fe.ControlEncode == IWTypes.TIWControlEncode.ceMPFormData && !SysUtils.SameText( AForm.Params.get_Values( "IW_ActionParam" ) , l.get_Names( i ) ) )
+                                {
+                                    continue ;
+                                }
                                 if( fe.Editable )
                                 {
                                     fe.SetValue( _value ) ;
