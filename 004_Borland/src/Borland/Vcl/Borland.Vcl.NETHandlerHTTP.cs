@@ -470,10 +470,11 @@ namespace Borland.Vcl
 		protected internal virtual void InitializeApplication()
 		{
 			this.LibInitModules();
-			// Application mode: the application's units set a server controller class and no web
+			// Application mode: the application's units set a server controller class (a .NET type or a
+			// class reference, as AppModeInit takes either) and no web
 			// module (page mode's IWRun creates its dispatcher), so TIWServer serves, and the
 			// application mode starts as the standalone server starts it.
-			if ((object)Units.WebBroker.Application.WebModuleClass == null && IWGlobal.Units.IWGlobal.GServerControllerClass_NET != null)
+			if ((object)Units.WebBroker.Application.WebModuleClass == null && (IWGlobal.Units.IWGlobal.GServerControllerClass_NET != null || IWGlobal.Units.IWGlobal.GServerControllerClass != null))
 			{
 				object LServer = null;
 				Units.WebBroker.Application.CreateForm(IWServer.TIWServer.me.avh, ref LServer);
