@@ -425,6 +425,8 @@ namespace Tests
             }
             finally
             {
+                // Freed here: left to the finalizer, its Dispose would clear the global controller under a later test.
+                if (IWGlobal.Units.IWGlobal.GServerController != LController) IWGlobal.Units.IWGlobal.GServerController?.Dispose();
                 IWGlobal.Units.IWGlobal.GServerControllerClass = LClass;
                 IWGlobal.Units.IWGlobal.GServerControllerClass_NET = LType;
                 IWGlobal.Units.IWGlobal.GServerController = LController;
