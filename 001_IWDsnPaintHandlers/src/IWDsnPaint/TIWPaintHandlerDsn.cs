@@ -285,7 +285,7 @@ namespace IWDsnPaint
                         }
                         // If the line was cut and holds a space or tab within the kept part, the
                         // cut moves back to just after the last whitespace so words stay whole.
-                        if (length != line.Length && (Borland.Delphi.Units.System.Pos(" ", line) <= length || Borland.Delphi.Units.System.Pos("\t", line) <= length))
+                        if (length != line.Length && ((Borland.Delphi.Units.System.Pos(" ", line) > 0 && Borland.Delphi.Units.System.Pos(" ", line) <= length) || (Borland.Delphi.Units.System.Pos("\t", line) > 0 && Borland.Delphi.Units.System.Pos("\t", line) <= length)))
                         {
                             while ("\t\n\r ".IndexOf(line[length - 1]) < 0 && length > 1)
                             {
