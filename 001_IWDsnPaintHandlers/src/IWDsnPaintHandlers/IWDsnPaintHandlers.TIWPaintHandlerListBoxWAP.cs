@@ -26,6 +26,7 @@ namespace IWDsnPaintHandlers
                 int index = 0;
                 int top = 1;
                 int bottom;
+                TColor fontColor = canvas.Font.Color;
                 for (; top < checked(((Borland.Vcl.TControl)(listBox)).Height - 2) && index < listBox.Items.Count; index = checked(index + 1), top = bottom)
                 {
                     string itemText;
@@ -54,13 +55,14 @@ namespace IWDsnPaintHandlers
                     // selected item.
                     if (!listBox.MultiSelect && listBox.ItemIndex == index || (listBox.MultiSelect && listBox[index]))
                     {
-                        // The font color is set white for a highlighted row and never set back, so
-                        // rows after it keep white text on the white brush.
+                        // The font color is set white for a highlighted row; other rows restore
+                        // the original font color.
                         canvas.Font.Color = (TColor)16777215;
                         canvas.Brush.Color = 0;
                     }
                     else
                     {
+                        canvas.Font.Color = fontColor;
                         canvas.Brush.Color = (TColor)16777215;
                     }
                     checked
