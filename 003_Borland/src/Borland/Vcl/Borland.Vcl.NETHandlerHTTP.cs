@@ -176,9 +176,9 @@ namespace Borland.Vcl {
             System.Byte[] Buffer = default;
             ReadCount = this.ReadClient(ref Buffer, Count);
             if (ReadCount > 0) {
-                // Decodes using the requested Count, not ReadCount; ReadClient has already trimmed
+                // Decodes using ReadCount, not the requested Count; ReadClient has already trimmed
                 // Buffer to ReadCount bytes.
-                Result = IWNETFileParser.Units.IWNETFileParser.DecodeASCII8(Buffer, Count);
+                Result = IWNETFileParser.Units.IWNETFileParser.DecodeASCII8(Buffer, ReadCount);
             } else {
                 Result = "";
             }
