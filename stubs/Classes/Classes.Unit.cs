@@ -65,6 +65,11 @@ namespace Borland.Vcl.Units
             }
         }
 
+        public static void UnRegisterFindGlobalComponentProc(TFindGlobalComponent AFindGlobalComponent)
+        {
+            lock (FLock) FFindGlobalComponentProcs.Remove(AFindGlobalComponent);
+        }
+
         /// <summary>Asks each registered lookup, last registered first, for the component of that name.</summary>
         public static Component FindGlobalComponent(string Name)
         {

@@ -58,6 +58,8 @@ namespace Borland.Vcl
 				// resolution throws, so a failed pass never leaves it pointing at this list.
 				if (FFixupLevel == 0)
 				{
+					Borland.Vcl.Units.Classes.UnRegisterFindGlobalComponentProc(new TFindGlobalComponent(Borland.Vcl.Units.WebReq.FindWebModuleComponent));
+					Borland.Vcl.Units.Classes.IsUniqueGlobalComponentNameProc = FSaveIsUniqueGlobalComponentName;
 					Borland.Vcl.Units.WebReq.AvailableWebModules = null;
 				}
 			}
