@@ -430,7 +430,7 @@ namespace Borland.Vcl
                 }
                 for (int LIndex = 0, LLast = TComponentHelper.get_ComponentCount(AOwner) - 1; LIndex <= LLast; LIndex++)
                 {
-                    if (TComponentHelper.get_Components(AOwner, LIndex) is TCustomWebDispatcher)
+                    if (TComponentHelper.get_Components(AOwner, LIndex) is TCustomWebDispatcher && !object.ReferenceEquals(TComponentHelper.get_Components(AOwner, LIndex), this))
                     {
                         throw new EWebBrokerException(Borland.Delphi.Units.System.LoadResString(typeof(Borland.Vcl.Units.WebConst), "Borland.Vcl.WebConst:sOnlyOneDispatcher"));
                     }
@@ -574,6 +574,9 @@ namespace Borland.Vcl
         [TIdentifier("CreateNew")]
         public TCustomWebDispatcher(TComponent AOwner, [DefaultParameterValue(0)] int Dummy, [In, DefaultParameterValue(default(TDataModule.TCreateNewMarker))] TDataModule.TCreateNewMarker Irrelevant) : base(AOwner, Dummy, Irrelevant)
         {
+            FDispatchList = new TComponentList();
+            FDispatchList.OwnsObjects = false;
+            FActions = new TWebActionItems(this, TWebActionItem.__ClassType.Instance);
         }
     }
 }
