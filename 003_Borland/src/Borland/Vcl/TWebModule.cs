@@ -41,6 +41,11 @@ namespace Borland.Vcl
                     {
                         Borland.Vcl.Units.Classes.ApplicationHandleException(null);
                     }
+                    else
+                    {
+                        Borland.Delphi.Units.System.ExceptionObject = null;
+                        throw;
+                    }
                     // The current exception is cleared after the hook runs so that it does not
                     // outlive this handler.
                     Borland.Delphi.Units.System.ExceptionObject = null;
