@@ -49,7 +49,7 @@ namespace IWAppForm32
 
 		/// <summary>
 		/// Two registrations are kept: a .NET Type used to construct the main form, and a metaclass
-		/// that is checked for null before a message form returns to the main form.
+		/// that is kept alongside it; the .NET Type is checked before a message form returns to the main form.
 		/// </summary>
 		public static void SetAsMainForm([In] Type AMainFormType)
 		{
@@ -84,7 +84,7 @@ namespace IWAppForm32
 		{
 			TIWAppForm32 Self;
 			object[] Params;
-			Params = new object[1] { this };
+			Params = new object[1] { WebApplication };
 			Self = WebApplication.ActiveForm as TIWAppForm32;
 			// Acts only when the active form is exactly TIWShowMessage32, matched by class name,
 			// so a subclass is not released here.
@@ -93,10 +93,10 @@ namespace IWAppForm32
 				Self.Release();
 				if (WebApplication.ActiveForm == null)
 				{
-					if ((object)IWGlobal.GMainForm32Class == null)
+					if ((object)IWGlobal.GMainForm32Class_NET == null)
 					{
-						// The check reads GMainForm32Class, but the instance is built from
-						// GMainForm32Class_NET, so both registrations have to be made.
+						// The instance is built from GMainForm32Class_NET, so that is the
+						// registration checked here.
 						throw new Exception(IWResourceStrings.RSNoMainForm);
 					}
 					((TIWBaseForm)Activator.CreateInstance(IWGlobal.GMainForm32Class_NET, Params)).Show();
