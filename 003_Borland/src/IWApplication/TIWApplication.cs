@@ -1204,9 +1204,26 @@ namespace IWApplication
                 case TIWShowMessageType.smSameWindowFrame:
                     if (string.IsNullOrEmpty(ATemplate)) ATemplate = "IWShowMessage.html";
                     // The message page is a new form created through the active form's message
-                    // form class; it uses IWShowMessage.html unless a template is given.
-                    // ActiveForm must not be null here.
-                    tmpForm = (ActiveForm as TIWBaseForm).MessageForm().__n031d950c2947446590b0e203(this, -1, default(IWBaseForm.xn)) as TIWBaseForm;
+                    // form class, or without an active form the client type's message form class;
+                    // it uses IWShowMessage.html unless a template is given.
+                    TIWBaseForm.gq messageForm;
+                    if (ActiveForm != null)
+                    {
+                        messageForm = (ActiveForm as TIWBaseForm).MessageForm();
+                    }
+                    else if (FClientType == TIWClientType.ctWAP)
+                    {
+                        messageForm = IWAppFormWAP.TIWShowMessageWAP.vn.byn;
+                    }
+                    else if (FClientType == TIWClientType.ctHTML32)
+                    {
+                        messageForm = IWAppForm32.TIWShowMessage32.rn.bao;
+                    }
+                    else
+                    {
+                        messageForm = IWAppForm.TIWShowMessage.MetaTIWShowMessage.Instance;
+                    }
+                    tmpForm = messageForm.__n031d950c2947446590b0e203(this, -1, default(IWBaseForm.xn)) as TIWBaseForm;
                     IWBaseForm.Units.IWBaseForm.MessageFormInterface(tmpForm).InitializeAndShow(AMsg, ATemplate, AType);
                     break;
             }
@@ -2097,6 +2114,8 @@ namespace IWApplication
                 case 122:
                 case 123:
                 case 124:
+                case 125:
+                case 126:
                     result = 4278190080u;
                     break;
                 case 127:
