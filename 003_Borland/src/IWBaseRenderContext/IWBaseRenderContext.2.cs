@@ -31,7 +31,7 @@ namespace IWBaseRenderContext
 	}
 
 	[TUnitNameAttribute("IWBaseRenderContext")]
-	public class TIWBasePageContext
+	public partial class TIWBasePageContext
 	{
 		/// <summary>
 		/// The HTML page context below passes its application straight to this constructor.
