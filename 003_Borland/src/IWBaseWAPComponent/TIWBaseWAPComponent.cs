@@ -39,7 +39,7 @@ namespace IWBaseWAPComponent
 	/// TIWBaseWAPComponentImplementation, which InitControl creates.
 	/// </summary>
 	[TUnitName("IWBaseWAPComponent")]
-	public abstract class TIWBaseWAPComponent : TIWBaseComponent, IIWBaseWAPComponent, IIWBaseComponent
+	public abstract partial class TIWBaseWAPComponent : TIWBaseComponent, IIWBaseWAPComponent, IIWBaseComponent
 	{
 		protected internal override void InitDesignTime()
 		{
