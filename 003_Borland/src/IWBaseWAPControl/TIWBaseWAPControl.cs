@@ -249,7 +249,7 @@ public partial class TIWBaseWAPControl: IWBaseControl.TIWBaseControl, IWBaseInte
     _ = IWUtils.Units.IWUtils.IWStringReplace(_, ">", "&gt;");
     _ = IWUtils.Units.IWUtils.IWStringReplace(_, "\"", "&quot;");
     _ = IWUtils.Units.IWUtils.IWStringReplace(_, "\'", "&#39;");
-    _ = IWUtils.Units.IWUtils.IWStringReplace(_, "$", "&#36");
+    _ = IWUtils.Units.IWUtils.IWStringReplace(_, "$", "&#36;");
     // Line breaks are converted after escaping, so the inserted "<br/>" stays markup. CR is
     // dropped after LF becomes "<br/>", so "a<b\r\n" becomes "a&lt;b<br/>". A lone "\r" produces
     // no break.
@@ -280,7 +280,7 @@ public partial class TIWBaseWAPControl: IWBaseControl.TIWBaseControl, IWBaseInte
     _ = IWUtils.Units.IWUtils.IWStringReplace(_, ">", "&gt;");
     _ = IWUtils.Units.IWUtils.IWStringReplace(_, "\"", "&quot;");
     _ = IWUtils.Units.IWUtils.IWStringReplace(_, "\'", "&#39;");
-    _ = IWUtils.Units.IWUtils.IWStringReplace(_, "$", "&#36");
+    _ = IWUtils.Units.IWUtils.IWStringReplace(_, "$", "&#36;");
     if (AConvertEOLs)
     {
       _ = IWUtils.Units.IWUtils.IWStringReplace(_, "\n", "<br/>");
