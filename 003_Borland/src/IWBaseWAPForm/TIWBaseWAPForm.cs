@@ -1,6 +1,6 @@
 namespace IWBaseWAPForm {
 
-public class TIWBaseWAPForm: IWBaseForm.TIWBaseForm
+public partial class TIWBaseWAPForm: IWBaseForm.TIWBaseForm
 {
   protected internal override void InitControl()
   {
