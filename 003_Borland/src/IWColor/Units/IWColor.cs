@@ -144,7 +144,7 @@ namespace IWColor.Units
         public const Borland.Vcl.TColor clWebPALETURQUOISE = (Borland.Vcl.TColor)15658671;
         public const Borland.Vcl.TColor clWebPALEVIOLETRED = (Borland.Vcl.TColor)9662683;
         public const Borland.Vcl.TColor clWebPAPAYAWHIP = (Borland.Vcl.TColor)14020607;
-        public const Borland.Vcl.TColor clWebPEACHPUFF = (Borland.Vcl.TColor)9034495;
+        public const Borland.Vcl.TColor clWebPEACHPUFF = (Borland.Vcl.TColor)12180223;
         public const Borland.Vcl.TColor clWebPERU = (Borland.Vcl.TColor)4163021;
         public const Borland.Vcl.TColor clWebPINK = (Borland.Vcl.TColor)13353215;
         public const Borland.Vcl.TColor clWebPLUM = (Borland.Vcl.TColor)14524637;
