@@ -628,6 +628,7 @@ namespace IWCompCalendar
             FDisplayYear = true;
             FCaptionNext = RSNext;
             FCaptionPrevious = RSPrevious;
+            FCaptionToday = RSToday;
             FLongDayNames = false;
             // A fixed 8 x 7 grid: a title row, a day-name row and six week rows.
             FRowCount = 8;
