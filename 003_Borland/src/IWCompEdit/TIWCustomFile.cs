@@ -391,6 +391,7 @@ namespace IWCompEdit {
 				arg = result;
 				SysUtils.FreeAndNil(ref arg);
 				result = arg as TIWHTMLTag;
+				throw;
 			}
 			return result;
 		}
