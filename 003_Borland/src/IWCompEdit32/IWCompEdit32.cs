@@ -417,13 +417,13 @@ namespace IWCompEdit32
         }
         
         /// <summary>
-        /// An empty or null name falls back to the submitted client file name. When no file was
+        /// An empty or null name falls back to the file-name part of the submitted client file name. When no file was
         /// received, nothing is written.
         /// </summary>
         public void SaveToFile([DefaultParameterValue("")] string AFilename)
         {
             if (string.IsNullOrEmpty(AFilename))
-                AFilename = Filename;
+                AFilename = System.IO.Path.GetFileName(Filename);
             if (FFile != null)
                 FFile.SaveToFile(AFilename);
         }
