@@ -148,11 +148,13 @@ namespace IWCompListbox {
                 this.RenderAsyncProperty("ReadOnly", Result, ( !this.Editable));
                 itemsTag = Result.Contents.AddTag("items",false);
                 // The no-selection entry is emitted when nothing is selected or when selection is
-                // optional. Its value -1 is what SetValue turns back into "no selection". Here it
-                // is always marked selected, even when ItemIndex is not -1, unlike the HTML path.
+                // optional. Its value -1 is what SetValue turns back into "no selection". As in
+                // the HTML path, it is marked selected only when ItemIndex is -1.
                 if ((this.FItemIndex == -1) || ( !this.RequireSelection)) {
                     newTag = itemsTag.Contents.AddTag("item",false);
-                    newTag.AddStringParam("selected","true");
+                    if (this.FItemIndex == -1) {
+                        newTag.AddStringParam("selected","true");
+                    }
                     newTag.AddIntegerParam("value",-1);
                     newTag.Contents.AddText(this.FNoSelectionText,false);
                 }
@@ -289,14 +291,14 @@ namespace IWCompListbox {
                         break;
                     // The enhanced style is built from spans plus generated script. The hidden
                     // INPUT carries the posted value under HTMLName, starting from the current
-                    // ItemIndex.
+                    // ItemIndex, or with name=value items from the selected item's value.
                     case TIWCustomComboBoxStyle.stEnhanced :
                         Result = new TIWHTMLTag("SPAN",null,IWMarkupLanguageTag.xm.cal);
                         try {
                             ctrl = Result.Contents.AddTag("INPUT",false);
                             ctrl.AddStringParam("NAME", this.HTMLName);
                             ctrl.AddStringParam("type", "hidden");
-                            ctrl.AddStringParam("value", SysUtils.IntToStr(this.ItemIndex));
+                            ctrl.AddStringParam("value", (this.ItemsHaveValues && (this.ItemIndex > -1)) ? this.Text : SysUtils.IntToStr(this.ItemIndex));
                             ctrl = Result.Contents.AddTag("SCRIPT",false);
                             ctrl.AddStringParam("type", "text/javascript");
                             ctrl.Contents.AddText("  var "+this.HTMLName+"_state = 'closed';"+"\r\n"+
@@ -359,16 +361,16 @@ namespace IWCompListbox {
                                 ctrlOption = ctrl.Contents.AddTag("DIV",false);
                                 ctrlOption.AddStringParam( "ID", this.HTMLName+"_item_"+SysUtils.IntToStr(temp));
                                 ctrlOption.AddStringParam( "Style", TIWCustomComboBox.CalculateItemStyle(this));
-                                // With name=value items, the value is written unquoted into the
-                                // script call. Non-numeric values therefore become JavaScript
-                                // expressions and not strings. Single quotes are escaped with a
-                                // backslash so each value stays inside its quoted argument.
+                                // With name=value items, the value is written as a quoted string
+                                // into the script call, so it stays text whatever it contains.
+                                // Single quotes are escaped with a backslash so each value stays
+                                // inside its quoted argument.
                                 if (this.FItemsHaveValues) {
                                     string value = this.Items.get_Values(this.Items.get_Names(temp));
                                     string text = this.Items.get_Names(temp);
                                     value = SysUtils.StringReplace(value,"'", "\\'", TReplaceFlags.rfReplaceAll);
                                     text = SysUtils.StringReplace(text,"'", "\\'", TReplaceFlags.rfReplaceAll);
-                                    ctrlOption.AddStringParam( "onClick", this.HTMLName+"_doSelectItem("+value+",'"+text+"');");
+                                    ctrlOption.AddStringParam( "onClick", this.HTMLName+"_doSelectItem('"+value+"','"+text+"');");
                                     ctrlOption.Contents.AddTag("NOBR",false).Contents.AddText(IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.GetMetaFromObject(this) as qt, this.Items.get_Names(temp),true,false),false);
                                 } else {
                                     // The whole item string is escaped for use inside a
