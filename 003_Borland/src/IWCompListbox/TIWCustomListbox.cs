@@ -341,7 +341,7 @@ namespace IWCompListbox
 					{
 						Result.Add("DISABLED");
 					}
-					if (!NonEditableAsLabel)
+					if (!Editable)
 					{
 						Result.AddBoolParam("DISABLED", true);
 						Result.AddBoolParam("READONLY", true);
