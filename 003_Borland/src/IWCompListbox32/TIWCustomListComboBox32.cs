@@ -422,9 +422,9 @@ namespace IWCompListbox32
           LCustomLabel32.Caption = "";
           LCustomLabel32.RawText = false;
           // The label shows the full stored string, including "name=" when ItemsHaveValues is set.
-          // An index past Count is not checked here.
+          // An index past Count leaves the caption empty.
           if (((TStrings)Items).Count > 0)
-            if (ItemIndex > -1)
+            if ((ItemIndex > -1) && (ItemIndex < ((TStrings)Items).Count))
             {
                 LCustomLabel32.Caption = TIWBaseHTMLControl.TextToHTML(TObjectHelper.ClassType(LCustomLabel32) as TIWBaseHTMLControl.dz, ((TStrings)Items).get_Strings(ItemIndex), true, false);
             }
