@@ -75,7 +75,7 @@ namespace IWCompMemo
             this.FEndsWithCRLF = this.FLines.Text == S;
 
       // Text holds the normalised string without the extra break the string list adds. Both
-      // renderers encode Text, not Lines.
+      // renderers encode Lines, whose text always ends with that break.
       this.Text = S;
 
             this.Invalidate();
@@ -138,7 +138,7 @@ namespace IWCompMemo
 							/**
 							* variable to store the string transformation() */
 								string ConvertedString;
-								ConvertedString = IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(this as IWBaseHTMLControl.TIWBaseHTMLControl.TIWTextObject, this.Text, false, false);
+								ConvertedString = IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(this as IWBaseHTMLControl.TIWBaseHTMLControl.TIWTextObject, this.FLines.Text, false, false);
 	
 								// When the posted value had no trailing CRLF, the last two
 								// characters of the encoded text are cut off, so that the rendered
@@ -247,7 +247,7 @@ namespace IWCompMemo
 								Result.AddStringParam("WRAP", "OFF");
 							}
 							string ConvertedString;
-							ConvertedString = IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(this as IWBaseHTMLControl.TIWBaseHTMLControl.TIWTextObject, this.Text, false, false);
+							ConvertedString = IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(this as IWBaseHTMLControl.TIWBaseHTMLControl.TIWTextObject, this.FLines.Text, false, false);
 							// This has the same trim rule as the asynchronous render. Keep the two
 							// in step, or a full page and a partial update will show different
 							// trailing line breaks.
