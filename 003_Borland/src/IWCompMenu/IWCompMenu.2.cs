@@ -163,6 +163,11 @@ namespace IWCompMenu
 				TIWMenuStyle SourceMenuStyle = (TIWMenuStyle)Source;
 				FSelectedMenuItemFont.Assign(SourceMenuStyle.SelectedMenuItemFont);
 				FColor = SourceMenuStyle.FColor;
+				FBGColor = SourceMenuStyle.FBGColor;
+				FItemBGColor = SourceMenuStyle.FItemBGColor;
+				FSelectedItemBGColor = SourceMenuStyle.FSelectedItemBGColor;
+				FDisabledItemBGColor = SourceMenuStyle.FDisabledItemBGColor;
+				FBorderColor = SourceMenuStyle.FBorderColor;
 				FMenuItemFont.Assign(SourceMenuStyle.FMenuItemFont);
 				FOrientation = SourceMenuStyle.FOrientation;
 				FIWMenu = SourceMenuStyle.FIWMenu;
@@ -510,7 +515,7 @@ namespace IWCompMenu
 			/// <summary>
 			/// Factory that returns a main-menu style bound to the given menu.
 			/// </summary>
-			public virtual object __n44d8890f883820620ec58307(TIWMenu AIWMenu)
+			public override object __n44d8890f883820620ec58307(TIWMenu AIWMenu)
 			{
 				object __result;
 				__result = new TIWMainMenuStyle(AIWMenu);
