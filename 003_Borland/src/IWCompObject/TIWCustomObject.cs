@@ -178,9 +178,9 @@ namespace IWCompObject
                 sValueType = "data";
                 break;
             }
-            // Name and value are concatenated into the markup as they are, with no HTML escaping,
-            // so quotes in them end the attribute early.
-            LContents.AddText("<param name=\""+Params[LIdx].Name+"\" value=\""+Params[LIdx].Value+"\" valuetype=\""+sValueType+"\">", false);
+            // The value is HTML-encoded before being concatenated into the markup, so quotes in it
+            // do not end the attribute early.
+            LContents.AddText("<param name=\""+Params[LIdx].Name+"\" value=\""+HTTPApp.HTMLEncode(Params[LIdx].Value)+"\" valuetype=\""+sValueType+"\">", false);
           }
         }
         catch(Exception E)
