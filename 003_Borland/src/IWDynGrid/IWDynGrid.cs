@@ -50,20 +50,20 @@ namespace IWDynGrid
 			FBorderColors.Assign(Value);
 		}
 		/// <summary>
-		/// Unlike border colours, the cell property objects are replaced by reference, and Destroy
-		/// later frees whichever object the field holds, including one supplied by the caller.
+		/// As with border colours, the cell properties are copied into the grid's own objects, so
+		/// the caller keeps ownership of the value it passed in.
 		/// </summary>
 		internal void SetDataCellProperties(TIWDefaultDynGridCell Value) 
 		{
-			FDataCellProperties = Value;
+			TPersistentHelper.Assign(FDataCellProperties, Value);
 		}
 		internal void SetFilterCellProperties(TIWDefaultDynGridCell Value) 
 		{
-			FFilterCellProperties = Value;
+			TPersistentHelper.Assign(FFilterCellProperties, Value);
 		}
 		internal void SetTitelCellProperties(TIWDefaultDynGridCell Value) 
 		{
-			FTitleCellProperties = Value;
+			TPersistentHelper.Assign(FTitleCellProperties, Value);
 		}
 
 		protected internal override void Notification(System.ComponentModel.Component AComponent, Borland.Vcl.TOperation AOperation) 
