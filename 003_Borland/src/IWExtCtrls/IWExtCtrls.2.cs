@@ -283,8 +283,8 @@ namespace IWExtCtrls
             else
             {
                 // At run time AutoSize resizes to the loaded graphic only when its width and
-                // height are both positive. FPicture.Graphic is read without a null check.
-                if (AutoSize && FPicture != null && FPicture.Graphic.Width > 0 && FPicture.Graphic.Height > 0)
+                // height are both positive. An empty picture keeps the current size.
+                if (AutoSize && FPicture != null && FPicture.Graphic != null && FPicture.Graphic.Width > 0 && FPicture.Graphic.Height > 0)
                 {
                     Width = FPicture.Graphic.Width;
                     Height = FPicture.Graphic.Height;
