@@ -526,8 +526,8 @@ namespace IWExtCtrls32 {
                 }
                 base.Invalidate();
             } else {
-                // FPicture.Graphic is read here without a null check.
-                if (this.AutoSize && FPicture != null) {
+                // The size is taken only from a graphic that is present.
+                if (this.AutoSize && FPicture != null && FPicture.Graphic != null) {
                     if (FPicture.Graphic.Width > 0 && FPicture.Graphic.Height > 0) {
                         this.Width = FPicture.Graphic.Width;
                         this.Height = FPicture.Graphic.Height;
