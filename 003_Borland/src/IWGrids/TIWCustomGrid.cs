@@ -69,7 +69,7 @@ namespace IWGrids
             for (int index = 0; index < count; index++)
             {
                 if (IWBaseInterfaces.Units.IWBaseInterfaces.isBaseContainer(Borland.Vcl.TComponentHelper.get_Components(this, index)))
-                    IWBaseInterfaces.Units.IWBaseInterfaces.BaseContainerInterface(get_Component(index)).DoRender();
+                    IWBaseInterfaces.Units.IWBaseInterfaces.BaseContainerInterface(Borland.Vcl.TComponentHelper.get_Components(this, index)).DoRender();
             }
         }
 
