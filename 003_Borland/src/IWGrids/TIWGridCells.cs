@@ -13,7 +13,7 @@ namespace IWGrids
 	/// through Invalidate.
 	/// </summary>
 	[TUnitNameAttribute("IWGrids")]
-	public class TIWGridCells : TOwnedCollection
+	public partial class TIWGridCells : TOwnedCollection
 	{
 		/// <summary>
 		/// Bit tested in the owner's ComponentState; while it is set the owner is being torn down
