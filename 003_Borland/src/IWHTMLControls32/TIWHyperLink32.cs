@@ -68,6 +68,8 @@ namespace IWHTMLControls32 {
                 LLabel = new IWCompLabel32.TIWLabel32(this);
                 try {
                     LLabel.Name = HTMLName;
+                    LLabel.Caption = Caption;
+                    LLabel.WebFont.Assign(WebFont);
                     LLabel.RawText = FRawText;
                     LLabel.Width = Width;
                     LLabel.Height = Height;
