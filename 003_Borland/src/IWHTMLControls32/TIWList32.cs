@@ -69,7 +69,7 @@ namespace IWHTMLControls32 {
                             LNumber = LNumber + Borland.Vcl.Units.SysUtils.IntToStr(i + 1) + ".";
                         } else {
                             // Unnumbered items get a fixed bullet character as their marker.
-                            LNumber = LNumber + "\u0095";
+                            LNumber = LNumber + "\u2022";
                         }
 
                         LTag_.Contents.AddTagAsObject(WebFont.FontToStringTag32(LNumber), false);
