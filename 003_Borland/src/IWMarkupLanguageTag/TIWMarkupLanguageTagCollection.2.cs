@@ -4,7 +4,7 @@ using Borland.Vcl;
 namespace IWMarkupLanguageTag
 {
 	[TUnitNameAttribute("IWMarkupLanguageTag")]
-	public class TIWMarkupLanguageTagCollection : TList
+	public partial class TIWMarkupLanguageTagCollection : TList
 	{
 		/// <summary>
 		/// Takes the parent element and tag class, but stores nothing in the shown body.
