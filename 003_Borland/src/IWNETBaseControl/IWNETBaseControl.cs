@@ -568,13 +568,13 @@ namespace IWNETBaseControl
         } // AdjustClientRect
         
         /// <summary>
-        /// Returned in the same coordinates as Left and Top, so a control placed at (10,20) starts
-        /// its free area at (10,20).
+        /// Returned in the coordinates of this control's children, so a control placed at (10,20)
+        /// starts its free area at (0,0).
         /// </summary>
         protected internal virtual System.Drawing.Rectangle GetClientRect()
         {
             System.Drawing.Rectangle result = default(System.Drawing.Rectangle);
-            result = new System.Drawing.Rectangle(Left, Top, Width, Height);
+            result = new System.Drawing.Rectangle(0, 0, Width, Height);
             return result;
         } // GetClientRect
         
