@@ -280,7 +280,7 @@ namespace IWNETFileParser
 					LastIndex = (ASource as THTTPFiles).FFilesList.Count - 1;
 					for (I = 0; I <= LastIndex; I++)
 					{
-						HF = FFilesList.get_Items(FFilesList.Add(new THTTPFile())) as THTTPFile;
+						HF = FFilesList.get_Items(FFilesList.Add(new THTTPFile((ASource as THTTPFiles)[I] as THTTPFile))) as THTTPFile;
 						HF.FFieldName = (ASource as THTTPFiles)[I].FieldName;
 						HF.FContentType = (ASource as THTTPFiles)[I].ContentType;
 						HF.FFileName = (ASource as THTTPFiles)[I].FileName;
