@@ -85,11 +85,15 @@ namespace IWNETJpeg
                 // Rewinds the temporary stream, because Image.FromStream reads from the current
                 // position.
                 ms.Position = 0;
-                EncoderParameters enps = new EncoderParameters(1);
-                EncoderParameter[] reps = enps.Param;
-                // The quality value is passed as a 64-bit value. The default of -1 is handed to
-                // the encoder unchanged.
-                reps[0] = new EncoderParameter(Encoder.Quality,(long)FCompression);
+                EncoderParameters enps = null;
+                // The quality value is passed as a 64-bit value. With the default of -1 no
+                // parameters are passed, so the encoder uses its own default.
+                if (FCompression >= 0)
+                {
+                    enps = new EncoderParameters(1);
+                    EncoderParameter[] reps = enps.Param;
+                    reps[0] = new EncoderParameter(Encoder.Quality,(long)FCompression);
+                }
                 Image img = System.Drawing.Image.FromStream(TStreamToCLRStream.GetStream(ms));
                 // The JPEG is written at the current position of the caller's stream, which this
                 // method does not rewind.
