@@ -39,6 +39,7 @@ namespace IWNETPageModeWebDispatcherModule {
                     }
                     if (IWNETPageModeWebDispatcherModule.Units.IWNETPageModeWebDispatcherModule.GReferenceService != null) {
                         Response.Content = this.GenerateForm(wireType, Request, Response, FormName);
+                        Handled = true;
                     } else {
                         LAssembly = System.Reflection.Assembly.GetAssembly(Borland.Vcl.Units.NETHandlerApp.GHandlerFactory.GetType());
                         aTypeArray = LAssembly.GetTypes();
