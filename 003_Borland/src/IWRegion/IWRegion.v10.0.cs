@@ -152,13 +152,13 @@ namespace IWRegion
 
 					case TAlign.alRight :
 					{
-						Extra = "z-index:" + SysUtils.IntToStr(zi) + ";left:0px; top:" + "0px" + "; height: 100%; width:" + Extra2 + ";" + "border-top: none; border-bottom: none;border-left: 3px groove; border-right: 3px groove; POSITION: absolute; overflow: hidden; cursor: w-resize;z-index:10000;";
+						Extra = "z-index:" + SysUtils.IntToStr(zi) + ";left:0px; top:" + "0px" + "; height: 100%; width:" + Extra2 + ";" + "border-top: none; border-bottom: none;border-left: 3px groove; border-right: 3px groove; POSITION: absolute; overflow: hidden; cursor: w-resize;";
 						break;
 					}
 
 					case TAlign.alLeft :
 					{
-						Extra = "z-index:" + SysUtils.IntToStr(zi) + ";right:0px; top: " + "0px" + "; height: 100%; width:" + Extra2 + ";" + "border-top: none; border-bottom: none;border-left: 3px groove; border-right: 3px groove; POSITION: absolute; overflow: hidden; cursor: w-resize;z-index:10000;";
+						Extra = "z-index:" + SysUtils.IntToStr(zi) + ";right:0px; top: " + "0px" + "; height: 100%; width:" + Extra2 + ";" + "border-top: none; border-bottom: none;border-left: 3px groove; border-right: 3px groove; POSITION: absolute; overflow: hidden; cursor: w-resize;";
 						break;
 					}
 				} // case
