@@ -32,7 +32,7 @@ namespace IWRenderContext
 namespace IWRenderContext
 {
 	[TUnitName("IWRenderContext")]
-	public class TIWBaseHTMLPageContext : TIWBasePageContext, IDisposable
+	public partial class TIWBaseHTMLPageContext : TIWBasePageContext, IDisposable
 	{
 		internal string FURLBase;
 		internal string FTitle;
