@@ -210,9 +210,7 @@ namespace IWCompTimeEdit
 			if (Visible) {
 				TIWComponent40Context C = (TIWComponent40Context)AContext;
 				C.AddValidation("!ValidateTimeEdit(\"" + HTMLName + "\")", 
-                    TIWBaseHTMLControl.TextToJSStringLiteral(
-                        Borland.Delphi.Units.System.GetMetaFromObject(this) as TIWBaseHTMLControl.dz,
-                        SysUtils.Format(IWResourceStrings.Units.IWResourceStrings.RSInvalidTimeEditFormat, new Object[] { FriendlyName })));
+                    SysUtils.Format(IWResourceStrings.Units.IWResourceStrings.RSInvalidTimeEditFormat, new Object[] { FriendlyName }));
 			}
 			Result = base.RenderHTML(AContext);
 			return Result;

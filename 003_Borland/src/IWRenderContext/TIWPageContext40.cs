@@ -278,7 +278,7 @@ namespace IWRenderContext
 			  // Checks run in the order they were added. The first true condition releases the
 			  // lock, shows its message and returns false, so later checks and their alerts are
 			  // skipped.
-			  this.AddToJavaScriptOnce("  if(" + this.FValidation[i] + ") {" + indent + IWUtils.Units.IWUtils.DebugEOL + "    window.alert(\"" + this.FValidationMsg[i] + "\");" + IWUtils.Units.IWUtils.DebugEOL + "    return false;" + IWUtils.Units.IWUtils.DebugEOL + "  }");
+			  this.AddToJavaScriptOnce("  if(" + this.FValidation[i] + ") {" + indent + IWUtils.Units.IWUtils.DebugEOL + "    window.alert(\"" + IWBaseHTMLControl.TIWBaseHTMLControl.TextToJSStringLiteral(null, this.FValidationMsg[i]) + "\");" + IWUtils.Units.IWUtils.DebugEOL + "    return false;" + IWUtils.Units.IWUtils.DebugEOL + "  }");
 			  i++;
 			} while (i != stop);
 		}
