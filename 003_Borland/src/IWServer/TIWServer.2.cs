@@ -211,7 +211,7 @@ namespace IWServer
                                 LResponseStream = LStreamObject as IWStreams.TIWRenderStream;
                             }
 
-                            if (AResponse.ContentStream.Size == 0)
+                            if ((AResponse.ContentStream != null) && (AResponse.ContentStream.Size == 0))
                             {
                                 AResponse.ContentStream = null;
                             }
@@ -281,7 +281,7 @@ namespace IWServer
                                     AResponse.ContentStream = LResponseStream;
                                 }
 
-                                if (AResponse.ContentStream.Size == 0)
+                                if ((AResponse.ContentStream != null) && (AResponse.ContentStream.Size == 0))
                                 {
                                     AResponse.ContentStream = null;
                                 }
@@ -385,7 +385,7 @@ namespace IWServer
                         LResponseStream = LStreamObject as IWStreams.TIWRenderStream;
                     }
 
-                    if (AResponse.ContentStream.Size == 0)
+                    if ((AResponse.ContentStream != null) && (AResponse.ContentStream.Size == 0))
                     {
                         AResponse.ContentStream = null;
                     }
