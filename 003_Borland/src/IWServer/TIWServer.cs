@@ -268,7 +268,7 @@ namespace IWServer
 												case IWServerControllerBase.TIWSessionTrackingMethod.tmCookie:
 													if (IsReEntryCmd(LData.LExecVerb))
 													{
-														LCommand = LData.LWebApplication.AppURLBase + "/" + LData.LExecVerb + SWSystem.Units.SWSystem.iif(LData.Request.Query, "?" + LData.Request.Query, "");
+														LCommand = LData.LWebApplication.AppURLBase + "/" + LData.LExecVerb + SWSystem.Units.SWSystem.iif(LData.Request.Query, "?" + System.Web.HttpUtility.HtmlAttributeEncode(LData.Request.Query), "");
 													}
 													else
 													{
