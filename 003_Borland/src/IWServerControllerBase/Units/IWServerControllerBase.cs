@@ -38,9 +38,9 @@ namespace IWServerControllerBase.Units
                 }
             if (!result)
             {
-                // Relative "." and ".." are rejected, and so is any path where Pos finds
-                // ADirectory inside a double backslash.
-                if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(ADirectory, "..") == 0 || Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(ADirectory, ".") == 0 || Borland.Delphi.Units.System.Pos(ADirectory, "\\\\") > 0)
+                // Relative "." and ".." are rejected, and so is any path that contains a
+                // double backslash.
+                if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(ADirectory, "..") == 0 || Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(ADirectory, ".") == 0 || Borland.Delphi.Units.System.Pos("\\\\", ADirectory) > 0)
                     result = true;
             }
             return result;
