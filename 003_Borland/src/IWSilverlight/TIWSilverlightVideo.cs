@@ -154,9 +154,12 @@ namespace IWSilverlight
 				if (Volume != 5) {
 					Contents.Add("Volume=\"" + SysUtils.IntToStr(Volume) + "\"");
 				}
-				// stretchFill and any other value write no attribute, which leaves the element's
+				// Any value not listed writes no attribute, which leaves the element's
 				// default stretch in place.
 				switch (Stretch) {
+					case TIWSilverlightVideoStretch.stretchFill:
+						Contents.Add("Stretch=\"Fill\"");
+						break;
 					case TIWSilverlightVideoStretch.stretchNone:
 						Contents.Add("Stretch=\"None\"");
 						break;
