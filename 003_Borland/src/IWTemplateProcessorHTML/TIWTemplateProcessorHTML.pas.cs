@@ -1167,7 +1167,7 @@ namespace IWTemplateProcessorHTML
 
             if (this.Browser == IWTypes.TIWBrowser.brNetscape6 && (this.Templates.Netscape6 != null ? this.Templates.Netscape6.Length : default(int)) > 0)
             {
-                LResult = this.Templates.Netscape7;
+                LResult = this.Templates.Netscape6;
             }
             else if (this.Browser == IWTypes.TIWBrowser.brIE && (this.Templates.IE != null ? this.Templates.IE.Length : default(int)) > 0)
             {
