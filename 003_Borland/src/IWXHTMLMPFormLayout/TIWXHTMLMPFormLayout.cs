@@ -160,9 +160,9 @@ namespace IWXHTMLMPFormLayout
 								iIWBaseWAPControl.MakeWAPTag(tAG, controlsStream);
 								if (FNewLineAftereachControl)
 								{
-									// HTML-style break, unlike the self-closed WML break in the
-									// WML layout.
-									controlsStream.WriteString("<br>");
+									// Self-closed break, as XHTML Mobile requires well-formed
+									// markup.
+									controlsStream.WriteString("<br/>");
 								}
 							}
 							catch (EAbort)
