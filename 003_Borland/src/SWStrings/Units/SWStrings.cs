@@ -205,7 +205,7 @@ namespace SWStrings.Units
             // Pos here is relative to the text after psStart, so vnPos1 is added back to make it a
             // position in the whole string.
             var vnPos2 = Borland.Delphi.Units.System.Pos(psEnd, Copy(vLCSearchIn, vnPos1 + (psStart != null ? psStart.Length : 0), int.MaxValue)) + vnPos1;
-            if (vnPos1 + vnPos2 > 0)
+            if (vnPos1 > 0 && vnPos2 > vnPos1)
             {
                 result = Copy(psSearchIn, vnPos1 + (psStart != null ? psStart.Length : 0), vnPos2 - vnPos1 - 1);
             }
