@@ -216,7 +216,7 @@ namespace Borland.Vcl
 			TBLoc = this.ReadClient(ref Buffer, Count);
 			if (TBLoc > 0)
 			{
-				Result = IWNETFileParser.Units.IWNETFileParser.DecodeASCII8(Buffer, Count);
+				Result = IWNETFileParser.Units.IWNETFileParser.DecodeASCII8(Buffer, TBLoc);
 			}
 			else
 				Result = "";
