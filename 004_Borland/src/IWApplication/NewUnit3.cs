@@ -90,6 +90,7 @@ namespace IWApplication
           {
             break;
           }
+          Result = null;
         }
         finally
         {
