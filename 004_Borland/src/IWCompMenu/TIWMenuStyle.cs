@@ -114,8 +114,8 @@ namespace IWCompMenu {
 		}
 
 		/// <summary>
-		/// Copying from another TIWMenuStyle copies fonts, colour, orientation and CSS. It also
-		/// takes over the source's menu, so later setters invalidate that menu. The BG and border
+		/// Copying from another TIWMenuStyle copies fonts, colour, orientation and CSS. It keeps
+		/// its own menu, taking the source's only when it has none. The BG and border
 		/// colour fields are not copied here. Any other source goes to the persistent helper.
 		/// </summary>
 		public virtual void Assign(MarshalByRefObject Source) {
@@ -125,7 +125,9 @@ namespace IWCompMenu {
 				FColor = SourceStyle.FColor;
 				FMenuItemFont.Assign(SourceStyle.FMenuItemFont);
 				FOrientation = SourceStyle.FOrientation;
-				FIWMenu = SourceStyle.FIWMenu;
+				if(FIWMenu == null) {
+					FIWMenu = SourceStyle.FIWMenu;
+				}
 				FDisabledMenuItemFont.Assign(SourceStyle.FDisabledMenuItemFont);
 				// These go through the public setters, which only store the string and do not
 				// trigger a redraw.
