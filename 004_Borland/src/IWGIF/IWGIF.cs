@@ -158,7 +158,7 @@ namespace IWGIF
 					// is mapped, so pixels of that colour get index 0.
 					if((int) ATransparentColor != ColorNone)
 					{
-						LGifInfo.LPalette.Entries[0] = System.Drawing.Color.FromArgb((int) (0), System.Drawing.Color.FromArgb(Borland.Vcl.Units.Graphics.ColorToRGB(ATransparentColor)));
+						LGifInfo.LPalette.Entries[0] = System.Drawing.Color.FromArgb((int) (0), System.Drawing.ColorTranslator.FromWin32(Borland.Vcl.Units.Graphics.ColorToRGB(ATransparentColor)));
 						LGifInfo.LEntriesInPalette = 1;
 					}
 					// The buffer holds one byte per pixel, with each row padded to the stride. For
