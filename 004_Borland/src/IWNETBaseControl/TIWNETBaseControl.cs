@@ -521,7 +521,7 @@ namespace IWNETBaseControl
 
         protected internal virtual Rectangle GetClientRect()
         {
-            Rectangle Result = new Rectangle(this.Left, this.Top, this.Width, this.Height);
+            Rectangle Result = new Rectangle(0, 0, this.Width, this.Height);
             return Result;
         }
 
