@@ -581,8 +581,8 @@ namespace InStackDotNet
                         /// <summary>
                         /// Waits until a socket in one of the three lists is ready, then replaces
                         /// each list's sockets with only the ones that turned out ready. ATimeout
-                        /// is in milliseconds. -2 means wait with no limit. Any other value that is
-                        /// zero or below makes no wait call and returns false.
+                        /// is in milliseconds. -2 means wait with no limit. Zero polls once without
+                        /// waiting. Any other value below zero makes no wait call and returns false.
                         /// </summary>
                         public override bool Select(InStack.TIdSocketList AReadList, InStack.TIdSocketList AWriteList, InStack.TIdSocketList AExceptList, [In] [DefaultParameterValue(-2)] int ATimeout)
                         {
@@ -639,7 +639,7 @@ namespace InStackDotNet
                                                 // In the example this is 705,034 * 1000 =
                                                 // 705,034,000. Here remaining is below 2147483, so
                                                 // the checked multiply cannot overflow.
-                                                if (!result && remaining > 0) {
+                                                if (!result && remaining >= 0) {
                                                         result = TIdSocketListDotNet.aky(ref lists, ref readSockets, ref writeSockets, ref exceptSockets, checked(remaining * 1000));
                                                 }
                                         }
