@@ -331,6 +331,8 @@ namespace IWDBGrids
             if (LDataSet.RecNo > -1)
               LDataSet.MoveBy(0 - ((LDataSet.RecNo - 1)) % LRowLimit);
           }
+          LDone = LDataSet.Eof;
+          FRecordCount = 0;
           int LRowCounter = 1;
           int LRowLast = LRowLimit;
           if (LRowLast >= LRowCounter)
