@@ -94,6 +94,26 @@ public partial class TIWDBNavImages : MarshalByRefObject, IDisposable, Borland.V
 		TPersistentHelper.Create(this);
 		// Each argument is copied into the matching field rather than kept, so the caller keeps
 		// ownership of the passed objects and later changes to them do not reach this instance.
+		FDelete = new TIWFileReference();
+		FPost = new TIWFileReference();
+		FCancel = new TIWFileReference();
+		FFirst = new TIWFileReference();
+		FNext = new TIWFileReference();
+		FInsert = new TIWFileReference();
+		FEdit = new TIWFileReference();
+		FRefresh = new TIWFileReference();
+		FLast = new TIWFileReference();
+		FPrior = new TIWFileReference();
+		FDelete_Disabled = new TIWFileReference();
+		FPost_Disabled = new TIWFileReference();
+		FCancel_Disabled = new TIWFileReference();
+		FFirst_Disabled = new TIWFileReference();
+		FNext_Disabled = new TIWFileReference();
+		FInsert_Disabled = new TIWFileReference();
+		FEdit_Disabled = new TIWFileReference();
+		FRefresh_Disabled = new TIWFileReference();
+		FLast_Disabled = new TIWFileReference();
+		FPrior_Disabled = new TIWFileReference();
 		FDelete.Assign(ADelete);
 		FPost.Assign(APost);
 		FCancel.Assign(ACancel);
