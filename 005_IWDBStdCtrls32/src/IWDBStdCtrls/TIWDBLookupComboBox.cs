@@ -397,10 +397,12 @@ namespace IWDBStdCtrls
             {
                 if (FDisableWhenEmpty)
                 {
-                    // The control stays disabled from here on; this path never sets Enabled back
-                    // to true, even after items appear.
+                    // The control is disabled only for this render; Enabled is restored afterwards
+                    // so it can be used once items appear.
+                    bool SaveEnabled = base.Enabled;
                     base.Enabled = false;
                     Result = base.RenderHTML(AContext);
+                    base.Enabled = SaveEnabled;
                 }
                 else
                 {
