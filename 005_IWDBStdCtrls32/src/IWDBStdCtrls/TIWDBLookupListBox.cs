@@ -201,7 +201,7 @@ namespace IWDBStdCtrls
                 {
                     Selected = FKeyItems.get_Strings(FItemIndex);
                 }
-                if (Temp.IsNull && string.CompareOrdinal(Selected, "\0") != 0 || string.CompareOrdinal(IWDBCommon.Units.IWDBCommon.GetFieldText(Temp), Selected) != 0)
+                if (Temp.IsNull ? string.CompareOrdinal(Selected, "\0") != 0 : string.CompareOrdinal(IWDBCommon.Units.IWDBCommon.GetFieldText(Temp), Selected) != 0)
                 {
                     // As in the combo box, edit mode starts only on a real difference between the
                     // field and the chosen key, so an unchanged post leaves the record alone.
