@@ -175,7 +175,7 @@ public partial class TIWDBNavigator: IWControl.TIWCustomControl, IWBaseInterface
 				}
 				this.FDataSource.DataSet.Insert();
 				TIWDBNavigator.DoNavEvent(this, this.get_OnInsert());
-			} else if (SysUtils.SameText(AValue, IWResourceStrings.Units.IWResourceStrings.RSbtnNameDelete)) {
+			} else if (((this.VisibleButtons & TButtonSet.nbDelete) != 0) && SysUtils.SameText(AValue, IWResourceStrings.Units.IWResourceStrings.RSbtnNameDelete)) {
 				if (IWDBCommon.Units.IWDBCommon.InEditMode(this.FDataSource.DataSet)) {
 					this.FDataSource.DataSet.Cancel();
 				}
@@ -749,8 +749,8 @@ public partial class TIWDBNavigator: IWControl.TIWCustomControl, IWBaseInterface
 			Result = LObject as TIWHTMLTag;
 			throw;
 		}
-		// In design mode no BUTTON wrapper is built, so the method returns LButton as it stands
-		// rather than the IMG.
+		// In design mode no BUTTON wrapper is built, so the method returns the IMG itself.
+		LButton = Result;
 		if (!Self.IsDesignMode) {
 			
 			if (AEnabled) {
