@@ -252,7 +252,7 @@ namespace IWDBGrids
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                if (object.ReferenceEquals(get_OnClick(), value))
+                if (object.Equals(get_OnClick(), value))
                 {
                     set_OnClick(null);
                 }
@@ -275,7 +275,7 @@ namespace IWDBGrids
 
         /// <summary>
         /// Single-handler event. Adding replaces the current handler, and removing clears it only
-        /// when the reference matches.
+        /// when the handler matches.
         /// </summary>
         public event TNotifyEvent OnTitleClick
         {
@@ -287,7 +287,7 @@ namespace IWDBGrids
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                if (object.ReferenceEquals(get_OnTitleClick(), value))
+                if (object.Equals(get_OnTitleClick(), value))
                 {
                     set_OnTitleClick(null);
                 }
