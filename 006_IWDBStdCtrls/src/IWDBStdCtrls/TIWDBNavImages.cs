@@ -447,7 +447,7 @@ namespace IWDBStdCtrls
 		}
 		
 		/// <summary>
-		/// This is the only constructor that creates all twenty references and records the owning
+		/// This constructor creates all twenty references and records the owning
 		/// navigator. Each button gets one reference for its enabled picture and one for its
 		/// disabled picture.
 		/// </summary>
@@ -510,48 +510,68 @@ namespace IWDBStdCtrls
 		public TIWDBNavImages(IWFileReference.TIWFileReference ACancel, IWFileReference.TIWFileReference ADelete, IWFileReference.TIWFileReference AEdit, IWFileReference.TIWFileReference AFirst, IWFileReference.TIWFileReference AInsert, IWFileReference.TIWFileReference ALast, IWFileReference.TIWFileReference ANext, IWFileReference.TIWFileReference APost, IWFileReference.TIWFileReference APrior, IWFileReference.TIWFileReference ARefresh, IWFileReference.TIWFileReference ACancelDisabled, IWFileReference.TIWFileReference ADeleteDisabled, IWFileReference.TIWFileReference AEditDisabled, IWFileReference.TIWFileReference AFirstDisabled, IWFileReference.TIWFileReference AInsertDisabled, IWFileReference.TIWFileReference ALastDisabled, IWFileReference.TIWFileReference ANextDisabled, IWFileReference.TIWFileReference APostDisabled, IWFileReference.TIWFileReference APriorDisabled, IWFileReference.TIWFileReference ARefreshDisabled) : 
 		base()
 		{
-			// This constructor creates no references before assigning into the fields.
+			// This constructor creates each reference before assigning into it.
 			TPersistentHelper.Create(this);
 			// The Assign calls run in the same button order used by the other constructor and by
 			// Dispose.
+			FDelete = new IWFileReference.TIWFileReference();
 			FDelete.Assign(ADelete);
 			// Post
+			FPost = new IWFileReference.TIWFileReference();
 			FPost.Assign(APost);
 			// Cancel
+			FCancel = new IWFileReference.TIWFileReference();
 			FCancel.Assign(ACancel);
 			// First
+			FFirst = new IWFileReference.TIWFileReference();
 			FFirst.Assign(AFirst);
 			// Next
+			FNext = new IWFileReference.TIWFileReference();
 			FNext.Assign(ANext);
 			// Insert
+			FInsert = new IWFileReference.TIWFileReference();
 			FInsert.Assign(AInsert);
 			// Edit
+			FEdit = new IWFileReference.TIWFileReference();
 			FEdit.Assign(AEdit);
 			// Refresh
+			FRefresh = new IWFileReference.TIWFileReference();
 			FRefresh.Assign(ARefresh);
 			// Last
+			FLast = new IWFileReference.TIWFileReference();
 			FLast.Assign(ALast);
 			// Prior
+			FPrior = new IWFileReference.TIWFileReference();
 			FPrior.Assign(APrior);
 			// Delete Disabled
+			FDelete_Disabled = new IWFileReference.TIWFileReference();
 			FDelete_Disabled.Assign(ADeleteDisabled);
 			// Post Disabled
+			FPost_Disabled = new IWFileReference.TIWFileReference();
 			FPost_Disabled.Assign(APostDisabled);
 			// Cancel Disabled
+			FCancel_Disabled = new IWFileReference.TIWFileReference();
 			FCancel_Disabled.Assign(ACancelDisabled);
 			// First Disabled
+			FFirst_Disabled = new IWFileReference.TIWFileReference();
 			FFirst_Disabled.Assign(AFirstDisabled);
 			// Next Disabled
+			FNext_Disabled = new IWFileReference.TIWFileReference();
 			FNext_Disabled.Assign(ANextDisabled);
 			// Insert Disabled
+			FInsert_Disabled = new IWFileReference.TIWFileReference();
 			FInsert_Disabled.Assign(AInsertDisabled);
 			// Edit Disabled
+			FEdit_Disabled = new IWFileReference.TIWFileReference();
 			FEdit_Disabled.Assign(AEditDisabled);
 			// Refresh Disabled
+			FRefresh_Disabled = new IWFileReference.TIWFileReference();
 			FRefresh_Disabled.Assign(ARefreshDisabled);
 			// Last Disabled
+			FLast_Disabled = new IWFileReference.TIWFileReference();
 			FLast_Disabled.Assign(ALastDisabled);
 			// Prior Disabled
+			FPrior_Disabled = new IWFileReference.TIWFileReference();
 			FPrior_Disabled.Assign(APriorDisabled);
 		}
 		
