@@ -312,7 +312,7 @@ namespace IWBaseWAPControl
 			Result = IWUtils.Units.IWUtils.IWStringReplace(Result, ">", "&gt;");
 			Result = IWUtils.Units.IWUtils.IWStringReplace(Result, "\"", "&quot;");
 			Result = IWUtils.Units.IWUtils.IWStringReplace(Result, "'", "&#39;");
-			Result = IWUtils.Units.IWUtils.IWStringReplace(Result, "$", "&#36");
+			Result = IWUtils.Units.IWUtils.IWStringReplace(Result, "$", "&#36;");
 			if (AConvertEOLs) {
 				Result = IWUtils.Units.IWUtils.IWStringReplace(Result, "#10", "<br/>");
 				Result = IWUtils.Units.IWUtils.IWStringReplace(Result, "#13", "");
@@ -336,7 +336,7 @@ namespace IWBaseWAPControl
 			Result = IWUtils.Units.IWUtils.IWStringReplace(Result, ">", "&#62;");
 			Result = IWUtils.Units.IWUtils.IWStringReplace(Result, "\"", "&#34;");
 			Result = IWUtils.Units.IWUtils.IWStringReplace(Result, "'", "&#39;");
-			Result = IWUtils.Units.IWUtils.IWStringReplace(Result, "$", "&#36");
+			Result = IWUtils.Units.IWUtils.IWStringReplace(Result, "$", "&#36;");
 			if (AConvertEOLs) {
 				Result = IWUtils.Units.IWUtils.IWStringReplace(Result, "#10", "<br/>");
 				Result = IWUtils.Units.IWUtils.IWStringReplace(Result, "#13", "");
