@@ -107,6 +107,14 @@ namespace Tests
         }
 
         [Fact]
+        public void XhtmlMpLabelShowsADollarSign()
+        {
+            Open("XHTML MP", typeof(TWapForm), out string LAction);
+            string LPage = Http.Send(Http.URL(LAction), "Edit1=%245&Button1=Go", "XHTML MP");
+            Assert.Contains("<span class=\"Label1_Wrapper\">[&#36;5|", LPage);
+        }
+
+        [Fact]
         public void WmlFormPostsEmptiedEditListChoicesAndRadio()
         {
             string LPage = Open("WML", typeof(TWapForm), out string LAction);
