@@ -184,6 +184,9 @@ public partial class TIWSilverlightVideo : TIWBaseSilverlight
         }
        switch (FStretch)
         {
+          case TIWSilverlightVideoStretch.stretchFill:
+            str.Add("Stretch=\"Fill\"");
+            break;
           case TIWSilverlightVideoStretch.stretchNone:
             str.Add("Stretch=\"None\"");
             break;
