@@ -196,8 +196,8 @@ public partial class TIWList : IWControl.TIWCustomControl
 						}
 						else
 						{
-							// The marker is character 0x95, used when the list is not numbered.
-							LCol.Contents.AddText("\u0095", false);
+							// Unnumbered items get a bullet character as their marker.
+							LCol.Contents.AddText("\u2022", false);
 						}
 						LCol = LRow.Contents.AddTag("TD", false);
 						LCol.Contents.AddText(Items[LCount], false);
