@@ -45,6 +45,14 @@ namespace Tests
         }
     }
 
+    public class Html32LinkForm : TIWAppForm32
+    {
+        public Html32LinkForm(System.ComponentModel.Component AOwner) : base(AOwner)
+        {
+            new IWHTMLControls32.TIWHyperLink32(this) { Name = "LINK32", Parent = this, Caption = "Go on", Enabled = false };
+        }
+    }
+
     public class Html32Tests
     {
         const string Agent = "HTML 3.2";
@@ -85,6 +93,12 @@ namespace Tests
             LPage = Http.Send(Http.URL(LAction), "CMB32=1&LST32=0&IW_FormName=&IW_FormClass=Html32ListForm", Agent);
             Assert.Contains("<option SELECTED value=\"1\">Green</option>", LPage);
             Assert.Contains("<option SELECTED value=\"0\">One</option>", LPage);
+        }
+
+        [Fact]
+        public void HyperLink_DisabledShowsItsCaption()
+        {
+            Assert.Contains("\nGo on<br>", Open(typeof(Html32LinkForm), out string LAction));
         }
 
         [Fact]
