@@ -50,6 +50,7 @@ namespace Tests
         public Html32LinkForm(System.ComponentModel.Component AOwner) : base(AOwner)
         {
             new IWHTMLControls32.TIWHyperLink32(this) { Name = "LINK32", Parent = this, Caption = "Go on", Enabled = false };
+            new IWHTMLControls32.TIWList32(this) { Name = "LIST32", Parent = this, Top = 40 }.Items.Add("Tea");
         }
     }
 
@@ -99,6 +100,12 @@ namespace Tests
         public void HyperLink_DisabledShowsItsCaption()
         {
             Assert.Contains("\nGo on<br>", Open(typeof(Html32LinkForm), out string LAction));
+        }
+
+        [Fact]
+        public void List_UnnumberedMarksItsItemsWithABullet()
+        {
+            Assert.Matches("<td>\\s*\u2022</td>\\s*<td>\\s*Tea</td>", Open(typeof(Html32LinkForm), out string LAction));
         }
 
         [Fact]
