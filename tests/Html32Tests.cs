@@ -54,6 +54,14 @@ namespace Tests
         }
     }
 
+    public class Html32ByeForm : TIWAppForm32
+    {
+        public Html32ByeForm(System.ComponentModel.Component AOwner) : base(AOwner)
+        {
+            new IWCompButton32.TIWButton32(this) { Name = "BYE", Parent = this, Caption = "Bye" }.OnClick = delegate { Release(); WebApplication.ShowMessage("Goodbye"); };
+        }
+    }
+
     public class Html32Tests
     {
         const string Agent = "HTML 3.2";
@@ -106,6 +114,23 @@ namespace Tests
         public void List_UnnumberedMarksItsItemsWithABullet()
         {
             Assert.Matches("<td>\\s*\u2022</td>\\s*<td>\\s*Tea</td>", Open(typeof(Html32LinkForm), out string LAction));
+        }
+
+        [Fact]
+        public void ShowMessage_AfterTheLastFormIsReleasedShowsTheMessageAndOkOpensTheMainForm()
+        {
+            Type LOld = IWGlobal.Units.IWGlobal.GMainForm32Class_NET;
+            TIWAppForm32.SetAsMainForm(typeof(Html32ByeForm));
+            try
+            {
+                Open(typeof(Html32ByeForm), out string LAction);
+                string LPage = Http.Send(Http.URL(LAction), "BYE=Bye&IW_FormName=&IW_FormClass=Html32ByeForm", Agent);
+                Assert.Contains("Goodbye", LPage);
+                LAction = Regex.Match(LPage, "action=\"([^\"]+)\"").Groups[1].Value;
+                LPage = Http.Send(Http.URL(LAction), "BUTNOK=Ok&IW_FormName=&IW_FormClass=TIWShowMessage32", Agent);
+                Assert.Contains("name=\"BYE\"", LPage);
+            }
+            finally { TIWAppForm32.SetAsMainForm(LOld); }
         }
 
         [Fact]
