@@ -24,9 +24,9 @@ namespace IWAppForm
         {
           // With nothing left to show and no main form class registered, there is nowhere to
           // return, so this fails with an exception.
-          if (IWGlobal.Units.IWGlobal.GMainFormClass == null)
+          if (IWGlobal.Units.IWGlobal.GMainFormClass_NET == null)
             throw new Exception(IWResourceStrings.Units.IWResourceStrings.RSNoMainForm);
-          args[0] = (object)this;
+          args[0] = (object)WebApplication;
           ((IWBaseForm.TIWBaseForm)Activator.CreateInstance(IWGlobal.Units.IWGlobal.GMainFormClass_NET, args)).Show();
         }
       }
