@@ -48,17 +48,17 @@ namespace IWAppFormWAP
         // so an earlier form that is still active is shown again instead.
         if (WebApplication.ActiveForm == null)
         {
-          // The check reads GMainFormWAPClass, but the instance is built from
-          // GMainFormWAPClass_NET. These are set by the two separate SetAsMainForm overloads.
-          if (IWGlobal.Units.IWGlobal.GMainFormWAPClass == null)
+          // The instance is built from GMainFormWAPClass_NET, so that is the registration
+          // checked here.
+          if (IWGlobal.Units.IWGlobal.GMainFormWAPClass_NET == null)
           {
             throw new Exception(IWResourceStrings.Units.IWResourceStrings.RSNoMainForm);
           }
           else
           {
-            // The message form is passed as the owner argument to the main form's one-argument
-            // constructor.
-            LArgs[0] = this;
+            // The session is passed as the owner argument to the main form's one-argument
+            // constructor, as the message form is freed once released.
+            LArgs[0] = WebApplication;
             ((IWBaseForm.TIWBaseForm)Activator.CreateInstance(IWGlobal.Units.IWGlobal.GMainFormWAPClass_NET, LArgs)).Show();
           }
         }
