@@ -34,10 +34,10 @@ namespace IWAppForm32
 				lForm.Release();
 				if (WebApplication.ActiveForm == null)
 				{
-					if (IWGlobal.Units.IWGlobal.GMainForm32Class == null)
+					if (IWGlobal.Units.IWGlobal.GMainForm32Class_NET == null)
 						throw new Exception(IWResourceStrings.Units.IWResourceStrings.RSNoMainForm);
 					
-					lParams[0] = this;
+					lParams[0] = WebApplication;
 					((IWBaseForm.TIWBaseForm)System.Activator.CreateInstance(IWGlobal.Units.IWGlobal.GMainForm32Class_NET, lParams)).Show();
 				}
 			}
