@@ -28,11 +28,11 @@ namespace IWAppFormWAP
 				activeForm.Release();
 				if (this.WebApplication.ActiveForm == null)
 				{
-					if ((object)IWGlobal.Units.IWGlobal.GMainFormWAPClass == null)
+					if ((object)IWGlobal.Units.IWGlobal.GMainFormWAPClass_NET == null)
 					{
 						throw new System.Exception(IWResourceStrings.Units.IWResourceStrings.RSNoMainForm);
 					}
-					args[0] = this;
+					args[0] = this.WebApplication;
 					((IWBaseForm.TIWBaseForm) System.Activator.CreateInstance(IWGlobal.Units.IWGlobal.GMainFormWAPClass_NET, args)).Show();
 				}
 			}
