@@ -906,7 +906,18 @@ namespace IWApplication {
 					if(Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(ATemplate, "") == 0) {
 						ATemplate = string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 915481473));
 					}
-					MsgForm = ((this.ActiveForm as IWBaseForm.TIWBaseForm).MessageForm().__n031d950c2947446590b0e203(this, -1, default(IWBaseForm.xn)) as IWBaseForm.TIWBaseForm);
+					// Without an active form, the client type's message form class is used.
+					IWBaseForm.TIWBaseForm.gq MessageFormClass;
+					if(this.ActiveForm != null) {
+						MessageFormClass = (this.ActiveForm as IWBaseForm.TIWBaseForm).MessageForm();
+					} else if(this.FClientType == IWTypes.TIWClientType.ctWAP) {
+						MessageFormClass = IWAppFormWAP.TIWShowMessageWAP.vn.byn;
+					} else if(this.FClientType == IWTypes.TIWClientType.ctHTML32) {
+						MessageFormClass = IWAppForm32.TIWShowMessage32.rn.bao;
+					} else {
+						MessageFormClass = IWAppForm.TIWShowMessage.MetaTIWShowMessage.Instance;
+					}
+					MsgForm = (MessageFormClass.__n031d950c2947446590b0e203(this, -1, default(IWBaseForm.xn)) as IWBaseForm.TIWBaseForm);
 					IWBaseForm.Units.IWBaseForm.MessageFormInterface(MsgForm).InitializeAndShow(AMsg, ATemplate, AType);
 					break;
 				}
@@ -1645,7 +1656,7 @@ namespace IWApplication {
 		
 		private static uint SubnetMask(byte AFirstOctet) {
 			uint result = default(uint);
-			if((uint)(AFirstOctet - 1) < 124u) {
+			if((uint)(AFirstOctet - 1) < 126u) {
 				result = 4278190080u;
 			} else if(AFirstOctet == 127) {
 				result = 4294967295u;
