@@ -79,7 +79,7 @@ namespace IWServer
 								object vFreed = vStream;
 								SysUtils.FreeAndNil(ref vFreed);
 							}
-							if (AResponse.ContentStream.Size == 0) 
+							if ((AResponse.ContentStream != null) && (AResponse.ContentStream.Size == 0)) 
 							{
 								AResponse.ContentStream = null;
 							}
@@ -131,7 +131,7 @@ namespace IWServer
 								{
 									AResponse.ContentStream = vStream;
 								}
-								if (AResponse.ContentStream.Size == 0) 
+								if ((AResponse.ContentStream != null) && (AResponse.ContentStream.Size == 0)) 
 								{
 									AResponse.ContentStream = null;
 								}
@@ -226,7 +226,7 @@ namespace IWServer
 							object vFreed = vStream;
 							SysUtils.FreeAndNil(ref vFreed);
 						}
-						if (AResponse.ContentStream.Size == 0) 
+						if ((AResponse.ContentStream != null) && (AResponse.ContentStream.Size == 0)) 
 						{
 							AResponse.ContentStream = null;
 						}
