@@ -84,14 +84,14 @@ namespace IWApplication
                 try
                 {
                     App = FSessions.LookUp(AAppID) as IWApplication.TIWApplication;
-                    // Result keeps the last session found even when TryLock fails, so on timeout
-                    // the caller gets a session it does not hold the lock for; a null result only
-                    // means no session has this id.
+                    // Result is cleared when TryLock fails, so on timeout the caller gets null
+                    // rather than a session it does not hold the lock for.
                     Result = App;
                     if (App != null)
                     {
                         if (Result.TryLock())
                             break;
+                        Result = null;
                     }
                     else
                     {
