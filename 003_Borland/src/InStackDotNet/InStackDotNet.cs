@@ -46,8 +46,8 @@ namespace InStackDotNet
 			/// <summary>
 			/// Waits on the three lists and then replaces each non-null list's FSockets with the
 			/// collection agr filled. ATimeout of -2, the default, means no limit. Other values are
-			/// multiplied by 1000 before reaching agr. Zero or a negative value other than -2 makes
-			/// no call and returns false.
+			/// multiplied by 1000 before reaching agr. Zero polls once without waiting. A negative
+			/// value other than -2 makes no call and returns false.
 			/// </summary>
 			public override bool Select(InStack.TIdSocketList AReadList, InStack.TIdSocketList AWriteList, InStack.TIdSocketList AExceptList,[global::System.Runtime.InteropServices.InAttribute()][global::System.Runtime.InteropServices.DefaultParameterValueAttribute(-2)]int ATimeout)
 			{
@@ -102,8 +102,8 @@ namespace InStackDotNet
                                 } while (remaining >= 2147483);
                             }
                             // This covers both the tail left after chunking and a timeout shorter
-                            // than one chunk. A remainder of exactly zero makes no extra call.
-                            if (!result && remaining > 0)
+                            // than one chunk. A remainder of exactly zero polls once more.
+                            if (!result && remaining >= 0)
                                 result = TIdSocketListDotNet.agr(ref lists, ref readSockets, ref writeSockets, ref exceptSockets, remaining * 1000);
                         }
                     }
