@@ -319,10 +319,10 @@ namespace IWDBStdCtrls
                         FSelected = FKeyItems.get_Strings(base.ItemIndex);
                     }
 
-                    // The field is rewritten if it is null while something is selected, or if its
-                    // text differs from the chosen key; for example, a field holding "3" with key
-                    // "5" chosen is set to "5".
-                    if (Temp.IsNull && string.CompareOrdinal(FSelected, "\0") != 0 || string.CompareOrdinal(IWDBCommon.Units.IWDBCommon.GetFieldText(Temp), FSelected) != 0)
+                    // A null field is rewritten only if something is selected, any other field if
+                    // its text differs from the chosen key; for example, a field holding "3" with
+                    // key "5" chosen is set to "5".
+                    if (Temp.IsNull ? string.CompareOrdinal(FSelected, "\0") != 0 : string.CompareOrdinal(IWDBCommon.Units.IWDBCommon.GetFieldText(Temp), FSelected) != 0)
                     {
                         FDataSource.Edit();
                         if (string.CompareOrdinal(FSelected, "\0") == 0)
