@@ -172,6 +172,20 @@ namespace Tests
         }
 
         [Fact]
+        public void Grid_AnEmptyDataSetShowsNoRow()
+        {
+            var form = new TIWAppForm(NewSession()) { Name = "GridForm" };
+            var ds = People(form);
+            ds.Table.Rows.Clear();
+            var grid = new TIWDBGrid(form) { Name = "DBGrid1", Parent = form, DataSource = Source(form, ds) };
+
+            string html = Render(form);
+
+            Assert.Equal(0, grid.RecordCount);
+            Assert.Equal(1, html.Split(new[] { "<tr" }, StringSplitOptions.None).Length - 1);
+        }
+
+        [Fact]
         public void Navigator_NextAndPostWork()
         {
             var (form, ds, memo, nav) = NavigatorForm();
