@@ -224,6 +224,29 @@ namespace Tests
             Assert.Contains("<option VALUE=\"1\">Rome</option>", html);
         }
 
+        [Fact]
+        public void LookupComboBox_IsEnabledOnceTheListHasItems()
+        {
+            var form = new TIWAppForm(NewSession()) { Name = "LookupForm" };
+            var ds = People(form);
+            var cities = new TDataSet(form) { Name = "Cities" };
+            cities.Table.Columns.Add("CityID", typeof(int));
+            cities.Table.Columns.Add("City", typeof(string));
+            cities.Open();
+            new TIWDBLookupComboBox(form)
+            {
+                Name = "DBLookup1", Parent = form, DataSource = Source(form, ds), DataField = "CityID",
+                ListSource = Source(form, cities), KeyField = "CityID", ListField = "City",
+            };
+            Assert.Contains("DISABLED", Render(form));
+
+            cities.Table.Rows.Add(10, "Oslo");
+            string html = Render(form);
+
+            Assert.Contains("<option SELECTED VALUE=\"0\">Oslo</option>", html);
+            Assert.DoesNotContain("DISABLED", html);
+        }
+
         // ---- binding: the data link, the field lookup, a closed data set --------------------
 
         [Fact]
