@@ -417,6 +417,20 @@ namespace Tests
             Assert.Contains("<option VALUE=\"0\">Oslo</option>", html);
         }
 
+        [Fact]
+        public void Lookup_NoChoiceOnANullKeyLeavesTheRecordAlone()
+        {
+            var (form, ds) = LookupForm();
+            ds.Table.Rows[0]["CityID"] = DBNull.Value;
+            int edits = 0;
+            ds.BeforeEdit = d => edits++;
+            Render(form);
+
+            Submit(form, "DBNAV1", "Next", "DBLOOKUP1", "-1");
+
+            Assert.Equal(0, edits);
+        }
+
         // ---- the other bound controls show the current record -----------------------------
 
         [Fact]
