@@ -79,10 +79,10 @@ namespace IWDBStdCtrls32 {
                     vAValue = this.FKeyItems.get_Strings(this.ItemIndex);
                 }
 
-                // A null field with a real selection must count as a change, and so must any text
-                // mismatch. For example, a stored key "7" with a chosen key "9" calls Edit and
+                // A null field with a real selection must count as a change, and so must a text
+                // mismatch on any other field. For example, a stored key "7" with a chosen key "9" calls Edit and
                 // writes "9".
-                if ((vField.IsNull && (System.String.CompareOrdinal(vAValue, "\0") != 0)) || (System.String.CompareOrdinal(IWDBCommon.Units.IWDBCommon.GetFieldText(vField), vAValue) != 0)) {
+                if (vField.IsNull ? (System.String.CompareOrdinal(vAValue, "\0") != 0) : (System.String.CompareOrdinal(IWDBCommon.Units.IWDBCommon.GetFieldText(vField), vAValue) != 0)) {
                     // Edit must come before the field is written, because the dataset only accepts
                     // field changes in an edit state.
                     this.FDataSource.Edit();
@@ -352,7 +352,7 @@ namespace IWDBStdCtrls32 {
 
                 // A null field with a real selection counts as a change even when the texts
                 // compare equal.
-                if ((vField.IsNull && (System.String.CompareOrdinal(vAValue, "\0") != 0)) || (System.String.CompareOrdinal(IWDBCommon.Units.IWDBCommon.GetFieldText(vField), vAValue) != 0)) {
+                if (vField.IsNull ? (System.String.CompareOrdinal(vAValue, "\0") != 0) : (System.String.CompareOrdinal(IWDBCommon.Units.IWDBCommon.GetFieldText(vField), vAValue) != 0)) {
                     this.FDataSource.Edit();
                     if (System.String.CompareOrdinal(vAValue, "\0") == 0) {
                         vField.Clear();
