@@ -784,8 +784,10 @@ namespace IWDBStdCtrls
 			{
 				if (FDisableWhenEmpty)
 				{
+					bool saveEnabled = base.Enabled;
 					base.Enabled = false;
 					result = base.RenderHTML(AContext);
+					base.Enabled = saveEnabled;
 				}
 				else
 				{
