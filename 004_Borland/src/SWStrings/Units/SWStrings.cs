@@ -173,7 +173,7 @@ public sealed class SWStrings
     Result = @"";
     liStart = DelphiSystem.Pos(psStart, lsLocal);
     liEnd = DelphiSystem.Pos(psEnd, CopyStr(lsLocal, (liStart + (psStart == null ? 0 : psStart.Length)), int.MaxValue)) + liStart;
-    if ( (liStart + liEnd) > 0 )
+    if ( (liStart > 0) && (liEnd > liStart) )
     {
       Result = CopyStr(psSearchIn, (liStart + (psStart == null ? 0 : psStart.Length)), (((liEnd - liStart)) - (psEnd == null ? 0 : psEnd.Length)));
     }
