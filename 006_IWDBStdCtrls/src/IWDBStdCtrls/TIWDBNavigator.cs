@@ -157,7 +157,7 @@ namespace IWDBStdCtrls
 					FDataSource.DataSet.Insert();
 					DoAfterNavigateBtnClick(this, get_OnInsert());
 				}
-				else if (SysUtils.SameText(@AValue,ResourceStrings.RSbtnNameDelete))
+				else if (((unchecked((int) (VisibleButtons)) & (int)TButtonSet.nbDelete) != 0) && SysUtils.SameText(@AValue,ResourceStrings.RSbtnNameDelete))
 				{
 					if (DBCommon.InEditMode(FDataSource.DataSet))
 						FDataSource.DataSet.Cancel();
@@ -862,6 +862,7 @@ namespace IWDBStdCtrls
 				IMGTag = tempR_IMGTag_ as IWHTMLTag.TIWHTMLTag;
 				throw;
 			};
+			result = IMGTag;
 			if (Self.IsDesignMode == false)
 			{
 				if (ValidDataSet)
