@@ -406,9 +406,9 @@ namespace IWCompListbox {
                     TL.Width = this.Width;
                     TL.Height = this.Height;
                     TL.Caption = "";
-                    // The caption stays empty when the list is empty or nothing is selected. With
-                    // values, only the name part before "=" is shown.
-                    if ((this.Items.Count > 0) && (this.ItemIndex > -1)) {
+                    // The caption stays empty when the list is empty, nothing is selected or the
+                    // index is past Count. With values, only the name part before "=" is shown.
+                    if ((this.Items.Count > 0) && (this.ItemIndex > -1) && (this.ItemIndex < this.Items.Count)) {
                         if (this.ItemsHaveValues) {
                             TL.Caption = IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.GetMetaFromObject(TL) as TIWLabel.ns, this.Items.get_Names(this.ItemIndex), true, false);
                         }
