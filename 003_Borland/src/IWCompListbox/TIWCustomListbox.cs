@@ -413,7 +413,7 @@ namespace IWCompListbox
 					Contents.Width = Width;
 					Contents.Height = Height;
 					Contents.Caption = "";
-					if (ItemIndex > -1)
+					if ((ItemIndex > -1) && (ItemIndex < Items.Count))
 					{
 						if (ItemsHaveValues)
 						{
