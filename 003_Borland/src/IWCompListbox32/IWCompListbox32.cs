@@ -494,7 +494,7 @@ namespace IWCompListbox32
 					lLabel.Height = base.Height;
 					lLabel.Caption = "";
 					lLabel.RawText = false;
-					if (this.ItemIndex > -1)
+					if ((this.ItemIndex > -1) && (this.ItemIndex < this.Items.Count))
 					{
 						if (this.ItemsHaveValues)
 						{
