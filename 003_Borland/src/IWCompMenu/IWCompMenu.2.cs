@@ -153,8 +153,8 @@ namespace IWCompMenu
 		}
 		/// <summary>
 		/// Copies another style field by field. Fonts are copied by value into the fonts this style
-		/// owns, and the owning menu reference is taken from the source too. The CSS values go
-		/// through the property setters. Nothing here invalidates the menu.
+		/// owns. The style keeps its own menu, taking the source's only when it has none. The CSS
+		/// values go through the property setters. Nothing here invalidates the menu.
 		/// </summary>
 		public virtual void Assign(MarshalByRefObject Source)
 		{
@@ -170,7 +170,10 @@ namespace IWCompMenu
 				FBorderColor = SourceMenuStyle.FBorderColor;
 				FMenuItemFont.Assign(SourceMenuStyle.FMenuItemFont);
 				FOrientation = SourceMenuStyle.FOrientation;
-				FIWMenu = SourceMenuStyle.FIWMenu;
+				if (FIWMenu == null)
+				{
+					FIWMenu = SourceMenuStyle.FIWMenu;
+				}
 				FDisabledMenuItemFont.Assign(SourceMenuStyle.FDisabledMenuItemFont);
 				Css = SourceMenuStyle.FCss;
 				DisabledMenuCss = SourceMenuStyle.FDisabledMenuCss;
