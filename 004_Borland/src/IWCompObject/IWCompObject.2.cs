@@ -154,7 +154,7 @@ public partial class TIWCustomObject : IWControl.TIWCustomControl
 							ps = string.Intern("data");
 							break;
 					}
-					childrenTags.AddText(string.Intern("<PARAM NAME=\"") + Params[i].Name + string.Intern("\" VALUE=\"") + Params[i].Value + string.Intern("\" VALUETYPE=\"") + ps + string.Intern("\">"), false);
+					childrenTags.AddText(string.Intern("<PARAM NAME=\"") + Params[i].Name + string.Intern("\" VALUE=\"") + Borland.Vcl.Units.HTTPApp.HTMLEncode(Params[i].Value) + string.Intern("\" VALUETYPE=\"") + ps + string.Intern("\">"), false);
 				}
 			}
 			catch (System.Exception _in)
