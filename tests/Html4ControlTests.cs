@@ -5,6 +5,7 @@ using IWAppForm;
 using IWCompButton;
 using IWCompCheckbox;
 using IWCompLabel;
+using IWCompListbox;
 using IWCompMemo;
 using IWCompOrderedListbox;
 using IWGrids;
@@ -67,6 +68,30 @@ namespace Tests
             TControlsForm.GChanges = 0;
             Post(LSessionID, LPage, "IWCHECKBOX1_CHECKBOX=On&" + Submit);
             Assert.Equal(1, TControlsForm.GChanges);
+        }
+
+        public class TComboForm : TIWAppForm
+        {
+            public static TIWComboBox GCombo;
+
+            public TComboForm(Component AOwner) : base(AOwner)
+            {
+                GCombo = new TIWComboBox(this) { Name = "IWComboBox1", Parent = this, Left = 8, Top = 8, Style = TIWCustomComboBoxStyle.stEnhanced, ItemsHaveValues = true };
+                GCombo.Items.Add("Red=R");
+                GCombo.Items.Add("Green=G");
+                GCombo.ItemIndex = 1;
+                new TIWButton(this) { Name = "IWButton1", Parent = this, Left = 8, Top = 40 };
+            }
+        }
+
+        [Fact]
+        public void EnhancedComboWithValuesKeepsItsChoiceWhenPostedUnchanged()
+        {
+            string LPage = Http.OpenSession(out string LSessionID, typeof(TComboForm));
+            string LValue = Regex.Match(LPage, "<input name=\"IWCOMBOBOX1\" type=\"hidden\" value=\"([^\"]*)\"").Groups[1].Value;
+            string LTrack = Regex.Match(LPage, "/EXEC/(\\d+)/").Groups[1].Value;
+            Http.Send(Http.URL("/EXEC/" + LTrack + "/" + LSessionID), "IWCOMBOBOX1=" + LValue + "&" + Submit + "&IW_FormId_=TComboForm&IW_TrackID_=" + LTrack + "&IW_SessionID_=" + LSessionID);
+            Assert.Equal(1, TComboForm.GCombo.ItemIndex);
         }
 
         [Fact]
