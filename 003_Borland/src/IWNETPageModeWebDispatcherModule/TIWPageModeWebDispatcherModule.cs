@@ -39,6 +39,7 @@ namespace IWNETPageModeWebDispatcherModule {
                     }
                     if (IWNETPageModeWebDispatcherModule.Units.IWNETPageModeWebDispatcherModule.GReferenceService != null) {
                         Response.Content = this.GenerateForm(wireType, Request, Response, FormName);
+                        Handled = true;
                     } else {
                         // Page forms are the application's, in its assemblies in bin/.
                         foreach (System.Reflection.Assembly LAppAssembly in System.Web.Compilation.BuildManager.GetReferencedAssemblies()) {
