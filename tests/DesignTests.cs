@@ -152,6 +152,27 @@ namespace Tests
         }
 
         [Fact]
+        public void ListBoxDrawsTheRowUnderTheSelectedOneInTheFontColour()
+        {
+            // The selected first row is white on black; the second row is dark text on white again, not white on white.
+            var list32 = (IWCompListbox32.TIWListbox32)FDesigner.Place(typeof(IWCompListbox32.TIWListbox32));
+            var listWAP = (IWCompListBoxWAP.TIWListBoxWAP)FDesigner.Place(typeof(IWCompListBoxWAP.TIWListBoxWAP));
+            list32.Items.Add("first"); list32.Items.Add("second"); list32.ItemIndex = 0;
+            listWAP.Items.Add("first"); listWAP.Items.Add("second"); listWAP.MultiSelect = false; listWAP.ItemIndex = 0;
+            foreach (TControl list in new TControl[] { list32, listWAP })
+            {
+                list.Height = 100;
+                TBitmap bitmap = new TBitmap(list.Width, list.Height);
+                ((IWBaseInterfaces.IIWBaseControl)list).PaintTo(bitmap.Canvas);
+                int row = bitmap.Canvas.TextHeight("second"), dark = 0;
+                for (int x = 4; x < list.Width - 5; x++)
+                    for (int y = row + 3; y < 2 * row + 1; y++)
+                        if (bitmap.Image.GetPixel(x, y).GetBrightness() < 0.5) dark++;
+                Assert.True(dark > 0, list.GetType().Name);
+            }
+        }
+
+        [Fact]
         public void ColorDialogOpensAndKeepsTheChosenColour()
         {
             TControl label = (TControl)FDesigner.Place(typeof(IWCompLabel.TIWLabel));
