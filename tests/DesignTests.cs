@@ -252,6 +252,23 @@ namespace Tests
             Assert.Equal(System.Drawing.Color.Silver.ToArgb(), bitmap.Image.GetPixel((text.Width - 24) / 2, (text.Height - 24) / 2 + 5).ToArgb());
         }
 
+        [Fact]
+        public void WrappedTextCutsAWordWithoutSpacesAtTheWidth()
+        {
+            // A word wider than the text control fills the first row up to the width, not one character a row.
+            var text = (IWCompText.TIWText)FDesigner.Place(typeof(IWCompText.TIWText));
+            text.Lines.Add("ABCDEFGHIJKLMNOPQRSTUVWXYZABCDEFGHIJKLMNOPQRSTUVWXYZ");
+            text.Width = 80;
+            text.Height = 100;
+            TBitmap bitmap = new TBitmap(text.Width, text.Height);
+            ((IWBaseInterfaces.IIWBaseControl)text).PaintTo(bitmap.Canvas);
+            int row = bitmap.Canvas.TextHeight("A"), dark = 0;
+            for (int x = text.Width / 2; x < text.Width - 2; x++)
+                for (int y = 1; y < row; y++)
+                    if (bitmap.Image.GetPixel(x, y).GetBrightness() < 0.5) dark++;
+            Assert.True(dark > 0);
+        }
+
         // ---- rules: what the creators fill the templates with
 
         [Fact]
