@@ -227,7 +227,7 @@ namespace IWCompListBoxWAP
 					VLabel.Width = Width;
 					VLabel.Height = Height;
 					VLabel.Caption = "";
-					if ((Items.Count > 0) && (ItemIndex > -1))
+					if ((Items.Count > 0) && (ItemIndex > -1) && (ItemIndex < Items.Count))
 					{
 						VLabel.Caption = Items.get_Strings(ItemIndex);
 					}
