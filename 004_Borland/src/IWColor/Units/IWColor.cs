@@ -223,7 +223,7 @@ namespace IWColor.Units {
         
         public const Borland.Vcl.TColor clWebPAPAYAWHIP = ((Borland.Vcl.TColor)(14020607));
         
-        public const Borland.Vcl.TColor clWebPEACHPUFF = ((Borland.Vcl.TColor)(9034495));
+        public const Borland.Vcl.TColor clWebPEACHPUFF = ((Borland.Vcl.TColor)(12180223));
         
         public const Borland.Vcl.TColor clWebPERU = ((Borland.Vcl.TColor)(4163021));
         
