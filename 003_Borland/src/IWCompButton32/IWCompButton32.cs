@@ -54,7 +54,7 @@ namespace IWCompButton32
 		public override IWHTMLTag.TIWHTMLTag RenderHTML(TIWBaseHTMLComponentContext AContext)
 		{
 			IWHTMLTag.TIWHTMLTag result;
-			result = new IWHTMLTag.TIWHTMLTag("INPUT", null, default(IWMarkupLanguageTag.xm));
+			result = new IWHTMLTag.TIWHTMLTag("INPUT", null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
 			try
 			{
 				result.AddStringParam("VALUE", TextToHTML(Borland.Delphi.Units.System.GetMetaFromObject(this) as TIWCustomButton32.ri, Caption, true, false));

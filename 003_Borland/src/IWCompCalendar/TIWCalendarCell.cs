@@ -125,7 +125,7 @@ namespace IWCompCalendar
 			// column layout.
 			if (!Visible)
 			{
-				Result = new TIWHTMLTag("TD", (TIWMarkupLanguageElement)null, default(IWMarkupLanguageTag.xm));
+				Result = new TIWHTMLTag("TD", (TIWMarkupLanguageElement)null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
 				try
 				{
 					Result.Contents.AddText("&nbsp;", false);
@@ -175,7 +175,7 @@ namespace IWCompCalendar
 					{
 						AText = Text;
 					}
-					Result = new TIWHTMLTag(SWSystem.Units.SWSystem.iif(Header, "TH", "TD"), (TIWMarkupLanguageElement)null, default(IWMarkupLanguageTag.xm));
+					Result = new TIWHTMLTag(SWSystem.Units.SWSystem.iif(Header, "TH", "TD"), (TIWMarkupLanguageElement)null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
 					try
 					{
 						Result.Add(VAlign);

@@ -82,7 +82,7 @@ namespace IWCompCheckBoxWAP
 
 			if (AContext.PageContext.OutputTagType == TIWWAPOutputTagType.wotXHTMLMP)
 			{
-				Result = new TIWWAPTag("input", null, IWMarkupLanguageTag.xm.cal);
+				Result = new TIWWAPTag("input", null, IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker.cal);
 				try
 				{
 					Result.AddStringParam("type", "checkbox");

@@ -150,7 +150,7 @@ namespace IWCompCheckbox
         /// </summary>
         protected internal override IWXMLTag.TIWXMLTag RenderAsync(IWRenderContext.TIWBaseHTMLComponentContext AContext)
         {
-            IWXMLTag.TIWXMLTag Result = new IWXMLTag.TIWXMLTag("control", (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, IWMarkupLanguageTag.xm.cal);
+            IWXMLTag.TIWXMLTag Result = new IWXMLTag.TIWXMLTag("control", (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker.cal);
             try
             {
                 Result.AddStringParam("id", HTMLName);

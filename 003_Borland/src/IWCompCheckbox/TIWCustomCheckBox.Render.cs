@@ -11,7 +11,7 @@ namespace IWCompCheckbox
         public override IWHTMLTag.TIWHTMLTag RenderHTML(IWRenderContext.TIWBaseHTMLComponentContext AContext)
         {
             IWHTMLTag.TIWHTMLTag inputTag, captionTag;
-            IWHTMLTag.TIWHTMLTag Result = new IWHTMLTag.TIWHTMLTag("SPAN", (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, default(IWMarkupLanguageTag.xm));
+            IWHTMLTag.TIWHTMLTag Result = new IWHTMLTag.TIWHTMLTag("SPAN", (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
             try
             {
                 // The outer SPAN carries the control id, which RenderAsync names in a partial update.

@@ -131,7 +131,7 @@ namespace IWCompDynamicChart
 				TempScript = TempScript + "];" + "\r\n";
 				Context.AddToJavaScriptOnce(TempScript);
 				Context.AddScriptFile("/js/IWChart.js");
-				__result = new IWHTMLTag.TIWHTMLTag("DIV", null, default(IWMarkupLanguageTag.xm));
+				__result = new IWHTMLTag.TIWHTMLTag("DIV", null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
 				try 
 				{
 					__result.AddStringParam("NAME", base.HTMLName);

@@ -38,7 +38,7 @@ namespace IWCompDynamicChartLegend
 		/// </summary>
 		public override IWHTMLTag.TIWHTMLTag RenderHTML(IWRenderContext.TIWBaseHTMLComponentContext AContext) 
 		{
-			IWHTMLTag.TIWHTMLTag LDIV = new IWHTMLTag.TIWHTMLTag("DIV", null, default(IWMarkupLanguageTag.xm));
+			IWHTMLTag.TIWHTMLTag LDIV = new IWHTMLTag.TIWHTMLTag("DIV", null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
 			try 
 			{
 				LDIV.AddStringParam("NAME", base.HTMLName);

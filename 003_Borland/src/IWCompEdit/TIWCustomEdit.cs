@@ -223,7 +223,7 @@ namespace IWCompEdit
         } }
         protected internal override IWXMLTag.TIWXMLTag RenderAsync(IWRenderContext.TIWBaseHTMLComponentContext AContext)
         {
-            IWXMLTag.TIWXMLTag c = new IWXMLTag.TIWXMLTag("control", (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, default(IWMarkupLanguageTag.xm));
+            IWXMLTag.TIWXMLTag c = new IWXMLTag.TIWXMLTag("control", (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
             try
             {
                 c.AddStringParam("id", HTMLName);
@@ -276,7 +276,7 @@ namespace IWCompEdit
             // is set. In every other case it is drawn as an input.
             if ((Editable || (NonEditableAsLabel == false)))
             {
-                c = new IWHTMLTag.TIWHTMLTag("INPUT", (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, default(IWMarkupLanguageTag.xm));
+                c = new IWHTMLTag.TIWHTMLTag("INPUT", (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
                 try
                 {
                     c.AddStringParam("TYPE", FTagType);

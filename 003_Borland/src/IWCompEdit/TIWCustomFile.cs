@@ -237,7 +237,7 @@ namespace IWCompEdit {
 			// rendering stops with an exception before any cache file is created.
 			EInException.IfTrue(EIWException.__ClassType.Instance, (OwnerForm() is TIWAppForm) && ((TIWAppForm) OwnerForm()).UpdateMode == TIWFormUpdateMode.umPartial, "Can't use TIWFile when using umPartial.");
 			EInException.IfTrue(EIWException.__ClassType.Instance, OwnerForm()!=null && OwnerForm().FormType == TIWFormType.ftPage, "Can't use TIWFile in Page-Mode.");
-			result = new TIWHTMLTag("IFRAME", null, default(IWMarkupLanguageTag.xm));
+			result = new TIWHTMLTag("IFRAME", null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
 			try {
 				// The upload form is written to a separate cache file that the IFRAME loads by
 				// URL. Posting it therefore reloads only the frame and not the main page.
@@ -248,7 +248,7 @@ namespace IWCompEdit {
 				if (get_StyleRenderOptions().RenderSize) {
 					result.AddIntegerParam("width", Width);
 				}
-				Body = new TIWHTMLTag("body", null, default(IWMarkupLanguageTag.xm));
+				Body = new TIWHTMLTag("body", null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
 				try {
 					Body.AddStringParam("TOPMARGIN", "0");
 					Body.AddStringParam("LEFTMARGIN", "0");

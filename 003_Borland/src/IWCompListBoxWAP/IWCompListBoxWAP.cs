@@ -420,7 +420,7 @@ namespace IWCompListBoxWAP
 			}
 			else
 			{
-				Result = new IWWapTag.TIWWAPTag("select", null, default(IWMarkupLanguageTag.xm));
+				Result = new IWWapTag.TIWWAPTag("select", null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
 				try
 				{
 					Result.AddStringParam("name", Name);
@@ -785,7 +785,7 @@ namespace IWCompListBoxWAP
 			}
 			else
 			{
-				Result = new IWWapTag.TIWWAPTag("select", null, default(IWMarkupLanguageTag.xm));
+				Result = new IWWapTag.TIWWAPTag("select", null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
 				try
 				{
 					Result.AddStringParam("name", Name);

@@ -308,7 +308,7 @@ namespace IWGrids {
             bool FreeContext;
             if (!Visible) {
                 Self = new IWHTMLTag.TIWHTMLTag("TD", null, 
-                    default(IWMarkupLanguageTag.xm));
+                    default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
                 try {
                     if (Grid is TIWGrid && !((TIWGrid)Grid).ShowEmptyCells) {
                         Self.Contents.AddText("", false);
@@ -400,7 +400,7 @@ namespace IWGrids {
                 }
                 AText = SWSystem.Units.SWSystem.iif(lEmpty, "", AText);
                 Self = new IWHTMLTag.TIWHTMLTag(SWSystem.Units.SWSystem.iif(Header, "TH", "TD"), null, 
-                    default(IWMarkupLanguageTag.xm));
+                    default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
                 if (!(Grid is IWGrids.TIWGrid) || ((IWGrids.TIWGrid)Grid).ShowEmptyCells || !lEmpty) {
                     try {
                         Self.Add(extraAttributes);

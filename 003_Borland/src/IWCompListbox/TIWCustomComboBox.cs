@@ -141,7 +141,7 @@ namespace IWCompListbox {
             TIWMarkupLanguageTag newTag;
             int last;
             TIWMarkupLanguageTag itemsTag;
-            TIWXMLTag Result = new TIWXMLTag("control",null,IWMarkupLanguageTag.xm.cal);
+            TIWXMLTag Result = new TIWXMLTag("control",null,IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker.cal);
             try {
                 Result.AddStringParam("id",this.HTMLName);
                 Result.AddStringParam("type","IWCOMBOBOX");
@@ -213,7 +213,7 @@ namespace IWCompListbox {
             if (this.Editable || ( !this.NonEditableAsLabel)) {
                 switch (this.FStyle) {
                     case TIWCustomComboBoxStyle.stNormal :
-                        Result = new TIWHTMLTag("SELECT",null,IWMarkupLanguageTag.xm.cal);
+                        Result = new TIWHTMLTag("SELECT",null,IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker.cal);
                         try {
                             Result.AddStringParam("NAME", this.HTMLName);
                             Result.AddIntegerParam("SIZE",1);
@@ -293,7 +293,7 @@ namespace IWCompListbox {
                     // INPUT carries the posted value under HTMLName, starting from the current
                     // ItemIndex, or with name=value items from the selected item's value.
                     case TIWCustomComboBoxStyle.stEnhanced :
-                        Result = new TIWHTMLTag("SPAN",null,IWMarkupLanguageTag.xm.cal);
+                        Result = new TIWHTMLTag("SPAN",null,IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker.cal);
                         try {
                             ctrl = Result.Contents.AddTag("INPUT",false);
                             ctrl.AddStringParam("NAME", this.HTMLName);

@@ -419,7 +419,7 @@ namespace IWCompListbox32
 			result = null;
 			if (this.Editable)
 			{
-				result = new TIWHTMLTag("SELECT", null, IWMarkupLanguageTag.xm.cal);
+				result = new TIWHTMLTag("SELECT", null, IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker.cal);
 				try
 				{
 					result.AddStringParam("NAME", HTMLName);

@@ -357,7 +357,7 @@ namespace IWCompListbox32
         try
         {
           // In all cases we assume that we pass to the server a name and a value.
-          LResult = new TIWHTMLTag("SELECT", null, xm.cal);
+          LResult = new TIWHTMLTag("SELECT", null, TIWMarkupLanguageTagCreateMarker.cal);
           LResult.AddStringParam("NAME", HTMLName);
           // IW 3.6.11 Patch does not pass a SIZE=1 parameter, which means that it
           // defaults to a multiple select list which has a lot of issues.

@@ -10,7 +10,7 @@ namespace IWCompMenu
 {
 	internal partial class TIWHTMLTable
 	{
-		public TIWHTMLTable(string ATag, TIWMarkupLanguageElement AParentElement, xm AFormat) : base(ATag, AParentElement, AFormat)
+		public TIWHTMLTable(string ATag, TIWMarkupLanguageElement AParentElement, TIWMarkupLanguageTagCreateMarker AFormat) : base(ATag, AParentElement, AFormat)
 		{
 		}
 
@@ -36,7 +36,7 @@ namespace IWCompMenu
 				RuntimeHelpers.RunClassConstructor(typeof(TIWHTMLTable).TypeHandle);
 			}
 
-			public override object CreateTag([In] string ATag, [In, Optional, DefaultParameterValue(null)] TIWMarkupLanguageElement AParentElement, [In, Optional, DefaultParameterValue(default(xm))] xm AFormat)
+			public override object CreateTag([In] string ATag, [In, Optional, DefaultParameterValue(null)] TIWMarkupLanguageElement AParentElement, [In, Optional, DefaultParameterValue(default(TIWMarkupLanguageTagCreateMarker))] TIWMarkupLanguageTagCreateMarker AFormat)
 			{
 				object Result = new TIWHTMLTable(ATag, AParentElement, AFormat);
 				return Result;

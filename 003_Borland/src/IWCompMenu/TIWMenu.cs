@@ -304,7 +304,7 @@ namespace IWCompMenu
 					this.SubMenuStyle.DisabledMenuCss = "MenuSubDisabledItem";
 				}
 
-				Div = new IWHTMLTag.TIWHTMLTag("", (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, default(IWMarkupLanguageTag.xm));
+				Div = new IWHTMLTag.TIWHTMLTag("", (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
 				try
 				{
 					// The main style is copied so generateMenu works on a private instance. The

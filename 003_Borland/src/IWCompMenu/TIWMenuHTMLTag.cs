@@ -26,7 +26,7 @@ namespace IWCompMenu {
   partial class TIWMenuHTMLTag : IWHTMLTag.TIWHTMLTag {
     internal TIWMenu FIWMenu;
     internal Borland.Vcl.TMenuItem FMenuItem;
-    public TIWMenuHTMLTag(TIWMenu AMenu, Borland.Vcl.TMenuItem AMenuItem) : base(string.Intern("table"), null, IWMarkupLanguageTag.xm.cal) {
+    public TIWMenuHTMLTag(TIWMenu AMenu, Borland.Vcl.TMenuItem AMenuItem) : base(string.Intern("table"), null, IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker.cal) {
       FIWMenu = AMenu;
       FMenuItem = AMenuItem;
     }
@@ -36,7 +36,7 @@ namespace IWCompMenu {
     }
     
     [Borland.Delphi.TIdentifierAttribute("CreateTag")]
-    public TIWMenuHTMLTag([In] string ATag, [In, DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In, DefaultParameterValue(IWMarkupLanguageTag.xm.cal)] IWMarkupLanguageTag.xm AFormat) : base(ATag, AParentElement, AFormat) {
+    public TIWMenuHTMLTag([In] string ATag, [In, DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In, DefaultParameterValue(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker.cal)] IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker AFormat) : base(ATag, AParentElement, AFormat) {
     }
     
     public string generateMenu(IWRenderContext.TIWComponent40Context AContext, IWHTMLTag.TIWHTMLTag emptyElement, TIWMenuStyle menuStyle, [DefaultParameterValue(0)] int AIdent) {
@@ -78,7 +78,7 @@ namespace IWCompMenu {
             }
             else {
               if(FIWDivOpenForm == null) {
-                FIWDivOpenForm = new IWHTMLTag.TIWHTMLTag(string.Intern("div"), null, IWMarkupLanguageTag.xm.cal);
+                FIWDivOpenForm = new IWHTMLTag.TIWHTMLTag(string.Intern("div"), null, IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker.cal);
                 Contents.AddTagAsObject(FIWDivOpenForm, false);
               }
               
@@ -96,7 +96,7 @@ namespace IWCompMenu {
         }
         else {
           if(FIWDivOpenForm == null) {
-            FIWDivOpenForm = new IWHTMLTag.TIWHTMLTag(string.Intern("div"), null, IWMarkupLanguageTag.xm.cal);
+            FIWDivOpenForm = new IWHTMLTag.TIWHTMLTag(string.Intern("div"), null, IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker.cal);
             Contents.AddTagAsObject(FIWDivOpenForm, false);
           }
           
@@ -353,7 +353,7 @@ namespace IWCompMenu {
       }
       
       
-      public override object CreateTag([In] string ATag, [In, DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In, DefaultParameterValue(IWMarkupLanguageTag.xm.cal)] IWMarkupLanguageTag.xm AFormat) {
+      public override object CreateTag([In] string ATag, [In, DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In, DefaultParameterValue(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker.cal)] IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker AFormat) {
         object Result = new TIWMenuHTMLTag(ATag, AParentElement, AFormat);
         return Result;
       }

@@ -61,7 +61,7 @@ namespace IWCompProgressBar
 			IWHTMLTag.TIWHTMLTag LTD;
 			IWHTMLTag.TIWHTMLTag LInnerTable;
 			IWHTMLTag.TIWHTMLTag LInnerTD;
-			LTable = new IWHTMLTag.TIWHTMLTag("TABLE", default(IWMarkupLanguageTag.TIWMarkupLanguageElement), default(IWMarkupLanguageTag.xm));
+			LTable = new IWHTMLTag.TIWHTMLTag("TABLE", default(IWMarkupLanguageTag.TIWMarkupLanguageElement), default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
 			try
 			{
 				LTable.AddIntegerParam("cellpadding", 0);

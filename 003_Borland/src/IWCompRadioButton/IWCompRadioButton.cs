@@ -125,7 +125,7 @@ namespace IWCompRadioButton
 		{
 			// The asynchronous update sends only the caption and common visual properties. Checked
 			// and Value are not included.
-			IWXMLTag.TIWXMLTag result = new IWXMLTag.TIWXMLTag("control", (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, default(IWMarkupLanguageTag.xm));
+			IWXMLTag.TIWXMLTag result = new IWXMLTag.TIWXMLTag("control", (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
 			try
 			{
 				result.AddStringParam("id", HTMLName);
@@ -145,7 +145,7 @@ namespace IWCompRadioButton
 		public override IWHTMLTag.TIWHTMLTag RenderHTML(IWRenderContext.TIWBaseHTMLComponentContext AContext)
 		{
 			IWHTMLTag.TIWHTMLTag inputTag, captionTag;
-			IWHTMLTag.TIWHTMLTag result = new IWHTMLTag.TIWHTMLTag("SPAN", (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, default(IWMarkupLanguageTag.xm));
+			IWHTMLTag.TIWHTMLTag result = new IWHTMLTag.TIWHTMLTag("SPAN", (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
 			try
 			{
 				result.AddStringParam("ID", HTMLName);

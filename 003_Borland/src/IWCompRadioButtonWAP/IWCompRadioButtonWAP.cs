@@ -76,7 +76,7 @@ namespace IWCompRadioButtonWAP
 			// unstyled radio input tags.
 			if (AContext.PageContext.OutputTagType == TIWWAPOutputTagType.wotXHTMLMP)
 			{
-				Result = new TIWWAPTag("input", null, IWMarkupLanguageTag.xm.cal);
+				Result = new TIWWAPTag("input", null, IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker.cal);
 				try
 				{
 					Result.AddStringParam("type", "radio");

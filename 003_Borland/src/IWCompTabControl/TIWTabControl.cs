@@ -76,7 +76,7 @@ namespace IWCompTabControl
 			{
 				J_ = 0;
 			}
-			span = new IWHTMLTag.TIWHTMLTag("div", null, default(IWMarkupLanguageTag.xm));
+			span = new IWHTMLTag.TIWHTMLTag("div", null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
 			span.AddStringParam("style", "z-index:1;white-space:nowrap;overflow:hidden;height:" + Borland.Vcl.Units.SysUtils.IntToStr(IWCompTabControl.Units.IWCompTabControl.TAB_ROW_HEIGHT) + ";margin-top: 0;");
 			Result.Contents.AddTagAsObject(span, false);
 			// AIndex is the parameter of the init function built below, so the selected tab is set
@@ -86,13 +86,13 @@ namespace IWCompTabControl
 			// the page script can read them when switching tabs, instead of the server rendering
 			// each tab's style.
 			tabStyle = FActiveTabFont.FontToStringStyle(AContext.Browser, null) + "background-color:" + IWColor.Units.IWColor.ColorToRGBString(FActiveTabColor) + ";cursor: pointer; height: 20px; padding: 3px;";
-			activeStyleInputTag = new IWHTMLTag.TIWHTMLTag("input", null, default(IWMarkupLanguageTag.xm));
+			activeStyleInputTag = new IWHTMLTag.TIWHTMLTag("input", null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
 			activeStyleInputTag.AddStringParam("type", "hidden");
 			activeStyleInputTag.AddStringParam("id", "STYLEHOLDER_" + HTMLName + "_ACTIVE");
 			activeStyleInputTag.AddStringParam("style", tabStyle);
 			span.Contents.AddTagAsObject(activeStyleInputTag, false);
 			tabStyle = FInactiveTabFont.FontToStringStyle(AContext.Browser, null) + "background-color:" + IWColor.Units.IWColor.ColorToRGBString(FInactiveTabColor) + ";cursor: pointer; height: 20px; padding: 3px;";
-			extraSpan = new IWHTMLTag.TIWHTMLTag("input", null, default(IWMarkupLanguageTag.xm));
+			extraSpan = new IWHTMLTag.TIWHTMLTag("input", null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
 			extraSpan.AddStringParam("type", "hidden");
 			extraSpan.AddStringParam("id", "STYLEHOLDER_" + HTMLName + "_INACTIVE");
 			extraSpan.AddStringParam("style", tabStyle);
@@ -105,7 +105,7 @@ namespace IWCompTabControl
 				if (((IWRegion.TIWCustomRegion) APage).Visible)
 				{
 					pagename = "PAGETITLE_" + APage.HTMLName;
-					titleSpan = new IWHTMLTag.TIWHTMLTag("span", null, default(IWMarkupLanguageTag.xm));
+					titleSpan = new IWHTMLTag.TIWHTMLTag("span", null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
 					titleSpan.AddStringParam("id", pagename);
 					titleSpan.AddStringParam("style", "margin-top: 0;");
 					titleSpan.Contents.AddText(APage.Title, false);

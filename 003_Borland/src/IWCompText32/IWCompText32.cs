@@ -123,7 +123,7 @@ namespace IWCompText32
 		public override IWHTMLTag.TIWHTMLTag RenderHTML(TIWBaseHTMLComponentContext AContext)
 		{
 			IWHTMLTag.TIWHTMLTag result;
-			result = new IWHTMLTag.TIWHTMLTag("DIV", null, default(IWMarkupLanguageTag.xm));
+			result = new IWHTMLTag.TIWHTMLTag("DIV", null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
 			try
 			{
 				string ALines;

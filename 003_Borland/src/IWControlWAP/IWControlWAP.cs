@@ -467,7 +467,7 @@ namespace IWCompButtonWAP
       string LFormAction;
       if (AContext.PageContext.OutputTagType == TIWWAPOutputTagType.wotWML)
       {
-        result = new IWWapTag.TIWWAPTag("do", null, default(IWMarkupLanguageTag.xm));
+        result = new IWWapTag.TIWWAPTag("do", null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
         try
         {
           // An "accept" do element binds the button to the device's accept softkey. Its label is
@@ -477,7 +477,7 @@ namespace IWCompButtonWAP
           result.AddStringParam("name", ComponentName);
           LPage = AContext.WebApplication.ActiveForm as IWBaseForm.TIWBaseForm;
           LFormAction = LPage.FormAction;
-          LGo = new IWWapTag.TIWWAPTag("go", null, default(IWMarkupLanguageTag.xm));
+          LGo = new IWWapTag.TIWWAPTag("go", null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
           if (!string.IsNullOrEmpty(IWGlobal.Units.IWGlobal.GServerController.CharSet)) 
           {
             LGo.AddStringParam("accept-charset", IWGlobal.Units.IWGlobal.GServerController.CharSet);
@@ -523,7 +523,7 @@ namespace IWCompButtonWAP
       }
       else if (AContext.PageContext.OutputTagType == TIWWAPOutputTagType.wotXHTMLMP)
       {
-        result = new IWWapTag.TIWWAPTag("input", null, default(IWMarkupLanguageTag.xm));
+        result = new IWWapTag.TIWWAPTag("input", null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
         try
         {
           // Button types other than btSubmit and btReset add no type attribute.

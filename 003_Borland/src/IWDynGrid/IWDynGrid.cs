@@ -142,7 +142,7 @@ namespace IWDynGrid
 				// WrapTitles is true.
 				Context.AddToInitProc(base.HTMLName + " = new DefineDynGrid(\"" + base.HTMLName + "\", \"" + base.HTMLName + "\", " + base.HTMLName + "_TableLook, " + base.HTMLName + "_DataLook, " + base.HTMLName + "_TitleLook, " + base.HTMLName + "_FilterLook, CSDSFieldNames_" + FData.HTMLName + ", CSDSDataArray_" + FData.HTMLName + ", " + SWSystem.Units.SWSystem.iif(FWrapTitles, "\"\"", "\"nowrap\"") + ")" + "\r\n" + base.HTMLName + ".ImgUp = GImageCache_" + base.HTMLName + "_ImgUp;" + "\r\n" + base.HTMLName + ".ImgDown = GImageCache_" + base.HTMLName + "_ImgDown;" + "\r\n" + base.HTMLName + ".ImgBlank = GImageCache_" + base.HTMLName + "_ImgBlank;" + "\r\n" + base.HTMLName + ".InitTable();" + "\r\n" + base.HTMLName + ".RenderTable();");
 			}
-			__result = new IWHTMLTag.TIWHTMLTag("DIV", null, default(IWMarkupLanguageTag.xm));
+			__result = new IWHTMLTag.TIWHTMLTag("DIV", null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
 			try 
 			{
 				__result.AddStringParam("NAME", base.HTMLName);

@@ -304,7 +304,7 @@ namespace IWExtCtrls
         }
         protected internal override IWXMLTag.TIWXMLTag RenderAsync(IWRenderContext.TIWBaseHTMLComponentContext AContext)
         {
-            IWXMLTag.TIWXMLTag LTag = new IWXMLTag.TIWXMLTag("control", (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, (IWMarkupLanguageTag.xm)(((byte)0)));
+            IWXMLTag.TIWXMLTag LTag = new IWXMLTag.TIWXMLTag("control", (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, (IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker)(((byte)0)));
             try
             {
                 LTag.AddStringParam("id", HTMLName);
@@ -552,7 +552,7 @@ namespace IWExtCtrls
             Cacheable = !((Borland.Delphi.Units.System.Pos("FILESNC", Borland.Vcl.Units.SysUtils.UpperCase(FImageFile.URL)) != 0) || (Borland.Delphi.Units.System.Pos("FILESNC", Borland.Vcl.Units.SysUtils.UpperCase(FImageFile.Filename)) != 0));
             IWHTMLTag.TIWHTMLTag LTag;
             string Source_ = ImageFile.Location(SWSystem.Units.SWSystem.iif(Cacheable, IWGlobal.Units.IWGlobal.GServerController.FilesURL, IWGlobal.Units.IWGlobal.GServerController.FilesNCURL));
-            LTag = new IWHTMLTag.TIWHTMLTag("input", (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, (IWMarkupLanguageTag.xm)(((byte)0)));
+            LTag = new IWHTMLTag.TIWHTMLTag("input", (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, (IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker)(((byte)0)));
             try
             {
                 LTag.AddStringParam("type", "image");

@@ -77,7 +77,7 @@ namespace IWExtCtrlsWAP
             if (AContext.PageContext.OutputTagType == IWTypes.TIWWAPOutputTagType.wotWML)
             {
                 c = new IWWapTag.TIWWAPTag("img", null,
-                    IWMarkupLanguageTag.xm.cal);
+                    IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker.cal);
                 try
                 {
                     c.AddStringParam("src", ASrc);
@@ -126,7 +126,7 @@ namespace IWExtCtrlsWAP
             else
             {
                 c = new IWWapTag.TIWWAPTag("img", null,
-                    IWMarkupLanguageTag.xm.cal);
+                    IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker.cal);
                 try
                 {
                     c.AddStringParam("src", ASrc);

@@ -201,7 +201,7 @@ namespace IWFont
 			}
 			
 			FTagStyle = "";S = "";
-			result = new IWHTMLTag.TIWHTMLTag("FONT", null, IWMarkupLanguageTag.TIWMarkupLanguageTag.xm.xmClosed);
+			result = new IWHTMLTag.TIWHTMLTag("FONT", null, IWMarkupLanguageTag.TIWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker.xmClosed);
 			
 			try
 			{
@@ -227,11 +227,11 @@ namespace IWFont
 			
 			if ((FEnabled) && (Size != 10 || Color != IWColor.Units.IWColor.fromTColor(TColor.clNone)))
 			{
-				e = new IWHTMLTag.TIWHTMLTag("FONT", null, IWMarkupLanguageTag.TIWMarkupLanguageTag.xm.xmClosed);
+				e = new IWHTMLTag.TIWHTMLTag("FONT", null, IWMarkupLanguageTag.TIWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker.xmClosed);
 			}
 			else
 			{
-				e = new IWHTMLTag.TIWHTMLTag("", null, IWMarkupLanguageTag.TIWMarkupLanguageTag.xm.xmClosed);
+				e = new IWHTMLTag.TIWHTMLTag("", null, IWMarkupLanguageTag.TIWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker.xmClosed);
 			}
 			
 			try

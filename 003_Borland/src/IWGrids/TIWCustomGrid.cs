@@ -480,7 +480,7 @@ namespace IWGrids
         {
             IWXMLTag.TIWXMLTag updateTag;
             IWMarkupLanguageTag.TIWMarkupLanguageTag innerTag = null;
-            IWXMLTag.TIWXMLTag controlTag = new IWXMLTag.TIWXMLTag("control", null, default(IWMarkupLanguageTag.xm));
+            IWXMLTag.TIWXMLTag controlTag = new IWXMLTag.TIWXMLTag("control", null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
             try
             {
                 controlTag.AddStringParam("id", HTMLName);
@@ -538,7 +538,7 @@ namespace IWGrids
             IWHTMLTag.TIWHTMLTag result = null;
             try
             {
-                IWHTMLTag.TIWHTMLTag divTag = new IWHTMLTag.TIWHTMLTag("DIV", null, default(IWMarkupLanguageTag.xm));
+                IWHTMLTag.TIWHTMLTag divTag = new IWHTMLTag.TIWHTMLTag("DIV", null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
                 RenderInnerHTML(divTag, AContext);
                 if (UseFrame)
                 {

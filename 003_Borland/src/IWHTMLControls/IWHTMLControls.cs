@@ -38,7 +38,7 @@ public partial class TIWHRule : IWControl.TIWCustomControl
 	{
 		// The HR tag carries WIDTH and HEIGHT only when both the control and its style options
 		// allow size rendering. On failure the tag is freed and the exception is raised again.
-		IWHTMLTag.TIWHTMLTag result = new IWHTMLTag.TIWHTMLTag("HR", null/*Unassigned*/, IWMarkupLanguageTag.xm.cal);
+		IWHTMLTag.TIWHTMLTag result = new IWHTMLTag.TIWHTMLTag("HR", null/*Unassigned*/, IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker.cal);
 		try
 		{
 			if (RenderSize && get_StyleRenderOptions().RenderSize)
@@ -178,7 +178,7 @@ public partial class TIWList : IWControl.TIWCustomControl
 			// An empty list renders nothing: the method returns null and builds no table.
 			if (Items.Count > 0)
 			{
-				result = new IWHTMLTag.TIWHTMLTag("table", null/*Unassigned*/, IWMarkupLanguageTag.xm.cal);
+				result = new IWHTMLTag.TIWHTMLTag("table", null/*Unassigned*/, IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker.cal);
 				try
 				{
 					IWHTMLTag.TIWHTMLTag LRow;
@@ -276,7 +276,7 @@ public partial class TIWLinkBase : IWControl.TIWCustomControl, IWBaseInterfaces.
 	protected internal override IWXMLTag.TIWXMLTag
 	RenderAsync(IWRenderContext.TIWBaseHTMLComponentContext AContext)
 	{
-		IWXMLTag.TIWXMLTag result = new IWXMLTag.TIWXMLTag("control", null/*Unassigned*/, IWMarkupLanguageTag.xm.cal);
+		IWXMLTag.TIWXMLTag result = new IWXMLTag.TIWXMLTag("control", null/*Unassigned*/, IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker.cal);
 		try
 		{
 			result.AddStringParam("id", HTMLName);
@@ -462,7 +462,7 @@ public partial class TIWLink : TIWLinkBase
 		{
 			if (RenderSize && Alignment != Borland.Vcl.TAlignment.taLeftJustify)
 			{
-				LTag = new IWHTMLTag.TIWHTMLTag("DIV", null/*Unassigned*/, IWMarkupLanguageTag.xm.cal);
+				LTag = new IWHTMLTag.TIWHTMLTag("DIV", null/*Unassigned*/, IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker.cal);
 				switch (Alignment)
 				{
 					case Borland.Vcl.TAlignment.taRightJustify:
@@ -477,7 +477,7 @@ public partial class TIWLink : TIWLinkBase
 			}
 			else
 			{
-				LTag = new IWHTMLTag.TIWHTMLTag("A", null/*Unassigned*/, IWMarkupLanguageTag.xm.cal);
+				LTag = new IWHTMLTag.TIWHTMLTag("A", null/*Unassigned*/, IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker.cal);
 				result = LTag;
 			}
 			try
@@ -728,7 +728,7 @@ public partial class TIWCustomURL : TIWLinkBase
 		{
 			// A disabled URL renders only its caption inside a SPAN, with no link, hint events or
 			// script.
-			result = new IWHTMLTag.TIWHTMLTag("SPAN", null/*Unassigned*/, IWMarkupLanguageTag.xm.cal);
+			result = new IWHTMLTag.TIWHTMLTag("SPAN", null/*Unassigned*/, IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker.cal);
 			try
 			{
 				// Unless RawText is set, the caption is converted to HTML before it is added. With
@@ -756,7 +756,7 @@ public partial class TIWCustomURL : TIWLinkBase
 		{
 			object LDivObject;
 			IWHTMLTag.TIWHTMLTag LTag;
-			result = new IWHTMLTag.TIWHTMLTag("A", null/*Unassigned*/, IWMarkupLanguageTag.xm.cal);
+			result = new IWHTMLTag.TIWHTMLTag("A", null/*Unassigned*/, IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker.cal);
 			try
 			{
 				// Only a URL that passes this test on its leading characters is written straight
@@ -856,7 +856,7 @@ public partial class TIWCustomURL : TIWLinkBase
 			if (RenderSize && Alignment != Borland.Vcl.TAlignment.taLeftJustify)
 			{
 				LTag = result;
-				result = new IWHTMLTag.TIWHTMLTag("DIV", null/*Unassigned*/, IWMarkupLanguageTag.xm.cal);
+				result = new IWHTMLTag.TIWHTMLTag("DIV", null/*Unassigned*/, IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker.cal);
 				try
 				{
 					switch (Alignment)

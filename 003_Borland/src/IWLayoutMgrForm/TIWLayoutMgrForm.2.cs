@@ -162,11 +162,11 @@ namespace IWLayoutMgrForm {
 		private static IWHTMLTag.TIWHTMLTag CreateFormTag([In()] TIWLayoutMgrForm ALayout) {
 			IWHTMLTag.TIWHTMLTag result;
 			if(!ALayout.NoFormTag) {
-				result = new IWHTMLTag.TIWHTMLTag(string.Intern(@"FORM"), default, IWMarkupLanguageTag.TIWMarkupLanguageTag.xm.xmPair);
+				result = new IWHTMLTag.TIWHTMLTag(string.Intern(@"FORM"), default, IWMarkupLanguageTag.TIWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker.xmPair);
 				result.AddStringParam(string.Intern(@"onSubmit"), string.Intern(@"return dosubmit()"));
 			}
 			else
-				result = new IWHTMLTag.TIWHTMLTag(string.Intern(@"div"), default, IWMarkupLanguageTag.TIWMarkupLanguageTag.xm.xmPair);
+				result = new IWHTMLTag.TIWHTMLTag(string.Intern(@"div"), default, IWMarkupLanguageTag.TIWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker.xmPair);
 			return result;
 		}
 	}

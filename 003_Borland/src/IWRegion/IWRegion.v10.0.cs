@@ -231,7 +231,7 @@ namespace IWRegion
 		{
 			IWXMLTag.TIWXMLTag Result = default(IWXMLTag.TIWXMLTag);
 			object Obj;
-			Result = new IWXMLTag.TIWXMLTag("control", ((IWMarkupLanguageTag.TIWMarkupLanguageElement) (null) ), IWMarkupLanguageTag.xm.cal);
+			Result = new IWXMLTag.TIWXMLTag("control", ((IWMarkupLanguageTag.TIWMarkupLanguageElement) (null) ), IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker.cal);
 			try
 			{
 				Result.AddStringParam("id", HTMLName);

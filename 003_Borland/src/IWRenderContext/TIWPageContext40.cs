@@ -98,7 +98,7 @@ namespace IWRenderContext
 	  this.FJavaScript = "";
 	  // The style tag always carries type="text/css" and starts with a line break, so later
 	  // AddStyle text is appended after it.
-	  this.FStyleTag = new TIWHTMLTag("style", (IWMarkupLanguageTag.TIWMarkupLanguageElement) null, default(IWMarkupLanguageTag.xm));
+	  this.FStyleTag = new TIWHTMLTag("style", (IWMarkupLanguageTag.TIWMarkupLanguageElement) null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
 	  this.FStyleTag.AddStringParam("type", "text/css");
 	  this.FStyleTag.Contents.AddText(IWUtils.Units.IWUtils.DebugEOL, false);
 	  this.FValidation = new TStringList();

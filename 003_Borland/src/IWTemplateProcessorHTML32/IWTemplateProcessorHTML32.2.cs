@@ -1017,7 +1017,7 @@ namespace IWExtCtrls
 			IWRenderContext.TIWBaseHTMLComponentContext AContext)
 		{
 			TIWXMLTag result = default(TIWXMLTag);
-			TIWXMLTag LCallBackResponseTag = new TIWXMLTag("timer", null, default(IWMarkupLanguageTag.xm));
+			TIWXMLTag LCallBackResponseTag = new TIWXMLTag("timer", null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
 			LCallBackResponseTag.Contents.AddText("window." + HTMLName + (SWSystem.Units.SWSystem.iif(Enabled, ".startTimer();", ".stopTimer();")), false);
 			AContext.WebApplication.CallBackResponse.AddTagToExecute(LCallBackResponseTag);
 			result = null;

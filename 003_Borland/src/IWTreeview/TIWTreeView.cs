@@ -353,7 +353,7 @@ public partial class TIWTreeView : IWControl.TIWCustomControl, IWBaseInterfaces.
     else
     {
       lFrame.LDivTag = new IWHTMLTag.TIWHTMLTag("DIV", 
-        (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, IWMarkupLanguageTag.xm.cal);
+        (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker.cal);
       try
       {
         lFrame.LDivTag.AddStringParam("id", this.HTMLName + "Container");
@@ -366,7 +366,7 @@ public partial class TIWTreeView : IWControl.TIWCustomControl, IWBaseInterfaces.
         throw;
       }
       Result = new IWHTMLTag.TIWHTMLTag("DIV", 
-        (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, IWMarkupLanguageTag.xm.cal);
+        (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker.cal);
       try
       {
         // The inner DIV is added as a child of the returned tag, so it is only freed here if
@@ -406,7 +406,7 @@ public partial class TIWTreeView : IWControl.TIWCustomControl, IWBaseInterfaces.
   {
     IWHTMLTag.TIWHTMLTag lStatusTag;
     IWHTMLTag.TIWHTMLTag lContainerTag = new IWHTMLTag.TIWHTMLTag("DIV", 
-      (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, IWMarkupLanguageTag.xm.cal);
+      (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker.cal);
     try
     {
       // Items get click links only when a tree-level click handler is assigned.
@@ -428,7 +428,7 @@ public partial class TIWTreeView : IWControl.TIWCustomControl, IWBaseInterfaces.
           lExpanded = lExpanded + "," + this.Items[i].Name + ",";
       }
       lStatusTag = new IWHTMLTag.TIWHTMLTag("input", 
-        (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, IWMarkupLanguageTag.xm.cal);
+        (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker.cal);
       try
       {
         lStatusTag.AddStringParam("type", "hidden");
@@ -488,7 +488,7 @@ public partial class TIWTreeView : IWControl.TIWCustomControl, IWBaseInterfaces.
     // The context is stored first because the image location getters read it while rendering.
     this.FContext = (IWRenderContext.TIWComponent40Context)AContext;
     IWXMLTag.TIWXMLTag Result = new IWXMLTag.TIWXMLTag("control", 
-      (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, IWMarkupLanguageTag.xm.cal);
+      (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker.cal);
     try
     {
       Result.AddStringParam("id", this.HTMLName);
@@ -554,7 +554,7 @@ public partial class TIWTreeView : IWControl.TIWCustomControl, IWBaseInterfaces.
         else
           this.FContext.AddToUpdateInitProc(lScript);
         Result = new IWHTMLTag.TIWHTMLTag("DIV", 
-          (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, IWMarkupLanguageTag.xm.cal);
+          (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker.cal);
         try
         {
           this.RenderInnerHTML(Result);

@@ -399,7 +399,7 @@ using IWMarkupLanguageTag;
 			stMarginPx = "margin-bottom: %dpx;";
 			stMarginBottom = Borland.Vcl.Units.SysUtils.Format(stMarginPx, new object[] {TreeView.ItemSpace.VerticalSpace});
 
-			result = new TIWHTMLTag("SPAN", null, IWMarkupLanguageTag.xm.cal);
+			result = new TIWHTMLTag("SPAN", null, IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker.cal);
 			result.IsPreformated = true;
 			result.AddStringParam("id", Name);
 

@@ -58,7 +58,7 @@ namespace IWWAPControls
 				if (AContext.PageContext.OutputTagType == TIWWAPOutputTagType.wotWML)
 				{
 					// WML
-					ATag = new TIWWAPTag("anchor", null, IWMarkupLanguageTag.xm.cal);
+					ATag = new TIWWAPTag("anchor", null, IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker.cal);
 					// If any step throws, the partly built tag is freed and the exception is
 					// rethrown, so the caller never receives a half-built tag.
 					try
@@ -69,7 +69,7 @@ namespace IWWAPControls
 						Form = AContext.WebApplication.ActiveForm as IWBaseForm.TIWBaseForm;
 						FormAction = Form.FormAction;
 
-						TIWWAPTag GoTag = new TIWWAPTag("go", null, IWMarkupLanguageTag.xm.cal);
+						TIWWAPTag GoTag = new TIWWAPTag("go", null, IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker.cal);
 
 						// accept-charset is written only when the server controller has a charset
 						// set. With an empty charset the attribute is left off.
@@ -125,7 +125,7 @@ namespace IWWAPControls
 				else
 				{
 					// XHTMLMP
-					ATag = new TIWWAPTag("a", null, IWMarkupLanguageTag.xm.cal);
+					ATag = new TIWWAPTag("a", null, IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker.cal);
 					try
 					{
 						Form = AContext.WebApplication.ActiveForm as IWBaseForm.TIWBaseForm;
@@ -316,7 +316,7 @@ namespace IWWAPControls
 			TIWWAPTag Result = null;
 			if (Enabled)
 			{
-				Result = new TIWWAPTag("a", null, IWMarkupLanguageTag.xm.cal);
+				Result = new TIWWAPTag("a", null, IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker.cal);
 				try
 				{
 					if (TerminateApp)

@@ -76,7 +76,7 @@ namespace IWWAPControls
             if (Enabled)
             {
                 l = new IWWapTag.TIWWAPTag("a", null,
-                    IWMarkupLanguageTag.xm.cal);
+                    IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker.cal);
                 try
                 {
                     // The link targets the active form's action with a "call" query that names

@@ -31,7 +31,7 @@ using IWMarkupLanguageTag;
             CheckCDATA();
 		}
 		[TIdentifier("CreateTag")]
-		public TIWXMLTag(/* In */ string ATag, /* In , DefaultParameter */ IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement = null, /* In , DefaultParameter */ TIWXMLTag.xu ANodeKind = default(TIWXMLTag.xu)) : base(ATag, AParentElement, (IWMarkupLanguageTag.TIWMarkupLanguageTag.xm)ANodeKind) {
+		public TIWXMLTag(/* In */ string ATag, /* In , DefaultParameter */ IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement = null, /* In , DefaultParameter */ TIWXMLTag.xu ANodeKind = default(TIWXMLTag.xu)) : base(ATag, AParentElement, (IWMarkupLanguageTag.TIWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker)ANodeKind) {
 			CheckCDATA();
 		}
 		[Browsable(false)]

@@ -65,7 +65,7 @@ namespace IWXMLTag
 		}
 
 		[TIdentifier("CreateTag")]
-		public TIWXMLTag([In] string ATag, [In] [Optional] [DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In] [Optional] [DefaultParameterValue((IWMarkupLanguageTag.xm)0)] IWMarkupLanguageTag.xm AMode) : base(ATag, AParentElement, AMode)
+		public TIWXMLTag([In] string ATag, [In] [Optional] [DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In] [Optional] [DefaultParameterValue((IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker)0)] IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker AMode) : base(ATag, AParentElement, AMode)
 		{
 			this.CheckCDATA();
 		}
@@ -123,7 +123,7 @@ namespace IWXMLTag
 			/// <summary>
 			/// Factory override that builds this tag type from a tag name, a parent and a mode.
 			/// </summary>
-			public override object CreateTag([In] string ATag, [In] [Optional] [DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In] [Optional] [DefaultParameterValue((IWMarkupLanguageTag.xm)0)] IWMarkupLanguageTag.xm AMode)
+			public override object CreateTag([In] string ATag, [In] [Optional] [DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In] [Optional] [DefaultParameterValue((IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker)0)] IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker AMode)
 			{
 				object _Result = default(TIWXMLTag);
 				_Result = new TIWXMLTag(ATag, AParentElement, AMode);

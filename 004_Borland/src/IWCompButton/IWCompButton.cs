@@ -68,7 +68,7 @@ namespace IWCompButton
 
     protected internal override IWXMLTag.TIWXMLTag RenderAsync(IWRenderContext.TIWBaseHTMLComponentContext AContext)
     {
-      IWXMLTag.TIWXMLTag tag = new IWXMLTag.TIWXMLTag("control", null, default(IWMarkupLanguageTag.xm));
+      IWXMLTag.TIWXMLTag tag = new IWXMLTag.TIWXMLTag("control", null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
       try
       {
         tag.AddStringParam(Decoded(381077034), HTMLName);
@@ -99,7 +99,7 @@ namespace IWCompButton
       IWHTMLTag.TIWHTMLTag tag;
       if (!string.IsNullOrEmpty(FHotKey))
       {
-        tag = new IWHTMLTag.TIWHTMLTag("BUTTON", null, default(IWMarkupLanguageTag.xm));
+        tag = new IWHTMLTag.TIWHTMLTag("BUTTON", null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
         try
         {
           tag.AddStringParam(Decoded(1642885883), FHotKey);
@@ -115,7 +115,7 @@ namespace IWCompButton
       }
       else
       {
-        tag = new IWHTMLTag.TIWHTMLTag(Decoded(1868408069), null, default(IWMarkupLanguageTag.xm));
+        tag = new IWHTMLTag.TIWHTMLTag(Decoded(1868408069), null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
         try
         {
           tag.AddStringParam(Decoded(1259516243), IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(ClassMeta, Caption, true, false));

@@ -84,7 +84,7 @@ namespace IWCompCalendar
 			string LS = null;
 			if (!Visible)
 			{
-				Result = new IWHTMLTag.TIWHTMLTag(string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 13947516)), (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, (IWMarkupLanguageTag.xm)0);
+				Result = new IWHTMLTag.TIWHTMLTag(string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 13947516)), (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, (IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker)0);
 				try
 				{
 					Result.Contents.AddText(string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1592733295)), false);
@@ -126,7 +126,7 @@ namespace IWCompCalendar
 					}
 					if ((AText?.Length ?? 0) == 0)
 						AText = Text;
-					Result = new IWHTMLTag.TIWHTMLTag(SWSystem.Units.SWSystem.iif(Header, string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 808820326)), string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 363141934))), (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, (IWMarkupLanguageTag.xm)0);
+					Result = new IWHTMLTag.TIWHTMLTag(SWSystem.Units.SWSystem.iif(Header, string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 808820326)), string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 363141934))), (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, (IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker)0);
 					try
 					{
 						Result.Add(LS);

@@ -495,7 +495,7 @@ namespace IWCompCalendar
 		public override TIWHTMLTag RenderHTML(TIWBaseHTMLComponentContext AContext)
 		{
 			SetHeaderCells();
-			TIWHTMLTag tag = new TIWHTMLTag(string.Intern(fa42545ec325a54d.e23215fe1cb1024a("", 552120990)), (TIWMarkupLanguageElement)null, default(xm));
+			TIWHTMLTag tag = new TIWHTMLTag(string.Intern(fa42545ec325a54d.e23215fe1cb1024a("", 552120990)), (TIWMarkupLanguageElement)null, default(TIWMarkupLanguageTagCreateMarker));
 			try
 			{
 				tag.AddStringParam(string.Intern(fa42545ec325a54d.e23215fe1cb1024a("", 2029732147)), HTMLName);

@@ -143,7 +143,7 @@ namespace IWCompDynamicChart
                 cs = cs + Convert.ToString("\r\n");
                 at.AddToJavaScriptOnce(cs);
                 at.AddScriptFile(Convert.ToString("DynChart.js"));
-                tag = new IWHTMLTag.TIWHTMLTag(Convert.ToString("input"), (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, (IWMarkupLanguageTag.xm)(byte)0);
+                tag = new IWHTMLTag.TIWHTMLTag(Convert.ToString("input"), (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, (IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker)(byte)0);
                 try
                 {
                     tag.AddStringParam(Convert.ToString("name"), HTMLName);

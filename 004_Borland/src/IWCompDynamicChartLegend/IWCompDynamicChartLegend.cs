@@ -24,7 +24,7 @@ namespace IWCompDynamicChartLegend
         public override IWHTMLTag.TIWHTMLTag RenderHTML(IWRenderContext.TIWBaseHTMLComponentContext AContext)
         {
             IWHTMLTag.TIWHTMLTag c;
-            c = new IWHTMLTag.TIWHTMLTag(Convert.ToString("input"), (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, (IWMarkupLanguageTag.xm)(byte)0);
+            c = new IWHTMLTag.TIWHTMLTag(Convert.ToString("input"), (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, (IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker)(byte)0);
             try
             {
                 c.AddStringParam(Convert.ToString("name"), HTMLName);

@@ -83,7 +83,7 @@ namespace IWCompLabel
 			TIWXMLTag result;
 			string s;
 
-			result = new TIWXMLTag("control", null, default(IWMarkupLanguageTag.xm));
+			result = new TIWXMLTag("control", null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
 			try
 			{
 				result.AddStringParam(String.Intern("id".ToUpper()), HTMLName);
@@ -166,12 +166,12 @@ namespace IWCompLabel
 			s = "style=";
 			if ( ForControl != null )
 			{
-				result = new TIWHTMLTag("LABEL", null, default(xm));
+				result = new TIWHTMLTag("LABEL", null, default(TIWMarkupLanguageTagCreateMarker));
 				result.AddStringParam("for", ForControl.HTMLName);
 			}
 			else
 			{
-				result = new TIWHTMLTag("SPAN", null, default(xm));
+				result = new TIWHTMLTag("SPAN", null, default(TIWMarkupLanguageTagCreateMarker));
 			}
 			try
 			{

@@ -138,7 +138,7 @@ namespace IWCompListbox
 				switch(FStyle)
 				{
 					case IWCompListbox.TIWCustomComboBoxStyle.stNormal:
-						result = new IWHTMLTag.TIWHTMLTag("SELECT", (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, default(IWMarkupLanguageTag.xm));
+						result = new IWHTMLTag.TIWHTMLTag("SELECT", (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
 						IWHTMLTag.TIWHTMLTag itemTag;
 						try 
 						{
@@ -207,7 +207,7 @@ namespace IWCompListbox
 						}
 						break;
 					case IWCompListbox.TIWCustomComboBoxStyle.stEnhanced:
-						result = new IWHTMLTag.TIWHTMLTag("SPAN", (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, default(IWMarkupLanguageTag.xm));
+						result = new IWHTMLTag.TIWHTMLTag("SPAN", (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
 						IWHTMLTag.TIWHTMLTag hiddentag;
 						IWHTMLTag.TIWHTMLTag dropdowntable;
 						IWHTMLTag.TIWHTMLTag downarrowa;

@@ -79,7 +79,7 @@ namespace IWCompListbox32
 			
 			if (Editable)
 			{
-				Result = new IWHTMLTag.TIWHTMLTag("SELECT", null, default(IWMarkupLanguageTag.xm));
+				Result = new IWHTMLTag.TIWHTMLTag("SELECT", null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
 				try
 				{
 					Result.AddStringParam("", HTMLName);
@@ -498,7 +498,7 @@ namespace IWCompListbox32
 			
 			if (Editable)
 			{
-				Result = new IWHTMLTag.TIWHTMLTag("SELECT", null, default(IWMarkupLanguageTag.xm));
+				Result = new IWHTMLTag.TIWHTMLTag("SELECT", null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
 				try
 				{
 					Result.AddStringParam("", HTMLName);

@@ -84,7 +84,7 @@ namespace IWCompMemo
 		protected internal override IWXMLTag.TIWXMLTag RenderAsync(TIWBaseHTMLComponentContext AContext)
 		{
 			IWXMLTag.TIWXMLTag result = default(IWXMLTag.TIWXMLTag);
-			result = new IWXMLTag.TIWXMLTag("control", (IWMarkupLanguageTag.TIWMarkupLanguageElement) null, default(IWMarkupLanguageTag.xm));
+			result = new IWXMLTag.TIWXMLTag("control", (IWMarkupLanguageTag.TIWMarkupLanguageElement) null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
 			try
 			{
 				result.AddStringParam("name", this.HTMLName);
@@ -155,7 +155,7 @@ namespace IWCompMemo
 		public override IWHTMLTag.TIWHTMLTag RenderHTML(TIWBaseHTMLComponentContext AContext)
 		{
 			IWHTMLTag.TIWHTMLTag result = default(IWHTMLTag.TIWHTMLTag);
-			result = new IWHTMLTag.TIWHTMLTag("TEXTAREA", (IWMarkupLanguageTag.TIWMarkupLanguageElement) null, default(IWMarkupLanguageTag.xm));
+			result = new IWHTMLTag.TIWHTMLTag("TEXTAREA", (IWMarkupLanguageTag.TIWMarkupLanguageElement) null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
 			try
 			{
 				result.AddStringParam("name", this.HTMLName);

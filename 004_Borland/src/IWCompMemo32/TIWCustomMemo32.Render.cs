@@ -9,7 +9,7 @@ namespace IWCompMemo32
     {
         public override IWHTMLTag.TIWHTMLTag RenderHTML(IWRenderContext.TIWBaseHTMLComponentContext AContext)
         {
-            IWHTMLTag.TIWHTMLTag Result = new IWHTMLTag.TIWHTMLTag("TEXTAREA", (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, default(IWMarkupLanguageTag.xm));
+            IWHTMLTag.TIWHTMLTag Result = new IWHTMLTag.TIWHTMLTag("TEXTAREA", (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
             try
             {
                 Result.AddStringParam("NAME", HTMLName);

@@ -308,7 +308,7 @@ namespace IWCompMenu
 					SubMenuStyle.DisabledMenuCss = "MenuSubDisabledItem";
 				}
 
-				Result = new TIWHTMLTag("", null, xm.xmTag);
+				Result = new TIWHTMLTag("", null, TIWMarkupLanguageTagCreateMarker.xmTag);
 				try
 				{
 					var temp_MainMenuStyle = new TIWMainMenuStyle(this);

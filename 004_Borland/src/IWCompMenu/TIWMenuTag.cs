@@ -329,7 +329,7 @@ namespace IWCompMenu
 		}
 		
 		[TIdentifierAttribute("CreateTag")]
-		public TIWMenuTag([In] string ATag, [In] [DefaultParameterValueAttribute(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In] [DefaultParameterValueAttribute((IWMarkupLanguageTag.xm) 0)] IWMarkupLanguageTag.xm AOptions) : 
+		public TIWMenuTag([In] string ATag, [In] [DefaultParameterValueAttribute(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In] [DefaultParameterValueAttribute((IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker) 0)] IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker AOptions) : 
 			base(ATag, AParentElement, AOptions)
 		{
 		}
@@ -363,7 +363,7 @@ namespace IWCompMenu
 				return result;
 			}
 			
-			public override object __n1d7dfa90ecd375227e888a14([In] string ATag, [In] [DefaultParameterValueAttribute(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In] [DefaultParameterValueAttribute((IWMarkupLanguageTag.xm) 0)] IWMarkupLanguageTag.xm AOptions)
+			public override object __n1d7dfa90ecd375227e888a14([In] string ATag, [In] [DefaultParameterValueAttribute(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In] [DefaultParameterValueAttribute((IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker) 0)] IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker AOptions)
 			{
 				object result = new TIWMenuTag(ATag, AParentElement, AOptions);
 				return result;

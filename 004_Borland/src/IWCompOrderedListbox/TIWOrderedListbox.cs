@@ -262,7 +262,7 @@ FButtonDownId = HTMLName + "down";
 FSelectBoxId = HTMLName + "list";
 ((TIWComponent40Context) (object) AContext).AddScriptFile("/js/IWOrderedListbox.js");
 int i;
-IWHTMLTag.TIWHTMLTag Result = new IWHTMLTag.TIWHTMLTag(("TABLE"), null, default(IWMarkupLanguageTag.xm));
+IWHTMLTag.TIWHTMLTag Result = new IWHTMLTag.TIWHTMLTag(("TABLE"), null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
 try
  {
    Result.AddStringParam("id", HTMLName);

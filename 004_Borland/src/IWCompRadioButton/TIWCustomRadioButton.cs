@@ -164,7 +164,7 @@ namespace IWCompRadioButton
 		
 		public override IWHTMLTag.TIWHTMLTag RenderHTML(IWRenderContext.TIWBaseHTMLComponentContext AContext)
 		{
-			IWHTMLTag.TIWHTMLTag result = new IWHTMLTag.TIWHTMLTag("SPAN", (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, default(IWMarkupLanguageTag.xm));
+			IWHTMLTag.TIWHTMLTag result = new IWHTMLTag.TIWHTMLTag("SPAN", (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
 			try
 			{
 				result.AddStringParam(string.Intern(Texts.STR00015), this.HTMLName);

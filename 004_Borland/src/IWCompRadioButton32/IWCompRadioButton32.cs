@@ -71,7 +71,7 @@ namespace IWCompRadioButton32 {
         }
         
         public override IWHTMLTag.TIWHTMLTag RenderHTML(IWRenderContext.TIWBaseHTMLComponentContext AContext) {
-            IWHTMLTag.TIWHTMLTag result = new IWHTMLTag.TIWHTMLTag(string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1163290268)), null, IWMarkupLanguageTag.xm.cbTrue);
+            IWHTMLTag.TIWHTMLTag result = new IWHTMLTag.TIWHTMLTag(string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1163290268)), null, IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker.cbTrue);
             try {
                 result.AddStringParam(string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 494474988)), this.HTMLName);
                 result.AddStringParam(string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1552649436)), (this.HTMLName + string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 841144203))));

@@ -117,7 +117,7 @@ namespace IWCompRectangle
 			TIWXMLTag result;
 			TIWMarkupLanguageTag innerTag;
 
-			result = new TIWXMLTag("control", null, default(IWMarkupLanguageTag.xm));
+			result = new TIWXMLTag("control", null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
 			try
 			{
 				result.AddStringParam(String.Intern("id".ToUpper()), HTMLName);
@@ -149,7 +149,7 @@ namespace IWCompRectangle
 		{
 			TIWHTMLTag result;
 
-			result = new TIWHTMLTag("div", null, default(xm));
+			result = new TIWHTMLTag("div", null, default(TIWMarkupLanguageTagCreateMarker));
 			try
 			{
 				RenderInnerHTML(result);

@@ -56,7 +56,7 @@ namespace IWCompRectangle32
             TIWHTMLTag
                 tag = default(TIWHTMLTag),
                 cell = default(TIWHTMLTag);
-            tag = new TIWHTMLTag(String.Intern("div"), null, default(xm));
+            tag = new TIWHTMLTag(String.Intern("div"), null, default(TIWMarkupLanguageTagCreateMarker));
             try
             {
                 tag.AddIntegerParam(String.Intern("border"), FBorderWidth);

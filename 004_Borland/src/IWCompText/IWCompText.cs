@@ -162,7 +162,7 @@ namespace IWCompText
     {
       string lines = null;
       RetrieveLinesForRendering(ref lines);
-      IWHTMLTag.TIWHTMLTag tag = new IWHTMLTag.TIWHTMLTag(Decoded(1859278568), null, default(IWMarkupLanguageTag.xm));
+      IWHTMLTag.TIWHTMLTag tag = new IWHTMLTag.TIWHTMLTag(Decoded(1859278568), null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
       try
       {
         tag.Contents.AddText(lines, false);

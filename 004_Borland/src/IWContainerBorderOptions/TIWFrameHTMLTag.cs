@@ -50,7 +50,7 @@ namespace IWContainerBorderOptions {
 		}
 
 		[TIdentifierAttribute("CreateTag")]
-		public TIWFrameHTMLTag([In] string ATag, [In, DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In, DefaultParameterValue(default(IWMarkupLanguageTag.xm))] IWMarkupLanguageTag.xm AOptions) : base(ATag, AParentElement, AOptions) {
+		public TIWFrameHTMLTag([In] string ATag, [In, DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In, DefaultParameterValue(default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker))] IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker AOptions) : base(ATag, AParentElement, AOptions) {
 		}
 		/// <summary>
 		/// Parent-only overload, used by the metaclass factory below.
@@ -90,7 +90,7 @@ namespace IWContainerBorderOptions {
 				return Result;
 			}
 
-			public override object CreateTag([In] string ATag, [In, DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In, DefaultParameterValue(default(IWMarkupLanguageTag.xm))] IWMarkupLanguageTag.xm AOptions) {
+			public override object CreateTag([In] string ATag, [In, DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In, DefaultParameterValue(default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker))] IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker AOptions) {
 				object Result = default(object);
 				Result = new TIWFrameHTMLTag(ATag, AParentElement, AOptions);
 				return Result;

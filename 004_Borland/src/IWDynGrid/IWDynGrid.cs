@@ -164,7 +164,7 @@ public  class TIWCustomDynGrid : IWControl.TIWCustomControl {
         "document.getElementById("+HTMLName+NonNLSString.RegHTML_END+
         NonNLSString.RegHTML_ENDDIV+HTMLName+");\n");
     }
-    IWHTMLTag.TIWHTMLTag Result=new IWHTMLTag.TIWHTMLTag(NonNLSString.TagHTML_DIV,null,IWMarkupLanguageTag.xm.xmNone);
+    IWHTMLTag.TIWHTMLTag Result=new IWHTMLTag.TIWHTMLTag(NonNLSString.TagHTML_DIV,null,IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker.xmNone);
     try {
       Result.AddStringParam(NonNLSString.TagHTML_DIVID,HTMLName);
       Result.Contents.AddText(NonNLSString.TagHTML_Empty,false);

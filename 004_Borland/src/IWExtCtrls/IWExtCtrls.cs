@@ -188,7 +188,7 @@ namespace IWExtCtrls
 		
 		public override IWHTMLTag.TIWHTMLTag RenderHTML(IWRenderContext.TIWBaseHTMLComponentContext AContext)
 		{
-			IWHTMLTag.TIWHTMLTag result = new IWHTMLTag.TIWHTMLTag("TABLE", null, default(IWMarkupLanguageTag.xm));
+			IWHTMLTag.TIWHTMLTag result = new IWHTMLTag.TIWHTMLTag("TABLE", null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
 			try
 			{
 				IWHTMLTag.TIWHTMLTag LTag = default(IWHTMLTag.TIWHTMLTag);

@@ -66,7 +66,7 @@ namespace IWExtCtrls
 
 		protected internal IWHTMLTag.TIWHTMLTag ImageHTML(IWRenderContext.TIWBaseHTMLComponentContext AContext, [In] string ASrc)
 		{
-			IWHTMLTag.TIWHTMLTag result = new IWHTMLTag.TIWHTMLTag(string.Intern("img"), null, (IWMarkupLanguageTag.xm)0);
+			IWHTMLTag.TIWHTMLTag result = new IWHTMLTag.TIWHTMLTag(string.Intern("img"), null, (IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker)0);
 			IWHTMLTag.TIWHTMLTag wrapper;
 			try
 			{
@@ -90,7 +90,7 @@ namespace IWExtCtrls
 						IWTypes.TIWBrowser browser = AContext.Browser;
 						if (browser == IWTypes.TIWBrowser.brNetscape7 || browser == IWTypes.TIWBrowser.brSafari || browser == IWTypes.TIWBrowser.brNetscape6)
 						{
-							wrapper = new IWHTMLTag.TIWHTMLTag(string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 296027082)), null, (IWMarkupLanguageTag.xm)0);
+							wrapper = new IWHTMLTag.TIWHTMLTag(string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 296027082)), null, (IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker)0);
 							try
 							{
 								wrapper.AddStringParam(string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1879295260)), string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 85373783)));

@@ -107,12 +107,12 @@ namespace IWExtCtrls
 				}
 				else
 				{
-					result = new IWHTMLTag.TIWHTMLTag(string.Intern("div"), null, (IWMarkupLanguageTag.xm)0);
+					result = new IWHTMLTag.TIWHTMLTag(string.Intern("div"), null, (IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker)0);
 				}
 			}
 			else
 			{
-				result = new IWHTMLTag.TIWHTMLTag(string.Intern("img"), null, (IWMarkupLanguageTag.xm)0);
+				result = new IWHTMLTag.TIWHTMLTag(string.Intern("img"), null, (IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker)0);
 			}
 			return result;
 		}

@@ -41,7 +41,7 @@ namespace IWExtCtrls
 			this.Cacheable = ((Borland.Delphi.Units.System.Pos("NEW:", Borland.Vcl.Units.SysUtils.UpperCase(this.FImageFile.URL)) == 0) && (Borland.Delphi.Units.System.Pos("NEW:", Borland.Vcl.Units.SysUtils.UpperCase(this.FImageFile.Filename)) == 0));
 			IWHTMLTag.TIWHTMLTag result = default(IWHTMLTag.TIWHTMLTag);
 			string cacheUrl = this.ImageFile.Location(this.Cacheable ? IWGlobal.Units.IWGlobal.GServerController.FilesURL : IWGlobal.Units.IWGlobal.GServerController.FilesNCURL);
-			result = new IWHTMLTag.TIWHTMLTag("INPUT", (IWMarkupLanguageTag.TIWMarkupLanguageElement) null, default(IWMarkupLanguageTag.xm));
+			result = new IWHTMLTag.TIWHTMLTag("INPUT", (IWMarkupLanguageTag.TIWMarkupLanguageElement) null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
 			try
 			{
 				result.AddStringParam("type", "image");

@@ -71,7 +71,7 @@ namespace IWExtCtrls32 {
             IWHTMLTag.TIWHTMLTag result;
             int i;
             IWHTMLTag.TIWHTMLTag radio;
-            result = new IWHTMLTag.TIWHTMLTag(string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 816185641)), null, IWMarkupLanguageTag.xm.cbTrue);
+            result = new IWHTMLTag.TIWHTMLTag(string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 816185641)), null, IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker.cbTrue);
             try {
                 int first;
                 int last;

@@ -306,7 +306,7 @@ namespace IWFont
             {
                 string LEE = "";
                 string LSE = "";
-                Result = new TIWHTMLTag("FONT", (TIWMarkupLanguageElement) null, default(IWMarkupLanguageTag.xm));
+                Result = new TIWHTMLTag("FONT", (TIWMarkupLanguageElement) null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
                 object @object;
                 try
                 {
@@ -338,11 +338,11 @@ namespace IWFont
             TIWHTMLTag LHTMLFontTag = default(TIWHTMLTag);
             if (this.FEnabled && ((this.Size != 10) || (this.Color != IWColor.Units.IWColor.fromTColor(TColor.clNone)))) 
             {
-                LHTMLFontTag = new TIWHTMLTag("FONT", (TIWMarkupLanguageElement) null, default(IWMarkupLanguageTag.xm));
+                LHTMLFontTag = new TIWHTMLTag("FONT", (TIWMarkupLanguageElement) null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
             }
             else 
             {
-                LHTMLFontTag = new TIWHTMLTag("", (TIWMarkupLanguageElement) null, default(IWMarkupLanguageTag.xm));
+                LHTMLFontTag = new TIWHTMLTag("", (TIWMarkupLanguageElement) null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
             }
             try 
             {

@@ -172,7 +172,7 @@ namespace IWGrids32
 			TIWHTMLTag Result = default(TIWHTMLTag);
 			if (!Visible)
 			{
-				Result = new TIWHTMLTag("td",(TIWMarkupLanguageElement) null, default(xm));
+				Result = new TIWHTMLTag("td",(TIWMarkupLanguageElement) null, default(TIWMarkupLanguageTagCreateMarker));
 				try
 				{
 					Result.Contents.AddText("&nbsp;", false);
@@ -230,7 +230,7 @@ namespace IWGrids32
 				
 				if ((String.IsNullOrEmpty(SysUtils.Trim(AText)) && Tag == null))
 					AText = "&nbsp;";
-				Result = new TIWHTMLTag(SWSystem.Units.SWSystem.iif(Header, "th", "td"),(TIWMarkupLanguageElement) null, default(xm));
+				Result = new TIWHTMLTag(SWSystem.Units.SWSystem.iif(Header, "th", "td"),(TIWMarkupLanguageElement) null, default(TIWMarkupLanguageTagCreateMarker));
 				try
 				{
 					Result.Add(lvVAlign);
@@ -522,7 +522,7 @@ namespace IWGrids32
 		
 		public override TIWHTMLTag RenderHTML(TIWBaseHTMLComponentContext AContext)
 		{
-			TIWHTMLTag Result = new TIWHTMLTag("table",(TIWMarkupLanguageElement) null, default(xm));
+			TIWHTMLTag Result = new TIWHTMLTag("table",(TIWMarkupLanguageElement) null, default(TIWMarkupLanguageTagCreateMarker));
 			try
 			{
 				if (BorderSize >= 0)

@@ -102,7 +102,7 @@ namespace IWHTMLControls
             
             if (this.Enabled == false)
             {
-                tag = new IWHTMLTag.TIWHTMLTag("SPAN", (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, default(IWMarkupLanguageTag.xm));
+                tag = new IWHTMLTag.TIWHTMLTag("SPAN", (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
                 
                 try
                 {
@@ -125,7 +125,7 @@ namespace IWHTMLControls
             }
             else
             {
-                tag = new IWHTMLTag.TIWHTMLTag(string.Intern("A"), (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, default(IWMarkupLanguageTag.xm));
+                tag = new IWHTMLTag.TIWHTMLTag(string.Intern("A"), (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
                 
                 try
                 {
@@ -230,7 +230,7 @@ namespace IWHTMLControls
                     if (this.Alignment != TAlignment.taLeftJustify)
                     {
                         IWHTMLTag.TIWHTMLTag lRetVal = tag;
-                        tag = new IWHTMLTag.TIWHTMLTag(string.Intern("DIV"), (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, default(IWMarkupLanguageTag.xm));
+                        tag = new IWHTMLTag.TIWHTMLTag(string.Intern("DIV"), (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
                         
                         try
                         {
@@ -477,7 +477,7 @@ namespace IWHTMLControls
                     break;
             }
             
-            IWHTMLTag.TIWHTMLTag lTag = new IWHTMLTag.TIWHTMLTag(string.Intern("APPLET"), (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, default(IWMarkupLanguageTag.xm));
+            IWHTMLTag.TIWHTMLTag lTag = new IWHTMLTag.TIWHTMLTag(string.Intern("APPLET"), (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
             
             try
             {

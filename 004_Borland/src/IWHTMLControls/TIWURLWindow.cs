@@ -37,7 +37,7 @@ namespace IWHTMLControls
 		{
 			global::Borland.Vcl.TControl formControl = null;
 			
-			global::IWHTMLTag.TIWHTMLTag tag = new global::IWHTMLTag.TIWHTMLTag(System.String.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1865114869)), (global::IWMarkupLanguageTag.TIWMarkupLanguageElement) null, (global::IWMarkupLanguageTag.xm) (System.Byte) 0);
+			global::IWHTMLTag.TIWHTMLTag tag = new global::IWHTMLTag.TIWHTMLTag(System.String.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1865114869)), (global::IWMarkupLanguageTag.TIWMarkupLanguageElement) null, (global::IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker) (System.Byte) 0);
 			try
 			{
 				formControl = this.FindHTML40Form((global::Borland.Vcl.TControl) this);

@@ -21,7 +21,7 @@ namespace IWHTMLControls32
 		
 		public override global::IWHTMLTag.TIWHTMLTag RenderHTML(global::IWRenderContext.TIWBaseHTMLComponentContext AContext)
 		{
-			global::IWHTMLTag.TIWHTMLTag tag = new global::IWHTMLTag.TIWHTMLTag((string)"HR", (global::IWMarkupLanguageTag.TIWMarkupLanguageElement) null, (global::IWMarkupLanguageTag.xm) (System.Byte) 0);
+			global::IWHTMLTag.TIWHTMLTag tag = new global::IWHTMLTag.TIWHTMLTag((string)"HR", (global::IWMarkupLanguageTag.TIWMarkupLanguageElement) null, (global::IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker) (System.Byte) 0);
 			try
 			{
 				if (this.FPercents)
@@ -182,7 +182,7 @@ namespace IWHTMLControls32
 			global::IWHTMLTag.TIWHTMLTag table = null;
 			if (this.Items.Count > 0)
 			{
-				table = new global::IWHTMLTag.TIWHTMLTag((string)"table", (global::IWMarkupLanguageTag.TIWMarkupLanguageElement) null, (global::IWMarkupLanguageTag.xm) (System.Byte) 0);
+				table = new global::IWHTMLTag.TIWHTMLTag((string)"table", (global::IWMarkupLanguageTag.TIWMarkupLanguageElement) null, (global::IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker) (System.Byte) 0);
 				try
 				{
 					int start = (int) 0;
@@ -374,7 +374,7 @@ namespace IWHTMLControls32
 			
 			if (this.get_Enabled())
 			{
-				tag = new global::IWHTMLTag.TIWHTMLTag((string)System.String.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 51668699)), (global::IWMarkupLanguageTag.TIWMarkupLanguageElement) null, (global::IWMarkupLanguageTag.xm) (System.Byte) 0);
+				tag = new global::IWHTMLTag.TIWHTMLTag((string)System.String.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 51668699)), (global::IWMarkupLanguageTag.TIWMarkupLanguageElement) null, (global::IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker) (System.Byte) 0);
 				try
 				{
 					form = AContext.WebApplication.ActiveForm as global::IWBaseForm.TIWBaseForm;

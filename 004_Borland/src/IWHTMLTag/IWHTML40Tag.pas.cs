@@ -30,7 +30,7 @@ namespace IWHTMLTag
         return new TIWHTMLTag(ATag, AClosingTag, AParentElement, c);
       }
 
-      public override Object CreateTag([In] string ATag, [In, Optional, DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In, Optional, DefaultParameterValue(default(IWMarkupLanguageTag.xm))] IWMarkupLanguageTag.xm c)
+      public override Object CreateTag([In] string ATag, [In, Optional, DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In, Optional, DefaultParameterValue(default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker))] IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker c)
       {
         return new TIWHTMLTag(ATag, AParentElement, c);
       }
@@ -117,7 +117,7 @@ static TIWHTMLTag()
   System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IWHTMLTag.Units.IWHTMLTag).TypeHandle);
 }
 
-[TIdentifierAttribute("CreateTag")] public TIWHTMLTag([In] string ATag, [In, Optional, DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In, Optional, DefaultParameterValue(default(IWMarkupLanguageTag.xm))] IWMarkupLanguageTag.xm c) : base(ATag, AParentElement, c)
+[TIdentifierAttribute("CreateTag")] public TIWHTMLTag([In] string ATag, [In, Optional, DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In, Optional, DefaultParameterValue(default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker))] IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker c) : base(ATag, AParentElement, c)
 {
 }
 

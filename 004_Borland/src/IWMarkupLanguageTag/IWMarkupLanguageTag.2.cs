@@ -1,5 +1,5 @@
 namespace IWMarkupLanguageTag {
-    public enum xm : byte {
+    public enum TIWMarkupLanguageTagCreateMarker : byte {
         cal,
     }
     /// <summary>

@@ -106,11 +106,11 @@ namespace IWMarkupLanguageTag
             Type tagType = Borland.Delphi.TObjectHelper.ClassInfo(alp);
             if (ASetParentElement)
             {
-                result = Activator.CreateInstance(tagType, new object[] { ATag, alo, default(xm) }) as TIWMarkupLanguageTag;
+                result = Activator.CreateInstance(tagType, new object[] { ATag, alo, default(TIWMarkupLanguageTagCreateMarker) }) as TIWMarkupLanguageTag;
             }
             else
             {
-                result = Activator.CreateInstance(tagType, new object[] { ATag, null, default(xm) }) as TIWMarkupLanguageTag;
+                result = Activator.CreateInstance(tagType, new object[] { ATag, null, default(TIWMarkupLanguageTagCreateMarker) }) as TIWMarkupLanguageTag;
             }
             base.Add(result);
             return result;

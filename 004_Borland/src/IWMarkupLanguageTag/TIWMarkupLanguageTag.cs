@@ -228,7 +228,7 @@ namespace IWMarkupLanguageTag
         }
 
         [TIdentifier("CreateTag")]
-        public TIWMarkupLanguageTag([In] string ATag, [In, DefaultParameterValue(null)] TIWMarkupLanguageElement AParentElement, [In, DefaultParameterValue((xm)0)] xm AMarker) : base(AParentElement)
+        public TIWMarkupLanguageTag([In] string ATag, [In, DefaultParameterValue(null)] TIWMarkupLanguageElement AParentElement, [In, DefaultParameterValue((TIWMarkupLanguageTagCreateMarker)0)] TIWMarkupLanguageTagCreateMarker AMarker) : base(AParentElement)
         {
             FClosingTag = TIWCloseTag.cbTrue;
             Tag = ATag;
@@ -346,7 +346,7 @@ namespace IWMarkupLanguageTag
                 RuntimeHelpers.RunClassConstructor(typeof(TIWMarkupLanguageTag).TypeHandle);
             }
 
-            public virtual object CreateTag([In] string ATag, [In, DefaultParameterValue(null)] TIWMarkupLanguageElement AParentElement, [In, DefaultParameterValue((xm)0)] xm AMarker)
+            public virtual object CreateTag([In] string ATag, [In, DefaultParameterValue(null)] TIWMarkupLanguageElement AParentElement, [In, DefaultParameterValue((TIWMarkupLanguageTagCreateMarker)0)] TIWMarkupLanguageTagCreateMarker AMarker)
             {
                 object Result = new TIWMarkupLanguageTag(ATag, AParentElement, AMarker);
                 return Result;

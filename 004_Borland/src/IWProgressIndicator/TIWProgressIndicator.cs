@@ -240,12 +240,12 @@ namespace IWProgressIndicator
         PostScript.Add("document.getElementById('ProgressIndicator').style.visibility='hidden';");
         if (BoxVisible)
         {
-          VTextDisplayDiv = new IWHTMLTag.TIWHTMLTag("DIV", (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, IWMarkupLanguageTag.xm.cal);
+          VTextDisplayDiv = new IWHTMLTag.TIWHTMLTag("DIV", (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker.cal);
           VTextDisplayDiv.AddStringParam("id", "ProgressIndicatorBox");
           VTextDisplayDiv.AddStringParam("name", "ProgressIndicatorBox");
           VTextDisplayDiv.AddStringParam("style", Borland.Vcl.Units.SysUtils.Format("%sposition:relative; visibility:hidden;margin:auto;top:25%%; width:20%%;height:14%%;z-index:50500;background-color:%s;border: 3px solid %s", new System.Object[] { VTextAlign, IWColor.Units.IWColor.ColorToRGBString(@BoxColor), IWColor.Units.IWColor.ColorToRGBString(@BoxBorderColor) }));
           VTextDisplayDiv.Contents.AddText("&nbsp;<br>", false);
-          Vtable = new IWHTMLTag.TIWHTMLTag("TABLE", (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, IWMarkupLanguageTag.xm.cal);
+          Vtable = new IWHTMLTag.TIWHTMLTag("TABLE", (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker.cal);
           Vtable.AddStringParam("style", "width:100%;height:100%");
           Vtbody = Vtable.Contents.AddTag("TBODY", false);
           Vtr = Vtbody.Contents.AddTag("TR", false);
@@ -320,7 +320,7 @@ namespace IWProgressIndicator
     {
       Borland.Vcl.TComponentHelper.Create(this, AOwner);
       FProgressTextSettings = new IWProgressIndicator.TIWProgressTextSettings();
-      FRenderTag = new IWHTMLTag.TIWHTMLTag("DIV", (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, IWMarkupLanguageTag.xm.cal);
+      FRenderTag = new IWHTMLTag.TIWHTMLTag("DIV", (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker.cal);
       FBGColor = Borland.Vcl.TColor.clGray;
       FBoxColor = Borland.Vcl.TColor.clWhite;
       FBoxBorderColor = Borland.Vcl.TColor.clBlack;

@@ -43,7 +43,7 @@ namespace IWRegion
 			{
 				style = style + "overflow-x:visible;overflow-y:visible;";
 			}
-			apv = new IWHTMLTag.TIWHTMLTag("DIV", null, default(IWMarkupLanguageTag.xm));
+			apv = new IWHTMLTag.TIWHTMLTag("DIV", null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
 			apv.AddStringParam("style", style);
 			return apv;
 		}

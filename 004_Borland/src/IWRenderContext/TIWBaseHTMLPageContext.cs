@@ -29,9 +29,9 @@ namespace IWRenderContext
 				fBrowser = AWebApplication.Browser;
 			}
 			fExtraHeader = new TStringList();
-			amv = new TIWHTMLTag("FORM", null, default(IWMarkupLanguageTag.xm));
+			amv = new TIWHTMLTag("FORM", null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
 			fHiddenInputs = new TStringList();
-			amw = new TIWHTMLTag("BODY", null, default(IWMarkupLanguageTag.xm));
+			amw = new TIWHTMLTag("BODY", null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
 		}
 		public virtual void Dispose()
 		{

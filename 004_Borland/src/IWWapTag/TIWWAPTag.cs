@@ -42,7 +42,7 @@ namespace IWWapTag {
       public override object CreateTag (
         [In] string ATag,
         [In,DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement,
-        [In,DefaultParameterValue(default(IWMarkupLanguageTag.xm))] IWMarkupLanguageTag.xm c) {
+        [In,DefaultParameterValue(default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker))] IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker c) {
         System.Object s = new TIWWAPTag (ATag, AParentElement, c);
         return s;
       }
@@ -95,7 +95,7 @@ namespace IWWapTag {
     /// This overload passes the tag name to the base and leaves FClosingTag at its default.
     /// </summary>
     [TIdentifier("CreateTag")]
-    public TIWWAPTag ([In] string ATag, [In,DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In,DefaultParameterValue(default(IWMarkupLanguageTag.xm))] IWMarkupLanguageTag.xm c) : base (ATag, AParentElement, c) {
+    public TIWWAPTag ([In] string ATag, [In,DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In,DefaultParameterValue(default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker))] IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker c) : base (ATag, AParentElement, c) {
     }
     
     public TIWWAPTag (IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement) : base (AParentElement) {

@@ -42,7 +42,7 @@ namespace IWXMLTag
             this.CheckCDATA();
         }
         [Borland.Delphi.TIdentifierAttribute("CreateTag")]
-        public TIWXMLTag([System.Runtime.InteropServices.In] string ATag, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue((xq)0)] xq ATagType) : base(ATag, AParentElement, (IWMarkupLanguageTag.xm)ATagType)
+        public TIWXMLTag([System.Runtime.InteropServices.In] string ATag, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue((xq)0)] xq ATagType) : base(ATag, AParentElement, (IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker)ATagType)
         {
             this.CheckCDATA();
         }
