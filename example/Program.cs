@@ -79,7 +79,7 @@ namespace Example
 
         public Designer()
         {
-            Form = new IWAppForm.TIWAppForm(null, 0, default(IWBaseForm.xn));
+            Form = new IWAppForm.TIWAppForm(null, 0, default(IWBaseForm.TIWBaseFormCreateMarker));
             Form.Name = "IWForm1";
             Form.Width = 640;
             Form.Height = 480;

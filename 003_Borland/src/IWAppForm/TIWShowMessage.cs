@@ -84,7 +84,7 @@ namespace IWAppForm
     }
 
     [TIdentifierAttribute("CreateNew")]
-    public TIWShowMessage(System.ComponentModel.Component AOwner, [InAttribute] int ADummy = 0, [InAttribute] IWBaseForm.xn ACreateMode = 0)
+    public TIWShowMessage(System.ComponentModel.Component AOwner, [InAttribute] int ADummy = 0, [InAttribute] IWBaseForm.TIWBaseFormCreateMarker ACreateMode = 0)
       : base(AOwner, ADummy, ACreateMode)
     {
     }

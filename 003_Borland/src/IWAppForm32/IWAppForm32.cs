@@ -73,7 +73,7 @@ namespace IWAppForm32
 		}
 
 		[TIdentifier("CreateNew")]
-		public TIWAppForm32(System.ComponentModel.Component AOwner, [In, Optional] int ADummy, [In, Optional] IWBaseForm.xn AMarker) : base(AOwner, ADummy, AMarker)
+		public TIWAppForm32(System.ComponentModel.Component AOwner, [In, Optional] int ADummy, [In, Optional] IWBaseForm.TIWBaseFormCreateMarker AMarker) : base(AOwner, ADummy, AMarker)
 		{
 		}
 	}
@@ -150,7 +150,7 @@ namespace IWAppForm32
 		}
 
 		[TIdentifier("CreateNew")]
-		public TIWShowMessage32(System.ComponentModel.Component AOwner, [In, Optional] int ADummy, [In, Optional] IWBaseForm.xn AMarker) : base(AOwner, ADummy, AMarker)
+		public TIWShowMessage32(System.ComponentModel.Component AOwner, [In, Optional] int ADummy, [In, Optional] IWBaseForm.TIWBaseFormCreateMarker AMarker) : base(AOwner, ADummy, AMarker)
 		{
 		}
 	}

@@ -133,7 +133,7 @@ namespace IWAppFormWAP
     }
 
     [TIdentifier("CreateNew")]
-    public TIWShowMessageWAP(System.ComponentModel.Component AOwner, int ADummy = 0, IWBaseForm.xn AOption = default(IWBaseForm.xn)) : base(AOwner, ADummy, AOption)
+    public TIWShowMessageWAP(System.ComponentModel.Component AOwner, int ADummy = 0, IWBaseForm.TIWBaseFormCreateMarker AOption = default(IWBaseForm.TIWBaseFormCreateMarker)) : base(AOwner, ADummy, AOption)
     {
     }
 

@@ -338,7 +338,7 @@ namespace IWApplication
                     {
                         // A blank base form is created so that ShowMessage has an active form to
                         // attach to.
-                        SetActiveForm(new TIWBaseForm(this, 0, default(IWBaseForm.xn)));
+                        SetActiveForm(new TIWBaseForm(this, 0, default(IWBaseForm.TIWBaseFormCreateMarker)));
                     }
                     ShowMessage(l);
                 }
@@ -1223,7 +1223,7 @@ namespace IWApplication
                     {
                         messageForm = IWAppForm.TIWShowMessage.MetaTIWShowMessage.Instance;
                     }
-                    tmpForm = messageForm.__n031d950c2947446590b0e203(this, -1, default(IWBaseForm.xn)) as TIWBaseForm;
+                    tmpForm = messageForm.__n031d950c2947446590b0e203(this, -1, default(IWBaseForm.TIWBaseFormCreateMarker)) as TIWBaseForm;
                     IWBaseForm.Units.IWBaseForm.MessageFormInterface(tmpForm).InitializeAndShow(AMsg, ATemplate, AType);
                     break;
             }

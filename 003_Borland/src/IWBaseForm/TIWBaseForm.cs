@@ -24,7 +24,7 @@ namespace IWBaseForm
 		/// <summary>
 		/// ADummy and ACreateOptions are not passed on, because the base takes only the owner.
 		/// </summary>
-		public TIWBaseForm(Component AOwner, int ADummy = 0, IWBaseForm.xn ACreateOptions = default(IWBaseForm.xn)) : base(AOwner)
+		public TIWBaseForm(Component AOwner, int ADummy = 0, IWBaseForm.TIWBaseFormCreateMarker ACreateOptions = default(IWBaseForm.TIWBaseFormCreateMarker)) : base(AOwner)
 		{
 		}
 	}

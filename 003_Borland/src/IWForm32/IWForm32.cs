@@ -122,7 +122,7 @@ namespace IWForm32 {
     {
     }
         [Borland.Delphi.TIdentifierAttribute("CreateNew")]
-        public TIWForm32(Component AOwner, [In][DefaultParameterValue(0)] int ADummy, [In][DefaultParameterValue((IWBaseForm.xn)0)]IWBaseForm.xn c)
+        public TIWForm32(Component AOwner, [In][DefaultParameterValue(0)] int ADummy, [In][DefaultParameterValue((IWBaseForm.TIWBaseFormCreateMarker)0)]IWBaseForm.TIWBaseFormCreateMarker c)
       : base(AOwner, ADummy, c)
     {
     }

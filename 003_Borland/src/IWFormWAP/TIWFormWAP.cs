@@ -124,7 +124,7 @@ namespace IWFormWAP
     }
 
     [TIdentifier("CreateNew")]
-    public TIWFormWAP(System.ComponentModel.Component AOwner, [In] int ADummy = 0, [In] IWBaseForm.xn AKind = 0) : base(AOwner, ADummy, AKind)
+    public TIWFormWAP(System.ComponentModel.Component AOwner, [In] int ADummy = 0, [In] IWBaseForm.TIWBaseFormCreateMarker AKind = 0) : base(AOwner, ADummy, AKind)
     {
     }
 

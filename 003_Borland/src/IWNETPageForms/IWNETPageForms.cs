@@ -160,7 +160,7 @@ namespace IWNETPageForms
         }
 
         [TIdentifierAttribute("CreateNew")]
-        public TIWPageForm(System.ComponentModel.Component AOwner, [In, DefaultParameterValue(0)] int ADummy, [In, DefaultParameterValue(IWBaseForm.xn.cam)] IWBaseForm.xn c)
+        public TIWPageForm(System.ComponentModel.Component AOwner, [In, DefaultParameterValue(0)] int ADummy, [In, DefaultParameterValue(IWBaseForm.TIWBaseFormCreateMarker.cam)] IWBaseForm.TIWBaseFormCreateMarker c)
             : base(AOwner, ADummy, c)
         {
         }
@@ -295,7 +295,7 @@ namespace IWNETPageForms
         }
 
         [TIdentifierAttribute("CreateNew")]
-        public TIWPageForm32(System.ComponentModel.Component AOwner, [In, DefaultParameterValue(0)] int ADummy, [In, DefaultParameterValue(IWBaseForm.xn.cam)] IWBaseForm.xn c)
+        public TIWPageForm32(System.ComponentModel.Component AOwner, [In, DefaultParameterValue(0)] int ADummy, [In, DefaultParameterValue(IWBaseForm.TIWBaseFormCreateMarker.cam)] IWBaseForm.TIWBaseFormCreateMarker c)
             : base(AOwner, ADummy, c)
         {
         }

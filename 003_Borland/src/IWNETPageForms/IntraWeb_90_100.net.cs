@@ -56,7 +56,7 @@ namespace IWNETPageForms {
             /// The owner, dummy and c arguments are passed through unchanged to the matching
             /// TIWPageForm constructor.
             /// </summary>
-            public override object __n031d950c2947446590b0e203(Component AOwner, [In] [DefaultParameterValue(0)] int ADummy, [In] [DefaultParameterValue(default(IWBaseForm.xn))] IWBaseForm.xn c) {
+            public override object __n031d950c2947446590b0e203(Component AOwner, [In] [DefaultParameterValue(0)] int ADummy, [In] [DefaultParameterValue(default(IWBaseForm.TIWBaseFormCreateMarker))] IWBaseForm.TIWBaseFormCreateMarker c) {
                 object result;
                 result = new IWNETPageForms.TIWPageForm(AOwner, ADummy, c);
                 return result;
@@ -106,7 +106,7 @@ namespace IWNETPageForms {
                 return result;
             }
 
-            public override object __n031d950c2947446590b0e203(Component AOwner, [In] [DefaultParameterValue(0)] int ADummy, [In] [DefaultParameterValue(default(IWBaseForm.xn))] IWBaseForm.xn c) {
+            public override object __n031d950c2947446590b0e203(Component AOwner, [In] [DefaultParameterValue(0)] int ADummy, [In] [DefaultParameterValue(default(IWBaseForm.TIWBaseFormCreateMarker))] IWBaseForm.TIWBaseFormCreateMarker c) {
                 object result;
                 result = new IWNETPageForms.TIWPageForm32(AOwner, ADummy, c);
                 return result;

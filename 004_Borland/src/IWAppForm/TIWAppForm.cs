@@ -19,7 +19,7 @@ namespace IWAppForm {
         /// CreateNew constructor. ADummy and AParam are only passed on to the base form.
         /// </summary>
         [TIdentifier("CreateNew")]
-        public TIWAppForm(Component AOwner, [In, DefaultParameterValue(0)] int ADummy, [In, DefaultParameterValue(default(IWBaseForm.xn))] IWBaseForm.xn AParam) : 
+        public TIWAppForm(Component AOwner, [In, DefaultParameterValue(0)] int ADummy, [In, DefaultParameterValue(default(IWBaseForm.TIWBaseFormCreateMarker))] IWBaseForm.TIWBaseFormCreateMarker AParam) : 
                 base(AOwner, ADummy, AParam) {
         }
         

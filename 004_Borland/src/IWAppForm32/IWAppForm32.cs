@@ -82,7 +82,7 @@ namespace IWAppForm32
 		}
 		
 		[TIdentifierAttribute("CreateNew")]
-		public TIWShowMessage32(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.DefaultParameterValue(0)] [System.Runtime.InteropServices.In] int ADummy, [System.Runtime.InteropServices.DefaultParameterValue(IWBaseForm.xn.CreateNew)] [System.Runtime.InteropServices.In] IWBaseForm.xn ACreateMode) : base(AOwner, ADummy, ACreateMode)
+		public TIWShowMessage32(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.DefaultParameterValue(0)] [System.Runtime.InteropServices.In] int ADummy, [System.Runtime.InteropServices.DefaultParameterValue(IWBaseForm.TIWBaseFormCreateMarker.CreateNew)] [System.Runtime.InteropServices.In] IWBaseForm.TIWBaseFormCreateMarker ACreateMode) : base(AOwner, ADummy, ACreateMode)
 		{
 		}
 		

@@ -57,7 +57,7 @@ namespace IWAppFormWAP
 		}
 
 		[TIdentifier("CreateNew")]
-		public TIWAppFormWAP(System.ComponentModel.Component AOwner, [In] [System.Runtime.InteropServices.DefaultParameterValue(0)] int ADummy, [In] [System.Runtime.InteropServices.DefaultParameterValue(IWBaseForm.xn.cam)] IWBaseForm.xn Create) : base(AOwner, ADummy, Create)
+		public TIWAppFormWAP(System.ComponentModel.Component AOwner, [In] [System.Runtime.InteropServices.DefaultParameterValue(0)] int ADummy, [In] [System.Runtime.InteropServices.DefaultParameterValue(IWBaseForm.TIWBaseFormCreateMarker.cam)] IWBaseForm.TIWBaseFormCreateMarker Create) : base(AOwner, ADummy, Create)
 		{
 		}
 	}

@@ -249,7 +249,7 @@ namespace IWApplication {
 					Borland.Vcl.Units.SysUtils.FreeAndNil(ref formObject);
 					newForm = formObject as IWBaseForm.TIWBaseForm;
 					if(this.ActiveForm == null) {
-						this.SetActiveForm(new IWBaseForm.TIWBaseForm((System.ComponentModel.Component)this, 0, default(IWBaseForm.xn)));
+						this.SetActiveForm(new IWBaseForm.TIWBaseForm((System.ComponentModel.Component)this, 0, default(IWBaseForm.TIWBaseFormCreateMarker)));
 					}
 					this.ShowMessage(browserError);
 				}
@@ -917,7 +917,7 @@ namespace IWApplication {
 					} else {
 						MessageFormClass = IWAppForm.TIWShowMessage.MetaTIWShowMessage.Instance;
 					}
-					MsgForm = (MessageFormClass.__n031d950c2947446590b0e203(this, -1, default(IWBaseForm.xn)) as IWBaseForm.TIWBaseForm);
+					MsgForm = (MessageFormClass.__n031d950c2947446590b0e203(this, -1, default(IWBaseForm.TIWBaseFormCreateMarker)) as IWBaseForm.TIWBaseForm);
 					IWBaseForm.Units.IWBaseForm.MessageFormInterface(MsgForm).InitializeAndShow(AMsg, ATemplate, AType);
 					break;
 				}

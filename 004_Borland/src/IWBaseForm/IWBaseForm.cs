@@ -2,7 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 
 namespace IWBaseForm {
-    public enum xn : byte {
+    public enum TIWBaseFormCreateMarker : byte {
         cam,
     }
     [Guid("ca5f1404-2af2-4e57-8119-058d53e2e8e2")]

@@ -16,7 +16,7 @@ namespace IWBaseHTMLForm
 		{
 		}
 		[TIdentifier("CreateNew")]
-		public TIWBaseHTMLForm(Component AOwner, [In, DefaultParameterValue(0)] int ADummy, [In, DefaultParameterValue(default(IWBaseForm.xn))] IWBaseForm.xn c) : base(AOwner, ADummy, c)
+		public TIWBaseHTMLForm(Component AOwner, [In, DefaultParameterValue(0)] int ADummy, [In, DefaultParameterValue(default(IWBaseForm.TIWBaseFormCreateMarker))] IWBaseForm.TIWBaseFormCreateMarker c) : base(AOwner, ADummy, c)
 		{
 		}
 		protected override void Dispose(bool ADispose)

@@ -40,10 +40,10 @@ namespace IWBaseWAPForm {
 				return s;
 			}
 			/// <summary>
-			/// Second form constructor: ADummy and c default to 0 and default(xn) when omitted, and
+			/// Second form constructor: ADummy and c default to 0 and default(TIWBaseFormCreateMarker) when omitted, and
 			/// both are passed on unchanged.
 			/// </summary>
-			public override System.Object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.DefaultParameterValue(0)] System.Int32 ADummy, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.DefaultParameterValue(default(xn))] xn c) {
+			public override System.Object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.DefaultParameterValue(0)] System.Int32 ADummy, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.DefaultParameterValue(default(TIWBaseFormCreateMarker))] TIWBaseFormCreateMarker c) {
 				System.Object s;
 				s = new TIWBaseWAPForm(AOwner, ADummy, c);
 				return s;

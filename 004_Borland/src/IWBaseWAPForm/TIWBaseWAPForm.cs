@@ -47,7 +47,7 @@ namespace IWBaseWAPForm
 		}
 		
 		[TIdentifier("CreateNew")]
-		public TIWBaseWAPForm(System.ComponentModel.Component AOwner, [In, DefaultParameterValue(0)] int ADummy, [In, DefaultParameterValue(IWBaseForm.xn.cam)] IWBaseForm.xn ANewParam) : base(AOwner, ADummy, ANewParam)
+		public TIWBaseWAPForm(System.ComponentModel.Component AOwner, [In, DefaultParameterValue(0)] int ADummy, [In, DefaultParameterValue(IWBaseForm.TIWBaseFormCreateMarker.cam)] IWBaseForm.TIWBaseFormCreateMarker ANewParam) : base(AOwner, ADummy, ANewParam)
 		{
 		}
 	}

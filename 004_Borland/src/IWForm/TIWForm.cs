@@ -1388,7 +1388,7 @@ namespace IWForm
         public TIWForm(
             Component AOwner ,
             [In] [DefaultParameterValue( 0 )] int ADummy ,
-            [In] [DefaultParameterValue( default( IWBaseForm.xn ) )] IWBaseForm.xn ACreateKind )
+            [In] [DefaultParameterValue( default( IWBaseForm.TIWBaseFormCreateMarker ) )] IWBaseForm.TIWBaseFormCreateMarker ACreateKind )
             : base( AOwner , ADummy , ACreateKind )
         {
         }

@@ -29,7 +29,7 @@ namespace IWForm32
         internal TIWPageContext32 FPageContext32;
 
         [TIdentifier("CreateNew")]
-        public TIWForm32(Component AOwner, [In][DefaultParameterValue(0)] int ADummy, [In][DefaultParameterValue(default(xn))] xn axn)
+        public TIWForm32(Component AOwner, [In][DefaultParameterValue(0)] int ADummy, [In][DefaultParameterValue(default(TIWBaseFormCreateMarker))] TIWBaseFormCreateMarker axn)
             : base(AOwner, ADummy, axn)
         {
         }
