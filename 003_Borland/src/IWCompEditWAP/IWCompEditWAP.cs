@@ -59,7 +59,7 @@ namespace IWCompEditWAP
             IWWapTag.TIWWAPTag tag;
             if (AContext.PageContext.OutputTagType == IWTypes.TIWWAPOutputTagType.wotWML)
             {
-                tag = new IWWapTag.TIWWAPTag("input", (IWMarkupLanguageTag.TIWCloseTag)((byte)3), null, (IWWapTag.xw)((byte)0));
+                tag = new IWWapTag.TIWWAPTag("input", (IWMarkupLanguageTag.TIWCloseTag)((byte)3), null, (IWWapTag.TIWWAPTagCreateMarker)((byte)0));
                 try
                 {
                     tag.AddStringParam("name", base.Name);
@@ -115,7 +115,7 @@ namespace IWCompEditWAP
                     throw;
                 }
             }
-            tag = new IWWapTag.TIWWAPTag("input", (IWMarkupLanguageTag.TIWCloseTag)((byte)2), null, (IWWapTag.xw)((byte)0));
+            tag = new IWWapTag.TIWWAPTag("input", (IWMarkupLanguageTag.TIWCloseTag)((byte)2), null, (IWWapTag.TIWWAPTagCreateMarker)((byte)0));
             try
             {
                 tag.AddStringParam("name", base.Name);

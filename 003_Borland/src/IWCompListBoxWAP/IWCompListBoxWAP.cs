@@ -151,7 +151,7 @@ namespace IWCompListBoxWAP
 			// of the current entry.
 			if (Editable == true)
 			{
-				Result = new IWWapTag.TIWWAPTag("select", IWMarkupLanguageTag.TIWCloseTag.cbTrue, null, default(IWWapTag.xw));
+				Result = new IWWapTag.TIWWAPTag("select", IWMarkupLanguageTag.TIWCloseTag.cbTrue, null, default(IWWapTag.TIWWAPTagCreateMarker));
 				try
 				{
 					Result.AddStringParam("name", Name);

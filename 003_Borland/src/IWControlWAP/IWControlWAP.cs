@@ -148,7 +148,7 @@ namespace IWControlWAP
       // their own means.
       if (IWGlobal.Units.IWGlobal.GServerController.SessionTrackingMethod == TIWSessionTrackingMethod.tmHidden)
       {
-        LTag = new TIWWAPTag("postfield", TIWCloseTag.cbSimpleClose, null, default(IWWapTag.xw));
+        LTag = new TIWWAPTag("postfield", TIWCloseTag.cbSimpleClose, null, default(IWWapTag.TIWWAPTagCreateMarker));
         LTag.AddStringParam("name", "IW_SessionID_");
         LTag.AddStringParam("value", AContext.WebApplication.AppID);
         ATag.Contents.AddTagAsObject(LTag, false);
@@ -158,7 +158,7 @@ namespace IWControlWAP
       // IW_TrackID_, while cookie tracking posts only the track ID.
       if ((IWGlobal.Units.IWGlobal.GServerController.SessionTrackingMethod >= TIWSessionTrackingMethod.tmHidden) && (IWGlobal.Units.IWGlobal.GServerController.SessionTrackingMethod <= TIWSessionTrackingMethod.tmCookie))
       {
-        LTag = new TIWWAPTag("postfield", TIWCloseTag.cbSimpleClose, null, default(IWWapTag.xw));
+        LTag = new TIWWAPTag("postfield", TIWCloseTag.cbSimpleClose, null, default(IWWapTag.TIWWAPTagCreateMarker));
         LTag.AddStringParam("name", "IW_TrackID_");
         LTag.AddIntegerParam("value", ((int)AContext.WebApplication.TrackID));
         ATag.Contents.AddTagAsObject(LTag, false);
@@ -305,7 +305,7 @@ namespace IWCompLabelWAP
       // Default to xhtml
       else
       {
-        result = new IWWapTag.TIWWAPTag("span", TIWCloseTag.cbTrue, null, default(IWWapTag.xw));
+        result = new IWWapTag.TIWWAPTag("span", TIWCloseTag.cbTrue, null, default(IWWapTag.TIWWAPTagCreateMarker));
         try
         {
           if (RawText)
@@ -487,11 +487,11 @@ namespace IWCompButtonWAP
           // the path even when no postfields are added.
           LGo.AddStringParam("href", LFormAction+"/"+Borland.Vcl.Units.SysUtils.IntToStr((long)AContext.WebApplication.TrackID)+"/"+AContext.WebApplication.AppID);
           LGo.AddStringParam("method", "post");
-          LTag = new IWWapTag.TIWWAPTag("postfield", TIWCloseTag.cbSimpleClose, null, default(IWWapTag.xw));
+          LTag = new IWWapTag.TIWWAPTag("postfield", TIWCloseTag.cbSimpleClose, null, default(IWWapTag.TIWWAPTagCreateMarker));
           LTag.AddStringParam("name", "IW_Action");
           LTag.AddStringParam("value", ComponentName);
           LGo.Contents.AddTagAsObject(LTag, false);
-          LTag = new IWWapTag.TIWWAPTag("postfield", TIWCloseTag.cbSimpleClose, null, default(IWWapTag.xw));
+          LTag = new IWWapTag.TIWWAPTag("postfield", TIWCloseTag.cbSimpleClose, null, default(IWWapTag.TIWWAPTagCreateMarker));
           LTag.AddStringParam("name", "IW_FormName");
           if (string.IsNullOrEmpty(Name))
           {
@@ -499,7 +499,7 @@ namespace IWCompButtonWAP
           }
           LTag.AddStringParam("value", LPage.Name);
           LGo.Contents.AddTagAsObject(LTag, false);
-          LTag = new IWWapTag.TIWWAPTag("postfield", TIWCloseTag.cbSimpleClose, null, default(IWWapTag.xw));
+          LTag = new IWWapTag.TIWWAPTag("postfield", TIWCloseTag.cbSimpleClose, null, default(IWWapTag.TIWWAPTagCreateMarker));
           LTag.AddStringParam("name", "IW_FormClass");
           LTag.AddStringParam("value", LPage.GetType().Name);
           LGo.Contents.AddTagAsObject(LTag, false);

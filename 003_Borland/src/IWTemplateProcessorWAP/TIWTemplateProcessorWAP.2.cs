@@ -548,7 +548,7 @@ namespace IWTemplateProcessorWAP
                             {
                                 if (ii.GWML)
                                 {
-                                    ii.LPostTag = new TIWWAPTag("postfield", TIWCloseTag.cbSimpleClose, null, IWWapTag.xw.cav);
+                                    ii.LPostTag = new TIWWAPTag("postfield", TIWCloseTag.cbSimpleClose, null, IWWapTag.TIWWAPTagCreateMarker.cav);
                                     ii.LPostTag.AddStringParam("name", ii.LComponent.ComponentName);
                                     ii.LPostTag.AddStringParam("value", "$(" + ii.LComponent.ComponentName + ")");
                                     ii.LContext.FormTag.Contents.AddTagAsObject(ii.LPostTag, false);

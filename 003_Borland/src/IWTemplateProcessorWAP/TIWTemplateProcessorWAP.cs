@@ -198,7 +198,7 @@ namespace IWTemplateProcessorWAP
 							{
 								if (AContext.GWML == true)
 								{
-									AContext.LPostTag = new IWWapTag.TIWWAPTag("postfield", IWMarkupLanguageTag.TIWCloseTag.cbSimpleClose, null, IWWapTag.xw.cav);
+									AContext.LPostTag = new IWWapTag.TIWWAPTag("postfield", IWMarkupLanguageTag.TIWCloseTag.cbSimpleClose, null, IWWapTag.TIWWAPTagCreateMarker.cav);
 									AContext.LPostTag.AddStringParam("name", AContext.LComponent.ComponentName);
 									AContext.LPostTag.AddStringParam("value", "$(" + AContext.LComponent.ComponentName + ")");
 									AContext.LContext.FormTag.Contents.AddTagAsObject(AContext.LPostTag, false);

@@ -85,12 +85,12 @@ namespace IWWAPControls
 						GoTag.AddStringParam("href", FormAction + "/" + SysUtils.IntToStr((long)(ulong)AContext.WebApplication.TrackID) + "/" + AContext.WebApplication.AppID);
 						GoTag.AddStringParam("method", "post");
 
-						TIWWAPTag postfield = new TIWWAPTag("postfield", TIWCloseTag.cbSimpleClose, null, IWWapTag.xw.cav);
+						TIWWAPTag postfield = new TIWWAPTag("postfield", TIWCloseTag.cbSimpleClose, null, IWWapTag.TIWWAPTagCreateMarker.cav);
 						postfield.AddStringParam("name", "IW_Action");
 						postfield.AddStringParam("value", ComponentName);
 						GoTag.Contents.AddTagAsObject(postfield, false);
 
-						postfield = new TIWWAPTag("postfield", TIWCloseTag.cbSimpleClose, null, IWWapTag.xw.cav);
+						postfield = new TIWWAPTag("postfield", TIWCloseTag.cbSimpleClose, null, IWWapTag.TIWWAPTagCreateMarker.cav);
 						postfield.AddStringParam("name", "IW_FormName");
 						// This fills in a blank Name on the control itself, not on the form. The
 						// IW_FormName postfield below still takes Form.Name.
@@ -101,7 +101,7 @@ namespace IWWAPControls
 						postfield.AddStringParam("value", Form.Name);
 						GoTag.Contents.AddTagAsObject(postfield, false);
 
-						postfield = new TIWWAPTag("postfield", TIWCloseTag.cbSimpleClose, null, IWWapTag.xw.cav);
+						postfield = new TIWWAPTag("postfield", TIWCloseTag.cbSimpleClose, null, IWWapTag.TIWWAPTagCreateMarker.cav);
 						postfield.AddStringParam("name", "IW_FormClass");
 						postfield.AddStringParam("value", TObjectHelper.ClassName(TObjectHelper.ClassType(Form)));
 						GoTag.Contents.AddTagAsObject(postfield, false);

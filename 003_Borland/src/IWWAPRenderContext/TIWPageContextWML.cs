@@ -23,12 +23,12 @@ namespace IWWAPRenderContext
 		public TIWPageContextWML(IWApplication.TIWApplication AWebApplication) : base(AWebApplication)
 		{
 			FOutputTagType = IWTypes.TIWWAPOutputTagType.wotWML;
-			FBodyTag = new TIWWAPTag("card", TIWCloseTag.cbTrue, null, default(IWWapTag.xw));
-			FDoTag = new TIWWAPTag("do", TIWCloseTag.cbTrue, null, default(IWWapTag.xw));
+			FBodyTag = new TIWWAPTag("card", TIWCloseTag.cbTrue, null, default(IWWapTag.TIWWAPTagCreateMarker));
+			FDoTag = new TIWWAPTag("do", TIWCloseTag.cbTrue, null, default(IWWapTag.TIWWAPTagCreateMarker));
 			FDoTag.AddStringParam("type", "accept");
 			// The go element has the do as its parent element: Render and ClosingTag of the form
 			// act on the do that holds it.
-			FFormTag = new TIWWAPTag("go", TIWCloseTag.cbTrue, FDoTag, default(IWWapTag.xw));
+			FFormTag = new TIWWAPTag("go", TIWCloseTag.cbTrue, FDoTag, default(IWWapTag.TIWWAPTagCreateMarker));
 			FDoTag.Contents.AddTagAsObject(FFormTag, false);
 		}
 		

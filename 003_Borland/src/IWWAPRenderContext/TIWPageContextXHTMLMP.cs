@@ -21,9 +21,9 @@ namespace IWWAPRenderContext
 		public TIWPageContextXHTMLMP(IWApplication.TIWApplication AWebApplication) : base(AWebApplication)
 		{
 			FOutputTagType = IWTypes.TIWWAPOutputTagType.wotXHTMLMP;
-			FBodyTag = new TIWWAPTag("body", TIWCloseTag.cbTrue, null, default(IWWapTag.xw));
-			FFormTag = new TIWWAPTag("form", TIWCloseTag.cbTrue, null, default(IWWapTag.xw));
-			FStyleTag = new TIWWAPTag("style", TIWCloseTag.cbTrue, null, default(IWWapTag.xw));
+			FBodyTag = new TIWWAPTag("body", TIWCloseTag.cbTrue, null, default(IWWapTag.TIWWAPTagCreateMarker));
+			FFormTag = new TIWWAPTag("form", TIWCloseTag.cbTrue, null, default(IWWapTag.TIWWAPTagCreateMarker));
+			FStyleTag = new TIWWAPTag("style", TIWCloseTag.cbTrue, null, default(IWWapTag.TIWWAPTagCreateMarker));
 			FStyleTag.AddStringParam("type", "text/css");
 			FStyleTag.Contents.AddText(IWUtils.Units.IWUtils.DebugEOL, false);
 		}

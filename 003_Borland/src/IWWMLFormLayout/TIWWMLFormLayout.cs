@@ -105,7 +105,7 @@ namespace IWWMLFormLayout
 								{
 									tIWWAPTag.AddStringParam("NAME", iIWBaseWAPControl.ComponentName);
 								}
-								TIWWAPTag tIWWAPTag2 = new TIWWAPTag("postfield", TIWCloseTag.cbSimpleClose, null, default(IWWapTag.xw));
+								TIWWAPTag tIWWAPTag2 = new TIWWAPTag("postfield", TIWCloseTag.cbSimpleClose, null, default(IWWapTag.TIWWAPTagCreateMarker));
 								tIWWAPTag2.AddStringParam("name", iIWBaseWAPControl.ComponentName);
 								// Posts the value of the WML variable with the same name, e.g.
 								// component Edit1 posts name="Edit1" value="$(Edit1)".

@@ -50,7 +50,7 @@ namespace IWWMLFormLayout {
 										tag.AddStringParam("value", control.ComponentName);
 									}
 
-									inputTag = new IWWapTag.TIWWAPTag("input", IWMarkupLanguageTag.TIWCloseTag.cbFalse, null, default(IWWapTag.xw));
+									inputTag = new IWWapTag.TIWWAPTag("input", IWMarkupLanguageTag.TIWCloseTag.cbFalse, null, default(IWWapTag.TIWWAPTagCreateMarker));
 									inputTag.AddStringParam("name", control.ComponentName);
 									inputTag.AddStringParam("value", "INTRAWEB_TAG_" + control.ComponentName + "_END_TAG");
 									pageContext.FormTag.Contents.AddTagAsObject(inputTag, false);

@@ -34,7 +34,7 @@ namespace IWWapTag {
         [In] string ATag,
         [In,DefaultParameterValue(IWMarkupLanguageTag.TIWCloseTag.cbTrue)] IWMarkupLanguageTag.TIWCloseTag AClosingTag,
         [In,DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement,
-        [In,DefaultParameterValue(default(IWWapTag.xw))] IWWapTag.xw c) {
+        [In,DefaultParameterValue(default(IWWapTag.TIWWAPTagCreateMarker))] IWWapTag.TIWWAPTagCreateMarker c) {
         System.Object s = new TIWWAPTag (ATag, AClosingTag, AParentElement, c);
         return s;
       }
@@ -55,7 +55,7 @@ namespace IWWapTag {
     }
     
     [TIdentifier("CreateWAPTag")]
-    public TIWWAPTag ([In] string ATag, [In,DefaultParameterValue(IWMarkupLanguageTag.TIWCloseTag.cbTrue)] IWMarkupLanguageTag.TIWCloseTag AClosingTag, [In,DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In,DefaultParameterValue(default(IWWapTag.xw))] IWWapTag.xw c) : base (AParentElement) {
+    public TIWWAPTag ([In] string ATag, [In,DefaultParameterValue(IWMarkupLanguageTag.TIWCloseTag.cbTrue)] IWMarkupLanguageTag.TIWCloseTag AClosingTag, [In,DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In,DefaultParameterValue(default(IWWapTag.TIWWAPTagCreateMarker))] IWWapTag.TIWWAPTagCreateMarker c) : base (AParentElement) {
       // The closing-tag mode is stored directly in the field and does not pass through
       // SetClosingTag, so a WAP parent is not updated during construction.
       FClosingTag = AClosingTag;

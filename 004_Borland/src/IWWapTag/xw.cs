@@ -1,5 +1,5 @@
 namespace IWWapTag {
-    public enum xw : byte {
+    public enum TIWWAPTagCreateMarker : byte {
         cav,
     }
 }

@@ -120,7 +120,7 @@ namespace IWXHTMLMPFormLayout {
 					IWStreams.TIWRenderStream formStream;
 					if (!terminated)
 					{
-						IWWapTag.TIWWAPTag paragraphTag = new IWWapTag.TIWWAPTag("p", IWMarkupLanguageTag.TIWCloseTag.cbTrue, null, default(IWWapTag.xw));
+						IWWapTag.TIWWAPTag paragraphTag = new IWWapTag.TIWWAPTag("p", IWMarkupLanguageTag.TIWCloseTag.cbTrue, null, default(IWWapTag.TIWWAPTagCreateMarker));
 
 						paragraphTag.Contents.AddBuffer(buffer, false);
 
