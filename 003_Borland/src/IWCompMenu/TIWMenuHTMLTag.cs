@@ -32,7 +32,7 @@ namespace IWCompMenu {
     }
     
     [Borland.Delphi.TIdentifierAttribute("CreateHTMLTag")]
-    public TIWMenuHTMLTag([In] string ATag, [In, DefaultParameterValue(IWMarkupLanguageTag.TIWCloseTag.cbTrue)] IWMarkupLanguageTag.TIWCloseTag AClosingTag, [In, DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In, DefaultParameterValue(IWHTMLTag.xo.can)] IWHTMLTag.xo AFormat) : base(ATag, AClosingTag, AParentElement, AFormat) {
+    public TIWMenuHTMLTag([In] string ATag, [In, DefaultParameterValue(IWMarkupLanguageTag.TIWCloseTag.cbTrue)] IWMarkupLanguageTag.TIWCloseTag AClosingTag, [In, DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In, DefaultParameterValue(IWHTMLTag.TIWHTMLTagCreateMarker.can)] IWHTMLTag.TIWHTMLTagCreateMarker AFormat) : base(ATag, AClosingTag, AParentElement, AFormat) {
     }
     
     [Borland.Delphi.TIdentifierAttribute("CreateTag")]
@@ -347,7 +347,7 @@ namespace IWCompMenu {
       }
       
       
-      public override object CreateHTMLTag([In] string ATag, [In, DefaultParameterValue(IWMarkupLanguageTag.TIWCloseTag.cbTrue)] IWMarkupLanguageTag.TIWCloseTag AClosingTag, [In, DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In, DefaultParameterValue(IWHTMLTag.xo.can)] IWHTMLTag.xo AFormat) {
+      public override object CreateHTMLTag([In] string ATag, [In, DefaultParameterValue(IWMarkupLanguageTag.TIWCloseTag.cbTrue)] IWMarkupLanguageTag.TIWCloseTag AClosingTag, [In, DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In, DefaultParameterValue(IWHTMLTag.TIWHTMLTagCreateMarker.can)] IWHTMLTag.TIWHTMLTagCreateMarker AFormat) {
         object Result = new TIWMenuHTMLTag(ATag, AClosingTag, AParentElement, AFormat);
         return Result;
       }

@@ -323,7 +323,7 @@ namespace IWCompMenu
 		}
 		
 		[TIdentifierAttribute("CreateHTMLTag")]
-		public TIWMenuTag([In] string ATag, [In] [DefaultParameterValueAttribute(IWMarkupLanguageTag.TIWCloseTag.cbTrue)] IWMarkupLanguageTag.TIWCloseTag AClosingTag, [In] [DefaultParameterValueAttribute(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In] [DefaultParameterValueAttribute((IWHTMLTag.xo) 0)] IWHTMLTag.xo AOptions) : 
+		public TIWMenuTag([In] string ATag, [In] [DefaultParameterValueAttribute(IWMarkupLanguageTag.TIWCloseTag.cbTrue)] IWMarkupLanguageTag.TIWCloseTag AClosingTag, [In] [DefaultParameterValueAttribute(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In] [DefaultParameterValueAttribute((IWHTMLTag.TIWHTMLTagCreateMarker) 0)] IWHTMLTag.TIWHTMLTagCreateMarker AOptions) : 
 			base(ATag, AClosingTag, AParentElement, AOptions)
 		{
 		}
@@ -357,7 +357,7 @@ namespace IWCompMenu
 				return result;
 			}
 			
-			public override object __ne3f1152e20c521d58828afef([In] string ATag, [In] [DefaultParameterValueAttribute(IWMarkupLanguageTag.TIWCloseTag.cbTrue)] IWMarkupLanguageTag.TIWCloseTag AClosingTag, [In] [DefaultParameterValueAttribute(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In] [DefaultParameterValueAttribute((IWHTMLTag.xo) 0)] IWHTMLTag.xo AOptions)
+			public override object __ne3f1152e20c521d58828afef([In] string ATag, [In] [DefaultParameterValueAttribute(IWMarkupLanguageTag.TIWCloseTag.cbTrue)] IWMarkupLanguageTag.TIWCloseTag AClosingTag, [In] [DefaultParameterValueAttribute(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In] [DefaultParameterValueAttribute((IWHTMLTag.TIWHTMLTagCreateMarker) 0)] IWHTMLTag.TIWHTMLTagCreateMarker AOptions)
 			{
 				object result = new TIWMenuTag(ATag, AClosingTag, AParentElement, AOptions);
 				return result;

@@ -46,7 +46,7 @@ namespace IWContainerBorderOptions {
 		/// By default the tag gets a closing tag and has no parent.
 		/// </summary>
 		[TIdentifierAttribute("CreateHTMLTag")]
-		public TIWFrameHTMLTag([In] string ATag, [In, DefaultParameterValue(IWMarkupLanguageTag.TIWCloseTag.cbTrue)] IWMarkupLanguageTag.TIWCloseTag AClosingTag, [In, DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In, DefaultParameterValue(default(IWHTMLTag.xo))] IWHTMLTag.xo AOptions) : base(ATag, AClosingTag, AParentElement, AOptions) {
+		public TIWFrameHTMLTag([In] string ATag, [In, DefaultParameterValue(IWMarkupLanguageTag.TIWCloseTag.cbTrue)] IWMarkupLanguageTag.TIWCloseTag AClosingTag, [In, DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In, DefaultParameterValue(default(IWHTMLTag.TIWHTMLTagCreateMarker))] IWHTMLTag.TIWHTMLTagCreateMarker AOptions) : base(ATag, AClosingTag, AParentElement, AOptions) {
 		}
 
 		[TIdentifierAttribute("CreateTag")]
@@ -84,7 +84,7 @@ namespace IWContainerBorderOptions {
 			/// Each factory override calls the matching constructor, so creating a tag through the
 			/// metaclass yields a TIWFrameHTMLTag and not a plain base tag.
 			/// </summary>
-			public override object CreateHTMLTag([In] string ATag, [In, DefaultParameterValue(IWMarkupLanguageTag.TIWCloseTag.cbTrue)] IWMarkupLanguageTag.TIWCloseTag AClosingTag, [In, DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In, DefaultParameterValue(default(IWHTMLTag.xo))] IWHTMLTag.xo AOptions) {
+			public override object CreateHTMLTag([In] string ATag, [In, DefaultParameterValue(IWMarkupLanguageTag.TIWCloseTag.cbTrue)] IWMarkupLanguageTag.TIWCloseTag AClosingTag, [In, DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In, DefaultParameterValue(default(IWHTMLTag.TIWHTMLTagCreateMarker))] IWHTMLTag.TIWHTMLTagCreateMarker AOptions) {
 				object Result = default(object);
 				Result = new TIWFrameHTMLTag(ATag, AClosingTag, AParentElement, AOptions);
 				return Result;

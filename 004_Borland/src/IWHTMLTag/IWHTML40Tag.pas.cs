@@ -25,7 +25,7 @@ namespace IWHTMLTag
 
       static TIWHTMLTagClass() { bgz = new TIWHTMLTagClass(); System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWHTMLTag).TypeHandle); }
 
-      public virtual Object CreateHTMLTag([In] string ATag, [In, Optional, DefaultParameterValue(IWMarkupLanguageTag.TIWCloseTag.cbTrue)] IWMarkupLanguageTag.TIWCloseTag AClosingTag, [In, Optional, DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In, Optional, DefaultParameterValue(default(xo))] xo c)
+      public virtual Object CreateHTMLTag([In] string ATag, [In, Optional, DefaultParameterValue(IWMarkupLanguageTag.TIWCloseTag.cbTrue)] IWMarkupLanguageTag.TIWCloseTag AClosingTag, [In, Optional, DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In, Optional, DefaultParameterValue(default(TIWHTMLTagCreateMarker))] TIWHTMLTagCreateMarker c)
       {
         return new TIWHTMLTag(ATag, AClosingTag, AParentElement, c);
       }
@@ -42,7 +42,7 @@ namespace IWHTMLTag
 
     }
 
-[TIdentifierAttribute("CreateHTMLTag")] public TIWHTMLTag([In] string ATag, [In] IWMarkupLanguageTag.TIWCloseTag AClosingTag, [In, Optional, DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In, Optional, DefaultParameterValue(default(xo))] xo c) : base(AParentElement)
+[TIdentifierAttribute("CreateHTMLTag")] public TIWHTMLTag([In] string ATag, [In] IWMarkupLanguageTag.TIWCloseTag AClosingTag, [In, Optional, DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In, Optional, DefaultParameterValue(default(TIWHTMLTagCreateMarker))] TIWHTMLTagCreateMarker c) : base(AParentElement)
 {
   this.FClosingTag = AClosingTag;
   this.Tag = ATag;

@@ -1,5 +1,5 @@
 namespace IWHTMLTag {
-    public enum xo : byte {
+    public enum TIWHTMLTagCreateMarker : byte {
         can,
     }
 }
