@@ -316,7 +316,7 @@ namespace InStack
                         /// <summary>
                         /// AKind defaults to 0 when a caller leaves it out.
                         /// </summary>
-                        public override object __nc50cd31e4c3bc72543aaac65([In] int AErr, [In] string AMsg, [In] [DefaultParameterValue((xl)0)] xl AKind)
+                        public override object __nc50cd31e4c3bc72543aaac65([In] int AErr, [In] string AMsg, [In] [DefaultParameterValue((EIdSocketErrorCreateErrorMarker)0)] EIdSocketErrorCreateErrorMarker AKind)
                         {
                                 object instance = new EIdNotASocket(AErr, AMsg, AKind);
                                 return instance;
@@ -369,7 +369,7 @@ namespace InStack
                         /// Introduced here rather than inherited, since plain stack exceptions have
                         /// no error-code constructor.
                         /// </summary>
-                        public virtual object __nc50cd31e4c3bc72543aaac65([In] int AErr, [In] string AMsg, [In] [DefaultParameterValue((xl)0)] xl AKind)
+                        public virtual object __nc50cd31e4c3bc72543aaac65([In] int AErr, [In] string AMsg, [In] [DefaultParameterValue((EIdSocketErrorCreateErrorMarker)0)] EIdSocketErrorCreateErrorMarker AKind)
                         {
                                 object instance = new EIdSocketError(AErr, AMsg, AKind);
                                 return instance;
