@@ -36,7 +36,7 @@ namespace InSync
         [TMethod(MethodKind.Static)]
         public static void FreeThread(TClass Self)
         {
-            o LThread = InSync.Units.InSync.notifyInstance;
+            TIdNotifyThread LThread = InSync.Units.InSync.notifyInstance;
             InSync.Units.InSync.notifyInstance = null;
             if (LThread != null)
                 LThread.Dispose();
@@ -53,7 +53,7 @@ namespace InSync
     }
 
     /// <summary>The thread that delivers notifications (created by the unit on demand).</summary>
-    internal sealed class o : IDisposable
+    internal sealed class TIdNotifyThread : IDisposable
     {
         public void Dispose()
         {

@@ -13,7 +13,7 @@ namespace InSync.Units
   	/// <summary>
   	/// Created lazily; null until CreateNotifyInstance is called.
   	/// </summary>
-  	internal static o notifyInstance;
+  	internal static TIdNotifyThread notifyInstance;
   	static InSync()
   	{
   		// Cleared before the dependencies start.
@@ -37,7 +37,7 @@ namespace InSync.Units
   	{
   		if ((object)notifyInstance == null)
   		{
-  			notifyInstance = new o();
+  			notifyInstance = new TIdNotifyThread();
   		}
   	}
   	public static void Finalization()
