@@ -194,7 +194,7 @@ namespace Borland.Vcl {
         }
     }
 
-    internal partial class d : TAbstractWebRequestFiles {
+    internal partial class TEmptyRequestFiles : TAbstractWebRequestFiles {
         // The request files of a request that carries none: no items.
         protected internal override int GetCount() { return 0; }
         protected internal override TAbstractWebRequestFile GetItem(int I) { return null; }
@@ -202,12 +202,12 @@ namespace Borland.Vcl {
         new public partial class __ClassType : Borland.Vcl.TAbstractWebRequestFiles.__ClassType {
             public static __ClassType Instance;
             public __ClassType() {
-                FInstanceTypeHandle = typeof(Borland.Vcl.d).TypeHandle;
+                FInstanceTypeHandle = typeof(Borland.Vcl.TEmptyRequestFiles).TypeHandle;
                 FClassParent = Borland.Vcl.TAbstractWebRequestFiles.__ClassType.Instance;
             }
             static __ClassType() {
-                Instance = new Borland.Vcl.d.__ClassType();
-                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.d).TypeHandle);
+                Instance = new Borland.Vcl.TEmptyRequestFiles.__ClassType();
+                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.TEmptyRequestFiles).TypeHandle);
             }
             /// <summary>
             /// Declared new rather than override, so it hides the parent's Create instead of
@@ -217,7 +217,7 @@ namespace Borland.Vcl {
             /// </summary>
             public new virtual object Create() {
                 object Result;
-                Result = new Borland.Vcl.d();
+                Result = new Borland.Vcl.TEmptyRequestFiles();
                 return Result;
             }
         }
