@@ -979,7 +979,7 @@ namespace IWServer
 			AResponseInfo.StatusCode = 401;
 		}
 
-		private static void SetSessionCookies(TIWServer Self, ref u AData, IWApplication.TIWApplication AApplication)
+		private static void SetSessionCookies(TIWServer Self, ref DefaultActionFrame AData, IWApplication.TIWApplication AApplication)
 		{
 			if (IWGlobal.Units.IWGlobal.GServerController.SessionTrackingMethod == IWServerControllerBase.TIWSessionTrackingMethod.tmCookie)
 			{
@@ -1001,7 +1001,7 @@ namespace IWServer
 			}
 		}
 
-		private static void CheckSessionAuth(ref u AData)
+		private static void CheckSessionAuth(ref DefaultActionFrame AData)
 		{
 			if (IWGlobal.Units.IWGlobal.GServerController.AuthActive())
 			{
@@ -1010,7 +1010,7 @@ namespace IWServer
 			}
 		}
 
-		private static Boolean Authenticate(ref u AData, Boolean AFreeSession = true)
+		private static Boolean Authenticate(ref DefaultActionFrame AData, Boolean AFreeSession = true)
 		{
 			String LPass;
 			Boolean Result = true;
@@ -1055,7 +1055,7 @@ namespace IWServer
 			return Result;
 		}
 
-		private static void ServeServerError(ref u AData, Exception AException)
+		private static void ServeServerError(ref DefaultActionFrame AData, Exception AException)
 		{
 			AData.Response.Expires = (Borland.Delphi.TDateTime)(-1);
 			AData.Response.StatusCode = 500;
@@ -1065,7 +1065,7 @@ namespace IWServer
 			AData.Response.CustomHeaders.set_Values("Pragma", "no-cache");
 		}
 
-		private static void ServeSessionTimeout(ref u AData, Exception AException)
+		private static void ServeSessionTimeout(ref DefaultActionFrame AData, Exception AException)
 		{
 			AData.Response.Expires = (Borland.Delphi.TDateTime)(-1);
 			AData.Response.StatusCode = 500;
@@ -1075,7 +1075,7 @@ namespace IWServer
 			AData.Response.CustomHeaders.set_Values("Pragma", "no-cache");
 		}
 
-		private static TCmdCondition DetermineCmdCondition(ref u AData, String ACmd)
+		private static TCmdCondition DetermineCmdCondition(ref DefaultActionFrame AData, String ACmd)
 		{
 			TCmdCondition Result = TCmdCondition.cmdUnknown;
 			if (IsReEntryCmd(ACmd))
@@ -1175,7 +1175,7 @@ namespace IWServer
 			}
 		}
 
-		private static void DetermineSessionIDs(TIWServer Self, ref u AData)
+		private static void DetermineSessionIDs(TIWServer Self, ref DefaultActionFrame AData)
 		{
 			switch (AData.LCmdCondition)
 			{

@@ -9,7 +9,7 @@ namespace IWServer
 		/// authentication, error pages) share by reference: the request and response being served,
 		/// the session they belong to and what the URL asked for.
 		/// </summary>
-		private struct u
+		private struct DefaultActionFrame
 		{
 			public TWebRequest Request;
 			public TWebResponse Response;

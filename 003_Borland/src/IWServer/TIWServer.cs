@@ -7,7 +7,7 @@ namespace IWServer
 	{
 		public void IWServerDefaultAction(System.Object Sender, Borland.Vcl.TWebRequest Request, Borland.Vcl.TWebResponse Response, ref bool VHandled)
 		{
-			u LData = new u();
+			DefaultActionFrame LData = new DefaultActionFrame();
 
 			LData.Response = Response;
 			LData.Request = Request;
