@@ -8,7 +8,7 @@ namespace IWServerControllerBase
 		/// Locals of Execute that its nested routine PurgeExpiredFiles shares by reference: the
 		/// time of the purge and the cut-off time before which cache files are deleted.
 		/// </summary>
-		private struct n
+		private struct ExecuteFrame
 		{
 			public TDateTime LNow;
 			public TDateTime LTime;

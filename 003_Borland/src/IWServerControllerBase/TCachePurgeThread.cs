@@ -33,7 +33,7 @@ namespace IWServerControllerBase
 		
 		protected internal override void Execute()
 		{
-			n oIWServerControllerBase = default;
+			ExecuteFrame oIWServerControllerBase = default;
 			SWSystem.Units.SWSystem.SetThreadName("Cache Purge");
 			FPurging = false;
 			while (!base.Terminated)
@@ -104,7 +104,7 @@ namespace IWServerControllerBase
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IWServerControllerBase.Units.IWServerControllerBase).TypeHandle);
 		}
 		
-		private static void PurgeExpiredFiles([In] ref n oIWServerControllerBase, [In] TCachePurgeThread Self)
+		private static void PurgeExpiredFiles([In] ref ExecuteFrame oIWServerControllerBase, [In] TCachePurgeThread Self)
 		{
 			double Temp0 = default;
 			if (SWSystem.Units.SWSystem.DirectoryExists(Self.FCacheDir))
