@@ -9,7 +9,7 @@ namespace IWDsnPaintHandlers
         /// the bitmap resource last looked up. Paint keeps one and passes it by ref to every
         /// DrawNavigatorButton call.
         /// </summary>
-        internal struct a
+        internal struct PaintFrame
         {
             public IntPtr LInstance;
         }

@@ -18,7 +18,7 @@ namespace IWDsnPaintHandlers
         /// </summary>
         public override void Paint()
         {
-            a frame = new a();
+            PaintFrame frame = new PaintFrame();
             IWDBStdCtrls.TIWDBNavigator navigator;
             int deltaLeft;
             int deltaTop;
@@ -115,7 +115,7 @@ namespace IWDsnPaintHandlers
         /// Loads the named bitmap resource, draws a raised button 6 pixels larger than the image
         /// with the image inset by 3, then moves the position by one slot.
         /// </summary>
-        private static void DrawNavigatorButton([In] TIWPaintHandlerDBNavigator Self, [In] ref a frame, string AResourceName, ref int ALeft, ref int ATop, int ADeltaLeft, int ADeltaTop)
+        private static void DrawNavigatorButton([In] TIWPaintHandlerDBNavigator Self, [In] ref PaintFrame frame, string AResourceName, ref int ALeft, ref int ATop, int ADeltaLeft, int ADeltaTop)
         {
             Borland.Vcl.TBitmap bitmap;
 
