@@ -53,7 +53,7 @@ namespace InStackDotNet
 			{
 				// agr receives the three lists together by ref, and the replacement below reads
 				// them back from this same value.
-				i lists;
+				SelectLists lists;
 				lists.AExceptList=AExceptList;
 				lists.AWriteList=AWriteList;
 				lists.AReadList=AReadList;
