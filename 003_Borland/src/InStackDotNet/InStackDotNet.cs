@@ -45,13 +45,13 @@ namespace InStackDotNet
 
 			/// <summary>
 			/// Waits on the three lists and then replaces each non-null list's FSockets with the
-			/// collection agr filled. ATimeout of -2, the default, means no limit. Other values are
-			/// multiplied by 1000 before reaching agr. Zero polls once without waiting. A negative
+			/// collection SelectSockets filled. ATimeout of -2, the default, means no limit. Other values are
+			/// multiplied by 1000 before reaching SelectSockets. Zero polls once without waiting. A negative
 			/// value other than -2 makes no call and returns false.
 			/// </summary>
 			public override bool Select(InStack.TIdSocketList AReadList, InStack.TIdSocketList AWriteList, InStack.TIdSocketList AExceptList,[global::System.Runtime.InteropServices.InAttribute()][global::System.Runtime.InteropServices.DefaultParameterValueAttribute(-2)]int ATimeout)
 			{
-				// agr receives the three lists together by ref, and the replacement below reads
+				// SelectSockets receives the three lists together by ref, and the replacement below reads
 				// them back from this same value.
 				SelectLists lists;
 				lists.AExceptList=AExceptList;
@@ -60,7 +60,7 @@ namespace InStackDotNet
 				bool result = false;
 				int remaining = 0;
 				System.Exception error;
-				// agr fills these by ref, and they stay null when no call is made.
+				// SelectSockets fills these by ref, and they stay null when no call is made.
 				System.Collections.ArrayList readSockets = default(System.Collections.ArrayList), writeSockets = default(System.Collections.ArrayList), 
 		exceptSockets = default(System.Collections.ArrayList);
                 try
@@ -68,10 +68,10 @@ namespace InStackDotNet
                     if (ATimeout == -2)
                     {
                         // With no limit, the call is repeated at int.MaxValue, and the loop exits
-                        // only when agr returns true or throws.
+                        // only when SelectSockets returns true or throws.
                         do
                         {
-                            result = TIdSocketListDotNet.agr(ref lists, ref readSockets, ref writeSockets, ref exceptSockets,
+                            result = TIdSocketListDotNet.SelectSockets(ref lists, ref readSockets, ref writeSockets, ref exceptSockets,
                                                         int.MaxValue);
                         } while (!result);
                     }
@@ -92,7 +92,7 @@ namespace InStackDotNet
                             {
                                 do
                                 {
-                                    result = TIdSocketListDotNet.agr(ref lists, ref readSockets, ref writeSockets, ref exceptSockets,
+                                    result = TIdSocketListDotNet.SelectSockets(ref lists, ref readSockets, ref writeSockets, ref exceptSockets,
                                                                 2147483000);
                                     // A true result ends the chunked wait early and also skips the
                                     // final call below.
@@ -104,7 +104,7 @@ namespace InStackDotNet
                             // This covers both the tail left after chunking and a timeout shorter
                             // than one chunk. A remainder of exactly zero polls once more.
                             if (!result && remaining >= 0)
-                                result = TIdSocketListDotNet.agr(ref lists, ref readSockets, ref writeSockets, ref exceptSockets, remaining * 1000);
+                                result = TIdSocketListDotNet.SelectSockets(ref lists, ref readSockets, ref writeSockets, ref exceptSockets, remaining * 1000);
                         }
                     }
                     if (lists.AReadList != null)

@@ -50,7 +50,7 @@ namespace InStackDotNet
         /// Waits up to AMicroSeconds until a socket of the lists is readable, writable or in error;
         /// each list comes back holding only those sockets. True when any socket is ready.
         /// </summary>
-        internal static bool agr(ref SelectLists ALists, ref ArrayList VRead, ref ArrayList VWrite, ref ArrayList VExcept, int AMicroSeconds)
+        internal static bool SelectSockets(ref SelectLists ALists, ref ArrayList VRead, ref ArrayList VWrite, ref ArrayList VExcept, int AMicroSeconds)
         {
             VRead = CopySockets(ALists.AReadList);
             VWrite = CopySockets(ALists.AWriteList);
