@@ -110,19 +110,19 @@ namespace InDotNetGlobal.Units
     result = unchecked((byte)index);
     return result;
     }
-    internal static void ParseDayOfMonth([In] ref string AValue, [In] ref aj ADate) {
+    internal static void ParseDayOfMonth([In] ref string AValue, [In] ref DateParseFrame ADate) {
 		int day = Borland.Vcl.Units.SysUtils.StrToIntDef(InDotNetGlobal.Fetch(ref AValue, ADate.ADelim, true, true), 1);
     if ((uint)day > 65535) { throw (Exception)Borland.Delphi.Units.System.__na1153d6ed83f190856326b55(); }
     ADate.Dt = unchecked((ushort)day);
       AValue = Borland.Vcl.Units.SysUtils.TrimLeft(AValue);
     }
-    internal static void ParseMonth([In] ref string AValue, [In] ref aj ADate) {
+    internal static void ParseMonth([In] ref string AValue, [In] ref DateParseFrame ADate) {
       ADate.Mo = InDotNetGlobal.StrToMonth(InDotNetGlobal.Fetch(ref AValue, ADate.ADelim, true, true));
       AValue = Borland.Vcl.Units.SysUtils.TrimLeft(AValue);
     }
     internal static Borland.Delphi.TDateTime RawStrInternetToDateTime(ref string AValue) {
 			Borland.Delphi.TDateTime result = 0.0;
-			aj date = new aj();
+			DateParseFrame date = new DateParseFrame();
 			AValue = Borland.Vcl.Units.SysUtils.Trim(AValue);
 			if (AValue == null || AValue.Length == 0) return result;
 			
