@@ -49,7 +49,7 @@ namespace IWForm
         protected internal TList                        FRealTabOrderList ;
         protected internal IWFileReference.TIWFileReference FStyleSheet ;
         protected internal TIWBackground                FBackground ;
-        internal IWRenderContext.TIWPageContext40           a6f44a02f7397f2e ;
+        internal IWRenderContext.TIWPageContext40           FPageContext ;
 
         // Held by the form: the page context is freed after every render.
         protected internal TIWProgressIndicator         FProgressIndicator ;
@@ -100,8 +100,8 @@ namespace IWForm
             SysUtils.FreeAndNil( ref s ); FBackground = s as TIWBackground ;
             s = FJavaScript ;
             SysUtils.FreeAndNil( ref s ); FJavaScript = s as TStringList ;
-            s = a6f44a02f7397f2e ;
-            SysUtils.FreeAndNil( ref s ); a6f44a02f7397f2e = s as IWRenderContext.TIWPageContext40 ;
+            s = FPageContext ;
+            SysUtils.FreeAndNil( ref s ); FPageContext = s as IWRenderContext.TIWPageContext40 ;
             base.Dispose( ADispose ) ;
             s = FContainerImplementation ;
             SysUtils.FreeAndNil( ref s ); FContainerImplementation = s as TIWHTML40ContainerImplementation ;
@@ -205,7 +205,7 @@ namespace IWForm
             FStyleSheet = new IWFileReference.TIWFileReference() ;
             FDoResizePrediction = true ;
             FBrowserSecurityCheck = true ;
-            a6f44a02f7397f2e = new IWRenderContext.TIWPageContext40( WebApplication ) ;
+            FPageContext = new IWRenderContext.TIWPageContext40( WebApplication ) ;
             FLockUntilLoaded = true ;
             FLockOnSubmit = true ;
             FXPTheme = true ;
@@ -524,10 +524,10 @@ namespace IWForm
             Component lSubmitControl ;
             string callBack ;
             string AExecControl ;
-            if( a6f44a02f7397f2e == null )
+            if( FPageContext == null )
             {
-                a6f44a02f7397f2e = new IWRenderContext.TIWPageContext40( WebApplication ) ;
-                a6f44a02f7397f2e.ServerResize = FDoResizePrediction ;
+                FPageContext = new IWRenderContext.TIWPageContext40( WebApplication ) ;
+                FPageContext.ServerResize = FDoResizePrediction ;
                 FJavaScriptOnce = "" ;
             }
             IWHTML40Interfaces.Units.IWHTML40Interfaces.SetDoRefreshControl( this , false ) ;
@@ -640,9 +640,9 @@ namespace IWForm
             object s ;
             if( WebApplication.IsCallBack )
             {
-                if( a6f44a02f7397f2e == null )
+                if( FPageContext == null )
                 {
-                    a6f44a02f7397f2e = new IWRenderContext.TIWPageContext40( WebApplication ) ;
+                    FPageContext = new IWRenderContext.TIWPageContext40( WebApplication ) ;
                 }
                 ContainerContext = IWBaseInterfaces.Units.IWBaseInterfaces.BaseContainerInterface( this ).InitContainerContext( PageContext.WebApplication ) ;
                 RenderAsyncComponents( ContainerContext , PageContext ) ;
@@ -672,10 +672,10 @@ namespace IWForm
                 FillRealTabOrders() ;
                 try
                 {
-                    if( a6f44a02f7397f2e == null )
+                    if( FPageContext == null )
                     {
-                        a6f44a02f7397f2e = new IWRenderContext.TIWPageContext40( WebApplication ) ;
-                        a6f44a02f7397f2e.ServerResize = FDoResizePrediction ;
+                        FPageContext = new IWRenderContext.TIWPageContext40( WebApplication ) ;
+                        FPageContext.ServerResize = FDoResizePrediction ;
                         FJavaScriptOnce = "" ;
                     }
                     w = "" ;
@@ -1014,8 +1014,8 @@ namespace IWForm
                 finally
                 {
                     DoAfterRender() ;
-                    s = a6f44a02f7397f2e ;
-                    SysUtils.FreeAndNil( ref s ); a6f44a02f7397f2e = s as IWRenderContext.TIWPageContext40 ;
+                    s = FPageContext ;
+                    SysUtils.FreeAndNil( ref s ); FPageContext = s as IWRenderContext.TIWPageContext40 ;
                     ClearRealTabOrders() ;
                 } 
             } 
@@ -1053,7 +1053,7 @@ namespace IWForm
         {
             get
             {
-                IWRenderContext.TIWPageContext40 RESULT = a6f44a02f7397f2e ;
+                IWRenderContext.TIWPageContext40 RESULT = FPageContext ;
                 return RESULT ;
             }
         }
