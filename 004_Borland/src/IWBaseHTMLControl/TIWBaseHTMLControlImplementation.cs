@@ -15,7 +15,7 @@ namespace IWBaseHTMLControl
 	[TUnitName("IWBaseHTMLControl")]
 	public partial class TIWBaseHTMLControlImplementation : TIWBaseHTMLComponentImplementation
     {
-        internal TIWFont b437daea66e2734c;
+        internal TIWFont FFont;
         internal Borland.Vcl.TControl FControl;
         internal bool FVisible;
         internal Borland.Vcl.TColor FIWColor;
@@ -43,12 +43,12 @@ namespace IWBaseHTMLControl
 		/// </summary>
 		internal void SetFont([In] TIWFont c)
 		{
-			b437daea66e2734c.Assign(c);
+			FFont.Assign(c);
 			Control.Invalidate();
 		}
 		internal TIWFont GetFont()
 		{
-			TIWFont c = b437daea66e2734c;
+			TIWFont c = FFont;
 			return c;
 		}
 		public bool GetVisible()
@@ -117,19 +117,19 @@ namespace IWBaseHTMLControl
             : base(AComponent)
 		{
 			FControl = AComponent as TControl;
-			b437daea66e2734c = new TIWFont();
+			FFont = new TIWFont();
 			// Controls start visible, and the font owned here is freed in Dispose.
 			FVisible = true;
-			b437daea66e2734c.set_OnChange(FontChanged);
+			FFont.set_OnChange(FontChanged);
 		}
 		public override void Dispose()
 		{
 			if (!Disposed_)
 			{
 				// The font is freed before the base implementation is disposed.
-				object c = b437daea66e2734c;
+				object c = FFont;
 				SysUtils.FreeAndNil(ref c);
-				b437daea66e2734c = c as TIWFont;
+				FFont = c as TIWFont;
 				base.Dispose();
 				Disposed_ = true;
 			}
