@@ -12,7 +12,7 @@ namespace IWMarkupLanguageTag
     public partial class TIWMarkupLanguageTagCollection : TList, IDisposable
     {
         protected internal bool Disposed_ = false;
-        private TIWMarkupLanguageElement alo;
+        private TIWMarkupLanguageElement FParentElement;
         private TIWMarkupLanguageTag.TagMeta alp;
         
         #region Methods
@@ -27,7 +27,7 @@ namespace IWMarkupLanguageTag
         public TIWMarkupLanguageTagCollection(TIWMarkupLanguageElement AParentElement, TIWMarkupLanguageTag.TagMeta ATagClass)
             : base()
         {
-            alo = AParentElement;
+            FParentElement = AParentElement;
             alp = ATagClass;
         }
 
@@ -83,11 +83,11 @@ namespace IWMarkupLanguageTag
                 {
                     if (ATag.ParentElement != null)
                     {
-                        (alo as TIWMarkupLanguageTag).Contents.AddTagAsObject(ATag.ParentElement as TIWMarkupLanguageTag, true);
+                        (FParentElement as TIWMarkupLanguageTag).Contents.AddTagAsObject(ATag.ParentElement as TIWMarkupLanguageTag, true);
                     }
                     else
                     {
-                        ATag.ParentElement = alo;
+                        ATag.ParentElement = FParentElement;
                         base.Add(ATag);
                     }
                 }
@@ -106,7 +106,7 @@ namespace IWMarkupLanguageTag
             Type tagType = Borland.Delphi.TObjectHelper.ClassInfo(alp);
             if (ASetParentElement)
             {
-                result = Activator.CreateInstance(tagType, new object[] { ATag, alo, default(TIWMarkupLanguageTagCreateMarker) }) as TIWMarkupLanguageTag;
+                result = Activator.CreateInstance(tagType, new object[] { ATag, FParentElement, default(TIWMarkupLanguageTagCreateMarker) }) as TIWMarkupLanguageTag;
             }
             else
             {
@@ -121,7 +121,7 @@ namespace IWMarkupLanguageTag
             TIWTextElement result = null;
             if (ASetParentElement)
             {
-                result = new TIWTextElement(alo);
+                result = new TIWTextElement(FParentElement);
             }
             else
             {
@@ -137,7 +137,7 @@ namespace IWMarkupLanguageTag
             TIWBinaryElement result = null;
             if (ASetParentElement)
             {
-                result = new TIWBinaryElement(alo);
+                result = new TIWBinaryElement(FParentElement);
             }
             else
             {
@@ -157,7 +157,7 @@ namespace IWMarkupLanguageTag
                 {
                     if (ASetParentElement)
                     {
-                        element = CreateElementLike(ATagCollection[i], alo);
+                        element = CreateElementLike(ATagCollection[i], FParentElement);
                     }
                     else
                     {
