@@ -13,7 +13,7 @@ namespace IWMarkupLanguageTag
     {
         protected internal bool Disposed_ = false;
         private TIWMarkupLanguageElement FParentElement;
-        private TIWMarkupLanguageTag.TagMeta alp;
+        private TIWMarkupLanguageTag.TagMeta FTagClass;
         
         #region Methods
 
@@ -28,7 +28,7 @@ namespace IWMarkupLanguageTag
             : base()
         {
             FParentElement = AParentElement;
-            alp = ATagClass;
+            FTagClass = ATagClass;
         }
 
         private static TIWMarkupLanguageElement CreateElementLike(TIWMarkupLanguageElement AElement, TIWMarkupLanguageElement AParentElement)
@@ -103,7 +103,7 @@ namespace IWMarkupLanguageTag
         public TIWMarkupLanguageTag AddTag(string ATag, [DefaultParameterValue(false)]bool ASetParentElement)
         {
             TIWMarkupLanguageTag result = null;
-            Type tagType = Borland.Delphi.TObjectHelper.ClassInfo(alp);
+            Type tagType = Borland.Delphi.TObjectHelper.ClassInfo(FTagClass);
             if (ASetParentElement)
             {
                 result = Activator.CreateInstance(tagType, new object[] { ATag, FParentElement, default(TIWMarkupLanguageTagCreateMarker) }) as TIWMarkupLanguageTag;
