@@ -20,7 +20,7 @@ namespace IWRenderContext
 		internal TStringList fHiddenInputs;
 		internal TStringList fExtraHeader;
 		protected internal bool Disposed_;
-		internal TIWHTMLTag amv;
+		internal TIWHTMLTag FFormTag;
 		internal TIWHTMLTag amw;
 		public TIWBaseHTMLPageContext(TIWApplication AWebApplication) : base(AWebApplication)
 		{
@@ -29,7 +29,7 @@ namespace IWRenderContext
 				fBrowser = AWebApplication.Browser;
 			}
 			fExtraHeader = new TStringList();
-			amv = new TIWHTMLTag("FORM", null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
+			FFormTag = new TIWHTMLTag("FORM", null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
 			fHiddenInputs = new TStringList();
 			amw = new TIWHTMLTag("BODY", null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
 		}
@@ -37,9 +37,9 @@ namespace IWRenderContext
 		{
 			if (!Disposed_)
 			{
-				object t = amv;
+				object t = FFormTag;
 				SysUtils.FreeAndNil(ref t);
-				amv = t as TIWHTMLTag;
+				FFormTag = t as TIWHTMLTag;
 				object s = fHiddenInputs;
 				SysUtils.FreeAndNil(ref s);
 				fHiddenInputs = s as TStringList;
@@ -58,7 +58,7 @@ namespace IWRenderContext
 			amw.Params.Clear();
 			if (!ADesignTime)
 			{
-				amv.Contents.Clear();
+				FFormTag.Contents.Clear();
 				fHiddenInputs.Clear();
 				amw.Contents.Clear();
 			}
@@ -138,7 +138,7 @@ namespace IWRenderContext
 			get
 			{
 				TIWHTMLTag result = null;
-				result = amv;
+				result = FFormTag;
 				return result;
 			}
 		}
