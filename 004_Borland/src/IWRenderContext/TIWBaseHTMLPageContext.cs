@@ -21,7 +21,7 @@ namespace IWRenderContext
 		internal TStringList fExtraHeader;
 		protected internal bool Disposed_;
 		internal TIWHTMLTag FFormTag;
-		internal TIWHTMLTag amw;
+		internal TIWHTMLTag FBodyTag;
 		public TIWBaseHTMLPageContext(TIWApplication AWebApplication) : base(AWebApplication)
 		{
 			if (AWebApplication != null)
@@ -31,7 +31,7 @@ namespace IWRenderContext
 			fExtraHeader = new TStringList();
 			FFormTag = new TIWHTMLTag("FORM", null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
 			fHiddenInputs = new TStringList();
-			amw = new TIWHTMLTag("BODY", null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
+			FBodyTag = new TIWHTMLTag("BODY", null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
 		}
 		public virtual void Dispose()
 		{
@@ -43,9 +43,9 @@ namespace IWRenderContext
 				object s = fHiddenInputs;
 				SysUtils.FreeAndNil(ref s);
 				fHiddenInputs = s as TStringList;
-				object q = amw;
+				object q = FBodyTag;
 				SysUtils.FreeAndNil(ref q);
-				amw = q as TIWHTMLTag;
+				FBodyTag = q as TIWHTMLTag;
 				object p = fExtraHeader;
 				SysUtils.FreeAndNil(ref p);
 				fExtraHeader = p as TStringList;
@@ -55,12 +55,12 @@ namespace IWRenderContext
 		public override void Clear([DefaultParameterValue(false)] bool ADesignTime)
 		{
 			base.Clear(false);
-			amw.Params.Clear();
+			FBodyTag.Params.Clear();
 			if (!ADesignTime)
 			{
 				FFormTag.Contents.Clear();
 				fHiddenInputs.Clear();
-				amw.Contents.Clear();
+				FBodyTag.Contents.Clear();
 			}
 		}
 		public void AppendHiddenInput(string AName)
@@ -128,7 +128,7 @@ namespace IWRenderContext
 			get
 			{
 				TIWHTMLTag result = null;
-				result = amw;
+				result = FBodyTag;
 				return result;
 			}
 		}
