@@ -13,7 +13,7 @@ namespace IWBaseHTMLComponent
 	[TUnitName("IWBaseHTMLComponent")]
 	public partial class TIWBaseHTMLComponentImplementation : TIWBaseComponentImplementation
     {
-        internal TIWOnHTMLTag aof;
+        internal TIWOnHTMLTag FOnHTMLTag;
         /// <summary>
         /// Uses the component name uppercased; control implementations override this to add
         /// container or frame prefixes.
@@ -25,12 +25,12 @@ namespace IWBaseHTMLComponent
         }
 		public TIWOnHTMLTag getOnHTMLTag()
 		{
-			TIWOnHTMLTag c = aof;
+			TIWOnHTMLTag c = FOnHTMLTag;
 			return c;
 		}
 		public void setOnHTMLTag(TIWOnHTMLTag AValue)
 		{
-			aof = AValue;
+			FOnHTMLTag = AValue;
 		}
 		/// <summary>
 		/// Extra parameters are added before rendering, so they appear in the output tag.
@@ -42,9 +42,9 @@ namespace IWBaseHTMLComponent
 		}
 		public void DoHTMLTag(TIWHTMLTag ATag)
 		{
-			if (aof != null)
+			if (FOnHTMLTag != null)
 			{
-				aof(Component, ATag);
+				FOnHTMLTag(Component, ATag);
 			}
 		}
 
