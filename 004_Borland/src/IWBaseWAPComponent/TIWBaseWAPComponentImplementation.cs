@@ -16,7 +16,7 @@ namespace IWBaseWAPComponent
 {
     public partial class TIWBaseWAPComponentImplementation : IWBaseComponent.TIWBaseComponentImplementation
     {
-        internal IWBaseWAPInterfaces.TIWOnWAPTag aya;
+        internal IWBaseWAPInterfaces.TIWOnWAPTag FOnWAPTag;
         /// <summary>
         /// Backing accessors for the tag event; the synchronized wrappers below go through them.
         /// </summary>
@@ -24,13 +24,13 @@ namespace IWBaseWAPComponent
         {
             IWBaseWAPInterfaces.TIWOnWAPTag result;     // IWBaseWAPInterfaces.TIWOnWAPTag
 
-            result = aya;
+            result = FOnWAPTag;
             return result;
         }
 
         public void setOnWapTag(IWBaseWAPInterfaces.TIWOnWAPTag AValue)
         {
-            aya = AValue;
+            FOnWAPTag = AValue;
         }
 
         /// <summary>
@@ -48,9 +48,9 @@ namespace IWBaseWAPComponent
         /// </summary>
         public void DoWAPTag(IWWapTag.TIWWAPTag ATag)
         {
-            if (aya != null)
+            if (FOnWAPTag != null)
             {
-                aya(Component, ATag);
+                FOnWAPTag(Component, ATag);
             }
         }
         
