@@ -18,8 +18,8 @@ namespace IWRegion
 		{
 			FHTMLControlImplementation = new IWControl.TIWHTMLControlImplementation(this);
 			FBaseControlImplementation = new IWBaseControl.TIWBaseControlImplementation(this);
-			apr = new IWContainerBorderOptions.TIWContainerBorderOptions(this);
-			apr.set_OnChange(new TNotifyEvent(BorderOptionsChanged));
+			FBorderOptions = new IWContainerBorderOptions.TIWContainerBorderOptions(this);
+			FBorderOptions.set_OnChange(new TNotifyEvent(BorderOptionsChanged));
 			base.InitControl();
 		}
 

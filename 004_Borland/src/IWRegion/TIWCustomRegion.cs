@@ -34,7 +34,7 @@ namespace IWRegion
 	[Borland.Delphi.TUnitNameAttribute("IWRegion")]
 	public partial class TIWCustomRegion : IWHTML40Container.TIWHTML40Container, IIWHTML40Container, IIWBaseComponent, IIWBaseHTMLComponent, IIWBaseControl, IIWBaseHTMLControl, IIWHTML40Control, IIWHTML40Component, IIWBaseContainer
 	{
-		internal IWContainerBorderOptions.TIWContainerBorderOptions apr;
+		internal IWContainerBorderOptions.TIWContainerBorderOptions FBorderOptions;
 		internal IWHTMLTag.TIWHTMLTag apv;
 
 		internal IWControl.TIWHTMLControlImplementation FHTMLControlImplementation;
@@ -43,11 +43,11 @@ namespace IWRegion
 		internal bool FUseFrame;
 		internal void SetBorderOptions([System.Runtime.InteropServices.In] IWContainerBorderOptions.TIWContainerBorderOptions AValue)
 		{
-			apr.Assign(AValue);
-			BorderOptions.Color = apr.Color;
-			BorderOptions.NumericWidth = apr.NumericWidth;
-			BorderOptions.Style = apr.Style;
-			BorderOptions.BorderWidth = apr.BorderWidth;
+			FBorderOptions.Assign(AValue);
+			BorderOptions.Color = FBorderOptions.Color;
+			BorderOptions.NumericWidth = FBorderOptions.NumericWidth;
+			BorderOptions.Style = FBorderOptions.Style;
+			BorderOptions.BorderWidth = FBorderOptions.BorderWidth;
 			((IWVCLBaseContainer.TIWBaseContainer)this).RequestAlign();
 			Invalidate();
 		}
@@ -70,9 +70,9 @@ namespace IWRegion
 		}
 		protected override void Dispose(bool ADispose)
 		{
-			object obj = apr;
+			object obj = FBorderOptions;
 			Borland.Vcl.Units.SysUtils.FreeAndNil(ref obj);
-			apr = obj as IWContainerBorderOptions.TIWContainerBorderOptions;
+			FBorderOptions = obj as IWContainerBorderOptions.TIWContainerBorderOptions;
 			base.LayoutMgr = null;
 			base.Dispose(ADispose);
 			if (ADispose)
@@ -92,7 +92,7 @@ namespace IWRegion
 			{
 				checked
 				{
-					Borland.Vcl.Units.Types.InflateRect(ref Rect, 0 - apr.PixelWidth, 0 - apr.PixelWidth);
+					Borland.Vcl.Units.Types.InflateRect(ref Rect, 0 - FBorderOptions.PixelWidth, 0 - FBorderOptions.PixelWidth);
 				}
 			}
 		}
@@ -103,7 +103,7 @@ namespace IWRegion
 			{
 				checked
 				{
-					Borland.Vcl.Units.Types.InflateRect(ref result, 0 - apr.PixelWidth, 0 - apr.PixelWidth);
+					Borland.Vcl.Units.Types.InflateRect(ref result, 0 - FBorderOptions.PixelWidth, 0 - FBorderOptions.PixelWidth);
 				}
 			}
 			return result;
@@ -183,7 +183,7 @@ namespace IWRegion
 				var tIWPageContext = AComponentContext.PageContext as IWRenderContext.TIWPageContext40;
 #if HIDDEN_STRINGS // calls the hidden-string decoder, which no file holds
 				tIWPageContext.AddToIWCLInitProc(string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1253247228)) + HTMLName + string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 938431084)));
-				tIWPageContext.AddToIWCLInitProc(HTMLName + "IWCL.BorderWidthPixels = " + Borland.Vcl.Units.SysUtils.IntToStr(apr.PixelWidth) + string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1464882436)));
+				tIWPageContext.AddToIWCLInitProc(HTMLName + "IWCL.BorderWidthPixels = " + Borland.Vcl.Units.SysUtils.IntToStr(FBorderOptions.PixelWidth) + string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1464882436)));
 				tIWPageContext.AddToIWCLInitProc(string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1048811515)));
 #endif
 			}
@@ -846,7 +846,7 @@ namespace IWRegion
 						subtractBorder = false;
 						break;
 					}
-					result = checked(num - SWSystem.Units.SWSystem.iif(subtractBorder, apr.PixelWidth * 2, 0));
+					result = checked(num - SWSystem.Units.SWSystem.iif(subtractBorder, FBorderOptions.PixelWidth * 2, 0));
 				}
 			}
 			return result;
@@ -875,7 +875,7 @@ namespace IWRegion
 						subtractBorder = false;
 						break;
 					}
-					result = checked(num - SWSystem.Units.SWSystem.iif(subtractBorder, apr.PixelWidth * 2, 0));
+					result = checked(num - SWSystem.Units.SWSystem.iif(subtractBorder, FBorderOptions.PixelWidth * 2, 0));
 				}
 			}
 			return result;
@@ -885,7 +885,7 @@ namespace IWRegion
 		{
 			get
 			{
-				IWContainerBorderOptions.TIWContainerBorderOptions result = apr;
+				IWContainerBorderOptions.TIWContainerBorderOptions result = FBorderOptions;
 				return result;
 			}
 			[param: System.Runtime.InteropServices.In]
