@@ -1,6 +1,6 @@
 // TIWCustomRegion's own members that the rest of the class and its descendants rely on and no file holds:
 // InitControl (creates the HTML control and base control implementations and the border options that every
-// accessor of the class forwards to) and RenderHTML (the region's tag, kept in apv, into which RenderComponents
+// accessor of the class forwards to) and RenderHTML (the region's tag, kept in FRegionTag, into which RenderComponents
 // writes the child controls). Written from the callers (TIWRegion, TIWTabControl, TIWTabPage call base.InitControl
 // and base.RenderHTML) and from the siblings (TIWCustomRegion32, TIWBaseHTMLControl.InitControl, TIWRegion.RenderAsync).
 using Borland.Vcl;
@@ -24,7 +24,7 @@ namespace IWRegion
 		}
 
 		/// <summary>
-		/// The region is one DIV holding its child controls (RenderComponents fills apv); the layout manager
+		/// The region is one DIV holding its child controls (RenderComponents fills FRegionTag); the layout manager
 		/// adds its id and position. Its own style gives the same properties RenderAsync updates: background,
 		/// border (style, width and colour from BorderOptions) and the overflow that ClipRegion asks for.
 		/// </summary>
@@ -43,9 +43,9 @@ namespace IWRegion
 			{
 				style = style + "overflow-x:visible;overflow-y:visible;";
 			}
-			apv = new IWHTMLTag.TIWHTMLTag("DIV", null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
-			apv.AddStringParam("style", style);
-			return apv;
+			FRegionTag = new IWHTMLTag.TIWHTMLTag("DIV", null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
+			FRegionTag.AddStringParam("style", style);
+			return FRegionTag;
 		}
 	}
 }

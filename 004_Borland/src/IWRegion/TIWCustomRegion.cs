@@ -35,7 +35,7 @@ namespace IWRegion
 	public partial class TIWCustomRegion : IWHTML40Container.TIWHTML40Container, IIWHTML40Container, IIWBaseComponent, IIWBaseHTMLComponent, IIWBaseControl, IIWBaseHTMLControl, IIWHTML40Control, IIWHTML40Component, IIWBaseContainer
 	{
 		internal IWContainerBorderOptions.TIWContainerBorderOptions FBorderOptions;
-		internal IWHTMLTag.TIWHTMLTag apv;
+		internal IWHTMLTag.TIWHTMLTag FRegionTag;
 
 		internal IWControl.TIWHTMLControlImplementation FHTMLControlImplementation;
 		internal IWBaseControl.TIWBaseControlImplementation FBaseControlImplementation;
@@ -361,7 +361,7 @@ namespace IWRegion
 				}
 				finally
 				{
-					apv.Contents.AddBuffer(tIWRenderStream, false);
+					FRegionTag.Contents.AddBuffer(tIWRenderStream, false);
 				}
 			}
 			finally
