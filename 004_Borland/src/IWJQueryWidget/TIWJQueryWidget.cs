@@ -9,7 +9,7 @@ namespace IWJQueryWidget
   public partial class TIWJQueryWidget : System.ComponentModel.Component, IWBaseInterfaces.IIWRequieresFormRender, System.IDisposable, Borland.Vcl.__nee4b568280f14116b953c323, Borland.Vcl.__n529e580687b6b2426e710764 {
       internal Borland.Vcl.TStringList atw;
       internal Borland.Vcl.TStringList atx;
-      internal bool atv;
+      internal bool FEnabled;
       protected internal bool Disposed_;
 
     /// <summary>
@@ -38,7 +38,7 @@ namespace IWJQueryWidget
       atw = new Borland.Vcl.TStringList();
       atx = new Borland.Vcl.TStringList();
       // A new widget starts enabled.
-      atv = true;
+      FEnabled = true;
     }
     
     /* destructor TIWJQueryWidget.Destroy() */
@@ -91,12 +91,12 @@ namespace IWJQueryWidget
     [System.ComponentModel.Browsable(true)] 
     public bool Enabled {
       get {
-        bool Result = atv;
+        bool Result = FEnabled;
         return Result;
       }
       
       set {
-        atv = value;
+        FEnabled = value;
       }
     }
     
