@@ -7,7 +7,7 @@ namespace IWJQueryWidget
   /* TIWJQueryWidget ancestor is TComponent */
   [Borland.Delphi.TUnitName(@"IWJQueryWidget")] 
   public partial class TIWJQueryWidget : System.ComponentModel.Component, IWBaseInterfaces.IIWRequieresFormRender, System.IDisposable, Borland.Vcl.__nee4b568280f14116b953c323, Borland.Vcl.__n529e580687b6b2426e710764 {
-      internal Borland.Vcl.TStringList atw;
+      internal Borland.Vcl.TStringList FContentFiles;
       internal Borland.Vcl.TStringList atx;
       internal bool FEnabled;
       protected internal bool Disposed_;
@@ -17,7 +17,7 @@ namespace IWJQueryWidget
     /// caller keeps ownership of Value and this widget keeps ownership of its own list.
     /// </summary>
     internal void SetContentFiles([System.Runtime.InteropServices.In]Borland.Vcl.TStringList Value) {
-      atw.Assign((System.MarshalByRefObject)Value);
+      FContentFiles.Assign((System.MarshalByRefObject)Value);
     }
     
     /// <summary>
@@ -35,7 +35,7 @@ namespace IWJQueryWidget
       Borland.Vcl.TComponentHelper.Create((System.ComponentModel.Component) this,AOwner);
       // Both lists are created here and owned by the widget; the property setters only copy into
       // them and never replace them.
-      atw = new Borland.Vcl.TStringList();
+      FContentFiles = new Borland.Vcl.TStringList();
       atx = new Borland.Vcl.TStringList();
       // A new widget starts enabled.
       FEnabled = true;
@@ -49,9 +49,9 @@ namespace IWJQueryWidget
         {
           // FreeAndNil needs an object variable, so the list goes through a temporary and the
           // field ends up null afterwards.
-          object tempContentFiles = atw;
+          object tempContentFiles = FContentFiles;
           Borland.Vcl.Units.SysUtils.FreeAndNil(ref tempContentFiles);
-          atw = tempContentFiles as Borland.Vcl.TStringList;
+          FContentFiles = tempContentFiles as Borland.Vcl.TStringList;
         }
         {
           object tempOnReady = atx;
@@ -107,7 +107,7 @@ namespace IWJQueryWidget
     [System.ComponentModel.Browsable(true)] 
     public Borland.Vcl.TStringList ContentFiles {
       get {
-        Borland.Vcl.TStringList Result = atw;
+        Borland.Vcl.TStringList Result = FContentFiles;
         return Result;
       }
       
