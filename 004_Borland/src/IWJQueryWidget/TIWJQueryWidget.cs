@@ -8,7 +8,7 @@ namespace IWJQueryWidget
   [Borland.Delphi.TUnitName(@"IWJQueryWidget")] 
   public partial class TIWJQueryWidget : System.ComponentModel.Component, IWBaseInterfaces.IIWRequieresFormRender, System.IDisposable, Borland.Vcl.__nee4b568280f14116b953c323, Borland.Vcl.__n529e580687b6b2426e710764 {
       internal Borland.Vcl.TStringList FContentFiles;
-      internal Borland.Vcl.TStringList atx;
+      internal Borland.Vcl.TStringList FOnReady;
       internal bool FEnabled;
       protected internal bool Disposed_;
 
@@ -25,7 +25,7 @@ namespace IWJQueryWidget
     /// contents change.
     /// </summary>
     internal void SetOnReady([System.Runtime.InteropServices.In]Borland.Vcl.TStringList Value) {
-      atx.Assign((System.MarshalByRefObject)Value);
+      FOnReady.Assign((System.MarshalByRefObject)Value);
     }
     
     /* constructor TIWJQueryWidget.Create(AOwner: Borland.Delphi.Classes.TComponent) */
@@ -36,7 +36,7 @@ namespace IWJQueryWidget
       // Both lists are created here and owned by the widget; the property setters only copy into
       // them and never replace them.
       FContentFiles = new Borland.Vcl.TStringList();
-      atx = new Borland.Vcl.TStringList();
+      FOnReady = new Borland.Vcl.TStringList();
       // A new widget starts enabled.
       FEnabled = true;
     }
@@ -54,9 +54,9 @@ namespace IWJQueryWidget
           FContentFiles = tempContentFiles as Borland.Vcl.TStringList;
         }
         {
-          object tempOnReady = atx;
+          object tempOnReady = FOnReady;
           Borland.Vcl.Units.SysUtils.FreeAndNil(ref tempOnReady);
-          atx = tempOnReady as Borland.Vcl.TStringList;
+          FOnReady = tempOnReady as Borland.Vcl.TStringList;
         }
         base.Dispose();
         Disposed_ = true;
@@ -76,7 +76,7 @@ namespace IWJQueryWidget
     public string GetOnReadyProc() {
       // Text joins all lines of the ready script into one string with line breaks; an empty list
       // gives an empty string.
-      string Result = atx.Text;
+      string Result = FOnReady.Text;
       return Result;
     }
     
@@ -124,7 +124,7 @@ namespace IWJQueryWidget
     [System.ComponentModel.Browsable(true)] 
     public Borland.Vcl.TStringList OnReady {
       get {
-        Borland.Vcl.TStringList Result = atx;
+        Borland.Vcl.TStringList Result = FOnReady;
         return Result;
       }
       
