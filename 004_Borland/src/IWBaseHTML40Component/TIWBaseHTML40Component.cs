@@ -5,7 +5,7 @@ namespace IWBaseHTML40Component
 /* TIWBaseHTML40Component ancestor is TIWBaseHTMLComponent */
 [Borland.Delphi.TUnitName(@"IWBaseHTML40Component")] 
   public partial class TIWBaseHTML40Component : IWBaseHTMLComponent.TIWBaseHTMLComponent, IWHTML40Interfaces.IIWHTML40Component, IWBaseInterfaces.IIWBaseComponent, IWBaseHTMLInterfaces.IIWBaseHTMLComponent {
-    internal bool aug;
+    internal bool FDoRefreshControl;
     /// <summary>
     /// The base returns null, which means no async update tag; subclasses that support async
     /// rendering override this.
@@ -97,13 +97,13 @@ namespace IWBaseHTML40Component
     
     [System.Runtime.CompilerServices.SpecialName] 
     public bool get_DoRefreshControl() {
-      bool Result = aug;
+      bool Result = FDoRefreshControl;
       return Result;
     }
     
     [System.Runtime.CompilerServices.SpecialName] 
     public void set_DoRefreshControl(bool AValue) {
-      aug = AValue;
+      FDoRefreshControl = AValue;
     }
     
     static TIWBaseHTML40Component() {
