@@ -12,11 +12,11 @@ namespace IWXHTMLMPFormLayout {
 	[Borland.Delphi.TUnitName("IWXHTMLMPFormLayout")]
 	public partial class TIWXHTMLMPFormLayout : IWWapContainerLayout.TIWWMLContainerLayout
 	{
-		private bool ayi;
+		private bool FNewLineAftereachControl;
 		protected internal override void InitControl()
 		{
 			base.InitControl();
-			ayi = true;
+			FNewLineAftereachControl = true;
 		}
 
 		public override void ProcessControl(IWBaseRenderContext.TIWContainerContext AContainerContext, IWBaseRenderContext.TIWBasePageContext APageContext, IWBaseWAPInterfaces.IIWBaseWAPComponent AControl)
@@ -96,7 +96,7 @@ namespace IWXHTMLMPFormLayout {
 								try
 								{
 									control.MakeWAPTag(tag, buffer);
-									if (ayi)
+									if (FNewLineAftereachControl)
 									{
 										buffer.WriteString("<br />");
 									}
@@ -178,13 +178,13 @@ namespace IWXHTMLMPFormLayout {
 		{
 			get
 			{
-				bool c = ayi;
+				bool c = FNewLineAftereachControl;
 				return c;
 			}
 
 			set
 			{
-				ayi = value;
+				FNewLineAftereachControl = value;
 			}
 		}
 
