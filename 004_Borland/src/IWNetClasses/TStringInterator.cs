@@ -5,15 +5,15 @@ namespace IWNetClasses {
 #region TStringInterator
 internal partial class TStringInterator : System.Collections.IEnumerator
 {
-	protected internal int ats;
+	protected internal int FIndex;
 	protected internal TDotNetStringList att;
 
 	protected internal bool MoveNext()
 	{
-		// ats is one past the index of the current line, so 0 means before the first line; for a
-		// list of 3 lines, MoveNext succeeds for ats 1 to 3.
-		ats = checked( ats + 1 );
-		bool result = ats <= ( (Borland.Vcl.TStrings)att ).Count;
+		// FIndex is one past the index of the current line, so 0 means before the first line; for a
+		// list of 3 lines, MoveNext succeeds for FIndex 1 to 3.
+		FIndex = checked( FIndex + 1 );
+		bool result = FIndex <= ( (Borland.Vcl.TStrings)att ).Count;
 		return result;
 	}
 
@@ -25,7 +25,7 @@ internal partial class TStringInterator : System.Collections.IEnumerator
 		get
 		{
 			// Each read returns a clone, so changing the result leaves the list's line untouched.
-			object result = ( (Borland.Vcl.TStrings)att )[checked( ats - 1 )].Clone();
+			object result = ( (Borland.Vcl.TStrings)att )[checked( FIndex - 1 )].Clone();
 			return result;
 		}
 	}
@@ -36,7 +36,7 @@ internal partial class TStringInterator : System.Collections.IEnumerator
 	}
 
 	protected internal void Reset()
-	{ ats = 0; }
+	{ FIndex = 0; }
 
 	void System.Collections.IEnumerator.Reset()
 	{ Reset(); }
