@@ -6,14 +6,14 @@ namespace IWNetClasses {
 internal partial class TStringInterator : System.Collections.IEnumerator
 {
 	protected internal int FIndex;
-	protected internal TDotNetStringList att;
+	protected internal TDotNetStringList FStringList;
 
 	protected internal bool MoveNext()
 	{
 		// FIndex is one past the index of the current line, so 0 means before the first line; for a
 		// list of 3 lines, MoveNext succeeds for FIndex 1 to 3.
 		FIndex = checked( FIndex + 1 );
-		bool result = FIndex <= ( (Borland.Vcl.TStrings)att ).Count;
+		bool result = FIndex <= ( (Borland.Vcl.TStrings)FStringList ).Count;
 		return result;
 	}
 
@@ -25,7 +25,7 @@ internal partial class TStringInterator : System.Collections.IEnumerator
 		get
 		{
 			// Each read returns a clone, so changing the result leaves the list's line untouched.
-			object result = ( (Borland.Vcl.TStrings)att )[checked( FIndex - 1 )].Clone();
+			object result = ( (Borland.Vcl.TStrings)FStringList )[checked( FIndex - 1 )].Clone();
 			return result;
 		}
 	}
@@ -43,7 +43,7 @@ internal partial class TStringInterator : System.Collections.IEnumerator
 
 	public TStringInterator( TDotNetStringList AStringList )
 	{
-		att = AStringList;
+		FStringList = AStringList;
 	}
 }
 #endregion
