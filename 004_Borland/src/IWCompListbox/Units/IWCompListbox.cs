@@ -6,7 +6,7 @@ namespace IWCompListbox.Units {
 	public sealed class IWCompListbox {
 
 		static IWCompListbox() {
-			czc();
+			Initialization();
 		}
 
 		/// <summary>
@@ -24,7 +24,7 @@ namespace IWCompListbox.Units {
 			return (object)Borland.Vcl.TComponentHelper.get_Owner(LParent) as IWApplication.TIWApplication;
 		}
 
-		public static void czc() {
+		public static void Initialization() {
 			// Maps the key "IW_GFX_ComboBoxDownArrow" to the server-relative path of the combo box
 			// arrow picture.
 			IWServer.TIWServer.AddInternalFile("IW_GFX_ComboBoxDownArrow", "/gfx/ComboBoxDownArrow.gif");
