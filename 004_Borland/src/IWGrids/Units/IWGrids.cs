@@ -4,13 +4,13 @@ namespace IWGrids.Units {
 	public sealed class IWGrids {
 
 		/// <summary>
-		/// The static constructor runs czh once, before the first use of the class.
+		/// The static constructor runs Initialization once, before the first use of the class.
 		/// </summary>
 		static IWGrids() {
-			czh();
+			Initialization();
 		}
 
-		public static void czh() {
+		public static void Initialization() {
 		}
 	}
 	#endregion IWGrids
