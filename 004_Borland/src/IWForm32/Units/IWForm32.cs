@@ -4,13 +4,13 @@ namespace IWForm32.Units {
 	public sealed class IWForm32 {
 
 		/// <summary>
-		/// The static constructor runs czl once, before the first use of the class.
+		/// The static constructor runs Initialization once, before the first use of the class.
 		/// </summary>
 		static IWForm32() {
-			czl();
+			Initialization();
 		}
 
-		public static void czl() {
+		public static void Initialization() {
 		}
 	}
 	#endregion IWForm32
