@@ -4,13 +4,13 @@ namespace IWControl32.Units {
 	public sealed class IWControl32 {
 
 		/// <summary>
-		/// The static constructor runs czn once, before the first use of the class.
+		/// The static constructor runs Initialization once, before the first use of the class.
 		/// </summary>
 		static IWControl32() {
-			czn();
+			Initialization();
 		}
 
-		public static void czn() {
+		public static void Initialization() {
 		}
 	}
 	#endregion IWControl32
