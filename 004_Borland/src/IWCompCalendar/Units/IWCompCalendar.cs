@@ -47,10 +47,10 @@ namespace IWCompCalendar.Units
 			RuntimeHelpers.RunClassConstructor(typeof(IWVCLBaseControl.Units.IWVCLBaseControl).TypeHandle);
 			// The unit's own empty initialization hook runs only after every dependency above has
 			// been set up.
-			IWCompCalendar.dap();
+			IWCompCalendar.Initialization();
 		}
 
-		public static void dap() {
+		public static void Initialization() {
 		}
 	}
 }
