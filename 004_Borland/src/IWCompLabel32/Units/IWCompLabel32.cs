@@ -26,10 +26,10 @@ namespace IWCompLabel32.Units
 			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.SysUtils).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(IWBaseControl.Units.IWBaseControl).TypeHandle);
 			// Empty initialization hook; runs after all dependencies have been set up.
-			IWCompLabel32.dau();
+			IWCompLabel32.Initialization();
 		}
 
-		public static void dau() {
+		public static void Initialization() {
 		}
 	}
 }
