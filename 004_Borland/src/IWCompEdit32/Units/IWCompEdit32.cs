@@ -36,10 +36,10 @@ namespace IWCompEdit32.Units
 			// handling.
 			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.HTTPApp).TypeHandle);
 			// Empty hook that runs once all dependencies are ready.
-			IWCompEdit32.daw();
+			IWCompEdit32.Initialization();
 		}
 
-		public static void daw() {
+		public static void Initialization() {
 		}
 	}
 }
