@@ -30,10 +30,10 @@ namespace IWCompCheckbox32.Units
 			RuntimeHelpers.RunClassConstructor(typeof(IWMarkupLanguageTag.Units.IWMarkupLanguageTag).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(IWBaseControl.Units.IWBaseControl).TypeHandle);
 			// Empty initialization hook; it runs last.
-			IWCompCheckbox32.dbb();
+			IWCompCheckbox32.Initialization();
 		}
 
-		public static void dbb() {
+		public static void Initialization() {
 		}
 	}
 }
