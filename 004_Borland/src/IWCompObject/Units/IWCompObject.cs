@@ -21,10 +21,10 @@ namespace IWCompObject.Units
 			RuntimeHelpers.RunClassConstructor(typeof(IWBaseHTMLControl.Units.IWBaseHTMLControl).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Controls).TypeHandle);
 			// Empty hook that runs after the dependencies.
-			IWCompObject.dbd();
+			IWCompObject.Initialization();
 		}
 
-		public static void dbd() {
+		public static void Initialization() {
 		}
 	}
 }
