@@ -23,10 +23,10 @@ namespace IWCompActiveX.Units
 			// The server controller base is set up last of all.
 			RuntimeHelpers.RunClassConstructor(typeof(IWServerControllerBase.Units.IWServerControllerBase).TypeHandle);
 			// Empty initialization hook.
-			IWCompActiveX.dbf();
+			IWCompActiveX.Initialization();
 		}
 
-		public static void dbf() {
+		public static void Initialization() {
 		}
 	}
 }
