@@ -37,10 +37,10 @@ namespace IWCompListbox32.Units
 			RuntimeHelpers.RunClassConstructor(typeof(IWMarkupLanguageTag.Units.IWMarkupLanguageTag).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(IWFont.Units.IWFont).TypeHandle);
 			// Empty hook that runs after every dependency is ready.
-			IWCompListbox32.dbh();
+			IWCompListbox32.Initialization();
 		}
 
-		public static void dbh() {
+		public static void Initialization() {
 		}
 	}
 }
