@@ -24,10 +24,10 @@ namespace IWCompRectangle32.Units
 			RuntimeHelpers.RunClassConstructor(typeof(IWMarkupLanguageTag.Units.IWMarkupLanguageTag).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(IWBaseControl.Units.IWBaseControl).TypeHandle);
 			// Empty initialization hook; it runs last.
-			IWCompRectangle32.dbm();
+			IWCompRectangle32.Initialization();
 		}
 
-		public static void dbm() {
+		public static void Initialization() {
 		}
 	}
 }
