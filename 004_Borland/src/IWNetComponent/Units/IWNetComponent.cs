@@ -35,10 +35,10 @@ namespace IWNetComponent.Units
 			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.SysUtils).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(IWBaseForm.Units.IWBaseForm).TypeHandle);
 			// Empty hook that runs after the dependencies.
-			IWNetComponent.dbp();
+			IWNetComponent.Initialization();
 		}
 
-		public static void dbp() {
+		public static void Initialization() {
 		}
 	}
 }
