@@ -32,10 +32,10 @@ namespace IWTemplateProcessorHTML.Units {
             RuntimeHelpers.RunClassConstructor(typeof(IWVCLComponent.Units.IWVCLComponent).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.HTTPApp).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(IWServerControllerBase.Units.IWServerControllerBase).TypeHandle);
-            IWTemplateProcessorHTML.cma();
+            IWTemplateProcessorHTML.Initialization();
         }
         
-        public static void cma() {
+        public static void Initialization() {
         }
     }
 }
