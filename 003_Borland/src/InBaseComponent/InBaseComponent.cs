@@ -22,13 +22,13 @@ namespace InBaseComponent
         RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Classes).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Variants).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(InGlobal.Units.InGlobal).TypeHandle);
-        bih();
+        Initialization();
       }
 
       /// <summary>
       /// Empty; calling it from another module forces this class's static constructor to run first.
       /// </summary>
-      static public void bih()
+      static public void Initialization()
       {
       }
     }
