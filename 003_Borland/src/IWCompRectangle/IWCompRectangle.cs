@@ -34,7 +34,7 @@ namespace Borland.Vcl.Units
         /// Sets ADest to the ACount bytes of ABuffer that start at AStart (a token of the copy
         /// parser's buffer).
         /// </summary>
-        internal static void cau(ref Borland.Delphi.AnsiString ADest, byte[] ABuffer, int AStart, int ACount)
+        internal static void SetString(ref Borland.Delphi.AnsiString ADest, byte[] ABuffer, int AStart, int ACount)
         {
             byte[] LData = new byte[ACount < 0 ? 0 : ACount];
             System.Array.Copy(ABuffer, AStart, LData, 0, LData.Length);

@@ -153,7 +153,7 @@ namespace Borland.Vcl
                 {
                     WriteOutput(FTokenPtr, checked(p - FTokenPtr));
                 }
-                Borland.Vcl.Units.CopyPrsr.cau(ref temp, FBuffer, FTokenPtr, checked(p - FTokenPtr));
+                Borland.Vcl.Units.CopyPrsr.SetString(ref temp, FBuffer, FTokenPtr, checked(p - FTokenPtr));
                 result += Borland.Delphi.Units.System.__n295aa26e710f203661a48328(temp.Data);
                 if (length > 0)
                 {
@@ -180,7 +180,7 @@ namespace Borland.Vcl
                 SkipBlanksInToken(ref state, this);
                 if (state.S != FSourcePtr)
                 {
-                    Borland.Vcl.Units.CopyPrsr.cau(ref state.Temp, FBuffer, state.S, checked(FSourcePtr - state.S));
+                    Borland.Vcl.Units.CopyPrsr.SetString(ref state.Temp, FBuffer, state.S, checked(FSourcePtr - state.S));
                     state.Result = string.Concat(state.Result, Borland.Delphi.Units.System.__n295aa26e710f203661a48328(state.Temp.Data));
                 }
                 ReadToken(state.DoCopy, state.DoCopy);
@@ -202,7 +202,7 @@ namespace Borland.Vcl
                 }
                 if (!found)
                 {
-                    Borland.Vcl.Units.CopyPrsr.cau(ref state.Temp, FBuffer, FTokenPtr, checked(FSourcePtr - FTokenPtr));
+                    Borland.Vcl.Units.CopyPrsr.SetString(ref state.Temp, FBuffer, FTokenPtr, checked(FSourcePtr - FTokenPtr));
                     state.Result = string.Concat(state.Result, Borland.Delphi.Units.System.__n295aa26e710f203661a48328(state.Temp.Data));
                 }
             }
@@ -217,7 +217,7 @@ namespace Borland.Vcl
             {
                 p = checked(p + 1);
             }
-            Borland.Vcl.Units.CopyPrsr.cau(ref temp, FBuffer, FTokenPtr, checked(p - FTokenPtr));
+            Borland.Vcl.Units.CopyPrsr.SetString(ref temp, FBuffer, FTokenPtr, checked(p - FTokenPtr));
             string result = Borland.Delphi.Units.System.__n295aa26e710f203661a48328(temp.Data);
             if (FBuffer[p] == 13)
             {
@@ -244,7 +244,7 @@ namespace Borland.Vcl
                     p = checked(p + 1);
                 }
                 FSourcePtr = p;
-                Borland.Vcl.Units.CopyPrsr.cau(ref temp, FBuffer, FTokenPtr, checked(p - FTokenPtr));
+                Borland.Vcl.Units.CopyPrsr.SetString(ref temp, FBuffer, FTokenPtr, checked(p - FTokenPtr));
                 text += Borland.Delphi.Units.System.__n295aa26e710f203661a48328(temp.Data);
                 if (doCopy)
                 {
@@ -472,7 +472,7 @@ namespace Borland.Vcl
                 num = checked(FSourcePtr - FTokenPtr);
             }
             AnsiString temp = default(AnsiString);
-            Borland.Vcl.Units.CopyPrsr.cau(ref temp, FBuffer, FTokenPtr, num);
+            Borland.Vcl.Units.CopyPrsr.SetString(ref temp, FBuffer, FTokenPtr, num);
             return Borland.Delphi.Units.System.__n295aa26e710f203661a48328(temp.Data);
         }
 
@@ -519,7 +519,7 @@ namespace Borland.Vcl
                 byte ch = parser.FBuffer[parser.FSourcePtr];
                 if (ch == 0)
                 {
-                    Borland.Vcl.Units.CopyPrsr.cau(ref state.Temp, parser.FBuffer, state.S, checked(parser.FSourcePtr - state.S));
+                    Borland.Vcl.Units.CopyPrsr.SetString(ref state.Temp, parser.FBuffer, state.S, checked(parser.FSourcePtr - state.S));
                     state.Result = string.Concat(state.Result, Borland.Delphi.Units.System.__n295aa26e710f203661a48328(state.Temp.Data));
                     if (state.DoCopy)
                     {
