@@ -171,7 +171,7 @@ namespace IWDsnAppWizForm
             Label1.Alignment = TAlignment.taLeftJustify;
             Label1.Caption = "VCL for the Web Application Wizard";
             Label1.Font.Charset = 0;
-            Label1.Font.Color = (TColor)(-16777208);
+            Label1.Font.Color = TColor.clWindowText;
             Label1.Font.Height = -24;
             Label1.Font.Name = "Times New Roman";
             // The style set is cast from a raw bit value and not named here.
@@ -309,7 +309,7 @@ namespace IWDsnAppWizForm
             // Sits 4 pixels below the folder box. It is shown by EditProjectChange for an empty
             // name or a folder that already exists.
             LabelWarning.Top = editDir.Top + editDir.Height + 4;
-            LabelWarning.Font.Color = (TColor)255;
+            LabelWarning.Font.Color = TColor.clRed;
             LabelWarning.Visible = false;
         }
 

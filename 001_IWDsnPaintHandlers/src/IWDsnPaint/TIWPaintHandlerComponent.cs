@@ -11,7 +11,7 @@ namespace IWDsnPaint
     {
         public override void Paint()
         {
-            DrawOutline((TColor)12632256);
+            DrawOutline(TColor.clSilver);
             checked
             {
                 // The icon is looked up by the runtime class name and centred assuming a 24 by 24

@@ -23,9 +23,9 @@ namespace IWDsnPaintHandlers
             canvas = ControlCanvas;
             // Only the two sides selected by the set value 12 get the raised edge around the 15x15
             // box.
-            Draw3DBox(Borland.Vcl.Units.Types.Rect(0, 0, 15, 15), 2, (TColor)12632256, ((TSidesSet)(12)));
+            Draw3DBox(Borland.Vcl.Units.Types.Rect(0, 0, 15, 15), 2, TColor.clSilver, ((TSidesSet)(12)));
             canvas.Brush.Style = TBrushStyle.bsSolid;
-            canvas.Brush.Color = (TColor)16777215;
+            canvas.Brush.Color = TColor.clWhite;
             canvas.Rectangle(2, 2, 14, 14);
             SetCanvasFont(checkBox.WebFont);
             // Clear brush is set before the caption so the text has no background; the check mark

@@ -18,7 +18,7 @@ namespace IWDsnPaintHandlers
             IWCompListbox32.TIWCustomComboBox32 comboBox = ((IWCompListbox32.TIWCustomComboBox32)(Control));
             Borland.Vcl.TCanvas canvas = ControlCanvas;
             Draw3DBox();
-            canvas.Brush.Color = (TColor)16777215;
+            canvas.Brush.Color = TColor.clWhite;
             // An ItemIndex outside the item list draws an empty box instead of text, so -1 and
             // stale indexes are safe.
             if (comboBox.ItemIndex >= 0 && comboBox.ItemIndex < comboBox.Items.Count)

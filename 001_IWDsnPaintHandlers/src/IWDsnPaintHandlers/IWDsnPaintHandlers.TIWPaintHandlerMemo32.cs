@@ -16,7 +16,7 @@ namespace IWDsnPaintHandlers
         {
             IWCompMemo32.TIWCustomMemo32 memo = ((IWCompMemo32.TIWCustomMemo32)(Control));
             Borland.Vcl.TCanvas canvas = ControlCanvas;
-            canvas.Brush.Color = unchecked((TColor)(-16777211));
+            canvas.Brush.Color = TColor.clWindow;
             Draw3DBox();
             canvas.Rectangle(checked(Borland.Vcl.Units.Types.Rect(2, 2, ((Borland.Vcl.TControl)(memo)).Width - 16, ((Borland.Vcl.TControl)(memo)).Height - 2)));
             // The text rectangle starts one pixel inside the frame drawn above so the lines do not

@@ -20,7 +20,7 @@ namespace IWDsnPaintHandlers
             IWExtCtrls32.TIWCustomRadioGroup32 radioGroup = ((IWExtCtrls32.TIWCustomRadioGroup32)(Control));
             if (radioGroup.Items.Count == 0)
             {
-                DrawOutline((TColor)12632256);
+                DrawOutline(TColor.clSilver);
             }
             else
             {

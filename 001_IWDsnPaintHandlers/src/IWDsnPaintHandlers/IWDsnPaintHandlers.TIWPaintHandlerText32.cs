@@ -20,7 +20,7 @@ namespace IWDsnPaintHandlers
             SetTransparent();
             if (text.Lines.Count == 0)
             {
-                DrawOutline((TColor)12632256);
+                DrawOutline(TColor.clSilver);
                 checked
                 {
                     // The icon resource is looked up by the control's class name, so each subclass

@@ -22,7 +22,7 @@ namespace IWDsnPaintHandlers
       LCanvas.TextFlags = 0;
       // When BGColor converts to either of these two values, nothing is filled and the brush is
       // cleared, so whatever lies under the label shows through.
-      if ((int) IWColor.toTColor(LLabel.BGColor) != 536870911 && (int) IWColor.toTColor(LLabel.BGColor) != -1)
+      if (IWColor.toTColor(LLabel.BGColor) != Graphics.TColor.clNone && (int) IWColor.toTColor(LLabel.BGColor) != -1)
       {
         LCanvas.Brush.Color = IWColor.toTColor(LLabel.BGColor);
         LCanvas.Brush.Style = Graphics.TBrushStyle.bsSolid;
@@ -113,10 +113,10 @@ namespace IWDsnPaintHandlers
       // caption are confined to that rectangle.
       APos = DrawButton(Types.Rect(0, 0, LButton.Width - 1, LButton.Height - 1), 1, false, false);
       LCanvas.Brush.Style = Graphics.TBrushStyle.bsSolid;
-      if ((int) IWColor.toTColor(LButton.WebColor) != 536870911 && (int) IWColor.toTColor(LButton.WebColor) != -1)
+      if (IWColor.toTColor(LButton.WebColor) != Graphics.TColor.clNone && (int) IWColor.toTColor(LButton.WebColor) != -1)
         LCanvas.Brush.Color = IWColor.toTColor(LButton.WebColor);
       else
-        LCanvas.Brush.Color = (Graphics.TColor) 16777215;
+        LCanvas.Brush.Color = Graphics.TColor.clWhite;
       ;
       LCanvas.FillRect(APos);
       SetCanvasFont(LButton.WebFont);
@@ -150,25 +150,25 @@ namespace IWDsnPaintHandlers
       LCanvas = ControlCanvas;
       s = LEdit.Text;
       SetCanvasFont(LEdit.WebFont);
-      if ((int) IWColor.toTColor(LEdit.BGColor) != 536870911 && (int) IWColor.toTColor(LEdit.BGColor) != -1)
+      if (IWColor.toTColor(LEdit.BGColor) != Graphics.TColor.clNone && (int) IWColor.toTColor(LEdit.BGColor) != -1)
       {
         LCanvas.Brush.Color = IWColor.toTColor(LEdit.BGColor);
       }
       else
       {
-        LCanvas.Brush.Color = (Graphics.TColor) 16777215;
+        LCanvas.Brush.Color = Graphics.TColor.clWhite;
       };
-      LCanvas.Pen.Color = (Graphics.TColor) 0;
+      LCanvas.Pen.Color = Graphics.TColor.clBlack;
       LCanvas.Pen.Width = 1;
       LCanvas.Rectangle(Types.Rect(0, 0, LEdit.Width, LEdit.Height));
       rct = Types.Rect(0, 0, LEdit.Width - 2, LEdit.Height - 2);
       // This draws an inset border inside the black outline, one pixel smaller on the right and
       // bottom.
-      Draw3DBox(rct, 1, (Graphics.TColor) 12632256, (IWDsnPaint.TSidesSet) 12);
+      Draw3DBox(rct, 1, Graphics.TColor.clSilver, (IWDsnPaint.TSidesSet) 12);
       // The brush colour is set again after Draw3DBox, so any brush change made while drawing the
       // box does not affect the text background. When BGColor is one of the two sentinel values,
       // the brush keeps whatever Draw3DBox left.
-      if ((int) IWColor.toTColor(LEdit.BGColor) != 536870911 && (int) IWColor.toTColor(LEdit.BGColor) != -1)
+      if (IWColor.toTColor(LEdit.BGColor) != Graphics.TColor.clNone && (int) IWColor.toTColor(LEdit.BGColor) != -1)
       {
         LCanvas.Brush.Color = IWColor.toTColor(LEdit.BGColor);
       };
@@ -216,10 +216,10 @@ namespace IWDsnPaintHandlers
       Graphics.TCanvas LCanvas;
       LMemo = (IWCompMemo.TIWCustomMemo) Control;
       LCanvas = ControlCanvas;
-      if ((int) IWColor.toTColor(LMemo.BGColor) != 536870911 && (int) IWColor.toTColor(LMemo.BGColor) != -1)
+      if (IWColor.toTColor(LMemo.BGColor) != Graphics.TColor.clNone && (int) IWColor.toTColor(LMemo.BGColor) != -1)
         LCanvas.Brush.Color = IWColor.toTColor(LMemo.BGColor);
       else
-        LCanvas.Brush.Color = (Graphics.TColor) 16777215;
+        LCanvas.Brush.Color = Graphics.TColor.clWhite;
       ;
       Draw3DBox();
       // The right edge stops 16 pixels short of the control's width, leaving room for the scroll
@@ -254,7 +254,7 @@ namespace IWDsnPaintHandlers
       LCanvas = ControlCanvas;
       SetCanvasFont(LLink.WebFont);
       LCanvas.Brush.Style = Graphics.TBrushStyle.bsClear;
-      if ((int) IWColor.toTColor(LLink.WebColor) != 536870911 && (int) IWColor.toTColor(LLink.WebColor) != -1)
+      if (IWColor.toTColor(LLink.WebColor) != Graphics.TColor.clNone && (int) IWColor.toTColor(LLink.WebColor) != -1)
         LCanvas.Brush.Color = IWColor.toTColor(LLink.WebColor);
       ;
       switch (LLink.Alignment)
@@ -303,18 +303,18 @@ namespace IWDsnPaintHandlers
       if (LText.Lines.Count == 0)
       {
         SetTransparent();
-        DrawOutline((Graphics.TColor) 12632256);
+        DrawOutline(Graphics.TColor.clSilver);
         DrawResource(Control.GetType().Name, (Control.Width - 24) / 2, (Control.Height - 24) / 2);
       }
       else
       {
-        if ((int) IWColor.toTColor(LText.BGColor) != 536870911 && (int) IWColor.toTColor(LText.BGColor) != -1)
+        if (IWColor.toTColor(LText.BGColor) != Graphics.TColor.clNone && (int) IWColor.toTColor(LText.BGColor) != -1)
         {
           LCanvas.Brush.Color = IWColor.toTColor(LText.BGColor);
         }
         else
         {
-          LCanvas.Brush.Color = (Graphics.TColor) 16777215;
+          LCanvas.Brush.Color = Graphics.TColor.clWhite;
         };
         LCanvas.Brush.Style = Graphics.TBrushStyle.bsSolid;
         // When BGColor is a sentinel value, the pen gets that raw value. Only the brush falls
@@ -371,7 +371,7 @@ namespace IWDsnPaintHandlers
       }
       else
       {
-        DrawOutline((Graphics.TColor) 12632256);
+        DrawOutline(Graphics.TColor.clSilver);
         DrawResource(Control.GetType().Name, (Control.Width - 24) / 2, (Control.Height - 24) / 2);
       };
     }
@@ -393,7 +393,7 @@ namespace IWDsnPaintHandlers
     {
       Graphics.TCanvas c;
       c = ControlCanvas;
-      c.Brush.Color = (Graphics.TColor) 0;
+      c.Brush.Color = Graphics.TColor.clBlack;
       c.Brush.Style = Graphics.TBrushStyle.bsSolid;
       c.FillRect(Types.Rect(0, 0, Control.Width, Control.Height));
     }
@@ -434,8 +434,8 @@ namespace IWDsnPaintHandlers
         Graphics.TCanvas LCanvas;
         LRadio = (IWCompRadioButton.TIWRadioButton) Control;
         LCanvas = ControlCanvas;
-        LCanvas.Pen.Color = (Graphics.TColor) 0;
-        LCanvas.Brush.Color = (Graphics.TColor) 536870911;
+        LCanvas.Pen.Color = Graphics.TColor.clBlack;
+        LCanvas.Brush.Color = Graphics.TColor.clNone;
         LCanvas.Pen.Style = Graphics.TPenStyle.psSolid;
         LCanvas.Brush.Style = Graphics.TBrushStyle.bsClear;
         SetCanvasFont(LRadio.WebFont);
@@ -474,8 +474,8 @@ namespace IWDsnPaintHandlers
       LCanvas = ControlCanvas;
       Draw3DBox();
       SetCanvasFont(LCombo.WebFont);
-      if ((int) IWColor.toTColor(LCombo.BGColor) == 536870911 || (int) IWColor.toTColor(LCombo.BGColor) == -1)
-        LCanvas.Brush.Color = (Graphics.TColor) 16777215;
+      if (IWColor.toTColor(LCombo.BGColor) == Graphics.TColor.clNone || (int) IWColor.toTColor(LCombo.BGColor) == -1)
+        LCanvas.Brush.Color = Graphics.TColor.clWhite;
       else
         LCanvas.Brush.Color = IWColor.toTColor(LCombo.BGColor);
       ;
@@ -521,8 +521,8 @@ namespace IWDsnPaintHandlers
       string s;
       LListbox = (IWCompListbox.TIWCustomListbox) Control;
       LCanvas = ControlCanvas;
-      if ((int) IWColor.toTColor(LListbox.BGColor) == 536870911 || (int) IWColor.toTColor(LListbox.BGColor) == -1) 
-        LCanvas.Brush.Color = (Graphics.TColor) 16777215;
+      if (IWColor.toTColor(LListbox.BGColor) == Graphics.TColor.clNone || (int) IWColor.toTColor(LListbox.BGColor) == -1) 
+        LCanvas.Brush.Color = Graphics.TColor.clWhite;
       else 
         LCanvas.Brush.Color = IWColor.toTColor(LListbox.BGColor);;
       LCanvas.Brush.Style = Graphics.TBrushStyle.bsSolid;
@@ -556,17 +556,17 @@ namespace IWDsnPaintHandlers
         {
           // The highlight changes the font colour too. SetCanvasFont runs again at the start of
           // each row to restore the font for the next item.
-          this.ControlCanvas.Font.Color = (Graphics.TColor) 16777215;
-          this.ControlCanvas.Brush.Color = (Graphics.TColor) 0;
+          this.ControlCanvas.Font.Color = Graphics.TColor.clWhite;
+          this.ControlCanvas.Brush.Color = Graphics.TColor.clBlack;
         }
-        else if ((int) IWColor.toTColor(LListbox.BGColor) == 536870911 || (int) IWColor.toTColor(LListbox.BGColor) == -1) 
-          LCanvas.Brush.Color = (Graphics.TColor) 16777215;
+        else if (IWColor.toTColor(LListbox.BGColor) == Graphics.TColor.clNone || (int) IWColor.toTColor(LListbox.BGColor) == -1) 
+          LCanvas.Brush.Color = Graphics.TColor.clWhite;
         else 
           LCanvas.Brush.Color = IWColor.toTColor(LListbox.BGColor);;
         LCanvas.TextRect(Types.Rect(4, J + 2, Control.Width - 5, hh), 4, J + 2, s);
         // The brush is reset after each row, so the selection colour cannot leak into the next
         // item.
-        LCanvas.Brush.Color = (Graphics.TColor) 536870911;
+        LCanvas.Brush.Color = Graphics.TColor.clNone;
         I += 1;
         // The next row starts where this one ended, so rows are spaced by their own text heights.
         J = hh;
@@ -596,17 +596,17 @@ namespace IWDsnPaintHandlers
       LCanvas = ControlCanvas;
       // The check square is a fixed 13-pixel inset box at the top-left, whatever the control's
       // size. The caption starts at x = 20.
-      Draw3DBox(Types.Rect(1, 1, 14, 14), 1, (Graphics.TColor) 12632256, (IWDsnPaint.TSidesSet) 12);
+      Draw3DBox(Types.Rect(1, 1, 14, 14), 1, Graphics.TColor.clSilver, (IWDsnPaint.TSidesSet) 12);
       LCanvas.Brush.Style = Graphics.TBrushStyle.bsSolid;
-      LCanvas.Brush.Color = (Graphics.TColor) 16777215;
+      LCanvas.Brush.Color = Graphics.TColor.clWhite;
       LCanvas.Rectangle(3, 3, 13, 13);
       SetCanvasFont(LCheck.WebFont);
       LCanvas.Brush.Style = Graphics.TBrushStyle.bsClear;
       LCanvas.TextRect(Types.Rect(20, 2, LCheck.Width - 1, LCheck.Height - 2), 20, 2, LCheck.Caption);
       if (LCheck.Checked)
       {
-        LCanvas.Pen.Color = (Graphics.TColor) 0;
-        LCanvas.Brush.Color = (Graphics.TColor) 0;
+        LCanvas.Pen.Color = Graphics.TColor.clBlack;
+        LCanvas.Brush.Color = Graphics.TColor.clBlack;
         LCanvas.Brush.Style = Graphics.TBrushStyle.bsSolid;
         // The mark is a closed seven-point shape whose first and last points are the same.
         LCanvas.Polygon(new Borland.Vcl.TPoint[]{Types.Point(5, 7), Types.Point(5, 9), Types.Point(7, 11), Types.Point(11, 7), Types.Point(11, 5), Types.Point(7, 9), Types.Point(5, 7)});
@@ -634,13 +634,13 @@ namespace IWDsnPaintHandlers
       Graphics.TCanvas LCanvas;
       LBar = (IWCompProgressBar.TIWProgressBar) Control;
       LCanvas = ControlCanvas;
-      if ((int) IWColor.toTColor(LBar.BGColor) != 536870911 && (int) IWColor.toTColor(LBar.BGColor) != -1)
+      if (IWColor.toTColor(LBar.BGColor) != Graphics.TColor.clNone && (int) IWColor.toTColor(LBar.BGColor) != -1)
         LCanvas.Brush.Color = IWColor.toTColor(LBar.BGColor);
       else
-        LCanvas.Brush.Color = (Graphics.TColor) 16777215;
+        LCanvas.Brush.Color = Graphics.TColor.clWhite;
       ;
       LCanvas.Brush.Style = Graphics.TBrushStyle.bsSolid;
-      LCanvas.Pen.Color = (Graphics.TColor) 0;
+      LCanvas.Pen.Color = Graphics.TColor.clBlack;
       LCanvas.Rectangle(0, 0, Control.Width, Control.Height);
       // With a Percent of 0 or less, only the empty frame is drawn.
       if (LBar.Percent > 0)

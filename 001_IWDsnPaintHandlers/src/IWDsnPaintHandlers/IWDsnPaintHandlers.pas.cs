@@ -73,9 +73,9 @@ namespace IWDsnPaintHandlers
 			ARect = Self.DrawButton(ARect, 1, false, false);
 			// Either of these two color values means the control has no usable color of its own,
 			// so the fixed fallback brush is used instead.
-			if ((int)IWColor.Units.IWColor.toTColor(AColor) == 536870911 || (int)IWColor.Units.IWColor.toTColor(AColor) == -1)
+			if (IWColor.Units.IWColor.toTColor(AColor) == TColor.clNone || (int)IWColor.Units.IWColor.toTColor(AColor) == -1)
 			{
-				ACanvas.Brush.Color = unchecked((TColor)(-16777201));
+				ACanvas.Brush.Color = TColor.clBtnFace;
 			}
 			else
 			{
@@ -125,18 +125,18 @@ namespace IWDsnPaintHandlers
 				// Shrinks the button rectangle by 4 pixels on the left and right so there is a gap
 				// between it and the edit box.
 				Borland.Vcl.Units.Windows.InflateRect(ref vR, -4, 0);
-				DrawButton(this, IWColor.Units.IWColor.fromTColor(unchecked((TColor)(-16777201))), ControlCanvas, vR, "Browse...");
-				Draw3DBox(checked(Borland.Vcl.Units.Types.Rect(0, vY, checked(Control.Width - vButtonWidth), checked(vY + vHeight))), 1, unchecked((TColor)(int)12632256), (TSidesSet)12);
+				DrawButton(this, IWColor.Units.IWColor.fromTColor(TColor.clBtnFace), ControlCanvas, vR, "Browse...");
+				Draw3DBox(checked(Borland.Vcl.Units.Types.Rect(0, vY, checked(Control.Width - vButtonWidth), checked(vY + vHeight))), 1, TColor.clSilver, (TSidesSet)12);
 				ControlCanvas.Brush.Style = TBrushStyle.bsSolid;
 				// Uses the same no-color test as DrawButton, but falls back to a white fill for
 				// the edit area.
-				if ((int)IWColor.Units.IWColor.toTColor(vFile.BGColor) != 536870911 && (int)IWColor.Units.IWColor.toTColor(vFile.BGColor) != -1)
+				if (IWColor.Units.IWColor.toTColor(vFile.BGColor) != TColor.clNone && (int)IWColor.Units.IWColor.toTColor(vFile.BGColor) != -1)
 				{
 					ControlCanvas.Brush.Color = IWColor.Units.IWColor.toTColor(vFile.BGColor);
 				}
 				else
 				{
-					ControlCanvas.Brush.Color = unchecked((TColor)(int)16777215);
+					ControlCanvas.Brush.Color = TColor.clWhite;
 				}
 
 				// Fills 2 pixels inside the 3D box so the box border stays visible.

@@ -20,7 +20,7 @@ namespace IWDsnPaintHandlers
                 // With no items only the grey placeholder is drawn.
                 if (radioGroup.Items.Count == 0)
                 {
-                    DrawOutline((TColor)12632256);
+                    DrawOutline(TColor.clSilver);
                     return;
                 }
                 SetTransparent();

@@ -20,38 +20,38 @@ namespace IWDsnPaintHandlers
             {
                 // A visible border needs a width above zero and a concrete border colour; the
                 // whole area is filled with it and the inner area painted over.
-                if (rectangle.BorderOptions.Width > 0 && (int)IWColor.Units.IWColor.toTColor(rectangle.BorderOptions.Color) != 536870911 && (int)IWColor.Units.IWColor.toTColor(rectangle.BorderOptions.Color) != -1)
+                if (rectangle.BorderOptions.Width > 0 && IWColor.Units.IWColor.toTColor(rectangle.BorderOptions.Color) != TColor.clNone && (int)IWColor.Units.IWColor.toTColor(rectangle.BorderOptions.Color) != -1)
                 {
                     controlCanvas.Brush.Style = TBrushStyle.bsSolid;
                     controlCanvas.Brush.Color = IWColor.Units.IWColor.toTColor(rectangle.BorderOptions.Color);
                     controlCanvas.FillRect(Types.Rect(0, 0, rectangle.Width, rectangle.Height));
-                    if ((int)IWColor.Units.IWColor.toTColor(rectangle.WebColor) != 536870911 && (int)IWColor.Units.IWColor.toTColor(rectangle.WebColor) != -1)
+                    if (IWColor.Units.IWColor.toTColor(rectangle.WebColor) != TColor.clNone && (int)IWColor.Units.IWColor.toTColor(rectangle.WebColor) != -1)
                     {
                         controlCanvas.Brush.Color = IWColor.Units.IWColor.toTColor(rectangle.WebColor);
                     }
                     else
                     {
-                        controlCanvas.Brush.Color = (TColor)16777215;
+                        controlCanvas.Brush.Color = TColor.clWhite;
                     }
                     // The inner rectangle is inset by the border width on every side; a 100 by 50
                     // box with a 3 pixel border fills (3,3) to (97,47).
                     controlCanvas.FillRect(Types.Rect(rectangle.BorderOptions.Width, rectangle.BorderOptions.Width, rectangle.Width - rectangle.BorderOptions.Width, rectangle.Height - rectangle.BorderOptions.Width));
                 }
-                else if ((int)IWColor.Units.IWColor.toTColor(rectangle.WebColor) == 536870911 || (int)IWColor.Units.IWColor.toTColor(rectangle.WebColor) == -1)
+                else if (IWColor.Units.IWColor.toTColor(rectangle.WebColor) == TColor.clNone || (int)IWColor.Units.IWColor.toTColor(rectangle.WebColor) == -1)
                 {
                     // With neither a border nor a concrete colour, only the grey placeholder is
                     // drawn.
-                    DrawOutline((TColor)12632256);
+                    DrawOutline(TColor.clSilver);
                 }
                 else
                 {
-                    if ((int)IWColor.Units.IWColor.toTColor(rectangle.WebColor) != 536870911 && (int)IWColor.Units.IWColor.toTColor(rectangle.WebColor) != -1)
+                    if (IWColor.Units.IWColor.toTColor(rectangle.WebColor) != TColor.clNone && (int)IWColor.Units.IWColor.toTColor(rectangle.WebColor) != -1)
                     {
                         controlCanvas.Brush.Color = IWColor.Units.IWColor.toTColor(rectangle.WebColor);
                     }
                     else
                     {
-                        controlCanvas.Brush.Color = (TColor)16777215;
+                        controlCanvas.Brush.Color = TColor.clWhite;
                     }
                     controlCanvas.Brush.Style = TBrushStyle.bsSolid;
                     controlCanvas.Pen.Color = IWColor.Units.IWColor.toTColor(rectangle.WebColor);

@@ -21,20 +21,20 @@ namespace IWDsnPaintHandlers
             tabControl.Brush.Style = TBrushStyle.bsSolid;
             checked
             {
-                // A colour of 536870911 or -1 has no concrete value, so the brush falls back to
+                // A colour of clNone or -1 has no concrete value, so the brush falls back to
                 // white.
-                if ((int)IWColor.Units.IWColor.toTColor(tabControl.WebColor) != 536870911 && (int)IWColor.Units.IWColor.toTColor(tabControl.WebColor) != -1)
+                if (IWColor.Units.IWColor.toTColor(tabControl.WebColor) != TColor.clNone && (int)IWColor.Units.IWColor.toTColor(tabControl.WebColor) != -1)
                 {
                     tabControl.Brush.Color = IWColor.Units.IWColor.toTColor(tabControl.WebColor);
                 }
                 else
                 {
-                    tabControl.Brush.Color = (TColor)16777215;
+                    tabControl.Brush.Color = TColor.clWhite;
                 }
                 tabControl.Brush.Style = TBrushStyle.bsSolid;
                 controlCanvas.Pen.Width = 1;
                 controlCanvas.Pen.Style = TPenStyle.psSolid;
-                controlCanvas.Pen.Color = (TColor)0;
+                controlCanvas.Pen.Color = TColor.clBlack;
                 TList pageList = new TList();
                 try
                 {

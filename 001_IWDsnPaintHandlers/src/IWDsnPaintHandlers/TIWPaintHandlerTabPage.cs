@@ -28,7 +28,7 @@ namespace IWDsnPaintHandlers
                     if (tabControl.ActivePage == index && object.Equals(tabControl.Pages.get_Items(index), tabPage))
                     {
                         TCanvas controlCanvas = base.ControlCanvas;
-                        controlCanvas.Pen.Color = (TColor)0;
+                        controlCanvas.Pen.Color = TColor.clBlack;
                         controlCanvas.Pen.Style = TPenStyle.psSolid;
                         controlCanvas.MoveTo(tabLeft, 0);
                         controlCanvas.LineTo(1, 0);
