@@ -87,9 +87,9 @@ namespace IWCompEdit
                 AScriptEvents.HookEvent("OnKeyPress", ("var res = CheckReturnKey(" + SWSystem.Units.SWSystem.iif(AContext.WebApplication.Browser == IWTypes.TIWBrowser.brIE, "event.keyCode", "event.which") + ", \'" + HTMLName + "\', " + SWSystem.Units.SWSystem.iif(DoSubmitValidation, "true", "false") + ")\r\nreturn res;"));
             }
             // Focus and blur colouring is added only when FocusColor differs from the sentinel
-            // 536870911 and the control is editable. Blur restores BGColor, so both colours are
+            // clNone and the control is editable. Blur restores BGColor, so both colours are
             // written into the script at render time.
-            if (((int)IWColor.Units.IWColor.toTColor(FocusColor) != 536870911) && (Editable != false))
+            if ((IWColor.Units.IWColor.toTColor(FocusColor) != TColor.clNone) && (Editable != false))
             {
                 AScriptEvents.HookEvent("OnFocus", ("this.style.backgroundColor=\'" + IWColor.Units.IWColor.ColorToRGBString(FocusColor) + "\'; return true;"));
                 // BGColor may itself be the sentinel, and it is still written here. The blur value
@@ -185,8 +185,8 @@ namespace IWCompEdit
             base.InitControl();
             // Both colours start at the sentinel, meaning no colour, so no focus script and no
             // background style are produced until they are set.
-            FFocusColor = IWColor.Units.IWColor.fromTColor((TColor)536870911);
-            FBGColor = IWColor.Units.IWColor.fromTColor((TColor)536870911);
+            FFocusColor = IWColor.Units.IWColor.fromTColor(TColor.clNone);
+            FBGColor = IWColor.Units.IWColor.fromTColor(TColor.clNone);
             // FNeedsFormTag is set so the control is rendered inside a form; without a form its
             // value cannot be posted back.
             FNeedsFormTag = true;
@@ -228,9 +228,9 @@ namespace IWCompEdit
             {
                 c.AddStringParam("id", HTMLName);
                 c.AddStringParam("type", "IWEDIT");
-                // The sentinel 536870911 means no colour was set, and no background style is sent
+                // The sentinel clNone means no colour was set, and no background style is sent
                 // in that case.
-                if ((int)IWColor.Units.IWColor.toTColor(BGColor) != 536870911)
+                if (IWColor.Units.IWColor.toTColor(BGColor) != TColor.clNone)
                 {
                     AddAsyncStyle(c, ("background-color:" + IWColor.Units.IWColor.ColorToRGBString(BGColor) + ";"));
                 }
@@ -374,8 +374,8 @@ namespace IWCompEdit
         {
             // The font colour is added only when it is not the sentinel. The background colour and
             // the alignment follow it in the same style string.
-            string c = base.RenderStyle(AContext) + SWSystem.Units.SWSystem.iif(((int)IWColor.Units.IWColor.toTColor(WebFont.Color) != 536870911), "color:" + IWColor.Units.IWColor.ColorToRGBString(WebFont.Color) + ";", "");
-            if ((int)IWColor.Units.IWColor.toTColor(BGColor) != 536870911)
+            string c = base.RenderStyle(AContext) + SWSystem.Units.SWSystem.iif((IWColor.Units.IWColor.toTColor(WebFont.Color) != TColor.clNone), "color:" + IWColor.Units.IWColor.ColorToRGBString(WebFont.Color) + ";", "");
+            if (IWColor.Units.IWColor.toTColor(BGColor) != TColor.clNone)
             {
                 c = c + "background-color:" + IWColor.Units.IWColor.ColorToRGBString(BGColor) + ";";
             }

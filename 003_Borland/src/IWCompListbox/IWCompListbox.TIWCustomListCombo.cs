@@ -118,9 +118,9 @@ namespace IWCompListbox
             {
                 AScriptEvents.HookEvent("OnChange", SWSystem.Units.SWSystem.iif(get_OnChange() != null, SubmitHandler("", "", false), ""));
             }
-            // 536870911 is used throughout this class as the "no colour" value. Focus and blur
+            // clNone is used throughout this class as the "no colour" value. Focus and blur
             // colouring is skipped for it, and blur restores BGColor.
-            if (IWColor.Units.IWColor.toTColor(FocusColor) != ((TColor)536870911) && Editable)
+            if (IWColor.Units.IWColor.toTColor(FocusColor) != TColor.clNone && Editable)
             {
                 AScriptEvents.HookEvent("OnFocus", "this.style.backgroundColor='" + IWColor.Units.IWColor.ColorToRGBString(FocusColor) + "';");
                 AScriptEvents.HookEvent("OnBlur", "this.style.backgroundColor='" + IWColor.Units.IWColor.ColorToRGBString(BGColor) + "';");
@@ -230,7 +230,7 @@ namespace IWCompListbox
             base.InitControl();
             // Both colours start as the "no colour" value, so no inline background or focus
             // scripts are rendered until one is set.
-            FBGColor = IWColor.Units.IWColor.fromTColor((TColor)536870911);
+            FBGColor = IWColor.Units.IWColor.fromTColor(TColor.clNone);
             FNeedsFormTag = true;
             // Goes through the property setter so that descendants overriding SetRequireSelection
             // see the initial value.
@@ -239,7 +239,7 @@ namespace IWCompListbox
             FNoSelectionText = "-- No Selection --";
             FItemIndex = -1;
             FCanReceiveFocus = true;
-            FFocusColor = IWColor.Units.IWColor.fromTColor((TColor)536870911);
+            FFocusColor = IWColor.Units.IWColor.fromTColor(TColor.clNone);
             Enabled = true;
             FUseSize = true;
         }
@@ -316,7 +316,7 @@ namespace IWCompListbox
             string Result = base.RenderStyle(AContext);
             // Only an explicit colour adds background-color. The "no colour" value leaves the
             // style unchanged.
-            if (IWColor.Units.IWColor.toTColor(BGColor) != ((TColor)536870911))
+            if (IWColor.Units.IWColor.toTColor(BGColor) != TColor.clNone)
             {
                 Result = Result + "background-color:" + IWColor.Units.IWColor.ColorToRGBString(BGColor) + ";";
             }

@@ -275,7 +275,7 @@ namespace IWGrids {
         }
 
         public TIWGridCell(TCollection ACollection) : base(ACollection) {
-            FBGColor = IWColor.Units.IWColor.fromTColor((TColor)536870911);
+            FBGColor = IWColor.Units.IWColor.fromTColor(TColor.clNone);
             FDoSubmitValidation = true;
             FFont = new IWFont.TIWFont();
             FFont.Assign(Font);

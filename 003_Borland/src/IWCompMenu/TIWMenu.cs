@@ -152,7 +152,7 @@ namespace IWCompMenu
 					result.Contents.AddText(Font.FontToStringStyle(AContext.Browser, null), false);
 					// A colour equal to this fromTColor value falls back to the fixed grey in the
 					// else branch. Every style block below uses the same test.
-					if (this.MainMenuStyle.ItemBGColor != IWColor.Units.IWColor.fromTColor((Borland.Vcl.TColor)536870911))
+					if (this.MainMenuStyle.ItemBGColor != IWColor.Units.IWColor.fromTColor(Borland.Vcl.TColor.clNone))
 					{
 						result.Contents.AddText("  background-color:" + IWColor.Units.IWColor.ColorToRGBString(this.MainMenuStyle.ItemBGColor) + ";", false);
 					}
@@ -160,7 +160,7 @@ namespace IWCompMenu
 					{
 						result.Contents.AddText("background-color:#e0dfe3;", false);
 					}
-					result.Contents.AddText("  border: 1px solid " + SWSystem.Units.SWSystem.iif((this.MainMenuStyle.BorderColor != IWColor.Units.IWColor.fromTColor((Borland.Vcl.TColor)536870911)), IWColor.Units.IWColor.ColorToRGBString(this.MainMenuStyle.BorderColor), "#e0dfe3") + ";", false);
+					result.Contents.AddText("  border: 1px solid " + SWSystem.Units.SWSystem.iif((this.MainMenuStyle.BorderColor != IWColor.Units.IWColor.fromTColor(Borland.Vcl.TColor.clNone)), IWColor.Units.IWColor.ColorToRGBString(this.MainMenuStyle.BorderColor), "#e0dfe3") + ";", false);
 					result.Contents.AddText("}\r\n", false);
 					
 					this.set_Css("MenuContainer");
@@ -174,7 +174,7 @@ namespace IWCompMenu
 					result.Contents.AddText(".MenuSelectedItem {", false);
 					result.Contents.AddText("  z-index: " + Borland.Vcl.Units.SysUtils.IntToStr(base.ZIndex + 100) + ";", false);
 					result.Contents.AddText(SelectedItemFont.FontToStringStyle(AContext.Browser, null), false);
-					if (this.MainMenuStyle.SelectedItemBGColor != IWColor.Units.IWColor.fromTColor((Borland.Vcl.TColor)536870911))
+					if (this.MainMenuStyle.SelectedItemBGColor != IWColor.Units.IWColor.fromTColor(Borland.Vcl.TColor.clNone))
 					{
 						result.Contents.AddText("  background-color:" + IWColor.Units.IWColor.ColorToRGBString(this.MainMenuStyle.SelectedItemBGColor) + ";", false);
 					}
@@ -193,7 +193,7 @@ namespace IWCompMenu
 					result.Contents.AddText(".MenuMainItem {", false);
 					result.Contents.AddText("  z-index: " + Borland.Vcl.Units.SysUtils.IntToStr(base.ZIndex + 100) + ";", false);
 					result.Contents.AddText(MainItemFont.FontToStringStyle(AContext.Browser, null), false);
-					if (this.MainMenuStyle.ItemBGColor != IWColor.Units.IWColor.fromTColor((Borland.Vcl.TColor)536870911))
+					if (this.MainMenuStyle.ItemBGColor != IWColor.Units.IWColor.fromTColor(Borland.Vcl.TColor.clNone))
 					{
 						result.Contents.AddText("  background-color:" + IWColor.Units.IWColor.ColorToRGBString(this.MainMenuStyle.ItemBGColor) + ";", false);
 					}
@@ -215,7 +215,7 @@ namespace IWCompMenu
 					result.Contents.AddText("  text-align: left;", false);
 					result.Contents.AddText("  z-index: " + Borland.Vcl.Units.SysUtils.IntToStr(base.ZIndex + 100) + ";", false);
 					result.Contents.AddText(MainDItemFont.FontToStringStyle(AContext.Browser, null), false);
-					if (this.MainMenuStyle.DisabledItemBGColor != IWColor.Units.IWColor.fromTColor((Borland.Vcl.TColor)536870911))
+					if (this.MainMenuStyle.DisabledItemBGColor != IWColor.Units.IWColor.fromTColor(Borland.Vcl.TColor.clNone))
 					{
 						result.Contents.AddText("  background-color:" + IWColor.Units.IWColor.ColorToRGBString(this.MainMenuStyle.DisabledItemBGColor) + ";", false);
 					}
@@ -231,7 +231,7 @@ namespace IWCompMenu
 				{
 					result.Contents.AddText(".MenuSubContainer {", false);
 					result.Contents.AddText("  z-index: " + Borland.Vcl.Units.SysUtils.IntToStr(base.ZIndex + 100) + ";", false);
-					if (this.SubMenuStyle.ItemBGColor != IWColor.Units.IWColor.fromTColor((Borland.Vcl.TColor)536870911))
+					if (this.SubMenuStyle.ItemBGColor != IWColor.Units.IWColor.fromTColor(Borland.Vcl.TColor.clNone))
 					{
 						result.Contents.AddText("  background-color:" + IWColor.Units.IWColor.ColorToRGBString(this.SubMenuStyle.ItemBGColor) + ";", false);
 					}
@@ -242,7 +242,7 @@ namespace IWCompMenu
 					result.Contents.AddText(SubItemFont.FontToStringStyle(AContext.Browser, null), false);
 					// Sub-menus fall back to a black border, while the main container falls back
 					// to its own background grey.
-					result.Contents.AddText("  border: 1px solid " + SWSystem.Units.SWSystem.iif((this.SubMenuStyle.BorderColor != IWColor.Units.IWColor.fromTColor((Borland.Vcl.TColor)536870911)), IWColor.Units.IWColor.ColorToRGBString(this.SubMenuStyle.BorderColor), "#000000") + ";", false);
+					result.Contents.AddText("  border: 1px solid " + SWSystem.Units.SWSystem.iif((this.SubMenuStyle.BorderColor != IWColor.Units.IWColor.fromTColor(Borland.Vcl.TColor.clNone)), IWColor.Units.IWColor.ColorToRGBString(this.SubMenuStyle.BorderColor), "#000000") + ";", false);
 					result.Contents.AddText("}\r\n", false);
 					
 					this.SubMenuCss = "MenuSubContainer";
@@ -253,7 +253,7 @@ namespace IWCompMenu
 				{
 					result.Contents.AddText(".MenuSubSelectedItem {", false);
 					result.Contents.AddText("  z-index: " + Borland.Vcl.Units.SysUtils.IntToStr(base.ZIndex + 100) + ";", false);
-					if (this.SubMenuStyle.SelectedItemBGColor != IWColor.Units.IWColor.fromTColor((Borland.Vcl.TColor)536870911))
+					if (this.SubMenuStyle.SelectedItemBGColor != IWColor.Units.IWColor.fromTColor(Borland.Vcl.TColor.clNone))
 					{
 						result.Contents.AddText("  background-color:" + IWColor.Units.IWColor.ColorToRGBString(this.SubMenuStyle.SelectedItemBGColor) + ";", false);
 					}
@@ -272,7 +272,7 @@ namespace IWCompMenu
 				{
 					result.Contents.AddText(".MenuSubItem {", false);
 					result.Contents.AddText("  z-index: " + Borland.Vcl.Units.SysUtils.IntToStr(base.ZIndex + 100) + ";", false);
-					if (this.SubMenuStyle.ItemBGColor != IWColor.Units.IWColor.fromTColor((Borland.Vcl.TColor)536870911))
+					if (this.SubMenuStyle.ItemBGColor != IWColor.Units.IWColor.fromTColor(Borland.Vcl.TColor.clNone))
 					{
 						result.Contents.AddText("  background-color:" + IWColor.Units.IWColor.ColorToRGBString(this.SubMenuStyle.ItemBGColor) + ";", false);
 					}
@@ -294,7 +294,7 @@ namespace IWCompMenu
 					result.Contents.AddText(".MenuSubDisabledItem {", false);
 					result.Contents.AddText("  text-align: left;", false);
 					result.Contents.AddText("  z-index: " + Borland.Vcl.Units.SysUtils.IntToStr(base.ZIndex + 100) + ";", false);
-					if (this.SubMenuStyle.DisabledItemBGColor != IWColor.Units.IWColor.fromTColor((Borland.Vcl.TColor)536870911))
+					if (this.SubMenuStyle.DisabledItemBGColor != IWColor.Units.IWColor.fromTColor(Borland.Vcl.TColor.clNone))
 					{
 						result.Contents.AddText("  background-color:" + IWColor.Units.IWColor.ColorToRGBString(this.SubMenuStyle.DisabledItemBGColor) + ";", false);
 					}

@@ -175,9 +175,9 @@ namespace IWCompText
     protected internal override void InitControl()
     {
       base.InitControl();
-      // 536870911 acts as the "no colour" marker: while BGColor holds it, no background-color
+      // clNone acts as the "no colour" marker: while BGColor holds it, no background-color
       // style is emitted.
-      this.BGColor = IWColor.Units.IWColor.fromTColor((TColor)536870911);
+      this.BGColor = IWColor.Units.IWColor.fromTColor(TColor.clNone);
       ((TControl)this).Height = 121;
       ((TControl)this).Width = 121;
       // Lines is created after base.InitControl, so its change handler can mark the control for
@@ -238,7 +238,7 @@ namespace IWCompText
       {
         controlTag.AddStringParam("id", this.HTMLName);
         controlTag.AddStringParam("type", "IWTEXT");
-        if ((int)IWColor.Units.IWColor.toTColor(this.BGColor) != 536870911)
+        if (IWColor.Units.IWColor.toTColor(this.BGColor) != TColor.clNone)
           this.AddAsyncStyle(controlTag, "background-color:" + (string)IWColor.Units.IWColor.ColorToRGBString(this.BGColor) + ";");
         this.RetrieveLinesForRendering(ref lines);
         innerTag = controlTag.Contents.AddTag("innerhtml", false);
@@ -353,7 +353,7 @@ namespace IWCompText
       string result = base.RenderStyle(AContext);
       // Same "no colour" test as the background reply, so both rendering paths agree on when a
       // background is written.
-      if ((int)IWColor.Units.IWColor.toTColor(this.BGColor) != 536870911)
+      if (IWColor.Units.IWColor.toTColor(this.BGColor) != TColor.clNone)
         result = result + " background-color: " + (string)IWColor.Units.IWColor.ColorToRGBString(this.BGColor) + ";";
       return result;
     }

@@ -19,9 +19,9 @@ namespace IWGridCommon {
 				base()
 		{
 			TPersistentHelper.Create(this);
-			Color = IWColor.Units.IWColor.fromTColor((TColor)536870911);
-			Light = IWColor.Units.IWColor.fromTColor((TColor)536870911);
-			Dark = IWColor.Units.IWColor.fromTColor((TColor)536870911);
+			Color = IWColor.Units.IWColor.fromTColor(TColor.clNone);
+			Light = IWColor.Units.IWColor.fromTColor(TColor.clNone);
+			Dark = IWColor.Units.IWColor.fromTColor(TColor.clNone);
 		}
 		
 		/// <summary>

@@ -26,18 +26,18 @@ namespace IWBaseHTMLForm
 		protected internal void SetBGColor([In] TColor AValue)
 		{
 			fBGColor = AValue;
-			WebColor = (TColor)SWSystem.Units.SWSystem.iif((int)IWColor.Units.IWColor.toTColor(AValue) == 536870911, (int)IWColor.Units.IWColor.fromTColor((TColor)16777215), (int)AValue);
+			WebColor = (TColor)SWSystem.Units.SWSystem.iif(IWColor.Units.IWColor.toTColor(AValue) == TColor.clNone, (int)IWColor.Units.IWColor.fromTColor(TColor.clWhite), (int)AValue);
 			this.Invalidate();
 		}
 		protected internal override void InitControl()
 		{
 			base.InitControl();
-			BGColor = IWColor.Units.IWColor.fromTColor((TColor)536870911);
-			fLinkColor = IWColor.Units.IWColor.fromTColor((TColor)536870911);
-			fTextColor = IWColor.Units.IWColor.fromTColor((TColor)536870911);
-			fVLinkColor = IWColor.Units.IWColor.fromTColor((TColor)536870911);
+			BGColor = IWColor.Units.IWColor.fromTColor(TColor.clNone);
+			fLinkColor = IWColor.Units.IWColor.fromTColor(TColor.clNone);
+			fTextColor = IWColor.Units.IWColor.fromTColor(TColor.clNone);
+			fVLinkColor = IWColor.Units.IWColor.fromTColor(TColor.clNone);
 		}
-		[DefaultValue(536870911), Browsable(true)]
+		[DefaultValue((int)TColor.clNone), Browsable(true)]
 		public TColor BGColor
 		{
 			get
@@ -49,7 +49,7 @@ namespace IWBaseHTMLForm
 			[param: In]
 			set { SetBGColor(value); }
 		}
-		[Browsable(true), DefaultValue(536870911)]
+		[Browsable(true), DefaultValue((int)TColor.clNone)]
 		public TColor LinkColor
 		{
 			get
@@ -63,7 +63,7 @@ namespace IWBaseHTMLForm
 				fLinkColor = value;
 			}
 		}
-		[Browsable(true), DefaultValue(536870911)]
+		[Browsable(true), DefaultValue((int)TColor.clNone)]
 		public TColor TextColor
 		{
 			get
@@ -77,7 +77,7 @@ namespace IWBaseHTMLForm
 				fTextColor = value;
 			}
 		}
-		[Browsable(true), DefaultValue(536870911)]
+		[Browsable(true), DefaultValue((int)TColor.clNone)]
 		public TColor VLinkColor
 		{
 			get

@@ -19,7 +19,7 @@ namespace IWBaseWAPForm
 		protected internal override void InitControl()
 		{
 			base.InitControl();
-			WebColor = IWColor.Units.IWColor.fromTColor((Borland.Vcl.TColor)16777215);
+			WebColor = IWColor.Units.IWColor.fromTColor(Borland.Vcl.TColor.clWhite);
 		}
 		
 		

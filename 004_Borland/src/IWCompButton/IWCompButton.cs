@@ -7,7 +7,7 @@ namespace IWCompButton
 
   public partial class TIWCustomButton : IWControl.TIWCustomControl, IWBaseInterfaces.IIWSubmitControl
   {
-    private const Borland.Vcl.TColor ColorBtnFace = unchecked((Borland.Vcl.TColor)(-16777201));
+    private const Borland.Vcl.TColor ColorBtnFace = Borland.Vcl.TColor.clBtnFace;
     private const Borland.Vcl.TReplaceFlags ReplaceIgnoreCase = (Borland.Vcl.TReplaceFlags)2;
 
     protected internal string FSubmitParam;

@@ -102,7 +102,7 @@ namespace IWCompLabel
 						s += String.Intern("text-align:center;");
 						break;
 				}
-				if ( (int) IWColor.Units.IWColor.toTColor(BGColor) != 536870911 )
+				if ( IWColor.Units.IWColor.toTColor(BGColor) != TColor.clNone )
 				{
 					s = s + String.Intern("background-color:") + IWColor.Units.IWColor.ColorToRGBString(BGColor) + String.Intern(";");
 				}
@@ -191,7 +191,7 @@ namespace IWCompLabel
 							break;
 					}
 				}
-				if ( (int) IWColor.Units.IWColor.toTColor(WebColor) != 536870911 )
+				if ( IWColor.Units.IWColor.toTColor(WebColor) != TColor.clNone )
 				{
 					s = s + String.Intern("background-color:") + IWColor.Units.IWColor.ColorToRGBString(WebColor) + String.Intern(";");
 				}

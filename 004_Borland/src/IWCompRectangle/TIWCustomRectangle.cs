@@ -79,7 +79,7 @@ namespace IWCompRectangle
 			__with1203.AddStringParam(String.Intern("style".ToUpper()), TDStyle);
 			__with1203.AddColor(String.Intern("bgcolor".ToUpper()), WebColor);
 			__with1203.AddIntegerParam(String.Intern("border".ToUpper()), BorderOptions.Width);
-			if ( (int) IWColor.Units.IWColor.toTColor(BorderOptions.Color) != 536870911 )
+			if ( IWColor.Units.IWColor.toTColor(BorderOptions.Color) != TColor.clNone )
 			{
 				__with1203.AddStringParam(String.Intern("bordercolor".ToUpper()), IWColor.Units.IWColor.ColorToRGBString(BorderOptions.Color));
 			}

@@ -170,7 +170,7 @@ namespace IWMarkupLanguageTag
 
         public void AddColor([In] string AAttribName, [In] TColor AAttribValue)
         {
-            if ((int)IWColor.Units.IWColor.toTColor(AAttribValue) != 536870911)
+            if (IWColor.Units.IWColor.toTColor(AAttribValue) != TColor.clNone)
             {
                 AddStringParam(AAttribName, IWColor.Units.IWColor.ColorToRGBString(AAttribValue));
             }

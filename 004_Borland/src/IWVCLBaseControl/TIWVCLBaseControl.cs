@@ -137,7 +137,7 @@ namespace IWVCLBaseControl
 			if (IsDesignMode)
 			{
 				c = Canvas;
-				c.Pen.Color = (TColor)0;
+				c.Pen.Color = TColor.clBlack;
 				ref TPoint t0 = ref s[0];
 				t0 = Types.Point(0, 0);
 				ref TPoint t1 = ref s[1];
