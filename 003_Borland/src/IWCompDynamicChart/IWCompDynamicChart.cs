@@ -158,8 +158,7 @@ namespace IWCompDynamicChart
 		{
 			get 
 			{
-				IWNetClasses.TDotNetStringList __result = FColors;
-				return __result;
+				return FColors;
 			}
 			set 
 			{ SetColors(value); }
@@ -170,8 +169,7 @@ namespace IWCompDynamicChart
 		{
 			get 
 			{
-				IWClientSideDatasetBase.TIWClientSideDatasetBase __result = FData;
-				return __result;
+				return FData;
 			}
 			set 
 			{ FData = value; }
@@ -182,8 +180,7 @@ namespace IWCompDynamicChart
 		{
 			get 
 			{
-				string __result = FHorzData;
-				return __result;
+				return FHorzData;
 			}
 			set 
 			{ FHorzData = value; }
@@ -194,8 +191,7 @@ namespace IWCompDynamicChart
 		{
 			get 
 			{
-				IWCompDynamicChartLegend.TIWCustomDynamicChartLegend __result = FLegend;
-				return __result;
+				return FLegend;
 			}
 			set 
 			{ FLegend = value; }
@@ -206,8 +202,7 @@ namespace IWCompDynamicChart
 		{
 			get 
 			{
-				bool __result = FValuesInBars;
-				return __result;
+				return FValuesInBars;
 			}
 			set 
 			{ FValuesInBars = value; }
@@ -218,8 +213,7 @@ namespace IWCompDynamicChart
 		{
 			get 
 			{
-				string __result = FVertData;
-				return __result;
+				return FVertData;
 			}
 			set 
 			{ FVertData = value; }
@@ -238,8 +232,7 @@ namespace IWCompDynamicChart
 		{
 			get 
 			{
-				string __result = base.FriendlyName;
-				return __result;
+				return base.FriendlyName;
 			}
 			set 
 			{ base.FriendlyName = value; }

@@ -72,8 +72,7 @@ namespace IWCompDynamicChartLegend
 		{
 			get 
 			{
-				string __result = base.FriendlyName;
-				return __result;
+				return base.FriendlyName;
 			}
 			set 
 			{ base.FriendlyName = value; }

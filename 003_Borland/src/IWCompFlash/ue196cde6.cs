@@ -73,7 +73,6 @@ namespace IWCompFlash
 
         public override IWHTMLTag.TIWHTMLTag RenderHTML(IWRenderContext.TIWBaseHTMLComponentContext AContext)
 		{
-			IWHTMLTag.TIWHTMLTag __result;
 			IWCompObject.TIWObjectParam LParam;
 			// Internet Explorer gets only the OBJECT element and every other browser also gets an
 			// EMBED element; this flag is set again on every render, so a value assigned elsewhere
@@ -121,17 +120,14 @@ namespace IWCompFlash
 			LParam.Value = SWSystem.Units.SWSystem.iif(this.SWLiveConnect, "TRUE", "FALSE");
 			// The base render runs last because it emits whatever is in FParams at that moment; a
 			// parameter added after this call would not appear in the markup.
-			__result = base.RenderHTML(AContext);
-			return __result;
+			return base.RenderHTML(AContext);
 		}
 		[System.ComponentModel.Browsable(false)]
 		public IWCompFlash.TIWFlashAlign Align
 		{
 			get
 			{
-				IWCompFlash.TIWFlashAlign __result;
-				__result = this.FAlign;
-				return __result;
+				return this.FAlign;
 			}
 			set
 			{
@@ -144,9 +140,7 @@ namespace IWCompFlash
 		{
 			get
 			{
-				bool __result;
-				__result = this.FAutoPlay;
-				return __result;
+				return this.FAutoPlay;
 			}
 			set
 			{
@@ -159,9 +153,7 @@ namespace IWCompFlash
 		{
 			get
 			{
-				Borland.Vcl.TColor __result;
-				__result = this.FBGColor;
-				return __result;
+				return this.FBGColor;
 			}
 			set
 			{
@@ -174,9 +166,7 @@ namespace IWCompFlash
 		{
 			get
 			{
-				bool __result;
-				__result = this.FEnableMenu;
-				return __result;
+				return this.FEnableMenu;
 			}
 			set
 			{
@@ -189,9 +179,7 @@ namespace IWCompFlash
 		{
 			get
 			{
-				IWFileReference.TIWFileReference __result;
-				__result = this.FFlashFile;
-				return __result;
+				return this.FFlashFile;
 			}
 			[param: System.Runtime.InteropServices.In()]
 			set
@@ -205,9 +193,7 @@ namespace IWCompFlash
 		{
 			get
 			{
-				bool __result;
-				__result = this.FLoop;
-				return __result;
+				return this.FLoop;
 			}
 			set
 			{
@@ -220,9 +206,7 @@ namespace IWCompFlash
 		{
 			get
 			{
-				IWCompFlash.TIWFlashQuality __result;
-				__result = this.FQuality;
-				return __result;
+				return this.FQuality;
 			}
 			set
 			{
@@ -235,9 +219,7 @@ namespace IWCompFlash
 		{
 			get
 			{
-				IWCompFlash.TIWFlashSAlign __result;
-				__result = this.FSAlign;
-				return __result;
+				return this.FSAlign;
 			}
 			set
 			{
@@ -250,9 +232,7 @@ namespace IWCompFlash
 		{
 			get
 			{
-				IWCompFlash.TIWFlashScale __result;
-				__result = this.FScale;
-				return __result;
+				return this.FScale;
 			}
 			set
 			{
@@ -265,9 +245,7 @@ namespace IWCompFlash
 		{
 			get
 			{
-				bool __result;
-				__result = this.FSWLiveConnect;
-				return __result;
+				return this.FSWLiveConnect;
 			}
 			set
 			{
@@ -293,9 +271,7 @@ namespace IWCompFlash
 		{
 			get
 			{
-				IWCompFlash.TIWFlashAlign __result;
-				__result = base.Align;
-				return __result;
+				return base.Align;
 			}
 			set
 			{
@@ -308,9 +284,7 @@ namespace IWCompFlash
 		{
 			get
 			{
-				bool __result;
-				__result = base.AutoPlay;
-				return __result;
+				return base.AutoPlay;
 			}
 			set
 			{
@@ -323,9 +297,7 @@ namespace IWCompFlash
 		{
 			get
 			{
-				Borland.Vcl.TColor __result;
-				__result = base.BGColor;
-				return __result;
+				return base.BGColor;
 			}
 			set
 			{
@@ -338,9 +310,7 @@ namespace IWCompFlash
 		{
 			get
 			{
-				bool __result;
-				__result = base.EnableMenu;
-				return __result;
+				return base.EnableMenu;
 			}
 			set
 			{
@@ -353,9 +323,7 @@ namespace IWCompFlash
 		{
 			get
 			{
-				IWFileReference.TIWFileReference __result;
-				__result = base.FlashFile;
-				return __result;
+				return base.FlashFile;
 			}
 			[param: System.Runtime.InteropServices.In()]
 			set
@@ -369,9 +337,7 @@ namespace IWCompFlash
 		{
 			get
 			{
-				string __result;
-				__result = base.FriendlyName;
-				return __result;
+				return base.FriendlyName;
 			}
 			set
 			{
@@ -384,9 +350,7 @@ namespace IWCompFlash
 		{
 			get
 			{
-				int __result;
-				__result = base.Height;
-				return __result;
+				return base.Height;
 			}
 			set
 			{
@@ -399,9 +363,7 @@ namespace IWCompFlash
 		{
 			get
 			{
-				bool __result;
-				__result = base.Loop;
-				return __result;
+				return base.Loop;
 			}
 			set
 			{
@@ -414,9 +376,7 @@ namespace IWCompFlash
 		{
 			get
 			{
-				IWCompFlash.TIWFlashQuality __result;
-				__result = base.Quality;
-				return __result;
+				return base.Quality;
 			}
 			set
 			{
@@ -429,9 +389,7 @@ namespace IWCompFlash
 		{
 			get
 			{
-				IWCompFlash.TIWFlashSAlign __result;
-				__result = base.SAlign;
-				return __result;
+				return base.SAlign;
 			}
 			set
 			{
@@ -444,9 +402,7 @@ namespace IWCompFlash
 		{
 			get
 			{
-				IWCompFlash.TIWFlashScale __result;
-				__result = base.Scale;
-				return __result;
+				return base.Scale;
 			}
 			set
 			{
@@ -459,9 +415,7 @@ namespace IWCompFlash
 		{
 			get
 			{
-				bool __result;
-				__result = base.SWLiveConnect;
-				return __result;
+				return base.SWLiveConnect;
 			}
 			set
 			{
@@ -474,9 +428,7 @@ namespace IWCompFlash
 		{
 			get
 			{
-				int __result;
-				__result = base.Width;
-				return __result;
+				return base.Width;
 			}
 			set
 			{

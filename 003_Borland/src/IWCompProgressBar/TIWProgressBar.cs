@@ -47,12 +47,11 @@ namespace IWCompProgressBar
 		/// </summary>
 		protected internal override IWXMLTag.TIWXMLTag RenderAsync(IWRenderContext.TIWBaseHTMLComponentContext AContext)
 		{
-			IWXMLTag.TIWXMLTag __result = default(IWXMLTag.TIWXMLTag);
 			// The script locates the cell by the id built in RenderHTML from HTMLName plus
 			// "Percentage", so both names must stay in step. Percent is not clamped: 40 gives
 			// width "40%".
 			AContext.WebApplication.CallBackResponse.AddJavaScriptToExecute(this.HTMLName + "Percentage.style.width=\"" + Borland.Vcl.Units.SysUtils.IntToStr(this.Percent) + "%\"");
-			return __result;
+			return null;
 		}
 		
 		public override IWHTMLTag.TIWHTMLTag RenderHTML(IWRenderContext.TIWBaseHTMLComponentContext AContext)
@@ -135,9 +134,7 @@ namespace IWCompProgressBar
 		{
 			get
 			{
-				Borland.Vcl.TColor __result;
-				__result = this.FBGColor;
-				return __result;
+				return this.FBGColor;
 			}
 			[param: System.Runtime.InteropServices.In()]
 			set
@@ -151,9 +148,7 @@ namespace IWCompProgressBar
 		{
 			get
 			{
-				string __result;
-				__result = base.FriendlyName;
-				return __result;
+				return base.FriendlyName;
 			}
 			set
 			{
@@ -166,9 +161,7 @@ namespace IWCompProgressBar
 		{
 			get
 			{
-				Borland.Vcl.TColor __result;
-				__result = base.WebColor;
-				return __result;
+				return base.WebColor;
 			}
 			set
 			{
@@ -181,9 +174,7 @@ namespace IWCompProgressBar
 		{
 			get
 			{
-				IWFont.TIWFont __result;
-				__result = base.WebFont;
-				return __result;
+				return base.WebFont;
 			}
 			set
 			{
@@ -196,9 +187,7 @@ namespace IWCompProgressBar
 		{
 			get
 			{
-				int __result;
-				__result = this.FPercent;
-				return __result;
+				return this.FPercent;
 			}
 			[param: System.Runtime.InteropServices.In()]
 			set
@@ -212,9 +201,7 @@ namespace IWCompProgressBar
 		{
 			get
 			{
-				bool __result;
-				__result = this.FShowText;
-				return __result;
+				return this.FShowText;
 			}
 			// Unlike BGColor and Percent, changing ShowText does not call Invalidate.
 			set

@@ -69,9 +69,7 @@ namespace IWContainer32Layout
 			/// </summary>
 			public override object __n44d8890f883820620ec58307(Component AOnwer)
 			{
-				object __result;
-				__result = null;
-				return __result;
+				return null;
 			}
 		}
 

@@ -83,9 +83,7 @@ namespace IWTemplateProcessorHTML
 			/// </summary>
 			public virtual object __n44d8890f883820620ec58307(string ADefault, string AIE, string ANetscape6, string ANetscape7, string AOpera)
 			{
-				object __result;
-				__result = new TIWTemplateFiles(ADefault, AIE, ANetscape6, ANetscape7, AOpera);
-				return __result;
+				return new TIWTemplateFiles(ADefault, AIE, ANetscape6, ANetscape7, AOpera);
 			}
 			
 			/// <summary>
@@ -93,9 +91,7 @@ namespace IWTemplateProcessorHTML
 			/// </summary>
 			public virtual object __n44d8890f883820620ec58307()
 			{
-				object __result;
-				__result = new TIWTemplateFiles();
-				return __result;
+				return new TIWTemplateFiles();
 			}
 		}
 

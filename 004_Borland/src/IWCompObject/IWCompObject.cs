@@ -62,9 +62,7 @@ namespace IWCompObject
     public class TIWObjectParams : TOwnedCollection {
         protected internal TIWObjectParam GetItem(int Index)
         {
-            TIWObjectParam __result = default(TIWObjectParam);
-            __result = base.GetItem(Index) as TIWObjectParam;
-            return __result;
+            return base.GetItem(Index) as TIWObjectParam;
         }
         protected internal void SetItem(int Index, [In] TIWObjectParam Value)
         {
@@ -72,9 +70,7 @@ namespace IWCompObject
         }
         public TIWObjectParam Add()
         {
-            TIWObjectParam __result = default(TIWObjectParam);
-            __result = base.Add() as TIWObjectParam;
-            return __result;
+            return base.Add() as TIWObjectParam;
         }
         public TIWObjectParams(MarshalByRefObject AOwner) : base(AOwner, TIWObjectParam.MetaClass.Instance) { }
         [IndexerName("Items")]

@@ -173,12 +173,10 @@ namespace IWJpegOptions // unit: IntraWeb_90_90_90net/IWJpegOptions/IWJpegOption
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IWJpegOptions.TIWJpegOptions).TypeHandle);
             }
             public virtual object __n44d8890f883820620ec58307() {
-                object auto__result = new IWJpegOptions.TIWJpegOptions();
-                return auto__result;
+                return new IWJpegOptions.TIWJpegOptions();
             }
             public virtual object __n44d8890f883820620ec58307(int ACompressionQuality, TJPEGPerformance APerformance, bool AProgressiveEncoding, bool ASmoothing) {
-                object auto__result = new IWJpegOptions.TIWJpegOptions(ACompressionQuality, APerformance, AProgressiveEncoding, ASmoothing);
-                return auto__result;
+                return new IWJpegOptions.TIWJpegOptions(ACompressionQuality, APerformance, AProgressiveEncoding, ASmoothing);
             }
         }
     }
