@@ -6,7 +6,7 @@ using Borland.Vcl;
 
 // Metaclasses of the three handlers that the unit's registration (Units/IWDsnPaintHandlers.cs)
 // names as X.Meta.Instance but that no file declared: same shape as the Meta classes in
-// IWDsnPaintHandlers.4.cs, with the single instance kept in Instance.
+// IWDsnPaintHandlers.Metaclasses.cs, with the single instance kept in Instance.
 namespace IWDsnPaintHandlers {
 //#----------------------------------------------------------
 public partial class TIWPaintHandlerFile : IWDsnPaint.TIWPaintHandlerDsn {
