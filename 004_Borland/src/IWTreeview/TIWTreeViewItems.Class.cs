@@ -1,5 +1,5 @@
 // TIWTreeViewItems, moved here from TIWTreeViewItems.cs (kept out of the build with the rest of the 004 IWTreeview copy):
-// it is the only full copy of the class. Only change: partial, so it joins its 003 metaclass piece (IWTreeview.2.cs).
+// it is the only full copy of the class. Only change: partial, so it joins its 003 metaclass piece (IWTreeview.Meta.cs).
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
