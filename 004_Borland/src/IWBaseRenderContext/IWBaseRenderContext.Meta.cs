@@ -1,6 +1,7 @@
 // The pieces of IWServerForAspNet40.cs (kept out of the build) whose classes are built from part 004
 // (their other copies in 003 are kept out), moved here unchanged: the companion (metaclass) pieces of
-// IWBaseRenderContext.TIWContainerContext, TIWBaseComponentContext, TIWBasePageContext and IWAppForm.TIWAppForm.
+// IWBaseRenderContext.TIWContainerContext, TIWBaseComponentContext and TIWBasePageContext (TIWAppForm's is in
+// IWAppForm/TIWAppForm.Meta.cs).
 using System;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
@@ -94,59 +95,6 @@ namespace IWBaseRenderContext
                         public virtual object __n44d8890f883820620ec58307(IWApplication.TIWApplication AWebApplication)
                         {
                                 object instance = new TIWBasePageContext(AWebApplication);
-                                return instance;
-                        }
-                }
-        }
-}
-
-namespace IWAppForm
-{
-        public partial class TIWAppForm : IWForm.TIWForm
-        {
-                /// <summary>
-                /// Companion for TIWAppForm, chained to TIWForm's companion bgt.
-                /// </summary>
-                [ComVisible(false)]
-                [CLSCompliant(false)]
-                public class dk : IWForm.TIWForm.dl
-                {
-                        public static dk bgs;
-                        public dk()
-                        {
-                                FInstanceTypeHandle = typeof(TIWAppForm).TypeHandle;
-                                FClassParent = IWForm.TIWForm.dl.bgt;
-                        }
-                        
-                        static dk()
-                        {
-                                bgs = new TIWAppForm.dk();
-                                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TIWAppForm).TypeHandle);
-                        }
-                        
-                        /// <summary>
-                        /// Returns this companion's own shared instance. Code that asks a form for
-                        /// its final class type gets TIWAppForm's companion rather than a base one.
-                        /// </summary>
-                        [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
-                        protected internal override __na21253d601aa31a4612b438b EndFormClassType()
-                        {
-                                __na21253d601aa31a4612b438b classType = bgs;
-                                return classType;
-                        }
-                        
-                        public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
-                        {
-                                object instance = new TIWAppForm(AOwner);
-                                return instance;
-                        }
-                        
-                        /// <summary>
-                        /// ADummy and AOptions both default to 0. They are passed through as given.
-                        /// </summary>
-                        public override object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [In] [DefaultParameterValue(0)] int ADummy, [In] [DefaultParameterValue((IWBaseForm.TIWBaseFormCreateMarker)0)] IWBaseForm.TIWBaseFormCreateMarker AOptions)
-                        {
-                                object instance = new TIWAppForm(AOwner, ADummy, AOptions);
                                 return instance;
                         }
                 }

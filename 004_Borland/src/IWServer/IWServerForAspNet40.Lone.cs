@@ -1,7 +1,8 @@
 // The pieces of IWServerForAspNet40.cs (kept out of the build) whose classes are built from part 004 or stand
 // nowhere else, moved here: the companion (metaclass) pieces of EDeviceNotSupported, the InStack,
 // InGlobal and InStackDotNet classes, TIWContainer, TIWBaseContainer, the IWMarkupLanguageTag lists and TIWForm.
-// The render-context and TIWAppForm pieces are in IWServerForAspNet40.C1.cs. Left out (their 003 copies are built):
+// The render-context and TIWAppForm pieces are in IWBaseRenderContext/IWBaseRenderContext.Meta.cs and
+// IWAppForm/TIWAppForm.Meta.cs. Left out (their 003 copies are built):
 // TIWLicense, EIdWrapperException, EIdNotSupportedInMicrosoftNET11, TIdSocketListDotNet, TIdSocketList, TIWModuleDsn,
 // TIWRenderStream, TTempFileStream, TSafePlace.
 // (Companion parents of EIWException/EInException are pointed at their built metaclass __ClassType.)
