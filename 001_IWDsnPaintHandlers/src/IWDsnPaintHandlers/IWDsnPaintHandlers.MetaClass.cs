@@ -59,9 +59,7 @@ namespace IWDsnPaintHandlers
 			/// </summary>
 			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
 			{
-				object Result = default(object);
-				Result = new TIWPaintHandlerRadioButton(AControl);
-				return Result;
+				return new TIWPaintHandlerRadioButton(AControl);
 			}
 			
 		}
@@ -99,9 +97,7 @@ namespace IWDsnPaintHandlers
 			/// </summary>
 			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
 			{
-				object Result = default(object);
-				Result = new TIWPaintHandlerComboBox(AControl);
-				return Result;
+				return new TIWPaintHandlerComboBox(AControl);
 			}
 			
 		}
@@ -135,9 +131,7 @@ namespace IWDsnPaintHandlers
 			
 			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
 			{
-				object Result = default(object);
-				Result = new TIWPaintHandlerListBox(AControl);
-				return Result;
+				return new TIWPaintHandlerListBox(AControl);
 			}
 			
 		}
@@ -171,9 +165,7 @@ namespace IWDsnPaintHandlers
 			
 			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
 			{
-				object Result = default(object);
-				Result = new TIWPaintHandlerCheckBox(AControl);
-				return Result;
+				return new TIWPaintHandlerCheckBox(AControl);
 			}
 			
 		}
@@ -205,9 +197,7 @@ namespace IWDsnPaintHandlers
 			
 			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
 			{
-				object Result = default(object);
-				Result = new TIWPaintHandlerProgressBar(AControl);
-				return Result;
+				return new TIWPaintHandlerProgressBar(AControl);
 			}
 			
 		}
@@ -238,9 +228,7 @@ namespace IWDsnPaintHandlers
 			
 			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
 			{
-				object Result = default(object);
-				Result = new TIWPaintHandlerDBNavigator(AControl);
-				return Result;
+				return new TIWPaintHandlerDBNavigator(AControl);
 			}
 			
 		}
@@ -275,9 +263,7 @@ namespace IWDsnPaintHandlers
 			
 			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
 			{
-				object Result = default(object);
-				Result = new TIWPaintHandlerEdit32(AControl);
-				return Result;
+				return new TIWPaintHandlerEdit32(AControl);
 			}
 			
 		}
@@ -309,9 +295,7 @@ namespace IWDsnPaintHandlers
 			
 			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
 			{
-				object Result = default(object);
-				Result = new TIWPaintHandlerComboBox32(AControl);
-				return Result;
+				return new TIWPaintHandlerComboBox32(AControl);
 			}
 			
 		}
@@ -343,9 +327,7 @@ namespace IWDsnPaintHandlers
 			
 			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
 			{
-				object Result = default(object);
-				Result = new TIWPaintHandlerCheckBox32(AControl);
-				return Result;
+				return new TIWPaintHandlerCheckBox32(AControl);
 			}
 			
 		}
@@ -376,9 +358,7 @@ namespace IWDsnPaintHandlers
 			
 			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
 			{
-				object Result = default(object);
-				Result = new TIWPaintHandlerLabel32(AControl);
-				return Result;
+				return new TIWPaintHandlerLabel32(AControl);
 			}
 			
 		}
@@ -409,9 +389,7 @@ namespace IWDsnPaintHandlers
 			
 			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
 			{
-				object Result = default(object);
-				Result = new TIWPaintHandlerListBox32(AControl);
-				return Result;
+				return new TIWPaintHandlerListBox32(AControl);
 			}
 			
 		}
@@ -443,9 +421,7 @@ namespace IWDsnPaintHandlers
 			
 			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
 			{
-				object Result = default(object);
-				Result = new TIWPaintHandlerMemo32(AControl);
-				return Result;
+				return new TIWPaintHandlerMemo32(AControl);
 			}
 			
 		}
@@ -476,9 +452,7 @@ namespace IWDsnPaintHandlers
 			
 			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
 			{
-				object Result = default(object);
-				Result = new TIWPaintHandlerText32(AControl);
-				return Result;
+				return new TIWPaintHandlerText32(AControl);
 			}
 			
 		}
@@ -510,9 +484,7 @@ namespace IWDsnPaintHandlers
 			
 			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
 			{
-				object Result = default(object);
-				Result = new TIWPaintHandlerImage32(AControl);
-				return Result;
+				return new TIWPaintHandlerImage32(AControl);
 			}
 			
 		}
@@ -543,9 +515,7 @@ namespace IWDsnPaintHandlers
 			
 			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
 			{
-				object Result = default(object);
-				Result = new TIWPaintHandlerRadioGroup32(AControl);
-				return Result;
+				return new TIWPaintHandlerRadioGroup32(AControl);
 			}
 			
 		}
@@ -578,9 +548,7 @@ namespace IWDsnPaintHandlers
 			
 			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
 			{
-				object Result = default(object);
-				Result = new TIWPaintHandlerLabelWAP(AControl);
-				return Result;
+				return new TIWPaintHandlerLabelWAP(AControl);
 			}
 			
 		}
@@ -612,9 +580,7 @@ namespace IWDsnPaintHandlers
 			
 			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
 			{
-				object Result = default(object);
-				Result = new TIWPaintHandlerEditWAP(AControl);
-				return Result;
+				return new TIWPaintHandlerEditWAP(AControl);
 			}
 			
 		}
@@ -645,9 +611,7 @@ namespace IWDsnPaintHandlers
 			
 			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
 			{
-				object Result = default(object);
-				Result = new TIWPaintHandlerCheckBoxWAP(AControl);
-				return Result;
+				return new TIWPaintHandlerCheckBoxWAP(AControl);
 			}
 			
 		}
@@ -678,9 +642,7 @@ namespace IWDsnPaintHandlers
 			
 			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
 			{
-				object Result = default(object);
-				Result = new TIWPaintHandlerComboBoxWAP(AControl);
-				return Result;
+				return new TIWPaintHandlerComboBoxWAP(AControl);
 			}
 			
 		}
@@ -711,9 +673,7 @@ namespace IWDsnPaintHandlers
 			
 			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
 			{
-				object Result = default(object);
-				Result = new TIWPaintHandlerListBoxWAP(AControl);
-				return Result;
+				return new TIWPaintHandlerListBoxWAP(AControl);
 			}
 			
 		}
@@ -745,9 +705,7 @@ namespace IWDsnPaintHandlers
 			
 			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
 			{
-				object Result = default(object);
-				Result = new TIWPaintHandlerImageWAP(AControl);
-				return Result;
+				return new TIWPaintHandlerImageWAP(AControl);
 			}
 			
 		}
@@ -778,9 +736,7 @@ namespace IWDsnPaintHandlers
 			
 			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
 			{
-				object Result = default(object);
-				Result = new TIWPaintHandlerCSNavigator(AControl);
-				return Result;
+				return new TIWPaintHandlerCSNavigator(AControl);
 			}
 			
 		}
@@ -812,9 +768,7 @@ namespace IWDsnPaintHandlers
 			
 			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
 			{
-				object Result = default(object);
-				Result = new TIWPaintHandlerButton32(AControl);
-				return Result;
+				return new TIWPaintHandlerButton32(AControl);
 			}
 			
 		}
@@ -846,9 +800,7 @@ namespace IWDsnPaintHandlers
 			
 			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
 			{
-				object Result = default(object);
-				Result = new TIWPaintHandlerList32(AControl);
-				return Result;
+				return new TIWPaintHandlerList32(AControl);
 			}
 			
 		}
@@ -880,9 +832,7 @@ namespace IWDsnPaintHandlers
 			
 			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
 			{
-				object Result = default(object);
-				Result = new TIWPaintHandlerLink32(AControl);
-				return Result;
+				return new TIWPaintHandlerLink32(AControl);
 			}
 			
 		}
@@ -914,9 +864,7 @@ namespace IWDsnPaintHandlers
 			
 			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
 			{
-				object Result = default(object);
-				Result = new TIWPaintHandlerRadioButton32(AControl);
-				return Result;
+				return new TIWPaintHandlerRadioButton32(AControl);
 			}
 			
 		}
@@ -947,9 +895,7 @@ namespace IWDsnPaintHandlers
 			
 			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
 			{
-				object Result = default(object);
-				Result = new TIWPaintHandlerRectangle32(AControl);
-				return Result;
+				return new TIWPaintHandlerRectangle32(AControl);
 			}
 			
 		}
@@ -980,9 +926,7 @@ namespace IWDsnPaintHandlers
 			
 			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
 			{
-				object Result = default(object);
-				Result = new TIWPaintHandlerFile32(AControl);
-				return Result;
+				return new TIWPaintHandlerFile32(AControl);
 			}
 			
 		}
@@ -1013,9 +957,7 @@ namespace IWDsnPaintHandlers
 			
 			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
 			{
-				object Result = default(object);
-				Result = new TIWPaintHandlerRegion(AControl);
-				return Result;
+				return new TIWPaintHandlerRegion(AControl);
 			}
 			
 		}
@@ -1048,9 +990,7 @@ namespace IWDsnPaintHandlers
 			
 			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
 			{
-				object Result = default(object);
-				Result = new TIWPaintHandlerRegion32(AControl);
-				return Result;
+				return new TIWPaintHandlerRegion32(AControl);
 			}
 			
 		}
@@ -1084,9 +1024,7 @@ namespace IWDsnPaintHandlers
 			/// </summary>
 			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
 			{
-				object Result = default(object);
-				Result = new TIWPaintHandlerRadioButtonWAP(AControl);
-				return Result;
+				return new TIWPaintHandlerRadioButtonWAP(AControl);
 			}
 			
 		}

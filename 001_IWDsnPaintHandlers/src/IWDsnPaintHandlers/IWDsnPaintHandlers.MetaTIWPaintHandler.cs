@@ -43,8 +43,7 @@ namespace IWDsnPaintHandlers {
 			/// naming it.
 			/// </summary>
 			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl) {
-				object Result = new IWDsnPaintHandlers.TIWPaintHandlerTabControl(AControl);
-				return Result;
+				return new IWDsnPaintHandlers.TIWPaintHandlerTabControl(AControl);
 			}
 		}
 		
@@ -76,8 +75,7 @@ namespace IWDsnPaintHandlers {
 			/// Creates a tab page handler for the given control.
 			/// </summary>
 			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl) {
-				object Result = new IWDsnPaintHandlers.TIWPaintHandlerTabPage(AControl);
-				return Result;
+				return new IWDsnPaintHandlers.TIWPaintHandlerTabPage(AControl);
 			}
 		}
 		
@@ -112,8 +110,7 @@ namespace IWDsnPaintHandlers {
 			/// Creates a radio group handler for the given control.
 			/// </summary>
 			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl) {
-				object Result = new IWDsnPaintHandlers.TIWPaintHandlerRadioGroup(AControl);
-				return Result;
+				return new IWDsnPaintHandlers.TIWPaintHandlerRadioGroup(AControl);
 			}
 		}
 		
@@ -144,8 +141,7 @@ namespace IWDsnPaintHandlers {
 			/// Creates a rectangle handler for the given control.
 			/// </summary>
 			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl) {
-				object Result = new IWDsnPaintHandlers.TIWPaintHandlerRectangle(AControl);
-				return Result;
+				return new IWDsnPaintHandlers.TIWPaintHandlerRectangle(AControl);
 			}
 		}
 		
@@ -176,8 +172,7 @@ namespace IWDsnPaintHandlers {
 			/// Creates a label handler for the given control.
 			/// </summary>
 			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl) {
-				object Result = new IWDsnPaintHandlers.TIWPaintHandlerLabel(AControl);
-				return Result;
+				return new IWDsnPaintHandlers.TIWPaintHandlerLabel(AControl);
 			}
 		}
 		
@@ -208,8 +203,7 @@ namespace IWDsnPaintHandlers {
 			/// Creates a button handler for the given control.
 			/// </summary>
 			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl) {
-				object Result = new IWDsnPaintHandlers.TIWPaintHandlerButton(AControl);
-				return Result;
+				return new IWDsnPaintHandlers.TIWPaintHandlerButton(AControl);
 			}
 		}
 		
