@@ -633,8 +633,8 @@ namespace IWDsnColorDialog
 				FSelectedIdentifier = Value;
 				LabelIdent.Caption = "Identifier: " + FSelectedIdentifier;
         
-        // When the identifier is not a web color name, it is parsed as a number, such as a "$" hex
-        // custom color. A system color name reaches StrToInt here as well. A numeric value
+        // When the identifier is not a web or system color name, it is parsed as a number, such as
+        // a "$" hex custom color. A numeric value
         // switches to the third page and loads the RGB entry boxes, then re-derives hue,
         // saturation and brightness from them.
         if (IWColor.Units.IWColor.IdentToIWColor(FSelectedIdentifier, ref FSelectedColor) == false)
