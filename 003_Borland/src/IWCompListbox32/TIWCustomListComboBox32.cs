@@ -25,7 +25,7 @@ using static Borland.Vcl.Units.SysUtils;
 
 namespace IWCompListbox32
 {
-#if COPY_BUILT_ELSEWHERE // TIWCustomListCombo32 is built from 004_Borland/src/IWCompObject/IWCompObject.2.cs
+#if COPY_BUILT_ELSEWHERE // TIWCustomListCombo32 is built from 004_Borland/src/IWCompObject/TIWCustomObject.WithActiveXAndListCombo32.cs
 //=====================================================================
   [TUnitName("IWCompListbox32")]
   public class TIWCustomListCombo32 : TIWCustomControl32

@@ -1,6 +1,6 @@
 // The exception classes of unit IWServer (and EInvalidSession of unit IWApplication), moved here
 // from IWServer.cs, whose TIWServer copy is kept out of the build (the 003 TIWServer is built). Only change:
-// EDeviceNotSupported is partial, joining its companion piece in IWServerForAspNet40.Lone.cs.
+// EDeviceNotSupported is partial, joining its companion piece in IWServerForAspNet40.Meta.cs.
 using System;
 using System.Runtime.InteropServices;
 using System.ComponentModel;

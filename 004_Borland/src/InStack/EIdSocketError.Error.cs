@@ -1,5 +1,5 @@
 // The error-code constructors of EIdSocketError and EIdNotASocket, which their class references
-// (EIdSocketError.cn, EIdNotASocket.cm in IWServer/IWServerForAspNet40.Lone.cs) call and no file of
+// (EIdSocketError.cn, EIdNotASocket.cm in IWServer/IWServerForAspNet40.Meta.cs) call and no file of
 // the parts declared, and the type of their third parameter, EIdSocketErrorCreateErrorMarker,
 // which no file declares either.
 using System;
