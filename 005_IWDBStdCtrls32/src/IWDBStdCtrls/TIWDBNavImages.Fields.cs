@@ -1,4 +1,4 @@
-// Fields of TIWDBNavImages that its methods (IWDBStdCtrls.C_.cs) use and no file of the parts declared:
+// Fields of TIWDBNavImages that its methods (TIWDBNavImages.cs) use and no file of the parts declared:
 // the enabled and disabled picture of each of the ten navigator buttons, the owning navigator and the
 // Dispose guard.
 using IWFileReference;

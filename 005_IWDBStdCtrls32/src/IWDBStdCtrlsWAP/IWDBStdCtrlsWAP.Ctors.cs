@@ -1,4 +1,4 @@
-// Constructors of the WAP data-aware lists whose class references (IWDBStdCtrlsWAP.2.cs) create them
+// Constructors of the WAP data-aware lists whose class references (IWDBStdCtrlsWAP.Meta.cs) create them
 // with new X(AOwner): the only other copy of their bodies (006) is kept out of the build, so these are
 // built as shells that hand the owner to the list or combo box they extend, after the
 // IWDBStdCtrlsWAP unit has been set up.
