@@ -1,4 +1,4 @@
-// Moved unchanged from NewUnit3.cs (kept out of the build as a copy); this class stands nowhere else.
+// Moved unchanged from TIWSessions.cs (kept out of the build as a copy); this class stands nowhere else.
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
