@@ -9,13 +9,13 @@ using Borland.Delphi;
 namespace IWDsnPageModeAppWizard {
   public partial class TIWGalleryCategory {
     [CLSCompliant(false), ComVisible(false)]
-    public partial class cq : __na21253d601aa31a4612b438b {
-      public static cq Instance;
-      static cq() {
-        Instance = new cq();
+    public partial class MetaTIWGalleryCategory : __na21253d601aa31a4612b438b {
+      public static MetaTIWGalleryCategory Instance;
+      static MetaTIWGalleryCategory() {
+        Instance = new MetaTIWGalleryCategory();
         RuntimeHelpers.RunClassConstructor(typeof(TIWGalleryCategory).TypeHandle);
       }
-      public cq() {
+      public MetaTIWGalleryCategory() {
         FInstanceTypeHandle = typeof(TIWGalleryCategory).TypeHandle;
       }
     }

@@ -56,37 +56,37 @@ namespace IWDsnPageModeAppWizard {
     }
 
     [ TMethodAttribute(4)]
-    public static string ClassName(cq Self) {
+    public static string ClassName(MetaTIWGalleryCategory Self) {
       return TObjectHelper.ClassName(Self);
     }
 
     [ TMethodAttribute(4)]
-    public static bool ClassNameIs(cq Self, [In] string Name) {
+    public static bool ClassNameIs(MetaTIWGalleryCategory Self, [In] string Name) {
       return TObjectHelper.ClassNameIs(Self, Name);
     }
 
     [ TMethodAttribute(4)][ return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
-    public static __na21253d601aa31a4612b438b ClassParent(cq Self) {
+    public static __na21253d601aa31a4612b438b ClassParent(MetaTIWGalleryCategory Self) {
       return TObjectHelper.ClassParent(Self);
     }
 
     [ TMethodAttribute(4)]
-    public static System.Type ClassInfo(cq Self) {
+    public static System.Type ClassInfo(MetaTIWGalleryCategory Self) {
       return TObjectHelper.ClassInfo(Self);
     }
 
     [ TMethodAttribute(4)]
-    public static bool InheritsFrom(cq Self, __na21253d601aa31a4612b438b AClass) {
+    public static bool InheritsFrom(MetaTIWGalleryCategory Self, __na21253d601aa31a4612b438b AClass) {
       return TObjectHelper.InheritsFrom(Self, AClass);
     }
 
     [ TMethodAttribute(4)]
-    public static System.Reflection.MemberInfo MethodAddress(cq Self, [In] string AName) {
+    public static System.Reflection.MemberInfo MethodAddress(MetaTIWGalleryCategory Self, [In] string AName) {
       return TObjectHelper.MethodAddress(Self, AName);
     }
 
     [ TMethodAttribute(4)]
-    public static string MethodName(cq Self, System.Reflection.MemberInfo ACode) {
+    public static string MethodName(MetaTIWGalleryCategory Self, System.Reflection.MemberInfo ACode) {
       return TObjectHelper.MethodName(Self, ACode);
     }
 

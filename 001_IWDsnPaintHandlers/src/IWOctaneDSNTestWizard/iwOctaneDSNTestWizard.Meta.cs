@@ -10,13 +10,13 @@ using Borland.Delphi;
 namespace IWOctaneDSNTestWizard {
   public partial class TIWTestUnitCreator {
     [CLSCompliant(false), ComVisible(false)]
-    public partial class cm : __na21253d601aa31a4612b438b {
-      public static cm Instance;
-      static cm() {
-        Instance = new cm();
+    public partial class MetaTIWTestUnitCreator : __na21253d601aa31a4612b438b {
+      public static MetaTIWTestUnitCreator Instance;
+      static MetaTIWTestUnitCreator() {
+        Instance = new MetaTIWTestUnitCreator();
         RuntimeHelpers.RunClassConstructor(typeof(TIWTestUnitCreator).TypeHandle);
       }
-      public cm() {
+      public MetaTIWTestUnitCreator() {
         FInstanceTypeHandle = typeof(TIWTestUnitCreator).TypeHandle;
       }
     }
@@ -24,13 +24,13 @@ namespace IWOctaneDSNTestWizard {
 
   public partial class TIWTestDeployCreator {
     [CLSCompliant(false), ComVisible(false)]
-    public partial class cn : __na21253d601aa31a4612b438b {
-      public static cn Instance;
-      static cn() {
-        Instance = new cn();
+    public partial class MetaTIWTestDeployCreator : __na21253d601aa31a4612b438b {
+      public static MetaTIWTestDeployCreator Instance;
+      static MetaTIWTestDeployCreator() {
+        Instance = new MetaTIWTestDeployCreator();
         RuntimeHelpers.RunClassConstructor(typeof(TIWTestDeployCreator).TypeHandle);
       }
-      public cn() {
+      public MetaTIWTestDeployCreator() {
         FInstanceTypeHandle = typeof(TIWTestDeployCreator).TypeHandle;
       }
     }
@@ -38,13 +38,13 @@ namespace IWOctaneDSNTestWizard {
 
   public partial class TIWTestUnitWizard {
     [CLSCompliant(false), ComVisible(false)]
-    public partial class co : __na21253d601aa31a4612b438b {
-      public static co Instance;
-      static co() {
-        Instance = new co();
+    public partial class MetaTIWTestUnitWizard : __na21253d601aa31a4612b438b {
+      public static MetaTIWTestUnitWizard Instance;
+      static MetaTIWTestUnitWizard() {
+        Instance = new MetaTIWTestUnitWizard();
         RuntimeHelpers.RunClassConstructor(typeof(TIWTestUnitWizard).TypeHandle);
       }
-      public co() {
+      public MetaTIWTestUnitWizard() {
         FInstanceTypeHandle = typeof(TIWTestUnitWizard).TypeHandle;
       }
     }

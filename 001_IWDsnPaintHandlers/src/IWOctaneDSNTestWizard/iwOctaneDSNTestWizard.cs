@@ -129,37 +129,37 @@ namespace IWOctaneDSNTestWizard {
     }
 
     [ TMethodAttribute(4)]
-    public static string ClassName(cm Self) {
+    public static string ClassName(MetaTIWTestUnitCreator Self) {
       return TObjectHelper.ClassName(Self);
     }
 
     [ TMethodAttribute(4)]
-    public static bool ClassNameIs(cm Self, [In] string Name) {
+    public static bool ClassNameIs(MetaTIWTestUnitCreator Self, [In] string Name) {
       return TObjectHelper.ClassNameIs(Self, Name);
     }
 
     [ TMethodAttribute(4)][ return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
-    public static __na21253d601aa31a4612b438b ClassParent(cm Self) {
+    public static __na21253d601aa31a4612b438b ClassParent(MetaTIWTestUnitCreator Self) {
       return TObjectHelper.ClassParent(Self);
     }
 
     [ TMethodAttribute(4)]
-    public static System.Type ClassInfo(cm Self) {
+    public static System.Type ClassInfo(MetaTIWTestUnitCreator Self) {
       return TObjectHelper.ClassInfo(Self);
     }
 
     [ TMethodAttribute(4)]
-    public static bool InheritsFrom(cm Self, __na21253d601aa31a4612b438b AClass) {
+    public static bool InheritsFrom(MetaTIWTestUnitCreator Self, __na21253d601aa31a4612b438b AClass) {
       return TObjectHelper.InheritsFrom(Self, AClass);
     }
 
     [ TMethodAttribute(4)]
-    public static System.Reflection.MemberInfo MethodAddress(cm Self, [In] string AName) {
+    public static System.Reflection.MemberInfo MethodAddress(MetaTIWTestUnitCreator Self, [In] string AName) {
       return TObjectHelper.MethodAddress(Self, AName);
     }
 
     [ TMethodAttribute(4)]
-    public static string MethodName(cm Self, System.Reflection.MemberInfo ACode) {
+    public static string MethodName(MetaTIWTestUnitCreator Self, System.Reflection.MemberInfo ACode) {
       return TObjectHelper.MethodName(Self, ACode);
     }
 
@@ -278,37 +278,37 @@ namespace IWOctaneDSNTestWizard {
     }
 
     [ TMethodAttribute(4)]
-    public static string ClassName(cn Self) {
+    public static string ClassName(MetaTIWTestDeployCreator Self) {
       return TObjectHelper.ClassName(Self);
     }
 
     [ TMethodAttribute(4)]
-    public static bool ClassNameIs(cn Self, [In] string Name) {
+    public static bool ClassNameIs(MetaTIWTestDeployCreator Self, [In] string Name) {
       return TObjectHelper.ClassNameIs(Self, Name);
     }
 
     [ TMethodAttribute(4)][ return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
-    public static __na21253d601aa31a4612b438b ClassParent(cn Self) {
+    public static __na21253d601aa31a4612b438b ClassParent(MetaTIWTestDeployCreator Self) {
       return TObjectHelper.ClassParent(Self);
     }
 
     [ TMethodAttribute(4)]
-    public static System.Type ClassInfo(cn Self) {
+    public static System.Type ClassInfo(MetaTIWTestDeployCreator Self) {
       return TObjectHelper.ClassInfo(Self);
     }
 
     [ TMethodAttribute(4)]
-    public static bool InheritsFrom(cn Self, __na21253d601aa31a4612b438b AClass) {
+    public static bool InheritsFrom(MetaTIWTestDeployCreator Self, __na21253d601aa31a4612b438b AClass) {
       return TObjectHelper.InheritsFrom(Self, AClass);
     }
 
     [ TMethodAttribute(4)]
-    public static System.Reflection.MemberInfo MethodAddress(cn Self, [In] string AName) {
+    public static System.Reflection.MemberInfo MethodAddress(MetaTIWTestDeployCreator Self, [In] string AName) {
       return TObjectHelper.MethodAddress(Self, AName);
     }
 
     [ TMethodAttribute(4)]
-    public static string MethodName(cn Self, System.Reflection.MemberInfo ACode) {
+    public static string MethodName(MetaTIWTestDeployCreator Self, System.Reflection.MemberInfo ACode) {
       return TObjectHelper.MethodName(Self, ACode);
     }
 
@@ -410,37 +410,37 @@ namespace IWOctaneDSNTestWizard {
     }
 
     [ TMethodAttribute(4)]
-    public static string ClassName(co Self) {
+    public static string ClassName(MetaTIWTestUnitWizard Self) {
       return TObjectHelper.ClassName(Self);
     }
 
     [ TMethodAttribute(4)]
-    public static bool ClassNameIs(co Self, [In] string Name) {
+    public static bool ClassNameIs(MetaTIWTestUnitWizard Self, [In] string Name) {
       return TObjectHelper.ClassNameIs(Self, Name);
     }
 
     [ TMethodAttribute(4)][ return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
-    public static __na21253d601aa31a4612b438b ClassParent(co Self) {
+    public static __na21253d601aa31a4612b438b ClassParent(MetaTIWTestUnitWizard Self) {
       return TObjectHelper.ClassParent(Self);
     }
 
     [ TMethodAttribute(4)]
-    public static System.Type ClassInfo(co Self) {
+    public static System.Type ClassInfo(MetaTIWTestUnitWizard Self) {
       return TObjectHelper.ClassInfo(Self);
     }
 
     [ TMethodAttribute(4)]
-    public static bool InheritsFrom(co Self, __na21253d601aa31a4612b438b AClass) {
+    public static bool InheritsFrom(MetaTIWTestUnitWizard Self, __na21253d601aa31a4612b438b AClass) {
       return TObjectHelper.InheritsFrom(Self, AClass);
     }
 
     [ TMethodAttribute(4)]
-    public static System.Reflection.MemberInfo MethodAddress(co Self, [In] string AName) {
+    public static System.Reflection.MemberInfo MethodAddress(MetaTIWTestUnitWizard Self, [In] string AName) {
       return TObjectHelper.MethodAddress(Self, AName);
     }
 
     [ TMethodAttribute(4)]
-    public static string MethodName(co Self, System.Reflection.MemberInfo ACode) {
+    public static string MethodName(MetaTIWTestUnitWizard Self, System.Reflection.MemberInfo ACode) {
       return TObjectHelper.MethodName(Self, ACode);
     }
 
