@@ -402,7 +402,7 @@ namespace Tests
         {
             public TClassRefController(System.ComponentModel.Component AOwner) : base(AOwner) { }
 
-            public new class mm : IWServerControllerBase.TIWServerControllerBase.mm
+            public new class mm : IWServerControllerBase.TIWServerControllerBase.MetaTIWServerControllerBase
             {
                 public static new mm avp = new mm();
                 public mm() { FInstanceTypeHandle = typeof(TClassRefController).TypeHandle; }

@@ -15,41 +15,41 @@ namespace IWAppForm32
 	{
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public new partial class rm : IWForm32.TIWForm32.rc
+		public new partial class MetaTIWAppForm32 : IWForm32.TIWForm32.MetaTIWForm32
 		{
-			public static rm ban;
+			public static MetaTIWAppForm32 Instance;
 			#region Constructors
 
 			/// <summary>
-			/// Application form reference, parented on the TIWForm32 reference bad.
+			/// Application form reference, parented on the TIWForm32 reference MetaTIWForm32.Instance.
 			/// </summary>
-			public rm()
+			public MetaTIWAppForm32()
 			{
 				FInstanceTypeHandle = typeof(TIWAppForm32).TypeHandle;
-				FClassParent = IWForm32.TIWForm32.rc.bad;
+				FClassParent = IWForm32.TIWForm32.MetaTIWForm32.Instance;
 			}
 			#endregion
 
 			/// <summary>
-			/// ban is also returned by EndFormClassType, so it must be set before that method is
+			/// MetaTIWAppForm32.Instance is also returned by EndFormClassType, so it must be set before that method is
 			/// called.
 			/// </summary>
-			static rm()
+			static MetaTIWAppForm32()
 			{
-				ban = new TIWAppForm32.rm();
+				Instance = new TIWAppForm32.MetaTIWAppForm32();
 				RuntimeHelpers.RunClassConstructor(typeof(TIWAppForm32).TypeHandle);
 			}
 
 			#region Method dummy stubs
 
 			/// <summary>
-			/// Returns this level's reference, ban, and not the caller's own reference; derived
+			/// Returns this level's reference, MetaTIWAppForm32.Instance, and not the caller's own reference; derived
 			/// message forms that do not override it report TIWAppForm32 as their end form class.
 			/// </summary>
 			[return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
 			protected internal override __na21253d601aa31a4612b438b EndFormClassType()
 			{
-				__na21253d601aa31a4612b438b result = ban;
+				__na21253d601aa31a4612b438b result = Instance;
 				return result;
 			}
 
@@ -78,25 +78,25 @@ namespace IWAppForm32
 	{
 		[CLSCompliant(false)]
 		[ComVisible(false)]
-		public new partial class rn : TIWAppForm32.rm
+		public new partial class MetaTIWShowMessage32 : TIWAppForm32.MetaTIWAppForm32
 		{
-			public static rn bao;
+			public static MetaTIWShowMessage32 Instance;
 			#region Constructors
 
 			/// <summary>
-			/// Message form reference, parented on ban; through that parent it inherits
+			/// Message form reference, parented on MetaTIWAppForm32.Instance; through that parent it inherits
 			/// EndFormClassType.
 			/// </summary>
-			public rn()
+			public MetaTIWShowMessage32()
 			{
 				FInstanceTypeHandle = typeof(TIWShowMessage32).TypeHandle;
-				FClassParent = TIWAppForm32.rm.ban;
+				FClassParent = TIWAppForm32.MetaTIWAppForm32.Instance;
 			}
 			#endregion
 
-			static rn()
+			static MetaTIWShowMessage32()
 			{
-				bao = new TIWShowMessage32.rn();
+				Instance = new TIWShowMessage32.MetaTIWShowMessage32();
 				RuntimeHelpers.RunClassConstructor(typeof(TIWShowMessage32).TypeHandle);
 			}
 

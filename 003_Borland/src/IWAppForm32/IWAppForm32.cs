@@ -40,10 +40,10 @@ namespace IWAppForm32
 			base.GenerateForm(AStream);
 		}
 
-		public override TIWBaseForm.gq MessageForm()
+		public override TIWBaseForm.MetaTIWBaseForm MessageForm()
 		{
-			TIWBaseForm.gq result;
-			result = TIWShowMessage32.rn.bao;
+			TIWBaseForm.MetaTIWBaseForm result;
+			result = TIWShowMessage32.MetaTIWShowMessage32.Instance;
 			return result;
 		}
 
@@ -57,7 +57,7 @@ namespace IWAppForm32
 		}
 
 		[TMethod(4u)]
-		public static void SetAsMainForm([In] TIWAppForm32.rm Self)
+		public static void SetAsMainForm([In] TIWAppForm32.MetaTIWAppForm32 Self)
 		{
 			IWGlobal.GMainForm32Class = Self;
 		}
@@ -88,7 +88,7 @@ namespace IWAppForm32
 			Self = WebApplication.ActiveForm as TIWAppForm32;
 			// Acts only when the active form is exactly TIWShowMessage32, matched by class name,
 			// so a subclass is not released here.
-			if (SysUtils.SameText(TControl.ClassName((TControl.MetaClass)(Borland.Delphi.Units.System.GetMetaFromObject(Self) as TIWAppForm32.rm)), "TIWShowMessage32"))
+			if (SysUtils.SameText(TControl.ClassName((TControl.MetaClass)(Borland.Delphi.Units.System.GetMetaFromObject(Self) as TIWAppForm32.MetaTIWAppForm32)), "TIWShowMessage32"))
 			{
 				Self.Release();
 				if (WebApplication.ActiveForm == null)

@@ -327,7 +327,7 @@ namespace IWApplication
             {
                 // A non-empty result is a rejection message; the form is freed and the message is
                 // shown instead.
-                l = TIWServer.CheckBrowser(TIWServer.me.avh, Browser, s.SupportedBrowsers, FRequest.UserAgent, true);
+                l = TIWServer.CheckBrowser(TIWServer.MetaTIWServer.Instance, Browser, s.SupportedBrowsers, FRequest.UserAgent, true);
                 if (!string.IsNullOrEmpty(l))
                 {
                     s.Release();
@@ -661,7 +661,7 @@ namespace IWApplication
                 //if we're html 4.0 then we need to check this browser
                 if ((GServerController != null))
                 {
-                    TIWServer.CheckBrowser(TIWServer.me.avh, Browser, GServerController.SupportedBrowsers, AUserAgent, true);
+                    TIWServer.CheckBrowser(TIWServer.MetaTIWServer.Instance, Browser, GServerController.SupportedBrowsers, AUserAgent, true);
                 }
             }
             MarkAccess();
@@ -893,7 +893,7 @@ namespace IWApplication
             else
             {
                 // A terminated session renders the termination response instead of any form.
-                TIWServer.TerminateApplication(TIWServer.me.avh, this, FResponse);
+                TIWServer.TerminateApplication(TIWServer.MetaTIWServer.Instance, this, FResponse);
             }
             return;
         }
@@ -927,7 +927,7 @@ namespace IWApplication
                 else
                 {
                     //logic to determine output tag type
-                    FWAPClient.FOutputTagType = TIWServer.DetermineWAPClient(TIWServer.me.avh, ARequest.UserAgent);
+                    FWAPClient.FOutputTagType = TIWServer.DetermineWAPClient(TIWServer.MetaTIWServer.Instance, ARequest.UserAgent);
                     FWAPClient.UserAgent = ARequest.UserAgent;
                     // The controller may replace or adjust the detected WAP client, which is why
                     // it is passed by ref.
@@ -1071,7 +1071,7 @@ namespace IWApplication
             }
 
             // Expires is set to now, so clients do not cache the sent file.
-            string temp = TIWServer.DateTimeToInternetStr(TIWServer.me.avh, SysUtils.Now(), false);
+            string temp = TIWServer.DateTimeToInternetStr(TIWServer.MetaTIWServer.Instance, SysUtils.Now(), false);
             V.CustomHeaders.set_Values("Expires", temp);
             return;
         }
@@ -1206,7 +1206,7 @@ namespace IWApplication
                     // The message page is a new form created through the active form's message
                     // form class, or without an active form the client type's message form class;
                     // it uses IWShowMessage.html unless a template is given.
-                    TIWBaseForm.gq messageForm;
+                    TIWBaseForm.MetaTIWBaseForm messageForm;
                     if (ActiveForm != null)
                     {
                         messageForm = (ActiveForm as TIWBaseForm).MessageForm();
@@ -1217,7 +1217,7 @@ namespace IWApplication
                     }
                     else if (FClientType == TIWClientType.ctHTML32)
                     {
-                        messageForm = IWAppForm32.TIWShowMessage32.rn.bao;
+                        messageForm = IWAppForm32.TIWShowMessage32.MetaTIWShowMessage32.Instance;
                     }
                     else
                     {
@@ -2230,13 +2230,13 @@ namespace IWApplication
 
         [System.CLSCompliant(false)]
         [System.Runtime.InteropServices.ComVisible(false)]
-        public partial class MetaTIWApplication : IWVCLComponent.TIWVCLComponent.aq
+        public partial class MetaTIWApplication : IWVCLComponent.TIWVCLComponent.MetaTIWVCLComponent
         {
             public static MetaTIWApplication amg;
             public MetaTIWApplication() : base()
             {
                 FInstanceTypeHandle = typeof(IWApplication.TIWApplication).TypeHandle;
-                FClassParent = IWVCLComponent.TIWVCLComponent.aq.aka;
+                FClassParent = IWVCLComponent.TIWVCLComponent.MetaTIWVCLComponent.Instance;
             }
 
             /// <summary>

@@ -9,9 +9,9 @@ namespace IWBaseForm
 		/// active. A plain form has none; application forms (HTML 4, HTML 3.2, WAP) override it with
 		/// their message form's class reference.
 		/// </summary>
-		public virtual TIWBaseForm.gq MessageForm()
+		public virtual TIWBaseForm.MetaTIWBaseForm MessageForm()
 		{
-			TIWBaseForm.gq Result = null;
+			TIWBaseForm.MetaTIWBaseForm Result = null;
 			return Result;
 		}
 	}

@@ -1,4 +1,4 @@
-// Class reference (metaclass) of TIWBaseForm, which callers name as TIWBaseForm.gq and no file of the
+// Class reference (metaclass) of TIWBaseForm, which callers name as TIWBaseForm.MetaTIWBaseForm and no file of the
 // parts declared: every IW form; form types are registered and created through it.
 using System;
 using System.Runtime.InteropServices;
@@ -10,24 +10,24 @@ namespace IWBaseForm
     public partial class TIWBaseForm
     {
         /// <summary>
-        /// Class reference for TIWBaseForm: bjv holds the one instance, made before TIWBaseForm's own
+        /// Class reference for TIWBaseForm: MetaTIWBaseForm.Instance holds the one instance, made before TIWBaseForm's own
         /// static constructor is forced to run.
         /// </summary>
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class gq : IWContainer.TIWContainer.cv
+        public class MetaTIWBaseForm : IWContainer.TIWContainer.cv
         {
-            public static gq bjv;
+            public static MetaTIWBaseForm Instance;
 
-            public gq()
+            public MetaTIWBaseForm()
             {
                 FInstanceTypeHandle = typeof(TIWBaseForm).TypeHandle;
                 FClassParent = IWContainer.TIWContainer.cv.bgd;
             }
 
-            static gq()
+            static MetaTIWBaseForm()
             {
-                bjv = new TIWBaseForm.gq();
+                Instance = new TIWBaseForm.MetaTIWBaseForm();
                 RuntimeHelpers.RunClassConstructor(typeof(TIWBaseForm).TypeHandle);
             }
 
@@ -45,11 +45,11 @@ namespace IWBaseForm
 
             /// <summary>
             /// The class a form of this reference finally ends on; at this level the base form's
-            /// own reference bjv. Application forms override it with theirs.
+            /// own reference MetaTIWBaseForm.Instance. Application forms override it with theirs.
             /// </summary>
             protected internal virtual __na21253d601aa31a4612b438b EndFormClassType()
             {
-                __na21253d601aa31a4612b438b Result = bjv;
+                __na21253d601aa31a4612b438b Result = Instance;
                 return Result;
             }
         }

@@ -126,13 +126,13 @@ namespace IWBaseLayoutComponent
 
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public partial class MetaTIWBaseLayoutComponent : IWVCLComponent.TIWVCLComponent.aq
+        public partial class MetaTIWBaseLayoutComponent : IWVCLComponent.TIWVCLComponent.MetaTIWVCLComponent
         {
             public static MetaTIWBaseLayoutComponent Instance;
             public MetaTIWBaseLayoutComponent() : base()
             {
                 FInstanceTypeHandle = typeof(TIWBaseLayoutComponent).TypeHandle;
-                FClassParent = aka;
+                FClassParent = IWVCLComponent.TIWVCLComponent.MetaTIWVCLComponent.Instance;
             }
 
             static MetaTIWBaseLayoutComponent()

@@ -14,27 +14,27 @@ namespace IWCompButton32
 	{
 		[CLSCompliant(false)]
 		[ComVisible(false)]
-		public new partial class ri : IWControl32.TIWCustomControl32.re
+		public new partial class MetaTIWCustomButton32 : IWControl32.TIWCustomControl32.MetaTIWCustomControl32
 		{
-			public static ri baj;
+			public static MetaTIWCustomButton32 Instance;
 			#region Constructors
 
 			/// <summary>
-			/// The custom button is a sibling of custom text under baf.
+			/// The custom button is a sibling of custom text under MetaTIWCustomControl32.Instance.
 			/// </summary>
-			public ri()
+			public MetaTIWCustomButton32()
 			{
 				FInstanceTypeHandle = typeof(TIWCustomButton32).TypeHandle;
-				FClassParent = IWControl32.TIWCustomControl32.re.baf;
+				FClassParent = IWControl32.TIWCustomControl32.MetaTIWCustomControl32.Instance;
 			}
 			#endregion
 
 			/// <summary>
-			/// baj is the parent link for TIWButton32's reference.
+			/// MetaTIWCustomButton32.Instance is the parent link for TIWButton32's reference.
 			/// </summary>
-			static ri()
+			static MetaTIWCustomButton32()
 			{
-				baj = new TIWCustomButton32.ri();
+				Instance = new TIWCustomButton32.MetaTIWCustomButton32();
 				RuntimeHelpers.RunClassConstructor(typeof(TIWCustomButton32).TypeHandle);
 			}
 
@@ -54,24 +54,24 @@ namespace IWCompButton32
 	{
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public new partial class rj : TIWCustomButton32.ri
+		public new partial class MetaTIWButton32 : TIWCustomButton32.MetaTIWCustomButton32
 		{
-			public static rj bak;
+			public static MetaTIWButton32 Instance;
 			#region Constructors
 
 			/// <summary>
 			/// The chain is TIWButton32, then TIWCustomButton32, then TIWCustomControl32.
 			/// </summary>
-			public rj()
+			public MetaTIWButton32()
 			{
 				FInstanceTypeHandle = typeof(TIWButton32).TypeHandle;
-				FClassParent = TIWCustomButton32.ri.baj;
+				FClassParent = TIWCustomButton32.MetaTIWCustomButton32.Instance;
 			}
 			#endregion
 
-			static rj()
+			static MetaTIWButton32()
 			{
-				bak = new TIWButton32.rj();
+				Instance = new TIWButton32.MetaTIWButton32();
 				RuntimeHelpers.RunClassConstructor(typeof(TIWButton32).TypeHandle);
 			}
 

@@ -57,7 +57,7 @@ namespace IWCompButton32
 			result = new IWHTMLTag.TIWHTMLTag("INPUT", null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
 			try
 			{
-				result.AddStringParam("VALUE", TextToHTML(Borland.Delphi.Units.System.GetMetaFromObject(this) as TIWCustomButton32.ri, Caption, true, false));
+				result.AddStringParam("VALUE", TextToHTML(Borland.Delphi.Units.System.GetMetaFromObject(this) as TIWCustomButton32.MetaTIWCustomButton32, Caption, true, false));
 				result.AddStringParam("NAME", HTMLName);
 				switch (ButtonType)
 				{

@@ -615,7 +615,7 @@ namespace IWCompCalendar
         protected internal override void InitControl()
         {
             base.InitControl();
-            FCellCollection = new TIWCalendarCells(this, TIWCalendarCell.sa.bva);
+            FCellCollection = new TIWCalendarCells(this, TIWCalendarCell.MetaTIWCalendarCell.Instance);
             FCurrentDayImage = new TIWFileReference();
             FNextMonthImage = new TIWFileReference();
             FPreviousMonthImage = new TIWFileReference();

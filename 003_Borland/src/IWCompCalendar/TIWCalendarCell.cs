@@ -24,19 +24,19 @@ namespace IWCompCalendar
 
 		[CLSCompliant(false)]
 		[ComVisible(false)]
-		public new partial class sa : TIWGridCell.qw
+		public new partial class MetaTIWCalendarCell : TIWGridCell.MetaTIWGridCell
 		{
-			public static sa bva;
+			public static MetaTIWCalendarCell Instance;
 
-			public sa()
+			public MetaTIWCalendarCell()
 			{
 				FInstanceTypeHandle = typeof(TIWCalendarCell).TypeHandle;
-				FClassParent = TIWGridCell.qw.azx;
+				FClassParent = TIWGridCell.MetaTIWGridCell.Instance;
 			}
 
-			static sa()
+			static MetaTIWCalendarCell()
 			{
-				bva = new TIWCalendarCell.sa();
+				Instance = new TIWCalendarCell.MetaTIWCalendarCell();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWCalendarCell).TypeHandle);
 			}
 

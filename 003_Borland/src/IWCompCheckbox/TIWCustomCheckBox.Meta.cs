@@ -10,24 +10,24 @@ namespace IWCompCheckbox
     public partial class TIWCustomCheckBox
     {
         /// <summary>
-        /// Class reference for TIWCustomCheckBox: bwa holds the one instance, made before TIWCustomCheckBox's own
+        /// Class reference for TIWCustomCheckBox: MetaTIWCustomCheckBox.Instance holds the one instance, made before TIWCustomCheckBox's own
         /// static constructor is forced to run.
         /// </summary>
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class ta : IWControl.TIWCustomControl.kv
+        public class MetaTIWCustomCheckBox : IWControl.TIWCustomControl.MetaTIWCustomControl
         {
-            public static ta bwa;
+            public static MetaTIWCustomCheckBox Instance;
 
-            public ta()
+            public MetaTIWCustomCheckBox()
             {
                 FInstanceTypeHandle = typeof(TIWCustomCheckBox).TypeHandle;
-                FClassParent = IWControl.TIWCustomControl.kv.aty;
+                FClassParent = IWControl.TIWCustomControl.MetaTIWCustomControl.Instance;
             }
 
-            static ta()
+            static MetaTIWCustomCheckBox()
             {
-                bwa = new TIWCustomCheckBox.ta();
+                Instance = new TIWCustomCheckBox.MetaTIWCustomCheckBox();
                 RuntimeHelpers.RunClassConstructor(typeof(TIWCustomCheckBox).TypeHandle);
             }
 

@@ -15,14 +15,14 @@ namespace IWCompCheckbox32
         /// </summary>
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class TIWCustomCheckBox32Meta : IWControl32.TIWCustomControl32.re
+        public class TIWCustomCheckBox32Meta : IWControl32.TIWCustomControl32.MetaTIWCustomControl32
         {
             public static TIWCustomCheckBox32Meta Instance;
 
             public TIWCustomCheckBox32Meta()
             {
                 FInstanceTypeHandle = typeof(TIWCustomCheckBox32).TypeHandle;
-                FClassParent = IWControl32.TIWCustomControl32.re.baf;
+                FClassParent = IWControl32.TIWCustomControl32.MetaTIWCustomControl32.Instance;
             }
 
             static TIWCustomCheckBox32Meta()

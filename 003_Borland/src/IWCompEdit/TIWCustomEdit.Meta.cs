@@ -1,4 +1,4 @@
-// Class reference (metaclass) of TIWCustomEdit, which callers name as TIWCustomEdit.nt and no file of the
+// Class reference (metaclass) of TIWCustomEdit, which callers name as TIWCustomEdit.MetaTIWCustomEdit and no file of the
 // parts declared: edit controls.
 using System;
 using System.Runtime.InteropServices;
@@ -10,24 +10,24 @@ namespace IWCompEdit
     public partial class TIWCustomEdit
     {
         /// <summary>
-        /// Class reference for TIWCustomEdit: aww holds the one instance, made before TIWCustomEdit's own
+        /// Class reference for TIWCustomEdit: MetaTIWCustomEdit.Instance holds the one instance, made before TIWCustomEdit's own
         /// static constructor is forced to run.
         /// </summary>
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class nt : IWControl.TIWCustomControl.kv
+        public class MetaTIWCustomEdit : IWControl.TIWCustomControl.MetaTIWCustomControl
         {
-            public static nt aww;
+            public static MetaTIWCustomEdit Instance;
 
-            public nt()
+            public MetaTIWCustomEdit()
             {
                 FInstanceTypeHandle = typeof(TIWCustomEdit).TypeHandle;
-                FClassParent = IWControl.TIWCustomControl.kv.aty;
+                FClassParent = IWControl.TIWCustomControl.MetaTIWCustomControl.Instance;
             }
 
-            static nt()
+            static MetaTIWCustomEdit()
             {
-                aww = new TIWCustomEdit.nt();
+                Instance = new TIWCustomEdit.MetaTIWCustomEdit();
                 RuntimeHelpers.RunClassConstructor(typeof(TIWCustomEdit).TypeHandle);
             }
 

@@ -241,7 +241,7 @@ namespace IWCompEdit {
 			try {
 				// The upload form is written to a separate cache file that the IFRAME loads by
 				// URL. Posting it therefore reloads only the frame and not the main page.
-				TmpFileName = TIWServerControllerBase.NewCacheFile(Borland.Delphi.Units.System.GetMetaFromObject(IWGlobal.Units.IWGlobal.GServerController) as TIWServerControllerBase.mm, "html", true);
+				TmpFileName = TIWServerControllerBase.NewCacheFile(Borland.Delphi.Units.System.GetMetaFromObject(IWGlobal.Units.IWGlobal.GServerController) as TIWServerControllerBase.MetaTIWServerControllerBase, "html", true);
 				result.AddStringParam("SRC", AContext.WebApplication.UserCacheURL + SysUtils.ExtractFileName(TmpFileName));
 				result.AddStringParam("frameborder", "0");
 				result.AddStringParam("scrolling", "no");

@@ -15,14 +15,14 @@ namespace IWCompEdit
         /// </summary>
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class TIWFileMeta : IWControl.TIWCustomControl.kv
+        public class TIWFileMeta : IWControl.TIWCustomControl.MetaTIWCustomControl
         {
             public static TIWFileMeta Instance;
 
             public TIWFileMeta()
             {
                 FInstanceTypeHandle = typeof(TIWFile).TypeHandle;
-                FClassParent = IWControl.TIWCustomControl.kv.aty;
+                FClassParent = IWControl.TIWCustomControl.MetaTIWCustomControl.Instance;
             }
 
             static TIWFileMeta()

@@ -15,14 +15,14 @@ namespace IWCompEdit32
         /// </summary>
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class TIWCustomEdit32Meta : IWControl32.TIWCustomControl32.re
+        public class TIWCustomEdit32Meta : IWControl32.TIWCustomControl32.MetaTIWCustomControl32
         {
             public static TIWCustomEdit32Meta Instance;
 
             public TIWCustomEdit32Meta()
             {
                 FInstanceTypeHandle = typeof(TIWCustomEdit32).TypeHandle;
-                FClassParent = IWControl32.TIWCustomControl32.re.baf;
+                FClassParent = IWControl32.TIWCustomControl32.MetaTIWCustomControl32.Instance;
             }
 
             static TIWCustomEdit32Meta()

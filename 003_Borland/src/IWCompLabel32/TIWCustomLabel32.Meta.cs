@@ -15,14 +15,14 @@ namespace IWCompLabel32
         /// </summary>
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class TIWCustomLabel32Meta : IWControl32.TIWCustomControl32.re
+        public class TIWCustomLabel32Meta : IWControl32.TIWCustomControl32.MetaTIWCustomControl32
         {
             public static TIWCustomLabel32Meta Instance;
 
             public TIWCustomLabel32Meta()
             {
                 FInstanceTypeHandle = typeof(TIWCustomLabel32).TypeHandle;
-                FClassParent = IWControl32.TIWCustomControl32.re.baf;
+                FClassParent = IWControl32.TIWCustomControl32.MetaTIWCustomControl32.Instance;
             }
 
             static TIWCustomLabel32Meta()

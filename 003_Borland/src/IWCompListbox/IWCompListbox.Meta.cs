@@ -14,28 +14,28 @@ namespace IWCompListbox
 	{
 		[CLSCompliant(false)]
 		[ComVisible(false)]
-		public new partial class qq : IWControl.TIWCustomControl.kv
+		public new partial class MetaTIWCustomListCombo : IWControl.TIWCustomControl.MetaTIWCustomControl
 		{
-			public static qq azr;
+			public static MetaTIWCustomListCombo Instance;
 			#region Constructors
 
 			/// <summary>
-			/// Shared class reference for the list and combo controls; aty is its parent.
+			/// Shared class reference for the list and combo controls; MetaTIWCustomControl.Instance is its parent.
 			/// </summary>
-			public qq()
+			public MetaTIWCustomListCombo()
 			{
 				FInstanceTypeHandle = typeof(TIWCustomListCombo).TypeHandle;
-				FClassParent = IWControl.TIWCustomControl.kv.aty;
+				FClassParent = IWControl.TIWCustomControl.MetaTIWCustomControl.Instance;
 			}
 			#endregion
 
 			/// <summary>
-			/// azr must exist before the list box and combo box references are built, because both
+			/// MetaTIWCustomListCombo.Instance must exist before the list box and combo box references are built, because both
 			/// read it as their parent.
 			/// </summary>
-			static qq()
+			static MetaTIWCustomListCombo()
 			{
-				azr = new TIWCustomListCombo.qq();
+				Instance = new TIWCustomListCombo.MetaTIWCustomListCombo();
 				RuntimeHelpers.RunClassConstructor(typeof(TIWCustomListCombo).TypeHandle);
 			}
 
@@ -58,25 +58,25 @@ namespace IWCompListbox
 	{
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public new partial class qr : Borland.Vcl.TStringList.__nc06299aa81f37dc9f40982cd
+		public new partial class MetaTIWStringList2 : Borland.Vcl.TStringList.__nc06299aa81f37dc9f40982cd
 		{
-			public static qr azs;
+			public static MetaTIWStringList2 Instance;
 			#region Constructors
 
 			/// <summary>
 			/// TIWStringList2 is internal, but its class reference still links to the string list
 			/// reference so that list type checks pass.
 			/// </summary>
-			public qr()
+			public MetaTIWStringList2()
 			{
 				FInstanceTypeHandle = typeof(TIWStringList2).TypeHandle;
 				FClassParent = Borland.Vcl.TStringList.__nc06299aa81f37dc9f40982cd.__nb235c1e93c71e7796b98d39c;
 			}
 			#endregion
 
-			static qr()
+			static MetaTIWStringList2()
 			{
-				azs = new TIWStringList2.qr();
+				Instance = new TIWStringList2.MetaTIWStringList2();
 				RuntimeHelpers.RunClassConstructor(typeof(TIWStringList2).TypeHandle);
 			}
 
@@ -100,27 +100,27 @@ namespace IWCompListbox
 	{
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public new partial class qs : TIWCustomListCombo.qq
+		public new partial class MetaTIWCustomListbox : TIWCustomListCombo.MetaTIWCustomListCombo
 		{
-			public static qs azt;
+			public static MetaTIWCustomListbox Instance;
 			#region Constructors
 
 			/// <summary>
-			/// The list box sits under azr, beside the combo box, not under it.
+			/// The list box sits under MetaTIWCustomListCombo.Instance, beside the combo box, not under it.
 			/// </summary>
-			public qs()
+			public MetaTIWCustomListbox()
 			{
 				FInstanceTypeHandle = typeof(TIWCustomListbox).TypeHandle;
-				FClassParent = TIWCustomListCombo.qq.azr;
+				FClassParent = TIWCustomListCombo.MetaTIWCustomListCombo.Instance;
 			}
 			#endregion
 
 			/// <summary>
-			/// azt is the parent link that TIWListbox reads.
+			/// MetaTIWCustomListbox.Instance is the parent link that TIWListbox reads.
 			/// </summary>
-			static qs()
+			static MetaTIWCustomListbox()
 			{
-				azt = new TIWCustomListbox.qs();
+				Instance = new TIWCustomListbox.MetaTIWCustomListbox();
 				RuntimeHelpers.RunClassConstructor(typeof(TIWCustomListbox).TypeHandle);
 			}
 
@@ -140,28 +140,28 @@ namespace IWCompListbox
 	{
 		[CLSCompliant(false)]
 		[ComVisible(false)]
-		public new partial class qt : TIWCustomListCombo.qq
+		public new partial class MetaTIWCustomComboBox : TIWCustomListCombo.MetaTIWCustomListCombo
 		{
-			public static qt azu;
+			public static MetaTIWCustomComboBox Instance;
 			#region Constructors
 
 			/// <summary>
-			/// The combo box reference is parented on the shared list/combo reference azr.
+			/// The combo box reference is parented on the shared list/combo reference MetaTIWCustomListCombo.Instance.
 			/// </summary>
-			public qt()
+			public MetaTIWCustomComboBox()
 			{
 				FInstanceTypeHandle = typeof(TIWCustomComboBox).TypeHandle;
-				FClassParent = TIWCustomListCombo.qq.azr;
+				FClassParent = TIWCustomListCombo.MetaTIWCustomListCombo.Instance;
 			}
 			#endregion
 
 			/// <summary>
-			/// azu must be set before TIWComboBox's reference is built, since it is that class's
+			/// MetaTIWCustomComboBox.Instance must be set before TIWComboBox's reference is built, since it is that class's
 			/// parent.
 			/// </summary>
-			static qt()
+			static MetaTIWCustomComboBox()
 			{
-				azu = new TIWCustomComboBox.qt();
+				Instance = new TIWCustomComboBox.MetaTIWCustomComboBox();
 				RuntimeHelpers.RunClassConstructor(typeof(TIWCustomComboBox).TypeHandle);
 			}
 
@@ -181,25 +181,25 @@ namespace IWCompListbox
 	{
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public new partial class qu : TIWCustomComboBox.qt
+		public new partial class MetaTIWComboBox : TIWCustomComboBox.MetaTIWCustomComboBox
 		{
-			public static qu azv;
+			public static MetaTIWComboBox Instance;
 			#region Constructors
 
 			/// <summary>
 			/// Chain here: TIWComboBox, then TIWCustomComboBox, then TIWCustomListCombo, then the
 			/// control base.
 			/// </summary>
-			public qu()
+			public MetaTIWComboBox()
 			{
 				FInstanceTypeHandle = typeof(TIWComboBox).TypeHandle;
-				FClassParent = TIWCustomComboBox.qt.azu;
+				FClassParent = TIWCustomComboBox.MetaTIWCustomComboBox.Instance;
 			}
 			#endregion
 
-			static qu()
+			static MetaTIWComboBox()
 			{
-				azv = new TIWComboBox.qu();
+				Instance = new TIWComboBox.MetaTIWComboBox();
 				RuntimeHelpers.RunClassConstructor(typeof(TIWComboBox).TypeHandle);
 			}
 
@@ -219,25 +219,25 @@ namespace IWCompListbox
 	{
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public new partial class qv : TIWCustomListbox.qs
+		public new partial class MetaTIWListbox : TIWCustomListbox.MetaTIWCustomListbox
 		{
-			public static qv azw;
+			public static MetaTIWListbox Instance;
 			#region Constructors
 
 			/// <summary>
 			/// The chain mirrors the combo side: TIWListbox, then TIWCustomListbox, then
 			/// TIWCustomListCombo.
 			/// </summary>
-			public qv()
+			public MetaTIWListbox()
 			{
 				FInstanceTypeHandle = typeof(TIWListbox).TypeHandle;
-				FClassParent = TIWCustomListbox.qs.azt;
+				FClassParent = TIWCustomListbox.MetaTIWCustomListbox.Instance;
 			}
 			#endregion
 
-			static qv()
+			static MetaTIWListbox()
 			{
-				azw = new TIWListbox.qv();
+				Instance = new TIWListbox.MetaTIWListbox();
 				RuntimeHelpers.RunClassConstructor(typeof(TIWListbox).TypeHandle);
 			}
 

@@ -175,7 +175,7 @@ namespace IWCompListbox {
                         newTag.AddStringParam("selected","true");
                     }
                     newTag.AddStringParam("value",value);
-                    newTag.Contents.AddText(IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.GetMetaFromObject(this) as qt, str,true,false),false);
+                    newTag.Contents.AddText(IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.GetMetaFromObject(this) as MetaTIWCustomComboBox, str,true,false),false);
                 }
                 this.RenderAsyncCommonProperties(AContext, 
                     Result, 
@@ -273,7 +273,7 @@ namespace IWCompListbox {
                                     // browser exactly as stored. It must match what SetValue
                                     // compares against after the "=".
                                     ctrl.Add("VALUE=" + value);
-                                    ctrl.Contents.AddText(IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.GetMetaFromObject(this) as qt, str,true,false),false);
+                                    ctrl.Contents.AddText(IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.GetMetaFromObject(this) as MetaTIWCustomComboBox, str,true,false),false);
                                 }
                             }
                             else {
@@ -336,7 +336,7 @@ namespace IWCompListbox {
                             TIWHTMLTag inner = ctrl.Contents.AddTag("DIV",false);
                             inner.AddStringParam( "ID", this.HTMLName+"_Text");
                             inner.AddStringParam( "style", TIWCustomComboBox.CalculateTextStyle(this));
-                            inner.Contents.AddText(IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.GetMetaFromObject(this) as qt, TIWCustomComboBox.GetSelectedText(this),true,false),false);
+                            inner.Contents.AddText(IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.GetMetaFromObject(this) as MetaTIWCustomComboBox, TIWCustomComboBox.GetSelectedText(this),true,false),false);
                             ctrl = Result.Contents.AddTag("SPAN",false);
                             ctrl.AddStringParam( "ID", this.HTMLName+"_Button");
                             ctrl.AddStringParam( "style", TIWCustomComboBox.CalculateButtonStyle(this));
@@ -354,8 +354,8 @@ namespace IWCompListbox {
                                 ctrlOption = ctrl.Contents.AddTag("DIV",false);
                                 ctrlOption.AddStringParam( "ID", this.HTMLName+"_item_noselect");
                                 ctrlOption.AddStringParam( "Style", TIWCustomComboBox.CalculateItemStyle(this));
-                                ctrlOption.AddStringParam( "onClick", this.HTMLName+"_doSelectItem(-1,'"+IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.GetMetaFromObject(this) as qt, this.FNoSelectionText,true,false)+"');");
-                                ctrlOption.Contents.AddTag("NOBR",false).Contents.AddText(IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.GetMetaFromObject(this) as qt, this.FNoSelectionText,true,false),false);
+                                ctrlOption.AddStringParam( "onClick", this.HTMLName+"_doSelectItem(-1,'"+IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.GetMetaFromObject(this) as MetaTIWCustomComboBox, this.FNoSelectionText,true,false)+"');");
+                                ctrlOption.Contents.AddTag("NOBR",false).Contents.AddText(IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.GetMetaFromObject(this) as MetaTIWCustomComboBox, this.FNoSelectionText,true,false),false);
                             }
                             for (temp = 0, last = this.Items.Count - 1; temp <= last; temp++) {
                                 ctrlOption = ctrl.Contents.AddTag("DIV",false);
@@ -371,14 +371,14 @@ namespace IWCompListbox {
                                     value = SysUtils.StringReplace(value,"'", "\\'", TReplaceFlags.rfReplaceAll);
                                     text = SysUtils.StringReplace(text,"'", "\\'", TReplaceFlags.rfReplaceAll);
                                     ctrlOption.AddStringParam( "onClick", this.HTMLName+"_doSelectItem('"+value+"','"+text+"');");
-                                    ctrlOption.Contents.AddTag("NOBR",false).Contents.AddText(IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.GetMetaFromObject(this) as qt, this.Items.get_Names(temp),true,false),false);
+                                    ctrlOption.Contents.AddTag("NOBR",false).Contents.AddText(IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.GetMetaFromObject(this) as MetaTIWCustomComboBox, this.Items.get_Names(temp),true,false),false);
                                 } else {
                                     // The whole item string is escaped for use inside a
                                     // single-quoted JavaScript argument. The onClick passes the
                                     // item index, matching the index parsing in SetValue.
                                     string text = SysUtils.StringReplace(this.Items.get_Strings(temp),"'", "\\'", TReplaceFlags.rfReplaceAll);
                                     ctrlOption.AddStringParam( "onClick", this.HTMLName+"_doSelectItem("+SysUtils.IntToStr(temp)+",'"+text+"');");
-                                    ctrlOption.Contents.AddTag("NOBR",false).Contents.AddText(IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.GetMetaFromObject(this) as qt, this.Items.get_Strings(temp),true,false),false);
+                                    ctrlOption.Contents.AddTag("NOBR",false).Contents.AddText(IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.GetMetaFromObject(this) as MetaTIWCustomComboBox, this.Items.get_Strings(temp),true,false),false);
                                 }
                             }
                             if (this.Required) {

@@ -268,7 +268,7 @@ namespace IWCompListbox
 						Options.AddStringParam("selected", "true");
 					}
 					Options.AddStringParam("value", RS);
-					Options.Contents.AddText(IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.@GetMetaFromObject(this) as TIWCustomListbox.qs, LS, true, false), false);
+					Options.Contents.AddText(IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.@GetMetaFromObject(this) as TIWCustomListbox.MetaTIWCustomListbox, LS, true, false), false);
 				}
 				RenderAsyncCommonProperties(AContext, Result, IWControl.TIWAsyncCommonPropToRender.acpEnabled | IWControl.TIWAsyncCommonPropToRender.acpCSS | IWControl.TIWAsyncCommonPropToRender.acpVisible | IWControl.TIWAsyncCommonPropToRender.acpLeft | IWControl.TIWAsyncCommonPropToRender.acpTop | IWControl.TIWAsyncCommonPropToRender.acpHeight | IWControl.TIWAsyncCommonPropToRender.acpWidth | IWControl.TIWAsyncCommonPropToRender.acpZIndex | IWControl.TIWAsyncCommonPropToRender.acpHint | IWControl.TIWAsyncCommonPropToRender.acpFont | IWControl.TIWAsyncCommonPropToRender.acpAlignment);
 			}
@@ -378,7 +378,7 @@ namespace IWCompListbox
 							Options = Result.Contents.AddTag("OPTION", false);
 							Options.Add(SWSystem.iif(((ItemIndex == l) && !FMultiSelect) || (this[l] && FMultiSelect), "SELECTED", ""));
 							Options.AddStringParam("VALUE", RS);
-							Options.Contents.AddText(IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.@GetMetaFromObject(this) as TIWCustomListbox.qs, LS, true, false), false);
+							Options.Contents.AddText(IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.@GetMetaFromObject(this) as TIWCustomListbox.MetaTIWCustomListbox, LS, true, false), false);
 						}
 					}
 					else

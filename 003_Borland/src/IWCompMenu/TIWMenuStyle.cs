@@ -88,16 +88,16 @@ namespace IWCompMenu
 
 		[CLSCompliant(false),
 		ComVisible(false)]
-		public partial class lp : __na21253d601aa31a4612b438b
+		public partial class MetaTIWMenuStyle : __na21253d601aa31a4612b438b
 		{
-			public static lp aus;
-			static lp()
+			public static MetaTIWMenuStyle Instance;
+			static MetaTIWMenuStyle()
 			{
-				aus = new lp();
+				Instance = new MetaTIWMenuStyle();
 				RuntimeHelpers.RunClassConstructor(typeof(TIWMenuStyle).TypeHandle);
 			}
 
-			public lp()
+			public MetaTIWMenuStyle()
 			{
 				FInstanceTypeHandle = typeof(TIWMenuStyle).TypeHandle;
 			}
@@ -424,14 +424,14 @@ namespace IWCompMenu
 		}
 
 		[TMethod(4u)]
-		public static string ClassName(lp Self)
+		public static string ClassName(MetaTIWMenuStyle Self)
 		{
 			string _result = TObjectHelper.ClassName(Self);
 			return _result;
 		}
 
 		[TMethod(4u)]
-		public static bool ClassNameIs(lp Self, [In] string Name)
+		public static bool ClassNameIs(MetaTIWMenuStyle Self, [In] string Name)
 		{
 			bool _result = TObjectHelper.ClassNameIs(Self, Name);
 			return _result;
@@ -439,35 +439,35 @@ namespace IWCompMenu
 
 		[TMethod(4u)]
 		[return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
-		public static __na21253d601aa31a4612b438b ClassParent(lp Self)
+		public static __na21253d601aa31a4612b438b ClassParent(MetaTIWMenuStyle Self)
 		{
 			__na21253d601aa31a4612b438b _result = TObjectHelper.ClassParent(Self);
 			return _result;
 		}
 
 		[TMethod(4u)]
-		public static Type ClassInfo(lp Self)
+		public static Type ClassInfo(MetaTIWMenuStyle Self)
 		{
 			Type _result = TObjectHelper.ClassInfo(Self);
 			return _result;
 		}
 
 		[TMethod(4u)]
-		public static bool InheritsFrom(lp Self, __na21253d601aa31a4612b438b AClass)
+		public static bool InheritsFrom(MetaTIWMenuStyle Self, __na21253d601aa31a4612b438b AClass)
 		{
 			bool _result = TObjectHelper.InheritsFrom(Self, AClass);
 			return _result;
 		}
 
 		[TMethod(4u)]
-		public static MemberInfo MethodAddress(lp Self, [In] string AName)
+		public static MemberInfo MethodAddress(MetaTIWMenuStyle Self, [In] string AName)
 		{
 			MemberInfo _result = TObjectHelper.MethodAddress(Self, AName);
 			return _result;
 		}
 
 		[TMethod(4u)]
-		public static string MethodName(lp Self, MemberInfo ACode)
+		public static string MethodName(MetaTIWMenuStyle Self, MemberInfo ACode)
 		{
 			string _result = TObjectHelper.MethodName(Self, ACode);
 			return _result;
@@ -498,21 +498,21 @@ namespace IWCompMenu
 
 		[CLSCompliant(false),
 		ComVisible(false)]
-		public partial class lo : TIWMenuStyle.lp
+		public partial class MetaTIWMainMenuStyle : TIWMenuStyle.MetaTIWMenuStyle
 		{
-			public static lo aur;
-			static lo()
+			public static MetaTIWMainMenuStyle Instance;
+			static MetaTIWMainMenuStyle()
 			{
-				aur = new lo();
+				Instance = new MetaTIWMainMenuStyle();
 				RuntimeHelpers.RunClassConstructor(typeof(TIWMainMenuStyle).TypeHandle);
 			}
 
-			public lo()
+			public MetaTIWMainMenuStyle()
 			{
 				FInstanceTypeHandle = typeof(TIWMainMenuStyle).TypeHandle;
 				// Links this class reference to the TIWMenuStyle reference as its parent, so
 				// inheritance checks made through class references work.
-				FClassParent = TIWMenuStyle.lp.aus;
+				FClassParent = TIWMenuStyle.MetaTIWMenuStyle.Instance;
 			}
 
 			/// <summary>

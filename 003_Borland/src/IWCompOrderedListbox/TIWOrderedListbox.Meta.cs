@@ -13,28 +13,28 @@ namespace IWCompOrderedListbox
 	{
 		[CLSCompliant(false)]
 		[ComVisible(false)]
-		public new partial class ra : IWControl.TIWCustomControl.kv
+		public new partial class MetaTIWOrderedListbox : IWControl.TIWCustomControl.MetaTIWCustomControl
 		{
-			public static ra bab;
+			public static MetaTIWOrderedListbox Instance;
 			#region Constructors
 
 			/// <summary>
-			/// Class reference for the ordered list box, parented directly on the control base aty,
+			/// Class reference for the ordered list box, parented directly on the control base MetaTIWCustomControl.Instance,
 			/// not on the list/combo chain.
 			/// </summary>
-			public ra()
+			public MetaTIWOrderedListbox()
 			{
 				FInstanceTypeHandle = typeof(TIWOrderedListbox).TypeHandle;
-				FClassParent = IWControl.TIWCustomControl.kv.aty;
+				FClassParent = IWControl.TIWCustomControl.MetaTIWCustomControl.Instance;
 			}
 			#endregion
 
 			/// <summary>
-			/// bab is created once and then the control's static constructor is run.
+			/// MetaTIWOrderedListbox.Instance is created once and then the control's static constructor is run.
 			/// </summary>
-			static ra()
+			static MetaTIWOrderedListbox()
 			{
-				bab = new TIWOrderedListbox.ra();
+				Instance = new TIWOrderedListbox.MetaTIWOrderedListbox();
 				RuntimeHelpers.RunClassConstructor(typeof(TIWOrderedListbox).TypeHandle);
 			}
 

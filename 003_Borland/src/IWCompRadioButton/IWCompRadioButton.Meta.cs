@@ -17,7 +17,7 @@ namespace IWCompRadioButton
 	{
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public partial class TIWCustomRadioButtonMeta: TIWCustomControl.kv
+		public partial class TIWCustomRadioButtonMeta: TIWCustomControl.MetaTIWCustomControl
 		{
 			public static TIWCustomRadioButtonMeta bci;
 			/// <summary>
@@ -30,7 +30,7 @@ namespace IWCompRadioButton
 				FInstanceTypeHandle = typeof(TIWCustomRadioButton).TypeHandle;
 				// The parent is the base control's shared metaclass instance, so this line needs
 				// that base metaclass to be initialized first.
-				FClassParent = TIWCustomControl.kv.aty;
+				FClassParent = TIWCustomControl.MetaTIWCustomControl.Instance;
 			}
 
 			static TIWCustomRadioButtonMeta()

@@ -18,7 +18,7 @@ namespace IWCompRadioButton32
 	{
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public partial class TIWCustomRadioButton32Meta: TIWCustomControl32.re
+		public partial class TIWCustomRadioButton32Meta: TIWCustomControl32.MetaTIWCustomControl32
 		{
 			public static TIWCustomRadioButton32Meta bck;
 			/// <summary>
@@ -29,7 +29,7 @@ namespace IWCompRadioButton32
 			  : base()
 			{
 				FInstanceTypeHandle = typeof(TIWCustomRadioButton32).TypeHandle;
-				FClassParent = TIWCustomControl32.re.baf;
+				FClassParent = TIWCustomControl32.MetaTIWCustomControl32.Instance;
 			}
 
 			static TIWCustomRadioButton32Meta()

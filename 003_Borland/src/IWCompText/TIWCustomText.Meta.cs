@@ -15,14 +15,14 @@ namespace IWCompText
         /// </summary>
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class MetaClass : IWControl.TIWCustomControl.kv
+        public class MetaClass : IWControl.TIWCustomControl.MetaTIWCustomControl
         {
             public static MetaClass Instance;
 
             public MetaClass()
             {
                 FInstanceTypeHandle = typeof(TIWCustomText).TypeHandle;
-                FClassParent = IWControl.TIWCustomControl.kv.aty;
+                FClassParent = IWControl.TIWCustomControl.MetaTIWCustomControl.Instance;
             }
 
             static MetaClass()

@@ -13,28 +13,28 @@ namespace IWCompText32
 	{
 		[CLSCompliant(false)]
 		[ComVisible(false)]
-		public new partial class rg : IWControl32.TIWCustomControl32.re
+		public new partial class MetaTIWCustomText32 : IWControl32.TIWCustomControl32.MetaTIWCustomControl32
 		{
-			public static rg bah;
+			public static MetaTIWCustomText32 Instance;
 			#region Constructors
 
 			/// <summary>
-			/// Custom text is parented on the 3.2 control reference baf, so type checks against the
+			/// Custom text is parented on the 3.2 control reference MetaTIWCustomControl32.Instance, so type checks against the
 			/// base 3.2 control accept it.
 			/// </summary>
-			public rg()
+			public MetaTIWCustomText32()
 			{
 				FInstanceTypeHandle = typeof(TIWCustomText32).TypeHandle;
-				FClassParent = IWControl32.TIWCustomControl32.re.baf;
+				FClassParent = IWControl32.TIWCustomControl32.MetaTIWCustomControl32.Instance;
 			}
 			#endregion
 
 			/// <summary>
-			/// bah is the parent link read by TIWText32's reference.
+			/// MetaTIWCustomText32.Instance is the parent link read by TIWText32's reference.
 			/// </summary>
-			static rg()
+			static MetaTIWCustomText32()
 			{
-				bah = new TIWCustomText32.rg();
+				Instance = new TIWCustomText32.MetaTIWCustomText32();
 				RuntimeHelpers.RunClassConstructor(typeof(TIWCustomText32).TypeHandle);
 			}
 
@@ -54,24 +54,24 @@ namespace IWCompText32
 	{
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public new partial class rh : TIWCustomText32.rg
+		public new partial class MetaTIWText32 : TIWCustomText32.MetaTIWCustomText32
 		{
-			public static rh bai;
+			public static MetaTIWText32 Instance;
 			#region Constructors
 
 			/// <summary>
 			/// The chain is TIWText32, then TIWCustomText32, then TIWCustomControl32.
 			/// </summary>
-			public rh()
+			public MetaTIWText32()
 			{
 				FInstanceTypeHandle = typeof(TIWText32).TypeHandle;
-				FClassParent = TIWCustomText32.rg.bah;
+				FClassParent = TIWCustomText32.MetaTIWCustomText32.Instance;
 			}
 			#endregion
 
-			static rh()
+			static MetaTIWText32()
 			{
-				bai = new TIWText32.rh();
+				Instance = new TIWText32.MetaTIWText32();
 				RuntimeHelpers.RunClassConstructor(typeof(TIWText32).TypeHandle);
 			}
 

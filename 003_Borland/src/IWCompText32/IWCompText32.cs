@@ -133,7 +133,7 @@ namespace IWCompText32
 				ALines = FLines.Text;
 				if (!RawText)
 				{
-					ALines = TextToHTML(Borland.Delphi.Units.System.GetMetaFromObject(this) as TIWCustomText32.rg, ALines, WantReturns, ConvertSpaces);
+					ALines = TextToHTML(Borland.Delphi.Units.System.GetMetaFromObject(this) as TIWCustomText32.MetaTIWCustomText32, ALines, WantReturns, ConvertSpaces);
 					result.Contents.AddTagAsObject(WebFont.FontToStringTag32(ALines), false);
 				}
 				else

@@ -12,27 +12,27 @@ namespace IWCompTimeEdit
 	{
 		[CLSCompliant(false)]
 		[ComVisible(false)]
-		public new partial class qp : IWCompEdit.TIWCustomEdit.nt
+		public new partial class MetaTIWTimeEdit : IWCompEdit.TIWCustomEdit.MetaTIWCustomEdit
 		{
-			public static qp azq;
+			public static MetaTIWTimeEdit Instance;
 			#region Constructors
 
 			/// <summary>
-			/// Class reference for TIWTimeEdit, parented on the custom edit reference aww.
+			/// Class reference for TIWTimeEdit, parented on the custom edit reference MetaTIWCustomEdit.Instance.
 			/// </summary>
-			public qp()
+			public MetaTIWTimeEdit()
 			{
 				FInstanceTypeHandle = typeof(TIWTimeEdit).TypeHandle;
-				FClassParent = IWCompEdit.TIWCustomEdit.nt.aww;
+				FClassParent = IWCompEdit.TIWCustomEdit.MetaTIWCustomEdit.Instance;
 			}
 			#endregion
 
 			/// <summary>
-			/// azq is created once and reused for every lookup of this type.
+			/// MetaTIWTimeEdit.Instance is created once and reused for every lookup of this type.
 			/// </summary>
-			static qp()
+			static MetaTIWTimeEdit()
 			{
-				azq = new TIWTimeEdit.qp();
+				Instance = new TIWTimeEdit.MetaTIWTimeEdit();
 				RuntimeHelpers.RunClassConstructor(typeof(TIWTimeEdit).TypeHandle);
 			}
 

@@ -49,16 +49,16 @@ namespace IWContainer32Layout
 
 		[CLSCompliant(false),
 		ComVisible(false)]
-		public partial class lj : TIWBaseContainerLayout.MetaClass
+		public partial class MetaTIWContainer32Layout : TIWBaseContainerLayout.MetaClass
 		{
-			public static lj aum;
-			static lj()
+			public static MetaTIWContainer32Layout Instance;
+			static MetaTIWContainer32Layout()
 			{
-				aum = new lj();
+				Instance = new MetaTIWContainer32Layout();
 				RuntimeHelpers.RunClassConstructor(typeof(TIWContainer32Layout).TypeHandle);
 			}
 
-			public lj()
+			public MetaTIWContainer32Layout()
 			{
 				FInstanceTypeHandle = typeof(TIWContainer32Layout).TypeHandle;
 				FClassParent = TIWBaseContainerLayout.MetaClass.Instance;

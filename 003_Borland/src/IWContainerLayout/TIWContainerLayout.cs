@@ -355,18 +355,18 @@ namespace IWContainerLayout
 		}
 
 		[CLSCompliant(false), ComVisible(false)]
-		public partial class kt : IWBaseContainerLayout.TIWBaseContainerLayout.MetaClass
+		public partial class MetaTIWContainerLayout : IWBaseContainerLayout.TIWBaseContainerLayout.MetaClass
 		{
-			public static kt atw;
-			public kt() : base()
+			public static MetaTIWContainerLayout Instance;
+			public MetaTIWContainerLayout() : base()
 			{
 				FInstanceTypeHandle = typeof(TIWContainerLayout).TypeHandle;
 				FClassParent = IWBaseContainerLayout.TIWBaseContainerLayout.MetaClass.Instance;
 			}
 
-			static kt()
+			static MetaTIWContainerLayout()
 			{
-				atw = new TIWContainerLayout.kt();
+				Instance = new TIWContainerLayout.MetaTIWContainerLayout();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWContainerLayout).TypeHandle);
 			}
 

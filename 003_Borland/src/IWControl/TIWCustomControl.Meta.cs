@@ -13,10 +13,10 @@ namespace IWControl {
   public partial class TIWCustomControl : TIWBaseHTMLControl, IWHTML40Interfaces.IIWHTML40Control, IWHTML40Interfaces.IIWHTML40Component, IWBaseInterfaces.IIWBaseComponent, IWBaseHTMLInterfaces.IIWBaseHTMLComponent, IWBaseHTMLInterfaces.IIWBaseHTMLControl {
     [System.Runtime.InteropServices.ComVisible(false)]
     [System.CLSCompliant(false)]
-    public class kv : IWBaseHTMLControl.TIWBaseHTMLControl.dz {
-      public static kv aty;
-      public kv() {
-        // Records TIWCustomControl as the type this kv instantiates.
+    public class MetaTIWCustomControl : IWBaseHTMLControl.TIWBaseHTMLControl.dz {
+      public static MetaTIWCustomControl Instance;
+      public MetaTIWCustomControl() {
+        // Records TIWCustomControl as the type this MetaTIWCustomControl instantiates.
         FInstanceTypeHandle = typeof(IWControl.TIWCustomControl).TypeHandle;
         FClassParent = IWBaseHTMLControl.TIWBaseHTMLControl.dz.bhe;
       }
@@ -26,10 +26,10 @@ namespace IWControl {
       public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
         return (new IWControl.TIWCustomControl(AOwner));
       }
-      static kv() {
-        aty = new IWControl.TIWCustomControl.kv();
-        // aty is assigned before TIWCustomControl's static constructor is forced to run, so that
-        // constructor already sees aty set.
+      static MetaTIWCustomControl() {
+        Instance = new IWControl.TIWCustomControl.MetaTIWCustomControl();
+        // MetaTIWCustomControl.Instance is assigned before TIWCustomControl's static constructor is forced to run, so that
+        // constructor already sees MetaTIWCustomControl.Instance set.
         System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IWControl.TIWCustomControl).TypeHandle);
       }
     }

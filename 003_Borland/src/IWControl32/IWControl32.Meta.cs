@@ -16,16 +16,16 @@ namespace IWControl32
 	{
 		[CLSCompliant(false)]
 		[ComVisible(false)]
-		public new partial class rd : IWBaseHTMLControl.TIWBaseHTMLControlImplementation.kk
+		public new partial class MetaTIWHTML32ControlImplementation : IWBaseHTMLControl.TIWBaseHTMLControlImplementation.kk
 		{
-			public static rd bae;
+			public static MetaTIWHTML32ControlImplementation Instance;
 			#region Constructors
 
 			/// <summary>
 			/// Reference for the HTML 3.2 control implementation object, which is created from a
 			/// component rather than an owner.
 			/// </summary>
-			public rd()
+			public MetaTIWHTML32ControlImplementation()
 			{
 				FInstanceTypeHandle = typeof(TIWHTML32ControlImplementation).TypeHandle;
 				FClassParent = IWBaseHTMLControl.TIWBaseHTMLControlImplementation.kk.atn;
@@ -33,11 +33,11 @@ namespace IWControl32
 			#endregion
 
 			/// <summary>
-			/// bae is created once and shared.
+			/// MetaTIWHTML32ControlImplementation.Instance is created once and shared.
 			/// </summary>
-			static rd()
+			static MetaTIWHTML32ControlImplementation()
 			{
-				bae = new TIWHTML32ControlImplementation.rd();
+				Instance = new TIWHTML32ControlImplementation.MetaTIWHTML32ControlImplementation();
 				RuntimeHelpers.RunClassConstructor(typeof(TIWHTML32ControlImplementation).TypeHandle);
 			}
 
@@ -60,16 +60,16 @@ namespace IWControl32
 	{
 		[CLSCompliant(false)]
 		[ComVisible(false)]
-		public new partial class re : IWBaseHTMLControl.TIWBaseHTMLControl.dz
+		public new partial class MetaTIWCustomControl32 : IWBaseHTMLControl.TIWBaseHTMLControl.dz
 		{
-			public static re baf;
+			public static MetaTIWCustomControl32 Instance;
 			#region Constructors
 
 			/// <summary>
-			/// Class reference for the base HTML 3.2 control; text and button references use baf as
+			/// Class reference for the base HTML 3.2 control; text and button references use MetaTIWCustomControl32.Instance as
 			/// their parent.
 			/// </summary>
-			public re()
+			public MetaTIWCustomControl32()
 			{
 				FInstanceTypeHandle = typeof(TIWCustomControl32).TypeHandle;
 				FClassParent = IWBaseHTMLControl.TIWBaseHTMLControl.dz.bhe;
@@ -77,11 +77,11 @@ namespace IWControl32
 			#endregion
 
 			/// <summary>
-			/// baf must be assigned before any derived 3.2 control reference is built.
+			/// MetaTIWCustomControl32.Instance must be assigned before any derived 3.2 control reference is built.
 			/// </summary>
-			static re()
+			static MetaTIWCustomControl32()
 			{
-				baf = new TIWCustomControl32.re();
+				Instance = new TIWCustomControl32.MetaTIWCustomControl32();
 				RuntimeHelpers.RunClassConstructor(typeof(TIWCustomControl32).TypeHandle);
 			}
 
@@ -101,28 +101,28 @@ namespace IWControl32
 	{
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public new partial class rf : TIWCustomControl32.re
+		public new partial class MetaTIWControl32 : TIWCustomControl32.MetaTIWCustomControl32
 		{
-			public static rf bag;
+			public static MetaTIWControl32 Instance;
 			#region Constructors
 
 			/// <summary>
 			/// TIWControl32 adds input handling on top of the custom 3.2 control; its parent link
-			/// is baf.
+			/// is MetaTIWCustomControl32.Instance.
 			/// </summary>
-			public rf()
+			public MetaTIWControl32()
 			{
 				FInstanceTypeHandle = typeof(TIWControl32).TypeHandle;
-				FClassParent = TIWCustomControl32.re.baf;
+				FClassParent = TIWCustomControl32.MetaTIWCustomControl32.Instance;
 			}
 			#endregion
 
 			/// <summary>
-			/// bag is set and then the TIWControl32 static constructor runs.
+			/// MetaTIWControl32.Instance is set and then the TIWControl32 static constructor runs.
 			/// </summary>
-			static rf()
+			static MetaTIWControl32()
 			{
-				bag = new TIWControl32.rf();
+				Instance = new TIWControl32.MetaTIWControl32();
 				RuntimeHelpers.RunClassConstructor(typeof(TIWControl32).TypeHandle);
 			}
 

@@ -22,7 +22,7 @@ namespace IWDynGrid
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
-		new public partial class TIWCustomDynGridClassType : TIWCustomControl.kv
+		new public partial class TIWCustomDynGridClassType : TIWCustomControl.MetaTIWCustomControl
 		{
 			public static TIWCustomDynGridClassType ClassInstance;
 			/// <summary>
@@ -33,7 +33,7 @@ namespace IWDynGrid
 			  : base()
 			{
 				FInstanceTypeHandle = typeof(TIWCustomDynGrid).TypeHandle;
-				FClassParent = TIWCustomControl.kv.aty;
+				FClassParent = TIWCustomControl.MetaTIWCustomControl.Instance;
 			}
 			
 			static TIWCustomDynGridClassType()

@@ -39,7 +39,7 @@ namespace IWDynGrid
 
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]
         [System.CLSCompliantAttribute(false)]
-        public class BorderColorsClassInfo : IWGridCommon.TIWGridBorderColors.nn
+        public class BorderColorsClassInfo : IWGridCommon.TIWGridBorderColors.MetaTIWGridBorderColors
         {
             public static BorderColorsClassInfo byx;
             /// <summary>Initialize an instance of type TIWDynGridBorderColors.BorderColorsClassInfo.</summary>
@@ -47,7 +47,7 @@ namespace IWDynGrid
             {
                 // Marks TIWDynGridBorderColors as the type this class reference creates.
                 FInstanceTypeHandle = typeof(TIWDynGridBorderColors).TypeHandle;
-                FClassParent = IWGridCommon.TIWGridBorderColors.nn.awq;
+                FClassParent = IWGridCommon.TIWGridBorderColors.MetaTIWGridBorderColors.Instance;
             }
 
             /// <summary>

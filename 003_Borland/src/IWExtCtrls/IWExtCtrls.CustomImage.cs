@@ -625,7 +625,7 @@ namespace IWExtCtrls {
                 }
                 // The cache file extension must match the encoder chosen below, so the browser
                 // gets the right content type.
-                spath = IWServerControllerBase.TIWServerControllerBase.NewCacheFile(IWServerControllerBase.TIWServerControllerBase.mm.avp, extension, true);
+                spath = IWServerControllerBase.TIWServerControllerBase.NewCacheFile(IWServerControllerBase.TIWServerControllerBase.MetaTIWServerControllerBase.Instance, extension, true);
                 switch (this.OutputType) {
                     case TIWImageOutput.ioJPEG:
                         IWJpegOptions.Units.IWJpegOptions.ToJPEGFile(this.FPicture.Graphic, spath, this.FJpegOptions);
@@ -685,7 +685,7 @@ namespace IWExtCtrls {
                     default:
                         throw new System.Exception("Unknown Image Output Type");
                 }
-                spath = IWServerControllerBase.TIWServerControllerBase.NewCacheFile(IWServerControllerBase.TIWServerControllerBase.mm.avp, extension, true);
+                spath = IWServerControllerBase.TIWServerControllerBase.NewCacheFile(IWServerControllerBase.TIWServerControllerBase.MetaTIWServerControllerBase.Instance, extension, true);
                 switch (this.OutputType) {
                     case TIWImageOutput.ioJPEG:
                         IWJpegOptions.Units.IWJpegOptions.ToJPEGFile(this.FPicture.Graphic, spath, this.FJpegOptions);
@@ -805,7 +805,7 @@ namespace IWExtCtrls {
                 IWHTMLTag.TIWHTMLTag img;
                 // Always GIF here, whatever OutputType says, because transparency is needed for
                 // the overlay.
-                string spath = IWServerControllerBase.TIWServerControllerBase.NewCacheFile(IWServerControllerBase.TIWServerControllerBase.mm.avp, "gif", true);
+                string spath = IWServerControllerBase.TIWServerControllerBase.NewCacheFile(IWServerControllerBase.TIWServerControllerBase.MetaTIWServerControllerBase.Instance, "gif", true);
                 IWGIF.Units.IWGIF.ToGifFile(this.FPicture.Graphic, spath, this.TransparentColor);
                 img = this.ImageHTML(AContext, System.String.Concat(IWGlobal.Units.IWGlobal.GServerController.UserCacheURL, Borland.Vcl.Units.SysUtils.ExtractFileName(spath)));
                 img.AddIntegerParam("WIDTH", this.Width);

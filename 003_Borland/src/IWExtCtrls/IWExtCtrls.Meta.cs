@@ -14,27 +14,27 @@ namespace IWExtCtrls
 	{
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public new partial class ro : IWControl.TIWCustomControl.kv
+		public new partial class MetaTIWCustomRadioGroup : IWControl.TIWCustomControl.MetaTIWCustomControl
 		{
-			public static ro bap;
+			public static MetaTIWCustomRadioGroup Instance;
 			#region Constructors
 
 			/// <summary>
-			/// Radio group base reference, parented on the control base aty.
+			/// Radio group base reference, parented on the control base MetaTIWCustomControl.Instance.
 			/// </summary>
-			public ro()
+			public MetaTIWCustomRadioGroup()
 			{
 				FInstanceTypeHandle = typeof(TIWCustomRadioGroup).TypeHandle;
-				FClassParent = IWControl.TIWCustomControl.kv.aty;
+				FClassParent = IWControl.TIWCustomControl.MetaTIWCustomControl.Instance;
 			}
 			#endregion
 
 			/// <summary>
-			/// bap is the parent link for TIWRadioGroup.
+			/// MetaTIWCustomRadioGroup.Instance is the parent link for TIWRadioGroup.
 			/// </summary>
-			static ro()
+			static MetaTIWCustomRadioGroup()
 			{
-				bap = new TIWCustomRadioGroup.ro();
+				Instance = new TIWCustomRadioGroup.MetaTIWCustomRadioGroup();
 				RuntimeHelpers.RunClassConstructor(typeof(TIWCustomRadioGroup).TypeHandle);
 			}
 
@@ -54,24 +54,24 @@ namespace IWExtCtrls
 	{
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public new partial class rp : TIWCustomRadioGroup.ro
+		public new partial class MetaTIWRadioGroup : TIWCustomRadioGroup.MetaTIWCustomRadioGroup
 		{
-			public static rp baq;
+			public static MetaTIWRadioGroup Instance;
 			#region Constructors
 
 			/// <summary>
 			/// The chain is TIWRadioGroup, then TIWCustomRadioGroup, then the control base.
 			/// </summary>
-			public rp()
+			public MetaTIWRadioGroup()
 			{
 				FInstanceTypeHandle = typeof(TIWRadioGroup).TypeHandle;
-				FClassParent = TIWCustomRadioGroup.ro.bap;
+				FClassParent = TIWCustomRadioGroup.MetaTIWCustomRadioGroup.Instance;
 			}
 			#endregion
 
-			static rp()
+			static MetaTIWRadioGroup()
 			{
-				baq = new TIWRadioGroup.rp();
+				Instance = new TIWRadioGroup.MetaTIWRadioGroup();
 				RuntimeHelpers.RunClassConstructor(typeof(TIWRadioGroup).TypeHandle);
 			}
 
@@ -91,27 +91,27 @@ namespace IWExtCtrls
 	{
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public new partial class rq : IWControl.TIWCustomControl.kv
+		public new partial class MetaTIWCustomImage : IWControl.TIWCustomControl.MetaTIWCustomControl
 		{
-			public static rq bar;
+			public static MetaTIWCustomImage Instance;
 			#region Constructors
 
 			/// <summary>
-			/// Image base reference; every image reference below descends from bar.
+			/// Image base reference; every image reference below descends from MetaTIWCustomImage.Instance.
 			/// </summary>
-			public rq()
+			public MetaTIWCustomImage()
 			{
 				FInstanceTypeHandle = typeof(TIWCustomImage).TypeHandle;
-				FClassParent = IWControl.TIWCustomControl.kv.aty;
+				FClassParent = IWControl.TIWCustomControl.MetaTIWCustomControl.Instance;
 			}
 			#endregion
 
 			/// <summary>
-			/// bar must be assigned before the dynamic image reference is built.
+			/// MetaTIWCustomImage.Instance must be assigned before the dynamic image reference is built.
 			/// </summary>
-			static rq()
+			static MetaTIWCustomImage()
 			{
-				bar = new TIWCustomImage.rq();
+				Instance = new TIWCustomImage.MetaTIWCustomImage();
 				RuntimeHelpers.RunClassConstructor(typeof(TIWCustomImage).TypeHandle);
 			}
 
@@ -131,28 +131,28 @@ namespace IWExtCtrls
 	{
 		[CLSCompliant(false)]
 		[ComVisible(false)]
-		public new partial class rr : TIWCustomImage.rq
+		public new partial class MetaTIWDynamicImage : TIWCustomImage.MetaTIWCustomImage
 		{
-			public static rr bas;
+			public static MetaTIWDynamicImage Instance;
 			#region Constructors
 
 			/// <summary>
-			/// Dynamic image sits under bar; both the file image and the plain image use bas as
+			/// Dynamic image sits under MetaTIWCustomImage.Instance; both the file image and the plain image use MetaTIWDynamicImage.Instance as
 			/// their parent.
 			/// </summary>
-			public rr()
+			public MetaTIWDynamicImage()
 			{
 				FInstanceTypeHandle = typeof(TIWDynamicImage).TypeHandle;
-				FClassParent = TIWCustomImage.rq.bar;
+				FClassParent = TIWCustomImage.MetaTIWCustomImage.Instance;
 			}
 			#endregion
 
 			/// <summary>
-			/// bas is read as a parent link by two subclasses, so it is created first.
+			/// MetaTIWDynamicImage.Instance is read as a parent link by two subclasses, so it is created first.
 			/// </summary>
-			static rr()
+			static MetaTIWDynamicImage()
 			{
-				bas = new TIWDynamicImage.rr();
+				Instance = new TIWDynamicImage.MetaTIWDynamicImage();
 				RuntimeHelpers.RunClassConstructor(typeof(TIWDynamicImage).TypeHandle);
 			}
 
@@ -172,27 +172,27 @@ namespace IWExtCtrls
 	{
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public new partial class rs : TIWDynamicImage.rr
+		public new partial class MetaTIWDynamicImageFile : TIWDynamicImage.MetaTIWDynamicImage
 		{
-			public static rs bat;
+			public static MetaTIWDynamicImageFile Instance;
 			#region Constructors
 
 			/// <summary>
 			/// The file image derives from the dynamic image, not from TIWImage.
 			/// </summary>
-			public rs()
+			public MetaTIWDynamicImageFile()
 			{
 				FInstanceTypeHandle = typeof(TIWDynamicImageFile).TypeHandle;
-				FClassParent = TIWDynamicImage.rr.bas;
+				FClassParent = TIWDynamicImage.MetaTIWDynamicImage.Instance;
 			}
 			#endregion
 
 			/// <summary>
-			/// bat is created once, then the file image's static constructor runs.
+			/// MetaTIWDynamicImageFile.Instance is created once, then the file image's static constructor runs.
 			/// </summary>
-			static rs()
+			static MetaTIWDynamicImageFile()
 			{
-				bat = new TIWDynamicImageFile.rs();
+				Instance = new TIWDynamicImageFile.MetaTIWDynamicImageFile();
 				RuntimeHelpers.RunClassConstructor(typeof(TIWDynamicImageFile).TypeHandle);
 			}
 
@@ -212,28 +212,28 @@ namespace IWExtCtrls
 	{
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public new partial class rt : TIWDynamicImage.rr
+		public new partial class MetaTIWImage : TIWDynamicImage.MetaTIWDynamicImage
 		{
-			public static rt bau;
+			public static MetaTIWImage Instance;
 			#region Constructors
 
 			/// <summary>
-			/// TIWImage links to bas, beside TIWDynamicImageFile, so a check for the file image
+			/// TIWImage links to MetaTIWDynamicImage.Instance, beside TIWDynamicImageFile, so a check for the file image
 			/// reference rejects a TIWImage.
 			/// </summary>
-			public rt()
+			public MetaTIWImage()
 			{
 				FInstanceTypeHandle = typeof(TIWImage).TypeHandle;
-				FClassParent = TIWDynamicImage.rr.bas;
+				FClassParent = TIWDynamicImage.MetaTIWDynamicImage.Instance;
 			}
 			#endregion
 
 			/// <summary>
-			/// bau is the single shared reference for TIWImage.
+			/// MetaTIWImage.Instance is the single shared reference for TIWImage.
 			/// </summary>
-			static rt()
+			static MetaTIWImage()
 			{
-				bau = new TIWImage.rt();
+				Instance = new TIWImage.MetaTIWImage();
 				RuntimeHelpers.RunClassConstructor(typeof(TIWImage).TypeHandle);
 			}
 

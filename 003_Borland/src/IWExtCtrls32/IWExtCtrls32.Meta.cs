@@ -17,7 +17,7 @@ namespace IWExtCtrls32
 	{
 		[CLSCompliant(false)]
 		[ComVisible(false)]
-		public partial class TIWCustomRadioGroup32Meta: TIWCustomControl32.re
+		public partial class TIWCustomRadioGroup32Meta: TIWCustomControl32.MetaTIWCustomControl32
 		{
 			public static TIWCustomRadioGroup32Meta bcm;
 			/// <summary>
@@ -28,7 +28,7 @@ namespace IWExtCtrls32
 			  : base()
 			{
 				FInstanceTypeHandle = typeof(TIWCustomRadioGroup32).TypeHandle;
-				FClassParent = TIWCustomControl32.re.baf;
+				FClassParent = TIWCustomControl32.MetaTIWCustomControl32.Instance;
 			}
 
 			static TIWCustomRadioGroup32Meta()
@@ -81,7 +81,7 @@ namespace IWExtCtrls32
 	{
 		[CLSCompliant(false)]
 		[ComVisible(false)]
-		public partial class TIWCustomImage32Meta: TIWCustomControl32.re
+		public partial class TIWCustomImage32Meta: TIWCustomControl32.MetaTIWCustomControl32
 		{
 			public static TIWCustomImage32Meta bco;
 			/// <summary>
@@ -92,7 +92,7 @@ namespace IWExtCtrls32
 			  : base()
 			{
 				FInstanceTypeHandle = typeof(TIWCustomImage32).TypeHandle;
-				FClassParent = TIWCustomControl32.re.baf;
+				FClassParent = TIWCustomControl32.MetaTIWCustomControl32.Instance;
 			}
 
 			static TIWCustomImage32Meta()

@@ -473,7 +473,7 @@ namespace IWExtCtrls32 {
         public override IWHTMLTag.TIWHTMLTag RenderHTML(IWRenderContext.TIWBaseHTMLComponentContext AContext) {
             IWHTMLTag.TIWHTMLTag Result = null;
             string GZ;
-            GZ = IWServerControllerBase.TIWServerControllerBase.NewCacheFile(IWServerControllerBase.TIWServerControllerBase.mm.avp, "jpg", true);
+            GZ = IWServerControllerBase.TIWServerControllerBase.NewCacheFile(IWServerControllerBase.TIWServerControllerBase.MetaTIWServerControllerBase.Instance, "jpg", true);
             if (FPicture.Graphic != null && !FPicture.Graphic.Empty) {
                 IWJpegOptions.Units.IWJpegOptions.ToJPEGFile(FPicture.Graphic, GZ, FJpegOptions);
                 Result = this.ImageHTML(IWGlobal.Units.IWGlobal.GServerController.UserCacheURL + Borland.Vcl.Units.SysUtils.ExtractFileName(GZ));

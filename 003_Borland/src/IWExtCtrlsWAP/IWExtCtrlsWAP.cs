@@ -321,7 +321,7 @@ namespace IWExtCtrlsWAP
 
             // A cache file name is reserved on every render, even when no image is written.
             string s = IWServerControllerBase.TIWServerControllerBase.NewCacheFile(
-                IWServerControllerBase.TIWServerControllerBase.mm.avp, "jpg", true);
+                IWServerControllerBase.TIWServerControllerBase.MetaTIWServerControllerBase.Instance, "jpg", true);
             
             // A picture without a graphic, or with an empty graphic, counts as having no image.
             if (FPicture.Graphic == null || (FPicture.Graphic.Empty))

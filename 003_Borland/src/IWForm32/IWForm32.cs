@@ -472,7 +472,7 @@ namespace IWForm32 {
             p.AddStringParam("NAME", HiddenFields.get_Names(j));
             // SIZE is written as -1 on every hidden field.
             p.AddIntegerParam("SIZE", -1);
-            p.AddStringParam("VALUE", IWBaseForm.TIWBaseForm.TextToHTMLStringLiteral(Borland.Delphi.TObjectHelper.ClassType(this) as TIWForm32.rc, HiddenFields.get_Values(HiddenFields.get_Names(j))));
+            p.AddStringParam("VALUE", IWBaseForm.TIWBaseForm.TextToHTMLStringLiteral(Borland.Delphi.TObjectHelper.ClassType(this) as TIWForm32.MetaTIWForm32, HiddenFields.get_Values(HiddenFields.get_Names(j))));
           }
           FormSubmitKey = FormTag.Contents.AddTag("INPUT", false);
           FormSubmitKey.AddStringParam("TYPE", "HIDDEN");

@@ -16,15 +16,15 @@ namespace IWForm32
 	{
 		[CLSCompliant(false)]
 		[ComVisible(false)]
-		public new partial class rc : IWBaseHTMLForm.TIWBaseHTMLForm.dn
+		public new partial class MetaTIWForm32 : IWBaseHTMLForm.TIWBaseHTMLForm.dn
 		{
-			public static rc bad;
+			public static MetaTIWForm32 Instance;
 			#region Constructors
 
 			/// <summary>
 			/// Class reference for TIWForm32, parented on the base HTML form reference asv.
 			/// </summary>
-			public rc()
+			public MetaTIWForm32()
 			{
 				FInstanceTypeHandle = typeof(TIWForm32).TypeHandle;
 				FClassParent = IWBaseHTMLForm.TIWBaseHTMLForm.dn.bgv;
@@ -32,12 +32,12 @@ namespace IWForm32
 			#endregion
 
 			/// <summary>
-			/// bad is the parent link for TIWAppForm32's reference and must exist before that
+			/// MetaTIWForm32.Instance is the parent link for TIWAppForm32's reference and must exist before that
 			/// reference is built.
 			/// </summary>
-			static rc()
+			static MetaTIWForm32()
 			{
-				bad = new TIWForm32.rc();
+				Instance = new TIWForm32.MetaTIWForm32();
 				RuntimeHelpers.RunClassConstructor(typeof(TIWForm32).TypeHandle);
 			}
 

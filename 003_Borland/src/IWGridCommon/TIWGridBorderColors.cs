@@ -129,21 +129,21 @@ namespace IWGridCommon {
 		
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		public partial class nn : __na21253d601aa31a4612b438b
+		public partial class MetaTIWGridBorderColors : __na21253d601aa31a4612b438b
 		{
-			public static nn awq;
+			public static MetaTIWGridBorderColors Instance;
 			
 			/// <summary>
 			/// The shared instance is created first, and then the static setup of
 			/// TIWGridBorderColors is forced, so both exist before either is used.
 			/// </summary>
-			static nn()
+			static MetaTIWGridBorderColors()
 			{
-				awq = new nn();
+				Instance = new MetaTIWGridBorderColors();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWGridBorderColors).TypeHandle);
 			}
 			
-			public nn() : 
+			public MetaTIWGridBorderColors() : 
 					base()
 			{
 				FInstanceTypeHandle = typeof(TIWGridBorderColors).TypeHandle;
@@ -192,7 +192,7 @@ namespace IWGridCommon {
 		}
 		
 		[TMethodAttribute(4)]
-		public static string ClassName(nn Self)
+		public static string ClassName(MetaTIWGridBorderColors Self)
 		{
 			string Result = default(string);
 			Result = TObjectHelper.ClassName(Self);
@@ -200,7 +200,7 @@ namespace IWGridCommon {
 		}
 		
 		[TMethodAttribute(4)]
-		public static bool ClassNameIs(nn Self, [System.Runtime.InteropServices.InAttribute()] string Name)
+		public static bool ClassNameIs(MetaTIWGridBorderColors Self, [System.Runtime.InteropServices.InAttribute()] string Name)
 		{
 			bool Result = default(bool);
 			Result = TObjectHelper.ClassNameIs(Self, Name);
@@ -209,7 +209,7 @@ namespace IWGridCommon {
 		
 		[TMethodAttribute(4)]
 		[return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
-		public static __na21253d601aa31a4612b438b ClassParent(nn Self)
+		public static __na21253d601aa31a4612b438b ClassParent(MetaTIWGridBorderColors Self)
 		{
 			__na21253d601aa31a4612b438b Result = default(__na21253d601aa31a4612b438b);
 			Result = TObjectHelper.ClassParent(Self);
@@ -217,7 +217,7 @@ namespace IWGridCommon {
 		}
 		
 		[TMethodAttribute(4)]
-		public static Type ClassInfo(nn Self)
+		public static Type ClassInfo(MetaTIWGridBorderColors Self)
 		{
 			Type Result = default(Type);
 			Result = TObjectHelper.ClassInfo(Self);
@@ -225,7 +225,7 @@ namespace IWGridCommon {
 		}
 		
 		[TMethodAttribute(4)]
-		public static bool InheritsFrom(nn Self, __na21253d601aa31a4612b438b AClass)
+		public static bool InheritsFrom(MetaTIWGridBorderColors Self, __na21253d601aa31a4612b438b AClass)
 		{
 			bool Result = default(bool);
 			Result = TObjectHelper.InheritsFrom(Self, AClass);
@@ -233,7 +233,7 @@ namespace IWGridCommon {
 		}
 		
 		[TMethodAttribute(4)]
-		public static System.Reflection.MemberInfo MethodAddress(nn Self, [System.Runtime.InteropServices.InAttribute()] string AName)
+		public static System.Reflection.MemberInfo MethodAddress(MetaTIWGridBorderColors Self, [System.Runtime.InteropServices.InAttribute()] string AName)
 		{
 			System.Reflection.MemberInfo Result = default(System.Reflection.MemberInfo);
 			Result = TObjectHelper.MethodAddress(Self, AName);
@@ -241,7 +241,7 @@ namespace IWGridCommon {
 		}
 		
 		[TMethodAttribute(4)]
-		public static string MethodName(nn Self, System.Reflection.MemberInfo ACode)
+		public static string MethodName(MetaTIWGridBorderColors Self, System.Reflection.MemberInfo ACode)
 		{
 			string Result = default(string);
 			Result = TObjectHelper.MethodName(Self, ACode);

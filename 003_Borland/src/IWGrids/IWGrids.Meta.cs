@@ -15,24 +15,24 @@ namespace IWGrids
 	{
 		[CLSCompliant(false)]
 		[ComVisible(false)]
-		public new partial class qw : Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582
+		public new partial class MetaTIWGridCell : Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582
 		{
-			public static qw azx;
+			public static MetaTIWGridCell Instance;
 			#region Constructors
 
 			/// <summary>
 			/// Class reference for grid cells, which are collection items rather than controls.
 			/// </summary>
-			public qw()
+			public MetaTIWGridCell()
 			{
 				FInstanceTypeHandle = typeof(TIWGridCell).TypeHandle;
 				FClassParent = Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582.__nb235c1e93c71e7796b98d39c;
 			}
 			#endregion
 
-			static qw()
+			static MetaTIWGridCell()
 			{
-				azx = new TIWGridCell.qw();
+				Instance = new TIWGridCell.MetaTIWGridCell();
 				RuntimeHelpers.RunClassConstructor(typeof(TIWGridCell).TypeHandle);
 			}
 
@@ -55,29 +55,29 @@ namespace IWGrids
 	{
 		[CLSCompliant(false)]
 		[ComVisible(false)]
-		public new partial class qx : IWControl.TIWCustomControl.kv
+		public new partial class MetaTIWCustomGrid : IWControl.TIWCustomControl.MetaTIWCustomControl
 		{
-			public static qx azy;
+			public static MetaTIWCustomGrid Instance;
 			#region Constructors
 
 			/// <summary>
 			/// Reference for the abstract grid base; it can be used for type checks and as a parent
 			/// link.
 			/// </summary>
-			public qx()
+			public MetaTIWCustomGrid()
 			{
 				FInstanceTypeHandle = typeof(TIWCustomGrid).TypeHandle;
-				FClassParent = IWControl.TIWCustomControl.kv.aty;
+				FClassParent = IWControl.TIWCustomControl.MetaTIWCustomControl.Instance;
 			}
 			#endregion
 
 			/// <summary>
-			/// azy is set even though the type cannot be instantiated, because TIWGrid uses it as
+			/// MetaTIWCustomGrid.Instance is set even though the type cannot be instantiated, because TIWGrid uses it as
 			/// its parent.
 			/// </summary>
-			static qx()
+			static MetaTIWCustomGrid()
 			{
-				azy = new TIWCustomGrid.qx();
+				Instance = new TIWCustomGrid.MetaTIWCustomGrid();
 				RuntimeHelpers.RunClassConstructor(typeof(TIWCustomGrid).TypeHandle);
 			}
 
@@ -102,24 +102,24 @@ namespace IWGrids
 	{
 		[CLSCompliant(false)]
 		[ComVisible(false)]
-		public new partial class qz : TIWCustomGrid.qx
+		public new partial class MetaTIWGrid : TIWCustomGrid.MetaTIWCustomGrid
 		{
-			public static qz baa;
+			public static MetaTIWGrid Instance;
 			#region Constructors
 
 			/// <summary>
 			/// TIWGrid supplies the concrete factory that its abstract parent lacks.
 			/// </summary>
-			public qz()
+			public MetaTIWGrid()
 			{
 				FInstanceTypeHandle = typeof(TIWGrid).TypeHandle;
-				FClassParent = TIWCustomGrid.qx.azy;
+				FClassParent = TIWCustomGrid.MetaTIWCustomGrid.Instance;
 			}
 			#endregion
 
-			static qz()
+			static MetaTIWGrid()
 			{
-				baa = new TIWGrid.qz();
+				Instance = new TIWGrid.MetaTIWGrid();
 				RuntimeHelpers.RunClassConstructor(typeof(TIWGrid).TypeHandle);
 			}
 

@@ -277,7 +277,7 @@ namespace IWGrids
 		{
 			base.InitControl();
 			// The grid starts as one row by one column with no cells created.
-			FCellCollection = new TIWGridCells(this, TIWGridCell.qw.azx);
+			FCellCollection = new TIWGridCells(this, TIWGridCell.MetaTIWGridCell.Instance);
 			FColumnCount = 1;
 			FRowCount = 1;
 			FShowEmptyCells = true;

@@ -50,7 +50,7 @@ namespace IWGrids32
 	{
 		[CLSCompliant(false)]
 		[ComVisible(false)]
-		public partial class TIWCustomGrid32Meta: TIWCustomControl32.re
+		public partial class TIWCustomGrid32Meta: TIWCustomControl32.MetaTIWCustomControl32
 		{
 			public static TIWCustomGrid32Meta bct;
 			/// <summary>
@@ -60,7 +60,7 @@ namespace IWGrids32
 			  : base()
 			{
 				FInstanceTypeHandle = typeof(TIWCustomGrid32).TypeHandle;
-				FClassParent = TIWCustomControl32.re.baf;
+				FClassParent = TIWCustomControl32.MetaTIWCustomControl32.Instance;
 			}
 
 			static TIWCustomGrid32Meta()

@@ -1,4 +1,4 @@
-// Class reference (metaclass) of TIWHTMLContainer, which callers name as TIWHTMLContainer.kp and no file of the
+// Class reference (metaclass) of TIWHTMLContainer, which callers name as TIWHTMLContainer.MetaTIWHTMLContainer and no file of the
 // parts declared: HTML containers.
 using System;
 using System.Runtime.InteropServices;
@@ -10,24 +10,24 @@ namespace IWHTMLContainer
     public partial class TIWHTMLContainer
     {
         /// <summary>
-        /// Class reference for TIWHTMLContainer: ats holds the one instance, made before TIWHTMLContainer's own
+        /// Class reference for TIWHTMLContainer: MetaTIWHTMLContainer.Instance holds the one instance, made before TIWHTMLContainer's own
         /// static constructor is forced to run.
         /// </summary>
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class kp : IWContainer.TIWContainer.cv
+        public class MetaTIWHTMLContainer : IWContainer.TIWContainer.cv
         {
-            public static kp ats;
+            public static MetaTIWHTMLContainer Instance;
 
-            public kp()
+            public MetaTIWHTMLContainer()
             {
                 FInstanceTypeHandle = typeof(TIWHTMLContainer).TypeHandle;
                 FClassParent = IWContainer.TIWContainer.cv.bgd;
             }
 
-            static kp()
+            static MetaTIWHTMLContainer()
             {
-                ats = new TIWHTMLContainer.kp();
+                Instance = new TIWHTMLContainer.MetaTIWHTMLContainer();
                 RuntimeHelpers.RunClassConstructor(typeof(TIWHTMLContainer).TypeHandle);
             }
         }

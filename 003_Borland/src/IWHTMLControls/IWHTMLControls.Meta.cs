@@ -16,7 +16,7 @@ namespace IWHTMLControls
 	{
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public partial class TIWHRuleMeta: TIWCustomControl.kv
+		public partial class TIWHRuleMeta: TIWCustomControl.MetaTIWCustomControl
 		{
 			public static TIWHRuleMeta bcw;
 			/// <summary>
@@ -27,7 +27,7 @@ namespace IWHTMLControls
 			  : base()
 			{
 				FInstanceTypeHandle = typeof(TIWHRule).TypeHandle;
-				FClassParent = TIWCustomControl.kv.aty;
+				FClassParent = TIWCustomControl.MetaTIWCustomControl.Instance;
 			}
 
 			static TIWHRuleMeta()
@@ -49,7 +49,7 @@ namespace IWHTMLControls
 	{
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public partial class TIWListMeta: TIWCustomControl.kv
+		public partial class TIWListMeta: TIWCustomControl.MetaTIWCustomControl
 		{
 			public static TIWListMeta bcx;
 			/// <summary>
@@ -60,7 +60,7 @@ namespace IWHTMLControls
 			  : base()
 			{
 				FInstanceTypeHandle = typeof(TIWList).TypeHandle;
-				FClassParent = TIWCustomControl.kv.aty;
+				FClassParent = TIWCustomControl.MetaTIWCustomControl.Instance;
 			}
 
 			static TIWListMeta()
@@ -81,7 +81,7 @@ namespace IWHTMLControls
 	{
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public partial class TIWLinkBaseMeta: TIWCustomControl.kv
+		public partial class TIWLinkBaseMeta: TIWCustomControl.MetaTIWCustomControl
 		{
 			public static TIWLinkBaseMeta bcy;
 			/// <summary>
@@ -92,7 +92,7 @@ namespace IWHTMLControls
 			  : base()
 			{
 				FInstanceTypeHandle = typeof(TIWLinkBase).TypeHandle;
-				FClassParent = TIWCustomControl.kv.aty;
+				FClassParent = TIWCustomControl.MetaTIWCustomControl.Instance;
 			}
 
 			static TIWLinkBaseMeta()
@@ -213,7 +213,7 @@ namespace IWHTMLControls
 	{
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public partial class TIWAppletMeta: TIWCustomControl.kv
+		public partial class TIWAppletMeta: TIWCustomControl.MetaTIWCustomControl
 		{
 			public static TIWAppletMeta bdd;
 			/// <summary>
@@ -224,7 +224,7 @@ namespace IWHTMLControls
 			  : base()
 			{
 				FInstanceTypeHandle = typeof(TIWApplet).TypeHandle;
-				FClassParent = TIWCustomControl.kv.aty;
+				FClassParent = TIWCustomControl.MetaTIWCustomControl.Instance;
 			}
 
 			static TIWAppletMeta()
@@ -245,7 +245,7 @@ namespace IWHTMLControls
 	{
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public partial class TIWURLWindowMeta: TIWCustomControl.kv
+		public partial class TIWURLWindowMeta: TIWCustomControl.MetaTIWCustomControl
 		{
 			public static TIWURLWindowMeta bde;
 			/// <summary>
@@ -256,7 +256,7 @@ namespace IWHTMLControls
 			  : base()
 			{
 				FInstanceTypeHandle = typeof(TIWURLWindow).TypeHandle;
-				FClassParent = TIWCustomControl.kv.aty;
+				FClassParent = TIWCustomControl.MetaTIWCustomControl.Instance;
 			}
 
 			static TIWURLWindowMeta()

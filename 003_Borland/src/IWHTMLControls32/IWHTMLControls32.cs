@@ -15,7 +15,7 @@ namespace IWHTMLControls32
 	{
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public partial class TIWHRule32Meta: TIWCustomControl32.re
+		public partial class TIWHRule32Meta: TIWCustomControl32.MetaTIWCustomControl32
 		{
 			public static TIWHRule32Meta bdf;
 			/// <summary>
@@ -26,7 +26,7 @@ namespace IWHTMLControls32
 			  : base()
 			{
 				FInstanceTypeHandle = typeof(TIWHRule32).TypeHandle;
-				FClassParent = TIWCustomControl32.re.baf;
+				FClassParent = TIWCustomControl32.MetaTIWCustomControl32.Instance;
 			}
 
 			static TIWHRule32Meta()
@@ -47,7 +47,7 @@ namespace IWHTMLControls32
 	{
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public partial class TIWList32Meta: TIWCustomControl32.re
+		public partial class TIWList32Meta: TIWCustomControl32.MetaTIWCustomControl32
 		{
 			public static TIWList32Meta bdg;
 			/// <summary>
@@ -57,7 +57,7 @@ namespace IWHTMLControls32
 			  : base()
 			{
 				FInstanceTypeHandle = typeof(TIWList32).TypeHandle;
-				FClassParent = TIWCustomControl32.re.baf;
+				FClassParent = TIWCustomControl32.MetaTIWCustomControl32.Instance;
 			}
 
 			static TIWList32Meta()
@@ -78,7 +78,7 @@ namespace IWHTMLControls32
 	{
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public partial class TIWLinkBase32Meta: TIWCustomControl32.re
+		public partial class TIWLinkBase32Meta: TIWCustomControl32.MetaTIWCustomControl32
 		{
 			public static TIWLinkBase32Meta bdh;
 			/// <summary>
@@ -89,7 +89,7 @@ namespace IWHTMLControls32
 			  : base()
 			{
 				FInstanceTypeHandle = typeof(TIWLinkBase32).TypeHandle;
-				FClassParent = TIWCustomControl32.re.baf;
+				FClassParent = TIWCustomControl32.MetaTIWCustomControl32.Instance;
 			}
 
 			static TIWLinkBase32Meta()

@@ -139,11 +139,11 @@ namespace IWLayoutMgrForm {
 			return result;
 		}
 		[CLSCompliant(false), ComVisible(false)]
-		public class TIWLayoutMgrFormMeta : IWContainerLayout.TIWContainerLayout.kt {
+		public class TIWLayoutMgrFormMeta : IWContainerLayout.TIWContainerLayout.MetaTIWContainerLayout {
 			public static TIWLayoutMgrFormMeta Instance;
 			public TIWLayoutMgrFormMeta() {
 				FInstanceTypeHandle = typeof(TIWLayoutMgrForm).TypeHandle;
-				FClassParent = IWContainerLayout.TIWContainerLayout.kt.bnv;
+				FClassParent = IWContainerLayout.TIWContainerLayout.MetaTIWContainerLayout.bnv;
 			}
 			static TIWLayoutMgrFormMeta() {
 				Instance = new TIWLayoutMgrFormMeta();

@@ -292,18 +292,18 @@ namespace IWLayoutMgrForm
 		}
 
 		[CLSCompliant(false), ComVisible(false)]
-		public partial class kx : IWContainerLayout.TIWContainerLayout.kt
+		public partial class MetaTIWLayoutMgrForm : IWContainerLayout.TIWContainerLayout.MetaTIWContainerLayout
 		{
-			public static kx aua;
-			public kx() : base()
+			public static MetaTIWLayoutMgrForm Instance;
+			public MetaTIWLayoutMgrForm() : base()
 			{
 				FInstanceTypeHandle = typeof(TIWLayoutMgrForm).TypeHandle;
-				FClassParent = IWContainerLayout.TIWContainerLayout.kt.atw;
+				FClassParent = IWContainerLayout.TIWContainerLayout.MetaTIWContainerLayout.Instance;
 			}
 
-			static kx()
+			static MetaTIWLayoutMgrForm()
 			{
-				aua = new TIWLayoutMgrForm.kx();
+				Instance = new TIWLayoutMgrForm.MetaTIWLayoutMgrForm();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWLayoutMgrForm).TypeHandle);
 			}
 

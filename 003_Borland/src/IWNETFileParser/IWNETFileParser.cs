@@ -374,7 +374,7 @@ namespace IWNETFileParser
 		}
 		public THTTPFile() : base()
 		{
-			FTmpStreamName = IWServerControllerBase.TIWServerControllerBase.NewCacheFile(IWServerControllerBase.TIWServerControllerBase.mm.avp,"MIME",false);
+			FTmpStreamName = IWServerControllerBase.TIWServerControllerBase.NewCacheFile(IWServerControllerBase.TIWServerControllerBase.MetaTIWServerControllerBase.Instance,"MIME",false);
             IWNETFileParser.Units.IWNETFileParser.AddTempFileReference(FTmpStreamName);
 		}
 

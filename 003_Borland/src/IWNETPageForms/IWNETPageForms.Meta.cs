@@ -14,10 +14,10 @@ namespace IWNETPageForms {
 
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class xi : TIWForm.dl {
-            public static xi cah;
+        public class MetaTIWPageForm : TIWForm.dl {
+            public static MetaTIWPageForm Instance;
 
-            public xi()
+            public MetaTIWPageForm()
                 : base() {
                 // Records which form type this helper describes, so run-time creation and the
                 // designer resolve to TIWPageForm.
@@ -27,10 +27,10 @@ namespace IWNETPageForms {
                 this.FClassParent = TIWForm.dl.bgt;
             }
 
-            static xi() {
+            static MetaTIWPageForm() {
                 // The single shared helper instance is created first, because EndFormClassType
                 // returns it and the form's own initialization may reach it.
-                IWNETPageForms.TIWPageForm.xi.cah = new xi();
+                IWNETPageForms.TIWPageForm.MetaTIWPageForm.Instance = new MetaTIWPageForm();
                 // Touching the form type's type handle forces its static constructor to run once
                 // the singleton exists, so the form class is initialized before any instance is
                 // built through this helper.
@@ -42,7 +42,7 @@ namespace IWNETPageForms {
                 __na21253d601aa31a4612b438b result;
                 // Always returns the shared singleton, never a new helper, so every caller sees
                 // the same class reference.
-                result = IWNETPageForms.TIWPageForm.xi.cah;
+                result = IWNETPageForms.TIWPageForm.MetaTIWPageForm.Instance;
                 return result;
             }
 
@@ -75,19 +75,19 @@ namespace IWNETPageForms {
 
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class xj : TIWForm32.rc {
-            public static xj cai;
+        public class MetaTIWPageForm32 : TIWForm32.MetaTIWForm32 {
+            public static MetaTIWPageForm32 Instance;
 
-            public xj()
+            public MetaTIWPageForm32()
                 : base() {
                 this.FInstanceTypeHandle = typeof(TIWPageForm32).TypeHandle;
                 // Links to the TIWForm32 helper so parent-class lookups reach the layout form
                 // base.
-                this.FClassParent = TIWForm32.rc.bad;
+                this.FClassParent = TIWForm32.MetaTIWForm32.Instance;
             }
 
-            static xj() {
-                IWNETPageForms.TIWPageForm32.xj.cai = new xj();
+            static MetaTIWPageForm32() {
+                IWNETPageForms.TIWPageForm32.MetaTIWPageForm32.Instance = new MetaTIWPageForm32();
                 // Same order as the page form helper: the singleton is assigned before the
                 // TIWPageForm32 static constructor is forced to run.
                 RuntimeHelpers.RunClassConstructor(typeof(TIWPageForm32).TypeHandle);
@@ -96,7 +96,7 @@ namespace IWNETPageForms {
             [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
             protected internal override __na21253d601aa31a4612b438b EndFormClassType() {
                 __na21253d601aa31a4612b438b result;
-                result = IWNETPageForms.TIWPageForm32.xj.cai;
+                result = IWNETPageForms.TIWPageForm32.MetaTIWPageForm32.Instance;
                 return result;
             }
 
@@ -120,17 +120,17 @@ namespace IWNETPageModeWebDispatcherModule {
 
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class xk : TCustomWebDispatcher.__ClassType {
-            public static xk caj;
+        public class MetaTIWPageModeWebDispatcherModule : TCustomWebDispatcher.__ClassType {
+            public static MetaTIWPageModeWebDispatcherModule Instance;
 
-            public xk()
+            public MetaTIWPageModeWebDispatcherModule()
                 : base() {
                 this.FInstanceTypeHandle = typeof(TIWPageModeWebDispatcherModule).TypeHandle;
                 this.FClassParent = TCustomWebDispatcher.__ClassType.Instance;
             }
 
-            static xk() {
-                IWNETPageModeWebDispatcherModule.TIWPageModeWebDispatcherModule.xk.caj = new xk();
+            static MetaTIWPageModeWebDispatcherModule() {
+                IWNETPageModeWebDispatcherModule.TIWPageModeWebDispatcherModule.MetaTIWPageModeWebDispatcherModule.Instance = new MetaTIWPageModeWebDispatcherModule();
                 // Forces the dispatcher module's static initialization after the shared helper
                 // exists.
                 RuntimeHelpers.RunClassConstructor(typeof(TIWPageModeWebDispatcherModule).TypeHandle);

@@ -14,9 +14,9 @@ namespace IWNETPageModeWebDispatcherModule {
             try {
                 if (Token == "CACHE") {
                     if (!string.IsNullOrEmpty(SecondPart)) {
-                        IWServer.TIWServer.ServeFile(IWServer.TIWServer.me.avh, Request, Response, PathInFolder(IWGlobal.Units.IWGlobal.GServerController.CacheDir, FirstPart + "\\" + SecondPart + "\\" + Procname), true);
+                        IWServer.TIWServer.ServeFile(IWServer.TIWServer.MetaTIWServer.Instance, Request, Response, PathInFolder(IWGlobal.Units.IWGlobal.GServerController.CacheDir, FirstPart + "\\" + SecondPart + "\\" + Procname), true);
                     } else {
-                        IWServer.TIWServer.ServeFile(IWServer.TIWServer.me.avh, Request, Response, PathInFolder(IWGlobal.Units.IWGlobal.GServerController.CacheDir, FirstPart), true);
+                        IWServer.TIWServer.ServeFile(IWServer.TIWServer.MetaTIWServer.Instance, Request, Response, PathInFolder(IWGlobal.Units.IWGlobal.GServerController.CacheDir, FirstPart), true);
                     }
                 } else if (Token == "GFX") {
                     Response.ContentStream = IWServer.Units.IWServer.GIWServer.ResourceAsStream("IW_GFX_" + Borland.Vcl.Units.SysUtils.StringReplace(SWStrings.Units.SWStrings.Fetch(ref FirstPart, ".", true, true), "/", "_", (Borland.Vcl.TReplaceFlags)1));
@@ -25,7 +25,7 @@ namespace IWNETPageModeWebDispatcherModule {
                     Response.ContentStream = IWServer.Units.IWServer.GIWServer.ResourceAsStream("IW_JS_" + SWStrings.Units.SWStrings.Fetch(ref FirstPart, ".", true, true));
                     Response.ContentType = IWUtils.Units.IWUtils.GetContentType(".js");
                 } else if (Token == "FILES" || Token == "FILESNC") {
-                    IWServer.TIWServer.ServeFile(IWServer.TIWServer.me.avh, Request, Response, PathInFolder(SWSystem.Units.SWSystem.GAppPathname + "wwwroot" + "\\", FirstPart), false);
+                    IWServer.TIWServer.ServeFile(IWServer.TIWServer.MetaTIWServer.Instance, Request, Response, PathInFolder(SWSystem.Units.SWSystem.GAppPathname + "wwwroot" + "\\", FirstPart), false);
                 } else {
                     if (string.IsNullOrEmpty(Request.PathInfo)) {
                         Procname = Request.InternalScriptName;
@@ -58,7 +58,7 @@ namespace IWNETPageModeWebDispatcherModule {
                     }
                 }
             } catch (System.Exception E) {
-                Response.Content = IWServer.TIWServer.ServeError(IWServer.TIWServer.me.avh, Request, E.Message);
+                Response.Content = IWServer.TIWServer.ServeError(IWServer.TIWServer.MetaTIWServer.Instance, Request, E.Message);
                 Handled = true;
             }
             Response.CustomHeaders.set_Values("Expires", "0");
@@ -113,11 +113,11 @@ namespace IWNETPageModeWebDispatcherModule {
             LockedList = IWGlobal.Units.IWGlobal.GIWApplicationPool.LockList();
             try {
                 if (LockedList.Count == 0) {
-                    LWebApplication = new IWApplication.TIWApplication(IWServer.TIWServer.DetermineBrowser(IWServer.TIWServer.me.avh, Request.UserAgent), Request.UserAgent, Request.RemoteAddr, "", "", Request.Referer, LFields, Request.InternalScriptName);
+                    LWebApplication = new IWApplication.TIWApplication(IWServer.TIWServer.DetermineBrowser(IWServer.TIWServer.MetaTIWServer.Instance, Request.UserAgent), Request.UserAgent, Request.RemoteAddr, "", "", Request.Referer, LFields, Request.InternalScriptName);
                 } else {
                     LWebApplication = LockedList.get_Items(0) as IWApplication.TIWApplication;
                     LockedList.Delete(0);
-                    LWebApplication.InitApplication(IWServer.TIWServer.DetermineBrowser(IWServer.TIWServer.me.avh, Request.UserAgent), Request.UserAgent, Request.RemoteAddr, "", "", Request.Referer, LFields, Request.InternalScriptName);
+                    LWebApplication.InitApplication(IWServer.TIWServer.DetermineBrowser(IWServer.TIWServer.MetaTIWServer.Instance, Request.UserAgent), Request.UserAgent, Request.RemoteAddr, "", "", Request.Referer, LFields, Request.InternalScriptName);
                 }
             } finally {
                 IWGlobal.Units.IWGlobal.GIWApplicationPool.UnlockList();

@@ -81,7 +81,7 @@ namespace IWNetClasses {
 		}
 		
 		[TMethodAttribute(4)]
-		public static string ClassName(ol Self)
+		public static string ClassName(MetaTStringListEnumerator Self)
 		{
 			string Result = default(string);
 			Result = TObjectHelper.ClassName(Self);
@@ -89,7 +89,7 @@ namespace IWNetClasses {
 		}
 		
 		[TMethodAttribute(4)]
-		public static bool ClassNameIs(ol Self, [System.Runtime.InteropServices.InAttribute()] string Name)
+		public static bool ClassNameIs(MetaTStringListEnumerator Self, [System.Runtime.InteropServices.InAttribute()] string Name)
 		{
 			bool Result = default(bool);
 			Result = TObjectHelper.ClassNameIs(Self, Name);
@@ -98,7 +98,7 @@ namespace IWNetClasses {
 		
 		[TMethodAttribute(4)]
 		[return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
-		public static __na21253d601aa31a4612b438b ClassParent(ol Self)
+		public static __na21253d601aa31a4612b438b ClassParent(MetaTStringListEnumerator Self)
 		{
 			__na21253d601aa31a4612b438b Result = default(__na21253d601aa31a4612b438b);
 			Result = TObjectHelper.ClassParent(Self);
@@ -106,7 +106,7 @@ namespace IWNetClasses {
 		}
 		
 		[TMethodAttribute(4)]
-		public static Type ClassInfo(ol Self)
+		public static Type ClassInfo(MetaTStringListEnumerator Self)
 		{
 			Type Result = default(Type);
 			Result = TObjectHelper.ClassInfo(Self);
@@ -114,7 +114,7 @@ namespace IWNetClasses {
 		}
 		
 		[TMethodAttribute(4)]
-		public static bool InheritsFrom(ol Self, __na21253d601aa31a4612b438b AClass)
+		public static bool InheritsFrom(MetaTStringListEnumerator Self, __na21253d601aa31a4612b438b AClass)
 		{
 			bool Result = default(bool);
 			Result = TObjectHelper.InheritsFrom(Self, AClass);
@@ -122,7 +122,7 @@ namespace IWNetClasses {
 		}
 		
 		[TMethodAttribute(4)]
-		public static System.Reflection.MemberInfo MethodAddress(ol Self, [System.Runtime.InteropServices.InAttribute()] string AName)
+		public static System.Reflection.MemberInfo MethodAddress(MetaTStringListEnumerator Self, [System.Runtime.InteropServices.InAttribute()] string AName)
 		{
 			System.Reflection.MemberInfo Result = default(System.Reflection.MemberInfo);
 			Result = TObjectHelper.MethodAddress(Self, AName);
@@ -130,7 +130,7 @@ namespace IWNetClasses {
 		}
 		
 		[TMethodAttribute(4)]
-		public static string MethodName(ol Self, System.Reflection.MemberInfo ACode)
+		public static string MethodName(MetaTStringListEnumerator Self, System.Reflection.MemberInfo ACode)
 		{
 			string Result = default(string);
 			Result = TObjectHelper.MethodName(Self, ACode);
@@ -156,20 +156,20 @@ namespace IWNetClasses {
 		
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		public partial class ol : __na21253d601aa31a4612b438b
+		public partial class MetaTStringListEnumerator : __na21253d601aa31a4612b438b
 		{
-			public static ol axo;
+			public static MetaTStringListEnumerator Instance;
 			
 			/// <summary>
 			/// The shared instance is created before the enumerator's static setup is forced.
 			/// </summary>
-			static ol()
+			static MetaTStringListEnumerator()
 			{
-				axo = new ol();
+				Instance = new MetaTStringListEnumerator();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TStringListEnumerator).TypeHandle);
 			}
 			
-			public ol() : 
+			public MetaTStringListEnumerator() : 
 					base()
 			{
 				FInstanceTypeHandle = typeof(TStringListEnumerator).TypeHandle;

@@ -15,7 +15,7 @@ namespace IWRegion32
 	{
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public partial class TIWCustomRegion32Meta: IWHTMLContainer.TIWHTMLContainer.kp
+		public partial class TIWCustomRegion32Meta: IWHTMLContainer.TIWHTMLContainer.MetaTIWHTMLContainer
 		{
 			public static TIWCustomRegion32Meta bdl;
 			/// <summary>
@@ -27,7 +27,7 @@ namespace IWRegion32
 			{
 				FInstanceTypeHandle = typeof(TIWCustomRegion32).TypeHandle;
 				// The parent is the shared metaclass instance of the HTML container.
-				FClassParent = IWHTMLContainer.TIWHTMLContainer.kp.ats;
+				FClassParent = IWHTMLContainer.TIWHTMLContainer.MetaTIWHTMLContainer.Instance;
 			}
 
 			static TIWCustomRegion32Meta()

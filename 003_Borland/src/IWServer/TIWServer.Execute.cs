@@ -6,12 +6,12 @@ namespace IWServer
     {
         protected internal void Log(String AMsg)
         {
-            TSyncLog.Log(TSyncLog.mk.avn, AMsg);
+            TSyncLog.Log(TSyncLog.MetaTSyncLog.Instance, AMsg);
         }
 
         protected internal void LogBytes(Int32 ABytes)
         {
-            TSyncLog.LogBytes(TSyncLog.mk.avn, ABytes);
+            TSyncLog.LogBytes(TSyncLog.MetaTSyncLog.Instance, ABytes);
         }
 
         protected internal void ServeFormResizeCommand(IWApplication.TIWApplication AWebApplication, UInt32 ATrackID,
@@ -50,7 +50,7 @@ namespace IWServer
             }
         }
 
-        protected internal static void ExecCallback(TIWServer.me Self, ref IWApplication.TIWApplication AWebApplication, UInt32 ATrackID, Borland.Vcl.TStrings AParams, Borland.Vcl.TWebResponse AResponse)
+        protected internal static void ExecCallback(TIWServer.MetaTIWServer Self, ref IWApplication.TIWApplication AWebApplication, UInt32 ATrackID, Borland.Vcl.TStrings AParams, Borland.Vcl.TWebResponse AResponse)
         {
             String LURLBase;
             IWStreams.TIWRenderStream LResponseStream;
@@ -130,7 +130,7 @@ namespace IWServer
             }
         }
 
-        protected internal static void ExecWhenTracIDIsInSync(TIWServer.me Self, ref IWApplication.TIWApplication AWebApplication, TCmdCondition ACommand, UInt32 ATrackID,
+        protected internal static void ExecWhenTracIDIsInSync(TIWServer.MetaTIWServer Self, ref IWApplication.TIWApplication AWebApplication, TCmdCondition ACommand, UInt32 ATrackID,
                 Borland.Vcl.TStrings AParams, Borland.Vcl.TWebResponse AResponse)
         {
             String LURLBase;
@@ -322,7 +322,7 @@ namespace IWServer
             }
         }
 
-        protected internal static void ExecWhenTracIDIsNotInSync(TIWServer.me Self, ref IWApplication.TIWApplication AWebApplication, TCmdCondition ACommand, UInt32 ATrackID,
+        protected internal static void ExecWhenTracIDIsNotInSync(TIWServer.MetaTIWServer Self, ref IWApplication.TIWApplication AWebApplication, TCmdCondition ACommand, UInt32 ATrackID,
                  Borland.Vcl.TStrings AParams, Borland.Vcl.TWebResponse AResponse)
         {
             Borland.Vcl.TCookie LCookie;
@@ -446,7 +446,7 @@ namespace IWServer
                     LExt = "T" + LExt;
                 }
 
-                IWServer.Units.IWServer.GTemplateReferenceFormClass = (Object)Borland.Vcl.Units.Classes.GetClass(LExt) as IWBaseForm.TIWBaseForm.gq;
+                IWServer.Units.IWServer.GTemplateReferenceFormClass = (Object)Borland.Vcl.Units.Classes.GetClass(LExt) as IWBaseForm.TIWBaseForm.MetaTIWBaseForm;
 
                 if (IWServer.Units.IWServer.GTemplateReferenceFormClass != null)
                 {

@@ -1,4 +1,4 @@
-// Class reference (metaclass) of TIWServer, which callers name as TIWServer.me and no file of the
+// Class reference (metaclass) of TIWServer, which callers name as TIWServer.MetaTIWServer and no file of the
 // parts declared: the server dispatcher; its class methods (Exec, Start, ServeMessage, DetermineBrowser...) take it as Self.
 using System;
 using System.Runtime.InteropServices;
@@ -10,24 +10,24 @@ namespace IWServer
     public partial class TIWServer
     {
         /// <summary>
-        /// Class reference for TIWServer: avh holds the one instance, made before TIWServer's own
+        /// Class reference for TIWServer: MetaTIWServer.Instance holds the one instance, made before TIWServer's own
         /// static constructor is forced to run.
         /// </summary>
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class me : Borland.Vcl.TCustomWebDispatcher.__ClassType
+        public class MetaTIWServer : Borland.Vcl.TCustomWebDispatcher.__ClassType
         {
-            public static me avh;
+            public static MetaTIWServer Instance;
 
-            public me()
+            public MetaTIWServer()
             {
                 FInstanceTypeHandle = typeof(TIWServer).TypeHandle;
                 FClassParent = Borland.Vcl.TCustomWebDispatcher.__ClassType.Instance;
             }
 
-            static me()
+            static MetaTIWServer()
             {
-                avh = new TIWServer.me();
+                Instance = new TIWServer.MetaTIWServer();
                 RuntimeHelpers.RunClassConstructor(typeof(TIWServer).TypeHandle);
             }
 

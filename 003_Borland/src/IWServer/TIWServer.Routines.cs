@@ -32,7 +32,7 @@ namespace IWServer
 			}
 		}
 
-		public static void AddInternalFiles(TIWServer.me Self)
+		public static void AddInternalFiles(TIWServer.MetaTIWServer Self)
 		{
 			if (IWServer.Units.IWServer.GInternalFiles == null)
 			{
@@ -61,7 +61,7 @@ namespace IWServer
 			AddInternalFile("IW_GFX_loading", "/gfx/loading.gif");
 		}
 
-		public static void FreeInternalFiles(TIWServer.me Self)
+		public static void FreeInternalFiles(TIWServer.MetaTIWServer Self)
 		{
 			for (Int32 I = 0; I <= IWServer.Units.IWServer.GInternalFiles.Count - 1; I++)
 			{
@@ -73,7 +73,7 @@ namespace IWServer
 			IWServer.Units.IWServer.GInternalFiles = LInternalFiles as Borland.Vcl.TStringList;
 		}
 
-		public static String BrowserName(TIWServer.me Self, IWTypes.TIWBrowser ABrowser)
+		public static String BrowserName(TIWServer.MetaTIWServer Self, IWTypes.TIWBrowser ABrowser)
 		{
 			String Result = default(String);
 
@@ -97,7 +97,7 @@ namespace IWServer
 			return Result;
 		}
 
-		public static String CheckBrowser(TIWServer.me Self, IWTypes.TIWBrowser ABrowser, IWTypes.TIWBrowsers ASupportedBrowsers, String AUserAgent, Boolean ARaiseException = true)
+		public static String CheckBrowser(TIWServer.MetaTIWServer Self, IWTypes.TIWBrowser ABrowser, IWTypes.TIWBrowsers ASupportedBrowsers, String AUserAgent, Boolean ARaiseException = true)
 		{
 			EUnknownBrowserException LException;
 			Boolean LSupportsJS;
@@ -128,7 +128,7 @@ namespace IWServer
 			return Result;
 		}
 
-		public static IWTypes.TIWBrowserType DetermineBrowser(TIWServer.me Self, String AUserAgent)
+		public static IWTypes.TIWBrowserType DetermineBrowser(TIWServer.MetaTIWServer Self, String AUserAgent)
 		{
 			IWTypes.TIWBrowser LBrowser;
 			IWTypes.TIWBrowserSubtype LSubType = IWTypes.TIWBrowserSubtype.brsNone;
@@ -261,7 +261,7 @@ namespace IWServer
 			return Result;
 		}
 
-		public static IWTypes.TIWWAPOutputTagType DetermineWAPClient(TIWServer.me Self, String AUserAgent)
+		public static IWTypes.TIWWAPOutputTagType DetermineWAPClient(TIWServer.MetaTIWServer Self, String AUserAgent)
 		{
 			IWTypes.TIWWAPOutputTagType Result;
 
@@ -279,7 +279,7 @@ namespace IWServer
 			return Result;
 		}
 
-		public static void Exec(TIWServer.me Self, ref IWApplication.TIWApplication AWebApplication, UInt32 ATrackID, Borland.Vcl.TStrings AParams, String AClientIP, Borland.Vcl.TWebRequest ARequest, Borland.Vcl.TWebResponse AResponse, TCmdCondition ACommand)
+		public static void Exec(TIWServer.MetaTIWServer Self, ref IWApplication.TIWApplication AWebApplication, UInt32 ATrackID, Borland.Vcl.TStrings AParams, String AClientIP, Borland.Vcl.TWebRequest ARequest, Borland.Vcl.TWebResponse AResponse, TCmdCondition ACommand)
 		{
 			InException.EInException.IfNotAssigned(IWException.EIWException.__ClassType.Instance, IWGlobal.Units.IWGlobal.GServerController, IWResourceStrings.Units.IWResourceStrings.RSNoServerController);
 
@@ -372,7 +372,7 @@ namespace IWServer
 			return Result;
 		}
 
-		public static String RedirectAsPartial(TIWServer.me Self, String AURL)
+		public static String RedirectAsPartial(TIWServer.MetaTIWServer Self, String AURL)
 		{
 			String Result;
 			Result = "<html>\r\n<head>\r\n<script>\r\n" + IWServer.Units.IWServer.IWTop() + " IWTop().window.location.href = \"" + AURL + "\";</script>" + "\r\n" +
@@ -380,21 +380,21 @@ namespace IWServer
 			return Result;
 		}
 
-		public static String ServeError(TIWServer.me Self, Borland.Vcl.TWebRequest ARequest, String AMsg)
+		public static String ServeError(TIWServer.MetaTIWServer Self, Borland.Vcl.TWebRequest ARequest, String AMsg)
 		{
 			String Result;
-			Result = ServeMessage(TIWServer.me.avh, ARequest, "Error", AMsg, "", null);
+			Result = ServeMessage(TIWServer.MetaTIWServer.Instance, ARequest, "Error", AMsg, "", null);
 			return Result;
 		}
 
-		public static String ServeError(TIWServer.me Self, Borland.Vcl.TWebRequest ARequest, Exception AException)
+		public static String ServeError(TIWServer.MetaTIWServer Self, Borland.Vcl.TWebRequest ARequest, Exception AException)
 		{
 			String Result;
-			Result = ServeMessage(TIWServer.me.avh, ARequest, "Error", AException.Message, "", AException);
+			Result = ServeMessage(TIWServer.MetaTIWServer.Instance, ARequest, "Error", AException.Message, "", AException);
 			return Result;
 		}
 
-		public static void ServeFile(TIWServer.me Self, Borland.Vcl.TWebRequest ARequest, Borland.Vcl.TWebResponse AResponse, String APathName, Boolean ADeleteFile = false)
+		public static void ServeFile(TIWServer.MetaTIWServer Self, Borland.Vcl.TWebRequest ARequest, Borland.Vcl.TWebResponse AResponse, String APathName, Boolean ADeleteFile = false)
 		{
 			String LExt;
 			String LPath = Borland.Vcl.Units.SysUtils.StringReplace(APathName, "/", "\\", ReplaceAll);
@@ -438,7 +438,7 @@ namespace IWServer
 			}
 		}
 
-		public static String ServeMessage(TIWServer.me Self, Borland.Vcl.TWebRequest ARequest, String AFileName, String AContent = "", String AVars = "", Exception AException = null)
+		public static String ServeMessage(TIWServer.MetaTIWServer Self, Borland.Vcl.TWebRequest ARequest, String AFileName, String AContent = "", String AVars = "", Exception AException = null)
 		{
 			String Result;
 			Borland.Vcl.TStringList LVars;
@@ -521,7 +521,7 @@ namespace IWServer
 			return Result;
 		}
 
-		public static Boolean Start(TIWServer.me Self, String AUserAgent, String AIP, String AAuthUsername, String AAuthPassword, out String OData, ref IWApplication.TIWApplication AApplication, Borland.Vcl.TWebRequest ARequest, Borland.Vcl.TWebResponse AResponse)
+		public static Boolean Start(TIWServer.MetaTIWServer Self, String AUserAgent, String AIP, String AAuthUsername, String AAuthPassword, out String OData, ref IWApplication.TIWApplication AApplication, Borland.Vcl.TWebRequest ARequest, Borland.Vcl.TWebResponse AResponse)
 		{
 			Boolean LStarted;
 			Boolean LPageAccess;
@@ -657,7 +657,7 @@ namespace IWServer
 			return LPageAccess;
 		}
 
-		public static String DateTimeToInternetStr(TIWServer.me Self, Borland.Delphi.TDateTime Value, Boolean AIsGMT = false)
+		public static String DateTimeToInternetStr(TIWServer.MetaTIWServer Self, Borland.Delphi.TDateTime Value, Boolean AIsGMT = false)
 		{
 			String Result;
 
@@ -682,7 +682,7 @@ namespace IWServer
 			return Result;
 		}
 
-		public static Borland.Delphi.TDateTime TimeZoneBias(TIWServer.me Self)
+		public static Borland.Delphi.TDateTime TimeZoneBias(TIWServer.MetaTIWServer Self)
 		{
 			Borland.Delphi.TDateTime Result = (Borland.Delphi.TDateTime)0;
 			Borland.Vcl._TIME_ZONE_INFORMATION LTimeZone;
@@ -714,7 +714,7 @@ namespace IWServer
 			return Result;
 		}
 
-		public static void TerminateApplication(TIWServer.me Self, IWApplication.TIWApplication AApplication, Borland.Vcl.TWebResponse AResponse)
+		public static void TerminateApplication(TIWServer.MetaTIWServer Self, IWApplication.TIWApplication AApplication, Borland.Vcl.TWebResponse AResponse)
 		{
 			String LMeta;
 			String LContent;
@@ -990,14 +990,14 @@ namespace IWServer
 
 				if (AApplication.SessionTimeOut > 0)
 				{
-					LCookie.Expires = (Borland.Delphi.TDateTime)(Borland.Vcl.Units.SysUtils.Now() + (TimeZoneBias(TIWServer.me.avh) + checked(AApplication.SessionTimeOut * 60000) / (Double)Borland.Vcl.Units.SysUtils.MSecsPerDay) + 2d);
+					LCookie.Expires = (Borland.Delphi.TDateTime)(Borland.Vcl.Units.SysUtils.Now() + (TimeZoneBias(TIWServer.MetaTIWServer.Instance) + checked(AApplication.SessionTimeOut * 60000) / (Double)Borland.Vcl.Units.SysUtils.MSecsPerDay) + 2d);
 				}
 
 				LCookie = AData.Response.Cookies.Add();
 				LCookie.Name = "IW_CookieCheck_";
 				LCookie.Value = "Enabled";
 				LCookie.Path = AApplication.AppURLBase;
-				LCookie.Expires = (Borland.Delphi.TDateTime)(Borland.Vcl.Units.SysUtils.Now() + (TimeZoneBias(TIWServer.me.avh) + checked(AApplication.SessionTimeOut * 60000) / (Double)Borland.Vcl.Units.SysUtils.MSecsPerDay) + 1d);
+				LCookie.Expires = (Borland.Delphi.TDateTime)(Borland.Vcl.Units.SysUtils.Now() + (TimeZoneBias(TIWServer.MetaTIWServer.Instance) + checked(AApplication.SessionTimeOut * 60000) / (Double)Borland.Vcl.Units.SysUtils.MSecsPerDay) + 1d);
 			}
 		}
 
@@ -1060,7 +1060,7 @@ namespace IWServer
 			AData.Response.Expires = (Borland.Delphi.TDateTime)(-1);
 			AData.Response.StatusCode = 500;
 			AData.Response.ReasonString = "Server error";
-			AData.Response.Content = ServeError(TIWServer.me.avh, AData.Request, AException);
+			AData.Response.Content = ServeError(TIWServer.MetaTIWServer.Instance, AData.Request, AException);
 			AData.Response.ContentStream = null;
 			AData.Response.CustomHeaders.set_Values("Pragma", "no-cache");
 		}
@@ -1070,7 +1070,7 @@ namespace IWServer
 			AData.Response.Expires = (Borland.Delphi.TDateTime)(-1);
 			AData.Response.StatusCode = 500;
 			AData.Response.ReasonString = "Server error";
-			AData.Response.Content = ServeMessage(TIWServer.me.avh, AData.Request, "SESSIONTIMEOUT", "", "", AException);
+			AData.Response.Content = ServeMessage(TIWServer.MetaTIWServer.Instance, AData.Request, "SESSIONTIMEOUT", "", "", AException);
 			AData.Response.ContentStream = null;
 			AData.Response.CustomHeaders.set_Values("Pragma", "no-cache");
 		}

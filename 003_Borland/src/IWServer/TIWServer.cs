@@ -141,7 +141,7 @@ namespace IWServer
 						case TCmdCondition.cmdResize:
 						case TCmdCondition.cmdUpload:
 						case TCmdCondition.cmdCallback:
-							LData.LWebApplication = IWServer.Units.IWServer.LockSessionAndCheckSecurity(LData.Response, LData.LAppID, DetermineBrowser(TIWServer.me.avh, LData.Request.UserAgent), LClientIP);
+							LData.LWebApplication = IWServer.Units.IWServer.LockSessionAndCheckSecurity(LData.Response, LData.LAppID, DetermineBrowser(TIWServer.MetaTIWServer.Instance, LData.Request.UserAgent), LClientIP);
 							break;
 					}
 
@@ -170,7 +170,7 @@ namespace IWServer
 									LSessionID = 0;
 								}
 
-								Exec(TIWServer.me.avh, ref LData.LWebApplication, LSessionID, LData.LParams, LClientIP, LData.Request, LData.Response, LData.LCmdCondition);
+								Exec(TIWServer.MetaTIWServer.Instance, ref LData.LWebApplication, LSessionID, LData.LParams, LClientIP, LData.Request, LData.Response, LData.LCmdCondition);
 								if (!IWGlobal.Units.IWGlobal.GServerController.AuthBeforeNewSession)
 								{
 									if (!Authenticate(ref LData, true))
@@ -214,7 +214,7 @@ namespace IWServer
 
 								try
 								{
-									if (Start(TIWServer.me.avh, FormsHost, LClientIP, LData.LUser, LData.LPassword, out LCommand, ref LData.LWebApplication, LData.Request, LData.Response))
+									if (Start(TIWServer.MetaTIWServer.Instance, FormsHost, LClientIP, LData.LUser, LData.LPassword, out LCommand, ref LData.LWebApplication, LData.Request, LData.Response))
 									{
 										if (!IWGlobal.Units.IWGlobal.GServerController.AuthBeforeNewSession)
 										{
@@ -228,7 +228,7 @@ namespace IWServer
 										{
 											LData.LCacheIt = false;
 
-											LData.Response.CustomHeaders.set_Values("Expires", DateTimeToInternetStr(TIWServer.me.avh, Borland.Vcl.Units.SysUtils.Now(), true));
+											LData.Response.CustomHeaders.set_Values("Expires", DateTimeToInternetStr(TIWServer.MetaTIWServer.Instance, Borland.Vcl.Units.SysUtils.Now(), true));
 											LData.Response.Content = "<HTML><HEAD><TITLE></TITLE><meta http-equiv=\"cache-control\" content=\"no-cache\">\r\n<meta http-equiv=\"pragma\" content=\"no-cache\">";
 
 											if (Borland.Delphi.Units.System.StringCompare(IWGlobal.Units.IWGlobal.GServerController.NoJavaScriptSupport.URL, "") != 0)
@@ -311,7 +311,7 @@ namespace IWServer
 												}
 											}
 
-											Exec(TIWServer.me.avh, ref LData.LWebApplication, 0, LData.LParams, LClientIP, LData.Request, LData.Response, LData.LCmdCondition);
+											Exec(TIWServer.MetaTIWServer.Instance, ref LData.LWebApplication, 0, LData.LParams, LClientIP, LData.Request, LData.Response, LData.LCmdCondition);
 
 											this.Log(String.Concat(IWResourceStrings.Units.IWResourceStrings.RSLogExecute, LData.LWebApplication.AppID));
 										}
@@ -357,7 +357,7 @@ namespace IWServer
 										LCookie.Name = "IntraWeb_" + Borland.Vcl.Units.SysUtils.StringReplace(IWGlobal.Units.IWGlobal.GServerController.AppName, " ", "", ReplaceAll);
 										LCookie.Value = LData.LWebApplication.AppID + "_" + Borland.Vcl.Units.SysUtils.IntToStr((Int64)LData.LWebApplication.TrackID);
 										LCookie.Path = LData.LWebApplication.AppURLBase;
-										LCookie.Expires = (Borland.Delphi.TDateTime)(Borland.Vcl.Units.SysUtils.Now() + (TimeZoneBias(TIWServer.me.avh) - 1000) + 2d);
+										LCookie.Expires = (Borland.Delphi.TDateTime)(Borland.Vcl.Units.SysUtils.Now() + (TimeZoneBias(TIWServer.MetaTIWServer.Instance) - 1000) + 2d);
 									}
 
 									if (Borland.Delphi.Units.System.StringCompare(LData.LUrlPath, "") != 0)
@@ -407,7 +407,7 @@ namespace IWServer
 
 								if (LData.LAuthenticated)
 								{
-									Exec(TIWServer.me.avh, ref LData.LWebApplication, LSessionID, LData.LParams, LClientIP, LData.Request, LData.Response, LData.LCmdCondition);
+									Exec(TIWServer.MetaTIWServer.Instance, ref LData.LWebApplication, LSessionID, LData.LParams, LClientIP, LData.Request, LData.Response, LData.LCmdCondition);
 
 									this.Log(String.Concat(IWResourceStrings.Units.IWResourceStrings.RSLogExecute, LData.LAppID));
 								}
@@ -436,7 +436,7 @@ namespace IWServer
 								this.Log(String.Concat(IWResourceStrings.Units.IWResourceStrings.RSLogExternalFile, LData.LFilePath));
 								if (IsPathInFolder(IWGlobal.Units.IWGlobal.GServerController.FilesDir, IWGlobal.Units.IWGlobal.GServerController.FilesDir + LData.LFilePath))
 								{
-									ServeFile(TIWServer.me.avh, LData.Request, LData.Response, IWGlobal.Units.IWGlobal.GServerController.FilesDir + LData.LFilePath, false);
+									ServeFile(TIWServer.MetaTIWServer.Instance, LData.Request, LData.Response, IWGlobal.Units.IWGlobal.GServerController.FilesDir + LData.LFilePath, false);
 								}
 								else
 								{
@@ -463,7 +463,7 @@ namespace IWServer
 									LSessionID = 0;
 								}
 
-								Exec(TIWServer.me.avh, ref LData.LWebApplication, LSessionID, LData.LParams, LClientIP, LData.Request, LData.Response, LData.LCmdCondition);
+								Exec(TIWServer.MetaTIWServer.Instance, ref LData.LWebApplication, LSessionID, LData.LParams, LClientIP, LData.Request, LData.Response, LData.LCmdCondition);
 								break;
 
 							case TCmdCondition.cmdCache:
@@ -473,7 +473,7 @@ namespace IWServer
 								if (Borland.Delphi.Units.System.StringCompare(Borland.Vcl.Units.SysUtils.LowerCase(SWStrings.Units.SWStrings.Fetch(ref LData.LAppID, "/", true, true)), "user") == 0)
 								{
 									LData.LAppID = SWStrings.Units.SWStrings.Fetch(ref LData.LAppID, "/", true, true);
-									LData.LWebApplication = IWServer.Units.IWServer.LockSessionAndCheckSecurity(LData.Response, LData.LAppID, DetermineBrowser(TIWServer.me.avh, LData.Request.UserAgent), LClientIP);
+									LData.LWebApplication = IWServer.Units.IWServer.LockSessionAndCheckSecurity(LData.Response, LData.LAppID, DetermineBrowser(TIWServer.MetaTIWServer.Instance, LData.Request.UserAgent), LClientIP);
 									if (LData.LWebApplication != null)
 									{
 										LData.LWebApplication.MarkAccess();
@@ -486,7 +486,7 @@ namespace IWServer
 
 								if (IsPathInFolder(IWGlobal.Units.IWGlobal.GServerController.CacheDir, IWGlobal.Units.IWGlobal.GServerController.CacheDir + LData.LFilePath))
 								{
-									ServeFile(TIWServer.me.avh, LData.Request, LData.Response, IWGlobal.Units.IWGlobal.GServerController.CacheDir + LData.LFilePath, true);
+									ServeFile(TIWServer.MetaTIWServer.Instance, LData.Request, LData.Response, IWGlobal.Units.IWGlobal.GServerController.CacheDir + LData.LFilePath, true);
 								}
 								else
 								{
@@ -544,7 +544,7 @@ namespace IWServer
 								LData.Response.ContentType = IWUtils.Units.IWUtils.GetContentType(".ico");
 								if (Borland.Vcl.Units.SysUtils.FileExists(IWGlobal.Units.IWGlobal.GServerController.FilesDir + "favicon.ico"))
 								{
-									ServeFile(TIWServer.me.avh, LData.Request, LData.Response, IWGlobal.Units.IWGlobal.GServerController.FilesDir + "favicon.ico", false);
+									ServeFile(TIWServer.MetaTIWServer.Instance, LData.Request, LData.Response, IWGlobal.Units.IWGlobal.GServerController.FilesDir + "favicon.ico", false);
 								}
 								else
 								{
@@ -577,7 +577,7 @@ namespace IWServer
 										LSessionID = 0;
 									}
 
-									Exec(TIWServer.me.avh, ref LData.LWebApplication, LSessionID, LData.LParams, LClientIP, LData.Request, LData.Response, LData.LCmdCondition);
+									Exec(TIWServer.MetaTIWServer.Instance, ref LData.LWebApplication, LSessionID, LData.LParams, LClientIP, LData.Request, LData.Response, LData.LCmdCondition);
 								}
 								else
 								{
@@ -619,7 +619,7 @@ namespace IWServer
 								{
 									LData.LParams.AddStrings(LData.Request.QueryFields);
 								}
-								Exec(TIWServer.me.avh, ref LData.LWebApplication, LSessionID, LData.LParams, LClientIP, LData.Request, LData.Response, LData.LCmdCondition);
+								Exec(TIWServer.MetaTIWServer.Instance, ref LData.LWebApplication, LSessionID, LData.LParams, LClientIP, LData.Request, LData.Response, LData.LCmdCondition);
 								break;
 
 							case TCmdCondition.cmdUnknown:
@@ -661,7 +661,7 @@ namespace IWServer
 					else if (Borland.Delphi.Units.System.StringCompare(IWGlobal.Units.IWGlobal.GServerController.NoCookieSupport.Filename, "") != 0)
 					{
 						LPath = IWGlobal.Units.IWGlobal.GServerController.NoCookieSupport.QualifiedPath();
-						ServeFile(TIWServer.me.avh, LData.Request, LData.Response, LPath, false);
+						ServeFile(TIWServer.MetaTIWServer.Instance, LData.Request, LData.Response, LPath, false);
 
 						if (LData.Response.StatusCode != 200)
 						{
@@ -670,7 +670,7 @@ namespace IWServer
 					}
 					else
 					{
-						LData.Response.Content = ServeError(TIWServer.me.avh, LData.Request, (Exception)E);
+						LData.Response.Content = ServeError(TIWServer.MetaTIWServer.Instance, LData.Request, (Exception)E);
 						LData.Response.ContentStream = null;
 					}
 				}
@@ -686,7 +686,7 @@ namespace IWServer
 					}
 					else
 					{
-						LData.Response.Content = ServeError(TIWServer.me.avh, LData.Request, (Exception)E);
+						LData.Response.Content = ServeError(TIWServer.MetaTIWServer.Instance, LData.Request, (Exception)E);
 						LData.Response.ContentStream = null;
 					}
 				}
@@ -717,7 +717,7 @@ namespace IWServer
 							{
 								try
 								{
-									if (Start(TIWServer.me.avh, FormsHost, LClientIP, LData.LUser, LData.LPassword, out LCommand, ref LData.LWebApplication, LData.Request, LData.Response))
+									if (Start(TIWServer.MetaTIWServer.Instance, FormsHost, LClientIP, LData.LUser, LData.LPassword, out LCommand, ref LData.LWebApplication, LData.Request, LData.Response))
 									{
 										SetSessionCookies(this, ref LData, LData.LWebApplication);
 
@@ -729,7 +729,7 @@ namespace IWServer
 											}
 										}
 
-										Exec(TIWServer.me.avh, ref LData.LWebApplication, 0, LData.LParams, LClientIP, LData.Request, LData.Response, LData.LCmdCondition);
+										Exec(TIWServer.MetaTIWServer.Instance, ref LData.LWebApplication, 0, LData.LParams, LClientIP, LData.Request, LData.Response, LData.LCmdCondition);
 										if (LData.LWebApplication != null)
 										{
 											this.Log(String.Concat(IWResourceStrings.Units.IWResourceStrings.RSLogExecute, LData.LWebApplication.AppID));
@@ -737,7 +737,7 @@ namespace IWServer
 									}
 									else
 									{
-										LData.Response.Content = ServeError(TIWServer.me.avh, LData.Request, IWResourceStrings.Units.IWResourceStrings.RSErrorCreatingSession);
+										LData.Response.Content = ServeError(TIWServer.MetaTIWServer.Instance, LData.Request, IWResourceStrings.Units.IWResourceStrings.RSErrorCreatingSession);
 									}
 								}
 								finally
@@ -760,12 +760,12 @@ namespace IWServer
 						{
 							if (Borland.Delphi.Units.System.StringCompare(IWGlobal.Units.IWGlobal.GServerController.ReEntryOptions.InvalidSession.URL, "") != 0)
 							{
-								LData.Response.Content = RedirectAsPartial(TIWServer.me.avh, IWGlobal.Units.IWGlobal.GServerController.ReEntryOptions.InvalidSession.URL);
+								LData.Response.Content = RedirectAsPartial(TIWServer.MetaTIWServer.Instance, IWGlobal.Units.IWGlobal.GServerController.ReEntryOptions.InvalidSession.URL);
 							}
 							else if (Borland.Delphi.Units.System.StringCompare(IWGlobal.Units.IWGlobal.GServerController.ReEntryOptions.InvalidSession.Filename, "") != 0)
 							{
 								LPath = IWGlobal.Units.IWGlobal.GServerController.ReEntryOptions.InvalidSession.QualifiedPath();
-								ServeFile(TIWServer.me.avh, LData.Request, LData.Response, LPath, false);
+								ServeFile(TIWServer.MetaTIWServer.Instance, LData.Request, LData.Response, LPath, false);
 								if (LData.Response.StatusCode != 200)
 								{
 									LData.LCacheIt = false;
@@ -792,12 +792,12 @@ namespace IWServer
 					{
 						if (Borland.Delphi.Units.System.StringCompare(IWGlobal.Units.IWGlobal.GServerController.SessionTimeoutURL.URL, "") != 0)
 						{
-							LData.Response.Content = RedirectAsPartial(TIWServer.me.avh, IWGlobal.Units.IWGlobal.GServerController.SessionTimeoutURL.URL);
+							LData.Response.Content = RedirectAsPartial(TIWServer.MetaTIWServer.Instance, IWGlobal.Units.IWGlobal.GServerController.SessionTimeoutURL.URL);
 						}
 						else if (Borland.Delphi.Units.System.StringCompare(IWGlobal.Units.IWGlobal.GServerController.SessionTimeoutURL.Filename, "") != 0)
 						{
 							LPath = IWGlobal.Units.IWGlobal.GServerController.SessionTimeoutURL.QualifiedPath();
-							ServeFile(TIWServer.me.avh, LData.Request, LData.Response, LPath, false);
+							ServeFile(TIWServer.MetaTIWServer.Instance, LData.Request, LData.Response, LPath, false);
 
 							if (LData.Response.StatusCode != 200)
 							{
@@ -819,7 +819,7 @@ namespace IWServer
 					else if (Borland.Delphi.Units.System.StringCompare(IWGlobal.Units.IWGlobal.GServerController.DeviceNotSupported.Filename, "") != 0)
 					{
 						LPath = IWGlobal.Units.IWGlobal.GServerController.DeviceNotSupported.QualifiedPath();
-						ServeFile(TIWServer.me.avh, LData.Request, LData.Response, LPath, false);
+						ServeFile(TIWServer.MetaTIWServer.Instance, LData.Request, LData.Response, LPath, false);
 						if (LData.Response.StatusCode != 200)
 						{
 							LData.LCacheIt = false;
@@ -827,7 +827,7 @@ namespace IWServer
 					}
 					else
 					{
-						LData.Response.Content = ServeError(TIWServer.me.avh, LData.Request, (Exception)E);
+						LData.Response.Content = ServeError(TIWServer.MetaTIWServer.Instance, LData.Request, (Exception)E);
 						LData.Response.ContentStream = null;
 					}
 				}
@@ -880,7 +880,7 @@ namespace IWServer
 				}
 				if ((LExpiryDate >= LExpires) && (Borland.Delphi.Units.System.StringCompare(LData.Response.CustomHeaders.get_Values("Expires"), "") == 0))
 				{
-					LData.Response.CustomHeaders.set_Values("Expires", DateTimeToInternetStr(TIWServer.me.avh, LExpiryDate, true));
+					LData.Response.CustomHeaders.set_Values("Expires", DateTimeToInternetStr(TIWServer.MetaTIWServer.Instance, LExpiryDate, true));
 				}
 				else if (LExpiryDate < LExpires)
 				{
@@ -889,7 +889,7 @@ namespace IWServer
 
 				if (LData.Response.LastModified > (Borland.Delphi.TDateTime)0)
 				{
-					LData.Response.CustomHeaders.set_Values("Last-Modified", DateTimeToInternetStr(TIWServer.me.avh, LData.Response.LastModified, true));
+					LData.Response.CustomHeaders.set_Values("Last-Modified", DateTimeToInternetStr(TIWServer.MetaTIWServer.Instance, LData.Response.LastModified, true));
 					LData.Response.LastModified = (Borland.Delphi.TDateTime)(-1);
 				}
 
@@ -941,7 +941,7 @@ namespace IWServer
 			this.LogBytes(LSize);
 		}
 
-		internal static void CheckForTerminated(TIWServer.me Self, Borland.Vcl.TWebResponse AResponse, ref IWApplication.TIWApplication AWebApplication)
+		internal static void CheckForTerminated(TIWServer.MetaTIWServer Self, Borland.Vcl.TWebResponse AResponse, ref IWApplication.TIWApplication AWebApplication)
 		{
 			if (AWebApplication.Terminated)
 			{
@@ -970,7 +970,7 @@ namespace IWServer
 			}
 		}
 
-		internal static void GenerateRedirect(TIWServer.me Self, ref IWApplication.TIWApplication AWebApplication, Borland.Vcl.TWebResponse AResponse)
+		internal static void GenerateRedirect(TIWServer.MetaTIWServer Self, ref IWApplication.TIWApplication AWebApplication, Borland.Vcl.TWebResponse AResponse)
 		{
 			AResponse.CustomHeaders.Add("Connection: close");
 

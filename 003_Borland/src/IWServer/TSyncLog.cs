@@ -14,22 +14,22 @@ namespace IWServer
     public class TSyncLog
     {
         /// <summary>
-        /// Class reference for TSyncLog: avn holds the one instance, the Self the class methods take.
+        /// Class reference for TSyncLog: MetaTSyncLog.Instance holds the one instance, the Self the class methods take.
         /// </summary>
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class mk : Borland.Delphi.__na21253d601aa31a4612b438b
+        public class MetaTSyncLog : Borland.Delphi.__na21253d601aa31a4612b438b
         {
-            public static mk avn;
+            public static MetaTSyncLog Instance;
 
-            public mk()
+            public MetaTSyncLog()
             {
                 FInstanceTypeHandle = typeof(TSyncLog).TypeHandle;
             }
 
-            static mk()
+            static MetaTSyncLog()
             {
-                avn = new TSyncLog.mk();
+                Instance = new TSyncLog.MetaTSyncLog();
                 RuntimeHelpers.RunClassConstructor(typeof(TSyncLog).TypeHandle);
             }
         }
@@ -66,7 +66,7 @@ namespace IWServer
         /// Does nothing when no log hook is installed (no standalone server).
         /// </summary>
         [TMethod(4u)]
-        public static void Log(mk Self, string AMsg)
+        public static void Log(MetaTSyncLog Self, string AMsg)
         {
             if (IWGlobal.Units.IWGlobal.GLogProcedure != null)
             {
@@ -75,7 +75,7 @@ namespace IWServer
         }
 
         [TMethod(4u)]
-        public static void LogBytes(mk Self, int ABytes)
+        public static void LogBytes(MetaTSyncLog Self, int ABytes)
         {
             if (IWGlobal.Units.IWGlobal.GLogBytesProcedure != null)
             {

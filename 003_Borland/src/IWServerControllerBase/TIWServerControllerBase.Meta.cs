@@ -8,14 +8,14 @@ namespace IWServerControllerBase {
 	public partial class TIWServerControllerBase : IWVCLComponent.TIWVCLDataModule {
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
-		public class mm : IWVCLComponent.TIWVCLDataModule.__ClassType {
-			public static mm avp;
-			public mm() : base() {
+		public class MetaTIWServerControllerBase : IWVCLComponent.TIWVCLDataModule.__ClassType {
+			public static MetaTIWServerControllerBase Instance;
+			public MetaTIWServerControllerBase() : base() {
 				FInstanceTypeHandle = typeof(TIWServerControllerBase).TypeHandle;
 				FClassParent = IWVCLComponent.TIWVCLDataModule.__ClassType.Instance;
 			}
-			static mm() {
-				avp = new TIWServerControllerBase.mm();
+			static MetaTIWServerControllerBase() {
+				Instance = new TIWServerControllerBase.MetaTIWServerControllerBase();
 				// Forces the static constructor of TIWServerControllerBase to run now. The runtime
 				// runs it at most once, so this does nothing if it has already run.
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWServerControllerBase).TypeHandle);

@@ -810,7 +810,7 @@ namespace IWServerControllerBase
     /// kept. The prefix is uppercased before use.
     /// </summary>
     [TMethodAttribute(4u)]
-    public static string NewCacheFile(TIWServerControllerBase.mm Self, [In] string APrefix, [DefaultParameterValue(false)] bool AUserCache)
+    public static string NewCacheFile(TIWServerControllerBase.MetaTIWServerControllerBase Self, [In] string APrefix, [DefaultParameterValue(false)] bool AUserCache)
     {
       string Result = default;
       string Dir = default;
@@ -838,7 +838,7 @@ namespace IWServerControllerBase
     }
 
     [TMethodAttribute(4u)]
-    public static void SetServerControllerClass(TIWServerControllerBase.mm Self)
+    public static void SetServerControllerClass(TIWServerControllerBase.MetaTIWServerControllerBase Self)
     {
       GServerControllerClass = Self;
     }

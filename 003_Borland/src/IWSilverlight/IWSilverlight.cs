@@ -13,18 +13,18 @@ namespace IWSilverlight
 	{
 		[CLSCompliant(false)]
 		[ComVisible(false)]
-		public new partial class ql : IWControl.TIWCustomControl.kv
+		public new partial class ql : IWControl.TIWCustomControl.MetaTIWCustomControl
 		{
 			#region Constructors
 
 			/// <summary>
 			/// Class reference for TIWBaseSilverlight; its parent is the TIWCustomControl reference
-			/// aty.
+			/// MetaTIWCustomControl.Instance.
 			/// </summary>
 			public ql()
 			{
 				FInstanceTypeHandle = typeof(TIWBaseSilverlight).TypeHandle;
-				FClassParent = IWControl.TIWCustomControl.kv.aty;
+				FClassParent = IWControl.TIWCustomControl.MetaTIWCustomControl.Instance;
 			}
 			#endregion
 

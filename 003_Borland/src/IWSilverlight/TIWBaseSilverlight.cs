@@ -13,29 +13,29 @@ namespace IWSilverlight
 	{
 		[CLSCompliant(false)]
 		[ComVisible(false)]
-		public new partial class ql : IWControl.TIWCustomControl.kv
+		public new partial class MetaTIWBaseSilverlight : IWControl.TIWCustomControl.MetaTIWCustomControl
 		{
-			public static ql azm;
+			public static MetaTIWBaseSilverlight Instance;
 			#region Constructors
 
 			/// <summary>
 			/// Class reference for TIWBaseSilverlight; its parent is the TIWCustomControl reference
-			/// aty.
+			/// MetaTIWCustomControl.Instance.
 			/// </summary>
-			public ql()
+			public MetaTIWBaseSilverlight()
 			{
 				FInstanceTypeHandle = typeof(TIWBaseSilverlight).TypeHandle;
-				FClassParent = IWControl.TIWCustomControl.kv.aty;
+				FClassParent = IWControl.TIWCustomControl.MetaTIWCustomControl.Instance;
 			}
 			#endregion
 
 			/// <summary>
-			/// azm must be set here because both Silverlight subclasses use it as their parent
+			/// MetaTIWBaseSilverlight.Instance must be set here because both Silverlight subclasses use it as their parent
 			/// link.
 			/// </summary>
-			static ql()
+			static MetaTIWBaseSilverlight()
 			{
-				azm = new TIWBaseSilverlight.ql();
+				Instance = new TIWBaseSilverlight.MetaTIWBaseSilverlight();
 				RuntimeHelpers.RunClassConstructor(typeof(TIWBaseSilverlight).TypeHandle);
 			}
 

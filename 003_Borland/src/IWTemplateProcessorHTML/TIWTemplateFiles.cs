@@ -59,20 +59,20 @@ namespace IWTemplateProcessorHTML
 
 		[CLSCompliant(false),
 		ComVisible(false)]
-		public partial class li : __na21253d601aa31a4612b438b
+		public partial class MetaTIWTemplateFiles : __na21253d601aa31a4612b438b
 		{
-			public static li aul;
+			public static MetaTIWTemplateFiles Instance;
 			/// <summary>
 			/// Builds the single class-reference instance, then forces the static constructor of
 			/// TIWTemplateFiles to run, so the class is ready before the reference is used.
 			/// </summary>
-			static li()
+			static MetaTIWTemplateFiles()
 			{
-				aul = new li();
+				Instance = new MetaTIWTemplateFiles();
 				RuntimeHelpers.RunClassConstructor(typeof(TIWTemplateFiles).TypeHandle);
 			}
 
-			public li()
+			public MetaTIWTemplateFiles()
 			{
 				FInstanceTypeHandle = typeof(TIWTemplateFiles).TypeHandle;
 			}
@@ -228,14 +228,14 @@ namespace IWTemplateProcessorHTML
 		}
 
 		[TMethod(4u)]
-		public static string ClassName(li Self)
+		public static string ClassName(MetaTIWTemplateFiles Self)
 		{
 			string _result = TObjectHelper.ClassName(Self);
 			return _result;
 		}
 
 		[TMethod(4u)]
-		public static bool ClassNameIs(li Self, [In] string Name)
+		public static bool ClassNameIs(MetaTIWTemplateFiles Self, [In] string Name)
 		{
 			bool _result = TObjectHelper.ClassNameIs(Self, Name);
 			return _result;
@@ -243,35 +243,35 @@ namespace IWTemplateProcessorHTML
 
 		[TMethod(4u)]
 		[return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
-		public static __na21253d601aa31a4612b438b ClassParent(li Self)
+		public static __na21253d601aa31a4612b438b ClassParent(MetaTIWTemplateFiles Self)
 		{
 			__na21253d601aa31a4612b438b _result = TObjectHelper.ClassParent(Self);
 			return _result;
 		}
 
 		[TMethod(4u)]
-		public static Type ClassInfo(li Self)
+		public static Type ClassInfo(MetaTIWTemplateFiles Self)
 		{
 			Type _result = TObjectHelper.ClassInfo(Self);
 			return _result;
 		}
 
 		[TMethod(4u)]
-		public static bool InheritsFrom(li Self, __na21253d601aa31a4612b438b AClass)
+		public static bool InheritsFrom(MetaTIWTemplateFiles Self, __na21253d601aa31a4612b438b AClass)
 		{
 			bool _result = TObjectHelper.InheritsFrom(Self, AClass);
 			return _result;
 		}
 
 		[TMethod(4u)]
-		public static MemberInfo MethodAddress(li Self, [In] string AName)
+		public static MemberInfo MethodAddress(MetaTIWTemplateFiles Self, [In] string AName)
 		{
 			MemberInfo _result = TObjectHelper.MethodAddress(Self, AName);
 			return _result;
 		}
 
 		[TMethod(4u)]
-		public static string MethodName(li Self, MemberInfo ACode)
+		public static string MethodName(MetaTIWTemplateFiles Self, MemberInfo ACode)
 		{
 			string _result = TObjectHelper.MethodName(Self, ACode);
 			return _result;

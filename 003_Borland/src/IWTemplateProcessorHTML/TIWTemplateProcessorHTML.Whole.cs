@@ -1209,22 +1209,22 @@ namespace IWTemplateProcessorHTML
         #region Class Factory
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]
         [System.CLSCompliant(false)]
-        public class lh : IWContainerLayout.TIWContainerLayout.kt
+        public class MetaTIWTemplateProcessorHTML : IWContainerLayout.TIWContainerLayout.MetaTIWContainerLayout
         {
-            public static lh auk;
-            public lh()
+            public static MetaTIWTemplateProcessorHTML Instance;
+            public MetaTIWTemplateProcessorHTML()
             {
                 FInstanceTypeHandle = typeof(TIWTemplateProcessorHTML).TypeHandle;
-                FClassParent = IWContainerLayout.TIWContainerLayout.kt.atw;
+                FClassParent = IWContainerLayout.TIWContainerLayout.MetaTIWContainerLayout.Instance;
             }
             public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOnwer)
             {
                 object result = new TIWTemplateProcessorHTML(AOnwer);
                 return result;
             }
-            static lh()
+            static MetaTIWTemplateProcessorHTML()
             {
-                auk = new TIWTemplateProcessorHTML.lh();
+                Instance = new TIWTemplateProcessorHTML.MetaTIWTemplateProcessorHTML();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWTemplateProcessorHTML).TypeHandle);
             }
         }

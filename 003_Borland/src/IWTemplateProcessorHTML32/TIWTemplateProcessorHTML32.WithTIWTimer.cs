@@ -843,13 +843,13 @@ namespace IWTemplateProcessorHTML32
 		#region Construction/Destruction
 		[CLSCompliant(false)]
 		[ComVisible(false)]
-		public partial class MetaClass : TIWContainer32Layout.lj
+		public partial class MetaClass : TIWContainer32Layout.MetaTIWContainer32Layout
 		{
 			public static MetaClass bam;
 			public MetaClass()
 			{
 				FInstanceTypeHandle = typeof(TIWTemplateProcessorHTML32).TypeHandle;
-				FClassParent = TIWContainer32Layout.lj.aum;
+				FClassParent = TIWContainer32Layout.MetaTIWContainer32Layout.Instance;
 			}
 
 			static MetaClass()

@@ -50,7 +50,7 @@ namespace IWTreeview
 	{
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public partial class TIWTreeViewMeta: TIWCustomControl.kv
+		public partial class TIWTreeViewMeta: TIWCustomControl.MetaTIWCustomControl
 		{
 			public static TIWTreeViewMeta bdp;
 			/// <summary>
@@ -60,7 +60,7 @@ namespace IWTreeview
 			  : base()
 			{
 				FInstanceTypeHandle = typeof(TIWTreeView).TypeHandle;
-				FClassParent = TIWCustomControl.kv.aty;
+				FClassParent = TIWCustomControl.MetaTIWCustomControl.Instance;
 			}
 
 			static TIWTreeViewMeta()

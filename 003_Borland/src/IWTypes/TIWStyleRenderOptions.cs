@@ -16,11 +16,11 @@ namespace IWTypes
     /// to the static class helpers below.
     /// </summary>
     [CLSCompliant(false), ComVisible(false)]
-    public class bo: Borland.Delphi.__na21253d601aa31a4612b438b
+    public class MetaTIWStyleRenderOptions: Borland.Delphi.__na21253d601aa31a4612b438b
     {
-      public static TIWStyleRenderOptions.bo Instance;
+      public static TIWStyleRenderOptions.MetaTIWStyleRenderOptions Instance;
 
-      public bo()
+      public MetaTIWStyleRenderOptions()
       {
         // The type handle ties this class reference to the outer options type, so CreateInstance
         // and the class helpers resolve to it.
@@ -32,9 +32,9 @@ namespace IWTypes
       /// static constructor to run, so the unit's initialisation has happened before the class
       /// reference is used.
       /// </summary>
-      static bo()
+      static MetaTIWStyleRenderOptions()
       {
-        Instance = new TIWStyleRenderOptions.bo();
+        Instance = new TIWStyleRenderOptions.MetaTIWStyleRenderOptions();
         System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWStyleRenderOptions).TypeHandle);
       }
 
@@ -262,44 +262,44 @@ namespace IWTypes
     /// helper.
     /// </summary>
     [Borland.Delphi.TMethodAttribute(0x4)]
-    public static string ClassName(bo Self)
+    public static string ClassName(MetaTIWStyleRenderOptions Self)
     {
       return Borland.Delphi.TObjectHelper.ClassName(Self);
     }
 
     [Borland.Delphi.TMethodAttribute(0x4)]
-    public static bool ClassNameIs(bo Self, [In] string Name)
+    public static bool ClassNameIs(MetaTIWStyleRenderOptions Self, [In] string Name)
     {
       return Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
     }
 
     [Borland.Delphi.TMethodAttribute(0x4)]
     [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-    public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(bo Self)
+    public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(MetaTIWStyleRenderOptions Self)
     {
       return Borland.Delphi.TObjectHelper.ClassParent(Self);
     }
 
     [Borland.Delphi.TMethodAttribute(0x4)]
-    public static Type ClassInfo(bo Self)
+    public static Type ClassInfo(MetaTIWStyleRenderOptions Self)
     {
       return Borland.Delphi.TObjectHelper.ClassInfo(Self);
     }
 
     [Borland.Delphi.TMethodAttribute(0x4)]
-    public static bool InheritsFrom(bo Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
+    public static bool InheritsFrom(MetaTIWStyleRenderOptions Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
     {
       return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
     }
 
     [Borland.Delphi.TMethodAttribute(0x4)]
-    public static MemberInfo MethodAddress(bo Self, [In] string AName)
+    public static MemberInfo MethodAddress(MetaTIWStyleRenderOptions Self, [In] string AName)
     {
       return Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
     }
 
     [Borland.Delphi.TMethodAttribute(0x4)]
-    public static string MethodName(bo Self, MemberInfo ACode)
+    public static string MethodName(MetaTIWStyleRenderOptions Self, MemberInfo ACode)
     {
       return Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
     }

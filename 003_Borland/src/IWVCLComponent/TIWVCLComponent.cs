@@ -138,23 +138,23 @@ namespace IWVCLComponent
 		#endregion
 
 		/// <summary>
-		/// Class reference of TIWVCLComponent: aka holds the one instance. Create makes a component
+		/// Class reference of TIWVCLComponent: MetaTIWVCLComponent.Instance holds the one instance. Create makes a component
 		/// of the class the reference stands for.
 		/// </summary>
 		[CLSCompliant(false)]
 		[ComVisible(false)]
-		public partial class aq : Borland.Delphi.__na21253d601aa31a4612b438b
+		public partial class MetaTIWVCLComponent : Borland.Delphi.__na21253d601aa31a4612b438b
 		{
-			public static aq aka;
+			public static MetaTIWVCLComponent Instance;
 
-			public aq()
+			public MetaTIWVCLComponent()
 			{
 				FInstanceTypeHandle = typeof(TIWVCLComponent).TypeHandle;
 			}
 
-			static aq()
+			static MetaTIWVCLComponent()
 			{
-				aka = new TIWVCLComponent.aq();
+				Instance = new TIWVCLComponent.MetaTIWVCLComponent();
 				RuntimeHelpers.RunClassConstructor(typeof(TIWVCLComponent).TypeHandle);
 			}
 

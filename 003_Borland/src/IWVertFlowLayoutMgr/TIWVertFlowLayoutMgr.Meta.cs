@@ -20,12 +20,12 @@ namespace IWVertFlowLayoutMgr  {
 
 		[ComVisibleAttribute(false)]
 		[CLSCompliantAttribute(false)]
-		public partial class rc : TIWContainer32Layout.lj {
+		public partial class rc : TIWContainer32Layout.MetaTIWContainer32Layout {
 			public static rc buc;
 
 			public rc() : base() {
 				FInstanceTypeHandle = typeof(TIWVertFlowLayoutMgr).TypeHandle;
-				FClassParent = TIWContainer32Layout.lj.aum;
+				FClassParent = TIWContainer32Layout.MetaTIWContainer32Layout.Instance;
 			}
 			static rc() {
 				buc = new rc();

@@ -135,14 +135,14 @@ namespace IWVertFlowLayoutMgr
 		
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		public class MetaTIWVertFlowLayoutMgr : TIWContainer32Layout.lj
+		public class MetaTIWVertFlowLayoutMgr : TIWContainer32Layout.MetaTIWContainer32Layout
 		{
 			public static MetaTIWVertFlowLayoutMgr Instance;
 
 			public MetaTIWVertFlowLayoutMgr()
 			{
 				this.FInstanceTypeHandle = typeof(TIWVertFlowLayoutMgr).TypeHandle;
-				this.FClassParent = TIWContainer32Layout.lj.aum;
+				this.FClassParent = TIWContainer32Layout.MetaTIWContainer32Layout.Instance;
 			}
 			
 			static MetaTIWVertFlowLayoutMgr()

@@ -56,13 +56,13 @@ namespace IWWMLFormLayout
 
 		[CLSCompliant(false)]
 		[ComVisible(false)]
-		public class va : TIWWMLContainerLayout.uu
+		public class va : TIWWMLContainerLayout.MetaTIWWMLContainerLayout
 		{
 			public static va beb;
 			public va()
 			{
 				FInstanceTypeHandle = typeof(TIWWMLFormLayout).TypeHandle;
-				FClassParent = TIWWMLContainerLayout.uu.bdv;
+				FClassParent = TIWWMLContainerLayout.MetaTIWWMLContainerLayout.Instance;
 			}
 
 			[SpecialName]

@@ -10,14 +10,14 @@ namespace IWWapContainerLayout
 	{
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public new class TIWWMLContainerLayoutMeta : TIWWapContainerLayout.ut
+		public new class TIWWMLContainerLayoutMeta : TIWWapContainerLayout.MetaTIWWapContainerLayout
 		{
 			public TIWWMLContainerLayoutMeta()
 			{
 				FInstanceTypeHandle = typeof(TIWWMLContainerLayout).TypeHandle;
 				// The descriptor's parent is the base layout's descriptor, so framework code
 				// walking class parents reaches TIWWapContainerLayout.
-				FClassParent = TIWWapContainerLayout.ut.bdu;
+				FClassParent = TIWWapContainerLayout.MetaTIWWapContainerLayout.bdu;
 			}
 			public static TIWWMLContainerLayoutMeta bxv;
 			static TIWWMLContainerLayoutMeta()
@@ -41,13 +41,13 @@ namespace IWWapContainerLayout
 	{
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public new class TIWXHTMLMPContainerLayoutMeta : TIWWapContainerLayout.ut
+		public new class TIWXHTMLMPContainerLayoutMeta : TIWWapContainerLayout.MetaTIWWapContainerLayout
 		{
 			public static TIWXHTMLMPContainerLayoutMeta bxw;
 			public TIWXHTMLMPContainerLayoutMeta()
 			{
 				FInstanceTypeHandle = typeof(TIWXHTMLMPContainerLayout).TypeHandle;
-				FClassParent = TIWWapContainerLayout.ut.bdu;
+				FClassParent = TIWWapContainerLayout.MetaTIWWapContainerLayout.bdu;
 			}
 			static TIWXHTMLMPContainerLayoutMeta()
 			{

@@ -65,15 +65,15 @@ namespace IWWapContainerLayout
 		/// </summary>
 		[CLSCompliant(false)]
 		[ComVisible(false)]
-		public class uu : TIWWapContainerLayout.ut
+		public class MetaTIWWMLContainerLayout : TIWWapContainerLayout.MetaTIWWapContainerLayout
 		{
-			public static uu bdv;
-			public uu()
+			public static MetaTIWWMLContainerLayout Instance;
+			public MetaTIWWMLContainerLayout()
 			{
 				FInstanceTypeHandle = typeof(TIWWMLContainerLayout).TypeHandle;
 				// The parent link must point at the base layout's record, or lookups that walk
 				// class ancestry stop at the wrong level.
-				FClassParent = TIWWapContainerLayout.ut.bdu;
+				FClassParent = TIWWapContainerLayout.MetaTIWWapContainerLayout.bdu;
 			}
 
 			[SpecialName]
@@ -83,11 +83,11 @@ namespace IWWapContainerLayout
 				return c;
 			}
 
-			static uu()
+			static MetaTIWWMLContainerLayout()
 			{
 				// The singleton record is stored before the class constructor runs, so it is
 				// already set when the class initialises.
-				bdv = new TIWWMLContainerLayout.uu();
+				Instance = new TIWWMLContainerLayout.MetaTIWWMLContainerLayout();
 				RuntimeHelpers.RunClassConstructor(typeof(TIWWMLContainerLayout).TypeHandle);
 			}
 		}
@@ -112,13 +112,13 @@ namespace IWWapContainerLayout
 
 		[CLSCompliant(false)]
 		[ComVisible(false)]
-		public class uv : TIWWapContainerLayout.ut
+		public class MetaTIWXHTMLMPContainerLayout : TIWWapContainerLayout.MetaTIWWapContainerLayout
 		{
-			public static uv bdw;
-			public uv()
+			public static MetaTIWXHTMLMPContainerLayout Instance;
+			public MetaTIWXHTMLMPContainerLayout()
 			{
 				FInstanceTypeHandle = typeof(TIWXHTMLMPContainerLayout).TypeHandle;
-				FClassParent = TIWWapContainerLayout.ut.bdu;
+				FClassParent = TIWWapContainerLayout.MetaTIWWapContainerLayout.bdu;
 			}
 
 			[SpecialName]
@@ -128,11 +128,11 @@ namespace IWWapContainerLayout
 				return c;
 			}
 
-			static uv()
+			static MetaTIWXHTMLMPContainerLayout()
 			{
 				// The singleton record is assigned first, then the layout class is initialised, in
 				// the same order as the WML record.
-				bdw = new TIWXHTMLMPContainerLayout.uv();
+				Instance = new TIWXHTMLMPContainerLayout.MetaTIWXHTMLMPContainerLayout();
 				RuntimeHelpers.RunClassConstructor(typeof(TIWXHTMLMPContainerLayout).TypeHandle);
 			}
 		}

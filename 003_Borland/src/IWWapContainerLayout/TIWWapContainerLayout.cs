@@ -97,11 +97,11 @@ namespace IWWapContainerLayout
 
         [System.Runtime.InteropServices.ComVisible(false)]
         [CLSCompliant(false)]
-        public class ut:  IWBaseContainerLayout.TIWBaseContainerLayout.MetaClass
+        public class MetaTIWWapContainerLayout:  IWBaseContainerLayout.TIWBaseContainerLayout.MetaClass
         {
-		public static ut bdu;
+		public static MetaTIWWapContainerLayout bdu;
 
-		public ut()
+		public MetaTIWWapContainerLayout()
 		: base()
 		{
 			// Marks TIWWapContainerLayout as the type this class produces.
@@ -109,9 +109,9 @@ namespace IWWapContainerLayout
 			FClassParent = IWBaseContainerLayout.TIWBaseContainerLayout.MetaClass.Instance;
 			}
 
-            static ut()
+            static MetaTIWWapContainerLayout()
             {
-				ut.bdu = new TIWWapContainerLayout.ut();
+				MetaTIWWapContainerLayout.bdu = new TIWWapContainerLayout.MetaTIWWapContainerLayout();
 		        System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWWapContainerLayout).TypeHandle);
             }
 

@@ -67,12 +67,12 @@ namespace IWXHTMLMPFormLayout
 
 		[CLSCompliant(false)]
 		[ComVisible(false)]
-		public class vc : TIWWMLContainerLayout.uu
+		public class vc : TIWWMLContainerLayout.MetaTIWWMLContainerLayout
 		{
 			public vc()
 			{
 				FInstanceTypeHandle = typeof(TIWXHTMLMPFormLayout).TypeHandle;
-				FClassParent = TIWWMLContainerLayout.uu.bdv;
+				FClassParent = TIWWMLContainerLayout.MetaTIWWMLContainerLayout.Instance;
 			}
 
 			[SpecialName]

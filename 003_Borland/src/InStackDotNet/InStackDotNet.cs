@@ -9,27 +9,27 @@ namespace InStackDotNet
 	{
 		[global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[global::System.CLSCompliant(false)]
-        new public partial class di: InStack.TIdSocketList.dj
+        new public partial class MetaTIdSocketListDotNet: InStack.TIdSocketList.MetaTIdSocketList
 		{
 			/// <summary>
-			/// Binds this instance to TIdSocketListDotNet and links it to the single dj instance
-			/// held in amq as its parent.
+			/// Binds this instance to TIdSocketListDotNet and links it to the single MetaTIdSocketList instance
+			/// held in MetaTIdSocketList.Instance as its parent.
 			/// </summary>
-			public di()
+			public MetaTIdSocketListDotNet()
 			{
 				base.FInstanceTypeHandle = typeof(TIdSocketListDotNet).TypeHandle;
-				// dj's static constructor has already run when this line executes, because the
-				// base constructor dj() runs first, so amq is set rather than null.
-				base.FClassParent = InStack.TIdSocketList.dj.amq;
+				// MetaTIdSocketList's static constructor has already run when this line executes, because the
+				// base constructor MetaTIdSocketList() runs first, so MetaTIdSocketList.Instance is set rather than null.
+				base.FClassParent = InStack.TIdSocketList.MetaTIdSocketList.Instance;
 			}
 
 			/// <summary>
-			/// Creates the single instance kept in amp, then forces TIdSocketListDotNet's own
+			/// Creates the single instance kept in MetaTIdSocketListDotNet.Instance, then forces TIdSocketListDotNet's own
 			/// static constructor to run, so both are initialized together.
 			/// </summary>
-			static di()
+			static MetaTIdSocketListDotNet()
 			{
-				InStackDotNet.TIdSocketListDotNet.di.amp = new InStackDotNet.TIdSocketListDotNet.di();
+				InStackDotNet.TIdSocketListDotNet.MetaTIdSocketListDotNet.Instance = new InStackDotNet.TIdSocketListDotNet.MetaTIdSocketListDotNet();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIdSocketListDotNet).TypeHandle);
 			}
 
@@ -156,25 +156,25 @@ namespace InStack
 	{
 		[global::System.CLSCompliant(false)]
 		[global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
-        new public partial class dj: Borland.Delphi.__na21253d601aa31a4612b438b
+        new public partial class MetaTIdSocketList: Borland.Delphi.__na21253d601aa31a4612b438b
 		{
 			/// <summary>
 			/// FClassParent is not assigned here, unlike in the derived registrations that point at
-			/// amq.
+			/// MetaTIdSocketList.Instance.
 			/// </summary>
-			public dj()
+			public MetaTIdSocketList()
 			{
 				base.FInstanceTypeHandle = typeof(TIdSocketList).TypeHandle;
 			}
 
-			static dj()
+			static MetaTIdSocketList()
 			{
-				InStack.TIdSocketList.dj.amq = new InStack.TIdSocketList.dj();
+				InStack.TIdSocketList.MetaTIdSocketList.Instance = new InStack.TIdSocketList.MetaTIdSocketList();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIdSocketList).TypeHandle);
 			}
 
             /// <summary>
-            /// TIdSocketList is abstract, so its factory yields null, and di overrides it.
+            /// TIdSocketList is abstract, so its factory yields null, and MetaTIdSocketListDotNet overrides it.
             /// </summary>
             public virtual object __n44d8890f883820620ec58307()
             {
@@ -183,7 +183,7 @@ namespace InStack
             }
 
 			/// <summary>
-			/// The base version never waits and always returns false, and di overrides it.
+			/// The base version never waits and always returns false, and MetaTIdSocketListDotNet overrides it.
 			/// </summary>
 			public virtual bool Select(InStack.TIdSocketList AReadList, InStack.TIdSocketList AWriteList, InStack.TIdSocketList AExceptList,[global::System.Runtime.InteropServices.InAttribute()][global::System.Runtime.InteropServices.DefaultParameterValueAttribute(-2)]int ATimeout)
 			{
@@ -200,22 +200,22 @@ namespace IWApplication
 	{
 		[global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[global::System.CLSCompliant(false)]
-        new public partial class dk: Borland.Vcl.TCriticalSection.__n58ff10b6af08fea6a3aa6513
+        new public partial class MetaTIWFlexLock: Borland.Vcl.TCriticalSection.__n58ff10b6af08fea6a3aa6513
 		{
 			/// <summary>
 			/// Same registration pattern: the parent is the single instance held by the
 			/// TCriticalSection registration.
 			/// </summary>
-			public dk()
+			public MetaTIWFlexLock()
 			{
 				base.FInstanceTypeHandle = typeof(TIWFlexLock).TypeHandle;
 				base.FClassParent = Borland.Vcl.TCriticalSection.__n58ff10b6af08fea6a3aa6513.__nb235c1e93c71e7796b98d39c;
 			}
 
-			public static dk amr;
-			static dk()
+			public static MetaTIWFlexLock Instance;
+			static MetaTIWFlexLock()
 			{
-				IWApplication.TIWFlexLock.dk.amr = new IWApplication.TIWFlexLock.dk();
+				IWApplication.TIWFlexLock.MetaTIWFlexLock.Instance = new IWApplication.TIWFlexLock.MetaTIWFlexLock();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWFlexLock).TypeHandle);
 			}
 
@@ -234,16 +234,16 @@ namespace InBuffer
 	{
 		[global::System.CLSCompliant(false)]
 		[global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
-        new public partial class dt: Borland.Delphi.__na21253d601aa31a4612b438b
+        new public partial class MetaTInBuffer: Borland.Delphi.__na21253d601aa31a4612b438b
 		{
-			public dt()
+			public MetaTInBuffer()
 			{
 				base.FInstanceTypeHandle = typeof(TInBuffer).TypeHandle;
 			}
 
-			static dt()
+			static MetaTInBuffer()
 			{
-				InBuffer.TInBuffer.dt.amz = new InBuffer.TInBuffer.dt();
+				InBuffer.TInBuffer.MetaTInBuffer.Instance = new InBuffer.TInBuffer.MetaTInBuffer();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TInBuffer).TypeHandle);
 			}
 
@@ -377,17 +377,17 @@ namespace InSocketHandle
 	{
 		[global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[global::System.CLSCompliant(false)]
-        new public partial class eo: Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582
+        new public partial class MetaTInSocketHandle: Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582
 		{
-			public eo()
+			public MetaTInSocketHandle()
 			{
 				base.FInstanceTypeHandle = typeof(TInSocketHandle).TypeHandle;
 				base.FClassParent = Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582.__nb235c1e93c71e7796b98d39c;
 			}
 
-			static eo()
+			static MetaTInSocketHandle()
 			{
-				InSocketHandle.TInSocketHandle.eo.ant = new InSocketHandle.TInSocketHandle.eo();
+				InSocketHandle.TInSocketHandle.MetaTInSocketHandle.Instance = new InSocketHandle.TInSocketHandle.MetaTInSocketHandle();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TInSocketHandle).TypeHandle);
 			}
 
@@ -409,17 +409,17 @@ namespace InSocketHandle
 	{
 		[global::System.CLSCompliant(false)]
 		[global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
-        new public partial class ep: Borland.Vcl.TOwnedCollection.__n8a68af197ef94bce945cea73
+        new public partial class MetaTInSocketHandles: Borland.Vcl.TOwnedCollection.__n8a68af197ef94bce945cea73
 		{
-			public ep()
+			public MetaTInSocketHandles()
 			{
 				base.FInstanceTypeHandle = typeof(TInSocketHandles).TypeHandle;
 				base.FClassParent = Borland.Vcl.TOwnedCollection.__n8a68af197ef94bce945cea73.__nb235c1e93c71e7796b98d39c;
 			}
 
-			static ep()
+			static MetaTInSocketHandles()
 			{
-				InSocketHandle.TInSocketHandles.ep.anu = new InSocketHandle.TInSocketHandles.ep();
+				InSocketHandle.TInSocketHandles.MetaTInSocketHandles.Instance = new InSocketHandle.TInSocketHandles.MetaTInSocketHandles();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TInSocketHandles).TypeHandle);
 			}
 
@@ -566,16 +566,16 @@ namespace InIPAddress
 	{
 		[global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[global::System.CLSCompliant(false)]
-        new public partial class ev: Borland.Delphi.__na21253d601aa31a4612b438b
+        new public partial class MetaTInIPAddress: Borland.Delphi.__na21253d601aa31a4612b438b
 		{
-			public ev()
+			public MetaTInIPAddress()
 			{
 				base.FInstanceTypeHandle = typeof(TInIPAddress).TypeHandle;
 			}
 
-			static ev()
+			static MetaTInIPAddress()
 			{
-				InIPAddress.TInIPAddress.ev.aoa = new InIPAddress.TInIPAddress.ev();
+				InIPAddress.TInIPAddress.MetaTInIPAddress.Instance = new InIPAddress.TInIPAddress.MetaTInIPAddress();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TInIPAddress).TypeHandle);
 			}
 

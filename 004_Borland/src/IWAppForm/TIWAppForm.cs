@@ -56,8 +56,8 @@ namespace IWAppForm {
         /// <summary>
         /// Messages shown from application forms use the TIWShowMessage form class.
         /// </summary>
-        public override IWBaseForm.TIWBaseForm.gq MessageForm() {
-            IWBaseForm.TIWBaseForm.gq Result = TIWShowMessage.MetaTIWShowMessage.Instance;
+        public override IWBaseForm.TIWBaseForm.MetaTIWBaseForm MessageForm() {
+            IWBaseForm.TIWBaseForm.MetaTIWBaseForm Result = TIWShowMessage.MetaTIWShowMessage.Instance;
             return Result;
         }
         

@@ -14,7 +14,7 @@ namespace IWAppForm32
 		public Type GetOriginalType()
 		{
 			Type result = default(Type);
-			result = typeof(TIWAppForm32.rm);
+			result = typeof(TIWAppForm32.MetaTIWAppForm32);
 			return result;
 		}
 	}

@@ -29,9 +29,9 @@ namespace IWAppFormWAP
 			base.GenerateForm(AStream);
 		}
 		
-		public override IWBaseForm.TIWBaseForm.gq MessageForm()
+		public override IWBaseForm.TIWBaseForm.MetaTIWBaseForm MessageForm()
 		{
-			IWBaseForm.TIWBaseForm.gq result = TIWShowMessageWAP.vn.byn;
+			IWBaseForm.TIWBaseForm.MetaTIWBaseForm result = TIWShowMessageWAP.vn.byn;
 			
 			return result;
 		}

@@ -907,13 +907,13 @@ namespace IWApplication {
 						ATemplate = string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 915481473));
 					}
 					// Without an active form, the client type's message form class is used.
-					IWBaseForm.TIWBaseForm.gq MessageFormClass;
+					IWBaseForm.TIWBaseForm.MetaTIWBaseForm MessageFormClass;
 					if(this.ActiveForm != null) {
 						MessageFormClass = (this.ActiveForm as IWBaseForm.TIWBaseForm).MessageForm();
 					} else if(this.FClientType == IWTypes.TIWClientType.ctWAP) {
 						MessageFormClass = IWAppFormWAP.TIWShowMessageWAP.vn.byn;
 					} else if(this.FClientType == IWTypes.TIWClientType.ctHTML32) {
-						MessageFormClass = IWAppForm32.TIWShowMessage32.rn.bao;
+						MessageFormClass = IWAppForm32.TIWShowMessage32.MetaTIWShowMessage32.Instance;
 					} else {
 						MessageFormClass = IWAppForm.TIWShowMessage.MetaTIWShowMessage.Instance;
 					}

@@ -15,14 +15,14 @@ namespace IWBaseHTMLForm
         /// </summary>
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class dn : IWBaseForm.TIWBaseForm.gq
+        public class dn : IWBaseForm.TIWBaseForm.MetaTIWBaseForm
         {
             public static dn bgv;
 
             public dn()
             {
                 FInstanceTypeHandle = typeof(TIWBaseHTMLForm).TypeHandle;
-                FClassParent = IWBaseForm.TIWBaseForm.gq.bjv;
+                FClassParent = IWBaseForm.TIWBaseForm.MetaTIWBaseForm.Instance;
             }
 
             static dn()

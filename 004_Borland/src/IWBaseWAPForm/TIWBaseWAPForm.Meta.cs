@@ -20,15 +20,15 @@ namespace IWBaseWAPForm {
 	public partial class TIWBaseWAPForm : TIWBaseForm {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
-		new public partial class vc : TIWBaseForm.gq {
+		new public partial class vc : TIWBaseForm.MetaTIWBaseForm {
 			public static vc byc;
 			/// <summary>
-			/// WAP forms link to the base form descriptor gq.bjv, so they share creation with every
+			/// WAP forms link to the base form descriptor MetaTIWBaseForm.Instance, so they share creation with every
 			/// other form type.
 			/// </summary>
 			public vc() {
 				FInstanceTypeHandle = typeof(TIWBaseWAPForm).TypeHandle;
-				FClassParent = gq.bjv;
+				FClassParent = MetaTIWBaseForm.Instance;
 			}
 			static vc() {
 				byc = new TIWBaseWAPForm.vc();

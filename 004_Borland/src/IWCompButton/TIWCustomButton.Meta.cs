@@ -15,14 +15,14 @@ namespace IWCompButton
 		/// </summary>
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public class fx : IWControl.TIWCustomControl.kv
+		public class fx : IWControl.TIWCustomControl.MetaTIWCustomControl
 		{
 			public static fx Instance;
 			
 			public fx()
 			{
 				FInstanceTypeHandle = typeof(TIWCustomButton).TypeHandle;
-				FClassParent = IWControl.TIWCustomControl.kv.aty;
+				FClassParent = IWControl.TIWCustomControl.MetaTIWCustomControl.Instance;
 			}
 			
 			static fx()

@@ -433,7 +433,7 @@ namespace IWCompCalendar
 		protected internal override void InitControl()
 		{
 			base.InitControl();
-			b43fe1aca254b914 = new TIWCalendarCells(this, TIWCalendarCell.sa.bva);
+			b43fe1aca254b914 = new TIWCalendarCells(this, TIWCalendarCell.MetaTIWCalendarCell.Instance);
 			avq = new TIWFileReference();
 			avr = new TIWFileReference();
 			avs = new TIWFileReference();

@@ -22,7 +22,7 @@ namespace IWCompDynamicChart {
 	public partial class TIWCustomDynamicChart : TIWCustomControl {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
-		new public partial class vt : TIWCustomControl.kv {
+		new public partial class vt : TIWCustomControl.MetaTIWCustomControl {
 			public static vt byt;
 			/// <summary>
 			/// The chart's descriptor has ew.bib as its parent, so charts are created through the
@@ -30,7 +30,7 @@ namespace IWCompDynamicChart {
 			/// </summary>
 			public vt() {
 				FInstanceTypeHandle = typeof(TIWCustomDynamicChart).TypeHandle;
-				FClassParent = kv.aty;
+				FClassParent = MetaTIWCustomControl.Instance;
 			}
 			static vt() {
 				byt = new TIWCustomDynamicChart.vt();

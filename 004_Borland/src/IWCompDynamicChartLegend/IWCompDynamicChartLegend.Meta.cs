@@ -22,7 +22,7 @@ namespace IWCompDynamicChartLegend {
 	public partial class TIWCustomDynamicChartLegend : TIWCustomControl {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
-		new public partial class vr : TIWCustomControl.kv {
+		new public partial class vr : TIWCustomControl.MetaTIWCustomControl {
 			public static vr byr;
 			/// <summary>
 			/// The legend links to ew.bib, the custom control descriptor it shares with the chart
@@ -30,7 +30,7 @@ namespace IWCompDynamicChartLegend {
 			/// </summary>
 			public vr() {
 				FInstanceTypeHandle = typeof(TIWCustomDynamicChartLegend).TypeHandle;
-				FClassParent = kv.aty;
+				FClassParent = MetaTIWCustomControl.Instance;
 			}
 			/// <summary>
 			/// byr is assigned before the instance class's static constructor is forced, so that

@@ -15,14 +15,14 @@ namespace IWCompLabel
         /// </summary>
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class ns : IWControl.TIWCustomControl.kv
+        public class ns : IWControl.TIWCustomControl.MetaTIWCustomControl
         {
             public static ns Instance;
 
             public ns()
             {
                 FInstanceTypeHandle = typeof(TIWCustomLabel).TypeHandle;
-                FClassParent = IWControl.TIWCustomControl.kv.aty;
+                FClassParent = IWControl.TIWCustomControl.MetaTIWCustomControl.Instance;
             }
 
             static ns()

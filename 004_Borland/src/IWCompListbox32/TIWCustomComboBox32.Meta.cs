@@ -15,14 +15,14 @@ namespace IWCompListbox32
         /// </summary>
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class TIWCustomComboBox32Meta : IWControl32.TIWCustomControl32.re
+        public class TIWCustomComboBox32Meta : IWControl32.TIWCustomControl32.MetaTIWCustomControl32
         {
             public static TIWCustomComboBox32Meta Instance;
 
             public TIWCustomComboBox32Meta()
             {
                 FInstanceTypeHandle = typeof(TIWCustomComboBox32).TypeHandle;
-                FClassParent = IWControl32.TIWCustomControl32.re.baf;
+                FClassParent = IWControl32.TIWCustomControl32.MetaTIWCustomControl32.Instance;
             }
 
             static TIWCustomComboBox32Meta()

@@ -15,14 +15,14 @@ namespace IWCompListbox32
         /// </summary>
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class TIWCustomListbox32Meta : IWControl32.TIWCustomControl32.re
+        public class TIWCustomListbox32Meta : IWControl32.TIWCustomControl32.MetaTIWCustomControl32
         {
             public static TIWCustomListbox32Meta Instance;
 
             public TIWCustomListbox32Meta()
             {
                 FInstanceTypeHandle = typeof(TIWCustomListbox32).TypeHandle;
-                FClassParent = IWControl32.TIWCustomControl32.re.baf;
+                FClassParent = IWControl32.TIWCustomControl32.MetaTIWCustomControl32.Instance;
             }
 
             static TIWCustomListbox32Meta()

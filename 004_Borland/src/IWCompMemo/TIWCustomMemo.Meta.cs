@@ -15,14 +15,14 @@ namespace IWCompMemo
         /// </summary>
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class TIWCustomMemoMeta : IWControl.TIWCustomControl.kv
+        public class TIWCustomMemoMeta : IWControl.TIWCustomControl.MetaTIWCustomControl
         {
             public static TIWCustomMemoMeta Instance;
 
             public TIWCustomMemoMeta()
             {
                 FInstanceTypeHandle = typeof(TIWCustomMemo).TypeHandle;
-                FClassParent = IWControl.TIWCustomControl.kv.aty;
+                FClassParent = IWControl.TIWCustomControl.MetaTIWCustomControl.Instance;
             }
 
             static TIWCustomMemoMeta()

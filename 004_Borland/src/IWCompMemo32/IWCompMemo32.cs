@@ -18,7 +18,7 @@ namespace IWCompMemo32 {
 	public partial class TIWCustomMemo32 : TIWCustomControl32, IIWInputControl {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
-		new public partial class vv : TIWCustomControl32.re {
+		new public partial class vv : TIWCustomControl32.MetaTIWCustomControl32 {
 			public static vv byv;
 			/// <summary>
 			/// The memo descends from the 32 control descriptor rf.buf, not from ew.bib, because it
@@ -26,7 +26,7 @@ namespace IWCompMemo32 {
 			/// </summary>
 			public vv() {
 				FInstanceTypeHandle = typeof(TIWCustomMemo32).TypeHandle;
-				FClassParent = re.baf;
+				FClassParent = MetaTIWCustomControl32.Instance;
 			}
 			/// <summary>
 			/// byv is stored before RunClassConstructor, so TIWCustomMemo32's static constructor

@@ -15,14 +15,14 @@ namespace IWCompObject
         /// </summary>
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class sn : IWControl.TIWCustomControl.kv
+        public class sn : IWControl.TIWCustomControl.MetaTIWCustomControl
         {
             public static sn bvn;
 
             public sn()
             {
                 FInstanceTypeHandle = typeof(TIWCustomObject).TypeHandle;
-                FClassParent = IWControl.TIWCustomControl.kv.aty;
+                FClassParent = IWControl.TIWCustomControl.MetaTIWCustomControl.Instance;
             }
 
             static sn()

@@ -416,7 +416,7 @@ namespace IWForm
             if( !lPartial )
             {
                 // The cache serves a .tmp file under the type its name starts with: the frame is HTML.
-                LCacheFile = IWServerControllerBase.TIWServerControllerBase.NewCacheFile( TObjectHelper.ClassType( IWGlobal.Units.IWGlobal.GServerController ) as IWServerControllerBase.TIWServerControllerBase.mm , "html" , true ) ;
+                LCacheFile = IWServerControllerBase.TIWServerControllerBase.NewCacheFile( TObjectHelper.ClassType( IWGlobal.Units.IWGlobal.GServerController ) as IWServerControllerBase.TIWServerControllerBase.MetaTIWServerControllerBase , "html" , true ) ;
                 itag = PageContext.BodyTag.Contents.AddTag( "iframe" , false ) ;
                 itag.AddStringParam( "src" , WebApplication.UserCacheURL + SysUtils.ExtractFileName( LCacheFile ) ) ;
                 itag.AddStringParam( "ID" , "IW_FileUpload" ) ;

@@ -236,7 +236,7 @@ namespace IWHTTPServer
             // Keep-alive is off, so each request uses its own connection. Each request therefore
             // gets a fresh throttler through OnConnect.
             result.KeepAlive = false;
-            result.RegisterWebModuleClass(TIWServer.me.avh);
+            result.RegisterWebModuleClass(TIWServer.MetaTIWServer.Instance);
             // OnConnect installs the bandwidth throttler on every accepted connection, reading
             // BitsPerSec from this module.
             result.set_OnConnect(new TIdServerThreadEvent(AServerModule.HTTPConnect));

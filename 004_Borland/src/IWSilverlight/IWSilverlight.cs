@@ -204,7 +204,7 @@ public partial class TIWSilverlightVideo : TIWBaseSilverlight
           MediaControlSL(str);
         }
        str.Add("</Canvas>");
-       filename = TIWServerControllerBase.NewCacheFile(TObjectHelper.ClassType(IWGlobal.Units.IWGlobal.GServerController) as TIWServerControllerBase.mm, "SVIDEO", true);
+       filename = TIWServerControllerBase.NewCacheFile(TObjectHelper.ClassType(IWGlobal.Units.IWGlobal.GServerController) as TIWServerControllerBase.MetaTIWServerControllerBase, "SVIDEO", true);
        filename = SysUtils.ChangeFileExt(filename, ".xaml");
        str.SaveToFile(filename);
        filename = SysUtils.ExtractFileName(filename);

@@ -7,10 +7,10 @@ namespace InBuffer
 {
     public partial class TInBuffer
     {
-        public new partial class dt
+        public new partial class MetaTInBuffer
         {
             /// <summary>The single class reference of TInBuffer.</summary>
-            public static TInBuffer.dt amz;
+            public static TInBuffer.MetaTInBuffer Instance;
         }
 
         /// <summary>The bytes held, and what is told when bytes are taken out.</summary>

@@ -2,10 +2,10 @@ namespace InIPAddress
 {
     public partial class TInIPAddress
     {
-        public new partial class ev
+        public new partial class MetaTInIPAddress
         {
             /// <summary>The single class reference of TInIPAddress.</summary>
-            public static TInIPAddress.ev aoa;
+            public static TInIPAddress.MetaTInIPAddress Instance;
         }
     }
 }

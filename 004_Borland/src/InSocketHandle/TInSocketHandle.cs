@@ -14,9 +14,9 @@ namespace InSocketHandle
     /// </summary>
     public partial class TInSocketHandle
     {
-        public partial class eo
+        public partial class MetaTInSocketHandle
         {
-            public static TInSocketHandle.eo ant;
+            public static TInSocketHandle.MetaTInSocketHandle Instance;
         }
 
         protected internal string FIP = "";
@@ -48,14 +48,14 @@ namespace InSocketHandle
     /// </summary>
     public partial class TInSocketHandles
     {
-        public partial class ep
+        public partial class MetaTInSocketHandles
         {
-            public static TInSocketHandles.ep anu;
+            public static TInSocketHandles.MetaTInSocketHandles Instance;
         }
 
         protected internal ushort FDefaultPort;
 
-        public TInSocketHandles(Component AOwner) : base(AOwner, TInSocketHandle.eo.ant)
+        public TInSocketHandles(Component AOwner) : base(AOwner, TInSocketHandle.MetaTInSocketHandle.Instance)
         {
         }
 

@@ -7,10 +7,10 @@ namespace InStack
 {
     public abstract partial class TIdSocketList
     {
-        public new partial class dj
+        public new partial class MetaTIdSocketList
         {
             /// <summary>The single class reference of TIdSocketList.</summary>
-            public static TIdSocketList.dj amq;
+            public static TIdSocketList.MetaTIdSocketList Instance;
         }
 
         public virtual void Dispose()
@@ -23,10 +23,10 @@ namespace InStackDotNet
 {
     public partial class TIdSocketListDotNet
     {
-        public new partial class di
+        public new partial class MetaTIdSocketListDotNet
         {
             /// <summary>The single class reference of TIdSocketListDotNet.</summary>
-            public static TIdSocketListDotNet.di amp;
+            public static TIdSocketListDotNet.MetaTIdSocketListDotNet Instance;
         }
 
         /// <summary>The three lists a select waits on.</summary>

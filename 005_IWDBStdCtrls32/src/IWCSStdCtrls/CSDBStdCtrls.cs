@@ -60,7 +60,7 @@ namespace IWCSStdCtrls
     {
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public partial class TIWCSCustomNavigatorClass : IWControl.TIWCustomControl.kv
+        public partial class TIWCSCustomNavigatorClass : IWControl.TIWCustomControl.MetaTIWCustomControl
         {
 
             /// <summary>
@@ -70,7 +70,7 @@ namespace IWCSStdCtrls
             public TIWCSCustomNavigatorClass(  ) : base(   )
             {
                 FInstanceTypeHandle = typeof(TIWCSCustomNavigator).TypeHandle;
-                FClassParent = IWControl.TIWCustomControl.kv.aty;
+                FClassParent = IWControl.TIWCustomControl.MetaTIWCustomControl.Instance;
             }
             
             public static TIWCSCustomNavigatorClass ck;

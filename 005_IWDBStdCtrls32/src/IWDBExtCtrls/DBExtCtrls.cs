@@ -55,7 +55,7 @@ namespace IWDBExtCtrls
     {
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public partial class TIWDBImageClass : IWExtCtrls.TIWDynamicImage.rr
+        public partial class TIWDBImageClass : IWExtCtrls.TIWDynamicImage.MetaTIWDynamicImage
         {
 
             /// <summary>
@@ -65,7 +65,7 @@ namespace IWDBExtCtrls
             public TIWDBImageClass(  ) : base(   )
             {
                 FInstanceTypeHandle = typeof(TIWDBImage).TypeHandle;
-                FClassParent = IWExtCtrls.TIWDynamicImage.rr.bas;
+                FClassParent = IWExtCtrls.TIWDynamicImage.MetaTIWDynamicImage.Instance;
             }
             
             public static TIWDBImageClass cn;

@@ -25,7 +25,7 @@ namespace IWDBExtCtrls
     {
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public partial class MetaTIWDBRadioGroup : TIWCustomRadioGroup.ro
+        public partial class MetaTIWDBRadioGroup : TIWCustomRadioGroup.MetaTIWCustomRadioGroup
         {
             /// <summary>
             /// Metaclass for TIWDBRadioGroup; its constructor records which control type this
@@ -36,7 +36,7 @@ namespace IWDBExtCtrls
                 FInstanceTypeHandle = typeof(TIWDBRadioGroup).TypeHandle;
                 // The parent is taken from a static member of the base radio group's metaclass,
                 // not recomputed here.
-                FClassParent = TIWCustomRadioGroup.ro.bap;
+                FClassParent = TIWCustomRadioGroup.MetaTIWCustomRadioGroup.Instance;
             }
             public static MetaTIWDBRadioGroup Instance;
             /// <summary>

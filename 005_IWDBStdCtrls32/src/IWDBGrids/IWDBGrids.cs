@@ -16,7 +16,7 @@ namespace IWDBGrids
     {
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public partial class MetaTIWDBGridColumn : TIWGridCell.qw
+        public partial class MetaTIWDBGridColumn : TIWGridCell.MetaTIWGridCell
         {
             /// <summary>
             /// Metaclass for grid columns, which are collection items rather than owned components.
@@ -25,7 +25,7 @@ namespace IWDBGrids
             {
                 FInstanceTypeHandle = typeof(TIWDBGridColumn).TypeHandle;
                 // The parent is taken from a static member of the grid cell metaclass.
-                FClassParent = TIWGridCell.qw.azx;
+                FClassParent = TIWGridCell.MetaTIWGridCell.Instance;
             }
             public static MetaTIWDBGridColumn Instance;
             static MetaTIWDBGridColumn()
@@ -51,7 +51,7 @@ namespace IWDBGrids
     {
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public partial class MetaTIWDBGrid : TIWCustomGrid.qx
+        public partial class MetaTIWDBGrid : TIWCustomGrid.MetaTIWCustomGrid
         {
             /// <summary>
             /// Metaclass for TIWDBGrid; it records the grid type and its parent metaclass.
@@ -59,7 +59,7 @@ namespace IWDBGrids
             public MetaTIWDBGrid() : base()
             {
                 FInstanceTypeHandle = typeof(TIWDBGrid).TypeHandle;
-                FClassParent = TIWCustomGrid.qx.azy;
+                FClassParent = TIWCustomGrid.MetaTIWCustomGrid.Instance;
             }
             public static MetaTIWDBGrid Instance;
             static MetaTIWDBGrid()

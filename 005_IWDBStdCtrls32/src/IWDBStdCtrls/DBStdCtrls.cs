@@ -423,7 +423,7 @@ namespace IWDBStdCtrls
     {
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public partial class TIWDBNavigatorClass : IWControl.TIWCustomControl.kv
+        public partial class TIWDBNavigatorClass : IWControl.TIWCustomControl.MetaTIWCustomControl
         {
 
             /// <summary>
@@ -433,7 +433,7 @@ namespace IWDBStdCtrls
             public TIWDBNavigatorClass(  ) : base(   )
             {
                 FInstanceTypeHandle = typeof(TIWDBNavigator).TypeHandle;
-                FClassParent = IWControl.TIWCustomControl.kv.aty;
+                FClassParent = IWControl.TIWCustomControl.MetaTIWCustomControl.Instance;
             }
             
             public static TIWDBNavigatorClass bu;
@@ -497,7 +497,7 @@ namespace IWDBStdCtrls
     {
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public partial class TIWDBCheckBoxClass : IWCompCheckbox.TIWCustomCheckBox.ta
+        public partial class TIWDBCheckBoxClass : IWCompCheckbox.TIWCustomCheckBox.MetaTIWCustomCheckBox
         {
 
             /// <summary>
@@ -507,7 +507,7 @@ namespace IWDBStdCtrls
             public TIWDBCheckBoxClass(  ) : base(   )
             {
                 FInstanceTypeHandle = typeof(TIWDBCheckBox).TypeHandle;
-                FClassParent = IWCompCheckbox.TIWCustomCheckBox.ta.bwa;
+                FClassParent = IWCompCheckbox.TIWCustomCheckBox.MetaTIWCustomCheckBox.Instance;
             }
             
             public static TIWDBCheckBoxClass bx;
@@ -534,13 +534,13 @@ namespace IWDBStdCtrls
     {
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public partial class TIWDBComboBoxClass : IWCompListbox.TIWCustomComboBox.qt
+        public partial class TIWDBComboBoxClass : IWCompListbox.TIWCustomComboBox.MetaTIWCustomComboBox
         {
 
             public TIWDBComboBoxClass(  ) : base(   )
             {
                 FInstanceTypeHandle = typeof(TIWDBComboBox).TypeHandle;
-                FClassParent = IWCompListbox.TIWCustomComboBox.qt.azu;
+                FClassParent = IWCompListbox.TIWCustomComboBox.MetaTIWCustomComboBox.Instance;
             }
             
             public static TIWDBComboBoxClass bz;
@@ -567,13 +567,13 @@ namespace IWDBStdCtrls
     {
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public partial class TIWDBEditClass : IWCompEdit.TIWCustomEdit.nt
+        public partial class TIWDBEditClass : IWCompEdit.TIWCustomEdit.MetaTIWCustomEdit
         {
 
             public TIWDBEditClass(  ) : base(   )
             {
                 FInstanceTypeHandle = typeof(TIWDBEdit).TypeHandle;
-                FClassParent = IWCompEdit.TIWCustomEdit.nt.aww;
+                FClassParent = IWCompEdit.TIWCustomEdit.MetaTIWCustomEdit.Instance;
             }
             
             public static TIWDBEditClass ca;
@@ -664,13 +664,13 @@ namespace IWDBStdCtrls
     {
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public partial class TIWDBListboxClass : IWCompListbox.TIWCustomListbox.qs
+        public partial class TIWDBListboxClass : IWCompListbox.TIWCustomListbox.MetaTIWCustomListbox
         {
             
             public TIWDBListboxClass(  ) : base(   )
             {
                 FInstanceTypeHandle = typeof(TIWDBListbox).TypeHandle;
-                FClassParent = IWCompListbox.TIWCustomListbox.qs.azt;
+                FClassParent = IWCompListbox.TIWCustomListbox.MetaTIWCustomListbox.Instance;
             }
             
             public static TIWDBListboxClass cd;
@@ -692,7 +692,7 @@ namespace IWDBStdCtrls
     {
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public partial class TIWDBLookupComboBoxClass : IWCompListbox.TIWCustomComboBox.qt
+        public partial class TIWDBLookupComboBoxClass : IWCompListbox.TIWCustomComboBox.MetaTIWCustomComboBox
         {
             
             /// <summary>
@@ -702,7 +702,7 @@ namespace IWDBStdCtrls
             public TIWDBLookupComboBoxClass(  ) : base(   )
             {
                 FInstanceTypeHandle = typeof(TIWDBLookupComboBox).TypeHandle;
-                FClassParent = IWCompListbox.TIWCustomComboBox.qt.azu;
+                FClassParent = IWCompListbox.TIWCustomComboBox.MetaTIWCustomComboBox.Instance;
             }
             
             public static TIWDBLookupComboBoxClass ce;
@@ -724,7 +724,7 @@ namespace IWDBStdCtrls
     {
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public partial class TIWDBLookupListBoxClass : IWCompListbox.TIWCustomListbox.qs
+        public partial class TIWDBLookupListBoxClass : IWCompListbox.TIWCustomListbox.MetaTIWCustomListbox
         {
             
             /// <summary>
@@ -734,7 +734,7 @@ namespace IWDBStdCtrls
             public TIWDBLookupListBoxClass(  ) : base(   )
             {
                 FInstanceTypeHandle = typeof(TIWDBLookupListBox).TypeHandle;
-                FClassParent = IWCompListbox.TIWCustomListbox.qs.azt;
+                FClassParent = IWCompListbox.TIWCustomListbox.MetaTIWCustomListbox.Instance;
             }
             
             public static TIWDBLookupListBoxClass cf;

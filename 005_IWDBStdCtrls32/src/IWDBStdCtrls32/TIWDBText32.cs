@@ -14,7 +14,7 @@ namespace IWDBStdCtrls32
     {
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public partial class MetaTIWDBText32 : TIWCustomText32.rg
+        public partial class MetaTIWDBText32 : TIWCustomText32.MetaTIWCustomText32
         {
             /// <summary>
             /// Metaclass for TIWDBText32, a display-only control.
@@ -22,7 +22,7 @@ namespace IWDBStdCtrls32
             public MetaTIWDBText32() : base()
             {
                 FInstanceTypeHandle = typeof(TIWDBText32).TypeHandle;
-                FClassParent = TIWCustomText32.rg.bah;
+                FClassParent = TIWCustomText32.MetaTIWCustomText32.Instance;
             }
             public static MetaTIWDBText32 Instance;
             static MetaTIWDBText32()

@@ -12,15 +12,15 @@ namespace Borland.Vcl
         internal Component FDispatcher;
         [CLSCompliantAttribute(false)]
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-        public partial class bg : Borland.Delphi.__na21253d601aa31a4612b438b
+        public partial class MetaTCustomContentProducer : Borland.Delphi.__na21253d601aa31a4612b438b
         {
-            public static bg AncestorClass;
+            public static MetaTCustomContentProducer AncestorClass;
             
             /// <summary>
             /// Class reference object for TCustomContentProducer. Its Create overloads build new
             /// producers without naming the concrete type.
             /// </summary>
-            public bg() : 
+            public MetaTCustomContentProducer() : 
                     base()
             {
                 FInstanceTypeHandle = typeof(TCustomContentProducer).TypeHandle;
@@ -29,9 +29,9 @@ namespace Borland.Vcl
             /// The static constructor also forces the class constructor of TCustomContentProducer
             /// to run, so its static setup has happened before the class reference is used.
             /// </summary>
-            static bg()
+            static MetaTCustomContentProducer()
             {
-                AncestorClass = new TCustomContentProducer.bg();
+                AncestorClass = new TCustomContentProducer.MetaTCustomContentProducer();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TCustomContentProducer).TypeHandle);
             }
             
@@ -616,44 +616,44 @@ namespace Borland.Vcl
         }
         
         [Borland.Delphi.TMethodAttribute(4u)]
-        public static string ClassName(bg Self)
+        public static string ClassName(MetaTCustomContentProducer Self)
         {
             return Borland.Delphi.TObjectHelper.ClassName((Borland.Delphi.__na21253d601aa31a4612b438b) Self);
         }
         
         [Borland.Delphi.TMethodAttribute(4u)]
-        public static bool ClassNameIs(bg Self, [System.Runtime.InteropServices.InAttribute()] string Name)
+        public static bool ClassNameIs(MetaTCustomContentProducer Self, [System.Runtime.InteropServices.InAttribute()] string Name)
         {
             return Borland.Delphi.TObjectHelper.ClassNameIs((Borland.Delphi.__na21253d601aa31a4612b438b) Self, Name);
         }
         
         [Borland.Delphi.TMethodAttribute(4u)]
         [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-        public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(bg Self)
+        public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(MetaTCustomContentProducer Self)
         {
             return Borland.Delphi.TObjectHelper.ClassParent((Borland.Delphi.__na21253d601aa31a4612b438b) Self);
         }
         
         [Borland.Delphi.TMethodAttribute(4u)]
-        public static Type ClassInfo(bg Self)
+        public static Type ClassInfo(MetaTCustomContentProducer Self)
         {
             return Borland.Delphi.TObjectHelper.ClassInfo((Borland.Delphi.__na21253d601aa31a4612b438b) Self);
         }
         
         [Borland.Delphi.TMethodAttribute(4u)]
-        public static bool InheritsFrom(bg Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
+        public static bool InheritsFrom(MetaTCustomContentProducer Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
         {
             return Borland.Delphi.TObjectHelper.InheritsFrom((Borland.Delphi.__na21253d601aa31a4612b438b) Self, AClass);
         }
         
         [Borland.Delphi.TMethodAttribute(4u)]
-        public static System.Reflection.MemberInfo MethodAddress(bg Self, [System.Runtime.InteropServices.InAttribute()] string AName)
+        public static System.Reflection.MemberInfo MethodAddress(MetaTCustomContentProducer Self, [System.Runtime.InteropServices.InAttribute()] string AName)
         {
             return Borland.Delphi.TObjectHelper.MethodAddress((Borland.Delphi.__na21253d601aa31a4612b438b) Self, AName);
         }
         
         [Borland.Delphi.TMethodAttribute(4u)]
-        public static string MethodName(bg Self, System.Reflection.MemberInfo ACode)
+        public static string MethodName(MetaTCustomContentProducer Self, System.Reflection.MemberInfo ACode)
         {
             return Borland.Delphi.TObjectHelper.MethodName((Borland.Delphi.__na21253d601aa31a4612b438b) Self, ACode);
         }
@@ -692,23 +692,23 @@ namespace Borland.Vcl
         internal TCustomWebDispatcher FWebDispatcher;
         [CLSCompliantAttribute(false)]
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-        public partial class bi : TCollection.__n9b6f30f05d18bef4c68d63d9
+        public partial class MetaTWebActionItems : TCollection.__n9b6f30f05d18bef4c68d63d9
         {
-            public static bi AncestorClass;
+            public static MetaTWebActionItems AncestorClass;
             
             /// <summary>
             /// Class reference for TWebActionItems. Its parent is taken from the class reference of
             /// TCollection.
             /// </summary>
-            public bi() : 
+            public MetaTWebActionItems() : 
                     base()
             {
                 FInstanceTypeHandle = typeof(TWebActionItems).TypeHandle;
                 FClassParent = TCollection.__n9b6f30f05d18bef4c68d63d9.InternalClassParent;
             }
-            static bi()
+            static MetaTWebActionItems()
             {
-                AncestorClass = new TWebActionItems.bi();
+                AncestorClass = new TWebActionItems.MetaTWebActionItems();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TWebActionItems).TypeHandle);
             }
             

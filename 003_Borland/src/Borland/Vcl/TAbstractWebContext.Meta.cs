@@ -1,4 +1,4 @@
-// Class reference (metaclass) of TAbstractWebContext, which callers name as TAbstractWebContext.gz and no file of the
+// Class reference (metaclass) of TAbstractWebContext, which callers name as TAbstractWebContext.MetaTAbstractWebContext and no file of the
 // parts declared: web contexts; Self of its class methods.
 using System;
 using System.Runtime.InteropServices;
@@ -15,18 +15,18 @@ namespace Borland.Vcl
         /// </summary>
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class gz : __na21253d601aa31a4612b438b
+        public class MetaTAbstractWebContext : __na21253d601aa31a4612b438b
         {
-            public static gz Instance;
+            public static MetaTAbstractWebContext Instance;
 
-            public gz()
+            public MetaTAbstractWebContext()
             {
                 FInstanceTypeHandle = typeof(TAbstractWebContext).TypeHandle;
             }
 
-            static gz()
+            static MetaTAbstractWebContext()
             {
-                Instance = new TAbstractWebContext.gz();
+                Instance = new TAbstractWebContext.MetaTAbstractWebContext();
                 RuntimeHelpers.RunClassConstructor(typeof(TAbstractWebContext).TypeHandle);
             }
         }

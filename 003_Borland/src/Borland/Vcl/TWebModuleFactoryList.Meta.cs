@@ -1,4 +1,4 @@
-// Class reference (metaclass) of TWebModuleFactoryList, which callers name as TWebModuleFactoryList.hb and no file of the
+// Class reference (metaclass) of TWebModuleFactoryList, which callers name as TWebModuleFactoryList.MetaTWebModuleFactoryList and no file of the
 // parts declared: web module factory lists; Self of its class methods.
 using System;
 using System.Runtime.InteropServices;
@@ -15,18 +15,18 @@ namespace Borland.Vcl
         /// </summary>
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class hb : __na21253d601aa31a4612b438b
+        public class MetaTWebModuleFactoryList : __na21253d601aa31a4612b438b
         {
-            public static hb Instance;
+            public static MetaTWebModuleFactoryList Instance;
 
-            public hb()
+            public MetaTWebModuleFactoryList()
             {
                 FInstanceTypeHandle = typeof(TWebModuleFactoryList).TypeHandle;
             }
 
-            static hb()
+            static MetaTWebModuleFactoryList()
             {
-                Instance = new TWebModuleFactoryList.hb();
+                Instance = new TWebModuleFactoryList.MetaTWebModuleFactoryList();
                 RuntimeHelpers.RunClassConstructor(typeof(TWebModuleFactoryList).TypeHandle);
             }
         }

@@ -252,7 +252,7 @@ namespace Borland.Vcl
         }
 
         [Borland.Delphi.TMethodAttribute(4)]
-        public static System.String ClassName(Borland.Vcl.TAbstractWebContext.gz Self)
+        public static System.String ClassName(Borland.Vcl.TAbstractWebContext.MetaTAbstractWebContext Self)
         {
             System.String _r;
             _r = Borland.Delphi.TObjectHelper.ClassName(((Borland.Delphi.__na21253d601aa31a4612b438b)(Self)));
@@ -260,7 +260,7 @@ namespace Borland.Vcl
         }
 
         [Borland.Delphi.TMethodAttribute(4)]
-        public static System.Boolean ClassNameIs(Borland.Vcl.TAbstractWebContext.gz Self, [System.Runtime.InteropServices.In] System.String Name)
+        public static System.Boolean ClassNameIs(Borland.Vcl.TAbstractWebContext.MetaTAbstractWebContext Self, [System.Runtime.InteropServices.In] System.String Name)
         {
             System.Boolean _r;
             _r = Borland.Delphi.TObjectHelper.ClassNameIs(((Borland.Delphi.__na21253d601aa31a4612b438b)(Self)), Name);
@@ -269,7 +269,7 @@ namespace Borland.Vcl
 
         [Borland.Delphi.TMethodAttribute(4)]
         [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-        public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(Borland.Vcl.TAbstractWebContext.gz Self)
+        public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(Borland.Vcl.TAbstractWebContext.MetaTAbstractWebContext Self)
         {
             Borland.Delphi.__na21253d601aa31a4612b438b _r;
             _r = Borland.Delphi.TObjectHelper.ClassParent(((Borland.Delphi.__na21253d601aa31a4612b438b)(Self)));
@@ -277,7 +277,7 @@ namespace Borland.Vcl
         }
 
         [Borland.Delphi.TMethodAttribute(4)]
-        public static System.Type ClassInfo(Borland.Vcl.TAbstractWebContext.gz Self)
+        public static System.Type ClassInfo(Borland.Vcl.TAbstractWebContext.MetaTAbstractWebContext Self)
         {
             System.Type _r;
             _r = Borland.Delphi.TObjectHelper.ClassInfo(((Borland.Delphi.__na21253d601aa31a4612b438b)(Self)));
@@ -285,7 +285,7 @@ namespace Borland.Vcl
         }
 
         [Borland.Delphi.TMethodAttribute(4)]
-        public static System.Boolean InheritsFrom(Borland.Vcl.TAbstractWebContext.gz Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
+        public static System.Boolean InheritsFrom(Borland.Vcl.TAbstractWebContext.MetaTAbstractWebContext Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
         {
             System.Boolean _r;
             _r = Borland.Delphi.TObjectHelper.InheritsFrom(((Borland.Delphi.__na21253d601aa31a4612b438b)(Self)), AClass);
@@ -293,7 +293,7 @@ namespace Borland.Vcl
         }
 
         [Borland.Delphi.TMethodAttribute(4)]
-        public static System.Reflection.MemberInfo MethodAddress(Borland.Vcl.TAbstractWebContext.gz Self, [System.Runtime.InteropServices.In] System.String AName)
+        public static System.Reflection.MemberInfo MethodAddress(Borland.Vcl.TAbstractWebContext.MetaTAbstractWebContext Self, [System.Runtime.InteropServices.In] System.String AName)
         {
             System.Reflection.MemberInfo _r;
             _r = Borland.Delphi.TObjectHelper.MethodAddress(((Borland.Delphi.__na21253d601aa31a4612b438b)(Self)), AName);
@@ -301,7 +301,7 @@ namespace Borland.Vcl
         }
 
         [Borland.Delphi.TMethodAttribute(4)]
-        public static System.String MethodName(Borland.Vcl.TAbstractWebContext.gz Self, System.Reflection.MemberInfo ACode)
+        public static System.String MethodName(Borland.Vcl.TAbstractWebContext.MetaTAbstractWebContext Self, System.Reflection.MemberInfo ACode)
         {
             System.String _r;
             _r = Borland.Delphi.TObjectHelper.MethodName(((Borland.Delphi.__na21253d601aa31a4612b438b)(Self)), ACode);
@@ -446,7 +446,7 @@ namespace Borland.Vcl
         }
 
         [Borland.Delphi.TMethodAttribute(4)]
-        public static System.String ClassName(Borland.Vcl.TWebModuleFactoryList.hb Self)
+        public static System.String ClassName(Borland.Vcl.TWebModuleFactoryList.MetaTWebModuleFactoryList Self)
         {
             System.String _r;
             _r = Borland.Delphi.TObjectHelper.ClassName(((Borland.Delphi.__na21253d601aa31a4612b438b)(Self)));
@@ -454,7 +454,7 @@ namespace Borland.Vcl
         }
 
         [Borland.Delphi.TMethodAttribute(4)]
-        public static System.Boolean ClassNameIs(Borland.Vcl.TWebModuleFactoryList.hb Self, [System.Runtime.InteropServices.In] System.String Name)
+        public static System.Boolean ClassNameIs(Borland.Vcl.TWebModuleFactoryList.MetaTWebModuleFactoryList Self, [System.Runtime.InteropServices.In] System.String Name)
         {
             System.Boolean _r;
             _r = Borland.Delphi.TObjectHelper.ClassNameIs(((Borland.Delphi.__na21253d601aa31a4612b438b)(Self)), Name);
@@ -463,7 +463,7 @@ namespace Borland.Vcl
 
         [Borland.Delphi.TMethodAttribute(4)]
         [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-        public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(Borland.Vcl.TWebModuleFactoryList.hb Self)
+        public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(Borland.Vcl.TWebModuleFactoryList.MetaTWebModuleFactoryList Self)
         {
             Borland.Delphi.__na21253d601aa31a4612b438b _r;
             _r = Borland.Delphi.TObjectHelper.ClassParent(((Borland.Delphi.__na21253d601aa31a4612b438b)(Self)));
@@ -471,7 +471,7 @@ namespace Borland.Vcl
         }
 
         [Borland.Delphi.TMethodAttribute(4)]
-        public static System.Type ClassInfo(Borland.Vcl.TWebModuleFactoryList.hb Self)
+        public static System.Type ClassInfo(Borland.Vcl.TWebModuleFactoryList.MetaTWebModuleFactoryList Self)
         {
             System.Type _r;
             _r = Borland.Delphi.TObjectHelper.ClassInfo(((Borland.Delphi.__na21253d601aa31a4612b438b)(Self)));
@@ -479,7 +479,7 @@ namespace Borland.Vcl
         }
 
         [Borland.Delphi.TMethodAttribute(4)]
-        public static System.Boolean InheritsFrom(Borland.Vcl.TWebModuleFactoryList.hb Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
+        public static System.Boolean InheritsFrom(Borland.Vcl.TWebModuleFactoryList.MetaTWebModuleFactoryList Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
         {
             System.Boolean _r;
             _r = Borland.Delphi.TObjectHelper.InheritsFrom(((Borland.Delphi.__na21253d601aa31a4612b438b)(Self)), AClass);
@@ -487,7 +487,7 @@ namespace Borland.Vcl
         }
 
         [Borland.Delphi.TMethodAttribute(4)]
-        public static System.Reflection.MemberInfo MethodAddress(Borland.Vcl.TWebModuleFactoryList.hb Self, [System.Runtime.InteropServices.In] System.String AName)
+        public static System.Reflection.MemberInfo MethodAddress(Borland.Vcl.TWebModuleFactoryList.MetaTWebModuleFactoryList Self, [System.Runtime.InteropServices.In] System.String AName)
         {
             System.Reflection.MemberInfo _r;
             _r = Borland.Delphi.TObjectHelper.MethodAddress(((Borland.Delphi.__na21253d601aa31a4612b438b)(Self)), AName);
@@ -495,7 +495,7 @@ namespace Borland.Vcl
         }
 
         [Borland.Delphi.TMethodAttribute(4)]
-        public static System.String MethodName(Borland.Vcl.TWebModuleFactoryList.hb Self, System.Reflection.MemberInfo ACode)
+        public static System.String MethodName(Borland.Vcl.TWebModuleFactoryList.MetaTWebModuleFactoryList Self, System.Reflection.MemberInfo ACode)
         {
             System.String _r;
             _r = Borland.Delphi.TObjectHelper.MethodName(((Borland.Delphi.__na21253d601aa31a4612b438b)(Self)), ACode);

@@ -112,9 +112,9 @@ namespace IWGlobal.Units
         /// The class references of the main forms (HTML 4, HTML 3.2, WAP), set by the forms'
         /// SetAsMainForm class methods; the _NET fields hold the same forms as .NET types.
         /// </summary>
-        public static IWBaseForm.TIWBaseForm.gq GMainFormClass;
-        public static IWBaseForm.TIWBaseForm.gq GMainForm32Class;
-        public static IWBaseForm.TIWBaseForm.gq GMainFormWAPClass;
+        public static IWBaseForm.TIWBaseForm.MetaTIWBaseForm GMainFormClass;
+        public static IWBaseForm.TIWBaseForm.MetaTIWBaseForm GMainForm32Class;
+        public static IWBaseForm.TIWBaseForm.MetaTIWBaseForm GMainFormWAPClass;
 
 
         /// <summary>
@@ -134,7 +134,7 @@ namespace IWGlobal.Units
         /// </summary>
         public static Type GServerControllerClass_NET;
         /// <summary>The class reference of the application's server controller, set by SetServerControllerClass.</summary>
-        public static IWServerControllerBase.TIWServerControllerBase.mm GServerControllerClass;
+        public static IWServerControllerBase.TIWServerControllerBase.MetaTIWServerControllerBase GServerControllerClass;
 
 
         /// <summary>
@@ -198,7 +198,7 @@ namespace IWGlobal.Units
         /// </summary>
         /// <param name='AType'>An IW form reference of the IWBaseForm base file class
         /// type.</param>
-        public static void RegisterIWFormType(TIWBaseForm.gq AType)
+        public static void RegisterIWFormType(TIWBaseForm.MetaTIWBaseForm AType)
         {
             // The list is created lazily on first registration. Duplicates are not checked, so
             // registering a type twice adds it twice.
@@ -223,7 +223,7 @@ namespace IWGlobal.Units
             {
                 for (int LIndex = 0; LIndex < GIWFormTypes.Count; LIndex++)
                 {
-                    TIWBaseForm.gq LFormType = GIWFormTypes.get_Items(LIndex) as TIWBaseForm.gq;
+                    TIWBaseForm.MetaTIWBaseForm LFormType = GIWFormTypes.get_Items(LIndex) as TIWBaseForm.MetaTIWBaseForm;
                     // Matches subclasses as well, because IsInstanceOfType accepts derived
                     // instances. The first match ends the scan.
                     if (((__na21253d601aa31a4612b438b)LFormType).InstanceType.IsInstanceOfType(AType))

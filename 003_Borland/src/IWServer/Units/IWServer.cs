@@ -19,7 +19,7 @@ namespace IWServer.Units
         internal static bool GDoExtendedLog = false;
         public static TIWServer GIWServer = null;
         public static TStringList GInternalFiles = null;
-        public static IWBaseForm.TIWBaseForm.gq GTemplateReferenceFormClass = null;
+        public static IWBaseForm.TIWBaseForm.MetaTIWBaseForm GTemplateReferenceFormClass = null;
         static IWServer()
         {
             Borland.Delphi.Units.System.__na72c6c8fc57917a5275fac75(new _FinalizeHandler(Finalization));
@@ -142,14 +142,14 @@ namespace IWServer.Units
         }
         public static void Finalization()
         {
-            TIWServer.FreeInternalFiles(TIWServer.me.avh);
+            TIWServer.FreeInternalFiles(TIWServer.MetaTIWServer.Instance);
         }
         public static void Initialization()
         {
             // Randomize runs once per process, in the static constructor, before any random value
             // is drawn.
             Borland.Delphi.Units.System.Randomize();
-            TIWServer.AddInternalFiles(TIWServer.me.avh);
+            TIWServer.AddInternalFiles(TIWServer.MetaTIWServer.Instance);
             IWServer.SetDoExtendedLog();
         }
         private class UnitTypes

@@ -477,7 +477,7 @@ namespace Borland.Vcl
 			if ((object)Units.WebBroker.Application.WebModuleClass == null && (IWGlobal.Units.IWGlobal.GServerControllerClass_NET != null || IWGlobal.Units.IWGlobal.GServerControllerClass != null))
 			{
 				object LServer = null;
-				Units.WebBroker.Application.CreateForm(IWServer.TIWServer.me.avh, ref LServer);
+				Units.WebBroker.Application.CreateForm(IWServer.TIWServer.MetaTIWServer.Instance, ref LServer);
 				IWGlobal.Units.IWGlobal.GAppType = IWGlobal.TIWAppType.atDotNET;
 				IWGlobal.Units.IWGlobal.GAppModeInit(Units.WebBroker.Application);
 			}

@@ -64,7 +64,7 @@ namespace IWAppForm32
 			/// </summary>
 			public static void Initialize()
 			{
-				IWGlobal.Units.IWGlobal.RegisterIWFormType(TIWAppForm32.rm.ban);
+				IWGlobal.Units.IWGlobal.RegisterIWFormType(TIWAppForm32.MetaTIWAppForm32.Instance);
 			}
 
 		}

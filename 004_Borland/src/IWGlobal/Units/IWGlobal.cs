@@ -74,7 +74,7 @@ namespace IWGlobal.Units
 		/// Creates the list on first use. Duplicates are not checked, so registering the same type
 		/// twice adds it twice.
 		/// </summary>
-		public static void RegisterIWFormType(TIWBaseForm.gq AType)
+		public static void RegisterIWFormType(TIWBaseForm.MetaTIWBaseForm AType)
 		{
 			if (GIWFormTypes == null)
 			{
@@ -104,7 +104,7 @@ namespace IWGlobal.Units
 					{
 						// IsInstanceOfType also matches subclasses of a registered type, and the
 						// first match ends the search.
-						if (((TIWBaseForm.gq)GIWFormTypes.get_Items(i) as TIWBaseForm.gq).InstanceType().IsInstanceOfType(AType))
+						if (((TIWBaseForm.MetaTIWBaseForm)GIWFormTypes.get_Items(i) as TIWBaseForm.MetaTIWBaseForm).InstanceType().IsInstanceOfType(AType))
 						{
 							result = true;
 							break;

@@ -34,7 +34,7 @@ namespace IWNETPageModeInit.Units
 			// The web broker application must be initialized before forms can be created in it.
 			Borland.Vcl.Units.WebBroker.Application.Initialize();
 			Borland.Vcl.TWebApplication lNetWebApplication = Borland.Vcl.Units.WebBroker.Application;
-			IWNETPageModeWebDispatcherModule.TIWPageModeWebDispatcherModule.xk lModuleClass = IWNETPageModeWebDispatcherModule.TIWPageModeWebDispatcherModule.xk.caj;
+			IWNETPageModeWebDispatcherModule.TIWPageModeWebDispatcherModule.MetaTIWPageModeWebDispatcherModule lModuleClass = IWNETPageModeWebDispatcherModule.TIWPageModeWebDispatcherModule.MetaTIWPageModeWebDispatcherModule.Instance;
 			object lModule = IWNETPageModeWebDispatcherModule.Units.IWNETPageModeWebDispatcherModule.GPageModeWebDispatcherModule;
 			// CreateForm fills lModule through the ref argument; the result is stored back into
 			// the global only afterwards.
