@@ -274,7 +274,7 @@ namespace Tests
         [InlineData(false, true, "a&lt;b&gt;&nbsp;&amp;&nbsp;&quot;q&quot;&nbsp;&#39;\r\nx&nbsp;&nbsp;y")]
         public void TextToHTML_EscapesMarkupAndConvertsLineBreaksAndSpacesOnRequest(bool AConvertEOLs, bool AConvertSpaces, string AExpected)
         {
-            Assert.Equal(AExpected, IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(IWBaseHTMLControl.TIWBaseHTMLControl.dz.bhe,
+            Assert.Equal(AExpected, IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(IWBaseHTMLControl.TIWBaseHTMLControl.MetaTIWBaseHTMLControl.Instance,
                 "a<b> & \"q\" '\r\nx  y", AConvertEOLs, AConvertSpaces));
         }
 

@@ -53,13 +53,13 @@ namespace IWDsnPaint {
 		/// </summary>
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public class MetaTIWPaintHandlerDsn : IWBaseControl.TIWPaintHandler.dm {
+		public class MetaTIWPaintHandlerDsn : IWBaseControl.TIWPaintHandler.MetaTIWPaintHandler {
 			
 			public MetaTIWPaintHandlerDsn() {
 				FInstanceTypeHandle = typeof(IWDsnPaint.TIWPaintHandlerDsn).TypeHandle;
 				// Chains to the framework paint handler's metaclass, which ends the hierarchy this
 				// unit sets up.
-				FClassParent = IWBaseControl.TIWPaintHandler.dm.Instance;
+				FClassParent = IWBaseControl.TIWPaintHandler.MetaTIWPaintHandler.Instance;
 			}
 			
 			public static MetaTIWPaintHandlerDsn Instance;

@@ -15,14 +15,14 @@ namespace IWAppForm
         /// </summary>
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class MetaTIWShowMessage : TIWAppForm.dk
+        public class MetaTIWShowMessage : TIWAppForm.MetaTIWAppForm
         {
             public static MetaTIWShowMessage Instance;
 
             public MetaTIWShowMessage()
             {
                 FInstanceTypeHandle = typeof(TIWShowMessage).TypeHandle;
-                FClassParent = TIWAppForm.dk.bgs;
+                FClassParent = TIWAppForm.MetaTIWAppForm.Instance;
             }
 
             static MetaTIWShowMessage()

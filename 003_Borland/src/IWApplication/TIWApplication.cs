@@ -1213,7 +1213,7 @@ namespace IWApplication
                     }
                     else if (FClientType == TIWClientType.ctWAP)
                     {
-                        messageForm = IWAppFormWAP.TIWShowMessageWAP.vn.byn;
+                        messageForm = IWAppFormWAP.TIWShowMessageWAP.MetaTIWShowMessageWAP.Instance;
                     }
                     else if (FClientType == TIWClientType.ctHTML32)
                     {

@@ -15,14 +15,14 @@ namespace IWBaseForm
         /// </summary>
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class MetaTIWBaseForm : IWContainer.TIWContainer.cv
+        public class MetaTIWBaseForm : IWContainer.TIWContainer.MetaTIWContainer
         {
             public static MetaTIWBaseForm Instance;
 
             public MetaTIWBaseForm()
             {
                 FInstanceTypeHandle = typeof(TIWBaseForm).TypeHandle;
-                FClassParent = IWContainer.TIWContainer.cv.bgd;
+                FClassParent = IWContainer.TIWContainer.MetaTIWContainer.Instance;
             }
 
             static MetaTIWBaseForm()

@@ -236,7 +236,7 @@ namespace IWBaseHTMLComponent {
 		
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		public partial class nw : IWBaseComponent.TIWBaseComponent.ng
+		public partial class nw : IWBaseComponent.TIWBaseComponent.MetaTIWBaseComponent
 		{
 			
 			static nw()
@@ -249,7 +249,7 @@ namespace IWBaseHTMLComponent {
 					base()
 			{
 				FInstanceTypeHandle = typeof(TIWBaseHTMLComponent).TypeHandle;
-				FClassParent = IWBaseComponent.TIWBaseComponent.ng.awj;
+				FClassParent = IWBaseComponent.TIWBaseComponent.MetaTIWBaseComponent.awj;
 			}
 			
 			/// <summary>

@@ -48,7 +48,7 @@ namespace IWBaseInterfaces
     [Browsable(false)]
     string ComponentName {get;}
     IWMarkupLanguageTag.TIWMarkupLanguageTag RenderMarkupLanguageTag(TIWBaseComponentContext AContext) ;
-    TIWBaseComponentContext.di ComponentContextClass() ;
+    TIWBaseComponentContext.MetaTIWBaseComponentContext ComponentContextClass() ;
   }
   /// <summary>
   /// A container of components; it prefixes names, finds children by index or name, and renders

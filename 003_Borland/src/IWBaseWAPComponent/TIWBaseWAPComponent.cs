@@ -106,12 +106,12 @@ namespace IWBaseWAPComponent
 
 		[CLSCompliant(false)]
 		[ComVisible(false)]
-		public class ux : TIWBaseComponent.ng
+		public class ux : TIWBaseComponent.MetaTIWBaseComponent
 		{
 			public ux()
 			{
 				FInstanceTypeHandle = typeof(TIWBaseWAPComponent).TypeHandle;
-				FClassParent = TIWBaseComponent.ng.awj;
+				FClassParent = TIWBaseComponent.MetaTIWBaseComponent.awj;
 			}
 
 			/// <summary>

@@ -38,9 +38,9 @@ namespace IWClientSideDatasetBase
 			}
 		}
 
-		protected internal override TIWBaseComponentContext.di ComponentContextClass()
+		protected internal override TIWBaseComponentContext.MetaTIWBaseComponentContext ComponentContextClass()
 		{
-			return TIWComponent40Context.em.bhr;
+			return TIWComponent40Context.MetaTIWComponent40Context.Instance;
 		}
 		public TIWClientSideDatasetBase(Component AOwner) : base(AOwner)
 		{

@@ -86,7 +86,7 @@ namespace IWCompCheckBoxWAP
 				try
 				{
 					Result.AddStringParam("type", "checkbox");
-					Result.AddStringParam("title", TextToXHTMLMP(Borland.Delphi.Units.System.GetMetaFromObject(this) as IWBaseWAPControl.TIWBaseWAPControl.va, Caption, true, false));
+					Result.AddStringParam("title", TextToXHTMLMP(Borland.Delphi.Units.System.GetMetaFromObject(this) as IWBaseWAPControl.TIWBaseWAPControl.MetaTIWBaseWAPControl, Caption, true, false));
 					Result.AddStringParam("name", Name);
 					if (FChecked)
 					{

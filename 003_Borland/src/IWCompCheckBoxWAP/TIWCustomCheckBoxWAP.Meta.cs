@@ -15,14 +15,14 @@ namespace IWCompCheckBoxWAP
         /// </summary>
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class TIWCustomCheckBoxWAPMeta : IWControlWAP.TIWCustomControlWAP.vh
+        public class TIWCustomCheckBoxWAPMeta : IWControlWAP.TIWCustomControlWAP.MetaTIWCustomControlWAP
         {
             public static TIWCustomCheckBoxWAPMeta Instance;
 
             public TIWCustomCheckBoxWAPMeta()
             {
                 FInstanceTypeHandle = typeof(TIWCustomCheckBoxWAP).TypeHandle;
-                FClassParent = IWControlWAP.TIWCustomControlWAP.vh.byh;
+                FClassParent = IWControlWAP.TIWCustomControlWAP.MetaTIWCustomControlWAP.Instance;
             }
 
             static TIWCustomCheckBoxWAPMeta()

@@ -95,7 +95,7 @@ namespace IWCompEdit32
                 Result.AddIntegerParam("SIZE", this.Width/7);
                 // The text is HTML-encoded so quotes or angle brackets in it cannot end the
                 // attribute early.
-                Result.AddStringParam("VALUE", TIWBaseHTMLControl.TextToHTML(TObjectHelper.ClassType(this) as TIWBaseHTMLControl.dz, Text, true, false));
+                Result.AddStringParam("VALUE", TIWBaseHTMLControl.TextToHTML(TObjectHelper.ClassType(this) as TIWBaseHTMLControl.MetaTIWBaseHTMLControl, Text, true, false));
                 return Result;
             }
             catch (Exception)

@@ -15,14 +15,14 @@ namespace IWCompEditWAP
         /// </summary>
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class TIWCustomEditWAPMeta : IWControlWAP.TIWCustomControlWAP.vh
+        public class TIWCustomEditWAPMeta : IWControlWAP.TIWCustomControlWAP.MetaTIWCustomControlWAP
         {
             public static TIWCustomEditWAPMeta Instance;
 
             public TIWCustomEditWAPMeta()
             {
                 FInstanceTypeHandle = typeof(TIWCustomEditWAP).TypeHandle;
-                FClassParent = IWControlWAP.TIWCustomControlWAP.vh.byh;
+                FClassParent = IWControlWAP.TIWCustomControlWAP.MetaTIWCustomControlWAP.Instance;
             }
 
             static TIWCustomEditWAPMeta()

@@ -58,7 +58,7 @@ namespace IWCompLabel32
                 // RawText skips encoding, so markup in Caption goes to the browser unchanged; the
                 // font wrapper is applied only on the encoded path.
                 if (!RawText)
-                    Result.Contents.AddTagAsObject(WebFont.FontToStringTag32(TIWBaseHTMLControl.TextToHTML(TObjectHelper.ClassType(this) as TIWBaseHTMLControl.dz, Caption, true, false)), false);
+                    Result.Contents.AddTagAsObject(WebFont.FontToStringTag32(TIWBaseHTMLControl.TextToHTML(TObjectHelper.ClassType(this) as TIWBaseHTMLControl.MetaTIWBaseHTMLControl, Caption, true, false)), false);
                 else
                     Result.Contents.AddText(Caption, false);
                 return Result;

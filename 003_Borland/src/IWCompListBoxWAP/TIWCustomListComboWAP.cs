@@ -15,7 +15,7 @@ namespace IWCompListBoxWAP
 	{
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		new public partial class TIWCustomListComboWAPClassType : TIWCustomControlWAP.vh
+		new public partial class TIWCustomListComboWAPClassType : TIWCustomControlWAP.MetaTIWCustomControlWAP
 		{
 			public static TIWCustomListComboWAPClassType ClassInstance;
 			/// <summary>
@@ -26,7 +26,7 @@ namespace IWCompListBoxWAP
 			  : base()
 			{
 				FInstanceTypeHandle = typeof(TIWCustomListComboWAP).TypeHandle;
-				FClassParent = TIWCustomControlWAP.vh.byh;
+				FClassParent = TIWCustomControlWAP.MetaTIWCustomControlWAP.Instance;
 			}
 			
 			static TIWCustomListComboWAPClassType()

@@ -390,7 +390,7 @@ namespace IWGrids {
                 }
                 if (!RawText) {
                     AText = TIWBaseHTMLControl.TextToHTML(
-                        TIWBaseHTMLControl.dz.bhe, AText, true, false);
+                        TIWBaseHTMLControl.MetaTIWBaseHTMLControl.Instance, AText, true, false);
                 }
                 if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(SysUtils.Trim(AText), "") == 0 && 
                         Result == null) {

@@ -410,10 +410,10 @@ namespace IWCompListbox {
                     // index is past Count. With values, only the name part before "=" is shown.
                     if ((this.Items.Count > 0) && (this.ItemIndex > -1) && (this.ItemIndex < this.Items.Count)) {
                         if (this.ItemsHaveValues) {
-                            TL.Caption = IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.GetMetaFromObject(TL) as TIWLabel.ns, this.Items.get_Names(this.ItemIndex), true, false);
+                            TL.Caption = IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.GetMetaFromObject(TL) as TIWLabel.MetaTIWCustomLabel, this.Items.get_Names(this.ItemIndex), true, false);
                         }
                         else {
-                            TL.Caption = IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.GetMetaFromObject(TL) as TIWLabel.ns, this.Items.get_Strings(this.ItemIndex), true, false);
+                            TL.Caption = IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.GetMetaFromObject(TL) as TIWLabel.MetaTIWCustomLabel, this.Items.get_Strings(this.ItemIndex), true, false);
                         }
                     }
                     Result = TL.RenderHTML(frame.AContext);

@@ -419,11 +419,11 @@ namespace IWCompListbox
 						{
 							// With item values, the label shows the part after "=" for the
 							// selected item.
-							Contents.Caption = IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.@GetMetaFromObject(Contents) as IWCompLabel.TIWCustomLabel.ns, Items.get_Values(Items.get_Names(ItemIndex)), true, false);
+							Contents.Caption = IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.@GetMetaFromObject(Contents) as IWCompLabel.TIWCustomLabel.MetaTIWCustomLabel, Items.get_Values(Items.get_Names(ItemIndex)), true, false);
 						}
 						else
 						{
-							Contents.Caption = IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.@GetMetaFromObject(Contents) as IWCompLabel.TIWCustomLabel.ns, Items.get_Strings(ItemIndex), true, false);
+							Contents.Caption = IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.@GetMetaFromObject(Contents) as IWCompLabel.TIWCustomLabel.MetaTIWCustomLabel, Items.get_Strings(ItemIndex), true, false);
 						}
 					}
 					Result = Contents.RenderHTML(AContext);

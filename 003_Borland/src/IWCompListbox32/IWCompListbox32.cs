@@ -464,7 +464,7 @@ namespace IWCompListbox32
 						// held in the selection list.
 						tag.Add(SWSystem.Units.SWSystem.iif((this.ItemIndex == i) && (MultiSelect == false) || (this[i] && MultiSelect), "SELECTED", ""));
 						tag.AddStringParam("VALUE", sValue);
-						tag.Contents.AddText(TextToHTML(Borland.Delphi.TObjectHelper.ClassType(this) as IWBaseHTMLControl.TIWBaseHTMLControl.dz, sItem, true, false), false);
+						tag.Contents.AddText(TextToHTML(Borland.Delphi.TObjectHelper.ClassType(this) as IWBaseHTMLControl.TIWBaseHTMLControl.MetaTIWBaseHTMLControl, sItem, true, false), false);
 						;} while (++i != l);}}
 					}
 					else
@@ -500,11 +500,11 @@ namespace IWCompListbox32
 						{
 							// When items have values, the label shows the value part of the entry,
 							// not the name.
-							lLabel.Caption = TextToHTML(Borland.Delphi.TObjectHelper.ClassType(lLabel) as IWBaseHTMLControl.TIWBaseHTMLControl.dz, this.Items.get_Values(this.Items.get_Names(this.ItemIndex)), true, false);
+							lLabel.Caption = TextToHTML(Borland.Delphi.TObjectHelper.ClassType(lLabel) as IWBaseHTMLControl.TIWBaseHTMLControl.MetaTIWBaseHTMLControl, this.Items.get_Values(this.Items.get_Names(this.ItemIndex)), true, false);
 						}
 						else
 						{
-							lLabel.Caption = TextToHTML(Borland.Delphi.TObjectHelper.ClassType(lLabel) as IWBaseHTMLControl.TIWBaseHTMLControl.dz, this.Items.get_Strings(this.ItemIndex), true, false);
+							lLabel.Caption = TextToHTML(Borland.Delphi.TObjectHelper.ClassType(lLabel) as IWBaseHTMLControl.TIWBaseHTMLControl.MetaTIWBaseHTMLControl, this.Items.get_Strings(this.ItemIndex), true, false);
 						}
 					}
 					result = lLabel.RenderHTML(AContext);

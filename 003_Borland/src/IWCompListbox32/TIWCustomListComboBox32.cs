@@ -393,7 +393,7 @@ namespace IWCompListbox32
               LTag = LResult.Contents.AddTag("OPTION", false);
               LTag.Add(SWSystem.Units.SWSystem.iif(ItemIndex == LIdx, "SELECTED", ""));
               LTag.AddStringParam("VALUE", sName);
-              LTag.Contents.AddText(TIWBaseHTMLControl.TextToHTML(TObjectHelper.ClassType(this) as TIWBaseHTMLControl.dz, sText, true, false), false);
+              LTag.Contents.AddText(TIWBaseHTMLControl.TextToHTML(TObjectHelper.ClassType(this) as TIWBaseHTMLControl.MetaTIWBaseHTMLControl, sText, true, false), false);
             }
           }
           else
@@ -426,7 +426,7 @@ namespace IWCompListbox32
           if (((TStrings)Items).Count > 0)
             if ((ItemIndex > -1) && (ItemIndex < ((TStrings)Items).Count))
             {
-                LCustomLabel32.Caption = TIWBaseHTMLControl.TextToHTML(TObjectHelper.ClassType(LCustomLabel32) as TIWBaseHTMLControl.dz, ((TStrings)Items).get_Strings(ItemIndex), true, false);
+                LCustomLabel32.Caption = TIWBaseHTMLControl.TextToHTML(TObjectHelper.ClassType(LCustomLabel32) as TIWBaseHTMLControl.MetaTIWBaseHTMLControl, ((TStrings)Items).get_Strings(ItemIndex), true, false);
             }
           LResult = LCustomLabel32.RenderHTML(AContext);
         }

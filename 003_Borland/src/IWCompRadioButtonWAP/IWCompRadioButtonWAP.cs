@@ -80,7 +80,7 @@ namespace IWCompRadioButtonWAP
 				try
 				{
 					Result.AddStringParam("type", "radio");
-					Result.AddStringParam("title", TextToXHTMLMP(Borland.Delphi.Units.System.GetMetaFromObject(this) as IWBaseWAPControl.TIWBaseWAPControl.va, Caption, true, false));
+					Result.AddStringParam("title", TextToXHTMLMP(Borland.Delphi.Units.System.GetMetaFromObject(this) as IWBaseWAPControl.TIWBaseWAPControl.MetaTIWBaseWAPControl, Caption, true, false));
 					Result.AddStringParam("name", Name);
 					if (FChecked)
 					{

@@ -13,12 +13,12 @@ namespace IWControl {
   public partial class TIWCustomControl : TIWBaseHTMLControl, IWHTML40Interfaces.IIWHTML40Control, IWHTML40Interfaces.IIWHTML40Component, IWBaseInterfaces.IIWBaseComponent, IWBaseHTMLInterfaces.IIWBaseHTMLComponent, IWBaseHTMLInterfaces.IIWBaseHTMLControl {
     [System.Runtime.InteropServices.ComVisible(false)]
     [System.CLSCompliant(false)]
-    public class MetaTIWCustomControl : IWBaseHTMLControl.TIWBaseHTMLControl.dz {
+    public class MetaTIWCustomControl : IWBaseHTMLControl.TIWBaseHTMLControl.MetaTIWBaseHTMLControl {
       public static MetaTIWCustomControl Instance;
       public MetaTIWCustomControl() {
         // Records TIWCustomControl as the type this MetaTIWCustomControl instantiates.
         FInstanceTypeHandle = typeof(IWControl.TIWCustomControl).TypeHandle;
-        FClassParent = IWBaseHTMLControl.TIWBaseHTMLControl.dz.bhe;
+        FClassParent = IWBaseHTMLControl.TIWBaseHTMLControl.MetaTIWBaseHTMLControl.Instance;
       }
       /// <summary>
       /// Every call builds a new TIWCustomControl owned by AOwner.

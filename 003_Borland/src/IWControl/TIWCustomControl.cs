@@ -628,7 +628,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
          if(!string.IsNullOrEmpty(Confirmation))
          {
             Result = 
-               "if (window.confirm('"+TextToJSStringLiteral(Borland.Delphi.Units.System.GetMetaFromObject(this) as TIWBaseHTMLControl.dz, Confirmation)+"')) {"+
+               "if (window.confirm('"+TextToJSStringLiteral(Borland.Delphi.Units.System.GetMetaFromObject(this) as TIWBaseHTMLControl.MetaTIWBaseHTMLControl, Confirmation)+"')) {"+
                   Result+
                "}";
          }
@@ -637,12 +637,12 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
          if(AAlwaysReturnsFalse)
             Result = "SubmitClickConfirm('"+SWSystem.Units.SWSystem.iif(string.IsNullOrEmpty(AName), HTMLName, AName)+"','"+AParam+"'"+
                ", "+ SWSystem.Units.SWSystem.iif(DoSubmitValidation, "true", "false")+
-               ", '"+TextToJSStringLiteral(Borland.Delphi.Units.System.GetMetaFromObject(this) as TIWBaseHTMLControl.dz, Confirmation)+"'"+
+               ", '"+TextToJSStringLiteral(Borland.Delphi.Units.System.GetMetaFromObject(this) as TIWBaseHTMLControl.MetaTIWBaseHTMLControl, Confirmation)+"'"+
                ");return false;";
          else
             Result = "return SubmitClickConfirm('"+SWSystem.Units.SWSystem.iif(string.IsNullOrEmpty(AName), HTMLName, AName)+"','"+AParam+"'"+
                ", "+ SWSystem.Units.SWSystem.iif(DoSubmitValidation, "true", "false")+
-               ", '"+TextToJSStringLiteral(Borland.Delphi.Units.System.GetMetaFromObject(this) as TIWBaseHTMLControl.dz, Confirmation)+"'"+
+               ", '"+TextToJSStringLiteral(Borland.Delphi.Units.System.GetMetaFromObject(this) as TIWBaseHTMLControl.MetaTIWBaseHTMLControl, Confirmation)+"'"+
                ");";
       return Result;
    }
@@ -738,9 +738,9 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
       return Result;
    }
 
-   protected internal override TIWBaseComponentContext.di ComponentContextClass()
+   protected internal override TIWBaseComponentContext.MetaTIWBaseComponentContext ComponentContextClass()
    {
-      /*TIWBaseComponentContextClass*/var Result = TIWComponent40Context.em.bhr;
+      /*TIWBaseComponentContextClass*/var Result = TIWComponent40Context.MetaTIWComponent40Context.Instance;
       return Result;
    }
 

@@ -180,7 +180,7 @@ namespace IWControl {
             if (((AIgnoreEmpty && (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(AValue, "") != 0)) 
                         || (AIgnoreEmpty == false))) {
                 Result = (ATag.Contents.AddTag(Borland.Vcl.Units.SysUtils.LowerCase(AName), false) as IWXMLTag.TIWXMLTag);
-                Result.Contents.AddText(IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(IWBaseHTMLControl.TIWBaseHTMLControl.dz.bhe, AValue, true, false), false);
+                Result.Contents.AddText(IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(IWBaseHTMLControl.TIWBaseHTMLControl.MetaTIWBaseHTMLControl.Instance, AValue, true, false), false);
             }
             return Result;
         }

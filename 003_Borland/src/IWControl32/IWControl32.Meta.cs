@@ -16,7 +16,7 @@ namespace IWControl32
 	{
 		[CLSCompliant(false)]
 		[ComVisible(false)]
-		public new partial class MetaTIWHTML32ControlImplementation : IWBaseHTMLControl.TIWBaseHTMLControlImplementation.kk
+		public new partial class MetaTIWHTML32ControlImplementation : IWBaseHTMLControl.TIWBaseHTMLControlImplementation.MetaTIWBaseHTMLControlImplementation
 		{
 			public static MetaTIWHTML32ControlImplementation Instance;
 			#region Constructors
@@ -28,7 +28,7 @@ namespace IWControl32
 			public MetaTIWHTML32ControlImplementation()
 			{
 				FInstanceTypeHandle = typeof(TIWHTML32ControlImplementation).TypeHandle;
-				FClassParent = IWBaseHTMLControl.TIWBaseHTMLControlImplementation.kk.atn;
+				FClassParent = IWBaseHTMLControl.TIWBaseHTMLControlImplementation.MetaTIWBaseHTMLControlImplementation.Instance;
 			}
 			#endregion
 
@@ -60,7 +60,7 @@ namespace IWControl32
 	{
 		[CLSCompliant(false)]
 		[ComVisible(false)]
-		public new partial class MetaTIWCustomControl32 : IWBaseHTMLControl.TIWBaseHTMLControl.dz
+		public new partial class MetaTIWCustomControl32 : IWBaseHTMLControl.TIWBaseHTMLControl.MetaTIWBaseHTMLControl
 		{
 			public static MetaTIWCustomControl32 Instance;
 			#region Constructors
@@ -72,7 +72,7 @@ namespace IWControl32
 			public MetaTIWCustomControl32()
 			{
 				FInstanceTypeHandle = typeof(TIWCustomControl32).TypeHandle;
-				FClassParent = IWBaseHTMLControl.TIWBaseHTMLControl.dz.bhe;
+				FClassParent = IWBaseHTMLControl.TIWBaseHTMLControl.MetaTIWBaseHTMLControl.Instance;
 			}
 			#endregion
 

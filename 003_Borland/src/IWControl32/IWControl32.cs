@@ -147,9 +147,9 @@ namespace IWControl32
 		/// <summary>
 		/// Chooses the component context type used for this control when it is rendered.
 		/// </summary>
-		protected internal override TIWBaseComponentContext.di ComponentContextClass()
+		protected internal override TIWBaseComponentContext.MetaTIWBaseComponentContext ComponentContextClass()
 		{
-			TIWBaseComponentContext.di result;
+			TIWBaseComponentContext.MetaTIWBaseComponentContext result;
 			result = TIWComponent32Context.MetaClass.Instance;
 			return result;
 		}

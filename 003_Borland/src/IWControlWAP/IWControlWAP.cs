@@ -290,7 +290,7 @@ namespace IWCompLabelWAP
           {
             // Unless RawText is set, the caption is escaped for WML so markup characters in it
             // cannot break the deck.
-            result.Contents.AddText(TIWBaseWAPControl.TextToWML(Borland.Delphi.Units.System.GetMetaFromObject(this) as TIWCustomLabelWAP.vi, Caption, true, false), false);
+            result.Contents.AddText(TIWBaseWAPControl.TextToWML(Borland.Delphi.Units.System.GetMetaFromObject(this) as TIWCustomLabelWAP.MetaTIWCustomLabelWAP, Caption, true, false), false);
           }
         }
         catch (Exception)
@@ -314,7 +314,7 @@ namespace IWCompLabelWAP
           }
           else
           {
-            result.Contents.AddText(TIWBaseWAPControl.TextToXHTMLMP(Borland.Delphi.Units.System.GetMetaFromObject(this) as TIWCustomLabelWAP.vi, Caption, true, false), false);
+            result.Contents.AddText(TIWBaseWAPControl.TextToXHTMLMP(Borland.Delphi.Units.System.GetMetaFromObject(this) as TIWCustomLabelWAP.MetaTIWCustomLabelWAP, Caption, true, false), false);
           }
         }
         catch (Exception)
@@ -538,7 +538,7 @@ namespace IWCompButtonWAP
           }
           // Input type=submit
           result.AddStringParam("name", base.Name);
-          result.AddStringParam("value", TIWBaseWAPControl.TextToXHTMLMP(Borland.Delphi.Units.System.GetMetaFromObject(this) as TIWCustomButtonWAP.vk, Caption, true, false));
+          result.AddStringParam("value", TIWBaseWAPControl.TextToXHTMLMP(Borland.Delphi.Units.System.GetMetaFromObject(this) as TIWCustomButtonWAP.MetaTIWCustomButtonWAP, Caption, true, false));
           if (!Enabled)
           {
             // "disabled" is added as an attribute with no value.

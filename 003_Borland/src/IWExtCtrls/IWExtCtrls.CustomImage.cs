@@ -144,7 +144,7 @@ namespace IWExtCtrls {
                                                     SWSystem.Units.SWSystem.iif(this.DoSubmitValidation, "true", "false"), 
                                                     ",", 
                                                     "\'", 
-                                                    IWBaseHTMLControl.TIWBaseHTMLControl.TextToJSStringLiteral(IWBaseHTMLControl.TIWBaseHTMLControl.dz.bhe, this.Confirmation), 
+                                                    IWBaseHTMLControl.TIWBaseHTMLControl.TextToJSStringLiteral(IWBaseHTMLControl.TIWBaseHTMLControl.MetaTIWBaseHTMLControl.Instance, this.Confirmation), 
                                                     "\'", 
                                                     ");\""}));
                                 i.Contents.AddTagAsObject(Result, true);
@@ -196,7 +196,7 @@ namespace IWExtCtrls {
                                         "return ImageClick(this.name,event,", 
                                         SWSystem.Units.SWSystem.iif(this.DoSubmitValidation, "true", "false"), 
                                         ", \'", 
-                                        IWBaseHTMLControl.TIWBaseHTMLControl.TextToJSStringLiteral(IWBaseHTMLControl.TIWBaseHTMLControl.dz.bhe, this.Confirmation), 
+                                        IWBaseHTMLControl.TIWBaseHTMLControl.TextToJSStringLiteral(IWBaseHTMLControl.TIWBaseHTMLControl.MetaTIWBaseHTMLControl.Instance, this.Confirmation), 
                                         "\');"}));
                 }
             }

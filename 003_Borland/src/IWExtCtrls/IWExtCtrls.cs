@@ -143,7 +143,7 @@ namespace IWExtCtrls
 					   AnItem.AddStringParam("value",sValue);
 					   // Captions are encoded here, while the HTML render writes Items[i] as
 					   // given.
-					   AnItem.Contents.AddText(TextToHTML(IWBaseHTMLControl.TIWBaseHTMLControl.dz.bhe,sCaption,true,false),false);
+					   AnItem.Contents.AddText(TextToHTML(IWBaseHTMLControl.TIWBaseHTMLControl.MetaTIWBaseHTMLControl.Instance,sCaption,true,false),false);
 				   } //for
 				   this.RenderAsyncCommonProperties(AContext,Result,TIWAsyncCommonPropToRender.acpEnabled | TIWAsyncCommonPropToRender.acpCSS | TIWAsyncCommonPropToRender.acpVisible | TIWAsyncCommonPropToRender.acpLeft | TIWAsyncCommonPropToRender.acpTop | TIWAsyncCommonPropToRender.acpHeight | TIWAsyncCommonPropToRender.acpWidth | TIWAsyncCommonPropToRender.acpZIndex | TIWAsyncCommonPropToRender.acpHint | TIWAsyncCommonPropToRender.acpFont | TIWAsyncCommonPropToRender.acpAlignment);
 			   }

@@ -287,7 +287,7 @@ namespace IWExtCtrls32 {
                 Result = new IWHTMLTag.TIWHTMLTag("INPUT");
                 try {
                     // The tag VALUE is the component Name encoded as HTML text.
-                    Result.AddStringParam("VALUE", IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(IWBaseHTMLControl.TIWBaseHTMLControl.dz.bhe, base.Name, true, false));
+                    Result.AddStringParam("VALUE", IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(IWBaseHTMLControl.TIWBaseHTMLControl.MetaTIWBaseHTMLControl.Instance, base.Name, true, false));
                     Result.AddStringParam("NAME", this.HTMLName);
                     Result.AddStringParam("TYPE", "image");
                     Result.AddStringParam("SRC", ASrc);

@@ -14,7 +14,7 @@ namespace IWExtCtrlsWAP
 	{
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		new public partial class TIWCustomImageWAPClassType : IWControlWAP.TIWCustomControlWAP.vh
+		new public partial class TIWCustomImageWAPClassType : IWControlWAP.TIWCustomControlWAP.MetaTIWCustomControlWAP
 		{
 			public static TIWCustomImageWAPClassType ClassInstance;
 			/// <summary>
@@ -25,7 +25,7 @@ namespace IWExtCtrlsWAP
 			  : base()
 			{
 				FInstanceTypeHandle = typeof(TIWCustomImageWAP).TypeHandle;
-				FClassParent = IWControlWAP.TIWCustomControlWAP.vh.byh;
+				FClassParent = IWControlWAP.TIWCustomControlWAP.MetaTIWCustomControlWAP.Instance;
 			}
 			
 			static TIWCustomImageWAPClassType()

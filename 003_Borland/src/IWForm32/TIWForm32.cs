@@ -16,7 +16,7 @@ namespace IWForm32
 	{
 		[CLSCompliant(false)]
 		[ComVisible(false)]
-		public new partial class MetaTIWForm32 : IWBaseHTMLForm.TIWBaseHTMLForm.dn
+		public new partial class MetaTIWForm32 : IWBaseHTMLForm.TIWBaseHTMLForm.MetaTIWBaseHTMLForm
 		{
 			public static MetaTIWForm32 Instance;
 			#region Constructors
@@ -27,7 +27,7 @@ namespace IWForm32
 			public MetaTIWForm32()
 			{
 				FInstanceTypeHandle = typeof(TIWForm32).TypeHandle;
-				FClassParent = IWBaseHTMLForm.TIWBaseHTMLForm.dn.bgv;
+				FClassParent = IWBaseHTMLForm.TIWBaseHTMLForm.MetaTIWBaseHTMLForm.Instance;
 			}
 			#endregion
 

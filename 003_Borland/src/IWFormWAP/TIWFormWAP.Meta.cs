@@ -15,7 +15,7 @@ namespace IWFormWAP
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
-		new public partial class TIWFormWAPClassType : TIWBaseWAPForm.vc
+		new public partial class TIWFormWAPClassType : TIWBaseWAPForm.MetaTIWBaseWAPForm
 		{
 			public static TIWFormWAPClassType ClassInstance;
 			/// <summary>
@@ -26,7 +26,7 @@ namespace IWFormWAP
 			  : base()
 			{
 				FInstanceTypeHandle = typeof(TIWFormWAP).TypeHandle;
-				FClassParent = TIWBaseWAPForm.vc.byc;
+				FClassParent = TIWBaseWAPForm.MetaTIWBaseWAPForm.Instance;
 			}
 			
 			static TIWFormWAPClassType()

@@ -340,7 +340,7 @@ namespace IWFormWAP
             {
               Tag2 = new TIWWAPTag("postfield", TIWCloseTag.cbSimpleClose, null, default);
               Tag2.AddStringParam("name", HiddenFields.get_Names(i));
-              Tag2.AddStringParam("value", TIWBaseWAPControl.TextToWML(TIWBaseWAPControl.va.bya, HiddenFields.get_Values(HiddenFields.get_Names(i)), true, false));
+              Tag2.AddStringParam("value", TIWBaseWAPControl.TextToWML(TIWBaseWAPControl.MetaTIWBaseWAPControl.Instance, HiddenFields.get_Values(HiddenFields.get_Names(i)), true, false));
               Tag.Contents.AddTagAsObject(Tag2, false);
             }
           }
@@ -360,7 +360,7 @@ namespace IWFormWAP
             Tag5 = Tag4.Contents.AddTag("input", false);
             Tag5.AddStringParam("type", "hidden");
             Tag5.AddStringParam("name", HiddenFields.get_Names(i));
-            Tag5.AddStringParam("value", TIWBaseWAPControl.TextToWML(TIWBaseWAPControl.va.bya, HiddenFields.get_Values(HiddenFields.get_Names(i)), true, false));
+            Tag5.AddStringParam("value", TIWBaseWAPControl.TextToWML(TIWBaseWAPControl.MetaTIWBaseWAPControl.Instance, HiddenFields.get_Values(HiddenFields.get_Names(i)), true, false));
           }
 
           Tag6 = Tag4.Contents.AddTag("input", false);

@@ -242,7 +242,7 @@ namespace IWGrids32
                     }
                     if (!RawText)
                     {
-                        AText = TIWBaseHTMLControl.TextToHTML(TIWBaseHTMLControl.dz.bhe, AText, true, false);
+                        AText = TIWBaseHTMLControl.TextToHTML(TIWBaseHTMLControl.MetaTIWBaseHTMLControl.Instance, AText, true, false);
                     }
                     AText = SWSystem.Units.SWSystem.iif(string.IsNullOrEmpty(SysUtils.Trim(AText)) && (theVTag == null), "&nbsp;", AText);
                     TIWHTMLTag c2 = new TIWHTMLTag(SWSystem.Units.SWSystem.iif(Header, "TH", "TD"));

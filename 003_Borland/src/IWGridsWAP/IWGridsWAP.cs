@@ -201,7 +201,7 @@ namespace IWGridsWAP
 								if (AContext.WebApplication.WAPClient.OutputTagType == TIWWAPOutputTagType.wotWML) {
 									// WML needs the text escaped for its markup; XHTML MP text is
 									// added unchanged.
-									AText = TIWBaseWAPControl.TextToWML(TIWBaseWAPControl.va.bya, AText, true, false);
+									AText = TIWBaseWAPControl.TextToWML(TIWBaseWAPControl.MetaTIWBaseWAPControl.Instance, AText, true, false);
 								}
 								Result.Contents.AddText(AText, false);
 							}

@@ -16,7 +16,7 @@ namespace IWGridsWAP
 	{
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		new public partial class TIWCustomGridWAPClassType : TIWCustomControlWAP.vh
+		new public partial class TIWCustomGridWAPClassType : TIWCustomControlWAP.MetaTIWCustomControlWAP
 		{
 			public static TIWCustomGridWAPClassType ClassInstance;
 			/// <summary>
@@ -27,7 +27,7 @@ namespace IWGridsWAP
 			  : base()
 			{
 				FInstanceTypeHandle = typeof(TIWCustomGridWAP).TypeHandle;
-				FClassParent = TIWCustomControlWAP.vh.byh;
+				FClassParent = TIWCustomControlWAP.MetaTIWCustomControlWAP.Instance;
 			}
 			
 			static TIWCustomGridWAPClassType()

@@ -15,14 +15,14 @@ namespace IWHTMLContainer
         /// </summary>
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class MetaTIWHTMLContainer : IWContainer.TIWContainer.cv
+        public class MetaTIWHTMLContainer : IWContainer.TIWContainer.MetaTIWContainer
         {
             public static MetaTIWHTMLContainer Instance;
 
             public MetaTIWHTMLContainer()
             {
                 FInstanceTypeHandle = typeof(TIWHTMLContainer).TypeHandle;
-                FClassParent = IWContainer.TIWContainer.cv.bgd;
+                FClassParent = IWContainer.TIWContainer.MetaTIWContainer.Instance;
             }
 
             static MetaTIWHTMLContainer()

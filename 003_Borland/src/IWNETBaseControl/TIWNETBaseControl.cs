@@ -12,7 +12,7 @@ namespace IWNETBaseControl
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
-		new public partial class TIWNETBaseControlClassType : TPlatformComponent.sw
+		new public partial class TIWNETBaseControlClassType : TPlatformComponent.MetaTPlatformComponent
 		{
 			public static TIWNETBaseControlClassType ClassInstance;
 			/// <summary>
@@ -22,7 +22,7 @@ namespace IWNETBaseControl
 			  : base()
 			{
 				FInstanceTypeHandle = typeof(TIWNETBaseControl).TypeHandle;
-				FClassParent = TPlatformComponent.sw.bvw;
+				FClassParent = TPlatformComponent.MetaTPlatformComponent.Instance;
 			}
 			
 			static TIWNETBaseControlClassType()

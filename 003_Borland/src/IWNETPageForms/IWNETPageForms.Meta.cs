@@ -14,7 +14,7 @@ namespace IWNETPageForms {
 
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class MetaTIWPageForm : TIWForm.dl {
+        public class MetaTIWPageForm : TIWForm.MetaTIWForm {
             public static MetaTIWPageForm Instance;
 
             public MetaTIWPageForm()
@@ -24,7 +24,7 @@ namespace IWNETPageForms {
                 this.FInstanceTypeHandle = typeof(TIWPageForm).TypeHandle;
                 // Linking to the TIWForm helper lets class-level lookups walk up to the parent
                 // form type.
-                this.FClassParent = TIWForm.dl.bgt;
+                this.FClassParent = TIWForm.MetaTIWForm.Instance;
             }
 
             static MetaTIWPageForm() {

@@ -76,17 +76,17 @@ public partial class TIWCustomRegion32 : IWHTMLContainer.TIWHTMLContainer, IIWHT
 		return container;
 	}
 
-	protected internal TIWBaseComponentContext.di ComponentContextClass() {
-		TIWBaseComponentContext.di result = TIWComponent32Context.MetaClass.Instance;
+	protected internal TIWBaseComponentContext.MetaTIWBaseComponentContext ComponentContextClass() {
+		TIWBaseComponentContext.MetaTIWBaseComponentContext result = TIWComponent32Context.MetaClass.Instance;
 		return result;
 	}
 
-	TIWBaseComponentContext.di IIWBaseComponent.ComponentContextClass() {
+	TIWBaseComponentContext.MetaTIWBaseComponentContext IIWBaseComponent.ComponentContextClass() {
 		return this.ComponentContextClass();
 	}
 
 	protected internal override TIWPaintHandler InitPaintHandler() {
-		TIWPaintHandler result = TIWBaseControl.CreatePaintHandler(TIWBaseControl.ea.bhf, TControl.ClassName(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this)), this);
+		TIWPaintHandler result = TIWBaseControl.CreatePaintHandler(TIWBaseControl.MetaTIWBaseControl.Instance, TControl.ClassName(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this)), this);
 		return result;
 	}
 

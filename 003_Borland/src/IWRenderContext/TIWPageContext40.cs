@@ -80,7 +80,7 @@ namespace IWRenderContext
 	  // Order is update code, then unlock code, then focus and new-window code. The last two are
 	  // escaped into a JavaScript string literal and run through setTimeout with no delay, so they
 	  // start only after the current script block has finished.
-	  string result = this.FUpdateInitProc + this.FUpdateInitProcPageUnlockCode + "setTimeout(\"" + IWBaseHTMLControl.TIWBaseHTMLControl.TextToJSStringLiteral(IWBaseHTMLControl.TIWBaseHTMLControl.dz.bhe, this.FUpdateInitProcFocusCode) + IWBaseHTMLControl.TIWBaseHTMLControl.TextToJSStringLiteral(IWBaseHTMLControl.TIWBaseHTMLControl.dz.bhe, this.FUpdateInitProcNewWindowCode) + "\");" + IWUtils.Units.IWUtils.DebugEOL;
+	  string result = this.FUpdateInitProc + this.FUpdateInitProcPageUnlockCode + "setTimeout(\"" + IWBaseHTMLControl.TIWBaseHTMLControl.TextToJSStringLiteral(IWBaseHTMLControl.TIWBaseHTMLControl.MetaTIWBaseHTMLControl.Instance, this.FUpdateInitProcFocusCode) + IWBaseHTMLControl.TIWBaseHTMLControl.TextToJSStringLiteral(IWBaseHTMLControl.TIWBaseHTMLControl.MetaTIWBaseHTMLControl.Instance, this.FUpdateInitProcNewWindowCode) + "\");" + IWUtils.Units.IWUtils.DebugEOL;
 	  return result;
 	}
 
@@ -636,7 +636,7 @@ namespace IWRenderContext
 
     [ComVisible(false)]
     [CLSCompliant(false)]
-    public class MetaTIWPageContext40 : TIWBaseHTMLPageContext.dr
+    public class MetaTIWPageContext40 : TIWBaseHTMLPageContext.MetaTIWBaseHTMLPageContext
     {
       public static MetaTIWPageContext40 ate;
       static MetaTIWPageContext40()
@@ -648,7 +648,7 @@ namespace IWRenderContext
       public MetaTIWPageContext40()
 	  {
 		this.FInstanceTypeHandle = typeof(TIWPageContext40).TypeHandle;
-		this.FClassParent = TIWBaseHTMLPageContext.dr.bgy;
+		this.FClassParent = TIWBaseHTMLPageContext.MetaTIWBaseHTMLPageContext.Instance;
 	  }
 
       /// <summary>

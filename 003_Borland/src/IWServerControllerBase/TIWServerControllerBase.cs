@@ -696,7 +696,7 @@ namespace IWServerControllerBase
       object tmp14 = FReEntryOptions;
       FreeAndNil(ref tmp14);
       FReEntryOptions = tmp14 as TIWReEntryOptions;
-      InSync.TIdNotify.FreeThread(InSync.TIdNotify.gm.bjr);
+      InSync.TIdNotify.FreeThread(InSync.TIdNotify.MetaTIdNotify.Instance);
       base.Dispose(ADispose);
       GServerController = null;
     }

@@ -65,7 +65,7 @@ namespace IWWAPControls
 					{
 						ATag.AddStringParam("title", Caption);
             ATag.Contents.AddText(
-              TextToWML(IWControlWAP.TIWCustomControlWAP.vh.byh, Caption, true, false), false);
+              TextToWML(IWControlWAP.TIWCustomControlWAP.MetaTIWCustomControlWAP.Instance, Caption, true, false), false);
 						Form = AContext.WebApplication.ActiveForm as IWBaseForm.TIWBaseForm;
 						FormAction = Form.FormAction;
 
@@ -150,7 +150,7 @@ namespace IWWAPControls
 								"&IW_FormName=" + Form.Name +
 								"&IW_FormClass=" + TObjectHelper.ClassName(TObjectHelper.ClassType(Form)));
 						}
-						ATag.Contents.AddText(TextToXHTMLMP(IWControlWAP.TIWCustomControlWAP.vh.byh, Caption, true, false), false);
+						ATag.Contents.AddText(TextToXHTMLMP(IWControlWAP.TIWCustomControlWAP.MetaTIWCustomControlWAP.Instance, Caption, true, false), false);
 					}
 					catch
 					{
@@ -172,11 +172,11 @@ namespace IWWAPControls
 					ALabel.Name = Name;
 					if (AContext.PageContext.OutputTagType == TIWWAPOutputTagType.wotWML)
 					{
-						ALabel.Caption = TextToWML(IWControlWAP.TIWCustomControlWAP.vh.byh, Caption, true, false);
+						ALabel.Caption = TextToWML(IWControlWAP.TIWCustomControlWAP.MetaTIWCustomControlWAP.Instance, Caption, true, false);
 					}
 					else
 					{
-						ALabel.Caption = TextToXHTMLMP(IWControlWAP.TIWCustomControlWAP.vh.byh, Caption, true, false);
+						ALabel.Caption = TextToXHTMLMP(IWControlWAP.TIWCustomControlWAP.MetaTIWCustomControlWAP.Instance, Caption, true, false);
 					}
 					ALabel.Width = Width;
 					ALabel.Height = Height;
@@ -338,7 +338,7 @@ namespace IWWAPControls
 						Result.AddStringParam("href", FURL);
 					}
 					// The caption is always WML-encoded, whatever the output type of the page.
-					Result.Contents.AddText(TextToWML(IWControlWAP.TIWCustomControlWAP.vh.byh, Caption, true, false), false);
+					Result.Contents.AddText(TextToWML(IWControlWAP.TIWCustomControlWAP.MetaTIWCustomControlWAP.Instance, Caption, true, false), false);
 				}
 				catch
 				{

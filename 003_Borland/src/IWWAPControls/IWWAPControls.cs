@@ -108,11 +108,11 @@ namespace IWWAPControls
                     {
                         // The caption is escaped for the markup in use, WML for auto output and
                         // XHTML-MP otherwise.
-                        l.Contents.AddText(IWBaseWAPControl.TIWBaseWAPControl.TextToWML(IWControlWAP.TIWCustomControlWAP.vh.byh, Caption, true, false), false);
+                        l.Contents.AddText(IWBaseWAPControl.TIWBaseWAPControl.TextToWML(IWControlWAP.TIWCustomControlWAP.MetaTIWCustomControlWAP.Instance, Caption, true, false), false);
                     }
                     else
                     {
-                        l.Contents.AddText(IWBaseWAPControl.TIWBaseWAPControl.TextToXHTMLMP(IWControlWAP.TIWCustomControlWAP.vh.byh, Caption, true, false), false);
+                        l.Contents.AddText(IWBaseWAPControl.TIWBaseWAPControl.TextToXHTMLMP(IWControlWAP.TIWCustomControlWAP.MetaTIWCustomControlWAP.Instance, Caption, true, false), false);
                     }
                 }
                 catch (Exception)
@@ -135,11 +135,11 @@ namespace IWWAPControls
                     if (AContext.PageContext.OutputTagType ==
                      IWTypes.TIWWAPOutputTagType.wotWML)
                     {
-                        s.Caption = IWBaseWAPControl.TIWBaseWAPControl.TextToWML(IWControlWAP.TIWCustomControlWAP.vh.byh, Caption, true, false);
+                        s.Caption = IWBaseWAPControl.TIWBaseWAPControl.TextToWML(IWControlWAP.TIWCustomControlWAP.MetaTIWCustomControlWAP.Instance, Caption, true, false);
                     }
                     else
                     {
-                        s.Caption = IWBaseWAPControl.TIWBaseWAPControl.TextToXHTMLMP(IWControlWAP.TIWCustomControlWAP.vh.byh, Caption, true, false);
+                        s.Caption = IWBaseWAPControl.TIWBaseWAPControl.TextToXHTMLMP(IWControlWAP.TIWCustomControlWAP.MetaTIWCustomControlWAP.Instance, Caption, true, false);
                     }
 
                     s.Width = Width;

@@ -52,14 +52,14 @@ namespace IWWAPRenderContext
 		/// </summary>
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public class Meta : TIWBaseComponentContext.di
+		public class Meta : TIWBaseComponentContext.MetaTIWBaseComponentContext
 		{
 			public static Meta Instance;
 			
 			public Meta()
 			{
 				FInstanceTypeHandle = typeof(TIWBaseWAPComponentContext).TypeHandle;
-				FClassParent = TIWBaseComponentContext.di.bgq;
+				FClassParent = TIWBaseComponentContext.MetaTIWBaseComponentContext.Instance;
 			}
 			
 			static Meta()

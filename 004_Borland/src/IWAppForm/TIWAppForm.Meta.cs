@@ -9,22 +9,22 @@ namespace IWAppForm
         public partial class TIWAppForm : IWForm.TIWForm
         {
                 /// <summary>
-                /// Companion for TIWAppForm, chained to TIWForm's companion bgt.
+                /// Companion for TIWAppForm, chained to TIWForm's companion MetaTIWForm.Instance.
                 /// </summary>
                 [ComVisible(false)]
                 [CLSCompliant(false)]
-                public class dk : IWForm.TIWForm.dl
+                public class MetaTIWAppForm : IWForm.TIWForm.MetaTIWForm
                 {
-                        public static dk bgs;
-                        public dk()
+                        public static MetaTIWAppForm Instance;
+                        public MetaTIWAppForm()
                         {
                                 FInstanceTypeHandle = typeof(TIWAppForm).TypeHandle;
-                                FClassParent = IWForm.TIWForm.dl.bgt;
+                                FClassParent = IWForm.TIWForm.MetaTIWForm.Instance;
                         }
                         
-                        static dk()
+                        static MetaTIWAppForm()
                         {
-                                bgs = new TIWAppForm.dk();
+                                Instance = new TIWAppForm.MetaTIWAppForm();
                                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TIWAppForm).TypeHandle);
                         }
                         
@@ -35,7 +35,7 @@ namespace IWAppForm
                         [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
                         protected internal override __na21253d601aa31a4612b438b EndFormClassType()
                         {
-                                __na21253d601aa31a4612b438b classType = bgs;
+                                __na21253d601aa31a4612b438b classType = Instance;
                                 return classType;
                         }
                         

@@ -70,7 +70,7 @@ namespace IWAppForm {
         }
         
         [TMethod(0x4)]
-        public static void SetAsMainForm(TIWAppForm.dk Self) {
+        public static void SetAsMainForm(TIWAppForm.MetaTIWAppForm Self) {
             IWGlobal.Units.IWGlobal.GMainFormClass = Self;
         }
         

@@ -10,7 +10,7 @@ namespace IWAppForm
 		public Type GetOriginalType()
 		{
 			Type result;
-			result = typeof(TIWAppForm.dk);
+			result = typeof(TIWAppForm.MetaTIWAppForm);
 			return result;
 		}
 	}

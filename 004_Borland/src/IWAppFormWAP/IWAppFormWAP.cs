@@ -23,27 +23,27 @@ namespace IWAppFormWAP {
 	public partial class TIWAppFormWAP : TIWFormWAP {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
-		new public partial class vm : TIWFormWAP.TIWFormWAPClassType {
-			public static vm bym;
+		new public partial class MetaTIWAppFormWAP : TIWFormWAP.TIWFormWAPClassType {
+			public static MetaTIWAppFormWAP Instance;
 			/// <summary>
 			/// The app form descriptor links to ve.bye, so it inherits the WAP form's descriptor
 			/// chain.
 			/// </summary>
-			public vm() {
+			public MetaTIWAppFormWAP() {
 				FInstanceTypeHandle = typeof(TIWAppFormWAP).TypeHandle;
 				FClassParent = TIWFormWAP.TIWFormWAPClassType.ClassInstance;
 			}
-			static vm() {
-				bym = new TIWAppFormWAP.vm();
+			static MetaTIWAppFormWAP() {
+				Instance = new TIWAppFormWAP.MetaTIWAppFormWAP();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWAppFormWAP).TypeHandle);
 			}
 			/// <summary>
-			/// Returns bym, the app form's own descriptor, whatever derived descriptor it is called
-			/// on; TIWShowMessageWAP's descriptor therefore also reports bym.
+			/// Returns MetaTIWAppFormWAP.Instance, the app form's own descriptor, whatever derived descriptor it is called
+			/// on; TIWShowMessageWAP's descriptor therefore also reports MetaTIWAppFormWAP.Instance.
 			/// </summary>
 			[return: Borland.Delphi.TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
 			protected internal override Borland.Delphi.__na21253d601aa31a4612b438b EndFormClassType() {
-				Borland.Delphi.__na21253d601aa31a4612b438b result = bym;
+				Borland.Delphi.__na21253d601aa31a4612b438b result = Instance;
 				return result;
 			}
 			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
@@ -68,18 +68,18 @@ namespace IWAppFormWAP {
 	public partial class TIWShowMessageWAP : TIWAppFormWAP, IIWMessageForm {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
-		new public partial class vn : TIWAppFormWAP.vm {
-			public static vn byn;
+		new public partial class MetaTIWShowMessageWAP : TIWAppFormWAP.MetaTIWAppFormWAP {
+			public static MetaTIWShowMessageWAP Instance;
 			/// <summary>
-			/// Linking to vm.bym forces the app form descriptor to exist first, and places the
+			/// Linking to MetaTIWAppFormWAP.Instance forces the app form descriptor to exist first, and places the
 			/// message form under it in the chain.
 			/// </summary>
-			public vn() {
+			public MetaTIWShowMessageWAP() {
 				FInstanceTypeHandle = typeof(TIWShowMessageWAP).TypeHandle;
-				FClassParent = vm.bym;
+				FClassParent = MetaTIWAppFormWAP.Instance;
 			}
-			static vn() {
-				byn = new TIWShowMessageWAP.vn();
+			static MetaTIWShowMessageWAP() {
+				Instance = new TIWShowMessageWAP.MetaTIWShowMessageWAP();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWShowMessageWAP).TypeHandle);
 			}
 			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {

@@ -31,7 +31,7 @@ namespace IWAppFormWAP
 		
 		public override IWBaseForm.TIWBaseForm.MetaTIWBaseForm MessageForm()
 		{
-			IWBaseForm.TIWBaseForm.MetaTIWBaseForm result = TIWShowMessageWAP.vn.byn;
+			IWBaseForm.TIWBaseForm.MetaTIWBaseForm result = TIWShowMessageWAP.MetaTIWShowMessageWAP.Instance;
 			
 			return result;
 		}
@@ -42,7 +42,7 @@ namespace IWAppFormWAP
 		}
 		
 		[TMethod(4u)]
-		public static void SetAsMainForm(TIWAppFormWAP.vm Self)
+		public static void SetAsMainForm(TIWAppFormWAP.MetaTIWAppFormWAP Self)
 		{
 			IWGlobal.Units.IWGlobal.GMainFormWAPClass = Self;
 		}

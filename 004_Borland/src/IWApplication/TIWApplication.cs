@@ -895,7 +895,7 @@ namespace IWApplication {
 				}
 				case IWTypes.TIWShowMessageType.smAlert:
 {
-					AMsg = IWBaseHTMLControl.TIWBaseHTMLControl.TextToJSStringLiteral(IWBaseHTMLControl.TIWBaseHTMLControl.dz.bhe, AMsg);
+					AMsg = IWBaseHTMLControl.TIWBaseHTMLControl.TextToJSStringLiteral(IWBaseHTMLControl.TIWBaseHTMLControl.MetaTIWBaseHTMLControl.Instance, AMsg);
 					Cmd = string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1861157163)) + AMsg + string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1982745605)) + string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 479636040));
 					IWHTML40Interfaces.Units.IWHTML40Interfaces.HTML40FormInterface(ActiveForm).AddToInitProc(Cmd);
 					break;
@@ -911,7 +911,7 @@ namespace IWApplication {
 					if(this.ActiveForm != null) {
 						MessageFormClass = (this.ActiveForm as IWBaseForm.TIWBaseForm).MessageForm();
 					} else if(this.FClientType == IWTypes.TIWClientType.ctWAP) {
-						MessageFormClass = IWAppFormWAP.TIWShowMessageWAP.vn.byn;
+						MessageFormClass = IWAppFormWAP.TIWShowMessageWAP.MetaTIWShowMessageWAP.Instance;
 					} else if(this.FClientType == IWTypes.TIWClientType.ctHTML32) {
 						MessageFormClass = IWAppForm32.TIWShowMessage32.MetaTIWShowMessage32.Instance;
 					} else {

@@ -64,8 +64,8 @@ namespace IWBaseComponent {
         IWMarkupLanguageTag.TIWMarkupLanguageTag IWBaseInterfaces.IIWBaseComponent.RenderMarkupLanguageTag(IWBaseRenderContext.TIWBaseComponentContext AContext) {
             return RenderMarkupLanguageTag(AContext);
         }
-        protected internal virtual IWBaseRenderContext.TIWBaseComponentContext.di ComponentContextClass() { return null; }
-        IWBaseRenderContext.TIWBaseComponentContext.di IWBaseInterfaces.IIWBaseComponent.ComponentContextClass() { return this.ComponentContextClass(); }
+        protected internal virtual IWBaseRenderContext.TIWBaseComponentContext.MetaTIWBaseComponentContext ComponentContextClass() { return null; }
+        IWBaseRenderContext.TIWBaseComponentContext.MetaTIWBaseComponentContext IWBaseInterfaces.IIWBaseComponent.ComponentContextClass() { return this.ComponentContextClass(); }
         protected internal virtual bool RequiresRefresh() {
             bool Result;
             Result = false;
@@ -400,32 +400,32 @@ namespace IWBaseComponent {
             return TObjectHelper.ClassType(this);
         }
         [TMethod(4u)]
-        public static string ClassName(ng Self) {
+        public static string ClassName(MetaTIWBaseComponent Self) {
             return TObjectHelper.ClassName((TClass)Self);
         }
         [TMethod(4u)]
-        public static bool ClassNameIs(ng Self, [In] string Name) {
+        public static bool ClassNameIs(MetaTIWBaseComponent Self, [In] string Name) {
             return TObjectHelper.ClassNameIs((TClass)Self, Name);
         }
         [TMethod(4u)]
         [return: TAliasType(typeof(TClass))]
-        public static TClass ClassParent(ng Self) {
+        public static TClass ClassParent(MetaTIWBaseComponent Self) {
             return TObjectHelper.ClassParent((TClass)Self);
         }
         [TMethod(4u)]
-        public static System.Type ClassInfo(ng Self) {
+        public static System.Type ClassInfo(MetaTIWBaseComponent Self) {
             return TObjectHelper.ClassInfo((TClass)Self);
         }
         [TMethod(4u)]
-        public static bool InheritsFrom(ng Self, TClass AClass) {
+        public static bool InheritsFrom(MetaTIWBaseComponent Self, TClass AClass) {
             return TObjectHelper.InheritsFrom((TClass)Self, AClass);
         }
         [TMethod(4u)]
-        public static System.Reflection.MemberInfo MethodAddress(ng Self, [In] string AName) {
+        public static System.Reflection.MemberInfo MethodAddress(MetaTIWBaseComponent Self, [In] string AName) {
             return TObjectHelper.MethodAddress((TClass)Self, AName);
         }
         [TMethod(4u)]
-        public static string MethodName(ng Self, System.Reflection.MemberInfo ACode) {
+        public static string MethodName(MetaTIWBaseComponent Self, System.Reflection.MemberInfo ACode) {
             return TObjectHelper.MethodName((TClass)Self, ACode);
         }
         public object FieldAddress([In] string AName) {
@@ -439,9 +439,9 @@ namespace IWBaseComponent {
         }
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public partial class ng : TClass {
-            public static ng bqi;
-            public ng() {
+        public partial class MetaTIWBaseComponent : TClass {
+            public static MetaTIWBaseComponent Instance;
+            public MetaTIWBaseComponent() {
                 FInstanceTypeHandle = typeof(TIWBaseComponent).TypeHandle;
             }
             /// <summary>
@@ -460,8 +460,8 @@ namespace IWBaseComponent {
             /// The singleton is stored before the class constructor of TIWBaseComponent is forced
             /// to run, so it already exists during unit initialisation.
             /// </summary>
-            static ng() {
-                bqi = new TIWBaseComponent.ng();
+            static MetaTIWBaseComponent() {
+                Instance = new TIWBaseComponent.MetaTIWBaseComponent();
                 RuntimeHelpers.RunClassConstructor(typeof(TIWBaseComponent).TypeHandle);
             }
         }

@@ -1,4 +1,4 @@
-// Class reference (metaclass) of TIWBaseComponentImplementation, which callers name as TIWBaseComponentImplementation.eg and no file of the
+// Class reference (metaclass) of TIWBaseComponentImplementation, which callers name as TIWBaseComponentImplementation.MetaTIWBaseComponentImplementation and no file of the
 // parts declared: component implementations.
 using System;
 using System.Runtime.InteropServices;
@@ -10,23 +10,23 @@ namespace IWBaseComponent
     public partial class TIWBaseComponentImplementation
     {
         /// <summary>
-        /// Class reference for TIWBaseComponentImplementation: bhl holds the one instance, made before TIWBaseComponentImplementation's own
+        /// Class reference for TIWBaseComponentImplementation: MetaTIWBaseComponentImplementation.Instance holds the one instance, made before TIWBaseComponentImplementation's own
         /// static constructor is forced to run.
         /// </summary>
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class eg : __na21253d601aa31a4612b438b
+        public class MetaTIWBaseComponentImplementation : __na21253d601aa31a4612b438b
         {
-            public static eg bhl;
+            public static MetaTIWBaseComponentImplementation Instance;
 
-            public eg()
+            public MetaTIWBaseComponentImplementation()
             {
                 FInstanceTypeHandle = typeof(TIWBaseComponentImplementation).TypeHandle;
             }
 
-            static eg()
+            static MetaTIWBaseComponentImplementation()
             {
-                bhl = new TIWBaseComponentImplementation.eg();
+                Instance = new TIWBaseComponentImplementation.MetaTIWBaseComponentImplementation();
                 RuntimeHelpers.RunClassConstructor(typeof(TIWBaseComponentImplementation).TypeHandle);
             }
 

@@ -133,44 +133,44 @@ namespace IWBaseComponent
     }
 
     [TMethod(MethodKind.Static)]
-    public static string ClassName(TIWBaseComponentImplementation.eg Self)
+    public static string ClassName(TIWBaseComponentImplementation.MetaTIWBaseComponentImplementation Self)
     {
       return TObjectHelper.ClassName(Self);
     }
 
     [TMethod(MethodKind.Static)]
-    public static bool ClassNameIs(TIWBaseComponentImplementation.eg Self, [In] string Name)
+    public static bool ClassNameIs(TIWBaseComponentImplementation.MetaTIWBaseComponentImplementation Self, [In] string Name)
     {
       return TObjectHelper.ClassNameIs(Self, Name);
     }
 
     [TMethod(MethodKind.Static)]
     [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
-    public static __na21253d601aa31a4612b438b ClassParent(TIWBaseComponentImplementation.eg Self)
+    public static __na21253d601aa31a4612b438b ClassParent(TIWBaseComponentImplementation.MetaTIWBaseComponentImplementation Self)
     {
       return TObjectHelper.ClassParent(Self);
     }
 
     [TMethod(MethodKind.Static)]
-    public static Type ClassInfo(TIWBaseComponentImplementation.eg Self)
+    public static Type ClassInfo(TIWBaseComponentImplementation.MetaTIWBaseComponentImplementation Self)
     {
       return TObjectHelper.ClassInfo(Self);
     }
 
     [TMethod(MethodKind.Static)]
-    public static bool InheritsFrom(TIWBaseComponentImplementation.eg Self, __na21253d601aa31a4612b438b AClass)
+    public static bool InheritsFrom(TIWBaseComponentImplementation.MetaTIWBaseComponentImplementation Self, __na21253d601aa31a4612b438b AClass)
     {
       return TObjectHelper.InheritsFrom(Self, AClass);
     }
 
     [TMethod(MethodKind.Static)]
-    public static MemberInfo MethodAddress(TIWBaseComponentImplementation.eg Self, [In] string AName)
+    public static MemberInfo MethodAddress(TIWBaseComponentImplementation.MetaTIWBaseComponentImplementation Self, [In] string AName)
     {
       return TObjectHelper.MethodAddress(Self, AName);
     }
 
     [TMethod(MethodKind.Static)]
-    public static string MethodName(TIWBaseComponentImplementation.eg Self, MemberInfo ACode)
+    public static string MethodName(TIWBaseComponentImplementation.MetaTIWBaseComponentImplementation Self, MemberInfo ACode)
     {
       return TObjectHelper.MethodName(Self, ACode);
     }

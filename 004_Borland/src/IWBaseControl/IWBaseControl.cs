@@ -54,38 +54,38 @@ namespace IWBaseControl
 			return TObjectHelper.ClassType(this);
 		}
 		[TMethod(TMethodKind.mkClassFunction)]
-		public static string ClassName(dm Self)
+		public static string ClassName(MetaTIWPaintHandler Self)
 		{
 			return TObjectHelper.ClassName(Self);
 		}
 		[TMethod(TMethodKind.mkClassFunction)]
-		public static bool ClassNameIs(dm Self, [In] string Name)
+		public static bool ClassNameIs(MetaTIWPaintHandler Self, [In] string Name)
 		{
 			return TObjectHelper.ClassNameIs(Self, Name);
 		}
 		[TMethod(TMethodKind.mkClassFunction)]
 		[return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
-		public static __na21253d601aa31a4612b438b ClassParent(dm Self)
+		public static __na21253d601aa31a4612b438b ClassParent(MetaTIWPaintHandler Self)
 		{
 			return TObjectHelper.ClassParent(Self);
 		}
 		[TMethod(TMethodKind.mkClassFunction)]
-		public static Type ClassInfo(dm Self)
+		public static Type ClassInfo(MetaTIWPaintHandler Self)
 		{
 			return TObjectHelper.ClassInfo(Self);
 		}
 		[TMethod(TMethodKind.mkClassFunction)]
-		public static bool InheritsFrom(dm Self, __na21253d601aa31a4612b438b AClass)
+		public static bool InheritsFrom(MetaTIWPaintHandler Self, __na21253d601aa31a4612b438b AClass)
 		{
 			return TObjectHelper.InheritsFrom(Self, AClass);
 		}
 		[TMethod(TMethodKind.mkClassFunction)]
-		public static MemberInfo MethodAddress(dm Self, [In] string AName)
+		public static MemberInfo MethodAddress(MetaTIWPaintHandler Self, [In] string AName)
 		{
 			return TObjectHelper.MethodAddress(Self, AName);
 		}
 		[TMethod(TMethodKind.mkClassFunction)]
-		public static string MethodName(dm Self, MemberInfo ACode)
+		public static string MethodName(MetaTIWPaintHandler Self, MemberInfo ACode)
 		{
 			return TObjectHelper.MethodName(Self, ACode);
 		}
@@ -104,7 +104,7 @@ namespace IWBaseControl
 		public Type GetOriginalType()
 		{
 			Type result = null;
-			result = typeof(TIWPaintHandler.dm);
+			result = typeof(TIWPaintHandler.MetaTIWPaintHandler);
 			return result;
 		}
 	}

@@ -1,4 +1,4 @@
-// Class reference (metaclass) of TIWBaseControl, which callers name as TIWBaseControl.ea and no file of the
+// Class reference (metaclass) of TIWBaseControl, which callers name as TIWBaseControl.MetaTIWBaseControl and no file of the
 // parts declared: IW controls; passed to CreatePaintHandler to pick the paint handler registered for the class.
 using System;
 using System.Runtime.InteropServices;
@@ -10,23 +10,23 @@ namespace IWBaseControl
     public partial class TIWBaseControl
     {
         /// <summary>
-        /// Class reference for TIWBaseControl: bhf holds the one instance, made before TIWBaseControl's own
+        /// Class reference for TIWBaseControl: MetaTIWBaseControl.Instance holds the one instance, made before TIWBaseControl's own
         /// static constructor is forced to run.
         /// </summary>
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class ea : __na21253d601aa31a4612b438b
+        public class MetaTIWBaseControl : __na21253d601aa31a4612b438b
         {
-            public static ea bhf;
+            public static MetaTIWBaseControl Instance;
 
-            public ea()
+            public MetaTIWBaseControl()
             {
                 FInstanceTypeHandle = typeof(TIWBaseControl).TypeHandle;
             }
 
-            static ea()
+            static MetaTIWBaseControl()
             {
-                bhf = new TIWBaseControl.ea();
+                Instance = new TIWBaseControl.MetaTIWBaseControl();
                 RuntimeHelpers.RunClassConstructor(typeof(TIWBaseControl).TypeHandle);
             }
 

@@ -54,7 +54,7 @@ namespace IWBaseControl
 		/// </summary>
 		protected internal virtual TIWPaintHandler InitPainthandler()
 		{
-			TIWPaintHandler c = CreatePaintHandler(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as ea, TControl.ClassName(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this)), this);
+			TIWPaintHandler c = CreatePaintHandler(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as MetaTIWBaseControl, TControl.ClassName(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this)), this);
 			return c;
 		}
 
@@ -175,7 +175,7 @@ namespace IWBaseControl
 				int c = 1;
 				do
 				{
-					string s = string.Concat(TControl.ClassName(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as TIWBaseControl.ea), SysUtils.IntToStr(c));
+					string s = string.Concat(TControl.ClassName(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as TIWBaseControl.MetaTIWBaseControl), SysUtils.IntToStr(c));
 					if (TComponentHelper.FindComponent(TComponentHelper.get_Owner(this), s) == null)
 					{
 						base.Name = s;
@@ -197,7 +197,7 @@ namespace IWBaseControl
 		}
 
 		[TMethod(4u)]
-		public static TIWPaintHandler CreatePaintHandler(ea Self, [In] string AClassName, [In] TControl AControl)
+		public static TIWPaintHandler CreatePaintHandler(MetaTIWBaseControl Self, [In] string AClassName, [In] TControl AControl)
 		{
 			TIWPaintHandler c = null;
 			if (IWBaseControl.Units.IWBaseControl.GIWRegisteredPaints != null)
@@ -205,7 +205,7 @@ namespace IWBaseControl
 				int s = IWBaseControl.Units.IWBaseControl.GIWRegisteredPaints.IndexOf(AClassName);
 				if (s > -1)
 				{
-					c = (((TStrings)IWBaseControl.Units.IWBaseControl.GIWRegisteredPaints).get_Objects(s) as TIWPaintHandler.dm).__n44d8890f883820620ec58307(AControl) as TIWPaintHandler;
+					c = (((TStrings)IWBaseControl.Units.IWBaseControl.GIWRegisteredPaints).get_Objects(s) as TIWPaintHandler.MetaTIWPaintHandler).__n44d8890f883820620ec58307(AControl) as TIWPaintHandler;
 				}
 				else if (IWBaseControl.Units.IWBaseControl.GDefaultPaintHandler != null)
 				{

@@ -1,4 +1,4 @@
-// Class reference (metaclass) of TIWBaseControlImplementation, which its class-information methods name as ed and no file
+// Class reference (metaclass) of TIWBaseControlImplementation, which its class-information methods name as MetaTIWBaseControlImplementation and no file
 // of the parts declared.
 using System;
 using System.Runtime.InteropServices;
@@ -15,18 +15,18 @@ namespace IWBaseControl
 		/// </summary>
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public class ed : __na21253d601aa31a4612b438b
+		public class MetaTIWBaseControlImplementation : __na21253d601aa31a4612b438b
 		{
-			public static ed Instance;
+			public static MetaTIWBaseControlImplementation Instance;
 			
-			public ed()
+			public MetaTIWBaseControlImplementation()
 			{
 				FInstanceTypeHandle = typeof(TIWBaseControlImplementation).TypeHandle;
 			}
 			
-			static ed()
+			static MetaTIWBaseControlImplementation()
 			{
-				Instance = new TIWBaseControlImplementation.ed();
+				Instance = new TIWBaseControlImplementation.MetaTIWBaseControlImplementation();
 				RuntimeHelpers.RunClassConstructor(typeof(TIWBaseControlImplementation).TypeHandle);
 			}
 			

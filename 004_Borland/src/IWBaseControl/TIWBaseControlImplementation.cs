@@ -129,38 +129,38 @@ namespace IWBaseControl
 			return TObjectHelper.ClassType(this);
 		}
 		[TMethod(4u)]
-		public static string ClassName(ed Self)
+		public static string ClassName(MetaTIWBaseControlImplementation Self)
 		{
 			return TObjectHelper.ClassName(Self);
 		}
 		[TMethod(4u)]
-		public static bool ClassNameIs(ed Self, [In] string Name)
+		public static bool ClassNameIs(MetaTIWBaseControlImplementation Self, [In] string Name)
 		{
 			return TObjectHelper.ClassNameIs(Self, Name);
 		}
 		[TMethod(4u)]
 		[return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
-		public static __na21253d601aa31a4612b438b ClassParent(ed Self)
+		public static __na21253d601aa31a4612b438b ClassParent(MetaTIWBaseControlImplementation Self)
 		{
 			return TObjectHelper.ClassParent(Self);
 		}
 		[TMethod(4u)]
-		public static Type ClassInfo(ed Self)
+		public static Type ClassInfo(MetaTIWBaseControlImplementation Self)
 		{
 			return TObjectHelper.ClassInfo(Self);
 		}
 		[TMethod(4u)]
-		public static bool InheritsFrom(ed Self, __na21253d601aa31a4612b438b AClass)
+		public static bool InheritsFrom(MetaTIWBaseControlImplementation Self, __na21253d601aa31a4612b438b AClass)
 		{
 			return TObjectHelper.InheritsFrom(Self, AClass);
 		}
 		[TMethod(4u)]
-		public static MemberInfo MethodAddress(ed Self, [In] string AName)
+		public static MemberInfo MethodAddress(MetaTIWBaseControlImplementation Self, [In] string AName)
 		{
 			return TObjectHelper.MethodAddress(Self, AName);
 		}
 		[TMethod(4u)]
-		public static string MethodName(ed Self, MemberInfo ACode)
+		public static string MethodName(MetaTIWBaseControlImplementation Self, MemberInfo ACode)
 		{
 			return TObjectHelper.MethodName(Self, ACode);
 		}

@@ -1,4 +1,4 @@
-// Class reference (metaclass) of TIWPaintHandler, which callers name as TIWPaintHandler.dm and no file of the
+// Class reference (metaclass) of TIWPaintHandler, which callers name as TIWPaintHandler.MetaTIWPaintHandler and no file of the
 // parts declared: paint handlers; the registered handler class is created through it for a control.
 using System;
 using System.Runtime.InteropServices;
@@ -15,18 +15,18 @@ namespace IWBaseControl
         /// </summary>
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class dm : __na21253d601aa31a4612b438b
+        public class MetaTIWPaintHandler : __na21253d601aa31a4612b438b
         {
-            public static dm Instance;
+            public static MetaTIWPaintHandler Instance;
 
-            public dm()
+            public MetaTIWPaintHandler()
             {
                 FInstanceTypeHandle = typeof(TIWPaintHandler).TypeHandle;
             }
 
-            static dm()
+            static MetaTIWPaintHandler()
             {
-                Instance = new TIWPaintHandler.dm();
+                Instance = new TIWPaintHandler.MetaTIWPaintHandler();
                 RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandler).TypeHandle);
             }
 

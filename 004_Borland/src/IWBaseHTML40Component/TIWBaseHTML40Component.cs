@@ -90,8 +90,8 @@ namespace IWBaseHTML40Component
     /// Selects the HTML 4.0 context class, so that components created from this base receive that
     /// context type when rendered.
     /// </summary>
-    protected internal override IWBaseRenderContext.TIWBaseComponentContext.di ComponentContextClass() {
-      IWBaseRenderContext.TIWBaseComponentContext.di Result = IWRenderContext.TIWComponent40Context.em.@bhr;
+    protected internal override IWBaseRenderContext.TIWBaseComponentContext.MetaTIWBaseComponentContext ComponentContextClass() {
+      IWBaseRenderContext.TIWBaseComponentContext.MetaTIWBaseComponentContext Result = IWRenderContext.TIWComponent40Context.MetaTIWComponent40Context.Instance;
       return Result;
     }
     
@@ -245,11 +245,11 @@ namespace IWBaseHTML40Component
     /// </summary>
     [System.CLSCompliant(false)] 
     [System.Runtime.InteropServices.ComVisible(false)] 
-    public class MetaTIWBaseHTML40Component : IWBaseHTMLComponent.TIWBaseHTMLComponent.nx {
+    public class MetaTIWBaseHTML40Component : IWBaseHTMLComponent.TIWBaseHTMLComponent.MetaTIWBaseHTMLComponent {
       public static MetaTIWBaseHTML40Component btp;
       public MetaTIWBaseHTML40Component() : base(){
         FInstanceTypeHandle = typeof(IWBaseHTML40Component.TIWBaseHTML40Component).TypeHandle;
-        FClassParent = IWBaseHTMLComponent.TIWBaseHTMLComponent.nx.@bqz;
+        FClassParent = IWBaseHTMLComponent.TIWBaseHTMLComponent.MetaTIWBaseHTMLComponent.Instance;
       }
       
       static MetaTIWBaseHTML40Component() {

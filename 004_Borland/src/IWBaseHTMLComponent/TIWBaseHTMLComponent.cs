@@ -11,15 +11,15 @@ namespace IWBaseHTMLComponent {
     protected internal bool FNeedsFormTag;
     [CLSCompliant(false)]
     [ComVisible(false)]
-    public partial class nx : IWBaseComponent.TIWBaseComponent.ng {
-      public nx () {
+    public partial class MetaTIWBaseHTMLComponent : IWBaseComponent.TIWBaseComponent.MetaTIWBaseComponent {
+      public MetaTIWBaseHTMLComponent () {
         FInstanceTypeHandle = typeof (TIWBaseHTMLComponent).TypeHandle;
-        FClassParent = IWBaseComponent.TIWBaseComponent.ng.bqi;
+        FClassParent = IWBaseComponent.TIWBaseComponent.MetaTIWBaseComponent.Instance;
       }
       
-      public static nx bqz;
-      static nx () {
-        bqz = new nx ();
+      public static MetaTIWBaseHTMLComponent Instance;
+      static MetaTIWBaseHTMLComponent () {
+        Instance = new MetaTIWBaseHTMLComponent ();
         RuntimeHelpers.RunClassConstructor (typeof (TIWBaseHTMLComponent).TypeHandle);
       }
       

@@ -1,4 +1,4 @@
-// Class reference (metaclass) of TIWBaseHTMLControl, which callers name as TIWBaseHTMLControl.dz and no file of the
+// Class reference (metaclass) of TIWBaseHTMLControl, which callers name as TIWBaseHTMLControl.MetaTIWBaseHTMLControl and no file of the
 // parts declared: HTML controls; Self of TextToHTML and TextToJSStringLiteral.
 using System;
 using System.Runtime.InteropServices;
@@ -10,24 +10,24 @@ namespace IWBaseHTMLControl
     public partial class TIWBaseHTMLControl
     {
         /// <summary>
-        /// Class reference for TIWBaseHTMLControl: bhe holds the one instance, made before TIWBaseHTMLControl's own
+        /// Class reference for TIWBaseHTMLControl: MetaTIWBaseHTMLControl.Instance holds the one instance, made before TIWBaseHTMLControl's own
         /// static constructor is forced to run.
         /// </summary>
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class dz : IWBaseControl.TIWBaseControl.ea
+        public class MetaTIWBaseHTMLControl : IWBaseControl.TIWBaseControl.MetaTIWBaseControl
         {
-            public static dz bhe;
+            public static MetaTIWBaseHTMLControl Instance;
 
-            public dz()
+            public MetaTIWBaseHTMLControl()
             {
                 FInstanceTypeHandle = typeof(TIWBaseHTMLControl).TypeHandle;
-                FClassParent = IWBaseControl.TIWBaseControl.ea.bhf;
+                FClassParent = IWBaseControl.TIWBaseControl.MetaTIWBaseControl.Instance;
             }
 
-            static dz()
+            static MetaTIWBaseHTMLControl()
             {
-                bhe = new TIWBaseHTMLControl.dz();
+                Instance = new TIWBaseHTMLControl.MetaTIWBaseHTMLControl();
                 RuntimeHelpers.RunClassConstructor(typeof(TIWBaseHTMLControl).TypeHandle);
             }
 

@@ -77,13 +77,13 @@ using Borland.Vcl;
 
             void IWBaseInterfaces.IIWBaseComponent.RemoveFreeNotifier(System.Object AObject) { this.RemoveFreeNotifier(AObject); }
 
-            protected internal virtual IWBaseRenderContext.TIWBaseComponentContext.di ComponentContextClass()
+            protected internal virtual IWBaseRenderContext.TIWBaseComponentContext.MetaTIWBaseComponentContext ComponentContextClass()
             {
-                IWBaseRenderContext.TIWBaseComponentContext.di Result = null;
+                IWBaseRenderContext.TIWBaseComponentContext.MetaTIWBaseComponentContext Result = null;
                 return Result;
             }
 
-            IWBaseRenderContext.TIWBaseComponentContext.di IWBaseInterfaces.IIWBaseComponent.ComponentContextClass() { return this.ComponentContextClass(); }
+            IWBaseRenderContext.TIWBaseComponentContext.MetaTIWBaseComponentContext IWBaseInterfaces.IIWBaseComponent.ComponentContextClass() { return this.ComponentContextClass(); }
 
             protected internal bool NeedsFormTag()
             {
@@ -416,7 +416,7 @@ using Borland.Vcl;
             } }
 
             [Borland.Delphi.TMethodAttribute(4u)]
-            public static System.String TextToJSStringLiteral(TIWBaseHTMLControl.dz Self, [System.Runtime.InteropServices.In]
+            public static System.String TextToJSStringLiteral(TIWBaseHTMLControl.MetaTIWBaseHTMLControl Self, [System.Runtime.InteropServices.In]
             System.String AText)
             {
                 System.String Result = "";
@@ -500,7 +500,7 @@ using Borland.Vcl;
             }
 
             [Borland.Delphi.TMethodAttribute(4u)]
-            public static System.String TextToHTML(TIWBaseHTMLControl.dz Self, [System.Runtime.InteropServices.In]
+            public static System.String TextToHTML(TIWBaseHTMLControl.MetaTIWBaseHTMLControl Self, [System.Runtime.InteropServices.In]
             System.String AText, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.DefaultParameterValue(true)]
             System.Boolean AConvertEOLs, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.DefaultParameterValue(false)]
             System.Boolean AConvertSpaces)

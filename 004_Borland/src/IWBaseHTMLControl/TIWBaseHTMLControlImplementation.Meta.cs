@@ -1,4 +1,4 @@
-// Class reference (metaclass) of TIWBaseHTMLControlImplementation, which callers name as TIWBaseHTMLControlImplementation.kk and no file of the
+// Class reference (metaclass) of TIWBaseHTMLControlImplementation, which callers name as TIWBaseHTMLControlImplementation.MetaTIWBaseHTMLControlImplementation and no file of the
 // parts declared: HTML control implementations.
 using System;
 using System.Runtime.InteropServices;
@@ -10,24 +10,24 @@ namespace IWBaseHTMLControl
     public partial class TIWBaseHTMLControlImplementation
     {
         /// <summary>
-        /// Class reference for TIWBaseHTMLControlImplementation: atn holds the one instance, made before TIWBaseHTMLControlImplementation's own
+        /// Class reference for TIWBaseHTMLControlImplementation: MetaTIWBaseHTMLControlImplementation.Instance holds the one instance, made before TIWBaseHTMLControlImplementation's own
         /// static constructor is forced to run.
         /// </summary>
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class kk : IWBaseComponent.TIWBaseComponentImplementation.eg
+        public class MetaTIWBaseHTMLControlImplementation : IWBaseComponent.TIWBaseComponentImplementation.MetaTIWBaseComponentImplementation
         {
-            public static kk atn;
+            public static MetaTIWBaseHTMLControlImplementation Instance;
 
-            public kk()
+            public MetaTIWBaseHTMLControlImplementation()
             {
                 FInstanceTypeHandle = typeof(TIWBaseHTMLControlImplementation).TypeHandle;
-                FClassParent = IWBaseComponent.TIWBaseComponentImplementation.eg.bhl;
+                FClassParent = IWBaseComponent.TIWBaseComponentImplementation.MetaTIWBaseComponentImplementation.Instance;
             }
 
-            static kk()
+            static MetaTIWBaseHTMLControlImplementation()
             {
-                atn = new TIWBaseHTMLControlImplementation.kk();
+                Instance = new TIWBaseHTMLControlImplementation.MetaTIWBaseHTMLControlImplementation();
                 RuntimeHelpers.RunClassConstructor(typeof(TIWBaseHTMLControlImplementation).TypeHandle);
             }
 

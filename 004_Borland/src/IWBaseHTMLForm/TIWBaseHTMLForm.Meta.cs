@@ -1,4 +1,4 @@
-// Class reference (metaclass) of TIWBaseHTMLForm, which callers name as TIWBaseHTMLForm.dn and no file of the
+// Class reference (metaclass) of TIWBaseHTMLForm, which callers name as TIWBaseHTMLForm.MetaTIWBaseHTMLForm and no file of the
 // parts declared: HTML forms.
 using System;
 using System.Runtime.InteropServices;
@@ -10,24 +10,24 @@ namespace IWBaseHTMLForm
     public partial class TIWBaseHTMLForm
     {
         /// <summary>
-        /// Class reference for TIWBaseHTMLForm: bgv holds the one instance, made before TIWBaseHTMLForm's own
+        /// Class reference for TIWBaseHTMLForm: MetaTIWBaseHTMLForm.Instance holds the one instance, made before TIWBaseHTMLForm's own
         /// static constructor is forced to run.
         /// </summary>
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class dn : IWBaseForm.TIWBaseForm.MetaTIWBaseForm
+        public class MetaTIWBaseHTMLForm : IWBaseForm.TIWBaseForm.MetaTIWBaseForm
         {
-            public static dn bgv;
+            public static MetaTIWBaseHTMLForm Instance;
 
-            public dn()
+            public MetaTIWBaseHTMLForm()
             {
                 FInstanceTypeHandle = typeof(TIWBaseHTMLForm).TypeHandle;
                 FClassParent = IWBaseForm.TIWBaseForm.MetaTIWBaseForm.Instance;
             }
 
-            static dn()
+            static MetaTIWBaseHTMLForm()
             {
-                bgv = new TIWBaseHTMLForm.dn();
+                Instance = new TIWBaseHTMLForm.MetaTIWBaseHTMLForm();
                 RuntimeHelpers.RunClassConstructor(typeof(TIWBaseHTMLForm).TypeHandle);
             }
 

@@ -16,17 +16,17 @@ namespace IWBaseRenderContext
                 /// </summary>
                 [ComVisible(false)]
                 [CLSCompliant(false)]
-                public class cx : __na21253d601aa31a4612b438b
+                public class MetaTIWContainerContext : __na21253d601aa31a4612b438b
                 {
-                        public static cx bgf;
-                        public cx()
+                        public static MetaTIWContainerContext Instance;
+                        public MetaTIWContainerContext()
                         {
                                 FInstanceTypeHandle = typeof(TIWContainerContext).TypeHandle;
                         }
                         
-                        static cx()
+                        static MetaTIWContainerContext()
                         {
-                                bgf = new TIWContainerContext.cx();
+                                Instance = new TIWContainerContext.MetaTIWContainerContext();
                                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TIWContainerContext).TypeHandle);
                         }
                         
@@ -49,17 +49,17 @@ namespace IWBaseRenderContext
                 /// </summary>
                 [ComVisible(false)]
                 [CLSCompliant(false)]
-                public class di : __na21253d601aa31a4612b438b
+                public class MetaTIWBaseComponentContext : __na21253d601aa31a4612b438b
                 {
-                        public static di bgq;
-                        public di()
+                        public static MetaTIWBaseComponentContext Instance;
+                        public MetaTIWBaseComponentContext()
                         {
                                 FInstanceTypeHandle = typeof(TIWBaseComponentContext).TypeHandle;
                         }
                         
-                        static di()
+                        static MetaTIWBaseComponentContext()
                         {
-                                bgq = new TIWBaseComponentContext.di();
+                                Instance = new TIWBaseComponentContext.MetaTIWBaseComponentContext();
                                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TIWBaseComponentContext).TypeHandle);
                         }
                         
@@ -78,17 +78,17 @@ namespace IWBaseRenderContext
                 /// </summary>
                 [ComVisible(false)]
                 [CLSCompliant(false)]
-                public class dj : __na21253d601aa31a4612b438b
+                public class MetaTIWBasePageContext : __na21253d601aa31a4612b438b
                 {
-                        public static dj bgr;
-                        public dj()
+                        public static MetaTIWBasePageContext Instance;
+                        public MetaTIWBasePageContext()
                         {
                                 FInstanceTypeHandle = typeof(TIWBasePageContext).TypeHandle;
                         }
                         
-                        static dj()
+                        static MetaTIWBasePageContext()
                         {
-                                bgr = new TIWBasePageContext.dj();
+                                Instance = new TIWBasePageContext.MetaTIWBasePageContext();
                                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TIWBasePageContext).TypeHandle);
                         }
                         

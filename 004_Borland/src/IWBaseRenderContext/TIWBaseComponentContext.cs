@@ -144,38 +144,38 @@ namespace IWBaseRenderContext {
         }
         
         [TMethod(0x4)]
-        public static string ClassName(TIWBaseComponentContext.di Self) {
+        public static string ClassName(TIWBaseComponentContext.MetaTIWBaseComponentContext Self) {
             return TObjectHelper.ClassName(((TClass)(Self)));
         }
         
         [TMethod(0x4)]
-        public static bool ClassNameIs(TIWBaseComponentContext.di Self, [In] string Name) {
+        public static bool ClassNameIs(TIWBaseComponentContext.MetaTIWBaseComponentContext Self, [In] string Name) {
             return TObjectHelper.ClassNameIs(((TClass)(Self)), Name);
         }
         
         [TMethod(0x4)]
         [return: TAliasType(typeof(TClass))]
-        public static TClass ClassParent(TIWBaseComponentContext.di Self) {
+        public static TClass ClassParent(TIWBaseComponentContext.MetaTIWBaseComponentContext Self) {
             return TObjectHelper.ClassParent(((TClass)(Self)));
         }
         
         [TMethod(0x4)]
-        public static Type ClassInfo(TIWBaseComponentContext.di Self) {
+        public static Type ClassInfo(TIWBaseComponentContext.MetaTIWBaseComponentContext Self) {
             return TObjectHelper.ClassInfo(((TClass)(Self)));
         }
         
         [TMethod(0x4)]
-        public static bool InheritsFrom(TIWBaseComponentContext.di Self, TClass AClass) {
+        public static bool InheritsFrom(TIWBaseComponentContext.MetaTIWBaseComponentContext Self, TClass AClass) {
             return TObjectHelper.InheritsFrom(((TClass)(Self)), AClass);
         }
         
         [TMethod(0x4)]
-        public static MemberInfo MethodAddress(TIWBaseComponentContext.di Self, [In] string AName) {
+        public static MemberInfo MethodAddress(TIWBaseComponentContext.MetaTIWBaseComponentContext Self, [In] string AName) {
             return TObjectHelper.MethodAddress(((TClass)(Self)), AName);
         }
         
         [TMethod(0x4)]
-        public static string MethodName(TIWBaseComponentContext.di Self, MemberInfo ACode) {
+        public static string MethodName(TIWBaseComponentContext.MetaTIWBaseComponentContext Self, MemberInfo ACode) {
             return TObjectHelper.MethodName(((TClass)(Self)), ACode);
         }
         
@@ -240,38 +240,38 @@ namespace IWBaseRenderContext {
         }
         
         [TMethod(0x4)]
-        public static string ClassName(TIWBasePageContext.dj Self) {
+        public static string ClassName(TIWBasePageContext.MetaTIWBasePageContext Self) {
             return TObjectHelper.ClassName(((TClass)(Self)));
         }
         
         [TMethod(0x4)]
-        public static bool ClassNameIs(TIWBasePageContext.dj Self, [In] string Name) {
+        public static bool ClassNameIs(TIWBasePageContext.MetaTIWBasePageContext Self, [In] string Name) {
             return TObjectHelper.ClassNameIs(((TClass)(Self)), Name);
         }
         
         [TMethod(0x4)]
         [return: TAliasType(typeof(TClass))]
-        public static TClass ClassParent(TIWBasePageContext.dj Self) {
+        public static TClass ClassParent(TIWBasePageContext.MetaTIWBasePageContext Self) {
             return TObjectHelper.ClassParent(((TClass)(Self)));
         }
         
         [TMethod(0x4)]
-        public static Type ClassInfo(TIWBasePageContext.dj Self) {
+        public static Type ClassInfo(TIWBasePageContext.MetaTIWBasePageContext Self) {
             return TObjectHelper.ClassInfo(((TClass)(Self)));
         }
         
         [TMethod(0x4)]
-        public static bool InheritsFrom(TIWBasePageContext.dj Self, TClass AClass) {
+        public static bool InheritsFrom(TIWBasePageContext.MetaTIWBasePageContext Self, TClass AClass) {
             return TObjectHelper.InheritsFrom(((TClass)(Self)), AClass);
         }
         
         [TMethod(0x4)]
-        public static MemberInfo MethodAddress(TIWBasePageContext.dj Self, [In] string AName) {
+        public static MemberInfo MethodAddress(TIWBasePageContext.MetaTIWBasePageContext Self, [In] string AName) {
             return TObjectHelper.MethodAddress(((TClass)(Self)), AName);
         }
         
         [TMethod(0x4)]
-        public static string MethodName(TIWBasePageContext.dj Self, MemberInfo ACode) {
+        public static string MethodName(TIWBasePageContext.MetaTIWBasePageContext Self, MemberInfo ACode) {
             return TObjectHelper.MethodName(((TClass)(Self)), ACode);
         }
         
@@ -298,7 +298,7 @@ namespace IWBaseRenderContext {
         }
         
         public Type GetOriginalType() {
-            Type Result = typeof(TIWBaseComponentContext.di);
+            Type Result = typeof(TIWBaseComponentContext.MetaTIWBaseComponentContext);
             return Result;
         }
     }

@@ -198,18 +198,18 @@ namespace IWBaseWAPComponent {
 		/// Run-time type information implementation for class TIWBaseWAPComponent
 		/// </summary>
 		[CLSCompliant(false), ComVisible(false)]
-		public partial class uy : IWBaseComponent.TIWBaseComponent.ng
+		public partial class MetaTIWBaseWAPComponent : IWBaseComponent.TIWBaseComponent.MetaTIWBaseComponent
 		{
-			public uy()
+			public MetaTIWBaseWAPComponent()
 			{
 				FInstanceTypeHandle = typeof (TIWBaseWAPComponent).TypeHandle;
-				FClassParent = IWBaseComponent.TIWBaseComponent.ng.bqi;
+				FClassParent = IWBaseComponent.TIWBaseComponent.MetaTIWBaseComponent.Instance;
 			}
 
-			public static uy bxy;
-			static uy()
+			public static MetaTIWBaseWAPComponent Instance;
+			static MetaTIWBaseWAPComponent()
 			{
-				bxy = new TIWBaseWAPComponent.uy();
+				Instance = new TIWBaseWAPComponent.MetaTIWBaseWAPComponent();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TIWBaseWAPComponent).TypeHandle);
 			}
 

@@ -22,18 +22,18 @@ namespace IWBaseWAPComponent {
 	public partial class TIWBaseWAPComponentImplementation : TIWBaseComponentImplementation {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
-		new public partial class ux : TIWBaseComponentImplementation.eg {
-			public static ux bxx;
+		new public partial class MetaTIWBaseWAPComponentImplementation : TIWBaseComponentImplementation.MetaTIWBaseComponentImplementation {
+			public static MetaTIWBaseWAPComponentImplementation Instance;
 			/// <summary>
 			/// The WAP component implementation hangs under the base implementation descriptor
-			/// eg.bhl, so both share one creation path.
+			/// MetaTIWBaseComponentImplementation.Instance, so both share one creation path.
 			/// </summary>
-			public ux() {
+			public MetaTIWBaseWAPComponentImplementation() {
 				FInstanceTypeHandle = typeof(TIWBaseWAPComponentImplementation).TypeHandle;
-				FClassParent = eg.bhl;
+				FClassParent = MetaTIWBaseComponentImplementation.Instance;
 			}
-			static ux() {
-				bxx = new TIWBaseWAPComponentImplementation.ux();
+			static MetaTIWBaseWAPComponentImplementation() {
+				Instance = new TIWBaseWAPComponentImplementation.MetaTIWBaseWAPComponentImplementation();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWBaseWAPComponentImplementation).TypeHandle);
 			}
 			/// <summary>

@@ -26,18 +26,18 @@ namespace IWBaseWAPControl {
 	public partial class TIWBaseWAPControlImplementation : TIWBaseWAPComponentImplementation {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
-		new public partial class uz : TIWBaseWAPComponentImplementation.ux {
-			public static uz bxz;
+		new public partial class MetaTIWBaseWAPControlImplementation : TIWBaseWAPComponentImplementation.MetaTIWBaseWAPComponentImplementation {
+			public static MetaTIWBaseWAPControlImplementation Instance;
 			/// <summary>
-			/// Reading ux.bxx forces the WAP component descriptor to exist first, so the control
+			/// Reading MetaTIWBaseWAPComponentImplementation.Instance forces the WAP component descriptor to exist first, so the control
 			/// implementation links to a ready parent.
 			/// </summary>
-			public uz() {
+			public MetaTIWBaseWAPControlImplementation() {
 				FInstanceTypeHandle = typeof(TIWBaseWAPControlImplementation).TypeHandle;
-				FClassParent = ux.bxx;
+				FClassParent = MetaTIWBaseWAPComponentImplementation.Instance;
 			}
-			static uz() {
-				bxz = new TIWBaseWAPControlImplementation.uz();
+			static MetaTIWBaseWAPControlImplementation() {
+				Instance = new TIWBaseWAPControlImplementation.MetaTIWBaseWAPControlImplementation();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWBaseWAPControlImplementation).TypeHandle);
 			}
 			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AComponent) {
@@ -53,22 +53,22 @@ namespace IWBaseWAPControl {
 	public partial class TIWBaseWAPControl : TIWBaseControl, IIWBaseWAPComponent, IIWBaseWAPControl {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
-		new public partial class va : TIWBaseControl.ea {
-			public static va bya;
+		new public partial class MetaTIWBaseWAPControl : TIWBaseControl.MetaTIWBaseControl {
+			public static MetaTIWBaseWAPControl Instance;
 			/// <summary>
 			/// TIWBaseWAPControl links to the base control descriptor, not to the WAP
 			/// implementation descriptors; the two hierarchies stay separate.
 			/// </summary>
-			public va() {
+			public MetaTIWBaseWAPControl() {
 				FInstanceTypeHandle = typeof(TIWBaseWAPControl).TypeHandle;
-				FClassParent = ea.bhf;
+				FClassParent = MetaTIWBaseControl.Instance;
 			}
 			/// <summary>
-			/// bya is set before the static constructor of TIWBaseWAPControl is forced, so that
+			/// MetaTIWBaseWAPControl.Instance is set before the static constructor of TIWBaseWAPControl is forced, so that
 			/// constructor can read the descriptor.
 			/// </summary>
-			static va() {
-				bya = new TIWBaseWAPControl.va();
+			static MetaTIWBaseWAPControl() {
+				Instance = new TIWBaseWAPControl.MetaTIWBaseWAPControl();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWBaseWAPControl).TypeHandle);
 			}
 			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {

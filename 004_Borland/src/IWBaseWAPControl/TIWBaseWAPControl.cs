@@ -92,14 +92,14 @@ namespace IWBaseWAPControl
 		}
 		
 		
-		protected internal virtual IWBaseRenderContext.TIWBaseComponentContext.di ComponentContextClass()
+		protected internal virtual IWBaseRenderContext.TIWBaseComponentContext.MetaTIWBaseComponentContext ComponentContextClass()
 		{
-			IWBaseRenderContext.TIWBaseComponentContext.di Result;
+			IWBaseRenderContext.TIWBaseComponentContext.MetaTIWBaseComponentContext Result;
 			Result = IWWAPRenderContext.TIWBaseWAPComponentContext.Meta.Instance;
 			return Result;
 		}
 		
-		IWBaseRenderContext.TIWBaseComponentContext.di IWBaseInterfaces.IIWBaseComponent.ComponentContextClass()
+		IWBaseRenderContext.TIWBaseComponentContext.MetaTIWBaseComponentContext IWBaseInterfaces.IIWBaseComponent.ComponentContextClass()
 		{
 			return this.ComponentContextClass();
 		}
@@ -303,7 +303,7 @@ namespace IWBaseWAPControl
 		} }
 		
 		[TMethod(4u)]
-		public static string TextToWML(TIWBaseWAPControl.va Self, [In] string AText, [In, DefaultParameterValue(true)] bool AConvertEOLs, [In, DefaultParameterValue(false)] bool AConvertSpaces)
+		public static string TextToWML(TIWBaseWAPControl.MetaTIWBaseWAPControl Self, [In] string AText, [In, DefaultParameterValue(true)] bool AConvertEOLs, [In, DefaultParameterValue(false)] bool AConvertSpaces)
 		{
 			string Result;
 			Result = AText;
@@ -327,7 +327,7 @@ namespace IWBaseWAPControl
 		}
 		
 		[TMethod(4u)]
-		public static string TextToXHTMLMP(TIWBaseWAPControl.va Self, [In] string AText, [In, DefaultParameterValue(true)] bool AConvertEOLs, [In, DefaultParameterValue(false)] bool AConvertSpaces)
+		public static string TextToXHTMLMP(TIWBaseWAPControl.MetaTIWBaseWAPControl Self, [In] string AText, [In, DefaultParameterValue(true)] bool AConvertEOLs, [In, DefaultParameterValue(false)] bool AConvertSpaces)
 		{
 			string Result;
 			Result = AText;

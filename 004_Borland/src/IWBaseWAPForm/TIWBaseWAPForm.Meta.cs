@@ -20,18 +20,18 @@ namespace IWBaseWAPForm {
 	public partial class TIWBaseWAPForm : TIWBaseForm {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
-		new public partial class vc : TIWBaseForm.MetaTIWBaseForm {
-			public static vc byc;
+		new public partial class MetaTIWBaseWAPForm : TIWBaseForm.MetaTIWBaseForm {
+			public static MetaTIWBaseWAPForm Instance;
 			/// <summary>
 			/// WAP forms link to the base form descriptor MetaTIWBaseForm.Instance, so they share creation with every
 			/// other form type.
 			/// </summary>
-			public vc() {
+			public MetaTIWBaseWAPForm() {
 				FInstanceTypeHandle = typeof(TIWBaseWAPForm).TypeHandle;
 				FClassParent = MetaTIWBaseForm.Instance;
 			}
-			static vc() {
-				byc = new TIWBaseWAPForm.vc();
+			static MetaTIWBaseWAPForm() {
+				Instance = new TIWBaseWAPForm.MetaTIWBaseWAPForm();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWBaseWAPForm).TypeHandle);
 			}
 			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {

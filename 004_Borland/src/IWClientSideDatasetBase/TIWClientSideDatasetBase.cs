@@ -53,10 +53,10 @@ namespace IWClientSideDatasetBase
         /// <summary>
         /// method ComponentContextClass
         /// </summary>
-        protected internal override TIWBaseComponentContext.di ComponentContextClass()
+        protected internal override TIWBaseComponentContext.MetaTIWBaseComponentContext ComponentContextClass()
         {
-            TIWBaseComponentContext.di result;
-            result = TIWComponent40Context.em.bhr;
+            TIWBaseComponentContext.MetaTIWBaseComponentContext result;
+            result = TIWComponent40Context.MetaTIWComponent40Context.Instance;
             return result;
         }
 	/// <summary>

@@ -34,9 +34,9 @@ namespace IWCompButton
       return temp as T;
     }
 
-    private fx ClassMeta
+    private MetaTIWCustomButton ClassMeta
     {
-      get { return Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as fx; }
+      get { return Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as MetaTIWCustomButton; }
     }
 
     protected internal override void Submit(string AValue)

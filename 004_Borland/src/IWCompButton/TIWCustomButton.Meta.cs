@@ -1,4 +1,4 @@
-// Class reference (metaclass) of TIWCustomButton, which IWCompButton.cs names as fx (its ClassMeta,
+// Class reference (metaclass) of TIWCustomButton, which IWCompButton.cs names as MetaTIWCustomButton (its ClassMeta,
 // passed to the class methods of TIWBaseHTMLControl) and no file of the parts declared.
 using System;
 using System.Runtime.InteropServices;
@@ -15,19 +15,19 @@ namespace IWCompButton
 		/// </summary>
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public class fx : IWControl.TIWCustomControl.MetaTIWCustomControl
+		public class MetaTIWCustomButton : IWControl.TIWCustomControl.MetaTIWCustomControl
 		{
-			public static fx Instance;
+			public static MetaTIWCustomButton Instance;
 			
-			public fx()
+			public MetaTIWCustomButton()
 			{
 				FInstanceTypeHandle = typeof(TIWCustomButton).TypeHandle;
 				FClassParent = IWControl.TIWCustomControl.MetaTIWCustomControl.Instance;
 			}
 			
-			static fx()
+			static MetaTIWCustomButton()
 			{
-				Instance = new TIWCustomButton.fx();
+				Instance = new TIWCustomButton.MetaTIWCustomButton();
 				RuntimeHelpers.RunClassConstructor(typeof(TIWCustomButton).TypeHandle);
 			}
 			

@@ -22,18 +22,18 @@ namespace IWCompButtonWAP {
 	public partial class TIWCustomButtonWAP : TIWCustomControlWAP, IIWSubmitControl {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
-		new public partial class vk : TIWCustomControlWAP.vh {
-			public static vk byk;
+		new public partial class MetaTIWCustomButtonWAP : TIWCustomControlWAP.MetaTIWCustomControlWAP {
+			public static MetaTIWCustomButtonWAP Instance;
 			/// <summary>
-			/// Buttons share vh.byh as their parent with labels, since both derive straight from
+			/// Buttons share MetaTIWCustomControlWAP.Instance as their parent with labels, since both derive straight from
 			/// TIWCustomControlWAP.
 			/// </summary>
-			public vk() {
+			public MetaTIWCustomButtonWAP() {
 				FInstanceTypeHandle = typeof(TIWCustomButtonWAP).TypeHandle;
-				FClassParent = vh.byh;
+				FClassParent = MetaTIWCustomControlWAP.Instance;
 			}
-			static vk() {
-				byk = new TIWCustomButtonWAP.vk();
+			static MetaTIWCustomButtonWAP() {
+				Instance = new TIWCustomButtonWAP.MetaTIWCustomButtonWAP();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWCustomButtonWAP).TypeHandle);
 			}
 			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
@@ -48,22 +48,22 @@ namespace IWCompButtonWAP {
 	public partial class TIWButtonWAP : TIWCustomButtonWAP {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
-		new public partial class vl : TIWCustomButtonWAP.vk {
-			public static vl byl;
+		new public partial class MetaTIWButtonWAP : TIWCustomButtonWAP.MetaTIWCustomButtonWAP {
+			public static MetaTIWButtonWAP Instance;
 			/// <summary>
-			/// Linking to vk.byk places the concrete button one step under the custom button in the
+			/// Linking to MetaTIWCustomButtonWAP.Instance places the concrete button one step under the custom button in the
 			/// descriptor chain.
 			/// </summary>
-			public vl() {
+			public MetaTIWButtonWAP() {
 				FInstanceTypeHandle = typeof(TIWButtonWAP).TypeHandle;
-				FClassParent = vk.byk;
+				FClassParent = MetaTIWCustomButtonWAP.Instance;
 			}
 			/// <summary>
-			/// byl is set before TIWButtonWAP's static constructor is forced, so the descriptor is
+			/// MetaTIWButtonWAP.Instance is set before TIWButtonWAP's static constructor is forced, so the descriptor is
 			/// never null when that constructor reads it.
 			/// </summary>
-			static vl() {
-				byl = new TIWButtonWAP.vl();
+			static MetaTIWButtonWAP() {
+				Instance = new TIWButtonWAP.MetaTIWButtonWAP();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWButtonWAP).TypeHandle);
 			}
 			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {

@@ -22,18 +22,18 @@ namespace IWCompDynamicChart {
 	public partial class TIWCustomDynamicChart : TIWCustomControl {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
-		new public partial class vt : TIWCustomControl.MetaTIWCustomControl {
-			public static vt byt;
+		new public partial class MetaTIWCustomDynamicChart : TIWCustomControl.MetaTIWCustomControl {
+			public static MetaTIWCustomDynamicChart Instance;
 			/// <summary>
 			/// The chart's descriptor has ew.bib as its parent, so charts are created through the
 			/// same chain as other custom controls.
 			/// </summary>
-			public vt() {
+			public MetaTIWCustomDynamicChart() {
 				FInstanceTypeHandle = typeof(TIWCustomDynamicChart).TypeHandle;
 				FClassParent = MetaTIWCustomControl.Instance;
 			}
-			static vt() {
-				byt = new TIWCustomDynamicChart.vt();
+			static MetaTIWCustomDynamicChart() {
+				Instance = new TIWCustomDynamicChart.MetaTIWCustomDynamicChart();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWCustomDynamicChart).TypeHandle);
 			}
 			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
@@ -48,18 +48,18 @@ namespace IWCompDynamicChart {
 	public partial class TIWDynamicChart : TIWCustomDynamicChart {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
-		new public partial class vu : TIWCustomDynamicChart.vt {
-			public static vu byu;
+		new public partial class MetaTIWDynamicChart : TIWCustomDynamicChart.MetaTIWCustomDynamicChart {
+			public static MetaTIWDynamicChart Instance;
 			/// <summary>
-			/// Linking to vt.byt places the concrete chart one step under the custom chart in the
+			/// Linking to MetaTIWCustomDynamicChart.Instance places the concrete chart one step under the custom chart in the
 			/// descriptor chain.
 			/// </summary>
-			public vu() {
+			public MetaTIWDynamicChart() {
 				FInstanceTypeHandle = typeof(TIWDynamicChart).TypeHandle;
-				FClassParent = vt.byt;
+				FClassParent = MetaTIWCustomDynamicChart.Instance;
 			}
-			static vu() {
-				byu = new TIWDynamicChart.vu();
+			static MetaTIWDynamicChart() {
+				Instance = new TIWDynamicChart.MetaTIWDynamicChart();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWDynamicChart).TypeHandle);
 			}
 			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {

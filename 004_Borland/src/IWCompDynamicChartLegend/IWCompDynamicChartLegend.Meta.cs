@@ -22,22 +22,22 @@ namespace IWCompDynamicChartLegend {
 	public partial class TIWCustomDynamicChartLegend : TIWCustomControl {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
-		new public partial class vr : TIWCustomControl.MetaTIWCustomControl {
-			public static vr byr;
+		new public partial class MetaTIWCustomDynamicChartLegend : TIWCustomControl.MetaTIWCustomControl {
+			public static MetaTIWCustomDynamicChartLegend Instance;
 			/// <summary>
 			/// The legend links to ew.bib, the custom control descriptor it shares with the chart
 			/// and the tree view.
 			/// </summary>
-			public vr() {
+			public MetaTIWCustomDynamicChartLegend() {
 				FInstanceTypeHandle = typeof(TIWCustomDynamicChartLegend).TypeHandle;
 				FClassParent = MetaTIWCustomControl.Instance;
 			}
 			/// <summary>
-			/// byr is assigned before the instance class's static constructor is forced, so that
+			/// MetaTIWCustomDynamicChartLegend.Instance is assigned before the instance class's static constructor is forced, so that
 			/// constructor never reads a null descriptor.
 			/// </summary>
-			static vr() {
-				byr = new TIWCustomDynamicChartLegend.vr();
+			static MetaTIWCustomDynamicChartLegend() {
+				Instance = new TIWCustomDynamicChartLegend.MetaTIWCustomDynamicChartLegend();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWCustomDynamicChartLegend).TypeHandle);
 			}
 			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
@@ -52,18 +52,18 @@ namespace IWCompDynamicChartLegend {
 	public partial class TIWDynamicChartLegend : TIWCustomDynamicChartLegend {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
-		new public partial class vs : TIWCustomDynamicChartLegend.vr {
-			public static vs bys;
+		new public partial class MetaTIWDynamicChartLegend : TIWCustomDynamicChartLegend.MetaTIWCustomDynamicChartLegend {
+			public static MetaTIWDynamicChartLegend Instance;
 			/// <summary>
-			/// Reading vr.byr first runs the custom legend's static constructor, so this descriptor
+			/// Reading MetaTIWCustomDynamicChartLegend.Instance first runs the custom legend's static constructor, so this descriptor
 			/// links to a ready parent.
 			/// </summary>
-			public vs() {
+			public MetaTIWDynamicChartLegend() {
 				FInstanceTypeHandle = typeof(TIWDynamicChartLegend).TypeHandle;
-				FClassParent = vr.byr;
+				FClassParent = MetaTIWCustomDynamicChartLegend.Instance;
 			}
-			static vs() {
-				bys = new TIWDynamicChartLegend.vs();
+			static MetaTIWDynamicChartLegend() {
+				Instance = new TIWDynamicChartLegend.MetaTIWDynamicChartLegend();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWDynamicChartLegend).TypeHandle);
 			}
 			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {

@@ -5,12 +5,12 @@ namespace IWCompFlash {
     public partial class TIWCustomFlash : IWCompObject.TIWCustomObject {
         [System.CLSCompliantAttribute(false)]
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-        public partial class tc : IWCompObject.TIWCustomObject.sn {
+        public partial class tc : IWCompObject.TIWCustomObject.MetaTIWCustomObject {
             public tc() {
                 // Media controls in this file derive from the object control, so their descriptor
                 // chain starts at its descriptor.
                 FInstanceTypeHandle = typeof(TIWCustomFlash).TypeHandle;
-                FClassParent = IWCompObject.TIWCustomObject.sn.bvn;
+                FClassParent = IWCompObject.TIWCustomObject.MetaTIWCustomObject.Instance;
             }
             static tc() {
                 // Created once, before the component's own static initialisation is forced below.

@@ -1,4 +1,4 @@
-// Class reference (metaclass) of TIWCustomLabel, which callers name as TIWCustomLabel.ns and no file of the
+// Class reference (metaclass) of TIWCustomLabel, which callers name as TIWCustomLabel.MetaTIWCustomLabel and no file of the
 // parts declared: labels.
 using System;
 using System.Runtime.InteropServices;
@@ -15,19 +15,19 @@ namespace IWCompLabel
         /// </summary>
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class ns : IWControl.TIWCustomControl.MetaTIWCustomControl
+        public class MetaTIWCustomLabel : IWControl.TIWCustomControl.MetaTIWCustomControl
         {
-            public static ns Instance;
+            public static MetaTIWCustomLabel Instance;
 
-            public ns()
+            public MetaTIWCustomLabel()
             {
                 FInstanceTypeHandle = typeof(TIWCustomLabel).TypeHandle;
                 FClassParent = IWControl.TIWCustomControl.MetaTIWCustomControl.Instance;
             }
 
-            static ns()
+            static MetaTIWCustomLabel()
             {
-                Instance = new TIWCustomLabel.ns();
+                Instance = new TIWCustomLabel.MetaTIWCustomLabel();
                 RuntimeHelpers.RunClassConstructor(typeof(TIWCustomLabel).TypeHandle);
             }
 

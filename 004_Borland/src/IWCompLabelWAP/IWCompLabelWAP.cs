@@ -22,22 +22,22 @@ namespace IWCompLabelWAP {
 	public partial class TIWCustomLabelWAP : TIWCustomControlWAP {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
-		new public partial class vi : TIWCustomControlWAP.vh {
-			public static vi byi;
+		new public partial class MetaTIWCustomLabelWAP : TIWCustomControlWAP.MetaTIWCustomControlWAP {
+			public static MetaTIWCustomLabelWAP Instance;
 			/// <summary>
-			/// Labels descend from the custom WAP control descriptor vh.byh, the same parent the
+			/// Labels descend from the custom WAP control descriptor MetaTIWCustomControlWAP.Instance, the same parent the
 			/// WAP buttons use.
 			/// </summary>
-			public vi() {
+			public MetaTIWCustomLabelWAP() {
 				FInstanceTypeHandle = typeof(TIWCustomLabelWAP).TypeHandle;
-				FClassParent = vh.byh;
+				FClassParent = MetaTIWCustomControlWAP.Instance;
 			}
 			/// <summary>
-			/// byi is stored before the instance class is initialized, so code in that class's
+			/// MetaTIWCustomLabelWAP.Instance is stored before the instance class is initialized, so code in that class's
 			/// static constructor can already reach the descriptor.
 			/// </summary>
-			static vi() {
-				byi = new TIWCustomLabelWAP.vi();
+			static MetaTIWCustomLabelWAP() {
+				Instance = new TIWCustomLabelWAP.MetaTIWCustomLabelWAP();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWCustomLabelWAP).TypeHandle);
 			}
 			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
@@ -52,18 +52,18 @@ namespace IWCompLabelWAP {
 	public partial class TIWLabelWAP : TIWCustomLabelWAP {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
-		new public partial class vj : TIWCustomLabelWAP.vi {
-			public static vj byj;
+		new public partial class MetaTIWLabelWAP : TIWCustomLabelWAP.MetaTIWCustomLabelWAP {
+			public static MetaTIWLabelWAP Instance;
 			/// <summary>
-			/// Reading vi.byi first runs the custom label's static constructor, so the parent
+			/// Reading MetaTIWCustomLabelWAP.Instance first runs the custom label's static constructor, so the parent
 			/// descriptor is ready before this one refers to it.
 			/// </summary>
-			public vj() {
+			public MetaTIWLabelWAP() {
 				FInstanceTypeHandle = typeof(TIWLabelWAP).TypeHandle;
-				FClassParent = vi.byi;
+				FClassParent = MetaTIWCustomLabelWAP.Instance;
 			}
-			static vj() {
-				byj = new TIWLabelWAP.vj();
+			static MetaTIWLabelWAP() {
+				Instance = new TIWLabelWAP.MetaTIWLabelWAP();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWLabelWAP).TypeHandle);
 			}
 			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {

@@ -115,7 +115,7 @@ namespace IWCompListbox32
 							LOpt = Result.Contents.AddTag("", false);
 							LOpt.Add(SWSystem.Units.SWSystem.iif(ItemIndex == Ix, "", ""));
 							LOpt.AddStringParam("", LValue);
-							LOpt.Contents.AddText(TIWBaseHTMLControl.TextToHTML(TObjectHelper.ClassType(this) as TIWBaseHTMLControl.dz, LText, true, false), false);
+							LOpt.Contents.AddText(TIWBaseHTMLControl.TextToHTML(TObjectHelper.ClassType(this) as TIWBaseHTMLControl.MetaTIWBaseHTMLControl, LText, true, false), false);
 						}
 					}
 					else
@@ -145,7 +145,7 @@ namespace IWCompListbox32
 					LLabel.RawText = false;
 					if ((Items.Count > 0) && (ItemIndex > -1))
 					{
-						LLabel.Caption = TIWBaseHTMLControl.TextToHTML(TObjectHelper.ClassType(LLabel) as TIWBaseHTMLControl.dz, Items.get_Strings(ItemIndex), true, false);
+						LLabel.Caption = TIWBaseHTMLControl.TextToHTML(TObjectHelper.ClassType(LLabel) as TIWBaseHTMLControl.MetaTIWBaseHTMLControl, Items.get_Strings(ItemIndex), true, false);
 					}
 					Result = LLabel.RenderHTML(AContext);
 				}
@@ -539,7 +539,7 @@ namespace IWCompListbox32
 								LOpt = Result.Contents.AddTag("", false);
 								LOpt.Add(SWSystem.Units.SWSystem.iif((ItemIndex == Ix) && (!FMultiSelect) || (this[Ix] && FMultiSelect), "", ""));
 								LOpt.AddStringParam("", LValue);
-								LOpt.Contents.AddText(TIWBaseHTMLControl.TextToHTML(TObjectHelper.ClassType(this) as TIWBaseHTMLControl.dz, LText, true, false), false);
+								LOpt.Contents.AddText(TIWBaseHTMLControl.TextToHTML(TObjectHelper.ClassType(this) as TIWBaseHTMLControl.MetaTIWBaseHTMLControl, LText, true, false), false);
 							}
 						}
 					}
@@ -572,11 +572,11 @@ namespace IWCompListbox32
 					{
 						if (ItemsHaveValues)
 						{
-							LLabel.Caption = TIWBaseHTMLControl.TextToHTML(TObjectHelper.ClassType(LLabel) as TIWBaseHTMLControl.dz, Items.get_Values(Items.get_Names(ItemIndex)), true, false);
+							LLabel.Caption = TIWBaseHTMLControl.TextToHTML(TObjectHelper.ClassType(LLabel) as TIWBaseHTMLControl.MetaTIWBaseHTMLControl, Items.get_Values(Items.get_Names(ItemIndex)), true, false);
 						}
 						else
 						{
-							LLabel.Caption = TIWBaseHTMLControl.TextToHTML(TObjectHelper.ClassType(LLabel) as TIWBaseHTMLControl.dz, Items.get_Strings(ItemIndex), true, false);
+							LLabel.Caption = TIWBaseHTMLControl.TextToHTML(TObjectHelper.ClassType(LLabel) as TIWBaseHTMLControl.MetaTIWBaseHTMLControl, Items.get_Strings(ItemIndex), true, false);
 						}
 					}
 					Result = LLabel.RenderHTML(AContext);

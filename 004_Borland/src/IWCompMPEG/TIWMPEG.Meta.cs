@@ -4,18 +4,18 @@ namespace IWCompMPEG {
     public partial class TIWMPEG : IWCompObject.TIWCustomObject {
         [System.CLSCompliantAttribute(false)]
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-        public partial class th : IWCompObject.TIWCustomObject.sn {
-            public static th bwh;
-            public th() {
+        public partial class MetaTIWMPEG : IWCompObject.TIWCustomObject.MetaTIWCustomObject {
+            public static MetaTIWMPEG Instance;
+            public MetaTIWMPEG() {
                 FInstanceTypeHandle = typeof(TIWMPEG).TypeHandle;
                 // TIWMPEG has no custom intermediate class, so it links directly to the object
                 // control descriptor.
-                FClassParent = IWCompObject.TIWCustomObject.sn.bvn;
+                FClassParent = IWCompObject.TIWCustomObject.MetaTIWCustomObject.Instance;
             }
-            static th() {
+            static MetaTIWMPEG() {
                 // Single shared descriptor. It is assigned before the control's class constructor
                 // is forced.
-                bwh = new IWCompMPEG.TIWMPEG.th();
+                Instance = new IWCompMPEG.TIWMPEG.MetaTIWMPEG();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWMPEG).TypeHandle);
             }
             public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {

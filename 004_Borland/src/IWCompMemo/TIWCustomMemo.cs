@@ -96,7 +96,7 @@ namespace IWCompMemo
 				
 				this.RenderAsyncProperty("ReadOnly", result, !this.Editable);
 				IWMarkupLanguageTag.TIWMarkupLanguageTag scMsg = result.Contents.AddTag("text", false);
-				string s = IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.GetMetaFromObject(this) as IWBaseHTMLControl.TIWBaseHTMLControl.dz, ((TStrings) this.FLines).Text, false, false);
+				string s = IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.GetMetaFromObject(this) as IWBaseHTMLControl.TIWBaseHTMLControl.MetaTIWBaseHTMLControl, ((TStrings) this.FLines).Text, false, false);
 				if ( !this.FEndsWithCRLF )
 				{
 					if ( (s == null ? 0 : s.Length) >= 2 )
@@ -170,7 +170,7 @@ namespace IWCompMemo
 					result.AddStringParam("wrap", "soft");
 				}
 				
-				string s = IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.GetMetaFromObject(this) as IWBaseHTMLControl.TIWBaseHTMLControl.dz, ((TStrings) this.FLines).Text, false, false);
+				string s = IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.GetMetaFromObject(this) as IWBaseHTMLControl.TIWBaseHTMLControl.MetaTIWBaseHTMLControl, ((TStrings) this.FLines).Text, false, false);
 				if ( !this.FEndsWithCRLF )
 				{
 					if ( (s == null ? 0 : s.Length) >= 2 )

@@ -18,22 +18,22 @@ namespace IWCompMemo32 {
 	public partial class TIWCustomMemo32 : TIWCustomControl32, IIWInputControl {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
-		new public partial class vv : TIWCustomControl32.MetaTIWCustomControl32 {
-			public static vv byv;
+		new public partial class MetaTIWCustomMemo32 : TIWCustomControl32.MetaTIWCustomControl32 {
+			public static MetaTIWCustomMemo32 Instance;
 			/// <summary>
 			/// The memo descends from the 32 control descriptor rf.buf, not from ew.bib, because it
 			/// derives from TIWCustomControl32.
 			/// </summary>
-			public vv() {
+			public MetaTIWCustomMemo32() {
 				FInstanceTypeHandle = typeof(TIWCustomMemo32).TypeHandle;
 				FClassParent = MetaTIWCustomControl32.Instance;
 			}
 			/// <summary>
-			/// byv is stored before RunClassConstructor, so TIWCustomMemo32's static constructor
+			/// MetaTIWCustomMemo32.Instance is stored before RunClassConstructor, so TIWCustomMemo32's static constructor
 			/// can read the descriptor.
 			/// </summary>
-			static vv() {
-				byv = new TIWCustomMemo32.vv();
+			static MetaTIWCustomMemo32() {
+				Instance = new TIWCustomMemo32.MetaTIWCustomMemo32();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWCustomMemo32).TypeHandle);
 			}
 			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
@@ -48,18 +48,18 @@ namespace IWCompMemo32 {
 	public partial class TIWMemo32 : TIWCustomMemo32 {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
-		new public partial class vw : TIWCustomMemo32.vv {
-			public static vw byw;
+		new public partial class MetaTIWMemo32 : TIWCustomMemo32.MetaTIWCustomMemo32 {
+			public static MetaTIWMemo32 Instance;
 			/// <summary>
-			/// Reading vv.byv runs the custom memo's static constructor first, so the parent
+			/// Reading MetaTIWCustomMemo32.Instance runs the custom memo's static constructor first, so the parent
 			/// descriptor exists before this link is made.
 			/// </summary>
-			public vw() {
+			public MetaTIWMemo32() {
 				FInstanceTypeHandle = typeof(TIWMemo32).TypeHandle;
-				FClassParent = vv.byv;
+				FClassParent = MetaTIWCustomMemo32.Instance;
 			}
-			static vw() {
-				byw = new TIWMemo32.vw();
+			static MetaTIWMemo32() {
+				Instance = new TIWMemo32.MetaTIWMemo32();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWMemo32).TypeHandle);
 			}
 			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {

@@ -18,7 +18,7 @@ namespace IWCompMemo32
                     Result.AddIntegerParam("ROWS", FRowCount);
                 if (FColumCount > 0)
                     Result.AddIntegerParam("COLS", FColumCount);
-                string LText = IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(Borland.Delphi.TObjectHelper.ClassType(this) as IWBaseHTMLControl.TIWBaseHTMLControl.dz, ((Borland.Vcl.TStrings)FLines).Text, false, false);
+                string LText = IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(Borland.Delphi.TObjectHelper.ClassType(this) as IWBaseHTMLControl.TIWBaseHTMLControl.MetaTIWBaseHTMLControl, ((Borland.Vcl.TStrings)FLines).Text, false, false);
                 if (!FEndsWithCRLF && (LText == null ? 0 : LText.Length) >= 2)
                     LText = LText.Substring(0, LText.Length - 2);
                 Result.Contents.AddText(LText, false);

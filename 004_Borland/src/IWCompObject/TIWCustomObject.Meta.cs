@@ -1,4 +1,4 @@
-// Class reference (metaclass) of TIWCustomObject, which callers name as TIWCustomObject.sn and no file of the
+// Class reference (metaclass) of TIWCustomObject, which callers name as TIWCustomObject.MetaTIWCustomObject and no file of the
 // parts declared: embedded object controls.
 using System;
 using System.Runtime.InteropServices;
@@ -10,24 +10,24 @@ namespace IWCompObject
     public partial class TIWCustomObject
     {
         /// <summary>
-        /// Class reference for TIWCustomObject: bvn holds the one instance, made before TIWCustomObject's own
+        /// Class reference for TIWCustomObject: MetaTIWCustomObject.Instance holds the one instance, made before TIWCustomObject's own
         /// static constructor is forced to run.
         /// </summary>
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class sn : IWControl.TIWCustomControl.MetaTIWCustomControl
+        public class MetaTIWCustomObject : IWControl.TIWCustomControl.MetaTIWCustomControl
         {
-            public static sn bvn;
+            public static MetaTIWCustomObject Instance;
 
-            public sn()
+            public MetaTIWCustomObject()
             {
                 FInstanceTypeHandle = typeof(TIWCustomObject).TypeHandle;
                 FClassParent = IWControl.TIWCustomControl.MetaTIWCustomControl.Instance;
             }
 
-            static sn()
+            static MetaTIWCustomObject()
             {
-                bvn = new TIWCustomObject.sn();
+                Instance = new TIWCustomObject.MetaTIWCustomObject();
                 RuntimeHelpers.RunClassConstructor(typeof(TIWCustomObject).TypeHandle);
             }
 

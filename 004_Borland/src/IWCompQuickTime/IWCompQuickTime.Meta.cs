@@ -4,18 +4,18 @@ namespace IWCompQuickTime {
     public partial class TIWCustomQuickTime : IWCompObject.TIWCustomObject {
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]
         [System.CLSCompliantAttribute(false)]
-        public partial class tf : IWCompObject.TIWCustomObject.sn {
-            public static tf bwf;
-            public tf() {
+        public partial class MetaTIWCustomQuickTime : IWCompObject.TIWCustomObject.MetaTIWCustomObject {
+            public static MetaTIWCustomQuickTime Instance;
+            public MetaTIWCustomQuickTime() {
                 // Records the custom QuickTime type. Subclass descriptors overwrite this field in
                 // their own constructors.
                 FInstanceTypeHandle = typeof(TIWCustomQuickTime).TypeHandle;
                 // The parent is the object control descriptor, following the class base type.
-                FClassParent = IWCompObject.TIWCustomObject.sn.bvn;
+                FClassParent = IWCompObject.TIWCustomObject.MetaTIWCustomObject.Instance;
             }
-            static tf() {
+            static MetaTIWCustomQuickTime() {
                 // Runs only once. Later reads of the field reuse this same instance.
-                bwf = new IWCompQuickTime.TIWCustomQuickTime.tf();
+                Instance = new IWCompQuickTime.TIWCustomQuickTime.MetaTIWCustomQuickTime();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWCustomQuickTime).TypeHandle);
             }
             public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
@@ -28,16 +28,16 @@ namespace IWCompQuickTime {
     public partial class TIWQuickTime : TIWCustomQuickTime {
         [System.CLSCompliantAttribute(false)]
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-        public partial class tg : TIWCustomQuickTime.tf {
-            public static tg bwg;
-            public tg() {
+        public partial class MetaTIWQuickTime : TIWCustomQuickTime.MetaTIWCustomQuickTime {
+            public static MetaTIWQuickTime Instance;
+            public MetaTIWQuickTime() {
                 FInstanceTypeHandle = typeof(TIWQuickTime).TypeHandle;
                 // Links to the custom QuickTime descriptor, one level up, as the class hierarchy
                 // does.
-                FClassParent = TIWCustomQuickTime.tf.bwf;
+                FClassParent = TIWCustomQuickTime.MetaTIWCustomQuickTime.Instance;
             }
-            static tg() {
-                bwg = new IWCompQuickTime.TIWQuickTime.tg();
+            static MetaTIWQuickTime() {
+                Instance = new IWCompQuickTime.TIWQuickTime.MetaTIWQuickTime();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWQuickTime).TypeHandle);
             }
             /// <summary>

@@ -1,4 +1,4 @@
-// Class reference (metaclass) of TIWContainerImplementation, which its class-information methods name as dp and no file
+// Class reference (metaclass) of TIWContainerImplementation, which its class-information methods name as MetaTIWContainerImplementation and no file
 // of the parts declared.
 using System;
 using System.Runtime.InteropServices;
@@ -15,18 +15,18 @@ namespace IWContainer
 		/// </summary>
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public class dp : __na21253d601aa31a4612b438b
+		public class MetaTIWContainerImplementation : __na21253d601aa31a4612b438b
 		{
-			public static dp Instance;
+			public static MetaTIWContainerImplementation Instance;
 			
-			public dp()
+			public MetaTIWContainerImplementation()
 			{
 				FInstanceTypeHandle = typeof(TIWContainerImplementation).TypeHandle;
 			}
 			
-			static dp()
+			static MetaTIWContainerImplementation()
 			{
-				Instance = new TIWContainerImplementation.dp();
+				Instance = new TIWContainerImplementation.MetaTIWContainerImplementation();
 				RuntimeHelpers.RunClassConstructor(typeof(TIWContainerImplementation).TypeHandle);
 			}
 			

@@ -224,38 +224,38 @@ namespace IWContainer
 			return TObjectHelper.ClassType(this);
 		}
 		[TMethod(TMethodKind.mkClassFunction)]
-		public static string ClassName(dp Self)
+		public static string ClassName(MetaTIWContainerImplementation Self)
 		{
 			return TObjectHelper.ClassName(Self);
 		}
 		[TMethod(TMethodKind.mkClassFunction)]
-		public static bool ClassNameIs(dp Self, [In] string Name)
+		public static bool ClassNameIs(MetaTIWContainerImplementation Self, [In] string Name)
 		{
 			return TObjectHelper.ClassNameIs(Self, Name);
 		}
 		[TMethod(TMethodKind.mkClassFunction)]
 		[return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
-		public static __na21253d601aa31a4612b438b ClassParent(dp Self)
+		public static __na21253d601aa31a4612b438b ClassParent(MetaTIWContainerImplementation Self)
 		{
 			return TObjectHelper.ClassParent(Self);
 		}
 		[TMethod(TMethodKind.mkClassFunction)]
-		public static Type ClassInfo(dp Self)
+		public static Type ClassInfo(MetaTIWContainerImplementation Self)
 		{
 			return TObjectHelper.ClassInfo(Self);
 		}
 		[TMethod(TMethodKind.mkClassFunction)]
-		public static bool InheritsFrom(dp Self, __na21253d601aa31a4612b438b AClass)
+		public static bool InheritsFrom(MetaTIWContainerImplementation Self, __na21253d601aa31a4612b438b AClass)
 		{
 			return TObjectHelper.InheritsFrom(Self, AClass);
 		}
 		[TMethod(TMethodKind.mkClassFunction)]
-		public static MemberInfo MethodAddress(dp Self, [In] string AName)
+		public static MemberInfo MethodAddress(MetaTIWContainerImplementation Self, [In] string AName)
 		{
 			return TObjectHelper.MethodAddress(Self, AName);
 		}
 		[TMethod(TMethodKind.mkClassFunction)]
-		public static string MethodName(dp Self, MemberInfo ACode)
+		public static string MethodName(MetaTIWContainerImplementation Self, MemberInfo ACode)
 		{
 			return TObjectHelper.MethodName(Self, ACode);
 		}

@@ -17,14 +17,14 @@ namespace IWContainerBorderOptions {
     
     [CLSCompliant(false)]
     [ComVisible(false)]
-    public partial class nq : __na21253d601aa31a4612b438b {
-      public nq () {
+    public partial class MetaTIWBorderOptions : __na21253d601aa31a4612b438b {
+      public MetaTIWBorderOptions () {
         FInstanceTypeHandle = typeof (TIWBorderOptions).TypeHandle;
       }
       
-      public static nq bqs;
-      static nq () {
-        bqs = new nq ();
+      public static MetaTIWBorderOptions Instance;
+      static MetaTIWBorderOptions () {
+        Instance = new MetaTIWBorderOptions ();
         RuntimeHelpers.RunClassConstructor (typeof (TIWBorderOptions).TypeHandle);
       }
       
@@ -219,44 +219,44 @@ namespace IWContainerBorderOptions {
     }
     
     [TMethod(4u)]
-    public static string ClassName (nq Self) {
+    public static string ClassName (MetaTIWBorderOptions Self) {
       string c = TObjectHelper.ClassName (Self);
       return c;
     }
     
     [TMethod(4u)]
-    public static bool ClassNameIs (nq Self, [In] string Name) {
+    public static bool ClassNameIs (MetaTIWBorderOptions Self, [In] string Name) {
       bool c = TObjectHelper.ClassNameIs (Self, Name);
       return c;
     }
     
     [TMethod(4u)]
     [return:TAliasType(typeof(__na21253d601aa31a4612b438b))]
-    public static __na21253d601aa31a4612b438b ClassParent (nq Self) {
+    public static __na21253d601aa31a4612b438b ClassParent (MetaTIWBorderOptions Self) {
       __na21253d601aa31a4612b438b c = TObjectHelper.ClassParent (Self);
       return c;
     }
     
     [TMethod(4u)]
-    public static Type ClassInfo (nq Self) {
+    public static Type ClassInfo (MetaTIWBorderOptions Self) {
       Type c = TObjectHelper.ClassInfo (Self);
       return c;
     }
     
     [TMethod(4u)]
-    public static bool InheritsFrom (nq Self, __na21253d601aa31a4612b438b AClass) {
+    public static bool InheritsFrom (MetaTIWBorderOptions Self, __na21253d601aa31a4612b438b AClass) {
       bool c = TObjectHelper.InheritsFrom (Self, AClass);
       return c;
     }
     
     [TMethod(4u)]
-    public static MemberInfo MethodAddress (nq Self, [In] string AName) {
+    public static MemberInfo MethodAddress (MetaTIWBorderOptions Self, [In] string AName) {
       MemberInfo c = TObjectHelper.MethodAddress (Self, AName);
       return c;
     }
     
     [TMethod(4u)]
-    public static string MethodName (nq Self, MemberInfo ACode) {
+    public static string MethodName (MetaTIWBorderOptions Self, MemberInfo ACode) {
       string c = TObjectHelper.MethodName (Self, ACode);
       return c;
     }

@@ -1,4 +1,4 @@
-// Class reference (metaclass) of TIWContainerBorderOptions, which callers name as TIWContainerBorderOptions.fc and no file of the
+// Class reference (metaclass) of TIWContainerBorderOptions, which callers name as TIWContainerBorderOptions.MetaTIWContainerBorderOptions and no file of the
 // parts declared: container border options; Self of CreateDefaultFrame.
 using System;
 using System.Runtime.InteropServices;
@@ -10,23 +10,23 @@ namespace IWContainerBorderOptions
     public partial class TIWContainerBorderOptions
     {
         /// <summary>
-        /// Class reference for TIWContainerBorderOptions: bih holds the one instance, made before TIWContainerBorderOptions's own
+        /// Class reference for TIWContainerBorderOptions: MetaTIWContainerBorderOptions.Instance holds the one instance, made before TIWContainerBorderOptions's own
         /// static constructor is forced to run.
         /// </summary>
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class fc : __na21253d601aa31a4612b438b
+        public class MetaTIWContainerBorderOptions : __na21253d601aa31a4612b438b
         {
-            public static fc bih;
+            public static MetaTIWContainerBorderOptions Instance;
 
-            public fc()
+            public MetaTIWContainerBorderOptions()
             {
                 FInstanceTypeHandle = typeof(TIWContainerBorderOptions).TypeHandle;
             }
 
-            static fc()
+            static MetaTIWContainerBorderOptions()
             {
-                bih = new TIWContainerBorderOptions.fc();
+                Instance = new TIWContainerBorderOptions.MetaTIWContainerBorderOptions();
                 RuntimeHelpers.RunClassConstructor(typeof(TIWContainerBorderOptions).TypeHandle);
             }
         }

@@ -148,7 +148,7 @@ namespace IWContainerLayout
                             {
                                 while ((S?.Length ?? 0) > 0)
                                 {
-                                    ALines.Add(IWBaseHTMLControl.TIWBaseHTMLControl.TextToJSStringLiteral(IWBaseHTMLControl.TIWBaseHTMLControl.dz.bhe, Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(S, 1, 128)));
+                                    ALines.Add(IWBaseHTMLControl.TIWBaseHTMLControl.TextToJSStringLiteral(IWBaseHTMLControl.TIWBaseHTMLControl.MetaTIWBaseHTMLControl.Instance, Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(S, 1, 128)));
                                     Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53(ref S, 1, 128);
                                 }
                                 s = "l='";

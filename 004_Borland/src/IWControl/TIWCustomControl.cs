@@ -696,9 +696,9 @@ namespace IWControl
 			return result;
 		}
 		
-		protected internal override IWBaseRenderContext.TIWBaseComponentContext.di ComponentContextClass ()
+		protected internal override IWBaseRenderContext.TIWBaseComponentContext.MetaTIWBaseComponentContext ComponentContextClass ()
 		{
-			IWBaseRenderContext.TIWBaseComponentContext.di result = IWRenderContext.TIWComponent40Context.em.bhr;
+			IWBaseRenderContext.TIWBaseComponentContext.MetaTIWBaseComponentContext result = IWRenderContext.TIWComponent40Context.MetaTIWComponent40Context.Instance;
 			return result;
 		}
 		

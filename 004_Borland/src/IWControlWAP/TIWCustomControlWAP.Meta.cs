@@ -23,18 +23,18 @@ namespace IWControlWAP {
 	public partial class TIWCustomControlWAP : TIWBaseWAPControl, IIWXHTMLMPComponent {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
-		new public partial class vh : TIWBaseWAPControl.va {
-			public static vh byh;
+		new public partial class MetaTIWCustomControlWAP : TIWBaseWAPControl.MetaTIWBaseWAPControl {
+			public static MetaTIWCustomControlWAP Instance;
 			/// <summary>
-			/// The custom WAP control links to va.bya, so every WAP control reached through it also
+			/// The custom WAP control links to MetaTIWBaseWAPControl.Instance, so every WAP control reached through it also
 			/// inherits the base WAP control's creation.
 			/// </summary>
-			public vh() {
+			public MetaTIWCustomControlWAP() {
 				FInstanceTypeHandle = typeof(TIWCustomControlWAP).TypeHandle;
-				FClassParent = va.bya;
+				FClassParent = MetaTIWBaseWAPControl.Instance;
 			}
-			static vh() {
-				byh = new TIWCustomControlWAP.vh();
+			static MetaTIWCustomControlWAP() {
+				Instance = new TIWCustomControlWAP.MetaTIWCustomControlWAP();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWCustomControlWAP).TypeHandle);
 			}
 			/// <summary>

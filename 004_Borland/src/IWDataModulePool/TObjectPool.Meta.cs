@@ -13,17 +13,17 @@ namespace IWDataModulePool {
 	public partial class TObjectPool : System.IDisposable {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
-		new public partial class us : Borland.Delphi.__na21253d601aa31a4612b438b {
-			public static us bxs;
+		new public partial class MetaTObjectPool : Borland.Delphi.__na21253d601aa31a4612b438b {
+			public static MetaTObjectPool Instance;
 			/// <summary>
 			/// FClassParent is not set here because TObjectPool has no descriptor parent in this
 			/// chain, making it a root of its own.
 			/// </summary>
-			public us() {
+			public MetaTObjectPool() {
 				FInstanceTypeHandle = typeof(TObjectPool).TypeHandle;
 			}
-			static us() {
-				bxs = new TObjectPool.us();
+			static MetaTObjectPool() {
+				Instance = new TObjectPool.MetaTObjectPool();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TObjectPool).TypeHandle);
 			}
 			/// <summary>

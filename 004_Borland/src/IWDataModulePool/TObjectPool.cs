@@ -460,44 +460,44 @@ namespace IWDataModulePool
         }
 
         [TMethod(4)]
-        public static string ClassName(us Self)
+        public static string ClassName(MetaTObjectPool Self)
         {
             return TObjectHelper.ClassName(Self);
         }
 
         [TMethod(4)]
-        public static bool ClassNameIs(us Self, [In] string Name)
+        public static bool ClassNameIs(MetaTObjectPool Self, [In] string Name)
         {
             return TObjectHelper.ClassNameIs(Self, Name);
         }
 
         [TMethod(4)]
         [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
-        public static __na21253d601aa31a4612b438b ClassParent(us Self)
+        public static __na21253d601aa31a4612b438b ClassParent(MetaTObjectPool Self)
         {
             return TObjectHelper.ClassParent(Self);
         }
 
         [TMethod(4)]
-        public static Type ClassInfo(us Self)
+        public static Type ClassInfo(MetaTObjectPool Self)
         {
             return TObjectHelper.ClassInfo(Self);
         }
 
         [TMethod(4)]
-        public static bool InheritsFrom(us Self, __na21253d601aa31a4612b438b AClass)
+        public static bool InheritsFrom(MetaTObjectPool Self, __na21253d601aa31a4612b438b AClass)
         {
             return TObjectHelper.InheritsFrom(Self, AClass);
         }
 
         [TMethod(4)]
-        public static MemberInfo MethodAddress(us Self, [In] string AName)
+        public static MemberInfo MethodAddress(MetaTObjectPool Self, [In] string AName)
         {
             return TObjectHelper.MethodAddress(Self, AName);
         }
 
         [TMethod(4)]
-        public static string MethodName(us Self, MemberInfo ACode)
+        public static string MethodName(MetaTObjectPool Self, MemberInfo ACode)
         {
             return TObjectHelper.MethodName(Self, ACode);
         }

@@ -21,17 +21,17 @@ namespace IWFont
 
         [CLSCompliant(false)]
         [System.Runtime.InteropServices.ComVisible(false)]
-        public partial class dw : Borland.Delphi.__na21253d601aa31a4612b438b
+        public partial class MetaTIWFont : Borland.Delphi.__na21253d601aa31a4612b438b
         {
-            public static dw bhd;
-            public dw()
+            public static MetaTIWFont Instance;
+            public MetaTIWFont()
             {
                 this.FInstanceTypeHandle = typeof(TIWFont).TypeHandle;
             }
             
-            static dw()
+            static MetaTIWFont()
             {
-                bhd = new dw();
+                Instance = new MetaTIWFont();
                 RuntimeHelpers.RunClassConstructor(typeof(TIWFont).TypeHandle);
             }
             
@@ -476,7 +476,7 @@ namespace IWFont
         }
         
         [Borland.Delphi.TMethodAttribute(4u)]
-        public static System.String ClassName(dw Self)
+        public static System.String ClassName(MetaTIWFont Self)
         {
             System.String Result = new string('\0', 0);
             Result = TObjectHelper.ClassName(Self);
@@ -484,7 +484,7 @@ namespace IWFont
         }
         
         [Borland.Delphi.TMethodAttribute(4u)]
-        public static System.Boolean ClassNameIs(dw Self, [System.Runtime.InteropServices.In] System.String Name)
+        public static System.Boolean ClassNameIs(MetaTIWFont Self, [System.Runtime.InteropServices.In] System.String Name)
         {
             System.Boolean Result = new System.Boolean();
             Result = TObjectHelper.ClassNameIs(Self, Name);
@@ -493,7 +493,7 @@ namespace IWFont
         
         [Borland.Delphi.TMethodAttribute(4u)]
         [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-        public static __na21253d601aa31a4612b438b ClassParent(dw Self)
+        public static __na21253d601aa31a4612b438b ClassParent(MetaTIWFont Self)
         {
             __na21253d601aa31a4612b438b Result = null;
             Result = TObjectHelper.ClassParent(Self);
@@ -501,7 +501,7 @@ namespace IWFont
         }
         
         [Borland.Delphi.TMethodAttribute(4u)]
-        public static System.Type ClassInfo(dw Self)
+        public static System.Type ClassInfo(MetaTIWFont Self)
         {
             System.Type Result = null;
             Result = TObjectHelper.ClassInfo(Self);
@@ -509,7 +509,7 @@ namespace IWFont
         }
         
         [Borland.Delphi.TMethodAttribute(4u)]
-        public static System.Boolean InheritsFrom(dw Self, __na21253d601aa31a4612b438b AClass)
+        public static System.Boolean InheritsFrom(MetaTIWFont Self, __na21253d601aa31a4612b438b AClass)
         {
             System.Boolean Result = new System.Boolean();
             Result = TObjectHelper.InheritsFrom(Self, AClass);
@@ -517,7 +517,7 @@ namespace IWFont
         }
         
         [Borland.Delphi.TMethodAttribute(4u)]
-        public static System.Reflection.MemberInfo MethodAddress(dw Self, [System.Runtime.InteropServices.In] System.String AName)
+        public static System.Reflection.MemberInfo MethodAddress(MetaTIWFont Self, [System.Runtime.InteropServices.In] System.String AName)
         {
             System.Reflection.MemberInfo Result = null;
             Result = TObjectHelper.MethodAddress(Self, AName);
@@ -525,7 +525,7 @@ namespace IWFont
         }
         
         [Borland.Delphi.TMethodAttribute(4u)]
-        public static System.String MethodName(dw Self, System.Reflection.MemberInfo ACode)
+        public static System.String MethodName(MetaTIWFont Self, System.Reflection.MemberInfo ACode)
         {
             System.String Result = new string('\0', 0);
             Result = TObjectHelper.MethodName(Self, ACode);

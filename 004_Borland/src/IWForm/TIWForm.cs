@@ -681,7 +681,7 @@ namespace IWForm
                     w = "" ;
                     l = "" ;
                     DoRender() ;
-                    PageContext.Title = IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML( IWBaseHTMLControl.TIWBaseHTMLControl.dz.bhe , Title , true , false ) ;
+                    PageContext.Title = IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML( IWBaseHTMLControl.TIWBaseHTMLControl.MetaTIWBaseHTMLControl.Instance , Title , true , false ) ;
                     PageContext.URLBase = WebApplication.AppURLBase ;
                     if( FLockUntilLoaded )
                     {

@@ -24,9 +24,9 @@ namespace IWFormWAP {
 	public partial class TIWFormWAP : TIWBaseWAPForm, IIWWapForm, IIWWapContainer {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
-		new public partial class ve : TIWBaseWAPForm.vc {
+		new public partial class ve : TIWBaseWAPForm.MetaTIWBaseWAPForm {
 			/// <summary>
-			/// Reading vc.byc first runs the base WAP form's static constructor, so its descriptor
+			/// Reading MetaTIWBaseWAPForm.Instance first runs the base WAP form's static constructor, so its descriptor
 			/// exists before this link is made.
 			/// </summary>
 			public ve() {

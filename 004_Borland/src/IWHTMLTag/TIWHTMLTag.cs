@@ -101,9 +101,9 @@ protected internal override void SetTag([In] string Value)
   }
 }
 
-protected internal override IWMarkupLanguageTag.TIWMarkupLanguageTagCollection.de ContentsClass()
+protected internal override IWMarkupLanguageTag.TIWMarkupLanguageTagCollection.MetaTIWMarkupLanguageTagCollection ContentsClass()
 {
-  IWMarkupLanguageTag.TIWMarkupLanguageTagCollection.de result = TIWHTMLTagCollection.dt.bha;
+  IWMarkupLanguageTag.TIWMarkupLanguageTagCollection.MetaTIWMarkupLanguageTagCollection result = TIWHTMLTagCollection.MetaTIWHTMLTagCollection.Instance;
   return result;
 }
 

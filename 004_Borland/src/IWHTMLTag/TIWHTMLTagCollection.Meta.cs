@@ -1,4 +1,4 @@
-// Class reference (metaclass) of TIWHTMLTagCollection, which callers name as TIWHTMLTagCollection.dt and no file of the
+// Class reference (metaclass) of TIWHTMLTagCollection, which callers name as TIWHTMLTagCollection.MetaTIWHTMLTagCollection and no file of the
 // parts declared: HTML tag collections.
 using System;
 using System.Runtime.InteropServices;
@@ -10,24 +10,24 @@ namespace IWHTMLTag
     public partial class TIWHTMLTagCollection
     {
         /// <summary>
-        /// Class reference for TIWHTMLTagCollection: bha holds the one instance, made before TIWHTMLTagCollection's own
+        /// Class reference for TIWHTMLTagCollection: MetaTIWHTMLTagCollection.Instance holds the one instance, made before TIWHTMLTagCollection's own
         /// static constructor is forced to run.
         /// </summary>
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class dt : IWMarkupLanguageTag.TIWMarkupLanguageTagCollection.de
+        public class MetaTIWHTMLTagCollection : IWMarkupLanguageTag.TIWMarkupLanguageTagCollection.MetaTIWMarkupLanguageTagCollection
         {
-            public static dt bha;
+            public static MetaTIWHTMLTagCollection Instance;
 
-            public dt()
+            public MetaTIWHTMLTagCollection()
             {
                 FInstanceTypeHandle = typeof(TIWHTMLTagCollection).TypeHandle;
-                FClassParent = IWMarkupLanguageTag.TIWMarkupLanguageTagCollection.de.bgm;
+                FClassParent = IWMarkupLanguageTag.TIWMarkupLanguageTagCollection.MetaTIWMarkupLanguageTagCollection.Instance;
             }
 
-            static dt()
+            static MetaTIWHTMLTagCollection()
             {
-                bha = new TIWHTMLTagCollection.dt();
+                Instance = new TIWHTMLTagCollection.MetaTIWHTMLTagCollection();
                 RuntimeHelpers.RunClassConstructor(typeof(TIWHTMLTagCollection).TypeHandle);
             }
 

@@ -755,12 +755,12 @@ namespace IWHTTPServer
     {
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public class TIWSocketThrottlerClass : hc
+        public class TIWSocketThrottlerClass : MetaTIdConnectionIntercept
         {
             public TIWSocketThrottlerClass()
             {
                 FInstanceTypeHandle = typeof(TIWSocketThrottler).TypeHandle;
-                FClassParent = hc.bkh;
+                FClassParent = MetaTIdConnectionIntercept.Instance;
             }
 
             /// <summary>

@@ -125,32 +125,32 @@ namespace IWJpegOptions // unit: IntraWeb_90_90_90net/IWJpegOptions/IWJpegOption
             return TObjectHelper.ClassType(this);
         }
         [TMethod(4u)]
-        public static string ClassName(fm Self) {
+        public static string ClassName(MetaTIWJpegOptions Self) {
             return TObjectHelper.ClassName(Self);
         }
         [TMethod(4u)]
-        public static bool ClassNameIs(fm Self, [In] string Name) {
+        public static bool ClassNameIs(MetaTIWJpegOptions Self, [In] string Name) {
             return TObjectHelper.ClassNameIs(Self, Name);
         }
         [TMethod(4u)]
         [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
-        public static __na21253d601aa31a4612b438b ClassParent(fm Self) {
+        public static __na21253d601aa31a4612b438b ClassParent(MetaTIWJpegOptions Self) {
             return TObjectHelper.ClassParent(Self);
         }
         [TMethod(4u)]
-        public static Type ClassInfo(fm Self) {
+        public static Type ClassInfo(MetaTIWJpegOptions Self) {
             return TObjectHelper.ClassInfo(Self);
         }
         [TMethod(4u)]
-        public static bool InheritsFrom(fm Self, __na21253d601aa31a4612b438b AClass) {
+        public static bool InheritsFrom(MetaTIWJpegOptions Self, __na21253d601aa31a4612b438b AClass) {
             return TObjectHelper.InheritsFrom(Self, AClass);
         }
         [TMethod(4u)]
-        public static MemberInfo MethodAddress(fm Self, [In] string AName) {
+        public static MemberInfo MethodAddress(MetaTIWJpegOptions Self, [In] string AName) {
             return TObjectHelper.MethodAddress(Self, AName);
         }
         [TMethod(4u)]
-        public static string MethodName(fm Self, MemberInfo ACode) {
+        public static string MethodName(MetaTIWJpegOptions Self, MemberInfo ACode) {
             return TObjectHelper.MethodName(Self, ACode);
         }
         public object FieldAddress([In] string AName) {
@@ -163,13 +163,13 @@ namespace IWJpegOptions // unit: IntraWeb_90_90_90net/IWJpegOptions/IWJpegOption
         static TIWJpegOptions() {
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IWJpegOptions.Units.IWJpegOptions).TypeHandle);
         }
-        [ComVisible(false)][CLSCompliant(false)]public partial class fm : __na21253d601aa31a4612b438b {
-            public static fm bir;
-            public fm() {
+        [ComVisible(false)][CLSCompliant(false)]public partial class MetaTIWJpegOptions : __na21253d601aa31a4612b438b {
+            public static MetaTIWJpegOptions Instance;
+            public MetaTIWJpegOptions() {
                 FInstanceTypeHandle = typeof(IWJpegOptions.TIWJpegOptions).TypeHandle;
             }
-            static fm() {
-                bir = new IWJpegOptions.TIWJpegOptions.fm();
+            static MetaTIWJpegOptions() {
+                Instance = new IWJpegOptions.TIWJpegOptions.MetaTIWJpegOptions();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IWJpegOptions.TIWJpegOptions).TypeHandle);
             }
             public virtual object __n44d8890f883820620ec58307() {

@@ -114,9 +114,9 @@ namespace IWMarkupLanguageTag
             }
         }
 
-        protected internal virtual TIWMarkupLanguageTagCollection.de ContentsClass()
+        protected internal virtual TIWMarkupLanguageTagCollection.MetaTIWMarkupLanguageTagCollection ContentsClass()
         {
-            TIWMarkupLanguageTagCollection.de Result = TIWMarkupLanguageTagCollection.de.bgm;
+            TIWMarkupLanguageTagCollection.MetaTIWMarkupLanguageTagCollection Result = TIWMarkupLanguageTagCollection.MetaTIWMarkupLanguageTagCollection.Instance;
             return Result;
         }
 

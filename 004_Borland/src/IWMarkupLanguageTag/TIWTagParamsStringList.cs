@@ -121,7 +121,7 @@ namespace IWMarkupLanguageTag {
         }
         
         public Type GetOriginalType() {
-            Type Result = typeof(TIWMarkupLanguageTagCollection.de);
+            Type Result = typeof(TIWMarkupLanguageTagCollection.MetaTIWMarkupLanguageTagCollection);
             return Result;
         }
     }

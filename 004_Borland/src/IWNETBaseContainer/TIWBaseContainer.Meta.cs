@@ -15,18 +15,18 @@ namespace IWNETBaseContainer {
 	public partial class TIWBaseContainer : TIWNETBaseControl, ILoading {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
-		new public partial class vo : TIWNETBaseControl.TIWNETBaseControlClassType {
-			public static vo byo;
+		new public partial class MetaTIWBaseContainer : TIWNETBaseControl.TIWNETBaseControlClassType {
+			public static MetaTIWBaseContainer Instance;
 			/// <summary>
 			/// The container descriptor links to vp.byp, so it is one step under the .NET base
 			/// control descriptor.
 			/// </summary>
-			public vo() {
+			public MetaTIWBaseContainer() {
 				FInstanceTypeHandle = typeof(TIWBaseContainer).TypeHandle;
 				FClassParent = TIWNETBaseControl.TIWNETBaseControlClassType.ClassInstance;
 			}
-			static vo() {
-				byo = new TIWBaseContainer.vo();
+			static MetaTIWBaseContainer() {
+				Instance = new TIWBaseContainer.MetaTIWBaseContainer();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWBaseContainer).TypeHandle);
 			}
 			/// <summary>

@@ -20,9 +20,9 @@ namespace IWNETBaseControl {
 	public partial class TIWNETBaseControl : TPlatformComponent {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
-		new public partial class vp : TPlatformComponent.sw {
+		new public partial class vp : TPlatformComponent.MetaTPlatformComponent {
 			/// <summary>
-			/// The .NET base control links to the platform component descriptor sw.bvw, the root of
+			/// The .NET base control links to the platform component descriptor MetaTPlatformComponent.Instance, the root of
 			/// this branch.
 			/// </summary>
 			public vp() {

@@ -4,21 +4,21 @@ namespace IWNetComponent {
     public partial class TPlatformComponent : System.ComponentModel.Component, IDisposable {
         [System.CLSCompliantAttribute(false)]
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-        public partial class sw : Borland.Delphi.__na21253d601aa31a4612b438b {
-            public static sw bvw;
+        public partial class MetaTPlatformComponent : Borland.Delphi.__na21253d601aa31a4612b438b {
+            public static MetaTPlatformComponent Instance;
             /// <summary>
             /// Records which component type this descriptor stands for, so code holding only the
             /// descriptor can tell which class it will build.
             /// </summary>
-            public sw() {
+            public MetaTPlatformComponent() {
                 FInstanceTypeHandle = typeof(TPlatformComponent).TypeHandle;
             }
             /// <summary>
             /// Runs once per AppDomain. The shared descriptor is stored before the component's
             /// class constructor is forced, so that constructor can already read the field.
             /// </summary>
-            static sw() {
-                bvw = new IWNetComponent.TPlatformComponent.sw();
+            static MetaTPlatformComponent() {
+                Instance = new IWNetComponent.TPlatformComponent.MetaTPlatformComponent();
                 // Forces the component's static initialisation now rather than on its first use,
                 // so it runs in a known order right after the descriptor exists.
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TPlatformComponent).TypeHandle);
@@ -47,18 +47,18 @@ namespace IWNetComponent {
     public partial class TIWPlatformComponent : TPlatformComponent, System.ComponentModel.ISupportInitialize {
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]
         [System.CLSCompliantAttribute(false)]
-        public partial class sx : TPlatformComponent.sw {
-            public static sx bvx;
-            public sx() {
+        public partial class MetaTIWPlatformComponent : TPlatformComponent.MetaTPlatformComponent {
+            public static MetaTIWPlatformComponent Instance;
+            public MetaTIWPlatformComponent() {
                 // Derived descriptors overwrite the handle set by the base constructor, which runs
                 // first, so the most derived type wins.
                 FInstanceTypeHandle = typeof(TIWPlatformComponent).TypeHandle;
                 // Reading the parent's static field triggers the parent descriptor's class
                 // constructor first, so the parent chain is always built from the root down.
-                FClassParent = TPlatformComponent.sw.bvw;
+                FClassParent = TPlatformComponent.MetaTPlatformComponent.Instance;
             }
-            static sx() {
-                bvx = new IWNetComponent.TIWPlatformComponent.sx();
+            static MetaTIWPlatformComponent() {
+                Instance = new IWNetComponent.TIWPlatformComponent.MetaTIWPlatformComponent();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWPlatformComponent).TypeHandle);
             }
             /// <summary>

@@ -110,7 +110,7 @@ namespace IWRegion
 		}
 		protected internal override IWBaseControl.TIWPaintHandler InitPaintHandler()
 		{
-			IWBaseControl.TIWPaintHandler result = IWBaseControl.TIWBaseControl.CreatePaintHandler(IWBaseControl.TIWBaseControl.ea.bhf, GetType().Name, this);
+			IWBaseControl.TIWPaintHandler result = IWBaseControl.TIWBaseControl.CreatePaintHandler(IWBaseControl.TIWBaseControl.MetaTIWBaseControl.Instance, GetType().Name, this);
 			return result;
 		}
 		protected internal override void Loaded()
@@ -271,12 +271,12 @@ namespace IWRegion
 		{
 			RemoveFreeNotifier(AObject);
 		}
-		protected internal virtual IWBaseRenderContext.TIWBaseComponentContext.di ComponentContextClass()
+		protected internal virtual IWBaseRenderContext.TIWBaseComponentContext.MetaTIWBaseComponentContext ComponentContextClass()
 		{
-			IWBaseRenderContext.TIWBaseComponentContext.di result = IWRenderContext.TIWComponent40Context.em.bhr;
+			IWBaseRenderContext.TIWBaseComponentContext.MetaTIWBaseComponentContext result = IWRenderContext.TIWComponent40Context.MetaTIWComponent40Context.Instance;
 			return result;
 		}
-		IWBaseRenderContext.TIWBaseComponentContext.di IIWBaseComponent.ComponentContextClass()
+		IWBaseRenderContext.TIWBaseComponentContext.MetaTIWBaseComponentContext IIWBaseComponent.ComponentContextClass()
 		{
 			return ComponentContextClass();
 		}

@@ -1,4 +1,4 @@
-// Class reference (metaclass) of TIWBaseHTMLPageContext, which callers name as TIWBaseHTMLPageContext.dr and no file of the
+// Class reference (metaclass) of TIWBaseHTMLPageContext, which callers name as TIWBaseHTMLPageContext.MetaTIWBaseHTMLPageContext and no file of the
 // parts declared: HTML page contexts.
 using System;
 using System.Runtime.InteropServices;
@@ -10,24 +10,24 @@ namespace IWRenderContext
     public partial class TIWBaseHTMLPageContext
     {
         /// <summary>
-        /// Class reference for TIWBaseHTMLPageContext: bgy holds the one instance, made before TIWBaseHTMLPageContext's own
+        /// Class reference for TIWBaseHTMLPageContext: MetaTIWBaseHTMLPageContext.Instance holds the one instance, made before TIWBaseHTMLPageContext's own
         /// static constructor is forced to run.
         /// </summary>
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class dr : IWBaseRenderContext.TIWBasePageContext.dj
+        public class MetaTIWBaseHTMLPageContext : IWBaseRenderContext.TIWBasePageContext.MetaTIWBasePageContext
         {
-            public static dr bgy;
+            public static MetaTIWBaseHTMLPageContext Instance;
 
-            public dr()
+            public MetaTIWBaseHTMLPageContext()
             {
                 FInstanceTypeHandle = typeof(TIWBaseHTMLPageContext).TypeHandle;
-                FClassParent = IWBaseRenderContext.TIWBasePageContext.dj.bgr;
+                FClassParent = IWBaseRenderContext.TIWBasePageContext.MetaTIWBasePageContext.Instance;
             }
 
-            static dr()
+            static MetaTIWBaseHTMLPageContext()
             {
-                bgy = new TIWBaseHTMLPageContext.dr();
+                Instance = new TIWBaseHTMLPageContext.MetaTIWBaseHTMLPageContext();
                 RuntimeHelpers.RunClassConstructor(typeof(TIWBaseHTMLPageContext).TypeHandle);
             }
 

@@ -15,14 +15,14 @@ namespace IWRenderContext
         /// </summary>
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class MetaClass : IWBaseRenderContext.TIWBaseComponentContext.di
+        public class MetaClass : IWBaseRenderContext.TIWBaseComponentContext.MetaTIWBaseComponentContext
         {
             public static MetaClass Instance;
 
             public MetaClass()
             {
                 FInstanceTypeHandle = typeof(TIWComponent32Context).TypeHandle;
-                FClassParent = IWBaseRenderContext.TIWBaseComponentContext.di.bgq;
+                FClassParent = IWBaseRenderContext.TIWBaseComponentContext.MetaTIWBaseComponentContext.Instance;
             }
 
             static MetaClass()

@@ -1,4 +1,4 @@
-// Class reference (metaclass) of TIWComponent40Context, which callers name as TIWComponent40Context.em and no file of the
+// Class reference (metaclass) of TIWComponent40Context, which callers name as TIWComponent40Context.MetaTIWComponent40Context and no file of the
 // parts declared: HTML 4 component contexts; controls return it from ComponentContextClass.
 using System;
 using System.Runtime.InteropServices;
@@ -10,24 +10,24 @@ namespace IWRenderContext
     public partial class TIWComponent40Context
     {
         /// <summary>
-        /// Class reference for TIWComponent40Context: bhr holds the one instance, made before TIWComponent40Context's own
+        /// Class reference for TIWComponent40Context: MetaTIWComponent40Context.Instance holds the one instance, made before TIWComponent40Context's own
         /// static constructor is forced to run.
         /// </summary>
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class em : IWBaseRenderContext.TIWBaseComponentContext.di
+        public class MetaTIWComponent40Context : IWBaseRenderContext.TIWBaseComponentContext.MetaTIWBaseComponentContext
         {
-            public static em bhr;
+            public static MetaTIWComponent40Context Instance;
 
-            public em()
+            public MetaTIWComponent40Context()
             {
                 FInstanceTypeHandle = typeof(TIWComponent40Context).TypeHandle;
-                FClassParent = IWBaseRenderContext.TIWBaseComponentContext.di.bgq;
+                FClassParent = IWBaseRenderContext.TIWBaseComponentContext.MetaTIWBaseComponentContext.Instance;
             }
 
-            static em()
+            static MetaTIWComponent40Context()
             {
-                bhr = new TIWComponent40Context.em();
+                Instance = new TIWComponent40Context.MetaTIWComponent40Context();
                 RuntimeHelpers.RunClassConstructor(typeof(TIWComponent40Context).TypeHandle);
             }
 

@@ -40,12 +40,12 @@ public class TIWPageContext40 : TIWBaseHTMLPageContext
   private IWHTMLTag.TIWHTMLTag FStyleTag;
   private IWProgressIndicator.TIWProgressIndicator FProgressIndicator;
 
-[CLSCompliant(false)] [ComVisible(false)] public class TIWPageContext40Class : TIWBaseHTMLPageContext.dr
+[CLSCompliant(false)] [ComVisible(false)] public class TIWPageContext40Class : TIWBaseHTMLPageContext.MetaTIWBaseHTMLPageContext
 {
   public TIWPageContext40Class() : base()
   {
     FInstanceTypeHandle = typeof(TIWPageContext40).TypeHandle;
-    FClassParent = TIWBaseHTMLPageContext.dr.bgy;
+    FClassParent = TIWBaseHTMLPageContext.MetaTIWBaseHTMLPageContext.Instance;
   }
 
   static TIWPageContext40Class() { bgx = new TIWPageContext40Class(); System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWPageContext40).TypeHandle); }
@@ -81,7 +81,7 @@ public class TIWPageContext40 : TIWBaseHTMLPageContext
 
  private String GetUpdateInitProc() 
 {
-  String result = (String.Concat(FUpdateInitProc, FUpdateInitProcPageUnlockCode, "", IWBaseHTMLControl.TIWBaseHTMLControl.TextToJSStringLiteral(IWBaseHTMLControl.TIWBaseHTMLControl.dz.bhe, FUpdateInitProcFocusCode), IWBaseHTMLControl.TIWBaseHTMLControl.TextToJSStringLiteral(IWBaseHTMLControl.TIWBaseHTMLControl.dz.bhe, FUpdateInitProcNewWindowCode), "", IWUtils.Units.IWUtils.DebugEOL));
+  String result = (String.Concat(FUpdateInitProc, FUpdateInitProcPageUnlockCode, "", IWBaseHTMLControl.TIWBaseHTMLControl.TextToJSStringLiteral(IWBaseHTMLControl.TIWBaseHTMLControl.MetaTIWBaseHTMLControl.Instance, FUpdateInitProcFocusCode), IWBaseHTMLControl.TIWBaseHTMLControl.TextToJSStringLiteral(IWBaseHTMLControl.TIWBaseHTMLControl.MetaTIWBaseHTMLControl.Instance, FUpdateInitProcNewWindowCode), "", IWUtils.Units.IWUtils.DebugEOL));
   return result;
 }
 

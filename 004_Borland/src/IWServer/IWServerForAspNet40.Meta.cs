@@ -77,22 +77,22 @@ namespace InStack
         public partial class TInStack
         {
                 /// <summary>
-                /// Companion for TInStack. TInStackDotNet's companion uses its shared instance bfp
+                /// Companion for TInStack. TInStackDotNet's companion uses its shared instance MetaTInStack.Instance
                 /// as the parent.
                 /// </summary>
                 [ComVisible(false)]
                 [CLSCompliant(false)]
-                public class cg : __na21253d601aa31a4612b438b
+                public class MetaTInStack : __na21253d601aa31a4612b438b
                 {
-                        public static cg bfp;
-                        public cg()
+                        public static MetaTInStack Instance;
+                        public MetaTInStack()
                         {
                                 FInstanceTypeHandle = typeof(TInStack).TypeHandle;
                         }
                         
-                        static cg()
+                        static MetaTInStack()
                         {
-                                bfp = new TInStack.cg();
+                                Instance = new TInStack.MetaTInStack();
                                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TInStack).TypeHandle);
                         }
                         
@@ -204,24 +204,24 @@ namespace InGlobal
         public partial class TIdCriticalSection : TCriticalSection
         {
                 /// <summary>
-                /// Companion for TIdCriticalSection, chained to TCriticalSection's companion bft.
+                /// Companion for TIdCriticalSection, chained to TCriticalSection's companion MetaTCriticalSection.Instance.
                 /// </summary>
                 [ComVisible(false)]
                 [CLSCompliant(false)]
-                public class ck : TCriticalSection.cl
+                public class MetaTIdCriticalSection : TCriticalSection.MetaTCriticalSection
                 {
-                        public static ck bfs;
-                        public ck()
+                        public static MetaTIdCriticalSection Instance;
+                        public MetaTIdCriticalSection()
                         {
                                 FInstanceTypeHandle = typeof(TIdCriticalSection).TypeHandle;
-                                // Accessing bft runs TCriticalSection's companion static
+                                // Accessing MetaTCriticalSection.Instance runs TCriticalSection's companion static
                                 // constructor first, if it has not run yet.
-                                FClassParent = TCriticalSection.cl.bft;
+                                FClassParent = TCriticalSection.MetaTCriticalSection.Instance;
                         }
                         
-                        static ck()
+                        static MetaTIdCriticalSection()
                         {
-                                bfs = new TIdCriticalSection.ck();
+                                Instance = new TIdCriticalSection.MetaTIdCriticalSection();
                                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TIdCriticalSection).TypeHandle);
                         }
                         
@@ -241,17 +241,17 @@ namespace InGlobal
                 /// </summary>
                 [ComVisible(false)]
                 [CLSCompliant(false)]
-                public class cl : __na21253d601aa31a4612b438b
+                public class MetaTCriticalSection : __na21253d601aa31a4612b438b
                 {
-                        public static cl bft;
-                        public cl()
+                        public static MetaTCriticalSection Instance;
+                        public MetaTCriticalSection()
                         {
                                 FInstanceTypeHandle = typeof(TCriticalSection).TypeHandle;
                         }
                         
-                        static cl()
+                        static MetaTCriticalSection()
                         {
-                                bft = new TCriticalSection.cl();
+                                Instance = new TCriticalSection.MetaTCriticalSection();
                                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TCriticalSection).TypeHandle);
                         }
                         
@@ -381,17 +381,17 @@ namespace InStack
                 /// </summary>
                 [ComVisible(false)]
                 [CLSCompliant(false)]
-                public class co : __na21253d601aa31a4612b438b
+                public class MetaTIdPacketInfo : __na21253d601aa31a4612b438b
                 {
-                        public static co bfw;
-                        public co()
+                        public static MetaTIdPacketInfo Instance;
+                        public MetaTIdPacketInfo()
                         {
                                 FInstanceTypeHandle = typeof(TIdPacketInfo).TypeHandle;
                         }
                         
-                        static co()
+                        static MetaTIdPacketInfo()
                         {
-                                bfw = new TIdPacketInfo.co();
+                                Instance = new TIdPacketInfo.MetaTIdPacketInfo();
                                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TIdPacketInfo).TypeHandle);
                         }
                         
@@ -410,22 +410,22 @@ namespace InStackDotNet
         public partial class TInStackDotNet : InStack.TInStack, System.IDisposable
         {
                 /// <summary>
-                /// Companion for TInStackDotNet, chained to TInStack's companion bfp.
+                /// Companion for TInStackDotNet, chained to TInStack's companion MetaTInStack.Instance.
                 /// </summary>
                 [ComVisible(false)]
                 [CLSCompliant(false)]
-                public class cp : InStack.TInStack.cg
+                public class MetaTInStackDotNet : InStack.TInStack.MetaTInStack
                 {
-                        public static cp bfx;
-                        public cp()
+                        public static MetaTInStackDotNet Instance;
+                        public MetaTInStackDotNet()
                         {
                                 FInstanceTypeHandle = typeof(TInStackDotNet).TypeHandle;
-                                FClassParent = InStack.TInStack.cg.bfp;
+                                FClassParent = InStack.TInStack.MetaTInStack.Instance;
                         }
                         
-                        static cp()
+                        static MetaTInStackDotNet()
                         {
-                                bfx = new TInStackDotNet.cp();
+                                Instance = new TInStackDotNet.MetaTInStackDotNet();
                                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TInStackDotNet).TypeHandle);
                         }
                         
@@ -449,18 +449,18 @@ namespace IWContainer
                 /// </summary>
                 [ComVisible(false)]
                 [CLSCompliant(false)]
-                public class cv : IWVCLBaseContainer.TIWBaseContainer.cw
+                public class MetaTIWContainer : IWVCLBaseContainer.TIWBaseContainer.MetaTIWBaseContainer
                 {
-                        public static cv bgd;
-                        public cv()
+                        public static MetaTIWContainer Instance;
+                        public MetaTIWContainer()
                         {
                                 FInstanceTypeHandle = typeof(TIWContainer).TypeHandle;
-                                FClassParent = IWVCLBaseContainer.TIWBaseContainer.cw.bge;
+                                FClassParent = IWVCLBaseContainer.TIWBaseContainer.MetaTIWBaseContainer.Instance;
                         }
                         
-                        static cv()
+                        static MetaTIWContainer()
                         {
-                                bgd = new TIWContainer.cv();
+                                Instance = new TIWContainer.MetaTIWContainer();
                                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TIWContainer).TypeHandle);
                         }
                         
@@ -484,18 +484,18 @@ namespace IWVCLBaseContainer
                 /// </summary>
                 [ComVisible(false)]
                 [CLSCompliant(false)]
-                public class cw : Borland.Vcl.TScrollingWinControl.__n49594eaca17dc69cc1f26338
+                public class MetaTIWBaseContainer : Borland.Vcl.TScrollingWinControl.__n49594eaca17dc69cc1f26338
                 {
-                        public static cw bge;
-                        public cw()
+                        public static MetaTIWBaseContainer Instance;
+                        public MetaTIWBaseContainer()
                         {
                                 FInstanceTypeHandle = typeof(TIWBaseContainer).TypeHandle;
                                 FClassParent = Borland.Vcl.TScrollingWinControl.__n49594eaca17dc69cc1f26338.__nb235c1e93c71e7796b98d39c;
                         }
                         
-                        static cw()
+                        static MetaTIWBaseContainer()
                         {
-                                bge = new TIWBaseContainer.cw();
+                                Instance = new TIWBaseContainer.MetaTIWBaseContainer();
                                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TIWBaseContainer).TypeHandle);
                         }
                         
@@ -519,18 +519,18 @@ namespace IWMarkupLanguageTag
                 /// </summary>
                 [ComVisible(false)]
                 [CLSCompliant(false)]
-                public class de : Borland.Vcl.TList.__n0e4d4525bb9617f3d90c531d
+                public class MetaTIWMarkupLanguageTagCollection : Borland.Vcl.TList.__n0e4d4525bb9617f3d90c531d
                 {
-                        public static de bgm;
-                        public de()
+                        public static MetaTIWMarkupLanguageTagCollection Instance;
+                        public MetaTIWMarkupLanguageTagCollection()
                         {
                                 FInstanceTypeHandle = typeof(TIWMarkupLanguageTagCollection).TypeHandle;
                                 FClassParent = Borland.Vcl.TList.__n0e4d4525bb9617f3d90c531d.__nb235c1e93c71e7796b98d39c;
                         }
                         
-                        static de()
+                        static MetaTIWMarkupLanguageTagCollection()
                         {
-                                bgm = new TIWMarkupLanguageTagCollection.de();
+                                Instance = new TIWMarkupLanguageTagCollection.MetaTIWMarkupLanguageTagCollection();
                                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TIWMarkupLanguageTagCollection).TypeHandle);
                         }
                         
@@ -549,18 +549,18 @@ namespace IWMarkupLanguageTag
                 /// </summary>
                 [ComVisible(false)]
                 [CLSCompliant(false)]
-                public class dh : Borland.Vcl.TStringList.__nc06299aa81f37dc9f40982cd
+                public class MetaTIWTagParamsStringList : Borland.Vcl.TStringList.__nc06299aa81f37dc9f40982cd
                 {
-                        public static dh bgp;
-                        public dh()
+                        public static MetaTIWTagParamsStringList Instance;
+                        public MetaTIWTagParamsStringList()
                         {
                                 FInstanceTypeHandle = typeof(TIWTagParamsStringList).TypeHandle;
                                 FClassParent = Borland.Vcl.TStringList.__nc06299aa81f37dc9f40982cd.__nb235c1e93c71e7796b98d39c;
                         }
                         
-                        static dh()
+                        static MetaTIWTagParamsStringList()
                         {
-                                bgp = new TIWTagParamsStringList.dh();
+                                Instance = new TIWTagParamsStringList.MetaTIWTagParamsStringList();
                                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TIWTagParamsStringList).TypeHandle);
                         }
                         
@@ -578,23 +578,23 @@ namespace IWForm
         public partial class TIWForm : IWBaseHTMLForm.TIWBaseHTMLForm, IWHTML40Interfaces.IIWHTML40Container, IWHTML40Interfaces.IIWHTML40Form, IWBaseInterfaces.IIWBaseContainer
         {
                 /// <summary>
-                /// Companion for TIWForm. TIWAppForm's companion uses its shared instance bgt as
+                /// Companion for TIWForm. TIWAppForm's companion uses its shared instance MetaTIWForm.Instance as
                 /// the parent.
                 /// </summary>
                 [ComVisible(false)]
                 [CLSCompliant(false)]
-                public class dl : IWBaseHTMLForm.TIWBaseHTMLForm.dn
+                public class MetaTIWForm : IWBaseHTMLForm.TIWBaseHTMLForm.MetaTIWBaseHTMLForm
                 {
-                        public static dl bgt;
-                        public dl()
+                        public static MetaTIWForm Instance;
+                        public MetaTIWForm()
                         {
                                 FInstanceTypeHandle = typeof(TIWForm).TypeHandle;
-                                FClassParent = IWBaseHTMLForm.TIWBaseHTMLForm.dn.bgv;
+                                FClassParent = IWBaseHTMLForm.TIWBaseHTMLForm.MetaTIWBaseHTMLForm.Instance;
                         }
                         
-                        static dl()
+                        static MetaTIWForm()
                         {
-                                bgt = new TIWForm.dl();
+                                Instance = new TIWForm.MetaTIWForm();
                                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TIWForm).TypeHandle);
                         }
                         

@@ -1173,12 +1173,12 @@ namespace IWForm
                 /// </summary>
                 [ComVisible(false)]
                 [CLSCompliant(false)]
-                public class dl : IWBaseHTMLForm.TIWBaseHTMLForm.dn
+                public class dl : IWBaseHTMLForm.TIWBaseHTMLForm.MetaTIWBaseHTMLForm
                 {
                         public dl()
                         {
                                 FInstanceTypeHandle = typeof(TIWForm).TypeHandle;
-                                FClassParent = IWBaseHTMLForm.TIWBaseHTMLForm.dn.bgv;
+                                FClassParent = IWBaseHTMLForm.TIWBaseHTMLForm.MetaTIWBaseHTMLForm.Instance;
                         }
                         
                         static dl()

@@ -203,18 +203,18 @@ namespace IWXHTMLMPFormLayout {
 		/// Run-time type information implementation for class TIWXHTMLMPFormLayout
 		/// </summary>
 		[CLSCompliant(false), ComVisible(false)]
-		public partial class vd : IWWapContainerLayout.TIWWMLContainerLayout.TIWWMLContainerLayoutMeta
+		public partial class MetaTIWXHTMLMPFormLayout : IWWapContainerLayout.TIWWMLContainerLayout.TIWWMLContainerLayoutMeta
 		{
-			public static vd byd;
-			public vd()
+			public static MetaTIWXHTMLMPFormLayout Instance;
+			public MetaTIWXHTMLMPFormLayout()
 			{
 				FInstanceTypeHandle = typeof (TIWXHTMLMPFormLayout).TypeHandle;
 				FClassParent = IWWapContainerLayout.TIWWMLContainerLayout.TIWWMLContainerLayoutMeta.bxv;
 			}
 
-			static vd()
+			static MetaTIWXHTMLMPFormLayout()
 			{
-				byd = new TIWXHTMLMPFormLayout.vd();
+				Instance = new TIWXHTMLMPFormLayout.MetaTIWXHTMLMPFormLayout();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TIWXHTMLMPFormLayout).TypeHandle);
 			}
 

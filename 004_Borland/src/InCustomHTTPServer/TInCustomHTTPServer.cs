@@ -177,21 +177,21 @@ namespace InCustomHTTPServer
     {
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public class ld : __na21253d601aa31a4612b438b
+        public class MetaTInCustomHTTPServer : __na21253d601aa31a4612b438b
         {
             /// <summary>The single class reference of TInCustomHTTPServer.</summary>
-            public static ld bof;
+            public static MetaTInCustomHTTPServer Instance;
             /// <summary>The single class reference of TInHTTPWebBrokerBridge, set by its own class reference.</summary>
-            public static ld btk;
+            public static MetaTInCustomHTTPServer btk;
 
-            public ld()
+            public MetaTInCustomHTTPServer()
             {
                 FInstanceTypeHandle = typeof(TInCustomHTTPServer).TypeHandle;
             }
 
-            static ld()
+            static MetaTInCustomHTTPServer()
             {
-                bof = new TInCustomHTTPServer.ld();
+                Instance = new TInCustomHTTPServer.MetaTInCustomHTTPServer();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TInCustomHTTPServer).TypeHandle);
             }
 

@@ -84,10 +84,10 @@ namespace InHTTPWebBrokerBridge
     /// </summary>
     [System.CLSCompliant(false)] 
     [System.Runtime.InteropServices.ComVisible(false)] 
-    public class MetaTInHTTPWebBrokerBridge : InCustomHTTPServer.TInCustomHTTPServer.ld {
+    public class MetaTInHTTPWebBrokerBridge : InCustomHTTPServer.TInCustomHTTPServer.MetaTInCustomHTTPServer {
       public MetaTInHTTPWebBrokerBridge() : base(){
         FInstanceTypeHandle = typeof(InHTTPWebBrokerBridge.TInHTTPWebBrokerBridge).TypeHandle;
-        FClassParent = InCustomHTTPServer.TInCustomHTTPServer.ld.@bof;
+        FClassParent = InCustomHTTPServer.TInCustomHTTPServer.MetaTInCustomHTTPServer.Instance;
       }
       
       static MetaTInHTTPWebBrokerBridge() {

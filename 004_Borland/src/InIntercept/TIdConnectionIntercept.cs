@@ -17,19 +17,19 @@ namespace InIntercept
     {
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public class hc : __na21253d601aa31a4612b438b
+        public class MetaTIdConnectionIntercept : __na21253d601aa31a4612b438b
         {
             /// <summary>The single class reference of TIdConnectionIntercept.</summary>
-            public static hc bkh;
+            public static MetaTIdConnectionIntercept Instance;
 
-            public hc()
+            public MetaTIdConnectionIntercept()
             {
                 FInstanceTypeHandle = typeof(TIdConnectionIntercept).TypeHandle;
             }
 
-            static hc()
+            static MetaTIdConnectionIntercept()
             {
-                bkh = new TIdConnectionIntercept.hc();
+                Instance = new TIdConnectionIntercept.MetaTIdConnectionIntercept();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIdConnectionIntercept).TypeHandle);
             }
 

@@ -11,19 +11,19 @@ namespace InSync
     {
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public class gm : __na21253d601aa31a4612b438b
+        public class MetaTIdNotify : __na21253d601aa31a4612b438b
         {
             /// <summary>The single class reference of TIdNotify.</summary>
-            public static gm bjr;
+            public static MetaTIdNotify Instance;
 
-            public gm()
+            public MetaTIdNotify()
             {
                 FInstanceTypeHandle = typeof(TIdNotify).TypeHandle;
             }
 
-            static gm()
+            static MetaTIdNotify()
             {
-                bjr = new TIdNotify.gm();
+                Instance = new TIdNotify.MetaTIdNotify();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIdNotify).TypeHandle);
             }
         }

@@ -37,7 +37,7 @@ namespace InSync
         }
 
 		[TMethod(TMethodKind.mkAfterConstruction)]
-		public static void SynchronizeMethod(of Self, TThreadMethod AMethod)
+		public static void SynchronizeMethod(MetaTInSync Self, TThreadMethod AMethod)
 		{
 			Self.Synchronize(AMethod);
 		}
@@ -68,44 +68,44 @@ namespace InSync
 		}
 
 		[TMethod(TMethodKind.mkAfterConstruction)]
-		public static string ClassName(of Self)
+		public static string ClassName(MetaTInSync Self)
 		{
 			return TObjectHelper.ClassName(Self);
 		}
 
 		[TMethod(TMethodKind.mkAfterConstruction)]
-		public static bool ClassNameIs(of Self, [In] string Name)
+		public static bool ClassNameIs(MetaTInSync Self, [In] string Name)
 		{
 			return TObjectHelper.ClassNameIs(Self, Name);
 		}
 
 		[TMethod(TMethodKind.mkAfterConstruction)]
 		[return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
-		public static __na21253d601aa31a4612b438b ClassParent(of Self)
+		public static __na21253d601aa31a4612b438b ClassParent(MetaTInSync Self)
 		{
 			return TObjectHelper.ClassParent(Self);
 		}
 
 		[TMethod(TMethodKind.mkAfterConstruction)]
-		public static Type ClassInfo(of Self)
+		public static Type ClassInfo(MetaTInSync Self)
 		{
 			return TObjectHelper.ClassInfo(Self);
 		}
 
 		[TMethod(TMethodKind.mkAfterConstruction)]
-		public static bool InheritsFrom(of Self, __na21253d601aa31a4612b438b AClass)
+		public static bool InheritsFrom(MetaTInSync Self, __na21253d601aa31a4612b438b AClass)
 		{
 			return TObjectHelper.InheritsFrom(Self, AClass);
 		}
 
 		[TMethod(TMethodKind.mkAfterConstruction)]
-		public static MemberInfo MethodAddress(of Self, [In] string AName)
+		public static MemberInfo MethodAddress(MetaTInSync Self, [In] string AName)
 		{
 			return TObjectHelper.MethodAddress(Self, AName);
 		}
 
 		[TMethod(TMethodKind.mkAfterConstruction)]
-		public static string MethodName(of Self, MemberInfo ACode)
+		public static string MethodName(MetaTInSync Self, MemberInfo ACode)
 		{
 			return TObjectHelper.MethodName(Self, ACode);
 		}

@@ -58,18 +58,18 @@ namespace InThread
     {
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public class gg : __na21253d601aa31a4612b438b
+        public class MetaTInThread : __na21253d601aa31a4612b438b
         {
-            public static gg Instance;
+            public static MetaTInThread Instance;
 
-            public gg()
+            public MetaTInThread()
             {
                 FInstanceTypeHandle = typeof(TInThread).TypeHandle;
             }
 
-            static gg()
+            static MetaTInThread()
             {
-                Instance = new TInThread.gg();
+                Instance = new TInThread.MetaTInThread();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TInThread).TypeHandle);
             }
         }

@@ -21,7 +21,7 @@ namespace IWCSStdCtrls
     {
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public partial class TIWCustomCSLabelClass : IWCompLabel.TIWCustomLabel.ns
+        public partial class TIWCustomCSLabelClass : IWCompLabel.TIWCustomLabel.MetaTIWCustomLabel
         {
 
             /// <summary>
@@ -35,7 +35,7 @@ namespace IWCSStdCtrls
                 // The parent link reads a static field of the base class object. C# runs that
                 // class's static constructor before the read, so the link is filled in unless the
                 // type initializers refer to each other in a cycle.
-                FClassParent = IWCompLabel.TIWCustomLabel.ns.Instance;
+                FClassParent = IWCompLabel.TIWCustomLabel.MetaTIWCustomLabel.Instance;
             }
             
             public static TIWCustomCSLabelClass ci;

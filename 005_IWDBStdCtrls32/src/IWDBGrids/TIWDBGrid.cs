@@ -433,7 +433,7 @@ namespace IWDBGrids
                                   LBlobData = LBlobData.Substring(0, LColumn.BlobCharLimit) + "...";
                               }
                               if (!LCell.RawText)
-                                LCell.Text = TIWBaseHTMLControl.TextToHTML(IWBaseHTMLControl.TIWBaseHTMLControl.dz.bhe, LBlobData, true, false);
+                                LCell.Text = TIWBaseHTMLControl.TextToHTML(IWBaseHTMLControl.TIWBaseHTMLControl.MetaTIWBaseHTMLControl.Instance, LBlobData, true, false);
                               else
                                 LCell.Text = LBlobData;
                             }
@@ -442,7 +442,7 @@ namespace IWDBGrids
                             if (CurrentField.DataType == TFieldType.ftGraphic)
                               LCell.Text = "";
                             else if (!LCell.RawText)
-                              LCell.Text = TIWBaseHTMLControl.TextToHTML(IWBaseHTMLControl.TIWBaseHTMLControl.dz.bhe, CurrentField.DisplayText, true, false);
+                              LCell.Text = TIWBaseHTMLControl.TextToHTML(IWBaseHTMLControl.TIWBaseHTMLControl.MetaTIWBaseHTMLControl.Instance, CurrentField.DisplayText, true, false);
                             else
                               LCell.Text = CurrentField.DisplayText;
                             break;
@@ -461,7 +461,7 @@ namespace IWDBGrids
                           }
                           else
                           {
-                            LCell.Text = TIWBaseHTMLControl.TextToHTML(IWBaseHTMLControl.TIWBaseHTMLControl.dz.bhe, CurrentField.DisplayText, true, false);
+                            LCell.Text = TIWBaseHTMLControl.TextToHTML(IWBaseHTMLControl.TIWBaseHTMLControl.MetaTIWBaseHTMLControl.Instance, CurrentField.DisplayText, true, false);
                             if (!DesignMode)
                             {
                               string LLinkValue = IntToStr(I) + "_" + LDataSet.FieldByName(LColumn.LinkField).AsString;

@@ -327,7 +327,7 @@ namespace IWDBGrids32
 											// Unless RawText is set, the text is HTML-encoded
 											// before it is put in the cell.
 											if (!inactiverow.RawText)
-												inactiverow.Text = IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(IWBaseHTMLControl.TIWBaseHTMLControl.dz.bhe, hInactiveText, true, false);
+												inactiverow.Text = IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(IWBaseHTMLControl.TIWBaseHTMLControl.MetaTIWBaseHTMLControl.Instance, hInactiveText, true, false);
 											else
 												inactiverow.Text = hInactiveText;
 											break;
@@ -338,7 +338,7 @@ namespace IWDBGrids32
 											if (CurrentField.DataType == TFieldType.ftGraphic)
 												inactiverow.Text = "";
 											else if (!inactiverow.RawText)
-												inactiverow.Text = IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(IWBaseHTMLControl.TIWBaseHTMLControl.dz.bhe, CurrentField.DisplayText, true, false);
+												inactiverow.Text = IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(IWBaseHTMLControl.TIWBaseHTMLControl.MetaTIWBaseHTMLControl.Instance, CurrentField.DisplayText, true, false);
 											else
 												inactiverow.Text = CurrentField.DisplayText;
 											break;

@@ -632,13 +632,13 @@ namespace IWDBStdCtrls
     {
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public partial class TIWDBLabelClass : IWCompLabel.TIWCustomLabel.ns
+        public partial class TIWDBLabelClass : IWCompLabel.TIWCustomLabel.MetaTIWCustomLabel
         {
 
             public TIWDBLabelClass(  ) : base(   )
             {
                 FInstanceTypeHandle = typeof(TIWDBLabel).TypeHandle;
-                FClassParent = IWCompLabel.TIWCustomLabel.ns.Instance;
+                FClassParent = IWCompLabel.TIWCustomLabel.MetaTIWCustomLabel.Instance;
             }
             
             public static TIWDBLabelClass cc;

@@ -17,7 +17,7 @@ namespace IWDBStdCtrls32
     {
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public partial class MetaTIWDBMemo32 : TIWCustomMemo32.vv
+        public partial class MetaTIWDBMemo32 : TIWCustomMemo32.MetaTIWCustomMemo32
         {
             /// <summary>
             /// Metaclass for TIWDBMemo32; it records the memo type and its parent.
@@ -25,7 +25,7 @@ namespace IWDBStdCtrls32
             public MetaTIWDBMemo32() : base()
             {
                 FInstanceTypeHandle = typeof(TIWDBMemo32).TypeHandle;
-                FClassParent = TIWCustomMemo32.vv.byv;
+                FClassParent = TIWCustomMemo32.MetaTIWCustomMemo32.Instance;
             }
             public static MetaTIWDBMemo32 Instance;
             static MetaTIWDBMemo32()

@@ -21,7 +21,7 @@ namespace IWDBStdCtrlsWAP
     {
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public partial class MetaTIWDBLabelWAP : TIWCustomLabelWAP.vi
+        public partial class MetaTIWDBLabelWAP : TIWCustomLabelWAP.MetaTIWCustomLabelWAP
         {
             /// <summary>
             /// Metaclass for TIWDBLabelWAP; its constructor records the label type and takes the
@@ -30,7 +30,7 @@ namespace IWDBStdCtrlsWAP
             public MetaTIWDBLabelWAP() : base()
             {
                 FInstanceTypeHandle = typeof(TIWDBLabelWAP).TypeHandle;
-                FClassParent = TIWCustomLabelWAP.vi.byi;
+                FClassParent = TIWCustomLabelWAP.MetaTIWCustomLabelWAP.Instance;
             }
             public static MetaTIWDBLabelWAP Instance;
             static MetaTIWDBLabelWAP()

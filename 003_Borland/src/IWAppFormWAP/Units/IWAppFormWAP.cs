@@ -50,7 +50,7 @@ namespace IWAppFormWAP.Units {
         /// RegisterIWFormType again.
         /// </summary>
         public static void Initialize() {
-            IWGlobal.Units.IWGlobal.RegisterIWFormType(TIWAppFormWAP.vm.bym);
+            IWGlobal.Units.IWGlobal.RegisterIWFormType(TIWAppFormWAP.MetaTIWAppFormWAP.Instance);
         }
     }
 }

@@ -83,14 +83,14 @@ namespace Borland.Vcl {
         }
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public partial class lz : TWebApplication.MetaClass {
-            public static lz bpb;
-            public lz() {
+        public partial class MetaTDotNETApplication : TWebApplication.MetaClass {
+            public static MetaTDotNETApplication Instance;
+            public MetaTDotNETApplication() {
                 FInstanceTypeHandle = typeof(TDotNETApplication).TypeHandle;
                 FClassParent = TWebApplication.MetaClass.aqd;
             }
-            static lz() {
-                bpb = new TDotNETApplication.lz();
+            static MetaTDotNETApplication() {
+                Instance = new TDotNETApplication.MetaTDotNETApplication();
                 RuntimeHelpers.RunClassConstructor(typeof(TDotNETApplication).TypeHandle);
             }
             public override object __n44d8890f883820620ec58307(Component AOwner) {

@@ -75,7 +75,7 @@ namespace IWAppForm.Units
         /// </summary>
         public static void Initialization()
         {
-            IWGlobal.Units.IWGlobal.RegisterIWFormType(TIWAppForm.dk.bgs);
+            IWGlobal.Units.IWGlobal.RegisterIWFormType(TIWAppForm.MetaTIWAppForm.Instance);
         }
     }
 }

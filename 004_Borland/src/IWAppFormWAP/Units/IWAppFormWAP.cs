@@ -14,7 +14,7 @@ namespace IWAppFormWAP.Units
         {
             // Registers the mobile application form type once at unit start, so this must run
             // before any form of that type is looked up.
-            IWGlobal.Units.IWGlobal.RegisterIWFormType(TIWAppFormWAP.vm.bym);
+            IWGlobal.Units.IWGlobal.RegisterIWFormType(TIWAppFormWAP.MetaTIWAppFormWAP.Instance);
         }
     }
 }

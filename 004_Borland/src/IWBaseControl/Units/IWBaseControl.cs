@@ -28,7 +28,7 @@ public sealed partial class IWBaseControl
   /// Class reference of the paint handler made for a control whose class name has no registered
   /// handler; null (no handler) until design-time code sets one.
   /// </summary>
-  public static TIWPaintHandler.dm GDefaultPaintHandler;
+  public static TIWPaintHandler.MetaTIWPaintHandler GDefaultPaintHandler;
 
   static IWBaseControl()
   {
@@ -58,10 +58,10 @@ public sealed partial class IWBaseControl
 
   public static void IWRegisterPaintHandler([In] string AClassName, Type APaintHandlerClass)
   {
-    IWRegisterPaintHandler(AClassName, Borland.Delphi.Units.System.GetMetaFromHandle(APaintHandlerClass.TypeHandle) as TIWPaintHandler.dm);
+    IWRegisterPaintHandler(AClassName, Borland.Delphi.Units.System.GetMetaFromHandle(APaintHandlerClass.TypeHandle) as TIWPaintHandler.MetaTIWPaintHandler);
   }
 
-  public static void IWRegisterPaintHandler([In] string AClassName, TIWPaintHandler.dm APaintHandlerClass)
+  public static void IWRegisterPaintHandler([In] string AClassName, TIWPaintHandler.MetaTIWPaintHandler APaintHandlerClass)
   {
     int i;
     if ( GIWRegisteredPaints == null )

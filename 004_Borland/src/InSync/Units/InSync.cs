@@ -45,7 +45,7 @@ namespace InSync.Units
   		try
   		{
   			// Frees the notify thread at shutdown.
-  			TIdNotify.FreeThread(TIdNotify.gm.bjr);
+  			TIdNotify.FreeThread(TIdNotify.MetaTIdNotify.Instance);
   		}
   		finally
   		{
