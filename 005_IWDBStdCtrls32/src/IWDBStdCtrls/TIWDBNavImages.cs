@@ -293,26 +293,26 @@ public partial class TIWDBNavImages : MarshalByRefObject, IDisposable, Borland.V
 	/// its base metaclass type.
 	/// </summary>
 	[TMethodAttribute(4u)]
-	public static string ClassName(TIWDBNavImages.d Self)
+	public static string ClassName(TIWDBNavImages.MetaTIWDBNavImages Self)
 	{ return TObjectHelper.ClassName((__na21253d601aa31a4612b438b)Self); }
 	[TMethodAttribute(4u)]
-	public static bool ClassNameIs(TIWDBNavImages.d Self, [In] string Name)
+	public static bool ClassNameIs(TIWDBNavImages.MetaTIWDBNavImages Self, [In] string Name)
 	{ return TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b)Self, Name); }
 	[TMethodAttribute(4u)]
 	[return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
-	public static __na21253d601aa31a4612b438b ClassParent(TIWDBNavImages.d Self)
+	public static __na21253d601aa31a4612b438b ClassParent(TIWDBNavImages.MetaTIWDBNavImages Self)
 	{ return TObjectHelper.ClassParent((__na21253d601aa31a4612b438b)Self); }
 	[TMethodAttribute(4u)]
-	public static Type ClassInfo(TIWDBNavImages.d Self)
+	public static Type ClassInfo(TIWDBNavImages.MetaTIWDBNavImages Self)
 	{ return TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b)Self); }
 	[TMethodAttribute(4u)]
-	public static bool InheritsFrom(TIWDBNavImages.d Self, __na21253d601aa31a4612b438b AClass)
+	public static bool InheritsFrom(TIWDBNavImages.MetaTIWDBNavImages Self, __na21253d601aa31a4612b438b AClass)
 	{ return TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b)Self, AClass); }
 	[TMethodAttribute(4u)]
-	public static MemberInfo MethodAddress(TIWDBNavImages.d Self, [In] string AName)
+	public static MemberInfo MethodAddress(TIWDBNavImages.MetaTIWDBNavImages Self, [In] string AName)
 	{ return TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b)Self, AName); }
 	[TMethodAttribute(4u)]
-	public static string MethodName(TIWDBNavImages.d Self, MemberInfo ACode)
+	public static string MethodName(TIWDBNavImages.MetaTIWDBNavImages Self, MemberInfo ACode)
 	{ return TObjectHelper.MethodName((__na21253d601aa31a4612b438b)Self, ACode); }
 	public object FieldAddress([In] string AName)
 	{ return TObjectHelper.FieldAddress(this, AName); }
@@ -320,7 +320,7 @@ public partial class TIWDBNavImages : MarshalByRefObject, IDisposable, Borland.V
 	{ TObjectHelper.Dispatch(this, ref Message); }
 	//Class Types
 	[ComVisible(false), CLSCompliant(false)]
-	public class d : __na21253d601aa31a4612b438b //TIWDBNavImages
+	public class MetaTIWDBNavImages : __na21253d601aa31a4612b438b //TIWDBNavImages
 	{
 	
 		/// <summary>
@@ -351,15 +351,15 @@ public partial class TIWDBNavImages : MarshalByRefObject, IDisposable, Borland.V
 		/// <summary>
 		/// Records the instance type so the helpers can map this metaclass back to TIWDBNavImages.
 		/// </summary>
-		public d(): base()
+		public MetaTIWDBNavImages(): base()
 		{ FInstanceTypeHandle = typeof(IWDBStdCtrls.TIWDBNavImages).TypeHandle; }
-		public static d bt;
+		public static MetaTIWDBNavImages Instance;
 		/// <summary>
 		/// Creates the single shared metaclass instance and then runs the instance type's class
 		/// constructor, so both are ready before first use.
 		/// </summary>
-		static d()
-		{ bt = new IWDBStdCtrls.TIWDBNavImages.d(); RuntimeHelpers.RunClassConstructor(typeof(IWDBStdCtrls.TIWDBNavImages).TypeHandle); }
+		static MetaTIWDBNavImages()
+		{ Instance = new IWDBStdCtrls.TIWDBNavImages.MetaTIWDBNavImages(); RuntimeHelpers.RunClassConstructor(typeof(IWDBStdCtrls.TIWDBNavImages).TypeHandle); }
 	}
 //end d
 }
