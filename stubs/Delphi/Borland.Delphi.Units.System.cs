@@ -175,8 +175,6 @@ namespace Borland.Delphi.Units
             return P >= 0 ? Key.Substring(P + 1) : Key;
         }
 
-        public static string __n1ed976cf218efd4876055e6d(Type UnitType, string Key) { return LoadResString(UnitType, Key); }
-
         // ---- class references ---------------------------------------------------------------
 
         /// <summary>The class reference (metaclass instance) of the object's class.</summary>

@@ -755,7 +755,7 @@ namespace Borland.Vcl
 							item = (base.Collection as Borland.Vcl.TWebActionItems)[index];
 							if (!object.Equals(item, this) && item != null && Borland.Vcl.Units.SysUtils.AnsiCompareText(Value, item.Name) == 0)
 							{
-								throw new Borland.Vcl.EWebBrokerException(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(Borland.Vcl.Units.WebConst), "Borland.Vcl.WebConst:sDuplicateActionName"));
+								throw new Borland.Vcl.EWebBrokerException(Borland.Delphi.Units.System.LoadResString(typeof(Borland.Vcl.Units.WebConst), "Borland.Vcl.WebConst:sDuplicateActionName"));
 							}
 							index = checked(index + 1);
 						}

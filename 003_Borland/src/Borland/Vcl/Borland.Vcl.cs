@@ -756,19 +756,19 @@ namespace Borland.Vcl
             switch (Index)
             {
                 case 0:
-                    outpName = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(Borland.Vcl.Units.WebConst), "Borland.Vcl.WebConst:sHTTPItemName");
+                    outpName = Borland.Delphi.Units.System.LoadResString(typeof(Borland.Vcl.Units.WebConst), "Borland.Vcl.WebConst:sHTTPItemName");
                     break;
                 case 1:
-                    outpName = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(Borland.Vcl.Units.WebConst), "Borland.Vcl.WebConst:sHTTPItemURI");
+                    outpName = Borland.Delphi.Units.System.LoadResString(typeof(Borland.Vcl.Units.WebConst), "Borland.Vcl.WebConst:sHTTPItemURI");
                     break;
                 case 2:
-                    outpName = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(Borland.Vcl.Units.WebConst), "Borland.Vcl.WebConst:sHTTPItemEnabled");
+                    outpName = Borland.Delphi.Units.System.LoadResString(typeof(Borland.Vcl.Units.WebConst), "Borland.Vcl.WebConst:sHTTPItemEnabled");
                     break;
                 case 3:
-                    outpName = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(Borland.Vcl.Units.WebConst), "Borland.Vcl.WebConst:sHTTPItemDefault");
+                    outpName = Borland.Delphi.Units.System.LoadResString(typeof(Borland.Vcl.Units.WebConst), "Borland.Vcl.WebConst:sHTTPItemDefault");
                     break;
                 case 4:
-                    outpName = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(Borland.Vcl.Units.WebConst), "Borland.Vcl.WebConst:sHTTPItemProducer");
+                    outpName = Borland.Delphi.Units.System.LoadResString(typeof(Borland.Vcl.Units.WebConst), "Borland.Vcl.WebConst:sHTTPItemProducer");
                     break;
                 default:
                     outpName = "";

@@ -36,7 +36,7 @@ namespace Borland.Vcl
             }
             else if (!object.Equals((object)this.WebModuleClass, (object)InstanceClass))
             {
-                throw new Exception(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(BrkrConst), "Borland.Vcl.BrkrConst:sOnlyOneDataModuleAllowed"));
+                throw new Exception(Borland.Delphi.Units.System.LoadResString(typeof(BrkrConst), "Borland.Vcl.BrkrConst:sOnlyOneDataModuleAllowed"));
             }
         }
 

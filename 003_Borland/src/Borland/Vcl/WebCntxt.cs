@@ -378,7 +378,7 @@ namespace Borland.Vcl
             // "already registered" rather than "app factory already registered".
             if (FList.IndexOf((AFactory)) != -1)
             {
-                throw new Borland.Vcl.EWebBrokerException(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(Borland.Vcl.Units.WebConst), "Borland.Vcl.WebConst:sFactoryAlreadyRegistered"));
+                throw new Borland.Vcl.EWebBrokerException(Borland.Delphi.Units.System.LoadResString(typeof(Borland.Vcl.Units.WebConst), "Borland.Vcl.WebConst:sFactoryAlreadyRegistered"));
             }
             // Only one application-wide factory is allowed. A second factory with IsAppModule set
             // is refused even though it is a different object.
@@ -386,7 +386,7 @@ namespace Borland.Vcl
             {
                 if (AppModuleFactory != null)
                 {
-                    throw new Borland.Vcl.EWebBrokerException(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(Borland.Vcl.Units.WebConst), "Borland.Vcl.WebConst:sAppFactoryAlreadyRegistered"));
+                    throw new Borland.Vcl.EWebBrokerException(Borland.Delphi.Units.System.LoadResString(typeof(Borland.Vcl.Units.WebConst), "Borland.Vcl.WebConst:sAppFactoryAlreadyRegistered"));
                 }
                 // Assigned before the factory is added to the list. Both steps run with nothing
                 // between them that can throw, so the field and the list stay consistent.

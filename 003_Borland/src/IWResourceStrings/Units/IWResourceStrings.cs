@@ -854,7 +854,7 @@ namespace IWResourceStrings.Units {
         private static string Load(string key) {
             // The type argument must stay typeof(IWResourceStrings). Passing a different type
             // would point the lookup at another unit's resources.
-            return Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(IWResourceStrings), key);
+            return Borland.Delphi.Units.System.LoadResString(typeof(IWResourceStrings), key);
         }
 
         /// <summary>

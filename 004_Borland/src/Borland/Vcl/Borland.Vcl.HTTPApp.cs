@@ -279,7 +279,7 @@ namespace Borland.Vcl
 				result = RequestHandler.HandleRequest(Request, Response);
 			else
 				throw new EWebBrokerException(
-					System.__n1ed976cf218efd4876055e6d(
+					System.LoadResString(
 					typeof(BrkrConst),
 					string.Intern(fa42545ec325a54d.e23215fe1cb1024a(@"", 652469621))));
 			return result;
@@ -547,7 +547,7 @@ namespace Borland.Vcl
 			if ((!Handled) && Response != null)
 			{
 				string errorFormat =
-					System.__n1ed976cf218efd4876055e6d(
+					System.LoadResString(
 					typeof(WebConst),
 					string.Intern(fa42545ec325a54d.e23215fe1cb1024a(@"", 1509459308)));
 				Response.Content = SysUtils.Format(
@@ -753,7 +753,7 @@ namespace Borland.Vcl
 				if (AOwner is TCustomWebDispatcher)
 				{
 					throw new EWebBrokerException(
-						System.__n1ed976cf218efd4876055e6d(
+						System.LoadResString(
 						typeof(WebConst),
 						string.Intern(fa42545ec325a54d.e23215fe1cb1024a(@"", 1230453486))));
 				}
@@ -763,7 +763,7 @@ namespace Borland.Vcl
 					if (TComponentHelper.get_Components(AOwner, i) is TCustomWebDispatcher)
 					{
 						throw new EWebBrokerException(
-							System.__n1ed976cf218efd4876055e6d(
+							System.LoadResString(
 							typeof(WebConst),
 							string.Intern(fa42545ec325a54d.e23215fe1cb1024a(@"", 1825785970))));
 					}

@@ -51,7 +51,7 @@ namespace Borland.Vcl
                 FSourceEnd = Borland.Vcl.Units.Classes.LineStart(FBuffer, checked(FSourceEnd - 1));
                 if (FSourceEnd == 0 || FSourceEnd == FBufSize)
                 {
-                    Error(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(Borland.Vcl.Units.RTLConsts), "ResourceIdent1"));
+                    Error(Borland.Delphi.Units.System.LoadResString(typeof(Borland.Vcl.Units.RTLConsts), "ResourceIdent1"));
                 }
             }
             FSaveChar = FBuffer[FSourceEnd];
@@ -306,17 +306,17 @@ namespace Borland.Vcl
                 switch (T)
                 {
                     case '\u0001':
-                        Error(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(Borland.Vcl.Units.RTLConsts), "ResourceIdent2"));
+                        Error(Borland.Delphi.Units.System.LoadResString(typeof(Borland.Vcl.Units.RTLConsts), "ResourceIdent2"));
                         break;
                     case '\u0002':
-                        Error(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(Borland.Vcl.Units.RTLConsts), "ResourceIdent3"));
+                        Error(Borland.Delphi.Units.System.LoadResString(typeof(Borland.Vcl.Units.RTLConsts), "ResourceIdent3"));
                         break;
                     case '\u0003':
                     case '\u0004':
-                        Error(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(Borland.Vcl.Units.RTLConsts), "ResourceIdent4"));
+                        Error(Borland.Delphi.Units.System.LoadResString(typeof(Borland.Vcl.Units.RTLConsts), "ResourceIdent4"));
                         break;
                     default:
-                        ErrorFmt(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(Borland.Vcl.Units.RTLConsts), "ResourceIdent5"), new object[] { T });
+                        ErrorFmt(Borland.Delphi.Units.System.LoadResString(typeof(Borland.Vcl.Units.RTLConsts), "ResourceIdent5"), new object[] { T });
                         break;
                 }
             }
@@ -326,7 +326,7 @@ namespace Borland.Vcl
         {
             if (!TokenSymbolIs(S))
             {
-                ErrorFmt(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(Borland.Vcl.Units.RTLConsts), "ResourceIdent6"), new object[] { S });
+                ErrorFmt(Borland.Delphi.Units.System.LoadResString(typeof(Borland.Vcl.Units.RTLConsts), "ResourceIdent6"), new object[] { S });
             }
         }
 
@@ -367,7 +367,7 @@ namespace Borland.Vcl
 
         public void ErrorStr([System.Runtime.InteropServices.In] string Message)
         {
-            throw EParserError.CreateFmt(EParserError.__n388dd00930ad8c89974fc152.__nb235c1e93c71e7796b98d39c, Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(Borland.Vcl.Units.RTLConsts), "ResourceIdent7"), new object[] { Message, FSourceLine });
+            throw EParserError.CreateFmt(EParserError.__n388dd00930ad8c89974fc152.__nb235c1e93c71e7796b98d39c, Borland.Delphi.Units.System.LoadResString(typeof(Borland.Vcl.Units.RTLConsts), "ResourceIdent7"), new object[] { Message, FSourceLine });
         }
 
         public char NextToken()
@@ -435,7 +435,7 @@ namespace Borland.Vcl
                 byte first = FBuffer[p];
                 if (!((first >= 'A' && first <= 'Z') || first == '_' || (first >= 'a' && first <= 'z')))
                 {
-                    Error(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(Borland.Vcl.Units.RTLConsts), "ResourceIdent8"));
+                    Error(Borland.Delphi.Units.System.LoadResString(typeof(Borland.Vcl.Units.RTLConsts), "ResourceIdent8"));
                 }
                 byte ch;
                 do

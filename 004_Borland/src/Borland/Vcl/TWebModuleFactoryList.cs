@@ -27,13 +27,13 @@ namespace Borland.Vcl
         {
             if (((TList) this.FFactoryList).IndexOf(AFactory) != -1)
             {
-                throw new EWebBrokerException(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(Borland.Vcl.Units.WebConst), new string(new char[] { 'W', 'B', ':', ' ', 'D', 'u', 'p', 'l', 'i', 'c', 'a', 't', 'e', ' ', 'd', 'a', 't', 'a', 'b', 'a', 's', 'e', ' ', 'm', 'o', 'd', 'u', 'l', 'e', ' ', 'n', 'a', 'm', 'e' })));
+                throw new EWebBrokerException(Borland.Delphi.Units.System.LoadResString(typeof(Borland.Vcl.Units.WebConst), new string(new char[] { 'W', 'B', ':', ' ', 'D', 'u', 'p', 'l', 'i', 'c', 'a', 't', 'e', ' ', 'd', 'a', 't', 'a', 'b', 'a', 's', 'e', ' ', 'm', 'o', 'd', 'u', 'l', 'e', ' ', 'n', 'a', 'm', 'e' })));
             }
             if (AFactory.IsAppModule)
             {
                 if (this.AppModuleFactory != null)
                 {
-                    throw new EWebBrokerException(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(Borland.Vcl.Units.WebConst), new string(new char[] { 's', 'A', 'p', 'p', 'A', 'l', 'r', 'e', 'a', 'd', 'y', 'R', 'e', 'g', 'i', 's', 't', 'e', 'r', 'e', 'd' })));
+                    throw new EWebBrokerException(Borland.Delphi.Units.System.LoadResString(typeof(Borland.Vcl.Units.WebConst), new string(new char[] { 's', 'A', 'p', 'p', 'A', 'l', 'r', 'e', 'a', 'd', 'y', 'R', 'e', 'g', 'i', 's', 't', 'e', 'r', 'e', 'd' })));
                 }
                 this.FAppModuleFactory = AFactory;
             }

@@ -113,7 +113,7 @@ namespace Borland.Vcl
             TWebModuleList list;
             if ((maxConnections > 0) && (pendingActiveCount >= maxConnections))
             {
-                throw new EWebBrokerException(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(BrkrConst), string.Intern("")));
+                throw new EWebBrokerException(Borland.Delphi.Units.System.LoadResString(typeof(BrkrConst), string.Intern("")));
             }
             criticalSection.Enter();
             try
@@ -124,7 +124,7 @@ namespace Borland.Vcl
                     list = null;
                     if ((maxConnections > 0) && (activeWebModules.Count >= maxConnections))
                     {
-                        throw new EWebBrokerException(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(BrkrConst), string.Intern("")));
+                        throw new EWebBrokerException(Borland.Delphi.Units.System.LoadResString(typeof(BrkrConst), string.Intern("")));
                     }
                     if (inactiveWebModules.Count > 0)
                     {
@@ -146,7 +146,7 @@ namespace Borland.Vcl
                         }
                         else
                         {
-                            throw new EWebBrokerException(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(BrkrConst), string.Intern("")));
+                            throw new EWebBrokerException(Borland.Delphi.Units.System.LoadResString(typeof(BrkrConst), string.Intern("")));
                         }
                     }
                 }
@@ -196,7 +196,7 @@ namespace Borland.Vcl
                     list1.AutoCreateModules();
                     if (list1.ItemCount == 0)
                     {
-                        throw new EWebBrokerException(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(BrkrConst), string.Intern("")));
+                        throw new EWebBrokerException(Borland.Delphi.Units.System.LoadResString(typeof(BrkrConst), string.Intern("")));
                     }
                     int a = 0;
                     int num2 = checked(list1.ItemCount - 1);

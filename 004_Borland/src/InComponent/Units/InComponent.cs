@@ -17,15 +17,15 @@ namespace InComponent.Units
         static InComponent()
         {
             InComponent.IdStati = new string[]{
-                Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(InResourceStrings.Units.InResourceStrings), "InResourceStrings:RSStatusResolving"),
-                Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(InResourceStrings.Units.InResourceStrings), "InResourceStrings:RSStatusConnecting"),
-                Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(InResourceStrings.Units.InResourceStrings), "InResourceStrings:RSStatusConnected"),
-                Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(InResourceStrings.Units.InResourceStrings), "InResourceStrings:RSStatusDisconnecting"),
-                Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(InResourceStrings.Units.InResourceStrings), "InResourceStrings:RSStatusDisconnected"),
-                Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(InResourceStrings.Units.InResourceStrings), "InResourceStrings:RSStatusText"),
-                Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(InResourceStrings.Units.InResourceStrings), "InResourceStrings:RSStatusText"),
-                Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(InResourceStrings.Units.InResourceStrings), "InResourceStrings:RSStatusText"),
-                Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(InResourceStrings.Units.InResourceStrings), "InResourceStrings:RSStatusText")
+                Borland.Delphi.Units.System.LoadResString(typeof(InResourceStrings.Units.InResourceStrings), "InResourceStrings:RSStatusResolving"),
+                Borland.Delphi.Units.System.LoadResString(typeof(InResourceStrings.Units.InResourceStrings), "InResourceStrings:RSStatusConnecting"),
+                Borland.Delphi.Units.System.LoadResString(typeof(InResourceStrings.Units.InResourceStrings), "InResourceStrings:RSStatusConnected"),
+                Borland.Delphi.Units.System.LoadResString(typeof(InResourceStrings.Units.InResourceStrings), "InResourceStrings:RSStatusDisconnecting"),
+                Borland.Delphi.Units.System.LoadResString(typeof(InResourceStrings.Units.InResourceStrings), "InResourceStrings:RSStatusDisconnected"),
+                Borland.Delphi.Units.System.LoadResString(typeof(InResourceStrings.Units.InResourceStrings), "InResourceStrings:RSStatusText"),
+                Borland.Delphi.Units.System.LoadResString(typeof(InResourceStrings.Units.InResourceStrings), "InResourceStrings:RSStatusText"),
+                Borland.Delphi.Units.System.LoadResString(typeof(InResourceStrings.Units.InResourceStrings), "InResourceStrings:RSStatusText"),
+                Borland.Delphi.Units.System.LoadResString(typeof(InResourceStrings.Units.InResourceStrings), "InResourceStrings:RSStatusText")
             };
             RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(InAntiFreezeBase.Units.InAntiFreezeBase).TypeHandle);
