@@ -337,7 +337,7 @@ namespace IWGrids {
                     lContext = new IWRenderContext.TIWComponent40Context(Control, lChildContext, 
                         AContext.PageContext);
                     Result = Control.RenderHTML(lContext);
-                    if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Control.get_Css(), "") != 0) {
+                    if (Borland.Delphi.Units.System.CompStr(Control.get_Css(), "") != 0) {
                         Result.AddStringParam("CLASS", Control.get_Css());
                     }
                     Result.AddParmsList(Control.ExtraTagParams);
@@ -345,13 +345,13 @@ namespace IWGrids {
                     if (Result != null) {
                         IWHTML40Interfaces.Units.IWHTML40Interfaces.HTML40ControlInterface(Control).DoHTMLTag(Result);
                         style = Control.RenderStyle(lContext);
-                        if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Result.Params["STYLE"], "") != 0) {
+                        if (Borland.Delphi.Units.System.CompStr(Result.Params["STYLE"], "") != 0) {
                             style = style + " " + Result.Params["STYLE"] + ";";
                         }
-                        if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Result.Params["ID"], "") == 0) {
+                        if (Borland.Delphi.Units.System.CompStr(Result.Params["ID"], "") == 0) {
                             Result.AddStringParam("ID", Control.HTMLName);
                         }
-                        if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Result.Params["NAME"], "") == 0) {
+                        if (Borland.Delphi.Units.System.CompStr(Result.Params["NAME"], "") == 0) {
                             Result.AddStringParam("NAME", Control.HTMLName);
                         }
                         Result.AddStringParam("STYLE", style);
@@ -392,7 +392,7 @@ namespace IWGrids {
                     AText = TIWBaseHTMLControl.TextToHTML(
                         TIWBaseHTMLControl.MetaTIWBaseHTMLControl.Instance, AText, true, false);
                 }
-                if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(SysUtils.Trim(AText), "") == 0 && 
+                if (Borland.Delphi.Units.System.CompStr(SysUtils.Trim(AText), "") == 0 && 
                         Result == null) {
                     lEmpty = true;
                 } else {
@@ -405,23 +405,23 @@ namespace IWGrids {
                     try {
                         Self.Add(extraAttributes);
                         Self.AddStringParam("align", IWGridCommon.Units.IWGridCommon.IWGridAlignments[(int)Alignment]);
-                        if (AGrid.ShowHint && ShowHint && Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(SysUtils.Trim(FHint), "") != 0) {
+                        if (AGrid.ShowHint && ShowHint && Borland.Delphi.Units.System.CompStr(SysUtils.Trim(FHint), "") != 0) {
                             Self.AddStringParam("title", FHint);
                         }
                         Self.Add(SWSystem.Units.SWSystem.iif(!Wrap, "NOWRAP", ""));
-                        Self.Add(SWSystem.Units.SWSystem.iif(Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Width, "") != 0 && 
-                            Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Width, "0") != 0, "Width=" + Width, ""));
-                        Self.Add(SWSystem.Units.SWSystem.iif(Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Height, "") != 0 && Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Height, "0") != 0, 
+                        Self.Add(SWSystem.Units.SWSystem.iif(Borland.Delphi.Units.System.CompStr(Width, "") != 0 && 
+                            Borland.Delphi.Units.System.CompStr(Width, "0") != 0, "Width=" + Width, ""));
+                        Self.Add(SWSystem.Units.SWSystem.iif(Borland.Delphi.Units.System.CompStr(Height, "") != 0 && Borland.Delphi.Units.System.CompStr(Height, "0") != 0, 
                             "Height=" + Height, ""));
                         Self.Add(IWColor.Units.IWColor.HTMLColor(BGColor, "BGColor"));
-                        if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Css, "") != 0) {
+                        if (Borland.Delphi.Units.System.CompStr(Css, "") != 0) {
                             Self.Add("CLASS=" + Css);
-                        } else if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Grid.get_Css(), "") != 0) {
+                        } else if (Borland.Delphi.Units.System.CompStr(Grid.get_Css(), "") != 0) {
                             Self.Add("CLASS=" + Grid.get_Css());
                         }
                         Self.AddStringParam("style", "position:static;");
-                        if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(SysUtils.Trim(AText), "") != 0) {
-                            if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Grid.get_Css(), "") == 0 && Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Css, "") == 0) {
+                        if (Borland.Delphi.Units.System.CompStr(SysUtils.Trim(AText), "") != 0) {
+                            if (Borland.Delphi.Units.System.CompStr(Grid.get_Css(), "") == 0 && Borland.Delphi.Units.System.CompStr(Css, "") == 0) {
                                 if (Self.Contents.AddTagAsObject(Font.FontToStringTag(AText), false) == null) {
                                     Self.Contents.AddText(AText, false);
                                 }

@@ -85,11 +85,11 @@ namespace IWContainerLayout
 				{
 					// An ID that is already set is kept. NAME is added only for input controls and
 					// only when missing.
-					if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(vIWHTMLTag.Params["ID"], "") == 0)
+					if (Borland.Delphi.Units.System.CompStr(vIWHTMLTag.Params["ID"], "") == 0)
 					{
 						vIWHTMLTag.AddStringParam("ID", AControl.HTMLName);
 					}
-					if (AControl.SupportsInput() && Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(vIWHTMLTag.Params["NAME"], "") == 0)
+					if (AControl.SupportsInput() && Borland.Delphi.Units.System.CompStr(vIWHTMLTag.Params["NAME"], "") == 0)
 					{
 						vIWHTMLTag.AddStringParam("NAME", AControl.HTMLName);
 					}

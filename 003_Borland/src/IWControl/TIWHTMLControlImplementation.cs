@@ -121,7 +121,7 @@ namespace IWControl {
                     sl.set_Strings(I, Borland.Vcl.Units.SysUtils.Trim(sl.get_Strings(I)));
                     // An empty entry is left by a trailing ";" or by two separators in a row, and
                     // it is dropped here.
-                    if ((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(sl.get_Strings(I), "") == 0)) {
+                    if ((Borland.Delphi.Units.System.CompStr(sl.get_Strings(I), "") == 0)) {
                         sl.Delete(I);
                     }
                     I = (I - 1);
@@ -138,7 +138,7 @@ namespace IWControl {
                     attrName = sl.get_Names(I);
                     // An entry with no name before a ":" is taken as a fragment of the previous
                     // value and is glued back onto it, with no separator added.
-                    if ((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(attrName, "") == 0)) {
+                    if ((Borland.Delphi.Units.System.CompStr(attrName, "") == 0)) {
                         // A nameless first entry has nothing to merge into, so the assertion is
                         // raised. On the next line the code then goes on to use index -1.
                         if ((I <= 0)) {
@@ -177,7 +177,7 @@ namespace IWControl {
         /// </summary>
         protected internal IWXMLTag.TIWXMLTag addAsyncTag(IWMarkupLanguageTag.TIWMarkupLanguageTag ATag, string AName, string AValue, [System.Runtime.InteropServices.DefaultParameterValueAttribute(true)] bool AIgnoreEmpty) {
             IWXMLTag.TIWXMLTag Result = null;
-            if (((AIgnoreEmpty && (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(AValue, "") != 0)) 
+            if (((AIgnoreEmpty && (Borland.Delphi.Units.System.CompStr(AValue, "") != 0)) 
                         || (AIgnoreEmpty == false))) {
                 Result = (ATag.Contents.AddTag(Borland.Vcl.Units.SysUtils.LowerCase(AName), false) as IWXMLTag.TIWXMLTag);
                 Result.Contents.AddText(IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(IWBaseHTMLControl.TIWBaseHTMLControl.MetaTIWBaseHTMLControl.Instance, AValue, true, false), false);
@@ -271,7 +271,7 @@ namespace IWControl {
         /// </summary>
         public string RenderCSSClass(IWRenderContext.TIWBaseHTMLComponentContext AComponentContext) {
             string Result = "";
-            if ((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Result, "") == 0)) {
+            if ((Borland.Delphi.Units.System.CompStr(Result, "") == 0)) {
                 if (IWBaseInterfaces.Units.IWBaseInterfaces.SupportsInterface(Control, typeof(IWHTML40Interfaces.IIWHTML40Control).TypeHandle)) {
                     if (((this.FCss == null) || (this.FCss.Length <= 0))) {
                         Result = (this.HTMLName + "CSS");
@@ -669,7 +669,7 @@ namespace IWControl {
         /// case. An empty style writes nothing.
         /// </summary>
         public void AddAsyncStyle(IWXMLTag.TIWXMLTag ATag, string AStyle) {
-            if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(AStyle, "") != 0) {
+            if (Borland.Delphi.Units.System.CompStr(AStyle, "") != 0) {
                 IWMarkupLanguageTag.TIWMarkupLanguageTag styleTag = ATag.Contents.AddTag("style", false);
                 Borland.Vcl.TStringList sl = this.parseCSS(AStyle);
                 try {

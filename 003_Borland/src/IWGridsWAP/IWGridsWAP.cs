@@ -182,7 +182,7 @@ namespace IWGridsWAP
 						AText = Text;
 					}
 					// Blank text becomes a non-breaking space so the cell is not emitted empty.
-					AText = SWSystem.Units.SWSystem.iif((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(SysUtils.Trim(AText), "") == 0), "&nbsp;", AText);
+					AText = SWSystem.Units.SWSystem.iif((Borland.Delphi.Units.System.CompStr(SysUtils.Trim(AText), "") == 0), "&nbsp;", AText);
 					Result = new TIWWAPTag(SWSystem.Units.SWSystem.iif(Header, "TH", "TD"), null, 0);
 					try {
 						// VAlign is only written for XHTML MP output; WML cells get no vertical
@@ -192,9 +192,9 @@ namespace IWGridsWAP
 						}
 						// Width and Height of "" or "0" produce no attribute, so "0" is the
 						// default meaning "unsized".
-						Result.Add(SWSystem.Units.SWSystem.iif(((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Width, "") != 0) && (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Width, "0") != 0)), "Width=" + Width, ""));
-						Result.Add(SWSystem.Units.SWSystem.iif(((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Height, "") != 0) && (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Height, "0") != 0)), "Height=" + Height, ""));
-						if ((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(SysUtils.Trim(AText), "") != 0)) {
+						Result.Add(SWSystem.Units.SWSystem.iif(((Borland.Delphi.Units.System.CompStr(Width, "") != 0) && (Borland.Delphi.Units.System.CompStr(Width, "0") != 0)), "Width=" + Width, ""));
+						Result.Add(SWSystem.Units.SWSystem.iif(((Borland.Delphi.Units.System.CompStr(Height, "") != 0) && (Borland.Delphi.Units.System.CompStr(Height, "0") != 0)), "Height=" + Height, ""));
+						if ((Borland.Delphi.Units.System.CompStr(SysUtils.Trim(AText), "") != 0)) {
 							// Text is rendered only when no control is embedded; with a control,
 							// the text is used just to decide that the cell is not blank.
 							if (ReferenceEquals(Control, null)) {

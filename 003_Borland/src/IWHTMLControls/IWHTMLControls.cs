@@ -762,7 +762,7 @@ public partial class TIWCustomURL : TIWLinkBase
 				// Only a URL that passes this test on its leading characters is written straight
 				// into HREF; every other URL keeps HREF at "#" plus the control's name and
 				// navigates through the OnClick script built below.
-				if (!Borland.Vcl.Units.SysUtils.AnsiSameText(Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(FURL, 1, 7), "http://") && !Borland.Vcl.Units.SysUtils.AnsiSameText(Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(FURL, 1, 8), "https://") && Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(FURL, 1, 1), ".") != 0 && Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(FURL, 1, 1), "/") != 0)
+				if (!Borland.Vcl.Units.SysUtils.AnsiSameText(Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(FURL, 1, 7), "http://") && !Borland.Vcl.Units.SysUtils.AnsiSameText(Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(FURL, 1, 8), "https://") && Borland.Delphi.Units.System.CompStr(Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(FURL, 1, 1), ".") != 0 && Borland.Delphi.Units.System.CompStr(Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(FURL, 1, 1), "/") != 0)
 				{
 					result.AddStringParam("HREF", FURL);
 				}
@@ -827,7 +827,7 @@ public partial class TIWCustomURL : TIWLinkBase
 				}
 				// An empty Hint is filled with the URL on the first render. Because this writes
 				// the property, later renders keep that URL even if FURL changes.
-				if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Hint, "") == 0)
+				if (Borland.Delphi.Units.System.CompStr(Hint, "") == 0)
 				{
 					Hint = FURL;
 				}

@@ -23,8 +23,8 @@ namespace IWLayoutMgrForm {
 			if( LTag != null) {
 				if(IWBaseInterfaces.Units.IWBaseInterfaces.SupportsInterface(AControl.InterfaceInstance(), typeof(IWHTML40Interfaces.IIWHTML40Component).TypeHandle)) {
 					IWHTML40Interfaces.IIWHTML40Component LComponent = IWHTML40Interfaces.Units.IWHTML40Interfaces.HTML40ComponentInterface(AControl.InterfaceInstance());
-					if(Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(LTag.Params[string.Intern(@"CLASS")], string.Intern(@"")) == 0) LTag.AddStringParam(string.Intern(@"CLASS"), LComponent.RenderCSSClass(default(string)));
-					if(Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(LTag.Params[string.Intern(@"ID")], @AControl.HTMLName + string.Intern(@"_Ctrl")) == 0) {
+					if(Borland.Delphi.Units.System.CompStr(LTag.Params[string.Intern(@"CLASS")], string.Intern(@"")) == 0) LTag.AddStringParam(string.Intern(@"CLASS"), LComponent.RenderCSSClass(default(string)));
+					if(Borland.Delphi.Units.System.CompStr(LTag.Params[string.Intern(@"ID")], @AControl.HTMLName + string.Intern(@"_Ctrl")) == 0) {
 						(APageContext as IWRenderContext.TIWPageContext40).AddStyle(string.Intern(@"#") + @AControl.HTMLName + string.Intern(@"_Ctrl{") + LComponent.RenderStyle(LContext) + string.Intern(@"}"));
 					}
 					else
@@ -103,7 +103,7 @@ namespace IWLayoutMgrForm {
 					LFormTag = LFreed as IWHTMLTag.TIWHTMLTag;
 				}
 				if(Container.InterfaceInstance() is IWBaseForm.TIWBaseForm) {
-					if(Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747((APageContext as IWRenderContext.TIWPageContext40).DocType, string.Intern(@"")) != 0) ABuffer.WriteString((APageContext as IWRenderContext.TIWPageContext40).DocType + IWUtils.Units.IWUtils.DebugEOL);
+					if(Borland.Delphi.Units.System.CompStr((APageContext as IWRenderContext.TIWPageContext40).DocType, string.Intern(@"")) != 0) ABuffer.WriteString((APageContext as IWRenderContext.TIWPageContext40).DocType + IWUtils.Units.IWUtils.DebugEOL);
 					ABuffer.WriteString(string.Intern(@"<html><head>") + IWUtils.Units.IWUtils.DebugEOL + string.Intern(@"<META HTTP-EQUIV=""Content-Type"" CONTENT=""text/html; CHARSET=") + SWSystem.Units.SWSystem.iif(IWGlobal.Units.IWGlobal.GServerController.CharSet, IWGlobal.Units.IWGlobal.GServerController.CharSet, string.Intern(@"UTF-8")) + string.Intern(@""">") + IWUtils.Units.IWUtils.DebugEOL + string.Intern(@"<meta http-equiv=""cache-control"" content=""no-cache"">") + IWUtils.Units.IWUtils.DebugEOL + string.Intern(@"<meta http-equiv=""pragma"" content=""no-cache"">") + IWUtils.Units.IWUtils.DebugEOL + string.Intern(@" <meta http-equiv=""Content-Script-Type"" content=""text/javascript"">") + IWUtils.Units.IWUtils.DebugEOL + SWSystem.Units.SWSystem.iif((APageContext as IWRenderContext.TIWPageContext40).Title, string.Intern(@"<title>") + (APageContext as IWRenderContext.TIWPageContext40).Title + string.Intern(@"</title>") + IWUtils.Units.IWUtils.DebugEOL, string.Intern(@"")) );
 					(APageContext as IWRenderContext.TIWPageContext40).StyleTag.Render(ABuffer);
 					ABuffer.WriteString(SWSystem.Units.SWSystem.iif(IWGlobal.Units.IWGlobal.GServerController.PageTransitions && !(Borland.Delphi.Units.System.Pos(string.Intern(@"MSIE 5"), (APageContext as IWRenderContext.TIWPageContext40).WebApplication.Request.UserAgent) != 0), string.Intern(@"<meta http-equiv=""Page-Enter"" content=""blendTrans(Duration=0.25)"">") + IWUtils.Units.IWUtils.DebugEOL, string.Intern(@"") ) + IWUtils.Units.IWUtils.DebugEOL + ScriptSection(APageContext as IWRenderContext.TIWPageContext40) + HeadContent + IWUtils.Units.IWUtils.DebugEOL + string.Intern(@"</head>") + IWUtils.Units.IWUtils.DebugEOL);

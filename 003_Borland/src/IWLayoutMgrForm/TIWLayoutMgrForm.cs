@@ -71,11 +71,11 @@ namespace IWLayoutMgrForm
 					// A missing CLASS is filled from the component. The control's style then goes
 					// into the page stylesheet when the class is "<name>CSS". Otherwise it is
 					// prepended to the inline STYLE.
-					if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(vTag.Params["CLASS"], "") == 0)
+					if (Borland.Delphi.Units.System.CompStr(vTag.Params["CLASS"], "") == 0)
 					{
 						vTag.AddStringParam("CLASS", vComp.RenderCSSClass(null));
 					}
-					if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(vTag.Params["CLASS"], AControl.HTMLName + "CSS") == 0)
+					if (Borland.Delphi.Units.System.CompStr(vTag.Params["CLASS"], AControl.HTMLName + "CSS") == 0)
 					{
 						(APageContext as IWRenderContext.TIWPageContext40).AddStyle("." + AControl.HTMLName + "CSS" + " {" + vComp.RenderStyle(vContext) + "}" + "\r\n");
 					}
@@ -217,7 +217,7 @@ namespace IWLayoutMgrForm
 				if (this.Container.InterfaceInstance() is IWBaseForm.TIWBaseForm)
 				{
 					// The DOCTYPE is written only when it is non-empty.
-					if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(vPageContext.DocType, "") != 0)
+					if (Borland.Delphi.Units.System.CompStr(vPageContext.DocType, "") != 0)
 					{
 						ABuffer.WriteString(vPageContext.DocType + "\r\n");
 					}

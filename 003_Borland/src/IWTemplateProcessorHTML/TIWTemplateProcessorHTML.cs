@@ -96,14 +96,14 @@ namespace IWTemplateProcessorHTML {
                     LStyle = LTag.Params[string.Intern("\x0642\x0639\x0669\x0648")];
                     LTag.Params[string.Intern("\x0642\x0675\x0671\x066F")] = "";
                     if (this.RenderStyles) {
-                        while (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(LStyle, "") != 0) {
+                        while (Borland.Delphi.Units.System.CompStr(LStyle, "") != 0) {
                             s = SWStrings.Units.SWStrings.Fetch(ref LStyle, string.Intern("\x0073\x0060\x0009\x0076\x0016\x003D\x0033\x001E"), true, true);
-                            if (((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(s, "position") == 0)
-                                        || ((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(s, string.Intern("\x006D\x0663\x0660\x0252")) == 0)
-                                        || ((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(s, string.Intern("\x0651\x064A\x0667\x0252")) == 0)
-                                        || ((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(s, string.Intern("\x0036\x0678\x0666\x0248")) == 0)
-                                        || ((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(s, string.Intern("\x0705\x070D\x070B\x0208")) == 0)
-                                        || (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(s, "z-index") == 0))))))) {
+                            if (((Borland.Delphi.Units.System.CompStr(s, "position") == 0)
+                                        || ((Borland.Delphi.Units.System.CompStr(s, string.Intern("\x006D\x0663\x0660\x0252")) == 0)
+                                        || ((Borland.Delphi.Units.System.CompStr(s, string.Intern("\x0651\x064A\x0667\x0252")) == 0)
+                                        || ((Borland.Delphi.Units.System.CompStr(s, string.Intern("\x0036\x0678\x0666\x0248")) == 0)
+                                        || ((Borland.Delphi.Units.System.CompStr(s, string.Intern("\x0705\x070D\x070B\x0208")) == 0)
+                                        || (Borland.Delphi.Units.System.CompStr(s, "z-index") == 0))))))) {
                                 SWStrings.Units.SWStrings.Fetch(ref LStyle, string.Intern("\x003E\x0040\x0034\x0033"), true, true);
                             }
                             else {
@@ -153,7 +153,7 @@ namespace IWTemplateProcessorHTML {
 
                     if ((IWHTML40Interfaces.Units.IWHTML40Interfaces.HTML40FormInterface(this.Container.InterfaceInstance()) != null)) {
                         LFile = IWApplication.Units.IWApplication.GGetWebApplicationThreadVar.Invoke().ActiveMasterTemplate;
-                        if ((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(LFile, "") != 0)) {
+                        if ((Borland.Delphi.Units.System.CompStr(LFile, "") != 0)) {
                             LFile = (IWGlobal.Units.IWGlobal.GServerController.TemplateDir + LFile);
                             if (SysUtils.FileExists(LFile)) {
                                 LMasterTemplate = new TFileStream(LFile, 32);
@@ -187,7 +187,7 @@ namespace IWTemplateProcessorHTML {
                     try {
                         if ((IWHTML40Interfaces.Units.IWHTML40Interfaces.HTML40FormInterface(this.Container.InterfaceInstance()) != null)) {
                             LFile = IWApplication.Units.IWApplication.GGetWebApplicationThreadVar.Invoke().ActiveMasterTemplate;
-                            if ((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(LFile, "") != 0)) {
+                            if ((Borland.Delphi.Units.System.CompStr(LFile, "") != 0)) {
                                 LFile = (IWGlobal.Units.IWGlobal.GServerController.TemplateDir + LFile);
                                 if (SysUtils.FileExists(LFile)) {
                                     LMasterTemplate = new TFileStream(LFile, 32);
@@ -281,7 +281,7 @@ namespace IWTemplateProcessorHTML {
                                 break;
                             case '{':
                                 LParse = LParser.SkipTo(2);
-                                if (((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(LParse, string.Intern("\x04C6\x04C9\x04FD\x04C4")) == 0)
+                                if (((Borland.Delphi.Units.System.CompStr(LParse, string.Intern("\x04C6\x04C9\x04FD\x04C4")) == 0)
                                             && (this.TagType == TIWTemplateLayoutHTMLTagType.ttHTML))) {
                                     MarkControlProcessed(this, ref x, LParser, '%', '}');
                                 }
@@ -352,9 +352,9 @@ namespace IWTemplateProcessorHTML {
                                                     }
                                                 }
 
-                                                if ((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(LProperty, "") != 0)) {
+                                                if ((Borland.Delphi.Units.System.CompStr(LProperty, "") != 0)) {
                                                     if (SysUtils.AnsiSameText(LProperty, string.Intern("\x0436\x0436\x0241\x0135"))) {
-                                                        if ((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(LPageContext.BodyTag.Params[string.Intern("\x03DB\x03D8\x0392")], "") == 0)) {
+                                                        if ((Borland.Delphi.Units.System.CompStr(LPageContext.BodyTag.Params[string.Intern("\x03DB\x03D8\x0392")], "") == 0)) {
                                                             LPageContext.BodyTag.AddStringParam(string.Intern("\x02E4\x02E3\x02EF\x00DD"), LValue);
                                                         }
                                                     }
@@ -464,7 +464,7 @@ namespace IWTemplateProcessorHTML {
                                 break;
                             case '{':
                                 LParse = LParser.SkipTo(2);
-                                if (((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(LParse, string.Intern(IWVCLComponent.fa42545ec325a54d.e23215fe1cb1024a("", 864171234))) == 0)
+                                if (((Borland.Delphi.Units.System.CompStr(LParse, string.Intern(IWVCLComponent.fa42545ec325a54d.e23215fe1cb1024a("", 864171234))) == 0)
                                             && (this.TagType == TIWTemplateLayoutHTMLTagType.ttHTML))) {
                                     IWUtils.Units.IWUtils.StreamWrite(AStream, RenderControlTag(this, ref x, LParser, '%', '}'));
                                 }
@@ -504,7 +504,7 @@ namespace IWTemplateProcessorHTML {
         public string TemplatePathname() {
             string Result = null;
             string LName;
-            if ((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(this.Templates.Default, "") == 0)) {
+            if ((Borland.Delphi.Units.System.CompStr(this.Templates.Default, "") == 0)) {
                 if ((this.Container != null)) {
                     LName = SysUtils.StringReplace(this.Container.ContainerClassname(), string.Intern(IWVCLComponent.fa42545ec325a54d.e23215fe1cb1024a("", 878259929)), "", default(TReplaceFlags));
                     if ((!string.IsNullOrEmpty(LName)
@@ -534,7 +534,7 @@ namespace IWTemplateProcessorHTML {
                 Result = this.Templates.IE;
             }
             else if (((this.Browser == TIWBrowser.brOpera)
-                        && (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(this.Templates.Opera, "") != 0))) {
+                        && (Borland.Delphi.Units.System.CompStr(this.Templates.Opera, "") != 0))) {
                 Result = this.Templates.Opera;
             }
             else if (!string.IsNullOrEmpty(this.Templates.Default)) {

@@ -219,7 +219,7 @@ namespace IWTemplateProcessorWAP
                         if (c == '{')
                         {
                             string text = tcopyParser.SkipTo(2);
-                            if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(text, "{%") == 0 && TagType == TIWTemplateLayoutWAPTagType.ttwIntraWeb)
+                            if (Borland.Delphi.Units.System.CompStr(text, "{%") == 0 && TagType == TIWTemplateLayoutWAPTagType.ttwIntraWeb)
                             {
                                 IWUtils.Units.IWUtils.StreamWrite(ii.AStream, RenderTag(this, ref ii, tcopyParser, '%', '}'));
                             }
@@ -301,9 +301,9 @@ namespace IWTemplateProcessorWAP
                                         b2 = SWStrings.Units.SWStrings.Fetch(ref b2, "'", true, true);
                                     }
                                 }
-                                if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(a, "") != 0)
+                                if (Borland.Delphi.Units.System.CompStr(a, "") != 0)
                                 {
-                                    if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(b2, "") != 0 | flag)
+                                    if (Borland.Delphi.Units.System.CompStr(b2, "") != 0 | flag)
                                     {
                                         ii.LContext.BodyTag.AddStringParam(a, b2);
                                     }
@@ -424,7 +424,7 @@ namespace IWTemplateProcessorWAP
         {
             if (AClient == TIWWAPOutputTagType.wotWML)
             {
-                if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Templates.DefaultWML, "") == 0)
+                if (Borland.Delphi.Units.System.CompStr(Templates.DefaultWML, "") == 0)
                 {
                     string text;
                     if (Container != null)
@@ -451,7 +451,7 @@ namespace IWTemplateProcessorWAP
                 }
                 return IWGlobal.Units.IWGlobal.GServerController.TemplateDir + FTemplates.DefaultWML;
             }
-            if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Templates.DefaultXHTML, "") == 0)
+            if (Borland.Delphi.Units.System.CompStr(Templates.DefaultXHTML, "") == 0)
             {
                 string text;
                 if (Container != null)

@@ -45,7 +45,7 @@ namespace IWXMLTag
 		/// </summary>
 		protected internal void CheckCDATA()
 		{
-			if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(this.Tag, "innerhtml") == 0)
+			if (Borland.Delphi.Units.System.CompStr(this.Tag, "innerhtml") == 0)
 			{
 				FCDATA = true;
 			}

@@ -128,7 +128,7 @@ namespace IWApplication {
 		/// Internal use only - do not use in code
 		/// </remarks>
 		protected internal string GetApplicationPath() {
-			if(Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(this.FApplicationPath, "") == 0) {
+			if(Borland.Delphi.Units.System.CompStr(this.FApplicationPath, "") == 0) {
 				this.FApplicationPath = IWApplication.Units.IWApplication.GGetAppPath.Invoke();
 			}
 			string result = this.FApplicationPath;
@@ -243,7 +243,7 @@ namespace IWApplication {
 			}
 			if(supportsInterface) {
 				browserError = IWServer.TIWServer.CheckBrowser(IWServer.TIWServer.ca.bfj, this.Browser, newForm.SupportedBrowsers, this.FRequest.UserAgent, true);
-				if(Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(browserError, "") != 0) {
+				if(Borland.Delphi.Units.System.CompStr(browserError, "") != 0) {
 					newForm.Release();
 					object formObject = newForm;
 					Borland.Vcl.Units.SysUtils.FreeAndNil(ref formObject);
@@ -324,7 +324,7 @@ namespace IWApplication {
 			Borland.Vcl.TSearchRec info = default(Borland.Vcl.TSearchRec);
 			if(!this.Disposed_) {
 				if(this.FActiveForms != null) {
-					if(IWGlobal.Units.IWGlobal.GServerController != null && Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(this.AppID, "") != 0) {
+					if(IWGlobal.Units.IWGlobal.GServerController != null && Borland.Delphi.Units.System.CompStr(this.AppID, "") != 0) {
 						try
 {
 							IWGlobal.Units.IWGlobal.GServerController.DoCloseSession(this);
@@ -510,7 +510,7 @@ namespace IWApplication {
 			if(AParams != null) {
 				this.FRunParams.Assign((System.MarshalByRefObject)AParams);
 			}
-			if(IWGlobal.Units.IWGlobal.GServerController != null && Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(IWGlobal.Units.IWGlobal.GServerController.URLBase, "") != 0) {
+			if(IWGlobal.Units.IWGlobal.GServerController != null && Borland.Delphi.Units.System.CompStr(IWGlobal.Units.IWGlobal.GServerController.URLBase, "") != 0) {
 				this.FAppURLBase = IWGlobal.Units.IWGlobal.GServerController.URLBase;
 			} else {
 				this.FAppURLBase = AURLBase;
@@ -629,7 +629,7 @@ namespace IWApplication {
 				}
 				Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = null;
 			}
-			if((object)this.FResponse.ContentStream == null && Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(this.FResponse.Content, "") == 0 && Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(this.RedirectURL, "") == 0) {
+			if((object)this.FResponse.ContentStream == null && Borland.Delphi.Units.System.CompStr(this.FResponse.Content, "") == 0 && Borland.Delphi.Units.System.CompStr(this.RedirectURL, "") == 0) {
 				if(this.ActiveForm == null) {
 					this.Terminate("");
 				} else {
@@ -775,10 +775,10 @@ namespace IWApplication {
 		/// <param name="AAttachment">True = show a standard Save As dialog in the browser</param>
 		/// <param name="AFilename">Name of the file as the browser will display it</param>
 		public void SendFile([System.Runtime.InteropServices.In] string APathname, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue(false)] bool AAttachment, [System.Runtime.InteropServices.DefaultParameterValue("")] string AContentType, [System.Runtime.InteropServices.DefaultParameterValue("")] string AFilename) {
-			if(Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(AFilename, "") == 0) {
+			if(Borland.Delphi.Units.System.CompStr(AFilename, "") == 0) {
 				AFilename = Borland.Vcl.Units.SysUtils.ExtractFileName(APathname);
 			}
-			if(Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(AContentType, "") == 0) {
+			if(Borland.Delphi.Units.System.CompStr(AContentType, "") == 0) {
 				string Ext = Borland.Vcl.Units.SysUtils.ExtractFileExt(AFilename);
 				AContentType = IWUtils.Units.IWUtils.GetContentType(Ext);
 			}
@@ -795,7 +795,7 @@ namespace IWApplication {
 		public void SendStream(Borland.Vcl.TStream AStream, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue(false)] bool AAttachment, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue("")] string AContentType, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue("")] string AFilename) {
 			Borland.Vcl.TWebResponse r = this.FResponse;
 			r.ContentStream = AStream;
-			if(Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Borland.Vcl.Units.SysUtils.Trim(AContentType), "") != 0) {
+			if(Borland.Delphi.Units.System.CompStr(Borland.Vcl.Units.SysUtils.Trim(AContentType), "") != 0) {
 				r.ContentType = AContentType;
 			} else {
 				r.ContentType = string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1317684456));
@@ -903,7 +903,7 @@ namespace IWApplication {
 				case IWTypes.TIWShowMessageType.smSameWindow:
 				case IWTypes.TIWShowMessageType.smSameWindowFrame:
 {
-					if(Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(ATemplate, "") == 0) {
+					if(Borland.Delphi.Units.System.CompStr(ATemplate, "") == 0) {
 						ATemplate = string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 915481473));
 					}
 					// Without an active form, the client type's message form class is used.
@@ -978,7 +978,7 @@ namespace IWApplication {
 			if((AOptions & IWTypes.TIWWindowOptions.woFullScreen) != 0) {
 				options = options + string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 788876450));
 			}
-			if(Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(options, "") != 0 && options[0] == ',') {
+			if(Borland.Delphi.Units.System.CompStr(options, "") != 0 && options[0] == ',') {
 				Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53(ref options, 1, 1);
 			}
 			string width;
@@ -1008,7 +1008,7 @@ namespace IWApplication {
 			string url = TIWApplication.JSStringEscape(AURL);
 			string name = TIWApplication.JSStringEscape(AName);
 			string set = "if (window.focus) {" + SWSystem.Units.SWSystem.iif(this.IsPartialUpdate, "IWTop().xNewWindow.focus()};", "xNewWindow.focus()};");
-			if(Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(options, "") != 0) {
+			if(Borland.Delphi.Units.System.CompStr(options, "") != 0) {
 				script = "xNewWindow = window.open(\"" + url + string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1021589959)) + name + string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 116617382)) + width + string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1959410734)) + height + string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 39094305)) + string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 759061879)) + top + string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 66854598)) + left + string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 826355451)) + options + string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 412679676)) + set;
 			} else {
 				script = "xNewWindow = window.open(\"" + url + string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1846186234)) + name + string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 873558943)) + width + string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1001978595)) + height + string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1780223628)) + top + string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 2072861396)) + left + string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 162129053)) + string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1870093378)) + set;
@@ -1044,11 +1044,11 @@ namespace IWApplication {
 		public void TerminateAndRedirect([System.Runtime.InteropServices.In] string AURL, [System.Runtime.InteropServices.In] string AMsg) {
 			IWGlobal.Units.IWGlobal.CheckNotServerType(IWTypes.TIWServerType.stPage);
 			this.FTerminated = true;
-			if(Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(AURL, "") != 0) {
+			if(Borland.Delphi.Units.System.CompStr(AURL, "") != 0) {
 				this.FRedirectURL = AURL;
 				this.FTerminateMessage = AMsg;
 			} else {
-				this.FTerminateMessage = SWSystem.Units.SWSystem.iif(Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(AMsg, "") != 0, AMsg, "Application has terminated");
+				this.FTerminateMessage = SWSystem.Units.SWSystem.iif(Borland.Delphi.Units.System.CompStr(AMsg, "") != 0, AMsg, "Application has terminated");
 			}
 		}
 		

@@ -170,7 +170,7 @@ namespace IWBaseControl
 			// At run time an unnamed control with an owner gets the first free name of the form
 			// ClassName plus counter, for example TIWButton1, then TIWButton2 if the first is
 			// taken.
-			if (!IsDesignMode && Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(base.Name, "") == 0 && TComponentHelper.get_Owner(this) != null)
+			if (!IsDesignMode && Borland.Delphi.Units.System.CompStr(base.Name, "") == 0 && TComponentHelper.get_Owner(this) != null)
 			{
 				int c = 1;
 				do

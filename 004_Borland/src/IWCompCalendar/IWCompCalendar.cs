@@ -43,14 +43,14 @@ namespace IWCompCalendar
 			TIWHTMLTag c = new TIWHTMLTag((IWMarkupLanguageTag.TIWMarkupLanguageElement)null);
 			try
 			{
-				if (!(Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(FImageFile.ImageFile.Location(""), "") == 0))
+				if (!(Borland.Delphi.Units.System.CompStr(FImageFile.ImageFile.Location(""), "") == 0))
 				{
 					FImageFile.UseSize = false;
 					c.Contents.AddTagAsObject(FImageFile.RenderHTML(AContext), false);
-					if (!(Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Text, "") == 0))
+					if (!(Borland.Delphi.Units.System.CompStr(Text, "") == 0))
 						c.Contents.AddTag(string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 109128708)), false);
 				}
-				if (!(Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Text, "") == 0))
+				if (!(Borland.Delphi.Units.System.CompStr(Text, "") == 0))
 					c.Contents.AddText(Text, false);
 				Result = c.Render();
 			}
@@ -132,11 +132,11 @@ namespace IWCompCalendar
 						Result.Add(LS);
 						Result.AddStringParam(string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 813712482)), (string) IWGridCommon.Units.IWGridCommon.IWGridAlignments[(int)Alignment]);
 						Result.Add(SWSystem.Units.SWSystem.iif(!Wrap, string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 908713605)), ""));
-						Result.Add(SWSystem.Units.SWSystem.iif((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Width, "") == 0) || (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Width, string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 2016649132))) == 0), "", string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1374858873)) + Width));
-						Result.Add(SWSystem.Units.SWSystem.iif((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Height, "") == 0) || (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Height, string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1598117231))) == 0), "", string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 2035024364)) + Height));
+						Result.Add(SWSystem.Units.SWSystem.iif((Borland.Delphi.Units.System.CompStr(Width, "") == 0) || (Borland.Delphi.Units.System.CompStr(Width, string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 2016649132))) == 0), "", string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1374858873)) + Width));
+						Result.Add(SWSystem.Units.SWSystem.iif((Borland.Delphi.Units.System.CompStr(Height, "") == 0) || (Borland.Delphi.Units.System.CompStr(Height, string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1598117231))) == 0), "", string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 2035024364)) + Height));
 						Result.Add(IWColor.Units.IWColor.HTMLColor(BGColor, string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1740347943))));
 						Result.Add(SWSystem.Units.SWSystem.iif((FCalendar.Css?.Length ?? 0) > 0, string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1327660947)) + FCalendar.Css, ""));
-						if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(FCalendar.Css, "") == 0)
+						if (Borland.Delphi.Units.System.CompStr(FCalendar.Css, "") == 0)
 						{
 							if ((object)Result.Contents.AddTagAsObject(Font.FontToStringTag(AText), false) == null)
 								Result.Contents.AddText(AText, false);

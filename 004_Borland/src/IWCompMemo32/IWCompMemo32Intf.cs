@@ -44,7 +44,7 @@ namespace IWCompMemo32
                 IWBaseInterfaces.Units.IWBaseInterfaces.UpdateNotifiedInterface(Parent).NotifyUpdate(this, AValue);
             }
             ((TStrings)FLines).Text = AValue;
-            FEndsWithCRLF = (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(((TStrings)FLines).Text, AValue) == 0);
+            FEndsWithCRLF = (Borland.Delphi.Units.System.CompStr(((TStrings)FLines).Text, AValue) == 0);
             Text = AValue;
             this.Invalidate();
             return;

@@ -49,15 +49,15 @@ namespace IWCompRadioButton32 {
         }
         
         protected internal override bool IsForThisControl(string AName) {
-            bool result = 0 == Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(AName, this.Group);
+            bool result = 0 == Borland.Delphi.Units.System.CompStr(AName, this.Group);
             return result;
         }
         
         protected internal override void SetName([InAttribute()] [Borland.Vcl.TComponentName()] string AValue) {
             if (this.IsDesignMode) {
                 //  if the value was never set, it is the same as the name
-                if (((0 == Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(this.Value, "")) 
-                            || (0 == Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(this.Value, this.Name)))) {
+                if (((0 == Borland.Delphi.Units.System.CompStr(this.Value, "")) 
+                            || (0 == Borland.Delphi.Units.System.CompStr(this.Value, this.Name)))) {
                     base.SetName(AValue);
                     this.Value = this.Name;
                 }

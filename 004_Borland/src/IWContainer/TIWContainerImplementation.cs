@@ -49,7 +49,7 @@ namespace IWContainer
 					{
 						break;
 					}
-					if (last == '_' && Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(result, name) != 0)
+					if (last == '_' && Borland.Delphi.Units.System.CompStr(result, name) != 0)
 					{
 						Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53(ref result, result.Length, 1);
 						if (Borland.Vcl.Units.Classes.IsUniqueGlobalComponentName(result)

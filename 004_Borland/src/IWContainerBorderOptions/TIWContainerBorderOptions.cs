@@ -223,7 +223,7 @@ namespace IWContainerBorderOptions
 			int LFixupCloseOffset = 0;
 			string LStyle = "";
 			
-			if (AContent != null && Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(AContent.Tag, "") != 0)
+			if (AContent != null && Borland.Delphi.Units.System.CompStr(AContent.Tag, "") != 0)
 			{
 				LStyle = IWHTML40Interfaces.Units.IWHTML40Interfaces.HTML40ControlInterface(AControl).WebFont.FontToStringStyle(APageContext.WebApplication.Browser, null);
 				AContent.Params[string.Intern("style")] = LStyle;

@@ -90,11 +90,11 @@ namespace IWContainerLayout
                 ATag = AComponentContext.HTMLTag;
                 if ((object)ATag != null)
                 {
-                    if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(ATag.Params[string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 659094661))], "") == 0)
+                    if (Borland.Delphi.Units.System.CompStr(ATag.Params[string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 659094661))], "") == 0)
                     {
                         ATag.AddStringParam(string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 2089895816)), AControl.HTMLName);
                     }
-                    if (AControl.SupportsInput() && Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(ATag.Params[string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1891067199))], "") == 0)
+                    if (AControl.SupportsInput() && Borland.Delphi.Units.System.CompStr(ATag.Params[string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1891067199))], "") == 0)
                     {
                         ATag.AddStringParam(string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 2030347577)), AControl.HTMLName);
                     }

@@ -25,7 +25,7 @@ namespace IWHTMLControls
 		
 		protected internal void  SetURI(string AValue)
 		{
-			if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(this.FURI, AValue) != 0)
+			if (Borland.Delphi.Units.System.CompStr(this.FURI, AValue) != 0)
 			{
 				this.DoRefreshControl = true;
 				this.FURI = AValue;
@@ -47,7 +47,7 @@ namespace IWHTMLControls
 					{
 						tag.AddStringParam(System.String.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1830828440)), this.FURI);
 					}
-					else if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(this.FURI, "") != 0)
+					else if (Borland.Delphi.Units.System.CompStr(this.FURI, "") != 0)
 					{
 						global::IWRenderContext.TIWComponent40Context context = (global::IWRenderContext.TIWComponent40Context) (global::System.Object) AContext;
 						System.String script = (System.String) "frames['%s'].location.href='%s';";

@@ -51,7 +51,7 @@ namespace IWHTMLTag
 protected internal override void SetTag([In] string Value)
 {
   base.SetTag(Value);
-  if ((IWHTMLTag.Units.IWHTMLTag.FIWHTMLTagList.IndexOf(this.Tag) > -1) || (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(this.FTag, "") == 0))
+  if ((IWHTMLTag.Units.IWHTMLTag.FIWHTMLTagList.IndexOf(this.Tag) > -1) || (Borland.Delphi.Units.System.CompStr(this.FTag, "") == 0))
   {
     this.FClosingTag = TIWCloseTag.cbFalse;
   }

@@ -97,7 +97,7 @@ namespace IWHTTPServer
             {
                 // A non-empty BoundIP selects explicit addresses. Otherwise the server listens on
                 // every interface at the configured port.
-                if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(GServerController.BoundIP, "") != 0)
+                if (Borland.Delphi.Units.System.CompStr(GServerController.BoundIP, "") != 0)
                 {
                     TStringList addresses = new TStringList();
                     Object list;

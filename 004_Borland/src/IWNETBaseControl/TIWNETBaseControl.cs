@@ -649,7 +649,7 @@ namespace IWNETBaseControl
 
         protected internal override void SetName([System.Runtime.InteropServices.In] string Value)
         {
-            if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Value, "") == 0)
+            if (Borland.Delphi.Units.System.CompStr(Value, "") == 0)
             {
                 throw new System.Exception("Invalid control name");
             }
@@ -964,13 +964,13 @@ namespace IWNETBaseControl
 
         public bool ShouldSerializeHint()
         {
-            bool Result = Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(this.Hint, "") != 0;
+            bool Result = Borland.Delphi.Units.System.CompStr(this.Hint, "") != 0;
             return Result;
         }
 
         public bool ShouldSerializeText()
         {
-            bool Result = Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(this.Text, this.Name) != 0;
+            bool Result = Borland.Delphi.Units.System.CompStr(this.Text, this.Name) != 0;
             return Result;
         }
 
@@ -1020,7 +1020,7 @@ namespace IWNETBaseControl
 
         protected internal virtual void setText(string Value)
         {
-            if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(this.FText, Value) != 0)
+            if (Borland.Delphi.Units.System.CompStr(this.FText, Value) != 0)
             {
                 // Text changes are reported only when the value differs. The default notification
                 // repaints.

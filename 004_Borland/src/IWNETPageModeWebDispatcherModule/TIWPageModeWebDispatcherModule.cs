@@ -37,10 +37,10 @@ protected internal override void DoDefaultAction(object Sender, TWebRequest Requ
     string serverResourceFileEx = SWStrings.Units.SWStrings.Fetch(ref sPathInfoUpper1, "/", true, true);
     try
     {
-        if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(sAssemblyPath, "SMILE") == 0)
+        if (Borland.Delphi.Units.System.CompStr(sAssemblyPath, "SMILE") == 0)
         {
             string cacheDir = IWGlobal.Units.IWGlobal.GServerController.CacheDir;
-            if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(serverResourceFileEx, "") != 0)
+            if (Borland.Delphi.Units.System.CompStr(serverResourceFileEx, "") != 0)
             {
                 IWServer.TIWServer.ServeFile(IWServer.TIWServer.MetaTIWServer.Instance,Request, Response, FileInFolder(cacheDir, cacheDir + serverResourcePath + "." + serverResourceFileEx + "." + sPathInfoUpper1), true);
             }
@@ -49,17 +49,17 @@ protected internal override void DoDefaultAction(object Sender, TWebRequest Requ
                 IWServer.TIWServer.ServeFile(IWServer.TIWServer.MetaTIWServer.Instance,Request, Response, FileInFolder(cacheDir, cacheDir + serverResourcePath), true);
             }
         }
-        else if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(sAssemblyPath, "RESOURCES") == 0)
+        else if (Borland.Delphi.Units.System.CompStr(sAssemblyPath, "RESOURCES") == 0)
         {
             Response.ContentStream = IWServer.Units.IWServer.GIWServer.ResourceAsStream("ProjectResources." + SWStrings.Units.SWStrings.Fetch(ref serverResourcePath, "/", true, true).Replace(".", "_"));
             Response.ContentType = IWUtils.Units.IWUtils.GetContentType("."+ Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(Request.PathInfo, 6, int.MaxValue));
         }
-        else if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(sAssemblyPath, "INTRAWEB") == 0)
+        else if (Borland.Delphi.Units.System.CompStr(sAssemblyPath, "INTRAWEB") == 0)
         {
             Response.ContentStream = IWServer.Units.IWServer.GIWServer.ResourceAsStream("Torrerix.IntraWeb.Resources."+ SWStrings.Units.SWStrings.Fetch(ref serverResourcePath, "/", true, true));
             Response.ContentType = IWUtils.Units.IWUtils.GetContentType(".js");
         }
-        else if ((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(sAssemblyPath, "DDD") == 0)||(Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(sAssemblyPath, "DEF") == 0))
+        else if ((Borland.Delphi.Units.System.CompStr(sAssemblyPath, "DDD") == 0)||(Borland.Delphi.Units.System.CompStr(sAssemblyPath, "DEF") == 0))
         {
             string wwwRoot = SWSystem.Units.SWSystem.GAppPathname + "wwwroot" + SysUtils.PathDelim;
             IWServer.TIWServer.ServeFile(IWServer.TIWServer.MetaTIWServer.Instance,Request, Response, FileInFolder(wwwRoot, wwwRoot + serverResourcePath), false);
@@ -67,7 +67,7 @@ protected internal override void DoDefaultAction(object Sender, TWebRequest Requ
         else
         {
             string formName;
-            if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Request.PathInfo, "") == 0)
+            if (Borland.Delphi.Units.System.CompStr(Request.PathInfo, "") == 0)
             {
                 string sPathInfoUpper2 = Request.InternalScriptName;
                 SWStrings.Units.SWStrings.Fetch(ref sPathInfoUpper2, "/", true, true);

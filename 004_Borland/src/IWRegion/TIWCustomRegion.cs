@@ -332,7 +332,7 @@ namespace IWRegion
 		protected internal override void SetName([System.Runtime.InteropServices.In] [Borland.Vcl.TComponentName] string AValue)
 		{
 #if HIDDEN_STRINGS // calls the hidden-string decoder, which no file holds
-			if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Name, string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1023693133))) != 0)
+			if (Borland.Delphi.Units.System.CompStr(Name, string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1023693133))) != 0)
 #endif
 			{
 				base.SetName(AValue);
@@ -434,7 +434,7 @@ namespace IWRegion
 		}
 		protected internal string HintEvents(IWHTMLTag.TIWHTMLTag ATag)
 		{
-			if (ShowHint && Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Hint, "") != 0)
+			if (ShowHint && Borland.Delphi.Units.System.CompStr(Hint, "") != 0)
 			{
 #if HIDDEN_STRINGS // calls the hidden-string decoder, which no file holds
 				ATag.AddStringParam(string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1009346202)), Borland.Vcl.Units.SysUtils.StringReplace(Hint, string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1668618537)), string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1332414549)), Borland.Vcl.TReplaceFlags.rfReplaceAll));

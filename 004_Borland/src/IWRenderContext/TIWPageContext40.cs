@@ -60,7 +60,7 @@ public class TIWPageContext40 : TIWBaseHTMLPageContext
  private string GetOnReadyProcCode() 
 {
   string  result = default(string );
-  if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747( FOnReadyProc, "") != 0)
+  if (Borland.Delphi.Units.System.CompStr( FOnReadyProc, "") != 0)
   {
     result = String.Concat("$(document).ready(function(){", FOnReadyProc, "});");
   }
@@ -218,7 +218,7 @@ public String RenderLinkFiles()
 public override void AppendContext(IWBaseRenderContext.TIWBaseComponentContext AContext)
 {
   AddToInitProc((AContext as TIWComponent40Context).aoq);
-  if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747( (AContext as TIWComponent40Context).aor, "") != 0)
+  if (Borland.Delphi.Units.System.CompStr( (AContext as TIWComponent40Context).aor, "") != 0)
   {
     AddToJavaScriptOnce((AContext as TIWComponent40Context).aor);
   }
@@ -257,7 +257,7 @@ public String RenderPreScriptFiles()
 
 public void AddToOnReady([In] string ACode)
 {
-  if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747( ACode, "") != 0)
+  if (Borland.Delphi.Units.System.CompStr( ACode, "") != 0)
   {
     this.FOnReadyProc+= ACode;
   }
@@ -265,7 +265,7 @@ public void AddToOnReady([In] string ACode)
 
 public void AddToInitProc([In] string ACode)
 {
-  if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747( ACode, "") != 0)
+  if (Borland.Delphi.Units.System.CompStr( ACode, "") != 0)
   {
     this.FInitProc+= ACode + IWUtils.Units.IWUtils.DebugEOL;
   }
@@ -273,7 +273,7 @@ public void AddToInitProc([In] string ACode)
 
 public void AddToInitProcFocusCode([In] string ACode)
 {
-  if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747( ACode, "") != 0)
+  if (Borland.Delphi.Units.System.CompStr( ACode, "") != 0)
   {
     this.FInitProcFocusCode+= ACode + IWUtils.Units.IWUtils.DebugEOL;
   }
@@ -281,7 +281,7 @@ public void AddToInitProcFocusCode([In] string ACode)
 
 public void AddToInitProcNewWindowCode([In] string ACode)
 {
-  if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747( ACode, "") != 0)
+  if (Borland.Delphi.Units.System.CompStr( ACode, "") != 0)
   {
     this.FInitProcNewWindowCode+= ACode + IWUtils.Units.IWUtils.DebugEOL;
   }
@@ -289,7 +289,7 @@ public void AddToInitProcNewWindowCode([In] string ACode)
 
 public void AddToInitProcPageUnlockCode([In] string ACode)
 {
-  if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747( ACode, "") != 0)
+  if (Borland.Delphi.Units.System.CompStr( ACode, "") != 0)
   {
     this.FInitProcPageUnlockCode+= ACode + IWUtils.Units.IWUtils.DebugEOL;
   }
@@ -297,7 +297,7 @@ public void AddToInitProcPageUnlockCode([In] string ACode)
 
 public void AddToInitProcDoLastCode([In] String ACode)
 {
-  if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747( ACode, "") != 0)
+  if (Borland.Delphi.Units.System.CompStr( ACode, "") != 0)
   {
     this.FInitProcDoLastCode+= ACode + IWUtils.Units.IWUtils.DebugEOL;
   }
@@ -305,7 +305,7 @@ public void AddToInitProcDoLastCode([In] String ACode)
 
 public void AddToIWCLInitProc([In] String ACode)
 {
-  if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747( ACode, "") != 0)
+  if (Borland.Delphi.Units.System.CompStr( ACode, "") != 0)
   {
     this.FIWCLInitProc+= ACode + IWUtils.Units.IWUtils.DebugEOL;
   }
@@ -313,7 +313,7 @@ public void AddToIWCLInitProc([In] String ACode)
 
 public void AddToUpdateInitProc([In] String ACode)
 {
-  if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747( ACode, "") != 0)
+  if (Borland.Delphi.Units.System.CompStr( ACode, "") != 0)
   {
     this.FUpdateInitProc+= ACode + IWUtils.Units.IWUtils.DebugEOL;
   }
@@ -321,7 +321,7 @@ public void AddToUpdateInitProc([In] String ACode)
 
 public void AddToUpdateInitProcNewWindowCode([In] String ACode)
 {
-  if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747( ACode, "") != 0)
+  if (Borland.Delphi.Units.System.CompStr( ACode, "") != 0)
   {
     this.FUpdateInitProcNewWindowCode+= ACode + IWUtils.Units.IWUtils.DebugEOL;
   }
@@ -329,7 +329,7 @@ public void AddToUpdateInitProcNewWindowCode([In] String ACode)
 
 public void AddToUpdateInitProcPageUnlockCode([In] String ACode)
 {
-  if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747( ACode, "") != 0)
+  if (Borland.Delphi.Units.System.CompStr( ACode, "") != 0)
   {
     this.FUpdateInitProcPageUnlockCode+= ACode + IWUtils.Units.IWUtils.DebugEOL;
   }
@@ -337,7 +337,7 @@ public void AddToUpdateInitProcPageUnlockCode([In] String ACode)
 
 public void AddToUpdateInitProcFocusCode([In] String ACode)
 {
-  if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747( ACode, "") != 0)
+  if (Borland.Delphi.Units.System.CompStr( ACode, "") != 0)
   {
     this.FUpdateInitProcFocusCode+= ACode + IWUtils.Units.IWUtils.DebugEOL;
   }
@@ -345,7 +345,7 @@ public void AddToUpdateInitProcFocusCode([In] String ACode)
 
 public void AddToUpdateControlsProc([In] String ACode)
 {
-  if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747( ACode, "") != 0)
+  if (Borland.Delphi.Units.System.CompStr( ACode, "") != 0)
   {
     this.FUpdateControlsProc+= ACode + IWUtils.Units.IWUtils.DebugEOL;
   }

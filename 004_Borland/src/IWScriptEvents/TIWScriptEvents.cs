@@ -110,15 +110,15 @@ namespace IWScriptEvents
         public void HookEvent([In] string AEventName, string AIWScript)
         {
             AIWScript = Borland.Vcl.Units.SysUtils.Trim(AIWScript);
-            if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(AIWScript, "") != 0)
+            if (Borland.Delphi.Units.System.CompStr(AIWScript, "") != 0)
             {
                 if (Borland.Vcl.Units.SysUtils.AnsiPos(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1468027848), AIWScript) == 0)
                 {
                     AIWScript = AIWScript + Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 255058211) + Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1606864936);
                 }
-                if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(AIWScript, "") != 0)
+                if (Borland.Delphi.Units.System.CompStr(AIWScript, "") != 0)
                 {
-                    if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(AIWScript, AIWScript?.Length ?? 0, 1), Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1774593919)) != 0)
+                    if (Borland.Delphi.Units.System.CompStr(Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(AIWScript, AIWScript?.Length ?? 0, 1), Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1774593919)) != 0)
                     {
                         AIWScript += Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1870897823);
                     }

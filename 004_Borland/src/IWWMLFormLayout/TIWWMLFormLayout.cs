@@ -45,7 +45,7 @@ namespace IWWMLFormLayout {
                             {
 								if (control.SupportsInput())
                                 {
-									if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(tag.Params["value"], "") == 0)
+									if (Borland.Delphi.Units.System.CompStr(tag.Params["value"], "") == 0)
 									{
 										tag.AddStringParam("value", control.ComponentName);
 									}

@@ -28,7 +28,7 @@ namespace IWXHTMLMPFormLayout {
             {
 				componentContext = AContainerContext.get_ComponentContext(AControl.ComponentName) as IWWAPRenderContext.TIWBaseWAPComponentContext;
 				tag = componentContext.WapTag;
-				if (tag != null && AControl.SupportsInput() && Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(tag.Params["name"], "") == 0)
+				if (tag != null && AControl.SupportsInput() && Borland.Delphi.Units.System.CompStr(tag.Params["name"], "") == 0)
 				{
 					tag.AddStringParam("name", AControl.ComponentName);
 				}
@@ -39,12 +39,12 @@ namespace IWXHTMLMPFormLayout {
 					IWWapInterfaces.IIWXHTMLMPComponent xhtmlComponent = IWWapInterfaces.Units.IWWapInterfaces.XHTMLMPComponentInterface(AControl.InterfaceInstance());
 					if (tag != null)
 					{
-						if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(tag.Params["class"], "") == 0)
+						if (Borland.Delphi.Units.System.CompStr(tag.Params["class"], "") == 0)
 						{
 							tag.AddStringParam("class", xhtmlComponent.RenderCSSClass(null));
 						}
 
-						if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(tag.Params["style"], AControl.ComponentName + "_style") == 0)
+						if (Borland.Delphi.Units.System.CompStr(tag.Params["style"], AControl.ComponentName + "_style") == 0)
 						{
 							(APageContext as IWWAPRenderContext.TIWPageContextXHTMLMP).AddStyle(AControl.ComponentName + "_style" + IWUtils.Units.IWUtils.DebugEOL + "{" + IWUtils.Units.IWUtils.DebugEOL + xhtmlComponent.RenderStyle(componentContext) + IWUtils.Units.IWUtils.DebugEOL + "}");
 						}
@@ -88,7 +88,7 @@ namespace IWXHTMLMPFormLayout {
 							tag = componentContext.MarkupLanguageTag as IWWapTag.TIWWAPTag;
 							if (IWBaseInterfaces.Units.IWBaseInterfaces.BaseControlInterface(AContainerContext.get_ComponentsList(index)).Visible && tag != null)
                             {
-								if (control.SupportsInput() && Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(tag.Params["name"], "") == 0)
+								if (control.SupportsInput() && Borland.Delphi.Units.System.CompStr(tag.Params["name"], "") == 0)
 								{
 									tag.AddStringParam("name", control.ComponentName);
 								}

@@ -28,7 +28,7 @@ namespace IWXMLTag
         }
         protected internal void CheckCDATA()
         {
-            if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Tag, "innerhtml") == 0)
+            if (Borland.Delphi.Units.System.CompStr(Tag, "innerhtml") == 0)
             {
                 FCDATA = true;
             }

@@ -265,8 +265,8 @@ namespace IWDBStdCtrls32
                 {
                     value = "";
                 }
-                if (((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(IWDBCommon.Units.IWDBCommon.GetFieldText(field), value) != 0) 
-                            && (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(value, "") != 0)))
+                if (((Borland.Delphi.Units.System.CompStr(IWDBCommon.Units.IWDBCommon.GetFieldText(field), value) != 0) 
+                            && (Borland.Delphi.Units.System.CompStr(value, "") != 0)))
                 {
                     this.FDataSource.Edit();
                     field.Text = value;
@@ -489,7 +489,7 @@ namespace IWDBStdCtrls32
             Borland.Vcl.TField field = null;
             if (IWDBCommon.Units.IWDBCommon.CheckDataSource(this.FDataSource, this.DataField, ref field))
             {
-                if ((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(IWDBCommon.Units.IWDBCommon.GetFieldText(field), this.Text) != 0))
+                if ((Borland.Delphi.Units.System.CompStr(IWDBCommon.Units.IWDBCommon.GetFieldText(field), this.Text) != 0))
                 {
                     this.FDataSource.Edit();
                     field.Text = this.Text;

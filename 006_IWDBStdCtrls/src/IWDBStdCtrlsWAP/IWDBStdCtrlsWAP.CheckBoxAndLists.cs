@@ -280,7 +280,7 @@ namespace IWDBStdCtrlsWAP
 				}
 				else
 					vStr = "";
-				if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(IWDBCommon.Units.IWDBCommon.GetFieldText(vField), vStr)!=(int)0)
+				if (Borland.Delphi.Units.System.CompStr(IWDBCommon.Units.IWDBCommon.GetFieldText(vField), vStr)!=(int)0)
 				{
 					this.FDataSource.Edit();
 					vField.Text = vStr;
@@ -511,7 +511,7 @@ namespace IWDBStdCtrlsWAP
 				}
 				else
 					vStr = "";
-				if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(IWDBCommon.Units.IWDBCommon.GetFieldText(vField), vStr)!=(int)0 && Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(vStr, "")!=(int)0)
+				if (Borland.Delphi.Units.System.CompStr(IWDBCommon.Units.IWDBCommon.GetFieldText(vField), vStr)!=(int)0 && Borland.Delphi.Units.System.CompStr(vStr, "")!=(int)0)
 				{
 					this.FDataSource.Edit();
 					vField.Text = vStr;
@@ -743,10 +743,10 @@ namespace IWDBStdCtrlsWAP
 					vStr = string.Intern(IWDBStdCtrls.fa42545ec325a54d.e23215fe1cb1024a("", 1013098147));
 				else
 					vStr = this.FKeyItems.get_Strings(this.ItemIndex);
-				if ((vField.IsNull && Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(vStr, string.Intern(IWDBStdCtrls.fa42545ec325a54d.e23215fe1cb1024a("", 1890503069)))!=(int)0) || (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(IWDBCommon.Units.IWDBCommon.GetFieldText(vField), vStr)!=(int)0))
+				if ((vField.IsNull && Borland.Delphi.Units.System.CompStr(vStr, string.Intern(IWDBStdCtrls.fa42545ec325a54d.e23215fe1cb1024a("", 1890503069)))!=(int)0) || (Borland.Delphi.Units.System.CompStr(IWDBCommon.Units.IWDBCommon.GetFieldText(vField), vStr)!=(int)0))
 				{
 					this.FDataSource.Edit();
-					if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(vStr, string.Intern(IWDBStdCtrls.fa42545ec325a54d.e23215fe1cb1024a("", 1419123646)))==(int)0)
+					if (Borland.Delphi.Units.System.CompStr(vStr, string.Intern(IWDBStdCtrls.fa42545ec325a54d.e23215fe1cb1024a("", 1419123646)))==(int)0)
 						vField.Clear();
 					else
 						vField.Text = vStr;
@@ -1020,10 +1020,10 @@ namespace IWDBStdCtrlsWAP
 					vStr = string.Intern(IWDBStdCtrls.fa42545ec325a54d.e23215fe1cb1024a("", 1945390257));
 				else
 					vStr = this.FKeyItems.get_Strings(this.FItemIndex);
-				if ((vField.IsNull && Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(vStr, string.Intern(IWDBStdCtrls.fa42545ec325a54d.e23215fe1cb1024a("", 1708494808)))!=(int)0) || (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(IWDBCommon.Units.IWDBCommon.GetFieldText(vField), vStr)!=(int)0))
+				if ((vField.IsNull && Borland.Delphi.Units.System.CompStr(vStr, string.Intern(IWDBStdCtrls.fa42545ec325a54d.e23215fe1cb1024a("", 1708494808)))!=(int)0) || (Borland.Delphi.Units.System.CompStr(IWDBCommon.Units.IWDBCommon.GetFieldText(vField), vStr)!=(int)0))
 				{
 					this.FDataSource.Edit();
-					if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(vStr, string.Intern(IWDBStdCtrls.fa42545ec325a54d.e23215fe1cb1024a("", 692853807)))==(int)0)
+					if (Borland.Delphi.Units.System.CompStr(vStr, string.Intern(IWDBStdCtrls.fa42545ec325a54d.e23215fe1cb1024a("", 692853807)))==(int)0)
 						vField.Clear();
 					else
 						vField.Text = vStr;

@@ -586,19 +586,19 @@ namespace Borland.Vcl
 		{
 			string path = default;
 			// An empty value stays empty rather than becoming "/".
-			if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Value, "") != 0)
+			if (Borland.Delphi.Units.System.CompStr(Value, "") != 0)
 			{
 				// Backslashes from a DOS-style path are turned into forward slashes before the
 				// leading-slash check, so "a\\b" is stored as "/a/b".
 				path = Borland.Vcl.Units.HTTPApp.DosPathToUnixPath(Value);
 			}
-			if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(path, "") != 0 && path[0] != '/')
+			if (Borland.Delphi.Units.System.CompStr(path, "") != 0 && path[0] != '/')
 			{
 				Borland.Delphi.Units.System.__n82cadd7a30a501b551c24b94("/", ref path, 1);
 			}
 			// A path equal to "/" plus the producer's name is stored as empty, because GetPathInfo
 			// derives that same path from the producer; the item then follows a producer rename.
-			if (FProducer != null && Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(path, ProducerPathInfo()) == 0)
+			if (FProducer != null && Borland.Delphi.Units.System.CompStr(path, ProducerPathInfo()) == 0)
 			{
 				path = "";
 			}
@@ -772,7 +772,7 @@ namespace Borland.Vcl
 			string c;
 			// An empty stored path falls back to the producer-derived path; with no producer it
 			// stays empty.
-			if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(FPathInfo, "") == 0 && FProducer != null)
+			if (Borland.Delphi.Units.System.CompStr(FPathInfo, "") == 0 && FProducer != null)
 			{
 				c = ProducerPathInfo();
 			}

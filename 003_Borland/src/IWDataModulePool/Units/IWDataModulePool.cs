@@ -28,7 +28,7 @@ namespace IWDataModulePool.Units
 		{
 			// Treats an empty prefix as missing and falls back to "DB". On thread 1234, that gives
 			// "DB1234".
-			if (Borland.Delphi.Units.System.@__n5c13c701d68c16d38d30a747(Prefix, "") == 0)
+			if (Borland.Delphi.Units.System.CompStr(Prefix, "") == 0)
 			{
 				Prefix = "DB";
 			}

@@ -155,12 +155,12 @@ namespace IWBaseRenderContext.Units
 			// the empty string, and is not the application form. An unnamed owner or the
 			// application form ends the recursion, so the result never carries the form's name or
 			// anything above it.
-			if (GetOwner(AComponent) != null && Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Borland.Vcl.TComponentHelper.get_Name(GetOwner(AComponent)), "") != 0 && !((object)GetOwner(AComponent) is IWAppForm.TIWAppForm)) {
+			if (GetOwner(AComponent) != null && Borland.Delphi.Units.System.CompStr(Borland.Vcl.TComponentHelper.get_Name(GetOwner(AComponent)), "") != 0 && !((object)GetOwner(AComponent) is IWAppForm.TIWAppForm)) {
 				// Worked example: a component "Btn" owned by "Frame1", which is owned by an
 				// application form, gives "Frame1.Btn". A component named exactly "IWFrameRegion"
 				// owned by "Frame1" adds no segment and gives just "Frame1". The prefix comes
 				// first, so the output reads from the outermost owner inward.
-				getNameRv = GetName(GetOwner(AComponent)) + SWSystem.Units.SWSystem.iif(Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Borland.Vcl.TComponentHelper.get_Name(AComponent), "IWFrameRegion") == 0, "", "." + Borland.Vcl.TComponentHelper.get_Name(AComponent));
+				getNameRv = GetName(GetOwner(AComponent)) + SWSystem.Units.SWSystem.iif(Borland.Delphi.Units.System.CompStr(Borland.Vcl.TComponentHelper.get_Name(AComponent), "IWFrameRegion") == 0, "", "." + Borland.Vcl.TComponentHelper.get_Name(AComponent));
 			}
 			else {
 				// This is the root case, and it returns the bare name. With no owner, an owner

@@ -56,7 +56,7 @@ namespace IWServer.Units
             // -1 is returned when the header is absent, empty, or the application type is none of
             // the three handled.
             TDateTime result = (TDateTime)(-1);
-            if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(L, "") != 0)
+            if (Borland.Delphi.Units.System.CompStr(L, "") != 0)
                 result = InDotNetGlobal.Units.InDotNetGlobal.GMTToLocalDateTime(L);
             return result;
         }

@@ -31,7 +31,7 @@ namespace IWServerControllerBase.Units
             // Rejects a bare drive root for every letter A to Z, with or without the trailing
             // backslash.
             for (ii = 0; ii <= 25; ii++)
-                if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(ADirectory, ((char)(ii + 'A')).ToString() + ":\\") == 0 || Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(ADirectory, ((char)(ii + 'A')).ToString() + ":") == 0)
+                if (Borland.Delphi.Units.System.CompStr(ADirectory, ((char)(ii + 'A')).ToString() + ":\\") == 0 || Borland.Delphi.Units.System.CompStr(ADirectory, ((char)(ii + 'A')).ToString() + ":") == 0)
                 {
                     result = true;
                     break;
@@ -40,7 +40,7 @@ namespace IWServerControllerBase.Units
             {
                 // Relative "." and ".." are rejected, and so is any path that contains a
                 // double backslash.
-                if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(ADirectory, "..") == 0 || Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(ADirectory, ".") == 0 || Borland.Delphi.Units.System.Pos("\\\\", ADirectory) > 0)
+                if (Borland.Delphi.Units.System.CompStr(ADirectory, "..") == 0 || Borland.Delphi.Units.System.CompStr(ADirectory, ".") == 0 || Borland.Delphi.Units.System.Pos("\\\\", ADirectory) > 0)
                     result = true;
             }
             return result;
@@ -49,7 +49,7 @@ namespace IWServerControllerBase.Units
         {
             // Refuses empty strings, bare slashes and critical folders before anything is deleted,
             // by throwing.
-            if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(ADirectory, "") == 0 || Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(ADirectory, "\\") == 0 || Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(ADirectory, "/") == 0 || CriticalFolder(ADirectory))
+            if (Borland.Delphi.Units.System.CompStr(ADirectory, "") == 0 || Borland.Delphi.Units.System.CompStr(ADirectory, "\\") == 0 || Borland.Delphi.Units.System.CompStr(ADirectory, "/") == 0 || CriticalFolder(ADirectory))
             {
                 throw new Exception("Assertion failed: PurgeDirectory attempts to delete \"" + ADirectory + "\"");
             }
@@ -67,7 +67,7 @@ namespace IWServerControllerBase.Units
                 {
                     // The "." and ".." entries must be skipped or the recursion would loop on
                     // itself or climb to the parent.
-                    if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(SearchRec.Name, ".") != 0 && Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(SearchRec.Name, "..") != 0)
+                    if (Borland.Delphi.Units.System.CompStr(SearchRec.Name, ".") != 0 && Borland.Delphi.Units.System.CompStr(SearchRec.Name, "..") != 0)
                     {
                         // Children are purged first, because RmDir only removes an empty folder.
                         PurgeDirectory(LDirectory + SearchRec.Name, ATimeOut, ADeleteDirectories);

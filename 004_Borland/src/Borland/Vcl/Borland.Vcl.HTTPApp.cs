@@ -26,13 +26,13 @@ namespace Borland.Vcl
 					HTTPApp.HTTPEncode(FName),
 					HTTPApp.HTTPEncode(FValue)
 				});
-			if (System.__n5c13c701d68c16d38d30a747(Domain, @"") != 0)
+			if (System.CompStr(Domain, @"") != 0)
 			{
 				result += SysUtils.Format(
 					string.Intern(fa42545ec325a54d.e23215fe1cb1024a(@"", 1285321214)),
 					new object[] { Domain });
 			}
-			if (System.__n5c13c701d68c16d38d30a747(Path, @"") != 0)
+			if (System.CompStr(Path, @"") != 0)
 			{
 				result += SysUtils.Format(
 					string.Intern(fa42545ec325a54d.e23215fe1cb1024a(@"", 1023330732)),
@@ -57,7 +57,7 @@ namespace Borland.Vcl
 				result += string.Intern(fa42545ec325a54d.e23215fe1cb1024a(@"", 1825851612));
 			}
 			if (
-			System.__n5c13c701d68c16d38d30a747(
+			System.CompStr(
 				System.__n96faef23f3f411bd0cf79c45(result, checked((result == null ? 0 : result.Length) - 1), int.MaxValue),
 				string.Intern(fa42545ec325a54d.e23215fe1cb1024a(@"", 61946308))) == 0)
 			{

@@ -26,9 +26,9 @@ public sealed class IWBaseRenderContext {
 	internal static string GetQualifiedName([global::System.Runtime.InteropServices.In()] global::System.ComponentModel.Component component) {
 		string name;
 		if (((global::System.Object)GetOwner(component) != (global::System.Object)null)
-			 && (global::Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(global::Borland.Vcl.TComponentHelper.get_Name(GetOwner(component)), "") != 0)
+			 && (global::Borland.Delphi.Units.System.CompStr(global::Borland.Vcl.TComponentHelper.get_Name(GetOwner(component)), "") != 0)
 			 && !((global::System.Object)GetOwner(component) is global::IWAppForm.TIWAppForm)) {
-			name = GetQualifiedName(GetOwner(component)) + global::SWSystem.Units.SWSystem.iif(global::Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(global::Borland.Vcl.TComponentHelper.get_Name(component), global::System.String.Intern(global::Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 90408454))) == 0, "", global::System.String.Intern(global::Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 501862009))
+			name = GetQualifiedName(GetOwner(component)) + global::SWSystem.Units.SWSystem.iif(global::Borland.Delphi.Units.System.CompStr(global::Borland.Vcl.TComponentHelper.get_Name(component), global::System.String.Intern(global::Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 90408454))) == 0, "", global::System.String.Intern(global::Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 501862009))
 				 + global::Borland.Vcl.TComponentHelper.get_Name(component));
 		}
 		else {

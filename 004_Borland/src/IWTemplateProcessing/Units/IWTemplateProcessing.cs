@@ -174,12 +174,12 @@ namespace IWTemplateProcessing.Units {
                                                     && (Borland.Vcl.Units.SysUtils.AnsiPos(string.Intern(fa42545ec325a54d.e23215fe1cb1024a("", 1286332731)), FieldName) > 0))) {
                                             if ((Borland.Vcl.Units.SysUtils.AnsiPos(string.Intern(fa42545ec325a54d.e23215fe1cb1024a("", 1229557444)), FieldName) < Borland.Vcl.Units.SysUtils.AnsiPos(string.Intern(fa42545ec325a54d.e23215fe1cb1024a("", 1955132227)), FieldName))) {
                                                 AttrName = SWStrings.Units.SWStrings.Fetch(ref FieldName, string.Intern(fa42545ec325a54d.e23215fe1cb1024a("", 857305317)), true, true);
-                                                if ((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(FieldName, 1, 1), string.Intern(fa42545ec325a54d.e23215fe1cb1024a("", 2081005702))) == 0)) {
+                                                if ((Borland.Delphi.Units.System.CompStr(Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(FieldName, 1, 1), string.Intern(fa42545ec325a54d.e23215fe1cb1024a("", 2081005702))) == 0)) {
                                                     Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53(ref FieldName, 1, 1);
                                                     Result = SWStrings.Units.SWStrings.Fetch(ref FieldName, string.Intern(fa42545ec325a54d.e23215fe1cb1024a("", 1029172407)), true, true);
                                                 }
                                                 else {
-                                                    if ((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(FieldName, 1, 1), string.Intern(fa42545ec325a54d.e23215fe1cb1024a("", 1182381732))) == 0)) {
+                                                    if ((Borland.Delphi.Units.System.CompStr(Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(FieldName, 1, 1), string.Intern(fa42545ec325a54d.e23215fe1cb1024a("", 1182381732))) == 0)) {
                                                         Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53(ref FieldName, 1, 1);
                                                         Result = SWStrings.Units.SWStrings.Fetch(ref FieldName, string.Intern(fa42545ec325a54d.e23215fe1cb1024a("", 28999518)), true, true);
                                                     }
@@ -197,10 +197,10 @@ namespace IWTemplateProcessing.Units {
                                             Result = SWStrings.Units.SWStrings.Fetch(ref FieldName, string.Intern(fa42545ec325a54d.e23215fe1cb1024a("", 736960825)), true, true);
                                             AttrName = SWStrings.Units.SWStrings.Fetch(ref Result, string.Intern(fa42545ec325a54d.e23215fe1cb1024a("", 1085218446)), true, true);
                                         }
-                                        if ((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(Result, 1, 1), string.Intern(fa42545ec325a54d.e23215fe1cb1024a("", 1284456961))) == 0)) {
+                                        if ((Borland.Delphi.Units.System.CompStr(Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(Result, 1, 1), string.Intern(fa42545ec325a54d.e23215fe1cb1024a("", 1284456961))) == 0)) {
                                             Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53(ref Result, 1, 1);
                                         }
-                                        if ((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(Result, Result?.Length ?? 0, 1), string.Intern(fa42545ec325a54d.e23215fe1cb1024a("", 1167422438))) == 0)) {
+                                        if ((Borland.Delphi.Units.System.CompStr(Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(Result, Result?.Length ?? 0, 1), string.Intern(fa42545ec325a54d.e23215fe1cb1024a("", 1167422438))) == 0)) {
                                             NewLength = (Result?.Length ?? 0) - 1;
                                             if ((Result == null)) {
                                                 Result = string.Empty;
@@ -229,8 +229,8 @@ namespace IWTemplateProcessing.Units {
                                             SrcValue = Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(SrcValue, 1, Borland.Delphi.Units.System.Pos(Borland.Vcl.Units.SysUtils.ExtractFileExt(SrcValue), SrcValue) - 1);
                                         }
                                     }
-                                    if (((Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(dependOnEvent, "") != 0) 
-                                                && (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(dependOnEvent, SrcValue) == 0))) {
+                                    if (((Borland.Delphi.Units.System.CompStr(dependOnEvent, "") != 0) 
+                                                && (Borland.Delphi.Units.System.CompStr(dependOnEvent, SrcValue) == 0))) {
                                         IWUtils.Units.IWUtils.StreamWrite(AsrcStream, ((string.Intern(fa42545ec325a54d.e23215fe1cb1024a("", 1691623776)) + dependOnEvent) + string.Intern(fa42545ec325a54d.e23215fe1cb1024a("", 1164943667))));
                                     }
                                     else {

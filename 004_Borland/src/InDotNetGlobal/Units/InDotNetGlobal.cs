@@ -60,7 +60,7 @@ namespace InDotNetGlobal.Units
       string.Intern("")};
     internal static string FetchCaseInsensitive(ref string AInput, [In, DefaultParameterValue(" ")] string ADelim, [In, DefaultParameterValue(true)] bool ADelete) {
       int pos;
-			if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(ADelim, string.Intern("")) == 0) pos = Borland.Delphi.Units.System.Pos(ADelim, AInput);
+			if (Borland.Delphi.Units.System.CompStr(ADelim, string.Intern("")) == 0) pos = Borland.Delphi.Units.System.Pos(ADelim, AInput);
 			else pos = Borland.Vcl.Units.SysUtils.AnsiPos(Borland.Vcl.Units.SysUtils.UpperCase(ADelim),Borland.Vcl.Units.SysUtils.UpperCase(AInput));
 			 string result;
 			if (pos == 0)
@@ -80,7 +80,7 @@ namespace InDotNetGlobal.Units
 			 string result;
 			if (ACaseSensitive)
 				{
-				  if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(ADelim, string.Intern("")) == 0) pos = Borland.Delphi.Units.System.Pos(ADelim, AInput);
+				  if (Borland.Delphi.Units.System.CompStr(ADelim, string.Intern("")) == 0) pos = Borland.Delphi.Units.System.Pos(ADelim, AInput);
 				  else pos = Borland.Vcl.Units.SysUtils.AnsiPos(ADelim,AInput);
 				  if (pos == 0)
 				    {
