@@ -205,7 +205,6 @@ namespace Borland.Delphi.Units
         public static object CurrentException { get { return FExceptObject; } set { FExceptObject = value; } }
         public static object MyExcept { get { return FExceptObject; } set { FExceptObject = value; } }
         public static object JPI { get { return FExceptObject; } set { FExceptObject = value; } }
-        public static object __n27183e02080b4dd4d85181a9 { get { return FExceptObject; } set { FExceptObject = value; } }
 
         /// <summary>The range-check error the compiled range checks raise.</summary>
         public static Exception __na1153d6ed83f190856326b55()

@@ -49,7 +49,7 @@ namespace IWCompDynamicChartLegend
 				// On failure the half-built tag is freed and the exception is rethrown, so the
 				// caller never gets a partial tag.
 				object StopException = L__exception is System.Runtime.CompilerServices.RuntimeWrappedException?((System.Runtime.CompilerServices.RuntimeWrappedException) L__exception).WrappedException:L__exception;
-				Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = StopException;
+				Borland.Delphi.Units.System.ExceptObject = StopException;
 				object TempTag = LDIV;
 				Borland.Vcl.Units.SysUtils.FreeAndNil(ref TempTag);
 				LDIV = TempTag as IWHTMLTag.TIWHTMLTag;

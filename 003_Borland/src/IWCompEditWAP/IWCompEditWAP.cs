@@ -108,7 +108,7 @@ namespace IWCompEditWAP
                 catch (Exception exception)
                 {
                     object obj3 = (exception is System.Runtime.CompilerServices.RuntimeWrappedException) ? ((System.Runtime.CompilerServices.RuntimeWrappedException)exception).WrappedException : exception;
-                    Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = obj3;
+                    Borland.Delphi.Units.System.ExceptObject = obj3;
                     object local2 = tag;
                     Borland.Vcl.Units.SysUtils.FreeAndNil(ref local2);
                     tag = local2 as IWWapTag.TIWWAPTag;
@@ -137,7 +137,7 @@ namespace IWCompEditWAP
             catch (Exception exception2)
             {
                 object obj2 = (exception2 is System.Runtime.CompilerServices.RuntimeWrappedException) ? ((System.Runtime.CompilerServices.RuntimeWrappedException)exception2).WrappedException : exception2;
-                Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = obj2;
+                Borland.Delphi.Units.System.ExceptObject = obj2;
                 object local = tag;
                 Borland.Vcl.Units.SysUtils.FreeAndNil(ref local);
                 tag = local as IWWapTag.TIWWAPTag;

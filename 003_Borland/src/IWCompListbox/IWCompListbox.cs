@@ -320,7 +320,7 @@ namespace IWGrids {
                         _ex = ((System.Runtime.CompilerServices.RuntimeWrappedException)_ex).WrappedException as Exception;
                     }
                     Exception E = _ex;
-                    Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = E;
+                    Borland.Delphi.Units.System.ExceptObject = E;
                     object obj = Self;
                     SysUtils.FreeAndNil(ref obj);
                     Self = obj as IWHTMLTag.TIWHTMLTag;
@@ -441,7 +441,7 @@ namespace IWGrids {
                             _ex = ((System.Runtime.CompilerServices.RuntimeWrappedException)_ex).WrappedException as Exception;
                         }
                         Exception E = _ex;
-                        Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = E;
+                        Borland.Delphi.Units.System.ExceptObject = E;
                         object obj = Self;
                         SysUtils.FreeAndNil(ref obj);
                         Self = obj as IWHTMLTag.TIWHTMLTag;

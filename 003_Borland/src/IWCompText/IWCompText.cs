@@ -250,11 +250,11 @@ namespace IWCompText
         // On failure the partly built tag is freed and the exception is not rethrown, so the
         // caller receives null instead of an error.
         object exceptObject = error is System.Runtime.CompilerServices.RuntimeWrappedException ? ((System.Runtime.CompilerServices.RuntimeWrappedException)error).WrappedException : error;
-        Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = exceptObject;
+        Borland.Delphi.Units.System.ExceptObject = exceptObject;
         object tagObject = controlTag;
         Borland.Vcl.Units.SysUtils.FreeAndNil(ref tagObject);
         controlTag = tagObject as IWXMLTag.TIWXMLTag;
-        Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = (object)null;
+        Borland.Delphi.Units.System.ExceptObject = (object)null;
       }
       return controlTag;
     }
@@ -339,7 +339,7 @@ namespace IWCompText
       catch (Exception error)
       {
         object exceptObject = error is System.Runtime.CompilerServices.RuntimeWrappedException ? ((System.Runtime.CompilerServices.RuntimeWrappedException)error).WrappedException : error;
-        Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = exceptObject;
+        Borland.Delphi.Units.System.ExceptObject = exceptObject;
         object tagObject = (object)divTag;
         Borland.Vcl.Units.SysUtils.FreeAndNil(ref tagObject);
         divTag = tagObject as IWHTMLTag.TIWHTMLTag;

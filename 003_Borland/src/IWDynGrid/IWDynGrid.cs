@@ -151,7 +151,7 @@ namespace IWDynGrid
 			catch (Exception L__exception)
 			{
 				object StopException = L__exception is System.Runtime.CompilerServices.RuntimeWrappedException?((System.Runtime.CompilerServices.RuntimeWrappedException) L__exception).WrappedException:L__exception;
-				Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = StopException;
+				Borland.Delphi.Units.System.ExceptObject = StopException;
 				object TempTag = __result;
 				Borland.Vcl.Units.SysUtils.FreeAndNil(ref TempTag);
 				__result = TempTag as IWHTMLTag.TIWHTMLTag;

@@ -218,7 +218,7 @@ namespace IWFont
                 {
                     System.Object e;
                     e = __exception is System.Runtime.CompilerServices.RuntimeWrappedException ? (__exception as System.Runtime.CompilerServices.RuntimeWrappedException).WrappedException : __exception;
-                    Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = e;
+                    Borland.Delphi.Units.System.ExceptObject = e;
                     __object3 = __result;
                     SysUtils.FreeAndNil(ref __object3);
                     __result = (__object3 as IWHTMLTag.TIWHTMLTag);
@@ -284,7 +284,7 @@ namespace IWFont
             {
                 System.Object e;
                 e = __exception is System.Runtime.CompilerServices.RuntimeWrappedException ? (__exception as System.Runtime.CompilerServices.RuntimeWrappedException).WrappedException : __exception;
-                Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = e;
+                Borland.Delphi.Units.System.ExceptObject = e;
                 __object2 = __object;
                 SysUtils.FreeAndNil(ref __object2);
                 __object = (__object2 as IWHTMLTag.TIWHTMLTag);

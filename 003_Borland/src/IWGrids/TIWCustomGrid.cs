@@ -497,11 +497,11 @@ namespace IWGrids
                 // rethrown. The update tag below is still added, and null is returned to the
                 // caller.
                 object raised = (exception is RuntimeWrappedException ? ((RuntimeWrappedException)(exception)).WrappedException : exception);
-                Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = raised;
+                Borland.Delphi.Units.System.ExceptObject = raised;
                 object tag = controlTag;
                 Borland.Vcl.Units.SysUtils.FreeAndNil(ref tag);
                 controlTag = tag as IWXMLTag.TIWXMLTag;
-                Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = null;
+                Borland.Delphi.Units.System.ExceptObject = null;
             }
             // This update entry targets "TBL" + HTMLName, the ID given to the TABLE in
             // RenderInnerHTML, while controlTag above targets HTMLName itself. Both IDs have to
@@ -569,7 +569,7 @@ namespace IWGrids
                 // On failure any tag already assigned to result is freed before the exception is
                 // rethrown. A caller never receives a half-built tag.
                 object raised = (exception is RuntimeWrappedException ? ((RuntimeWrappedException)(exception)).WrappedException : exception);
-                Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = raised;
+                Borland.Delphi.Units.System.ExceptObject = raised;
                 object tag = result;
                 Borland.Vcl.Units.SysUtils.FreeAndNil(ref tag);
                 result = tag as IWHTMLTag.TIWHTMLTag;

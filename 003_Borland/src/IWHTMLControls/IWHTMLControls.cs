@@ -50,7 +50,7 @@ public partial class TIWHRule : IWControl.TIWCustomControl
 		catch (Exception E)
 		{
 			object LRaised = E is System.Runtime.CompilerServices.RuntimeWrappedException ? (E as System.Runtime.CompilerServices.RuntimeWrappedException).WrappedException : E;
-			Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = LRaised;
+			Borland.Delphi.Units.System.ExceptObject = LRaised;
 			object LObject = result;
 			Borland.Vcl.Units.SysUtils.FreeAndNil(ref LObject);
 			result = (IWHTMLTag.TIWHTMLTag) LObject;
@@ -212,7 +212,7 @@ public partial class TIWList : IWControl.TIWCustomControl
 				catch (Exception E)
 				{
 					object LRaised = E is System.Runtime.CompilerServices.RuntimeWrappedException ? (E as System.Runtime.CompilerServices.RuntimeWrappedException).WrappedException : E;
-					Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = LRaised;
+					Borland.Delphi.Units.System.ExceptObject = LRaised;
 					object LObject = result;
 					Borland.Vcl.Units.SysUtils.FreeAndNil(ref LObject);
 					result = (IWHTMLTag.TIWHTMLTag) LObject;
@@ -287,11 +287,11 @@ public partial class TIWLinkBase : IWControl.TIWCustomControl, IWBaseInterfaces.
 		catch (Exception E)
 		{
 			object LRaised = E is System.Runtime.CompilerServices.RuntimeWrappedException ? (E as System.Runtime.CompilerServices.RuntimeWrappedException).WrappedException : E;
-			Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = LRaised;
+			Borland.Delphi.Units.System.ExceptObject = LRaised;
 			object LObject = result;
 			Borland.Vcl.Units.SysUtils.FreeAndNil(ref LObject);
 			result = (IWXMLTag.TIWXMLTag) LObject;
-			Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = default(object);
+			Borland.Delphi.Units.System.ExceptObject = default(object);
 		}
 		return result;
 	}
@@ -522,7 +522,7 @@ public partial class TIWLink : TIWLinkBase
 			catch (Exception E)
 			{
 				object LRaised = E is System.Runtime.CompilerServices.RuntimeWrappedException ? (E as System.Runtime.CompilerServices.RuntimeWrappedException).WrappedException : E;
-				Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = LRaised;
+				Borland.Delphi.Units.System.ExceptObject = LRaised;
 				LObject = LTag;
 				Borland.Vcl.Units.SysUtils.FreeAndNil(ref LObject);
 				LTag = (IWHTMLTag.TIWHTMLTag) LObject;
@@ -745,7 +745,7 @@ public partial class TIWCustomURL : TIWLinkBase
 			catch (Exception E)
 			{
 				object LRaised = E is System.Runtime.CompilerServices.RuntimeWrappedException ? (E as System.Runtime.CompilerServices.RuntimeWrappedException).WrappedException : E;
-				Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = LRaised;
+				Borland.Delphi.Units.System.ExceptObject = LRaised;
 				object LObject = result;
 				Borland.Vcl.Units.SysUtils.FreeAndNil(ref LObject);
 				result = (IWHTMLTag.TIWHTMLTag) LObject;
@@ -845,7 +845,7 @@ public partial class TIWCustomURL : TIWLinkBase
 			catch (Exception E)
 			{
 				object LRaised = E is System.Runtime.CompilerServices.RuntimeWrappedException ? (E as System.Runtime.CompilerServices.RuntimeWrappedException).WrappedException : E;
-				Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = LRaised;
+				Borland.Delphi.Units.System.ExceptObject = LRaised;
 				object LObject = result;
 				Borland.Vcl.Units.SysUtils.FreeAndNil(ref LObject);
 				result = (IWHTMLTag.TIWHTMLTag) LObject;
@@ -873,7 +873,7 @@ public partial class TIWCustomURL : TIWLinkBase
 				catch (Exception E)
 				{
 					object LRaised = E is System.Runtime.CompilerServices.RuntimeWrappedException ? (E as System.Runtime.CompilerServices.RuntimeWrappedException).WrappedException : E;
-					Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = LRaised;
+					Borland.Delphi.Units.System.ExceptObject = LRaised;
 					LDivObject = result;
 					Borland.Vcl.Units.SysUtils.FreeAndNil(ref LDivObject);
 					result = (IWHTMLTag.TIWHTMLTag) LDivObject;

@@ -217,7 +217,7 @@ namespace IWMarkupLanguageTag
             {
                 // The original exception is kept in the RTL's last-exception slot. The exception
                 // that is thrown carries only the tag name.
-                Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = e is RuntimeWrappedException ? ((RuntimeWrappedException)e).WrappedException : e;
+                Borland.Delphi.Units.System.ExceptObject = e is RuntimeWrappedException ? ((RuntimeWrappedException)e).WrappedException : e;
                 throw new Exception("Tag: " + Tag);
             }
         }

@@ -130,8 +130,8 @@ namespace IWServerControllerBase
 					catch (Exception E)
 					{
 						object oTemp2 = E is System.Runtime.CompilerServices.RuntimeWrappedException ? ((System.Runtime.CompilerServices.RuntimeWrappedException)E).WrappedException : E;
-						Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = oTemp2;
-						Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = null;
+						Borland.Delphi.Units.System.ExceptObject = oTemp2;
+						Borland.Delphi.Units.System.ExceptObject = null;
 					} //try				
 				}
 				finally

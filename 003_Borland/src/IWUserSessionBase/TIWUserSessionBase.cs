@@ -24,8 +24,8 @@ namespace IWUserSessionBase
                 catch (Exception exception)
                 {
                     object obj2 = (exception is System.Runtime.CompilerServices.RuntimeWrappedException) ? ((System.Runtime.CompilerServices.RuntimeWrappedException)exception).WrappedException : exception;
-                    Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = obj2;
-                    Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = null;
+                    Borland.Delphi.Units.System.ExceptObject = obj2;
+                    Borland.Delphi.Units.System.ExceptObject = null;
                 }
             }
         }

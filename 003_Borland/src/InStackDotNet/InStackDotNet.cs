@@ -130,17 +130,17 @@ namespace InStackDotNet
                 catch (ArgumentNullException e)
                 {
                     // An ArgumentNullException does not propagate, and Select returns false
-                    // instead. The exception is held in __n27183e02080b4dd4d85181a9 only while
+                    // instead. The exception is held in ExceptObject only while
                     // this handler runs.
-                    Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = e;
+                    Borland.Delphi.Units.System.ExceptObject = e;
                     result = false;
-                    Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = null;
+                    Borland.Delphi.Units.System.ExceptObject = null;
                 }
                 catch (Exception ex)
                 {
                     // Every other failure, including one from the replacement step above, leaves
                     // as the exception BuildException makes from GDotNETStack and the original.
-                    Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = ex;
+                    Borland.Delphi.Units.System.ExceptObject = ex;
                     error = ex;
                     throw Units.InStackDotNet.BuildException(Units.InStackDotNet.GDotNETStack, error);
                 }

@@ -616,7 +616,7 @@ namespace IWApplication {
 					this.FReleasedForms.Delete(0);
 				}
 			} catch(System.Exception ex) {
-				Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = ex;
+				Borland.Delphi.Units.System.ExceptObject = ex;
 				E = ex;
 				bool handled = false;
 				bool processed = IWGlobal.Units.IWGlobal.GServerController.DoException(this, E, ref handled);
@@ -627,7 +627,7 @@ namespace IWApplication {
 				} else {
 					this.ShowMessage(E.Message, IWGlobal.Units.IWGlobal.GServerController.ExceptionDisplayMode, string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 386679871)));
 				}
-				Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = null;
+				Borland.Delphi.Units.System.ExceptObject = null;
 			}
 			if((object)this.FResponse.ContentStream == null && Borland.Delphi.Units.System.CompStr(this.FResponse.Content, "") == 0 && Borland.Delphi.Units.System.CompStr(this.RedirectURL, "") == 0) {
 				if(this.ActiveForm == null) {

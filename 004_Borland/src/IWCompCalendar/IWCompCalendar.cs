@@ -92,7 +92,7 @@ namespace IWCompCalendar
 				catch (Exception exception)
 				{
 					Object temp5 = exception is RuntimeWrappedException ? ((RuntimeWrappedException)exception).WrappedException : exception;
-					Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = temp5;
+					Borland.Delphi.Units.System.ExceptObject = temp5;
 					Object temp4 = Result;
 					Borland.Vcl.Units.SysUtils.FreeAndNil(ref temp4);
 					Result = (IWHTMLTag.TIWHTMLTag)temp4;
@@ -147,7 +147,7 @@ namespace IWCompCalendar
 					catch (Exception exception)
 					{
 						Object temp6 = exception is RuntimeWrappedException ? ((RuntimeWrappedException)exception).WrappedException : exception;
-						Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = temp6;
+						Borland.Delphi.Units.System.ExceptObject = temp6;
 						Object temp3 = Result;
 						Borland.Vcl.Units.SysUtils.FreeAndNil(ref temp3);
 						Result = (IWHTMLTag.TIWHTMLTag)temp3;

@@ -155,7 +155,7 @@ namespace IWCompDynamicChart
                     object _e;
                     object obj;
                     _e = (__exception_1 is System.Runtime.CompilerServices.RuntimeWrappedException ? ((System.Runtime.CompilerServices.RuntimeWrappedException)__exception_1).WrappedException : __exception_1);
-                    Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = _e;
+                    Borland.Delphi.Units.System.ExceptObject = _e;
                     obj = tag;
                     Borland.Vcl.Units.SysUtils.FreeAndNil(ref obj);
                     tag = obj as IWHTMLTag.TIWHTMLTag;

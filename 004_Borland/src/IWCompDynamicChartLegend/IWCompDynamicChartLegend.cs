@@ -35,7 +35,7 @@ namespace IWCompDynamicChartLegend
                 object _e;
                 object s;
                 _e = (__exception_1 is System.Runtime.CompilerServices.RuntimeWrappedException ? ((System.Runtime.CompilerServices.RuntimeWrappedException)__exception_1).WrappedException : __exception_1);
-                Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = _e;
+                Borland.Delphi.Units.System.ExceptObject = _e;
                 s = c;
                 Borland.Vcl.Units.SysUtils.FreeAndNil(ref s);
                 c = s as IWHTMLTag.TIWHTMLTag;

@@ -89,7 +89,7 @@ public partial class TIWCustomObject : IWControl.TIWCustomControl
 		catch (System.Exception _dc)
 		{
 			object _do = _dc is System.Runtime.CompilerServices.RuntimeWrappedException ? ((System.Runtime.CompilerServices.RuntimeWrappedException)_dc).WrappedException : _dc;
-			Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = _do;
+			Borland.Delphi.Units.System.ExceptObject = _do;
 			object res_ = res;
 			Borland.Vcl.Units.SysUtils.FreeAndNil(ref res_);
 			res = res_ as IWHTMLTag.TIWHTMLTag;
@@ -160,7 +160,7 @@ public partial class TIWCustomObject : IWControl.TIWCustomControl
 			catch (System.Exception _in)
 			{
 				object _do = _in is System.Runtime.CompilerServices.RuntimeWrappedException ? ((System.Runtime.CompilerServices.RuntimeWrappedException)_in).WrappedException : _in;
-				Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = _do;
+				Borland.Delphi.Units.System.ExceptObject = _do;
 				object _do_ = res;
 				Borland.Vcl.Units.SysUtils.FreeAndNil(ref _do_);
 				res = _do_ as IWHTMLTag.TIWHTMLTag;
@@ -178,7 +178,7 @@ public partial class TIWCustomObject : IWControl.TIWCustomControl
 			catch (System.Exception _or)
 			{
 				object _is = _or is System.Runtime.CompilerServices.RuntimeWrappedException ? ((System.Runtime.CompilerServices.RuntimeWrappedException)_or).WrappedException : _or;
-				Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = _is;
+				Borland.Delphi.Units.System.ExceptObject = _is;
 				object _dx = res;
 				Borland.Vcl.Units.SysUtils.FreeAndNil(ref _dx);
 				res = _dx as IWHTMLTag.TIWHTMLTag;
@@ -224,11 +224,11 @@ public partial class TIWCustomObject : IWControl.TIWCustomControl
 		catch (System.Exception _dy)
 		{
 			object _dx = _dy is System.Runtime.CompilerServices.RuntimeWrappedException ? ((System.Runtime.CompilerServices.RuntimeWrappedException)_dy).WrappedException : _dy;
-			Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = _dx;
+			Borland.Delphi.Units.System.ExceptObject = _dx;
 			object _do = wxmlTag;
 			Borland.Vcl.Units.SysUtils.FreeAndNil(ref _do);
 			wxmlTag = _do as IWXMLTag.TIWXMLTag;
-			Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = null;
+			Borland.Delphi.Units.System.ExceptObject = null;
 		}
 
 		return wxmlTag;

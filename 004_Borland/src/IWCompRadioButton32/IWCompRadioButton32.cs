@@ -84,7 +84,7 @@ namespace IWCompRadioButton32 {
             }
             catch (System.Exception exception) {
                 object wrapped = (exception is System.Runtime.CompilerServices.RuntimeWrappedException) ? ((System.Runtime.CompilerServices.RuntimeWrappedException)exception).WrappedException : exception;
-                Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = wrapped;
+                Borland.Delphi.Units.System.ExceptObject = wrapped;
                 object tag = result;
                 Borland.Vcl.Units.SysUtils.FreeAndNil(ref tag);
                 result = tag as IWHTMLTag.TIWHTMLTag;

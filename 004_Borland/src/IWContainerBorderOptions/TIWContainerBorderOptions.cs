@@ -393,7 +393,7 @@ namespace IWContainerBorderOptions
 			{
 				object localException = exception is System.Runtime.CompilerServices.RuntimeWrappedException ? ((System.Runtime.CompilerServices.RuntimeWrappedException) exception).WrappedException : exception;
 				
-				Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = localException;
+				Borland.Delphi.Units.System.ExceptObject = localException;
 				
 				{
 					object tempObj = RESULT2;

@@ -171,7 +171,7 @@ public  class TIWCustomDynGrid : IWControl.TIWCustomControl {
     }
     catch (System.Exception ex) {
       object exceptionObject=ex is System.Runtime.CompilerServices.RuntimeWrappedException?((System.Runtime.CompilerServices.RuntimeWrappedException)ex).WrappedException:ex;
-      Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9=exceptionObject;
+      Borland.Delphi.Units.System.ExceptObject=exceptionObject;
       object tagObject=Result;
       Borland.Vcl.Units.SysUtils.FreeAndNil(ref tagObject);
       Result=tagObject as IWHTMLTag.TIWHTMLTag;

@@ -50,7 +50,7 @@ public partial class TIWCustomImage32 : global::IWControl32.TIWCustomControl32, 
       catch (global::System.Exception E)
       {
         object E_ = E is global::System.Runtime.CompilerServices.RuntimeWrappedException ? ((global::System.Runtime.CompilerServices.RuntimeWrappedException)E).WrappedException : E;
-        global::Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = E_;
+        global::Borland.Delphi.Units.System.ExceptObject = E_;
         {
           object t = Result;
           global::Borland.Vcl.Units.SysUtils.FreeAndNil(ref t);
@@ -76,7 +76,7 @@ public partial class TIWCustomImage32 : global::IWControl32.TIWCustomControl32, 
       catch (global::System.Exception E)
       {
         object E_ = E is global::System.Runtime.CompilerServices.RuntimeWrappedException ? ((global::System.Runtime.CompilerServices.RuntimeWrappedException)E).WrappedException : E;
-        global::Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = E_;
+        global::Borland.Delphi.Units.System.ExceptObject = E_;
         {
           object t = Result;
           global::Borland.Vcl.Units.SysUtils.FreeAndNil(ref t);

@@ -322,7 +322,7 @@ namespace IWFont
                 catch (System.Exception __exception)
                 {
                     object LException = (__exception is System.Runtime.CompilerServices.RuntimeWrappedException ? ((System.Runtime.CompilerServices.RuntimeWrappedException) __exception).WrappedException : __exception);
-                    Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = LException;
+                    Borland.Delphi.Units.System.ExceptObject = LException;
                     @object = Result;
                     Borland.Vcl.Units.SysUtils.FreeAndNil(ref @object);
                     Result = @object as TIWHTMLTag;
@@ -379,7 +379,7 @@ namespace IWFont
             catch (System.Exception __exception) 
             {
                 object LException = (__exception is System.Runtime.CompilerServices.RuntimeWrappedException ? ((System.Runtime.CompilerServices.RuntimeWrappedException) __exception).WrappedException : __exception);
-                Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = LException;
+                Borland.Delphi.Units.System.ExceptObject = LException;
                 object @object = LHTMLFontTag;
                 Borland.Vcl.Units.SysUtils.FreeAndNil(ref @object);
                 LHTMLFontTag = @object as TIWHTMLTag;

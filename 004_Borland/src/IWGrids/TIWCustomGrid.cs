@@ -430,11 +430,11 @@ namespace IWGrids {
                 HTMLControlImplementation().RenderAsyncCommonProperties(AContext, controlTag, IWControl.TIWAsyncCommonPropToRender.acpEnabled | IWControl.TIWAsyncCommonPropToRender.acpCSS | IWControl.TIWAsyncCommonPropToRender.acpVisible | IWControl.TIWAsyncCommonPropToRender.acpLeft | IWControl.TIWAsyncCommonPropToRender.acpTop | IWControl.TIWAsyncCommonPropToRender.acpHeight | IWControl.TIWAsyncCommonPropToRender.acpWidth | IWControl.TIWAsyncCommonPropToRender.acpZIndex | IWControl.TIWAsyncCommonPropToRender.acpHint | IWControl.TIWAsyncCommonPropToRender.acpFont | IWControl.TIWAsyncCommonPropToRender.acpAlignment);
             } catch (Exception exception) {
                 object exceptObject = exception is RuntimeWrappedException ? ((RuntimeWrappedException)exception).WrappedException : exception;
-                Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = exceptObject;
+                Borland.Delphi.Units.System.ExceptObject = exceptObject;
                 object tagObject = controlTag;
                 SysUtils.FreeAndNil(ref tagObject);
                 controlTag = tagObject as IWXMLTag.TIWXMLTag;
-                Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = null;
+                Borland.Delphi.Units.System.ExceptObject = null;
             }
 
             updateTag = AContext.WebApplication.CallBackResponse.FUpdateTag.Contents.AddTag("control", false) as IWXMLTag.TIWXMLTag;
@@ -481,7 +481,7 @@ namespace IWGrids {
                 }
             } catch (Exception exception) {
                 object exceptObject = exception is RuntimeWrappedException ? ((RuntimeWrappedException)exception).WrappedException : exception;
-                Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = exceptObject;
+                Borland.Delphi.Units.System.ExceptObject = exceptObject;
                 object resultObject = result;
                 SysUtils.FreeAndNil(ref resultObject);
                 result = resultObject as IWHTMLTag.TIWHTMLTag;

@@ -85,7 +85,7 @@ namespace IWHTMLControls
 			catch (System.Exception e)
 			{
 				System.Object innerException = e is System.Runtime.CompilerServices.RuntimeWrappedException ? ((System.Runtime.CompilerServices.RuntimeWrappedException) e).WrappedException : e;
-				Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = innerException;
+				Borland.Delphi.Units.System.ExceptObject = innerException;
 				global::System.Object tagObject = tag;
 				global::Borland.Vcl.Units.SysUtils.FreeAndNil(ref tagObject);
 				tag = tagObject as global::IWHTMLTag.TIWHTMLTag;

@@ -60,7 +60,7 @@ namespace IWHTMLControls32
 			catch (System.Exception e)
 			{
 				System.Object innerException = e is System.Runtime.CompilerServices.RuntimeWrappedException ? ((System.Runtime.CompilerServices.RuntimeWrappedException) e).WrappedException : e;
-				Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = innerException;
+				Borland.Delphi.Units.System.ExceptObject = innerException;
 				global::System.Object tagObject = tag;
 				global::Borland.Vcl.Units.SysUtils.FreeAndNil(ref tagObject);
 				tag = tagObject as global::IWHTMLTag.TIWHTMLTag;
@@ -218,7 +218,7 @@ namespace IWHTMLControls32
 				catch (System.Exception e)
 				{
 					System.Object innerException = e is System.Runtime.CompilerServices.RuntimeWrappedException ? ((System.Runtime.CompilerServices.RuntimeWrappedException) e).WrappedException : e;
-					Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = innerException;
+					Borland.Delphi.Units.System.ExceptObject = innerException;
 					global::System.Object tableObject = table;
 					global::Borland.Vcl.Units.SysUtils.FreeAndNil(ref tableObject);
 					table = tableObject as global::IWHTMLTag.TIWHTMLTag;
@@ -399,7 +399,7 @@ namespace IWHTMLControls32
 				catch (System.Exception e)
 				{
 					System.Object innerException = e is System.Runtime.CompilerServices.RuntimeWrappedException ? ((System.Runtime.CompilerServices.RuntimeWrappedException) e).WrappedException : e;
-					Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = innerException;
+					Borland.Delphi.Units.System.ExceptObject = innerException;
 					tagObject = tag;
 					global::Borland.Vcl.Units.SysUtils.FreeAndNil(ref tagObject);
 					tag = tagObject as global::IWHTMLTag.TIWHTMLTag;

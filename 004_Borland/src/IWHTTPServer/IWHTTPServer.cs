@@ -177,7 +177,7 @@ namespace IWHTTPServer
                     // The exception is stored in the runtime's global slot and logged to the error
                     // file, then rethrown, so a construction failure still propagates to the
                     // caller.
-                    Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = E;
+                    Borland.Delphi.Units.System.ExceptObject = E;
                     LogFileAppend(E.Message, "err");
                     throw;
                 }

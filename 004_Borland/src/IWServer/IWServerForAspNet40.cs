@@ -666,16 +666,16 @@ namespace InStackDotNet
                                         // error: Select just returns false. The exception is
                                         // placed in this global while being handled and cleared
                                         // again afterwards.
-                                        Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = nullException;
+                                        Borland.Delphi.Units.System.ExceptObject = nullException;
                                         result = false;
-                                        Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = null;
+                                        Borland.Delphi.Units.System.ExceptObject = null;
                                 } catch (System.Exception e) {
                                         // Any other failure is recorded in the same global and
                                         // then rethrown, wrapped by the stack's own routine
                                         // together with GDotNETStack. Callers never see the raw
                                         // exception, except a null argument, which is swallowed
                                         // above.
-                                        Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = e;
+                                        Borland.Delphi.Units.System.ExceptObject = e;
                                         error = e;
                                         throw InStackDotNet.Units.InStackDotNet.cf8d0af2080c8613(InStackDotNet.Units.InStackDotNet.GDotNETStack, error);
                                 }

@@ -103,8 +103,8 @@ namespace IWXHTMLMPFormLayout {
 								}
 								catch (Borland.Vcl.EAbort abortException)
 								{
-									Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = abortException;
-									Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = null;
+									Borland.Delphi.Units.System.ExceptObject = abortException;
+									Borland.Delphi.Units.System.ExceptObject = null;
 								}
 							}
 						}

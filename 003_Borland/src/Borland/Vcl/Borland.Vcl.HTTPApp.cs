@@ -649,7 +649,7 @@ namespace Borland.Vcl
 				catch (System.Exception ex)
 				{
 					object exceptionObject = ex is System.Runtime.CompilerServices.RuntimeWrappedException ? ((System.Runtime.CompilerServices.RuntimeWrappedException) ex).WrappedException : ex;
-					Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = exceptionObject;
+					Borland.Delphi.Units.System.ExceptObject = exceptionObject;
 					// If the swap fails, the new mask is released and the exception rethrown, so
 					// nothing leaks and FMask is not assigned.
 					mask.Free();

@@ -67,7 +67,7 @@ namespace Borland.Vcl {
                     if (!HandleRequest(LRequest, LResponse)) {
                         throw new Exception("Unable to process request");
                     }
-                    _System.__n27183e02080b4dd4d85181a9 = null;
+                    _System.ExceptObject = null;
                 } finally {
                     // Cookies are sent before the response is freed, because they are taken from
                     // the response object.

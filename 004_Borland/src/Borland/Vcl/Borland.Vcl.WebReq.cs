@@ -279,7 +279,7 @@ public class TWebModuleList : TAbstractWebModuleList, System.IDisposable
                     try{
                         Module = Factory.GetModule();
                         AddModule(Module);
-                        Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = null;
+                        Borland.Delphi.Units.System.ExceptObject = null;
                     }
                     finally
                     {EndModuleInit();}

@@ -338,9 +338,9 @@ namespace Borland.Vcl
                         {
                             wrappedException = exception1;
                         }
-                        Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = wrappedException;
+                        Borland.Delphi.Units.System.ExceptObject = wrappedException;
                         handled = true;
-                        Borland.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = null;
+                        Borland.Delphi.Units.System.ExceptObject = null;
                     }
                 }
             }
