@@ -46,7 +46,6 @@ namespace Borland.Delphi.Units
         }
 
         public static void DeleteEx(ref string S, int Index, int Count) { Delete(ref S, Index, Count); }
-        public static void __n69a0037439630d3c9fbaef53(ref string S, int Index, int Count) { Delete(ref S, Index, Count); }
 
         /// <summary>Inserts Source into S before 1-based Index (at the end if Index is past it).</summary>
         public static void Insert(string Source, ref string S, int Index)
@@ -58,7 +57,6 @@ namespace Borland.Delphi.Units
             S = S.Insert(Index - 1, Source);
         }
 
-        public static void __n82cadd7a30a501b551c24b94(string Source, ref string S, int Index) { Insert(Source, ref S, Index); }
 
         /// <summary>Ordinal comparison; nil and the empty string are equal. Negative, zero or positive.</summary>
         public static int StringCompare(string S1, string S2)

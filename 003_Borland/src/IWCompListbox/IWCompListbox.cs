@@ -201,7 +201,7 @@ namespace IWGrids {
             if (len == 0) {
                 valid = false;
             } else if (s[len - 1] == '%' && 
-                    SysUtils.StrToIntDef(Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(s, 1, len - 1), 0) > 0) {
+                    SysUtils.StrToIntDef(Borland.Delphi.Units.System.Copy(s, 1, len - 1), 0) > 0) {
                 valid = true;
             } else {
                 valid = SysUtils.StrToIntDef(s, -1) >= 0;
@@ -227,7 +227,7 @@ namespace IWGrids {
             if (len == 0) {
                 valid = false;
             } else if (s[len - 1] == '%' && 
-                    SysUtils.StrToIntDef(Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(s, 1, len - 1), 0) > 0) {
+                    SysUtils.StrToIntDef(Borland.Delphi.Units.System.Copy(s, 1, len - 1), 0) > 0) {
                 valid = true;
             } else if (s[len - 1] == '*') {
                 valid = true;

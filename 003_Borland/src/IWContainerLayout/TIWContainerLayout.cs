@@ -157,8 +157,8 @@ namespace IWContainerLayout
 								// becomes a JS string literal.
 								while (vBuffer != null && vBuffer.Length > 0)
 								{
-									vText.Add(IWBaseHTMLControl.TIWBaseHTMLControl.TextToJSStringLiteral(IWBaseHTMLControl.TIWBaseHTMLControl.MetaTIWBaseHTMLControl.Instance, Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(vBuffer, 1, 128)));
-									Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53(ref vBuffer, 1, 128);
+									vText.Add(IWBaseHTMLControl.TIWBaseHTMLControl.TextToJSStringLiteral(IWBaseHTMLControl.TIWBaseHTMLControl.MetaTIWBaseHTMLControl.Instance, Borland.Delphi.Units.System.Copy(vBuffer, 1, 128)));
+									Borland.Delphi.Units.System.Delete(ref vBuffer, 1, 128);
 								}
 								vText2 = "l='";
 								while (vText.Count > 0)

@@ -88,7 +88,7 @@ namespace IWGridsWAP
 			// "".
 			if (((S?.Length ?? 0) == 0)) {
 				InvalidHeight(ref S);
-			} else if ((S[S.Length - 1] == '%') && (SysUtils.StrToIntDef(Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(S, 1, S.Length - 1), 0) > 0)) {
+			} else if ((S[S.Length - 1] == '%') && (SysUtils.StrToIntDef(Borland.Delphi.Units.System.Copy(S, 1, S.Length - 1), 0) > 0)) {
 				FHeight = AValue;
 			} else if ((SysUtils.StrToIntDef(S, -1) >= 0)) {
 				FHeight = AValue;
@@ -101,7 +101,7 @@ namespace IWGridsWAP
 			string S = SysUtils.Trim(AValue);
 			if (((S?.Length ?? 0) == 0)) {
 				InvalidWidth(ref S);
-			} else if ((S[S.Length - 1] == '%') && (SysUtils.StrToIntDef(Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(S, 1, S.Length - 1), 0) > 0)) {
+			} else if ((S[S.Length - 1] == '%') && (SysUtils.StrToIntDef(Borland.Delphi.Units.System.Copy(S, 1, S.Length - 1), 0) > 0)) {
 				FWidth = AValue;
 			} else if ((SysUtils.StrToIntDef(S, -1) >= 0)) {
 				FWidth = AValue;

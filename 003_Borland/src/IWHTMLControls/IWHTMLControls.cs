@@ -762,7 +762,7 @@ public partial class TIWCustomURL : TIWLinkBase
 				// Only a URL that passes this test on its leading characters is written straight
 				// into HREF; every other URL keeps HREF at "#" plus the control's name and
 				// navigates through the OnClick script built below.
-				if (!Borland.Vcl.Units.SysUtils.AnsiSameText(Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(FURL, 1, 7), "http://") && !Borland.Vcl.Units.SysUtils.AnsiSameText(Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(FURL, 1, 8), "https://") && Borland.Delphi.Units.System.CompStr(Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(FURL, 1, 1), ".") != 0 && Borland.Delphi.Units.System.CompStr(Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(FURL, 1, 1), "/") != 0)
+				if (!Borland.Vcl.Units.SysUtils.AnsiSameText(Borland.Delphi.Units.System.Copy(FURL, 1, 7), "http://") && !Borland.Vcl.Units.SysUtils.AnsiSameText(Borland.Delphi.Units.System.Copy(FURL, 1, 8), "https://") && Borland.Delphi.Units.System.CompStr(Borland.Delphi.Units.System.Copy(FURL, 1, 1), ".") != 0 && Borland.Delphi.Units.System.CompStr(Borland.Delphi.Units.System.Copy(FURL, 1, 1), "/") != 0)
 				{
 					result.AddStringParam("HREF", FURL);
 				}
@@ -802,20 +802,20 @@ public partial class TIWCustomURL : TIWLinkBase
 						// The popup feature string is built with a leading comma on every entry,
 						// so it is copied from position 2 onward to drop the first comma. For
 						// example, ",location=no,menubar=no" becomes "location=no,menubar=no".
-						result.AddStringParam("OnClick", "NewWindow('" + FURL + "', '" + TargetOptions.WindowName + "','" + Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(LParams, 2, int.MaxValue) + "')");
+						result.AddStringParam("OnClick", "NewWindow('" + FURL + "', '" + TargetOptions.WindowName + "','" + Borland.Delphi.Units.System.Copy(LParams, 2, int.MaxValue) + "')");
 					}
 					else
 					{
 						string LFURL = FURL;
 						if (TerminateApp)
 						{
-							if (Borland.Vcl.Units.SysUtils.AnsiSameText(Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(LFURL, 1, 7), "http://"))
+							if (Borland.Vcl.Units.SysUtils.AnsiSameText(Borland.Delphi.Units.System.Copy(LFURL, 1, 7), "http://"))
 							{
-								/* Delete */ Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53(ref LFURL, 1, 7);
+								/* Delete */ Borland.Delphi.Units.System.Delete(ref LFURL, 1, 7);
 							}
-							else if (Borland.Vcl.Units.SysUtils.AnsiSameText(Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(LFURL, 1, 8), "https://"))
+							else if (Borland.Vcl.Units.SysUtils.AnsiSameText(Borland.Delphi.Units.System.Copy(LFURL, 1, 8), "https://"))
 							{
-								/* Delete */ Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53(ref LFURL, 1, 8);
+								/* Delete */ Borland.Delphi.Units.System.Delete(ref LFURL, 1, 8);
 								LFURL = "_s_." + LFURL;
 							}
 							LFURL = "/STOP/" + AContext.WebApplication.AppID + "/" + LFURL;

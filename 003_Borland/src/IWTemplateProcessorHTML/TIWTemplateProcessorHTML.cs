@@ -265,7 +265,7 @@ namespace IWTemplateProcessorHTML {
                                     LResult = (LResult + LParser.SkipToToken('>'));
                                     LPos = Borland.Delphi.Units.System.Pos(string.Intern("\x05F2\x05F2\x048C\x0099"), LResult);
                                     if ((LPos > 0)) {
-                                        LParse = Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(LResult, (LPos + 1), int.MaxValue);
+                                        LParse = Borland.Delphi.Units.System.Copy(LResult, (LPos + 1), int.MaxValue);
                                         LResult = LResult.Substring(0, (LPos - 1));
                                         LParse = SysUtils.StringReplace(LParse, string.Intern("\x068E\x068C\x0624"), (LPageContext.URLBase + string.Intern("\x01DA\x03DD\x027B\x01F0")), (TReplaceFlags.rfReplaceAll | TReplaceFlags.rfIgnoreCase));
                                     }
@@ -317,7 +317,7 @@ namespace IWTemplateProcessorHTML {
                                     LResult = (LResult + LParser.SkipToToken('>'));
                                     LPos = Borland.Delphi.Units.System.Pos(string.Intern("\x0488\x0488\x044F\x00A3"), LResult);
                                     if ((LPos > 0)) {
-                                        LParse = Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(LResult, (LPos + 1), int.MaxValue);
+                                        LParse = Borland.Delphi.Units.System.Copy(LResult, (LPos + 1), int.MaxValue);
                                         LResult = LResult.Substring(0, (LPos - 1));
                                         LParse = SysUtils.StringReplace(LParse, string.Intern("\x069A\x0698\x0640"), (LPageContext.URLBase + string.Intern("\x0132\x02E5\x01D3\x0168")), (TReplaceFlags.rfReplaceAll | TReplaceFlags.rfIgnoreCase));
                                     }

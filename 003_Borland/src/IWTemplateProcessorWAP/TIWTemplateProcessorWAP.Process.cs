@@ -84,7 +84,7 @@ namespace IWTemplateProcessorWAP
 
         public override void Process(IWStreams.TIWRenderStream AStream, TIWContainerContext AContainerContext, TIWBasePageContext APageContext)
         {
-            string text = Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(TObjectHelper.ClassName(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(TComponentHelper.get_Owner(this))), 2, 2147483647);
+            string text = Borland.Delphi.Units.System.Copy(TObjectHelper.ClassName(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(TComponentHelper.get_Owner(this))), 2, 2147483647);
             if (IWGlobal.Units.IWGlobal.GServerController != null)
             {
                 if (SysUtils.FileExists(string.Concat(new string[]
@@ -245,7 +245,7 @@ namespace IWTemplateProcessorWAP
                         string text2;
                         if (num > 0)
                         {
-                            text2 = Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(gValue, checked(num + 1), 2147483647);
+                            text2 = Borland.Delphi.Units.System.Copy(gValue, checked(num + 1), 2147483647);
                             int count = checked(num - 1);
                             if (gValue == null)
                             {
@@ -432,7 +432,7 @@ namespace IWTemplateProcessorWAP
                         text = SysUtils.StringReplace(Container.ContainerClassname(), "TIWWAP", "", default(TReplaceFlags));
                         if (text != null && text.Length > 0 && SysUtils.AnsiSameText(Borland.Delphi.Units.System.__n52585a4b315c98648166f32b(text[0]), "T"))
                         {
-                            Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53(ref text, 1, 1);
+                            Borland.Delphi.Units.System.Delete(ref text, 1, 1);
                         }
                     }
                     else

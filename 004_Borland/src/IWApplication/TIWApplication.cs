@@ -979,7 +979,7 @@ namespace IWApplication {
 				options = options + string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 788876450));
 			}
 			if(Borland.Delphi.Units.System.CompStr(options, "") != 0 && options[0] == ',') {
-				Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53(ref options, 1, 1);
+				Borland.Delphi.Units.System.Delete(ref options, 1, 1);
 			}
 			string width;
 			if(AWidth != -1) {

@@ -51,7 +51,7 @@ namespace IWContainer
 					}
 					if (last == '_' && Borland.Delphi.Units.System.CompStr(result, name) != 0)
 					{
-						Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53(ref result, result.Length, 1);
+						Borland.Delphi.Units.System.Delete(ref result, result.Length, 1);
 						if (Borland.Vcl.Units.Classes.IsUniqueGlobalComponentName(result)
 						 || !object.Equals(TObjectHelper.ClassType(Borland.Vcl.Units.Classes.FindGlobalComponent(result)), TObjectHelper.ClassType(Borland.Vcl.Units.Classes.FindGlobalComponent(name))))
 						{
@@ -59,7 +59,7 @@ namespace IWContainer
 						}
 						return result;
 					}
-					Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53(ref result, result.Length, 1);
+					Borland.Delphi.Units.System.Delete(ref result, result.Length, 1);
 				}
 				result = name;
 			}

@@ -148,8 +148,8 @@ namespace IWContainerLayout
                             {
                                 while ((S?.Length ?? 0) > 0)
                                 {
-                                    ALines.Add(IWBaseHTMLControl.TIWBaseHTMLControl.TextToJSStringLiteral(IWBaseHTMLControl.TIWBaseHTMLControl.MetaTIWBaseHTMLControl.Instance, Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(S, 1, 128)));
-                                    Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53(ref S, 1, 128);
+                                    ALines.Add(IWBaseHTMLControl.TIWBaseHTMLControl.TextToJSStringLiteral(IWBaseHTMLControl.TIWBaseHTMLControl.MetaTIWBaseHTMLControl.Instance, Borland.Delphi.Units.System.Copy(S, 1, 128)));
+                                    Borland.Delphi.Units.System.Delete(ref S, 1, 128);
                                 }
                                 s = "l='";
                                 while (ALines.Count > 0)

@@ -32,7 +32,7 @@ namespace IWHTML40Container
             if (APageContext.WebApplication.IsCallBack)
             {
                 string LCallback = APageContext.WebApplication.Request.QueryFields.get_Values("callback");
-                LCallback = Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(LCallback, 1, Borland.Delphi.Units.System.Pos(IWContainer.Units.IWContainer.SCALLBACKFIELD, LCallback) - 1);
+                LCallback = Borland.Delphi.Units.System.Copy(LCallback, 1, Borland.Delphi.Units.System.Pos(IWContainer.Units.IWContainer.SCALLBACKFIELD, LCallback) - 1);
             }
             LData.LList = new Borland.Vcl.TList();
             try

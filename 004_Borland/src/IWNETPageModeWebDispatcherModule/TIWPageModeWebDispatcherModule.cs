@@ -31,7 +31,7 @@ protected internal override void DoDefaultAction(object Sender, TWebRequest Requ
     string sPathInfoUpper1;
     string sAssemblyPath;
     Type sftype = null;
-    sPathInfoUpper1 = SysUtils.UpperCase(Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(Request.PathInfo, 2, int.MaxValue));
+    sPathInfoUpper1 = SysUtils.UpperCase(Borland.Delphi.Units.System.Copy(Request.PathInfo, 2, int.MaxValue));
     sAssemblyPath = SWStrings.Units.SWStrings.Fetch(ref sPathInfoUpper1, "/", true, true);
     string serverResourcePath = SWStrings.Units.SWStrings.Fetch(ref sPathInfoUpper1, ".", true, true);
     string serverResourceFileEx = SWStrings.Units.SWStrings.Fetch(ref sPathInfoUpper1, "/", true, true);
@@ -52,7 +52,7 @@ protected internal override void DoDefaultAction(object Sender, TWebRequest Requ
         else if (Borland.Delphi.Units.System.CompStr(sAssemblyPath, "RESOURCES") == 0)
         {
             Response.ContentStream = IWServer.Units.IWServer.GIWServer.ResourceAsStream("ProjectResources." + SWStrings.Units.SWStrings.Fetch(ref serverResourcePath, "/", true, true).Replace(".", "_"));
-            Response.ContentType = IWUtils.Units.IWUtils.GetContentType("."+ Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(Request.PathInfo, 6, int.MaxValue));
+            Response.ContentType = IWUtils.Units.IWUtils.GetContentType("."+ Borland.Delphi.Units.System.Copy(Request.PathInfo, 6, int.MaxValue));
         }
         else if (Borland.Delphi.Units.System.CompStr(sAssemblyPath, "INTRAWEB") == 0)
         {

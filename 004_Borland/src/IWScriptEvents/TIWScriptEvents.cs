@@ -36,7 +36,7 @@ namespace IWScriptEvents
             if (FEventNames.IndexOf(AEventName) >= 0)
             {
                 Result = (FEventNames.get_Objects(FEventNames.IndexOf(AEventName)) as TIWScriptEventsItem).EventCode.Text;
-                Result = Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(Result, 1, (Result?.Length ?? 0) - 2);
+                Result = Borland.Delphi.Units.System.Copy(Result, 1, (Result?.Length ?? 0) - 2);
             }
             else
             {
@@ -118,7 +118,7 @@ namespace IWScriptEvents
                 }
                 if (Borland.Delphi.Units.System.CompStr(AIWScript, "") != 0)
                 {
-                    if (Borland.Delphi.Units.System.CompStr(Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(AIWScript, AIWScript?.Length ?? 0, 1), Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1774593919)) != 0)
+                    if (Borland.Delphi.Units.System.CompStr(Borland.Delphi.Units.System.Copy(AIWScript, AIWScript?.Length ?? 0, 1), Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1774593919)) != 0)
                     {
                         AIWScript += Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1870897823);
                     }
@@ -172,7 +172,7 @@ namespace IWScriptEvents
                         APageContext.AddToJavaScriptOnce(LScript);
                         if (Borland.Delphi.Units.System.Pos(IWScriptEvents.Units.IWScriptEvents.SON, Borland.Vcl.Units.SysUtils.LowerCase(this[i].Event)) == 1)
                         {
-                            LScript = Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(Borland.Vcl.Units.SysUtils.LowerCase(this[i].Event), 3, Borland.Vcl.Units.SysUtils.LowerCase(this[i].Event)?.Length ?? 0);
+                            LScript = Borland.Delphi.Units.System.Copy(Borland.Vcl.Units.SysUtils.LowerCase(this[i].Event), 3, Borland.Vcl.Units.SysUtils.LowerCase(this[i].Event)?.Length ?? 0);
                         }
                         else
                         {
@@ -195,7 +195,7 @@ namespace IWScriptEvents
                         APageContext.AddToJavaScriptOnce(LScript);
                         if (Borland.Delphi.Units.System.Pos(IWScriptEvents.Units.IWScriptEvents.SON1, Borland.Vcl.Units.SysUtils.LowerCase(this[i].Event)) == 1)
                         {
-                            LScript = Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(Borland.Vcl.Units.SysUtils.LowerCase(this[i].Event), 3, Borland.Vcl.Units.SysUtils.LowerCase(this[i].Event)?.Length ?? 0);
+                            LScript = Borland.Delphi.Units.System.Copy(Borland.Vcl.Units.SysUtils.LowerCase(this[i].Event), 3, Borland.Vcl.Units.SysUtils.LowerCase(this[i].Event)?.Length ?? 0);
                         }
                         else
                         {

@@ -594,7 +594,7 @@ namespace Borland.Vcl
 			}
 			if (Borland.Delphi.Units.System.CompStr(path, "") != 0 && path[0] != '/')
 			{
-				Borland.Delphi.Units.System.__n82cadd7a30a501b551c24b94("/", ref path, 1);
+				Borland.Delphi.Units.System.Insert("/", ref path, 1);
 			}
 			// A path equal to "/" plus the producer's name is stored as empty, because GetPathInfo
 			// derives that same path from the producer; the item then follows a producer rename.

@@ -147,7 +147,7 @@ namespace IWBaseForm.Units
                 string rootName = Borland.Vcl.TComponentHelper.get_Name(ARoot);
                 // AName goes through a helper together with the frame name's length before the
                 // check.
-                if (childInput.IsForThisControl(Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(AName, (rootName == null ? 0 : rootName.Length), int.MaxValue)))
+                if (childInput.IsForThisControl(Borland.Delphi.Units.System.Copy(AName, (rootName == null ? 0 : rootName.Length), int.MaxValue)))
                 { System.Array.Resize(ref rootInputs, (rootInputs == null ? 0 : rootInputs.Length) + 1);
                   rootInputs[rootInputs.Length - 1] = child; }
               }

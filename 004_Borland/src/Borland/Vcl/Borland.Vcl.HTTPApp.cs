@@ -58,7 +58,7 @@ namespace Borland.Vcl
 			}
 			if (
 			System.CompStr(
-				System.__n96faef23f3f411bd0cf79c45(result, checked((result == null ? 0 : result.Length) - 1), int.MaxValue),
+				System.Copy(result, checked((result == null ? 0 : result.Length) - 1), int.MaxValue),
 				string.Intern(fa42545ec325a54d.e23215fe1cb1024a(@"", 61946308))) == 0)
 			{
 				int newLength = checked((result == null ? 0 : result.Length) - 2);

@@ -558,7 +558,7 @@ internal partial class TWebModuleClassFactory : TAbstractWebModuleFactory
     protected internal override string GetModuleName()
     {
         string result= default(string);
-        result = Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(Borland.Delphi.TObjectHelper.ClassName(ahy), (int) (2), (int) (2147483647));
+        result = Borland.Delphi.Units.System.Copy(Borland.Delphi.TObjectHelper.ClassName(ahy), (int) (2), (int) (2147483647));
         return result;
     }
     

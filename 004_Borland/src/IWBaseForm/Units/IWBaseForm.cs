@@ -187,7 +187,7 @@ namespace IWBaseForm.Units
                         // "Frame1Edit1" is tested as "Edit1".
                         string rootName = Borland.Vcl.TComponentHelper.get_Name(ARoot);
                         int rootNameLength = (rootName != null) ? rootName.Length : 0;
-                        if (IWBaseInterfaces.Units.IWBaseInterfaces.InputInterface(component).IsForThisControl(Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(AName, rootNameLength, int.MaxValue)))
+                        if (IWBaseInterfaces.Units.IWBaseInterfaces.InputInterface(component).IsForThisControl(Borland.Delphi.Units.System.Copy(AName, rootNameLength, int.MaxValue)))
                         {
                             index = (result != null) ? result.Length : 0;
                             System.Array.Resize(ref result, index + 1);

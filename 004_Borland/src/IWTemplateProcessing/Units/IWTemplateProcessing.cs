@@ -114,11 +114,11 @@ namespace IWTemplateProcessing.Units {
         }
         
         internal static string ExtractTemplateName(string AFilename) {
-            AFilename = Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(AFilename, 9, (AFilename?.Length ?? 0));
+            AFilename = Borland.Delphi.Units.System.Copy(AFilename, 9, (AFilename?.Length ?? 0));
             AFilename = Borland.Vcl.Units.SysUtils.StringReplace(AFilename, string.Intern(fa42545ec325a54d.e23215fe1cb1024a("", 1256413751)), string.Intern(fa42545ec325a54d.e23215fe1cb1024a("", 101798512)), ((TReplaceFlags)(0)));
             AFilename = Borland.Vcl.Units.SysUtils.StringReplace(AFilename, string.Intern(fa42545ec325a54d.e23215fe1cb1024a("", 723214487)), string.Intern(fa42545ec325a54d.e23215fe1cb1024a("", 1320919228)), ((TReplaceFlags)(1)));
             AFilename = Borland.Vcl.Units.SysUtils.ExtractFileName(AFilename);
-            return Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(AFilename, 1, Borland.Delphi.Units.System.Pos(Borland.Vcl.Units.SysUtils.ExtractFileExt(AFilename), AFilename) - 1);
+            return Borland.Delphi.Units.System.Copy(AFilename, 1, Borland.Delphi.Units.System.Pos(Borland.Vcl.Units.SysUtils.ExtractFileExt(AFilename), AFilename) - 1);
         }
         
         public static string ConvertToTemplate([In()] string ASrc, string AWorkPath) {
@@ -149,7 +149,7 @@ namespace IWTemplateProcessing.Units {
                                 AsrcParser.SkipToken(true);
                                 EqualPos = Borland.Delphi.Units.System.Pos(string.Intern(fa42545ec325a54d.e23215fe1cb1024a("", 247467158)), CurStr);
                                 if ((EqualPos > 0)) {
-                                    S = Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(CurStr, EqualPos + 1, Int32.MaxValue);
+                                    S = Borland.Delphi.Units.System.Copy(CurStr, EqualPos + 1, Int32.MaxValue);
                                     NewLength = EqualPos - 1;
                                     if ((CurStr == null)) {
                                         CurStr = string.Empty;
@@ -174,13 +174,13 @@ namespace IWTemplateProcessing.Units {
                                                     && (Borland.Vcl.Units.SysUtils.AnsiPos(string.Intern(fa42545ec325a54d.e23215fe1cb1024a("", 1286332731)), FieldName) > 0))) {
                                             if ((Borland.Vcl.Units.SysUtils.AnsiPos(string.Intern(fa42545ec325a54d.e23215fe1cb1024a("", 1229557444)), FieldName) < Borland.Vcl.Units.SysUtils.AnsiPos(string.Intern(fa42545ec325a54d.e23215fe1cb1024a("", 1955132227)), FieldName))) {
                                                 AttrName = SWStrings.Units.SWStrings.Fetch(ref FieldName, string.Intern(fa42545ec325a54d.e23215fe1cb1024a("", 857305317)), true, true);
-                                                if ((Borland.Delphi.Units.System.CompStr(Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(FieldName, 1, 1), string.Intern(fa42545ec325a54d.e23215fe1cb1024a("", 2081005702))) == 0)) {
-                                                    Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53(ref FieldName, 1, 1);
+                                                if ((Borland.Delphi.Units.System.CompStr(Borland.Delphi.Units.System.Copy(FieldName, 1, 1), string.Intern(fa42545ec325a54d.e23215fe1cb1024a("", 2081005702))) == 0)) {
+                                                    Borland.Delphi.Units.System.Delete(ref FieldName, 1, 1);
                                                     Result = SWStrings.Units.SWStrings.Fetch(ref FieldName, string.Intern(fa42545ec325a54d.e23215fe1cb1024a("", 1029172407)), true, true);
                                                 }
                                                 else {
-                                                    if ((Borland.Delphi.Units.System.CompStr(Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(FieldName, 1, 1), string.Intern(fa42545ec325a54d.e23215fe1cb1024a("", 1182381732))) == 0)) {
-                                                        Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53(ref FieldName, 1, 1);
+                                                    if ((Borland.Delphi.Units.System.CompStr(Borland.Delphi.Units.System.Copy(FieldName, 1, 1), string.Intern(fa42545ec325a54d.e23215fe1cb1024a("", 1182381732))) == 0)) {
+                                                        Borland.Delphi.Units.System.Delete(ref FieldName, 1, 1);
                                                         Result = SWStrings.Units.SWStrings.Fetch(ref FieldName, string.Intern(fa42545ec325a54d.e23215fe1cb1024a("", 28999518)), true, true);
                                                     }
                                                     else {
@@ -197,10 +197,10 @@ namespace IWTemplateProcessing.Units {
                                             Result = SWStrings.Units.SWStrings.Fetch(ref FieldName, string.Intern(fa42545ec325a54d.e23215fe1cb1024a("", 736960825)), true, true);
                                             AttrName = SWStrings.Units.SWStrings.Fetch(ref Result, string.Intern(fa42545ec325a54d.e23215fe1cb1024a("", 1085218446)), true, true);
                                         }
-                                        if ((Borland.Delphi.Units.System.CompStr(Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(Result, 1, 1), string.Intern(fa42545ec325a54d.e23215fe1cb1024a("", 1284456961))) == 0)) {
-                                            Borland.Delphi.Units.System.__n69a0037439630d3c9fbaef53(ref Result, 1, 1);
+                                        if ((Borland.Delphi.Units.System.CompStr(Borland.Delphi.Units.System.Copy(Result, 1, 1), string.Intern(fa42545ec325a54d.e23215fe1cb1024a("", 1284456961))) == 0)) {
+                                            Borland.Delphi.Units.System.Delete(ref Result, 1, 1);
                                         }
-                                        if ((Borland.Delphi.Units.System.CompStr(Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(Result, Result?.Length ?? 0, 1), string.Intern(fa42545ec325a54d.e23215fe1cb1024a("", 1167422438))) == 0)) {
+                                        if ((Borland.Delphi.Units.System.CompStr(Borland.Delphi.Units.System.Copy(Result, Result?.Length ?? 0, 1), string.Intern(fa42545ec325a54d.e23215fe1cb1024a("", 1167422438))) == 0)) {
                                             NewLength = (Result?.Length ?? 0) - 1;
                                             if ((Result == null)) {
                                                 Result = string.Empty;
@@ -226,7 +226,7 @@ namespace IWTemplateProcessing.Units {
                                     else {
                                         if (Borland.Vcl.Units.SysUtils.AnsiSameText(AWorkPath, Borland.Vcl.Units.SysUtils.ExtractFilePath(SrcValue))) {
                                             SrcValue = Borland.Vcl.Units.SysUtils.ExtractFileName(SrcValue);
-                                            SrcValue = Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(SrcValue, 1, Borland.Delphi.Units.System.Pos(Borland.Vcl.Units.SysUtils.ExtractFileExt(SrcValue), SrcValue) - 1);
+                                            SrcValue = Borland.Delphi.Units.System.Copy(SrcValue, 1, Borland.Delphi.Units.System.Pos(Borland.Vcl.Units.SysUtils.ExtractFileExt(SrcValue), SrcValue) - 1);
                                         }
                                     }
                                     if (((Borland.Delphi.Units.System.CompStr(dependOnEvent, "") != 0) 

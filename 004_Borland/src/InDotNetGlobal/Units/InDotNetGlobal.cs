@@ -70,8 +70,8 @@ namespace InDotNetGlobal.Units
 				}
 			else
 				{
-				  result = Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(AInput, 1, (pos - 1));
-				  if (ADelete) AInput = Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(AInput, (pos + (ADelim == null ? 0 : ADelim.Length)), 2147483647);
+				  result = Borland.Delphi.Units.System.Copy(AInput, 1, (pos - 1));
+				  if (ADelete) AInput = Borland.Delphi.Units.System.Copy(AInput, (pos + (ADelim == null ? 0 : ADelim.Length)), 2147483647);
 				}
 			 return result;
     }
@@ -89,8 +89,8 @@ namespace InDotNetGlobal.Units
 				    }
 				  else
 				    {
-				      result = Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(AInput, 1, (pos - 1));
-				      if (ADelete) AInput = Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(AInput, (pos + (ADelim == null ? 0 : ADelim.Length)), 2147483647);
+				      result = Borland.Delphi.Units.System.Copy(AInput, 1, (pos - 1));
+				      if (ADelete) AInput = Borland.Delphi.Units.System.Copy(AInput, (pos + (ADelim == null ? 0 : ADelim.Length)), 2147483647);
 				    }
 				}
 			else result = InDotNetGlobal.FetchCaseInsensitive(ref AInput, ADelim, ADelete);
@@ -128,7 +128,7 @@ namespace InDotNetGlobal.Units
 			
 			try
 				{
-				if (InDotNetGlobal.StrToDay(Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(AValue, 1, 3)) > 0)
+				if (InDotNetGlobal.StrToDay(Borland.Delphi.Units.System.Copy(AValue, 1, 3)) > 0)
 					{
 					 InDotNetGlobal.Fetch(ref AValue, string.Intern(""), true, true);
 				  AValue = Borland.Vcl.Units.SysUtils.TrimLeft(AValue);
@@ -196,17 +196,17 @@ namespace InDotNetGlobal.Units
     }
     internal static Borland.Delphi.TDateTime GmtOffsetStrToDateTime(string AValue) {
 			Borland.Delphi.TDateTime result = 0.0;
-			AValue = Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(Borland.Vcl.Units.SysUtils.Trim(AValue), 1, 5);
+			AValue = Borland.Delphi.Units.System.Copy(Borland.Vcl.Units.SysUtils.Trim(AValue), 1, 5);
 			if (AValue != null && AValue.Length > 0)
 				{
 				if ((AValue[0] == '+') || (AValue[0] == '-'))
 				{
 				try
 					{
-	      int hoursValue = Borland.Vcl.Units.SysUtils.StrToInt(Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(AValue, 2, 2));
+	      int hoursValue = Borland.Vcl.Units.SysUtils.StrToInt(Borland.Delphi.Units.System.Copy(AValue, 2, 2));
     if ((uint)hoursValue > 65535) { throw (Exception)Borland.Delphi.Units.System.__na1153d6ed83f190856326b55(); }
     int hh = hoursValue;
-	      int minutesValue = Borland.Vcl.Units.SysUtils.StrToInt(Borland.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(AValue, 4, 2));
+	      int minutesValue = Borland.Vcl.Units.SysUtils.StrToInt(Borland.Delphi.Units.System.Copy(AValue, 4, 2));
     if ((uint)minutesValue > 65535) { throw (Exception)Borland.Delphi.Units.System.__na1153d6ed83f190856326b55(); }
     int mm = minutesValue;
 		  result = Borland.Vcl.Units.SysUtils.EncodeTime(unchecked((ushort)hh), unchecked((ushort)mm), 0, 0);
