@@ -181,7 +181,6 @@ namespace Borland.Delphi.Units
             return Obj == null ? null : TClass.ForType(Obj.GetType());
         }
 
-        public static TClass __nef0726f7190bd53527b35cfc(object Obj) { return GetMetaFromObject(Obj); }
         public static TClass Binary2Ordinal(object Obj) { return GetMetaFromObject(Obj); }
 
         /// <summary>The class reference of the type with that handle.</summary>
@@ -191,7 +190,6 @@ namespace Borland.Delphi.Units
             return TClass.ForType(Type.GetTypeFromHandle(Handle));
         }
 
-        public static TClass __nd4cd7ea24a2e75b168225417(RuntimeTypeHandle Handle) { return GetMetaFromHandle(Handle); }
 
         // ---- exceptions ---------------------------------------------------------------------
 

@@ -10,7 +10,7 @@ namespace IWDsnPaint
 		{
 			DrawOutline();
 			DrawResource(
-				Borland.Vcl.TControl.ClassName(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(Control) as Borland.Vcl.TControl.ControlClass),
+				Borland.Vcl.TControl.ClassName(Borland.Delphi.Units.System.GetMetaFromObject(Control) as Borland.Vcl.TControl.ControlClass),
 				(Control.Width - 24) / 2,
 				(Control.Height - 24) / 2);
 		}

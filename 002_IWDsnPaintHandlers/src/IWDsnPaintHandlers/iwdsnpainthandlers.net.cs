@@ -416,7 +416,7 @@ namespace IWDsnPaintHandlers
 			{
 				DrawOutline(TColor.clSilver);
 				
-				DrawResource(TControl.ClassName(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(Control) as TControl.ControlClass), (Control.Width - 24) / 2, (Control.Height - 24) / 2);
+				DrawResource(TControl.ClassName(Borland.Delphi.Units.System.GetMetaFromObject(Control) as TControl.ControlClass), (Control.Width - 24) / 2, (Control.Height - 24) / 2);
 			}
 		}
 	}

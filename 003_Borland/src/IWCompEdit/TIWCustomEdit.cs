@@ -306,7 +306,7 @@ namespace IWCompEdit
                     }
                     // The value is HTML-encoded before being placed in the VALUE attribute, so
                     // quotes or angle brackets in Text cannot break the tag.
-                    c.AddStringParam("VALUE", IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML((Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as TIWCustomEdit.MetaTIWCustomEdit), Text, true, false));
+                    c.AddStringParam("VALUE", IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML((Borland.Delphi.Units.System.GetMetaFromObject(this) as TIWCustomEdit.MetaTIWCustomEdit), Text, true, false));
                     // An empty string is added when neither ReadOnly nor design mode applies.
                     // READONLY is also forced at design time so the designer cannot type into the
                     // box.

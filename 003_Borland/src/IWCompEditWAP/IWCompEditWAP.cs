@@ -85,7 +85,7 @@ namespace IWCompEditWAP
                     }
                     // The text is passed through TextToWML before it becomes the value attribute,
                     // so markup characters in Text cannot break the tag.
-                    tag.AddStringParam("value", IWBaseWAPControl.TIWBaseWAPControl.TextToWML(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as IWBaseWAPControl.TIWBaseWAPControl.MetaTIWBaseWAPControl, this.Text, true, false));
+                    tag.AddStringParam("value", IWBaseWAPControl.TIWBaseWAPControl.TextToWML(Borland.Delphi.Units.System.GetMetaFromObject(this) as IWBaseWAPControl.TIWBaseWAPControl.MetaTIWBaseWAPControl, this.Text, true, false));
                     // Zero means no limit, and in that case no maxlength attribute is written.
                     if (this.FMaxLength != 0)
                     {
@@ -119,7 +119,7 @@ namespace IWCompEditWAP
             try
             {
                 tag.AddStringParam("name", base.Name);
-                tag.AddStringParam("value", IWBaseWAPControl.TIWBaseWAPControl.TextToWML(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as IWBaseWAPControl.TIWBaseWAPControl.MetaTIWBaseWAPControl, this.Text, true, false));
+                tag.AddStringParam("value", IWBaseWAPControl.TIWBaseWAPControl.TextToWML(Borland.Delphi.Units.System.GetMetaFromObject(this) as IWBaseWAPControl.TIWBaseWAPControl.MetaTIWBaseWAPControl, this.Text, true, false));
                 if (this.FMaxLength != 0)
                 {
                     tag.AddIntegerParam("maxlength", this.FMaxLength);

@@ -198,7 +198,7 @@ namespace IWCompText
       s = ((TStrings)this.FLines).Text;
       if (!this.RawText)
       {
-        s = (string)IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as TIWCustomText.MetaClass, s, this.WantReturns, this.ConvertSpaces);
+        s = (string)IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.GetMetaFromObject(this) as TIWCustomText.MetaClass, s, this.WantReturns, this.ConvertSpaces);
       }
       else
       {

@@ -509,7 +509,7 @@ public partial class TIWLink : TIWLinkBase
 				}
 				if (!FRawText)
 				{
-					LTag.Contents.AddText(IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(/* as */ Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as TIWLink.TIWLinkMeta, Caption, true, false), false);
+					LTag.Contents.AddText(IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(/* as */ Borland.Delphi.Units.System.GetMetaFromObject(this) as TIWLink.TIWLinkMeta, Caption, true, false), false);
 				}
 				else
 				{
@@ -735,7 +735,7 @@ public partial class TIWCustomURL : TIWLinkBase
 				// RawText set it is inserted as is.
 				if (!FRawText)
 				{
-					result.Contents.AddText(IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(/* as */ Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as TIWCustomURL.TIWCustomURLMeta, Caption, true, false), false);
+					result.Contents.AddText(IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(/* as */ Borland.Delphi.Units.System.GetMetaFromObject(this) as TIWCustomURL.TIWCustomURLMeta, Caption, true, false), false);
 				}
 				else
 				{
@@ -835,7 +835,7 @@ public partial class TIWCustomURL : TIWLinkBase
 				HintEvents(result);
 				if (!FRawText)
 				{
-					result.Contents.AddText(IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(/* as */ Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as TIWCustomURL.TIWCustomURLMeta, Caption, true, false), false);
+					result.Contents.AddText(IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(/* as */ Borland.Delphi.Units.System.GetMetaFromObject(this) as TIWCustomURL.TIWCustomURLMeta, Caption, true, false), false);
 				}
 				else
 				{

@@ -50,7 +50,7 @@ public partial class TIWCustomURL32 : TIWLinkBase32
 			result = new TIWHTMLTag("DIV");
 			try {
 				if (!FRawText) {
-					result.Contents.AddText(TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as TIWCustomURL32.TIWCustomURL32Meta, Caption, true, false), false);
+					result.Contents.AddText(TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.GetMetaFromObject(this) as TIWCustomURL32.TIWCustomURL32Meta, Caption, true, false), false);
 				}
 				else {
 					result.Contents.AddText(Caption, false);
@@ -84,7 +84,7 @@ public partial class TIWCustomURL32 : TIWLinkBase32
 				}
 				// FRawText sends the caption as is; otherwise it is HTML-encoded first.
 				if (!FRawText) {
-					result.Contents.AddTagAsObject(WebFont.FontToStringTag32(TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as TIWCustomURL32.TIWCustomURL32Meta, Caption, true, false)), false);
+					result.Contents.AddTagAsObject(WebFont.FontToStringTag32(TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.GetMetaFromObject(this) as TIWCustomURL32.TIWCustomURL32Meta, Caption, true, false)), false);
 				}
 				else {
 					result.Contents.AddTagAsObject(WebFont.FontToStringTag32(Caption), false);

@@ -86,7 +86,7 @@ public partial class TIWCustomRegion32 : IWHTMLContainer.TIWHTMLContainer, IIWHT
 	}
 
 	protected internal override TIWPaintHandler InitPaintHandler() {
-		TIWPaintHandler result = TIWBaseControl.CreatePaintHandler(TIWBaseControl.MetaTIWBaseControl.Instance, TControl.ClassName(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this)), this);
+		TIWPaintHandler result = TIWBaseControl.CreatePaintHandler(TIWBaseControl.MetaTIWBaseControl.Instance, TControl.ClassName(Borland.Delphi.Units.System.GetMetaFromObject(this)), this);
 		return result;
 	}
 

@@ -84,7 +84,7 @@ namespace IWTemplateProcessorWAP
 
         public override void Process(IWStreams.TIWRenderStream AStream, TIWContainerContext AContainerContext, TIWBasePageContext APageContext)
         {
-            string text = Borland.Delphi.Units.System.Copy(TObjectHelper.ClassName(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(TComponentHelper.get_Owner(this))), 2, 2147483647);
+            string text = Borland.Delphi.Units.System.Copy(TObjectHelper.ClassName(Borland.Delphi.Units.System.GetMetaFromObject(TComponentHelper.get_Owner(this))), 2, 2147483647);
             if (IWGlobal.Units.IWGlobal.GServerController != null)
             {
                 if (SysUtils.FileExists(string.Concat(new string[]

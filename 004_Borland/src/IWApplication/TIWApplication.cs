@@ -43,7 +43,7 @@ namespace IWApplication {
 		}
 		
 		internal string GetApplicationURL() {
-			string result = TIWApplication.FullApplicationURL(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc((object)this) as TIWApplication.bv, this.Request);
+			string result = TIWApplication.FullApplicationURL(Borland.Delphi.Units.System.GetMetaFromObject((object)this) as TIWApplication.bv, this.Request);
 			return result;
 		}
 		

@@ -54,7 +54,7 @@ namespace IWBaseControl
 		/// </summary>
 		protected internal virtual TIWPaintHandler InitPainthandler()
 		{
-			TIWPaintHandler c = CreatePaintHandler(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as MetaTIWBaseControl, TControl.ClassName(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this)), this);
+			TIWPaintHandler c = CreatePaintHandler(Borland.Delphi.Units.System.GetMetaFromObject(this) as MetaTIWBaseControl, TControl.ClassName(Borland.Delphi.Units.System.GetMetaFromObject(this)), this);
 			return c;
 		}
 
@@ -175,7 +175,7 @@ namespace IWBaseControl
 				int c = 1;
 				do
 				{
-					string s = string.Concat(TControl.ClassName(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as TIWBaseControl.MetaTIWBaseControl), SysUtils.IntToStr(c));
+					string s = string.Concat(TControl.ClassName(Borland.Delphi.Units.System.GetMetaFromObject(this) as TIWBaseControl.MetaTIWBaseControl), SysUtils.IntToStr(c));
 					if (TComponentHelper.FindComponent(TComponentHelper.get_Owner(this), s) == null)
 					{
 						base.Name = s;

@@ -36,7 +36,7 @@ namespace IWCompButton
 
     private MetaTIWCustomButton ClassMeta
     {
-      get { return Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as MetaTIWCustomButton; }
+      get { return Borland.Delphi.Units.System.GetMetaFromObject(this) as MetaTIWCustomButton; }
     }
 
     protected internal override void Submit(string AValue)

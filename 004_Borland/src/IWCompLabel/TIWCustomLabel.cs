@@ -136,11 +136,11 @@ namespace IWCompLabel
 			}
 			else if ( NoWrap )
 			{
-				AParentTag.Contents.AddText(String.Concat("<nobr>", SWSystem.Units.SWSystem.iif(RawText, Caption, TIWBaseHTMLControl.TextToHTML((Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc((object) this) as TIWCustomLabel.MetaTIWCustomLabel), Caption, true, FConvertSpaces)), "</nobr>"), false);
+				AParentTag.Contents.AddText(String.Concat("<nobr>", SWSystem.Units.SWSystem.iif(RawText, Caption, TIWBaseHTMLControl.TextToHTML((Borland.Delphi.Units.System.GetMetaFromObject((object) this) as TIWCustomLabel.MetaTIWCustomLabel), Caption, true, FConvertSpaces)), "</nobr>"), false);
 			}
 			else
 			{
-				AParentTag.Contents.AddText(SWSystem.Units.SWSystem.iif(RawText, Caption, TIWBaseHTMLControl.TextToHTML((Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc((object) this) as TIWCustomLabel.MetaTIWCustomLabel), Caption, true, FConvertSpaces)), false);
+				AParentTag.Contents.AddText(SWSystem.Units.SWSystem.iif(RawText, Caption, TIWBaseHTMLControl.TextToHTML((Borland.Delphi.Units.System.GetMetaFromObject((object) this) as TIWCustomLabel.MetaTIWCustomLabel), Caption, true, FConvertSpaces)), false);
 			}
 		}
 		

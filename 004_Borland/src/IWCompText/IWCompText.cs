@@ -32,7 +32,7 @@ namespace IWCompText
 
     private fv ClassMeta
     {
-      get { return Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as fv; }
+      get { return Borland.Delphi.Units.System.GetMetaFromObject(this) as fv; }
     }
 
     protected internal void OnItemsChange(object ASender)

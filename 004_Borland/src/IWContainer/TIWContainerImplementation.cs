@@ -82,14 +82,14 @@ namespace IWContainer
 			string result = null;
 			if (fContainer is IWBaseForm.TIWBaseForm)
 			{
-				result = TObjectHelper.ClassName(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(fContainer));
+				result = TObjectHelper.ClassName(Borland.Delphi.Units.System.GetMetaFromObject(fContainer));
 			}
 			else
 			{
 				TWinControl WinControl = (fContainer as TControl).Parent;
 				if (IWBaseInterfaces.Units.IWBaseInterfaces.SupportsInterface(WinControl, typeof(IIWBaseContainer).TypeHandle))
 				{
-					result = IWBaseInterfaces.Units.IWBaseInterfaces.BaseContainerInterface(WinControl).ContainerClassname() + "." + TObjectHelper.ClassName(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(fContainer));
+					result = IWBaseInterfaces.Units.IWBaseInterfaces.BaseContainerInterface(WinControl).ContainerClassname() + "." + TObjectHelper.ClassName(Borland.Delphi.Units.System.GetMetaFromObject(fContainer));
 				}
 				else
 				{

@@ -42,7 +42,7 @@ public partial class TIWCustomImage32 : global::IWControl32.TIWCustomControl32, 
       Result = new global::IWHTMLTag.TIWHTMLTag(string.Intern("input"), null, (byte)0);
       try
       {
-        Result.AddStringParam(string.Intern("alt"), global::IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(global::Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as global::IWExtCtrls32.TIWCustomImage32.to, base.Name, true, false));
+        Result.AddStringParam(string.Intern("alt"), global::IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(global::Borland.Delphi.Units.System.GetMetaFromObject(this) as global::IWExtCtrls32.TIWCustomImage32.to, base.Name, true, false));
         Result.AddStringParam(string.Intern("name"), HTMLName);
         Result.AddStringParam(string.Intern("type"), string.Intern("image"));
         Result.AddStringParam(string.Intern("src"), ASrc);

@@ -108,7 +108,7 @@ namespace IWHTMLControls
                 {
                     if (!this.FRawText)
                     {
-                        tag.Contents.AddText(IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as IWHTMLControls.TIWCustomURL.ub, this.Caption, true, false), false);
+                        tag.Contents.AddText(IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.GetMetaFromObject(this) as IWHTMLControls.TIWCustomURL.ub, this.Caption, true, false), false);
                     }
                     else
                     {
@@ -210,7 +210,7 @@ namespace IWHTMLControls
                     
                     if (!this.FRawText)
                     {
-                        tag.Contents.AddText(IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as IWHTMLControls.TIWCustomURL.ub, this.Caption, true, false), false);
+                        tag.Contents.AddText(IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.GetMetaFromObject(this) as IWHTMLControls.TIWCustomURL.ub, this.Caption, true, false), false);
                     }
                     else
                     {

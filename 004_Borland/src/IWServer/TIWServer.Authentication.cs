@@ -146,12 +146,12 @@ namespace IWServer {
                 cookie.Name = (System.String)("IntraWeb_") + (System.String)(Borland.Vcl.Units.SysUtils.StringReplace(IWGlobal.Units.IWGlobal.GServerController.AppName, Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 727607476), "", Borland.Vcl.TReplaceFlags.rfReplaceAll));
                 cookie.Value = (System.String)(AApplication.AppID) + (System.String)(((System.String)(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 323147327))).ToString()) + (System.String)(Borland.Vcl.Units.SysUtils.IntToStr(AApplication.TrackID));
                 cookie.Path = (System.String)(AApplication.AppURLBase);
-                if (AApplication.SessionTimeOut > 0) cookie.Expires = Borland.Vcl.Units.SysUtils.Now() + (TimeZoneBias(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(Self) as TIWServer.ca) + checked(AApplication.SessionTimeOut * 60000) / 86400000.0) + 2d;
+                if (AApplication.SessionTimeOut > 0) cookie.Expires = Borland.Vcl.Units.SysUtils.Now() + (TimeZoneBias(Borland.Delphi.Units.System.GetMetaFromObject(Self) as TIWServer.ca) + checked(AApplication.SessionTimeOut * 60000) / 86400000.0) + 2d;
                 cookie1 = LVars.Response.Cookies.Add();
                 cookie1.Name = (System.String)(((System.String)(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 882819490))).ToString());
                 cookie1.Value = (System.String)(((System.String)(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1050477898))).ToString());
                 cookie1.Path = (System.String)(AApplication.AppURLBase);
-                cookie1.Expires = Borland.Vcl.Units.SysUtils.Now() + (TimeZoneBias(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(Self) as TIWServer.ca) + checked(AApplication.SessionTimeOut * 60000) / 86400000.0) + 1d;
+                cookie1.Expires = Borland.Vcl.Units.SysUtils.Now() + (TimeZoneBias(Borland.Delphi.Units.System.GetMetaFromObject(Self) as TIWServer.ca) + checked(AApplication.SessionTimeOut * 60000) / 86400000.0) + 1d;
             }
         }
         private static void CheckSessionUser([System.Runtime.InteropServices.In()] ref l LVars)

@@ -579,7 +579,7 @@ namespace IWDBGrids
 		{
 			get
 			{
-				return Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(this) as IWBaseHTMLControl.TIWBaseHTMLControl.__nec0416acc9908b948ed12571;
+				return Borland.Delphi.Units.System.GetMetaFromObject(this) as IWBaseHTMLControl.TIWBaseHTMLControl.__nec0416acc9908b948ed12571;
 			}
 		}
 		#endregion

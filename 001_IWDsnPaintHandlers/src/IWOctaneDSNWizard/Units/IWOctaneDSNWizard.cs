@@ -408,7 +408,7 @@ namespace IWOctaneDSNWizard.Units
             IOTAProjectGroup vResult = null;
             // The IDE services are used only when this check returns non-null. Otherwise the
             // method returns null without touching BorlandIDE.
-            if (Borland.Delphi.Units.System.__nd4cd7ea24a2e75b168225417(typeof(BorlandIDE).TypeHandle) != null)
+            if (Borland.Delphi.Units.System.GetMetaFromHandle(typeof(BorlandIDE).TypeHandle) != null)
             {
                 IOTAModuleServices LModuleServices = BorlandIDE.GetService(typeof(IOTAModuleServices)) as IOTAModuleServices;
                 LFinalIndex = LModuleServices.ModuleCount - 1;

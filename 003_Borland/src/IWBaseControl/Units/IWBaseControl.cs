@@ -71,7 +71,7 @@ namespace IWBaseControl.Units
         {
             // A null APaintHandlerClass throws NullReferenceException when TypeHandle is read.
             IWRegisterPaintHandler(AClassName,
-                Borland.Delphi.Units.System.__nd4cd7ea24a2e75b168225417(APaintHandlerClass.TypeHandle) as TIWPaintHandler.je
+                Borland.Delphi.Units.System.GetMetaFromHandle(APaintHandlerClass.TypeHandle) as TIWPaintHandler.je
             );
         }
 
