@@ -114,14 +114,12 @@ namespace Borland.Delphi.Units
             return Data == null ? string.Empty : AnsiEncoding.GetString(Data);
         }
 
-        public static string __n295aa26e710f203661a48328(byte[] Data) { return AnsiStringToString(Data); }
 
         public static byte[] StringToAnsiString(string S)
         {
             return S == null ? new byte[0] : AnsiEncoding.GetBytes(S);
         }
 
-        public static byte[] __nb13b4484d67b9c3774c37499(string S) { return StringToAnsiString(S); }
 
         public static string StringOf(byte[] Bytes) { return AnsiStringToString(Bytes); }
 

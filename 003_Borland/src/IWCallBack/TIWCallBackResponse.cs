@@ -58,7 +58,7 @@ namespace IWCallBack
       if (!string.IsNullOrEmpty(IWGlobal.Units.IWGlobal.GServerController.CharSet) && !Borland.Vcl.Units.SysUtils.SameText(IWGlobal.Units.IWGlobal.GServerController.CharSet, "utf-8"))
       {
         Borland.Vcl.TStringStream utf8Stream;
-        string utf8Text = Borland.Delphi.Units.System.__n295aa26e710f203661a48328(SWStrings.Units.SWStrings.AnsiToUtf8(AStream.Extract()).Data);
+        string utf8Text = Borland.Delphi.Units.System.AnsiStringToString(SWStrings.Units.SWStrings.AnsiToUtf8(AStream.Extract()).Data);
         utf8Stream = new Borland.Vcl.TStringStream(utf8Text);
         object streamObject;
         try

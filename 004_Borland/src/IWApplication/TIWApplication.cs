@@ -393,7 +393,7 @@ namespace IWApplication {
 									dotValue.Data = new byte[]{46};
 									Borland.Delphi.AnsiString dot = dotValue;
 									Borland.Delphi.AnsiString fileName;
-									fileName.Data = Borland.Delphi.Units.System.__nb13b4484d67b9c3774c37499(info.Name);
+									fileName.Data = Borland.Delphi.Units.System.StringToAnsiString(info.Name);
 									if(Borland.Vcl.Units.SysUtils.AnsiPos(dot, fileName) > 1) {
 										Borland.Vcl.Units.SysUtils.DeleteFile(this.UserCacheDir + info.Name);
 									}

@@ -109,7 +109,7 @@ namespace IWBaseControl
 			c.Data = new byte[1] { 95 };
 			AnsiString by = c;
 			AnsiString s;
-			s.Data = Borland.Delphi.Units.System.__nb13b4484d67b9c3774c37499(AValue);
+			s.Data = Borland.Delphi.Units.System.StringToAnsiString(AValue);
 			// Pos is 1-based, so any result above zero means the character was found somewhere in
 			// the name.
 			if (Borland.Delphi.Units.System.Pos(by, s) > 0)

@@ -154,7 +154,7 @@ namespace Borland.Vcl
                     WriteOutput(FTokenPtr, checked(p - FTokenPtr));
                 }
                 Borland.Vcl.Units.CopyPrsr.SetString(ref temp, FBuffer, FTokenPtr, checked(p - FTokenPtr));
-                result += Borland.Delphi.Units.System.__n295aa26e710f203661a48328(temp.Data);
+                result += Borland.Delphi.Units.System.AnsiStringToString(temp.Data);
                 if (length > 0)
                 {
                     ReadBuffer();
@@ -181,7 +181,7 @@ namespace Borland.Vcl
                 if (state.S != FSourcePtr)
                 {
                     Borland.Vcl.Units.CopyPrsr.SetString(ref state.Temp, FBuffer, state.S, checked(FSourcePtr - state.S));
-                    state.Result = string.Concat(state.Result, Borland.Delphi.Units.System.__n295aa26e710f203661a48328(state.Temp.Data));
+                    state.Result = string.Concat(state.Result, Borland.Delphi.Units.System.AnsiStringToString(state.Temp.Data));
                 }
                 ReadToken(state.DoCopy, state.DoCopy);
                 if (Token == '"')
@@ -203,7 +203,7 @@ namespace Borland.Vcl
                 if (!found)
                 {
                     Borland.Vcl.Units.CopyPrsr.SetString(ref state.Temp, FBuffer, FTokenPtr, checked(FSourcePtr - FTokenPtr));
-                    state.Result = string.Concat(state.Result, Borland.Delphi.Units.System.__n295aa26e710f203661a48328(state.Temp.Data));
+                    state.Result = string.Concat(state.Result, Borland.Delphi.Units.System.AnsiStringToString(state.Temp.Data));
                 }
             }
             return state.Result;
@@ -218,7 +218,7 @@ namespace Borland.Vcl
                 p = checked(p + 1);
             }
             Borland.Vcl.Units.CopyPrsr.SetString(ref temp, FBuffer, FTokenPtr, checked(p - FTokenPtr));
-            string result = Borland.Delphi.Units.System.__n295aa26e710f203661a48328(temp.Data);
+            string result = Borland.Delphi.Units.System.AnsiStringToString(temp.Data);
             if (FBuffer[p] == 13)
             {
                 p = checked(p + 1);
@@ -245,7 +245,7 @@ namespace Borland.Vcl
                 }
                 FSourcePtr = p;
                 Borland.Vcl.Units.CopyPrsr.SetString(ref temp, FBuffer, FTokenPtr, checked(p - FTokenPtr));
-                text += Borland.Delphi.Units.System.__n295aa26e710f203661a48328(temp.Data);
+                text += Borland.Delphi.Units.System.AnsiStringToString(temp.Data);
                 if (doCopy)
                 {
                     WriteOutput(FTokenPtr, -1);
@@ -473,7 +473,7 @@ namespace Borland.Vcl
             }
             AnsiString temp = default(AnsiString);
             Borland.Vcl.Units.CopyPrsr.SetString(ref temp, FBuffer, FTokenPtr, num);
-            return Borland.Delphi.Units.System.__n295aa26e710f203661a48328(temp.Data);
+            return Borland.Delphi.Units.System.AnsiStringToString(temp.Data);
         }
 
         public bool TokenSymbolIs([System.Runtime.InteropServices.In] string S)
@@ -520,7 +520,7 @@ namespace Borland.Vcl
                 if (ch == 0)
                 {
                     Borland.Vcl.Units.CopyPrsr.SetString(ref state.Temp, parser.FBuffer, state.S, checked(parser.FSourcePtr - state.S));
-                    state.Result = string.Concat(state.Result, Borland.Delphi.Units.System.__n295aa26e710f203661a48328(state.Temp.Data));
+                    state.Result = string.Concat(state.Result, Borland.Delphi.Units.System.AnsiStringToString(state.Temp.Data));
                     if (state.DoCopy)
                     {
                         parser.WriteOutput(state.S, -1);

@@ -162,8 +162,8 @@ namespace IWBaseForm.Units
                             {
                                 Borland.Delphi.AnsiString qualifiedName = new Borland.Delphi.AnsiString();
                                 Borland.Delphi.AnsiString searchName = new Borland.Delphi.AnsiString();
-                                qualifiedName.Data = Borland.Delphi.Units.System.__nb13b4484d67b9c3774c37499(Borland.Vcl.TComponentHelper.get_Name(found[j]) + Borland.Vcl.TComponentHelper.get_Name(ARoot));
-                                searchName.Data = Borland.Delphi.Units.System.__nb13b4484d67b9c3774c37499(AName);
+                                qualifiedName.Data = Borland.Delphi.Units.System.StringToAnsiString(Borland.Vcl.TComponentHelper.get_Name(found[j]) + Borland.Vcl.TComponentHelper.get_Name(ARoot));
+                                searchName.Data = Borland.Delphi.Units.System.StringToAnsiString(AName);
                                 if (!Borland.Vcl.Units.SysUtils.AnsiSameText(qualifiedName, searchName))
                                 {
                                     continue;

@@ -75,7 +75,7 @@ namespace IWUtils.Units
         private static Borland.Delphi.AnsiString ToAnsi(string AValue)
         {
             Borland.Delphi.AnsiString result;
-            result.Data = Borland.Delphi.Units.System.__nb13b4484d67b9c3774c37499(AValue);
+            result.Data = Borland.Delphi.Units.System.StringToAnsiString(AValue);
             return result;
         }
 
