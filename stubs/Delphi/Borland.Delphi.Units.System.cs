@@ -219,7 +219,6 @@ namespace Borland.Delphi.Units
 
         /// <summary>Rounds to the nearest integer, halves to even (as Delphi does).</summary>
         public static long Round(double X) { return (long)Math.Round(X, MidpointRounding.ToEven); }
-        public static long __nc995c433d07adee8dfab3c3e(double X) { return Round(X); }
 
         private static global::System.Random FRandom = new global::System.Random(0);
         private static readonly object FRandomLock = new object();

@@ -73,7 +73,7 @@ namespace InCustomHTTPServer.Units
 			[System.Runtime.InteropServices.In]Borland.Delphi.TDateTime AEndTime)
 		{
 			int result = 0;
-			long temp = Borland.Delphi.Units.System.__nc995c433d07adee8dfab3c3e((AEndTime - AStartTime) * 8.64e7);
+			long temp = Borland.Delphi.Units.System.Round((AEndTime - AStartTime) * 8.64e7);
 			if (temp < int.MinValue || temp > int.MaxValue)
 			{
 				throw (System.Exception)Borland.Delphi.Units.System.__na1153d6ed83f190856326b55();
