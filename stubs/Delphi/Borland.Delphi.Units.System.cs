@@ -213,7 +213,6 @@ namespace Borland.Delphi.Units
             throw new Borland.Vcl.EAssertionFailed(string.Format("{0} ({1}, line {2})", Message, FileName, LineNumber));
         }
 
-        public static void __na9e2653a6652c9751c5e0669(string Message, string FileName, int LineNumber) { _Assert(Message, FileName, LineNumber); }
 
         // ---- numbers ------------------------------------------------------------------------
 

@@ -142,7 +142,7 @@ namespace IWControl {
                         // A nameless first entry has nothing to merge into, so the assertion is
                         // raised. On the next line the code then goes on to use index -1.
                         if ((I <= 0)) {
-                            Borland.Delphi.Units.System.__na9e2653a6652c9751c5e0669("Assertion failure", "W:\\Build\\LibD2007\\IWControl.pas", 1284);
+                            Borland.Delphi.Units.System._Assert("Assertion failure", "W:\\Build\\LibD2007\\IWControl.pas", 1284);
                         }
                         sl.set_Strings((I - 1), (sl.get_Strings((I - 1)) + sl.get_Strings(I)));
                         sl.Delete(I);

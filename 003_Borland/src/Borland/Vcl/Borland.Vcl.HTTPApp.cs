@@ -669,7 +669,7 @@ namespace Borland.Vcl
 		{
 			if (FProducer == null)
 			{
-				Borland.Delphi.Units.System.__na9e2653a6652c9751c5e0669("Assertion failure", "W:\\Build\\LibD2007\\WebBroker\\Borland.Vcl.HTTPApp.pas", 1224);
+				Borland.Delphi.Units.System._Assert("Assertion failure", "W:\\Build\\LibD2007\\WebBroker\\Borland.Vcl.HTTPApp.pas", 1224);
 			}
 			string c = string.Concat("/", FProducer.Name);
 			return c;

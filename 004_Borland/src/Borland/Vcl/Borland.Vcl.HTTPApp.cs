@@ -263,7 +263,7 @@ namespace Borland.Vcl
 				bool supported = SysUtils.Supports(result, typeof(IWebExceptionHandler).TypeHandle, out handler);
 				if (!supported)
 				{
-					System.__na9e2653a6652c9751c5e0669(
+					System._Assert(
 						string.Intern(fa42545ec325a54d.e23215fe1cb1024a(@"", 453625336)),
 						@"W:\Build\LibD2005\WebBroker\Borland.Vcl.HTTPApp.pas",
 						2258);
@@ -296,7 +296,7 @@ namespace Borland.Vcl
 				result = (handler as IWebRequestHandler);
 				if (!supported)
 				{
-					System.__na9e2653a6652c9751c5e0669(
+					System._Assert(
 						string.Intern(fa42545ec325a54d.e23215fe1cb1024a(@"", 1053155113)),
 						@"W:\Build\LibD2005\WebBroker\Borland.Vcl.HTTPApp.pas",
 						2191);

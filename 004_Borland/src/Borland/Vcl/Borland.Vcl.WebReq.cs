@@ -222,7 +222,7 @@ public class TWebModuleList : TAbstractWebModuleList, System.IDisposable
         ComponentModel.Component Module= default(ComponentModel.Component);
         if (null != (FindModuleClass(AClass)))
         {
-            Borland.Delphi.Units.System.__na9e2653a6652c9751c5e0669(string.Intern(fa42545ec325a54d.e23215fe1cb1024a("", 1155988391)),"W:\\Build\\LibD2005\\WebBroker\\Borland.Vcl.WebReq.pas",(int) (481));
+            Borland.Delphi.Units.System._Assert(string.Intern(fa42545ec325a54d.e23215fe1cb1024a("", 1155988391)),"W:\\Build\\LibD2005\\WebBroker\\Borland.Vcl.WebReq.pas",(int) (481));
         }
         
         int First = ((int) (0)) ;
@@ -261,7 +261,7 @@ public class TWebModuleList : TAbstractWebModuleList, System.IDisposable
         ComponentModel.Component Module= default(ComponentModel.Component);
         if (null != (FindModuleName(AName)))
         {
-            Borland.Delphi.Units.System.__na9e2653a6652c9751c5e0669(string.Intern(fa42545ec325a54d.e23215fe1cb1024a("", 1354985978)),"W:\\Build\\LibD2005\\WebBroker\\Borland.Vcl.WebReq.pas",(int) (504));
+            Borland.Delphi.Units.System._Assert(string.Intern(fa42545ec325a54d.e23215fe1cb1024a("", 1354985978)),"W:\\Build\\LibD2005\\WebBroker\\Borland.Vcl.WebReq.pas",(int) (504));
         }
         
         int First = ((int) (0)) ;
@@ -298,7 +298,7 @@ public class TWebModuleList : TAbstractWebModuleList, System.IDisposable
     {
         if (FInitLevel < 1)
         {
-            Borland.Delphi.Units.System.__na9e2653a6652c9751c5e0669("Module created outside of fixup block", "W:\\Build\\LibD2005\\WebBroker\\Borland.Vcl.WebReq.pas", (int) (551));
+            Borland.Delphi.Units.System._Assert("Module created outside of fixup block", "W:\\Build\\LibD2005\\WebBroker\\Borland.Vcl.WebReq.pas", (int) (551));
         }
         
         FModules.Add(AComponent);
