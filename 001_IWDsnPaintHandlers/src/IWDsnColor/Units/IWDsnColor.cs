@@ -30,7 +30,7 @@ namespace IWDsnColor.Units
         {
             // Finalization is registered before Initialization runs, so the list is freed when the
             // unit shuts down.
-            Borland.Delphi.Units.System.__na72c6c8fc57917a5275fac75(new _FinalizeHandler(Finalization));
+            Borland.Delphi.Units.System.AddFinalization(new _FinalizeHandler(Finalization));
             Initialization();
         }
     }

@@ -64,7 +64,7 @@ namespace IWApplication.Units {
             // Registers Finalization with the runtime's unit-finalization list before
             // Initialization runs. The shared objects created below are then freed by that handler
             // on shutdown.
-            Borland.Delphi.Units.System.__na72c6c8fc57917a5275fac75(new Borland.Delphi._FinalizeHandler(Finalization));
+            Borland.Delphi.Units.System.AddFinalization(new Borland.Delphi._FinalizeHandler(Finalization));
             Initialization();
         }
         /// <summary>
@@ -223,7 +223,7 @@ namespace IWStreams.Units {
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IWServerControllerBase.Units.IWServerControllerBase).TypeHandle);
             // Registers Finalization so that the temp-file cleanup thread is freed when the
             // application shuts down.
-            Borland.Delphi.Units.System.__na72c6c8fc57917a5275fac75(new Borland.Delphi._FinalizeHandler(Finalization));
+            Borland.Delphi.Units.System.AddFinalization(new Borland.Delphi._FinalizeHandler(Finalization));
             Initialization();
         }
         /// <summary>

@@ -43,9 +43,9 @@ namespace IWBaseControl.Units
             RuntimeHelpers.RunClassConstructor(typeof(IWUtils.Units.IWUtils).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(IWResourceStrings.Units.IWResourceStrings).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(SWSystem.Units.SWSystem).TypeHandle);
-            // Finalization is passed to __na72c6c8fc57917a5275fac75, which is the same step
+            // Finalization is passed to AddFinalization, which is the same step
             // IWHTMLTag takes for its own list.
-            Borland.Delphi.Units.System.__na72c6c8fc57917a5275fac75(Finalization);
+            Borland.Delphi.Units.System.AddFinalization(Finalization);
             Initialization();
         }
 

@@ -54,7 +54,7 @@ namespace IWGlobal.Units
             RuntimeHelpers.RunClassConstructor(typeof(SWSystem.Units.SWSystem).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(InException.Units.InException).TypeHandle);
             // Registers Finalization so the form type list is freed at shutdown.
-            Borland.Delphi.Units.System.__na72c6c8fc57917a5275fac75(new _FinalizeHandler(Finalization));
+            Borland.Delphi.Units.System.AddFinalization(new _FinalizeHandler(Finalization));
             Initialization();
         }
 

@@ -28,9 +28,9 @@ namespace IWHTMLTag.Units
             RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Graphics).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.SysUtils).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(SWSystem.Units.SWSystem).TypeHandle);
-            // Finalization is passed to __na72c6c8fc57917a5275fac75 before Initialization creates
+            // Finalization is passed to AddFinalization before Initialization creates
             // the list that Finalization frees.
-            Borland.Delphi.Units.System.__na72c6c8fc57917a5275fac75(new _FinalizeHandler(Finalization));
+            Borland.Delphi.Units.System.AddFinalization(new _FinalizeHandler(Finalization));
             Initialization();
         }
 

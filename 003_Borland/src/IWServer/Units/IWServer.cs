@@ -22,7 +22,7 @@ namespace IWServer.Units
         public static IWBaseForm.TIWBaseForm.MetaTIWBaseForm GTemplateReferenceFormClass = null;
         static IWServer()
         {
-            Borland.Delphi.Units.System.__na72c6c8fc57917a5275fac75(new _FinalizeHandler(Finalization));
+            Borland.Delphi.Units.System.AddFinalization(new _FinalizeHandler(Finalization));
             Initialization();
         }
         internal static TDateTime OffsetFromUTC()

@@ -31,7 +31,7 @@ namespace IWWapTag.Units
         {
             NeverClosedTags = "area,br,frame,hr,img,input,link";
             // Registers Finalization so the list is freed at shutdown.
-            Borland.Delphi.Units.System.__na72c6c8fc57917a5275fac75(new _FinalizeHandler(Finalization));
+            Borland.Delphi.Units.System.AddFinalization(new _FinalizeHandler(Finalization));
             IWWapTag.Initialize();
         }
     }

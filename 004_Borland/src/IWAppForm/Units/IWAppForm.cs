@@ -52,7 +52,7 @@ namespace IWAppForm.Units
             // Finalization is passed, wrapped in a _FinalizeHandler, to System before
             // Initialization runs. The handler is therefore already handed over even if
             // registration fails.
-            Borland.Delphi.Units.System.__na72c6c8fc57917a5275fac75(new Borland.Delphi._FinalizeHandler(Finalization));
+            Borland.Delphi.Units.System.AddFinalization(new Borland.Delphi._FinalizeHandler(Finalization));
             Initialization();
         }
         

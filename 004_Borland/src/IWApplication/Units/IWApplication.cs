@@ -22,7 +22,7 @@ static IWApplication()
 {
     // Registers Finalization to run at unit shutdown, before crk creates the session list, the
     // lock and the WAP table.
-    Borland.Delphi.Units.System.__na72c6c8fc57917a5275fac75(Finalization);
+    Borland.Delphi.Units.System.AddFinalization(Finalization);
     crk();
 }
 

@@ -155,7 +155,7 @@ namespace IWGlobal.Units
 			RuntimeHelpers.RunClassConstructor(typeof(SWSystem.Units.SWSystem).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(InException.Units.InException).TypeHandle);
 			// Registers Finalization with the runtime so the list is released at shutdown.
-			Borland.Delphi.Units.System.__na72c6c8fc57917a5275fac75(new _FinalizeHandler(IWGlobal.Finalization));
+			Borland.Delphi.Units.System.AddFinalization(new _FinalizeHandler(IWGlobal.Finalization));
 			Initialization();
 		}
 	} //Units

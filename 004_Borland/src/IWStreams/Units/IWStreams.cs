@@ -17,7 +17,7 @@ static IWStreams()
 {
     GTempFileCleanThread = null;
     // Registers Finalization so the cleaner thread is freed when the unit shuts down.
-    Borland.Delphi.Units.System.__na72c6c8fc57917a5275fac75(Finalization);
+    Borland.Delphi.Units.System.AddFinalization(Finalization);
     csn();
 }
 

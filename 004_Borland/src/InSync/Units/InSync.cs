@@ -26,7 +26,7 @@ namespace InSync.Units
   		System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(InThread.Units.InThread).TypeHandle);
   		System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.SysUtils).TypeHandle);
   		// Registers cleanup to run at shutdown.
-  		Borland.Delphi.Units.System.__na72c6c8fc57917a5275fac75(new _FinalizeHandler(Finalization));
+  		Borland.Delphi.Units.System.AddFinalization(new _FinalizeHandler(Finalization));
   		StaticFlagInitialize();
   	}
   	/// <summary>

@@ -38,7 +38,7 @@ namespace InThread.Units
   		System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(InResourceStringsCore.Units.InResourceStringsCore).TypeHandle);
   		// Registers Finalization to run at shutdown. The thread-safe unit must have started before
   		// GThreadCount is built below.
-  		Borland.Delphi.Units.System.__na72c6c8fc57917a5275fac75(new _FinalizeHandler(Finalization));
+  		Borland.Delphi.Units.System.AddFinalization(new _FinalizeHandler(Finalization));
   		StaticFlagInitialize();
   	}
   	public static void Finalization()
