@@ -406,7 +406,7 @@ namespace Tests
             {
                 public static new mm avp = new mm();
                 public mm() { FInstanceTypeHandle = typeof(TClassRefController).TypeHandle; }
-                public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) { return new TClassRefController(AOwner); }
+                public override object Create(System.ComponentModel.Component AOwner) { return new TClassRefController(AOwner); }
             }
         }
 

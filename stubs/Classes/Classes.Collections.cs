@@ -106,11 +106,6 @@ namespace Borland.Vcl
             }
 
             /// <summary>The virtual constructor Create(Collection).</summary>
-            public virtual object __n44d8890f883820620ec58307(TCollection ACollection)
-            {
-                return Create(ACollection);
-            }
-
             public virtual object Create(TCollection Collection)
             {
                 return Activator.CreateInstance(InstanceType, new object[] { Collection });
@@ -192,7 +187,7 @@ namespace Borland.Vcl
         public TCollectionItem Add()
         {
             if (FItemClass == null) throw new InvalidOperationException("Collection has no item class");
-            TCollectionItem result = (TCollectionItem)FItemClass.__n44d8890f883820620ec58307(this);
+            TCollectionItem result = (TCollectionItem)FItemClass.Create(this);
             Added(ref result);
             return result;
         }
@@ -365,7 +360,7 @@ namespace Borland.Vcl
                 FClassParent = TCollection.__n9b6f30f05d18bef4c68d63d9.__nb235c1e93c71e7796b98d39c;
             }
 
-            public virtual object __n44d8890f883820620ec58307(MarshalByRefObject AOwner, TCollectionItem.__n60825413b35711fca7359582 ItemClass)
+            public virtual object Create(MarshalByRefObject AOwner, TCollectionItem.__n60825413b35711fca7359582 ItemClass)
             {
                 return Activator.CreateInstance(InstanceType, new object[] { AOwner, ItemClass });
             }

@@ -143,8 +143,6 @@ namespace Borland.Vcl
                 return Activator.CreateInstance(InstanceType, new object[] { AOwner });
             }
 
-            public virtual object __n44d8890f883820620ec58307(Component AOwner) { return Create(AOwner); }
-
             public virtual object CreateNew(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In, DefaultParameterValue((TCreateOptions)0)] TCreateOptions CreateOptions)
             {
                 return Activator.CreateInstance(InstanceType, new object[] { AOwner, Dummy, CreateOptions });

@@ -373,8 +373,8 @@ namespace Borland.Vcl
         }
 
         /// <summary>
-        /// The virtual constructor called through a class reference: the Create(AOwner) (under either
-        /// of its names) that the metaclass or its nearest parent metaclass declares, else the class's
+        /// The virtual constructor called through a class reference: the Create(AOwner) that the
+        /// metaclass or its nearest parent metaclass declares, else the class's
         /// (Component) constructor.
         /// </summary>
         public static Component Create(Borland.Delphi.TClass AClass, Component AOwner)
@@ -382,12 +382,11 @@ namespace Borland.Vcl
             if (AClass == null) throw new ArgumentNullException("AClass");
             const System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly;
             for (Type t = AClass.GetType(); t != typeof(Borland.Delphi.TClass); t = t.BaseType)
-                foreach (string name in new string[] { "Create", "__n44d8890f883820620ec58307" })
-                {
-                    System.Reflection.MethodInfo m = t.GetMethod(name, flags, null, new Type[] { typeof(Component) }, null);
-                    if (m != null)
-                        return (Component)m.Invoke(AClass, new object[] { AOwner });
-                }
+            {
+                System.Reflection.MethodInfo m = t.GetMethod("Create", flags, null, new Type[] { typeof(Component) }, null);
+                if (m != null)
+                    return (Component)m.Invoke(AClass, new object[] { AOwner });
+            }
             return (Component)Activator.CreateInstance(AClass.InstanceType, new object[] { AOwner });
         }
 

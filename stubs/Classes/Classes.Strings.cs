@@ -671,7 +671,7 @@ namespace Borland.Vcl
                 FInstanceTypeHandle = typeof(TStringList).TypeHandle;
             }
 
-            public virtual object __n44d8890f883820620ec58307()
+            public virtual object Create()
             {
                 return Activator.CreateInstance(InstanceType);
             }

@@ -111,7 +111,7 @@ namespace Borland.Vcl
             public MetaClass() { FInstanceTypeHandle = typeof(TControl).TypeHandle; }
 
             /// <summary>The virtual constructor Create(AOwner): builds an instance of the referenced class.</summary>
-            public virtual object __n44d8890f883820620ec58307(Component AOwner)
+            public virtual object Create(Component AOwner)
             {
                 return Activator.CreateInstance(InstanceType, new object[] { AOwner });
             }

@@ -143,7 +143,7 @@ namespace IWDsnFrameWizard {
 				RuntimeHelpers.RunClassConstructor(typeof(IWDsnFrameWizard.TformFrameWizard).TypeHandle);
 			}
 			
-			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+			public override object Create(System.ComponentModel.Component AOwner) {
 				object Result = new IWDsnFrameWizard.TformFrameWizard(AOwner);
 				return Result;
 			}

@@ -267,7 +267,7 @@ namespace IWDsnPageModeAppWizardForm {
 				RuntimeHelpers.RunClassConstructor(typeof(IWDsnPageModeAppWizardForm.TIWDsnPageModeAppWizardForm).TypeHandle);
 			}
 			
-			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+			public override object Create(System.ComponentModel.Component AOwner) {
 				object Result = new IWDsnPageModeAppWizardForm.TIWDsnPageModeAppWizardForm(AOwner);
 				return Result;
 			}

@@ -37,7 +37,7 @@ namespace IWDsnPaint {
 			/// Virtual constructor called through the metaclass: builds a handler bound to the
 			/// given control.
 			/// </summary>
-			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl) {
+			public override object Create(Borland.Vcl.TControl AControl) {
 				object Result = new IWDsnPaint.TIWPaintHandlerComponent(AControl);
 				return Result;
 			}
@@ -72,7 +72,7 @@ namespace IWDsnPaint {
 			/// <summary>
 			/// Metaclass-level constructor: returns a new TIWPaintHandlerDsn for AControl.
 			/// </summary>
-			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl) {
+			public override object Create(Borland.Vcl.TControl AControl) {
 				object Result = new IWDsnPaint.TIWPaintHandlerDsn(AControl);
 				return Result;
 			}

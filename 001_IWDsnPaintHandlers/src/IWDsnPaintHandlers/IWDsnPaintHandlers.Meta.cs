@@ -21,7 +21,7 @@ public Meta(){
 }
 public static new Meta Instance;
 static Meta(){Instance = new TIWPaintHandlerFile.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerFile).TypeHandle);}
-public override Object __n44d8890f883820620ec58307(TControl AControl){return new TIWPaintHandlerFile(AControl);}};
+public override Object Create(TControl AControl){return new TIWPaintHandlerFile(AControl);}};
 }
 //#----------------------------------------------------------
 public partial class TIWPaintHandlerButtonWAP : IWDsnPaint.TIWPaintHandlerDsn {
@@ -36,7 +36,7 @@ public Meta(){
 }
 public static new Meta Instance;
 static Meta(){Instance = new TIWPaintHandlerButtonWAP.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerButtonWAP).TypeHandle);}
-public override Object __n44d8890f883820620ec58307(TControl AControl){return new TIWPaintHandlerButtonWAP(AControl);}};
+public override Object Create(TControl AControl){return new TIWPaintHandlerButtonWAP(AControl);}};
 }
 //#----------------------------------------------------------
 public partial class TIWPaintHandlerLinkWAP : IWDsnPaint.TIWPaintHandlerDsn {
@@ -51,6 +51,6 @@ public Meta(){
 }
 public static new Meta Instance;
 static Meta(){Instance = new TIWPaintHandlerLinkWAP.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerLinkWAP).TypeHandle);}
-public override Object __n44d8890f883820620ec58307(TControl AControl){return new TIWPaintHandlerLinkWAP(AControl);}};
+public override Object Create(TControl AControl){return new TIWPaintHandlerLinkWAP(AControl);}};
 }
 }

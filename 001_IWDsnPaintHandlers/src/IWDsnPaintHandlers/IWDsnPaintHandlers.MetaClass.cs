@@ -57,7 +57,7 @@ namespace IWDsnPaintHandlers
 			/// control. AControl is passed through unchanged, with no null check here. Callers
 			/// receive it typed as object and must cast it.
 			/// </summary>
-			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
+			public override object Create(Borland.Vcl.TControl AControl)
 			{
 				return new TIWPaintHandlerRadioButton(AControl);
 			}
@@ -95,7 +95,7 @@ namespace IWDsnPaintHandlers
 			/// <summary>
 			/// Returns a new handler for each call. The control is passed through without checks.
 			/// </summary>
-			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
+			public override object Create(Borland.Vcl.TControl AControl)
 			{
 				return new TIWPaintHandlerComboBox(AControl);
 			}
@@ -129,7 +129,7 @@ namespace IWDsnPaintHandlers
 				RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerListBox).TypeHandle);
 			}
 			
-			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
+			public override object Create(Borland.Vcl.TControl AControl)
 			{
 				return new TIWPaintHandlerListBox(AControl);
 			}
@@ -163,7 +163,7 @@ namespace IWDsnPaintHandlers
 				RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerCheckBox).TypeHandle);
 			}
 			
-			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
+			public override object Create(Borland.Vcl.TControl AControl)
 			{
 				return new TIWPaintHandlerCheckBox(AControl);
 			}
@@ -195,7 +195,7 @@ namespace IWDsnPaintHandlers
 				RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerProgressBar).TypeHandle);
 			}
 			
-			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
+			public override object Create(Borland.Vcl.TControl AControl)
 			{
 				return new TIWPaintHandlerProgressBar(AControl);
 			}
@@ -226,7 +226,7 @@ namespace IWDsnPaintHandlers
 				RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerDBNavigator).TypeHandle);
 			}
 			
-			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
+			public override object Create(Borland.Vcl.TControl AControl)
 			{
 				return new TIWPaintHandlerDBNavigator(AControl);
 			}
@@ -261,7 +261,7 @@ namespace IWDsnPaintHandlers
 				RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerEdit32).TypeHandle);
 			}
 			
-			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
+			public override object Create(Borland.Vcl.TControl AControl)
 			{
 				return new TIWPaintHandlerEdit32(AControl);
 			}
@@ -293,7 +293,7 @@ namespace IWDsnPaintHandlers
 				RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerComboBox32).TypeHandle);
 			}
 			
-			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
+			public override object Create(Borland.Vcl.TControl AControl)
 			{
 				return new TIWPaintHandlerComboBox32(AControl);
 			}
@@ -325,7 +325,7 @@ namespace IWDsnPaintHandlers
 				RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerCheckBox32).TypeHandle);
 			}
 			
-			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
+			public override object Create(Borland.Vcl.TControl AControl)
 			{
 				return new TIWPaintHandlerCheckBox32(AControl);
 			}
@@ -356,7 +356,7 @@ namespace IWDsnPaintHandlers
 				RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerLabel32).TypeHandle);
 			}
 			
-			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
+			public override object Create(Borland.Vcl.TControl AControl)
 			{
 				return new TIWPaintHandlerLabel32(AControl);
 			}
@@ -387,7 +387,7 @@ namespace IWDsnPaintHandlers
 				RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerListBox32).TypeHandle);
 			}
 			
-			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
+			public override object Create(Borland.Vcl.TControl AControl)
 			{
 				return new TIWPaintHandlerListBox32(AControl);
 			}
@@ -419,7 +419,7 @@ namespace IWDsnPaintHandlers
 				RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerMemo32).TypeHandle);
 			}
 			
-			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
+			public override object Create(Borland.Vcl.TControl AControl)
 			{
 				return new TIWPaintHandlerMemo32(AControl);
 			}
@@ -450,7 +450,7 @@ namespace IWDsnPaintHandlers
 				RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerText32).TypeHandle);
 			}
 			
-			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
+			public override object Create(Borland.Vcl.TControl AControl)
 			{
 				return new TIWPaintHandlerText32(AControl);
 			}
@@ -482,7 +482,7 @@ namespace IWDsnPaintHandlers
 				RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerImage32).TypeHandle);
 			}
 			
-			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
+			public override object Create(Borland.Vcl.TControl AControl)
 			{
 				return new TIWPaintHandlerImage32(AControl);
 			}
@@ -513,7 +513,7 @@ namespace IWDsnPaintHandlers
 				RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerRadioGroup32).TypeHandle);
 			}
 			
-			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
+			public override object Create(Borland.Vcl.TControl AControl)
 			{
 				return new TIWPaintHandlerRadioGroup32(AControl);
 			}
@@ -546,7 +546,7 @@ namespace IWDsnPaintHandlers
 				RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerLabelWAP).TypeHandle);
 			}
 			
-			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
+			public override object Create(Borland.Vcl.TControl AControl)
 			{
 				return new TIWPaintHandlerLabelWAP(AControl);
 			}
@@ -578,7 +578,7 @@ namespace IWDsnPaintHandlers
 				RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerEditWAP).TypeHandle);
 			}
 			
-			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
+			public override object Create(Borland.Vcl.TControl AControl)
 			{
 				return new TIWPaintHandlerEditWAP(AControl);
 			}
@@ -609,7 +609,7 @@ namespace IWDsnPaintHandlers
 				RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerCheckBoxWAP).TypeHandle);
 			}
 			
-			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
+			public override object Create(Borland.Vcl.TControl AControl)
 			{
 				return new TIWPaintHandlerCheckBoxWAP(AControl);
 			}
@@ -640,7 +640,7 @@ namespace IWDsnPaintHandlers
 				RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerComboBoxWAP).TypeHandle);
 			}
 			
-			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
+			public override object Create(Borland.Vcl.TControl AControl)
 			{
 				return new TIWPaintHandlerComboBoxWAP(AControl);
 			}
@@ -671,7 +671,7 @@ namespace IWDsnPaintHandlers
 				RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerListBoxWAP).TypeHandle);
 			}
 			
-			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
+			public override object Create(Borland.Vcl.TControl AControl)
 			{
 				return new TIWPaintHandlerListBoxWAP(AControl);
 			}
@@ -703,7 +703,7 @@ namespace IWDsnPaintHandlers
 				RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerImageWAP).TypeHandle);
 			}
 			
-			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
+			public override object Create(Borland.Vcl.TControl AControl)
 			{
 				return new TIWPaintHandlerImageWAP(AControl);
 			}
@@ -734,7 +734,7 @@ namespace IWDsnPaintHandlers
 				RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerCSNavigator).TypeHandle);
 			}
 			
-			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
+			public override object Create(Borland.Vcl.TControl AControl)
 			{
 				return new TIWPaintHandlerCSNavigator(AControl);
 			}
@@ -766,7 +766,7 @@ namespace IWDsnPaintHandlers
 				RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerButton32).TypeHandle);
 			}
 			
-			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
+			public override object Create(Borland.Vcl.TControl AControl)
 			{
 				return new TIWPaintHandlerButton32(AControl);
 			}
@@ -798,7 +798,7 @@ namespace IWDsnPaintHandlers
 				RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerList32).TypeHandle);
 			}
 			
-			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
+			public override object Create(Borland.Vcl.TControl AControl)
 			{
 				return new TIWPaintHandlerList32(AControl);
 			}
@@ -830,7 +830,7 @@ namespace IWDsnPaintHandlers
 				RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerLink32).TypeHandle);
 			}
 			
-			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
+			public override object Create(Borland.Vcl.TControl AControl)
 			{
 				return new TIWPaintHandlerLink32(AControl);
 			}
@@ -862,7 +862,7 @@ namespace IWDsnPaintHandlers
 				RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerRadioButton32).TypeHandle);
 			}
 			
-			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
+			public override object Create(Borland.Vcl.TControl AControl)
 			{
 				return new TIWPaintHandlerRadioButton32(AControl);
 			}
@@ -893,7 +893,7 @@ namespace IWDsnPaintHandlers
 				RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerRectangle32).TypeHandle);
 			}
 			
-			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
+			public override object Create(Borland.Vcl.TControl AControl)
 			{
 				return new TIWPaintHandlerRectangle32(AControl);
 			}
@@ -924,7 +924,7 @@ namespace IWDsnPaintHandlers
 				RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerFile32).TypeHandle);
 			}
 			
-			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
+			public override object Create(Borland.Vcl.TControl AControl)
 			{
 				return new TIWPaintHandlerFile32(AControl);
 			}
@@ -955,7 +955,7 @@ namespace IWDsnPaintHandlers
 				RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerRegion).TypeHandle);
 			}
 			
-			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
+			public override object Create(Borland.Vcl.TControl AControl)
 			{
 				return new TIWPaintHandlerRegion(AControl);
 			}
@@ -988,7 +988,7 @@ namespace IWDsnPaintHandlers
 				RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerRegion32).TypeHandle);
 			}
 			
-			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
+			public override object Create(Borland.Vcl.TControl AControl)
 			{
 				return new TIWPaintHandlerRegion32(AControl);
 			}
@@ -1022,7 +1022,7 @@ namespace IWDsnPaintHandlers
 			/// <summary>
 			/// Returns a new handler for each call. The control is passed through without checks.
 			/// </summary>
-			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
+			public override object Create(Borland.Vcl.TControl AControl)
 			{
 				return new TIWPaintHandlerRadioButtonWAP(AControl);
 			}

@@ -42,7 +42,7 @@ namespace IWDsnPaintHandlers {
 			/// Called through the metaclass so a caller can create the right handler type without
 			/// naming it.
 			/// </summary>
-			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl) {
+			public override object Create(Borland.Vcl.TControl AControl) {
 				return new IWDsnPaintHandlers.TIWPaintHandlerTabControl(AControl);
 			}
 		}
@@ -74,7 +74,7 @@ namespace IWDsnPaintHandlers {
 			/// <summary>
 			/// Creates a tab page handler for the given control.
 			/// </summary>
-			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl) {
+			public override object Create(Borland.Vcl.TControl AControl) {
 				return new IWDsnPaintHandlers.TIWPaintHandlerTabPage(AControl);
 			}
 		}
@@ -109,7 +109,7 @@ namespace IWDsnPaintHandlers {
 			/// <summary>
 			/// Creates a radio group handler for the given control.
 			/// </summary>
-			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl) {
+			public override object Create(Borland.Vcl.TControl AControl) {
 				return new IWDsnPaintHandlers.TIWPaintHandlerRadioGroup(AControl);
 			}
 		}
@@ -140,7 +140,7 @@ namespace IWDsnPaintHandlers {
 			/// <summary>
 			/// Creates a rectangle handler for the given control.
 			/// </summary>
-			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl) {
+			public override object Create(Borland.Vcl.TControl AControl) {
 				return new IWDsnPaintHandlers.TIWPaintHandlerRectangle(AControl);
 			}
 		}
@@ -171,7 +171,7 @@ namespace IWDsnPaintHandlers {
 			/// <summary>
 			/// Creates a label handler for the given control.
 			/// </summary>
-			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl) {
+			public override object Create(Borland.Vcl.TControl AControl) {
 				return new IWDsnPaintHandlers.TIWPaintHandlerLabel(AControl);
 			}
 		}
@@ -202,7 +202,7 @@ namespace IWDsnPaintHandlers {
 			/// <summary>
 			/// Creates a button handler for the given control.
 			/// </summary>
-			public override object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl) {
+			public override object Create(Borland.Vcl.TControl AControl) {
 				return new IWDsnPaintHandlers.TIWPaintHandlerButton(AControl);
 			}
 		}

@@ -40,7 +40,7 @@ static Meta(){er = new TIWPaintHandlerEdit.Meta();RuntimeHelpers.RunClassConstru
 /// This is the factory: it always builds a new handler for the given control and returns it as
 /// Object. It keeps no cache, so two calls for the same control give two separate handlers.
 /// </summary>
-public override Object __n44d8890f883820620ec58307(TControl AControl){return new TIWPaintHandlerEdit(AControl);}};
+public override Object Create(TControl AControl){return new TIWPaintHandlerEdit(AControl);}};
 }
 //#----------------------------------------------------------
 [TUnitName("IWDsnPaintHandlers")]
@@ -60,7 +60,7 @@ public static Meta es;
 /// The metaclass field es has to be set before the handler's static constructor is forced to run.
 /// </summary>
 static Meta(){es = new TIWPaintHandlerMemo.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerMemo).TypeHandle);}
-public override Object __n44d8890f883820620ec58307(TControl AControl){return new TIWPaintHandlerMemo(AControl);}};
+public override Object Create(TControl AControl){return new TIWPaintHandlerMemo(AControl);}};
 }
 //#----------------------------------------------------------
 [TUnitName("IWDsnPaintHandlers")]
@@ -76,7 +76,7 @@ public Meta(){
 }
 public static Meta et;
 static Meta(){et = new TIWPaintHandlerLink.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerLink).TypeHandle);}
-public override Object __n44d8890f883820620ec58307(TControl AControl){return new TIWPaintHandlerLink(AControl);}};
+public override Object Create(TControl AControl){return new TIWPaintHandlerLink(AControl);}};
 }
 //#----------------------------------------------------------
 [TUnitName("IWDsnPaintHandlers")]
@@ -92,7 +92,7 @@ public Meta(){
 }
 public static Meta eu;
 static Meta(){eu = new TIWPaintHandlerText.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerText).TypeHandle);}
-public override Object __n44d8890f883820620ec58307(TControl AControl){return new TIWPaintHandlerText(AControl);}};
+public override Object Create(TControl AControl){return new TIWPaintHandlerText(AControl);}};
 }
 //#----------------------------------------------------------
 [TUnitName("IWDsnPaintHandlers")]
@@ -108,7 +108,7 @@ public Meta(){
 }
 public static Meta ev;
 static Meta(){ev = new TIWPaintHandlerList.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerList).TypeHandle);}
-public override Object __n44d8890f883820620ec58307(TControl AControl){return new TIWPaintHandlerList(AControl);}};
+public override Object Create(TControl AControl){return new TIWPaintHandlerList(AControl);}};
 }
 //#----------------------------------------------------------
 [TUnitName("IWDsnPaintHandlers")]
@@ -124,7 +124,7 @@ public Meta(){
 }
 public static Meta ew;
 static Meta(){ew = new TIWPaintHandlerHRule.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerHRule).TypeHandle);}
-public override Object __n44d8890f883820620ec58307(TControl AControl){return new TIWPaintHandlerHRule(AControl);}};
+public override Object Create(TControl AControl){return new TIWPaintHandlerHRule(AControl);}};
 }
 //#----------------------------------------------------------
 [TUnitName("IWDsnPaintHandlers")]
@@ -140,7 +140,7 @@ public Meta(){
 }
 public static Meta ex;
 static Meta(){ex = new TIWPaintHandlerImage.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerImage).TypeHandle);}
-public override Object __n44d8890f883820620ec58307(TControl AControl){return new TIWPaintHandlerImage(AControl);}};
+public override Object Create(TControl AControl){return new TIWPaintHandlerImage(AControl);}};
 }
 //#----------------------------------------------------------
 public partial class TIWPaintHandlerRadioButton : IWDsnPaint.TIWPaintHandlerDsn {
@@ -155,7 +155,7 @@ public Meta(){
 }
 public static Meta ey;
 static Meta(){ey = new TIWPaintHandlerRadioButton.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerRadioButton).TypeHandle);}
-public override Object __n44d8890f883820620ec58307(TControl AControl){return new TIWPaintHandlerRadioButton(AControl);}};
+public override Object Create(TControl AControl){return new TIWPaintHandlerRadioButton(AControl);}};
 }
 //#----------------------------------------------------------
 public partial class TIWPaintHandlerComboBox : IWDsnPaint.TIWPaintHandlerDsn {
@@ -170,7 +170,7 @@ public Meta(){
 }
 public static Meta ez;
 static Meta(){ez = new TIWPaintHandlerComboBox.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerComboBox).TypeHandle);}
-public override Object __n44d8890f883820620ec58307(TControl AControl){return new TIWPaintHandlerComboBox(AControl);}};
+public override Object Create(TControl AControl){return new TIWPaintHandlerComboBox(AControl);}};
 }
 //#----------------------------------------------------------
 public partial class TIWPaintHandlerListBox : IWDsnPaint.TIWPaintHandlerDsn {
@@ -185,7 +185,7 @@ public Meta(){
 }
 public static Meta fa;
 static Meta(){fa = new TIWPaintHandlerListBox.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerListBox).TypeHandle);}
-public override Object __n44d8890f883820620ec58307(TControl AControl){return new TIWPaintHandlerListBox(AControl);}};
+public override Object Create(TControl AControl){return new TIWPaintHandlerListBox(AControl);}};
 }
 //#----------------------------------------------------------
 public partial class TIWPaintHandlerCheckBox : IWDsnPaint.TIWPaintHandlerDsn {
@@ -200,7 +200,7 @@ public Meta(){
 }
 public static Meta fb;
 static Meta(){fb = new TIWPaintHandlerCheckBox.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerCheckBox).TypeHandle);}
-public override Object __n44d8890f883820620ec58307(TControl AControl){return new TIWPaintHandlerCheckBox(AControl);}};
+public override Object Create(TControl AControl){return new TIWPaintHandlerCheckBox(AControl);}};
 }
 //#----------------------------------------------------------
 public partial class TIWPaintHandlerProgressBar : IWDsnPaint.TIWPaintHandlerDsn {
@@ -215,7 +215,7 @@ public Meta(){
 }
 public static Meta fc;
 static Meta(){fc = new TIWPaintHandlerProgressBar.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerProgressBar).TypeHandle);}
-public override Object __n44d8890f883820620ec58307(TControl AControl){return new TIWPaintHandlerProgressBar(AControl);}};
+public override Object Create(TControl AControl){return new TIWPaintHandlerProgressBar(AControl);}};
 }
 //#----------------------------------------------------------
 public partial class TIWPaintHandlerDBNavigator : IWDsnPaint.TIWPaintHandlerDsn {
@@ -230,7 +230,7 @@ public Meta(){
 }
 public static Meta fd;
 static Meta(){fd = new TIWPaintHandlerDBNavigator.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerDBNavigator).TypeHandle);}
-public override Object __n44d8890f883820620ec58307(TControl AControl){return new TIWPaintHandlerDBNavigator(AControl);}};
+public override Object Create(TControl AControl){return new TIWPaintHandlerDBNavigator(AControl);}};
 }
 //#----------------------------------------------------------
 public partial class TIWPaintHandlerEdit32 : IWDsnPaint.TIWPaintHandlerDsn {
@@ -246,7 +246,7 @@ public Meta(){
 }
 public static Meta fe;
 static Meta(){fe = new TIWPaintHandlerEdit32.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerEdit32).TypeHandle);}
-public override Object __n44d8890f883820620ec58307(TControl AControl){return new TIWPaintHandlerEdit32(AControl);}};
+public override Object Create(TControl AControl){return new TIWPaintHandlerEdit32(AControl);}};
 }
 //#----------------------------------------------------------
 public partial class TIWPaintHandlerComboBox32 : IWDsnPaint.TIWPaintHandlerDsn {
@@ -261,7 +261,7 @@ public Meta(){
 }
 public static Meta ff;
 static Meta(){ff = new TIWPaintHandlerComboBox32.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerComboBox32).TypeHandle);}
-public override Object __n44d8890f883820620ec58307(TControl AControl){return new TIWPaintHandlerComboBox32(AControl);}};
+public override Object Create(TControl AControl){return new TIWPaintHandlerComboBox32(AControl);}};
 }
 //#----------------------------------------------------------
 public partial class TIWPaintHandlerCheckBox32 : IWDsnPaint.TIWPaintHandlerDsn {
@@ -276,7 +276,7 @@ public Meta(){
 }
 public static Meta fg;
 static Meta(){fg = new TIWPaintHandlerCheckBox32.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerCheckBox32).TypeHandle);}
-public override Object __n44d8890f883820620ec58307(TControl AControl){return new TIWPaintHandlerCheckBox32(AControl);}};
+public override Object Create(TControl AControl){return new TIWPaintHandlerCheckBox32(AControl);}};
 }
 //#----------------------------------------------------------
 public partial class TIWPaintHandlerLabel32 : IWDsnPaint.TIWPaintHandlerDsn {
@@ -291,7 +291,7 @@ public Meta(){
 }
 public static Meta fh;
 static Meta(){fh = new TIWPaintHandlerLabel32.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerLabel32).TypeHandle);}
-public override Object __n44d8890f883820620ec58307(TControl AControl){return new TIWPaintHandlerLabel32(AControl);}};
+public override Object Create(TControl AControl){return new TIWPaintHandlerLabel32(AControl);}};
 }
 //#----------------------------------------------------------
 public partial class TIWPaintHandlerListBox32 : IWDsnPaint.TIWPaintHandlerDsn {
@@ -306,7 +306,7 @@ public Meta(){
 }
 public static Meta fi;
 static Meta(){fi = new TIWPaintHandlerListBox32.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerListBox32).TypeHandle);}
-public override Object __n44d8890f883820620ec58307(TControl AControl){return new TIWPaintHandlerListBox32(AControl);}};
+public override Object Create(TControl AControl){return new TIWPaintHandlerListBox32(AControl);}};
 }
 //#----------------------------------------------------------
 public partial class TIWPaintHandlerMemo32 : IWDsnPaint.TIWPaintHandlerDsn {
@@ -321,7 +321,7 @@ public Meta(){
 }
 public static Meta fj;
 static Meta(){fj = new TIWPaintHandlerMemo32.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerMemo32).TypeHandle);}
-public override Object __n44d8890f883820620ec58307(TControl AControl){return new TIWPaintHandlerMemo32(AControl);}};
+public override Object Create(TControl AControl){return new TIWPaintHandlerMemo32(AControl);}};
 }
 //#----------------------------------------------------------
 public partial class TIWPaintHandlerText32 : IWDsnPaint.TIWPaintHandlerDsn {
@@ -336,7 +336,7 @@ public Meta(){
 }
 public static Meta fk;
 static Meta(){fk = new TIWPaintHandlerText32.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerText32).TypeHandle);}
-public override Object __n44d8890f883820620ec58307(TControl AControl){return new TIWPaintHandlerText32(AControl);}};
+public override Object Create(TControl AControl){return new TIWPaintHandlerText32(AControl);}};
 }
 //#----------------------------------------------------------
 public partial class TIWPaintHandlerImage32 : IWDsnPaint.TIWPaintHandlerDsn {
@@ -351,7 +351,7 @@ public Meta(){
 }
 public static Meta fl;
 static Meta(){fl = new TIWPaintHandlerImage32.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerImage32).TypeHandle);}
-public override Object __n44d8890f883820620ec58307(TControl AControl){return new TIWPaintHandlerImage32(AControl);}};
+public override Object Create(TControl AControl){return new TIWPaintHandlerImage32(AControl);}};
 }
 //#----------------------------------------------------------
 public partial class TIWPaintHandlerRadioGroup32 : IWDsnPaint.TIWPaintHandlerDsn {
@@ -366,7 +366,7 @@ public Meta(){
 }
 public static Meta fm;
 static Meta(){fm = new TIWPaintHandlerRadioGroup32.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerRadioGroup32).TypeHandle);}
-public override Object __n44d8890f883820620ec58307(TControl AControl){return new TIWPaintHandlerRadioGroup32(AControl);}};
+public override Object Create(TControl AControl){return new TIWPaintHandlerRadioGroup32(AControl);}};
 }
 //#----------------------------------------------------------
 public partial class TIWPaintHandlerLabelWAP : IWDsnPaint.TIWPaintHandlerDsn {
@@ -381,7 +381,7 @@ public Meta(){
 }
 public static Meta fn;
 static Meta(){fn = new TIWPaintHandlerLabelWAP.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerLabelWAP).TypeHandle);}
-public override Object __n44d8890f883820620ec58307(TControl AControl){return new TIWPaintHandlerLabelWAP(AControl);}};
+public override Object Create(TControl AControl){return new TIWPaintHandlerLabelWAP(AControl);}};
 }
 //#----------------------------------------------------------
 public partial class TIWPaintHandlerEditWAP : IWDsnPaint.TIWPaintHandlerDsn {
@@ -396,7 +396,7 @@ public Meta(){
 }
 public static Meta fo;
 static Meta(){fo = new TIWPaintHandlerEditWAP.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerEditWAP).TypeHandle);}
-public override Object __n44d8890f883820620ec58307(TControl AControl){return new TIWPaintHandlerEditWAP(AControl);}};
+public override Object Create(TControl AControl){return new TIWPaintHandlerEditWAP(AControl);}};
 }
 //#----------------------------------------------------------
 public partial class TIWPaintHandlerCheckBoxWAP : IWDsnPaint.TIWPaintHandlerDsn {
@@ -411,7 +411,7 @@ public Meta(){
 }
 public static Meta fp;
 static Meta(){fp = new TIWPaintHandlerCheckBoxWAP.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerCheckBoxWAP).TypeHandle);}
-public override Object __n44d8890f883820620ec58307(TControl AControl){return new TIWPaintHandlerCheckBoxWAP(AControl);}};
+public override Object Create(TControl AControl){return new TIWPaintHandlerCheckBoxWAP(AControl);}};
 }
 //#----------------------------------------------------------
 public partial class TIWPaintHandlerComboBoxWAP : IWDsnPaint.TIWPaintHandlerDsn {
@@ -426,7 +426,7 @@ public Meta(){
 }
 public static Meta fq;
 static Meta(){fq = new TIWPaintHandlerComboBoxWAP.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerComboBoxWAP).TypeHandle);}
-public override Object __n44d8890f883820620ec58307(TControl AControl){return new TIWPaintHandlerComboBoxWAP(AControl);}};
+public override Object Create(TControl AControl){return new TIWPaintHandlerComboBoxWAP(AControl);}};
 }
 //#----------------------------------------------------------
 public partial class TIWPaintHandlerListBoxWAP : IWDsnPaint.TIWPaintHandlerDsn {
@@ -441,7 +441,7 @@ public Meta(){
 }
 public static Meta fr;
 static Meta(){fr = new TIWPaintHandlerListBoxWAP.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerListBoxWAP).TypeHandle);}
-public override Object __n44d8890f883820620ec58307(TControl AControl){return new TIWPaintHandlerListBoxWAP(AControl);}};
+public override Object Create(TControl AControl){return new TIWPaintHandlerListBoxWAP(AControl);}};
 }
 //#----------------------------------------------------------
 public partial class TIWPaintHandlerImageWAP : IWDsnPaint.TIWPaintHandlerDsn {
@@ -456,7 +456,7 @@ public Meta(){
 }
 public static Meta fs;
 static Meta(){fs = new TIWPaintHandlerImageWAP.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerImageWAP).TypeHandle);}
-public override Object __n44d8890f883820620ec58307(TControl AControl){return new TIWPaintHandlerImageWAP(AControl);}};
+public override Object Create(TControl AControl){return new TIWPaintHandlerImageWAP(AControl);}};
 }
 //#----------------------------------------------------------
 public partial class TIWPaintHandlerCSNavigator : IWDsnPaint.TIWPaintHandlerDsn {
@@ -471,7 +471,7 @@ public Meta(){
 }
 public static Meta ft;
 static Meta(){ft = new TIWPaintHandlerCSNavigator.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerCSNavigator).TypeHandle);}
-public override Object __n44d8890f883820620ec58307(TControl AControl){return new TIWPaintHandlerCSNavigator(AControl);}};
+public override Object Create(TControl AControl){return new TIWPaintHandlerCSNavigator(AControl);}};
 }
 //#----------------------------------------------------------
 public partial class TIWPaintHandlerButton32 : IWDsnPaint.TIWPaintHandlerDsn {
@@ -486,7 +486,7 @@ public Meta(){
 }
 public static Meta fu;
 static Meta(){fu = new TIWPaintHandlerButton32.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerButton32).TypeHandle);}
-public override Object __n44d8890f883820620ec58307(TControl AControl){return new TIWPaintHandlerButton32(AControl);}};
+public override Object Create(TControl AControl){return new TIWPaintHandlerButton32(AControl);}};
 }
 //#----------------------------------------------------------
 public partial class TIWPaintHandlerList32 : IWDsnPaint.TIWPaintHandlerDsn {
@@ -501,7 +501,7 @@ public Meta(){
 }
 public static Meta fv;
 static Meta(){fv = new TIWPaintHandlerList32.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerList32).TypeHandle);}
-public override Object __n44d8890f883820620ec58307(TControl AControl){return new TIWPaintHandlerList32(AControl);}};
+public override Object Create(TControl AControl){return new TIWPaintHandlerList32(AControl);}};
 }
 //#----------------------------------------------------------
 public partial class TIWPaintHandlerLink32 : IWDsnPaint.TIWPaintHandlerDsn {
@@ -517,5 +517,5 @@ public Meta(){
 }
 public static Meta fw;
 static Meta(){fw = new TIWPaintHandlerLink32.Meta();RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandlerLink32).TypeHandle);}
-public override Object __n44d8890f883820620ec58307(TControl AControl){return new TIWPaintHandlerLink32(AControl);}};
+public override Object Create(TControl AControl){return new TIWPaintHandlerLink32(AControl);}};
 }}

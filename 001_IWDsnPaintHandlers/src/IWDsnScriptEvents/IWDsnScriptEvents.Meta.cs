@@ -27,7 +27,7 @@ namespace IWDsnScriptEvents
 				RuntimeHelpers.RunClassConstructor(typeof(IWDsnScriptEvents.TfrmEventsEditor).TypeHandle);
 			}
 			
-			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+			public override object Create(System.ComponentModel.Component AOwner) {
 				object Result = new IWDsnScriptEvents.TfrmEventsEditor(AOwner);
 				return Result;
 			}

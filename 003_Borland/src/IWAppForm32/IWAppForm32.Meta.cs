@@ -54,7 +54,7 @@ namespace IWAppForm32
 			}
 
 
-			public override Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override Object Create(System.ComponentModel.Component AOwner)
 			{
 				Object result = new TIWAppForm32(AOwner);
 				return result;
@@ -102,7 +102,7 @@ namespace IWAppForm32
 
 			#region Method dummy stubs
 
-			public override Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override Object Create(System.ComponentModel.Component AOwner)
 			{
 				Object result = new TIWShowMessage32(AOwner);
 				return result;

@@ -54,7 +54,7 @@ namespace IWAppFormWAP
 			/// <summary>
 			/// Creates an app form owned by AOwner.
 			/// </summary>
-			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override System.Object Create(System.ComponentModel.Component AOwner)
 			{
 				System.Object Result = new TIWAppFormWAP(AOwner);
 				return Result;

@@ -30,7 +30,7 @@ namespace IWApplication
                 RuntimeHelpers.RunClassConstructor(typeof(TIWSessions).TypeHandle);
             }
 
-            public virtual object __n44d8890f883820620ec58307()
+            public virtual object Create()
             {
                 object Result = new TIWSessions();
                 return Result;

@@ -256,7 +256,7 @@ namespace IWBaseHTMLComponent {
 			/// The factory returns null instead of an instance, because TIWBaseHTMLComponent is
 			/// abstract.
 			/// </summary>
-			public override object __n44d8890f883820620ec58307(Component AOwner)
+			public override object Create(Component AOwner)
 			{
 				object Result = default(object);
 				Result = default(object);

@@ -143,7 +143,7 @@ namespace IWBaseLayoutComponent
                 RuntimeHelpers.RunClassConstructor(typeof(TIWBaseLayoutComponent).TypeHandle);
             }
 
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOnwer)
+            public override object Create(System.ComponentModel.Component AOnwer)
             {
                 object result = default;
                 // Every construction through the metaclass goes to the owner constructor. A

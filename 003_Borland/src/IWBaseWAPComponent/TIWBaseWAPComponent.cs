@@ -119,7 +119,7 @@ namespace IWBaseWAPComponent
 			/// instance.
 			/// </summary>
 			[SpecialName]
-			public override object __n44d8890f883820620ec58307(Component AOwner)
+			public override object Create(Component AOwner)
 			{
 				TIWBaseWAPComponent c = null;
 				return c;

@@ -38,7 +38,7 @@ namespace IWBaseWAPComponent
 			/// <summary>
 			/// The implementation is created around the given component.
 			/// </summary>
-			public override object __n44d8890f883820620ec58307(Component AComponent)
+			public override object Create(Component AComponent)
 			{
 				var c = new TIWBaseWAPComponentImplementation(AComponent);
 				return c;

@@ -47,7 +47,7 @@ namespace IWBaseWAPControl
 			/// Creates a new control owned by AOwner. The result is typed as Object, so callers
 			/// must cast it.
 			/// </summary>
-			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override System.Object Create(System.ComponentModel.Component AOwner)
 			{
 				System.Object Result = new TIWBaseWAPControl(AOwner);
 				return Result;

@@ -37,7 +37,7 @@ namespace IWBaseWAPControl
 			/// <summary>
 			/// Wraps the given component in a control implementation.
 			/// </summary>
-			public override object __n44d8890f883820620ec58307(Component AComponent)
+			public override object Create(Component AComponent)
 			{
 				var c = new TIWBaseWAPControlImplementation(AComponent);
 				return c;

@@ -133,7 +133,7 @@ namespace IWClientSideDataset
                 RuntimeHelpers.RunClassConstructor(typeof(TIWClientSideDataset).TypeHandle);
             }
 
-            public override object __n44d8890f883820620ec58307(Component AOwner)
+            public override object Create(Component AOwner)
             {
                 object Result = new TIWClientSideDataset(AOwner);
                 return Result;

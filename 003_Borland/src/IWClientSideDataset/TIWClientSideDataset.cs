@@ -26,7 +26,7 @@ namespace IWClientSideDataset
 				Instance = new TIWClientSideDataset.TIWClientSideDatasetClass();
 				RuntimeHelpers.RunClassConstructor(typeof(TIWClientSideDataset).TypeHandle);
 			}
-			public override object __n44d8890f883820620ec58307(Component AOwner) {
+			public override object Create(Component AOwner) {
 				object result = new TIWClientSideDataset(AOwner);
 				return result;
 			}

@@ -103,7 +103,7 @@ namespace IWClientSideDatasetBase
                 RuntimeHelpers.RunClassConstructor(typeof(TIWClientSideDatasetBase).TypeHandle);
             }
 
-            public override object __n44d8890f883820620ec58307(Component AOwner)
+            public override object Create(Component AOwner)
             {
                 object Result = Activator.CreateInstance(typeof(TIWClientSideDatasetBase), new object[] { AOwner });
                 return Result;

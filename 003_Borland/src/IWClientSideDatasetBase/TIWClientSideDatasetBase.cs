@@ -30,7 +30,7 @@ namespace IWClientSideDatasetBase
 				Instance = new TIWClientSideDatasetBase.TIWClientSideDatasetBaseClass();
 				RuntimeHelpers.RunClassConstructor(typeof(TIWClientSideDatasetBase).TypeHandle);
 			}
-			public override object __n44d8890f883820620ec58307(Component AOwner)
+			public override object Create(Component AOwner)
 			{
 				object result = default(object);
 				result = null;

@@ -40,7 +40,7 @@ namespace IWCompButton32
 
 			#region Method dummy stubs
 
-			public override Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override Object Create(System.ComponentModel.Component AOwner)
 			{
 				Object result = new TIWCustomButton32(AOwner);
 				return result;
@@ -80,7 +80,7 @@ namespace IWCompButton32
 			/// <summary>
 			/// Returns a new button owned by AOwner.
 			/// </summary>
-			public override Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override Object Create(System.ComponentModel.Component AOwner)
 			{
 				Object result = new TIWButton32(AOwner);
 				return result;

@@ -36,7 +36,7 @@ namespace IWCompButtonWAP
 			/// <summary>
 			/// Creates a TIWButtonWAP for AOwner.
 			/// </summary>
-			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override System.Object Create(System.ComponentModel.Component AOwner)
 			{
 				System.Object Result = new TIWButtonWAP(AOwner);
 				return Result;

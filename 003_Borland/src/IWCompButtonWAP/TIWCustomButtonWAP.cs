@@ -43,7 +43,7 @@ namespace IWCompButtonWAP
 			/// <summary>
 			/// Returns a new custom button owned by AOwner.
 			/// </summary>
-			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override System.Object Create(System.ComponentModel.Component AOwner)
 			{
 				System.Object Result = new TIWCustomButtonWAP(AOwner);
 				return Result;

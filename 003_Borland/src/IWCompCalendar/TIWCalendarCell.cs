@@ -43,7 +43,7 @@ namespace IWCompCalendar
 			/// <summary>
 			/// A calendar cell is created inside ACollection, which must be a TIWCalendarCells.
 			/// </summary>
-			public override object __n44d8890f883820620ec58307(TCollection ACollection)
+			public override object Create(TCollection ACollection)
 			{
 				object result = new TIWCalendarCell(ACollection);
 				return result;

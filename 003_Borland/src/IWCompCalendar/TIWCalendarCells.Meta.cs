@@ -30,7 +30,7 @@ namespace IWCompCalendar
                 RuntimeHelpers.RunClassConstructor(typeof(TIWCalendarCells).TypeHandle);
             }
 
-            public virtual object __n44d8890f883820620ec58307(MarshalByRefObject AOwner, [TAliasType(typeof(TCollectionItem.__n60825413b35711fca7359582))] TCollectionItem.__n60825413b35711fca7359582 ItemClass)
+            public virtual object Create(MarshalByRefObject AOwner, [TAliasType(typeof(TCollectionItem.__n60825413b35711fca7359582))] TCollectionItem.__n60825413b35711fca7359582 ItemClass)
             {
                 object Result = new TIWCalendarCells(AOwner, ItemClass);
                 return Result;

@@ -20,7 +20,7 @@ namespace IWCompCalendar
 				Instance = new TIWCalendarCells.TIWCalendarCellsClass();
 				RuntimeHelpers.RunClassConstructor(typeof(TIWCalendarCells).TypeHandle);
 			}
-			public virtual object __n44d8890f883820620ec58307(MarshalByRefObject AOwner, TCollectionItem.__n60825413b35711fca7359582 ItemClass) {
+			public virtual object Create(MarshalByRefObject AOwner, TCollectionItem.__n60825413b35711fca7359582 ItemClass) {
 				object result = new TIWCalendarCells(AOwner, ItemClass);
 				return result;
 			}

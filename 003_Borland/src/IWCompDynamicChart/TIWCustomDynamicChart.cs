@@ -46,7 +46,7 @@ namespace IWCompDynamicChart
 			/// <summary>
 			/// Creates a custom chart owned by AOwner.
 			/// </summary>
-			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override System.Object Create(System.ComponentModel.Component AOwner)
 			{
 				System.Object Result = new TIWCustomDynamicChart(AOwner);
 				return Result;

@@ -37,7 +37,7 @@ namespace IWCompDynamicChart
 			/// <summary>
 			/// Creates a TIWDynamicChart for AOwner.
 			/// </summary>
-			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override System.Object Create(System.ComponentModel.Component AOwner)
 			{
 				System.Object Result = new TIWDynamicChart(AOwner);
 				return Result;

@@ -45,7 +45,7 @@ namespace IWCompDynamicChartLegend
 			/// <summary>
 			/// Creates a custom legend owned by AOwner.
 			/// </summary>
-			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override System.Object Create(System.ComponentModel.Component AOwner)
 			{
 				System.Object Result = new TIWCustomDynamicChartLegend(AOwner);
 				return Result;

@@ -31,7 +31,7 @@ namespace IWCompLabel32
                 RuntimeHelpers.RunClassConstructor(typeof(TIWCustomLabel32).TypeHandle);
             }
 
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+            public override object Create(System.ComponentModel.Component AOwner)
             {
                 object Result = new TIWCustomLabel32(AOwner);
                 return Result;

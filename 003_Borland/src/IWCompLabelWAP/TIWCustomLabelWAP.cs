@@ -44,7 +44,7 @@ namespace IWCompLabelWAP
 			/// <summary>
 			/// Returns a new custom label owned by AOwner.
 			/// </summary>
-			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override System.Object Create(System.ComponentModel.Component AOwner)
 			{
 				System.Object Result = new TIWCustomLabelWAP(AOwner);
 				return Result;

@@ -34,7 +34,7 @@ namespace IWCompListBoxWAP
 			/// <summary>
 			/// Creates a custom combo box owned by AOwner.
 			/// </summary>
-			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override System.Object Create(System.ComponentModel.Component AOwner)
 			{
 				System.Object Result = new TIWCustomComboBoxWAP(AOwner);
 				return Result;

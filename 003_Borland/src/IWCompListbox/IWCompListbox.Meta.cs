@@ -44,7 +44,7 @@ namespace IWCompListbox
 			/// <summary>
 			/// Builds the common base itself when asked through this exact reference.
 			/// </summary>
-			public override Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override Object Create(System.ComponentModel.Component AOwner)
 			{
 				Object result = new TIWCustomListCombo(AOwner);
 				return result;
@@ -86,7 +86,7 @@ namespace IWCompListbox
 			/// This factory is virtual, not an override; it takes the owning list or combo control
 			/// instead of a component, so the base string list creation path does not reach it.
 			/// </summary>
-			public virtual Object __n44d8890f883820620ec58307([In] TIWCustomListCombo AOwner)
+			public virtual Object Create([In] TIWCustomListCombo AOwner)
 			{
 				Object result = new TIWStringList2(AOwner);
 				return result;
@@ -126,7 +126,7 @@ namespace IWCompListbox
 
 			#region Method dummy stubs
 
-			public override Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override Object Create(System.ComponentModel.Component AOwner)
 			{
 				Object result = new TIWCustomListbox(AOwner);
 				return result;
@@ -167,7 +167,7 @@ namespace IWCompListbox
 
 			#region Method dummy stubs
 
-			public override Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override Object Create(System.ComponentModel.Component AOwner)
 			{
 				Object result = new TIWCustomComboBox(AOwner);
 				return result;
@@ -205,7 +205,7 @@ namespace IWCompListbox
 
 			#region Method dummy stubs
 
-			public override Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override Object Create(System.ComponentModel.Component AOwner)
 			{
 				Object result = new TIWComboBox(AOwner);
 				return result;
@@ -246,7 +246,7 @@ namespace IWCompListbox
 			/// <summary>
 			/// Returns a new list box owned by AOwner.
 			/// </summary>
-			public override Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override Object Create(System.ComponentModel.Component AOwner)
 			{
 				Object result = new TIWListbox(AOwner);
 				return result;

@@ -43,7 +43,7 @@ namespace IWCompMemo32
 			/// <summary>
 			/// Creates a custom memo owned by AOwner.
 			/// </summary>
-			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override System.Object Create(System.ComponentModel.Component AOwner)
 			{
 				System.Object Result = new TIWCustomMemo32(AOwner);
 				return Result;

@@ -35,7 +35,7 @@ namespace IWCompMemo32
 			/// <summary>
 			/// Creates a TIWMemo32 for AOwner.
 			/// </summary>
-			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override System.Object Create(System.ComponentModel.Component AOwner)
 			{
 				System.Object Result = new TIWMemo32(AOwner);
 				return Result;

@@ -102,7 +102,7 @@ namespace IWCompMenu
 				FInstanceTypeHandle = typeof(TIWMenuStyle).TypeHandle;
 			}
 
-			public virtual object __n44d8890f883820620ec58307(TIWMenu AIWMenu)
+			public virtual object Create(TIWMenu AIWMenu)
 			{
 				object __result;
 				__result = new TIWMenuStyle(AIWMenu);
@@ -518,7 +518,7 @@ namespace IWCompMenu
 			/// <summary>
 			/// Factory that returns a main-menu style bound to the given menu.
 			/// </summary>
-			public override object __n44d8890f883820620ec58307(TIWMenu AIWMenu)
+			public override object Create(TIWMenu AIWMenu)
 			{
 				object __result;
 				__result = new TIWMainMenuStyle(AIWMenu);

@@ -43,7 +43,7 @@ namespace IWCompOrderedListbox
 			/// <summary>
 			/// Returns a new ordered list box owned by AOwner.
 			/// </summary>
-			public override Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override Object Create(System.ComponentModel.Component AOwner)
 			{
 				Object result = new TIWOrderedListbox(AOwner);
 				return result;

@@ -45,7 +45,7 @@ namespace IWCompRadioButton
 			/// <summary>
 			/// Creates a control of this exact class for the given owner.
 			/// </summary>
-			public override object __n44d8890f883820620ec58307(Component AOwner)
+			public override object Create(Component AOwner)
 			{
 				var c = new TIWCustomRadioButton(AOwner);
 				return c;
@@ -76,7 +76,7 @@ namespace IWCompRadioButton
 				RuntimeHelpers.RunClassConstructor(typeof(TIWRadioButton).TypeHandle);
 			}
 
-			public override object __n44d8890f883820620ec58307(Component AOwner)
+			public override object Create(Component AOwner)
 			{
 				var c = new TIWRadioButton(AOwner);
 				return c;

@@ -43,7 +43,7 @@ namespace IWCompRadioButton32
 			/// <summary>
 			/// Returns a new custom radio button bound to the given owner.
 			/// </summary>
-			public override object __n44d8890f883820620ec58307(Component AOwner)
+			public override object Create(Component AOwner)
 			{
 				var c = new TIWCustomRadioButton32(AOwner);
 				return c;
@@ -79,7 +79,7 @@ namespace IWCompRadioButton32
 			/// <summary>
 			/// Creates the concrete radio button for the given owner.
 			/// </summary>
-			public override object __n44d8890f883820620ec58307(Component AOwner)
+			public override object Create(Component AOwner)
 			{
 				var c = new TIWRadioButton32(AOwner);
 				return c;

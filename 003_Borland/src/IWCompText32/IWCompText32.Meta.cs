@@ -40,7 +40,7 @@ namespace IWCompText32
 
 			#region Method dummy stubs
 
-			public override Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override Object Create(System.ComponentModel.Component AOwner)
 			{
 				Object result = new TIWCustomText32(AOwner);
 				return result;
@@ -80,7 +80,7 @@ namespace IWCompText32
 			/// <summary>
 			/// Returns a new text control owned by AOwner.
 			/// </summary>
-			public override Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override Object Create(System.ComponentModel.Component AOwner)
 			{
 				Object result = new TIWText32(AOwner);
 				return result;

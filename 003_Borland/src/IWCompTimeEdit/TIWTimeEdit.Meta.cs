@@ -41,7 +41,7 @@ namespace IWCompTimeEdit
 			/// <summary>
 			/// Returns a new time edit owned by AOwner.
 			/// </summary>
-			public override Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override Object Create(System.ComponentModel.Component AOwner)
 			{
 				Object result = new TIWTimeEdit(AOwner);
 				return result;

@@ -67,7 +67,7 @@ namespace IWContainer32Layout
 			/// <summary>
 			/// The class is abstract, so the factory returns null and never builds an instance.
 			/// </summary>
-			public override object __n44d8890f883820620ec58307(Component AOnwer)
+			public override object Create(Component AOnwer)
 			{
 				return null;
 			}

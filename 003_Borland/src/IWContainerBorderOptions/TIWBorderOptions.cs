@@ -223,14 +223,14 @@ namespace IWContainerBorderOptions {
 				FInstanceTypeHandle = typeof(TIWBorderOptions).TypeHandle;
 			}
 			
-			public virtual object __n44d8890f883820620ec58307()
+			public virtual object Create()
 			{
 				object Result = default(object);
 				Result = new TIWBorderOptions();
 				return Result;
 			}
 			
-			public virtual object __n44d8890f883820620ec58307(TColor AColor, int AWidth)
+			public virtual object Create(TColor AColor, int AWidth)
 			{
 				object Result = default(object);
 				Result = new TIWBorderOptions(AColor, AWidth);

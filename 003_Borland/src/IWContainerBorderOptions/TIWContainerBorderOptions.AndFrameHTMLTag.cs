@@ -796,7 +796,7 @@ namespace IWContainerBorderOptions
 				Result = new TIWFrameHTMLTag(ATag, AParentElement, AParams);
 				return Result;
 			}
-			public override object __n44d8890f883820620ec58307(TIWMarkupLanguageElement AParentElement)
+			public override object Create(TIWMarkupLanguageElement AParentElement)
 			{
 				object Result;
 				Result = new TIWFrameHTMLTag(AParentElement);

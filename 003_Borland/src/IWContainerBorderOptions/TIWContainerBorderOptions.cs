@@ -128,19 +128,19 @@ namespace IWContainerBorderOptions
 				RuntimeHelpers.RunClassConstructor(typeof(TIWContainerBorderOptions).TypeHandle);
 			}
 
-			public virtual object __n44d8890f883820620ec58307(object AControl)
+			public virtual object Create(object AControl)
 			{
 				object result0 = new TIWContainerBorderOptions(AControl);
 				return result0;
 			}
 
-			public virtual object __n44d8890f883820620ec58307(int ANumericWidth, TIWContainerBorderWidth ABorderWidth, TIWContainerBorderStyle AStyle, TColor AColor)
+			public virtual object Create(int ANumericWidth, TIWContainerBorderWidth ABorderWidth, TIWContainerBorderStyle AStyle, TColor AColor)
 			{
 				object result0 = new TIWContainerBorderOptions(ANumericWidth, ABorderWidth, AStyle, AColor);
 				return result0;
 			}
 
-			public virtual object __n44d8890f883820620ec58307()
+			public virtual object Create()
 			{
 				object result0 = new TIWContainerBorderOptions();
 				return result0;

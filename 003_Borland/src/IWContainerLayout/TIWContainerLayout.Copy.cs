@@ -228,7 +228,7 @@ using IWRenderContext;
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWContainerLayout).TypeHandle);
             }
 
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOnwer) {
+            public override object Create(System.ComponentModel.Component AOnwer) {
                 object result = new TIWContainerLayout(AOnwer);
                 return result;
             }

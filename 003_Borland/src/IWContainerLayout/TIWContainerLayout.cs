@@ -370,7 +370,7 @@ namespace IWContainerLayout
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWContainerLayout).TypeHandle);
 			}
 
-			public override object __n44d8890f883820620ec58307(Component AOnwer)
+			public override object Create(Component AOnwer)
 			{
 				object _Result = default(TIWContainerLayout);
 				_Result = new TIWContainerLayout(AOnwer);

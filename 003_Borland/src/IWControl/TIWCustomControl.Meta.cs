@@ -23,7 +23,7 @@ namespace IWControl {
       /// <summary>
       /// Every call builds a new TIWCustomControl owned by AOwner.
       /// </summary>
-      public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+      public override object Create(System.ComponentModel.Component AOwner) {
         return (new IWControl.TIWCustomControl(AOwner));
       }
       static MetaTIWCustomControl() {

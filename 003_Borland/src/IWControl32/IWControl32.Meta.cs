@@ -46,7 +46,7 @@ namespace IWControl32
 			/// <summary>
 			/// The argument is the component being implemented, not an owner.
 			/// </summary>
-			public override Object __n44d8890f883820620ec58307(System.ComponentModel.Component AComponent)
+			public override Object Create(System.ComponentModel.Component AComponent)
 			{
 				Object result = new TIWHTML32ControlImplementation(AComponent);
 				return result;
@@ -87,7 +87,7 @@ namespace IWControl32
 
 			#region Method dummy stubs
 
-			public override Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override Object Create(System.ComponentModel.Component AOwner)
 			{
 				Object result = new TIWCustomControl32(AOwner);
 				return result;
@@ -128,7 +128,7 @@ namespace IWControl32
 
 			#region Method dummy stubs
 
-			public override Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override Object Create(System.ComponentModel.Component AOwner)
 			{
 				Object result = new TIWControl32(AOwner);
 				return result;

@@ -47,7 +47,7 @@ namespace IWControlWAP
 			/// Creates an instance of this exact class. Derived references override this so they
 			/// produce their own type.
 			/// </summary>
-			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override System.Object Create(System.ComponentModel.Component AOwner)
 			{
 				System.Object Result = new TIWCustomControlWAP(AOwner);
 				return Result;

@@ -21,7 +21,7 @@ namespace IWDataModulePool
         System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TObjectPool).TypeHandle);
       }
 
-        public virtual object __n44d8890f883820620ec58307()
+        public virtual object Create()
         {
           // Every call creates a new pool.
           var o = new TObjectPool();

@@ -48,7 +48,7 @@ namespace IWDynGrid
 			/// <summary>
 			/// Creates a custom dynamic grid owned by AOwner.
 			/// </summary>
-			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override System.Object Create(System.ComponentModel.Component AOwner)
 			{
 				System.Object Result = new TIWCustomDynGrid(AOwner);
 				return Result;

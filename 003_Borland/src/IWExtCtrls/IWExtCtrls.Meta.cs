@@ -40,7 +40,7 @@ namespace IWExtCtrls
 
 			#region Method dummy stubs
 
-			public override Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override Object Create(System.ComponentModel.Component AOwner)
 			{
 				Object result = new TIWCustomRadioGroup(AOwner);
 				return result;
@@ -77,7 +77,7 @@ namespace IWExtCtrls
 
 			#region Method dummy stubs
 
-			public override Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override Object Create(System.ComponentModel.Component AOwner)
 			{
 				Object result = new TIWRadioGroup(AOwner);
 				return result;
@@ -117,7 +117,7 @@ namespace IWExtCtrls
 
 			#region Method dummy stubs
 
-			public override Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override Object Create(System.ComponentModel.Component AOwner)
 			{
 				Object result = new TIWCustomImage(AOwner);
 				return result;
@@ -158,7 +158,7 @@ namespace IWExtCtrls
 
 			#region Method dummy stubs
 
-			public override Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override Object Create(System.ComponentModel.Component AOwner)
 			{
 				Object result = new TIWDynamicImage(AOwner);
 				return result;
@@ -198,7 +198,7 @@ namespace IWExtCtrls
 
 			#region Method dummy stubs
 
-			public override Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override Object Create(System.ComponentModel.Component AOwner)
 			{
 				Object result = new TIWDynamicImageFile(AOwner);
 				return result;
@@ -242,7 +242,7 @@ namespace IWExtCtrls
 			/// <summary>
 			/// Returns a new image owned by AOwner.
 			/// </summary>
-			public override Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override Object Create(System.ComponentModel.Component AOwner)
 			{
 				Object result = new TIWImage(AOwner);
 				return result;

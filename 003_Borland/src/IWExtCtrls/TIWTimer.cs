@@ -247,7 +247,7 @@ namespace IWExtCtrls
                 RuntimeHelpers.RunClassConstructor(typeof(TIWTimer).TypeHandle);
             }
 
-            public override object __n44d8890f883820620ec58307(Component AOwner)
+            public override object Create(Component AOwner)
             {
                 object Result = new TIWTimer(AOwner);
                 return Result;

@@ -38,7 +38,7 @@ namespace IWExtCtrls32
 				RuntimeHelpers.RunClassConstructor(typeof(TIWCustomRadioGroup32).TypeHandle);
 			}
 
-			public override object __n44d8890f883820620ec58307(Component AOwner)
+			public override object Create(Component AOwner)
 			{
 				var c = new TIWCustomRadioGroup32(AOwner);
 				return c;
@@ -69,7 +69,7 @@ namespace IWExtCtrls32
 				RuntimeHelpers.RunClassConstructor(typeof(TIWRadioGroup32).TypeHandle);
 			}
 
-			public override object __n44d8890f883820620ec58307(Component AOwner)
+			public override object Create(Component AOwner)
 			{
 				var c = new TIWRadioGroup32(AOwner);
 				return c;
@@ -102,7 +102,7 @@ namespace IWExtCtrls32
 				RuntimeHelpers.RunClassConstructor(typeof(TIWCustomImage32).TypeHandle);
 			}
 
-			public override object __n44d8890f883820620ec58307(Component AOwner)
+			public override object Create(Component AOwner)
 			{
 				var c = new TIWCustomImage32(AOwner);
 				return c;
@@ -134,7 +134,7 @@ namespace IWExtCtrls32
 				RuntimeHelpers.RunClassConstructor(typeof(TIWDynamicImage32).TypeHandle);
 			}
 
-			public override object __n44d8890f883820620ec58307(Component AOwner)
+			public override object Create(Component AOwner)
 			{
 				var c = new TIWDynamicImage32(AOwner);
 				return c;
@@ -167,7 +167,7 @@ namespace IWExtCtrls32
 				RuntimeHelpers.RunClassConstructor(typeof(TIWImage32).TypeHandle);
 			}
 
-			public override object __n44d8890f883820620ec58307(Component AOwner)
+			public override object Create(Component AOwner)
 			{
 				var c = new TIWImage32(AOwner);
 				return c;
@@ -199,7 +199,7 @@ namespace IWExtCtrls32
 				RuntimeHelpers.RunClassConstructor(typeof(TIWImageFile32).TypeHandle);
 			}
 
-			public override object __n44d8890f883820620ec58307(Component AOwner)
+			public override object Create(Component AOwner)
 			{
 				var c = new TIWImageFile32(AOwner);
 				return c;

@@ -39,7 +39,7 @@ namespace IWExtCtrlsWAP
 			/// <summary>
 			/// Creates a custom image owned by AOwner.
 			/// </summary>
-			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override System.Object Create(System.ComponentModel.Component AOwner)
 			{
 				System.Object Result = new TIWCustomImageWAP(AOwner);
 				return Result;

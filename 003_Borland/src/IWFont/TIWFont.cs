@@ -661,14 +661,14 @@ namespace IWFont
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWFont).TypeHandle);
             }
 
-            public virtual System.Object __n44d8890f883820620ec58307() /* Parameterless Constructor */
+            public virtual System.Object Create() /* Parameterless Constructor */
             {
                 System.Object __result;
                 __result = new TIWFont();
                 return __result;
             }
 
-            public virtual System.Object __n44d8890f883820620ec58307(Borland.Vcl.TColor AColor, System.Boolean AEnabled, System.String AFontName, System.String AFontFamily, System.String AFontVariant, System.Int32 ASize, Borland.Vcl.TFontStyles AStyle)
+            public virtual System.Object Create(Borland.Vcl.TColor AColor, System.Boolean AEnabled, System.String AFontName, System.String AFontFamily, System.String AFontVariant, System.Int32 ASize, Borland.Vcl.TFontStyles AStyle)
             {
                 System.Object __result;
                 __result = new IWFont.TIWFont(AColor, AEnabled, AFontName, AFontFamily, AFontVariant, ASize, AStyle);

@@ -46,7 +46,7 @@ namespace IWForm32
 			/// <summary>
 			/// Single-argument form creation with owner only.
 			/// </summary>
-			public override Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override Object Create(System.ComponentModel.Component AOwner)
 			{
 				Object result = new TIWForm32(AOwner);
 				return result;

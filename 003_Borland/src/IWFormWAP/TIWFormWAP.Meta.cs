@@ -41,7 +41,7 @@ namespace IWFormWAP
 			/// <summary>
 			/// Builds a TIWFormWAP owned by AOwner.
 			/// </summary>
-			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override System.Object Create(System.ComponentModel.Component AOwner)
 			{
 				System.Object Result = new TIWFormWAP(AOwner);
 				return Result;

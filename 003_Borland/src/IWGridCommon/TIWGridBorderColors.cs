@@ -149,14 +149,14 @@ namespace IWGridCommon {
 				FInstanceTypeHandle = typeof(TIWGridBorderColors).TypeHandle;
 			}
 			
-			public virtual object __n44d8890f883820620ec58307()
+			public virtual object Create()
 			{
 				object Result = default(object);
 				Result = new TIWGridBorderColors();
 				return Result;
 			}
 			
-			public virtual object __n44d8890f883820620ec58307(TColor AColor, TColor ALight, TColor ADark)
+			public virtual object Create(TColor AColor, TColor ALight, TColor ADark)
 			{
 				object Result = default(object);
 				Result = new TIWGridBorderColors(AColor, ALight, ADark);

@@ -41,7 +41,7 @@ namespace IWGrids
 			/// <summary>
 			/// A cell is created inside ACollection, not under a component owner.
 			/// </summary>
-			public override Object __n44d8890f883820620ec58307(Borland.Vcl.TCollection ACollection)
+			public override Object Create(Borland.Vcl.TCollection ACollection)
 			{
 				Object result = new TIWGridCell(ACollection);
 				return result;
@@ -87,7 +87,7 @@ namespace IWGrids
 			/// Always returns null: the abstract class cannot be constructed, so callers that
 			/// create through this reference get no instance and must handle null.
 			/// </summary>
-			public override Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override Object Create(System.ComponentModel.Component AOwner)
 			{
 				Object result = null;
 				return result;
@@ -128,7 +128,7 @@ namespace IWGrids
 			/// <summary>
 			/// Creating by this reference yields a real grid owned by AOwner.
 			/// </summary>
-			public override Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override Object Create(System.ComponentModel.Component AOwner)
 			{
 				Object result = new TIWGrid(AOwner);
 				return result;

@@ -70,7 +70,7 @@ namespace IWGrids  {
 				btz = new qz();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWGridCells).TypeHandle);
 			}
-			public virtual object __n44d8890f883820620ec58307(MarshalByRefObject AOwner, [TAliasTypeAttribute(typeof(TCollectionItem.__n60825413b35711fca7359582))] TCollectionItem.__n60825413b35711fca7359582 ItemClass) {
+			public virtual object Create(MarshalByRefObject AOwner, [TAliasTypeAttribute(typeof(TCollectionItem.__n60825413b35711fca7359582))] TCollectionItem.__n60825413b35711fca7359582 ItemClass) {
 				object  result;
 				result = new TIWGridCells(AOwner, ItemClass);
 				return result;

@@ -71,7 +71,7 @@ namespace IWGrids
 			}
 
 			
-			public virtual object __n44d8890f883820620ec58307(System.MarshalByRefObject AOwner, [TAliasTypeAttribute(typeof(TCollectionItem.__n60825413b35711fca7359582))]TCollectionItem.__n60825413b35711fca7359582 ItemClass)
+			public virtual object Create(System.MarshalByRefObject AOwner, [TAliasTypeAttribute(typeof(TCollectionItem.__n60825413b35711fca7359582))]TCollectionItem.__n60825413b35711fca7359582 ItemClass)
 			{
 				object c = new TIWGridCells(AOwner, ItemClass);
 				return c;

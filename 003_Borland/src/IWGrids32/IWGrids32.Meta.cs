@@ -38,7 +38,7 @@ namespace IWGrids32
 			/// <summary>
 			/// The new cell is created inside the given collection.
 			/// </summary>
-			public override object __n44d8890f883820620ec58307(TCollection ACollection)
+			public override object Create(TCollection ACollection)
 			{
 				var c = new TIWGridCell32(ACollection);
 				return c;
@@ -74,7 +74,7 @@ namespace IWGrids32
 			/// Always returns null because an abstract class cannot be instantiated. Callers must
 			/// handle the null result.
 			/// </summary>
-			public override object __n44d8890f883820620ec58307(Component AOwner)
+			public override object Create(Component AOwner)
 			{
 				object c = null;
 				return c;
@@ -108,7 +108,7 @@ namespace IWGrids32
 			/// <summary>
 			/// Unlike its abstract parent, this metaclass creates a real grid for the owner.
 			/// </summary>
-			public override object __n44d8890f883820620ec58307(Component AOwner)
+			public override object Create(Component AOwner)
 			{
 				var c = new TIWGrid32(AOwner);
 				return c;

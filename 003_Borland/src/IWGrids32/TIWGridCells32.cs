@@ -20,7 +20,7 @@ namespace IWGrids32
 				Instance = new TIWGridCells32.TIWGridCells32Class();
 				RuntimeHelpers.RunClassConstructor(typeof(TIWGridCells32).TypeHandle);
 			}
-			public virtual object __n44d8890f883820620ec58307(MarshalByRefObject AOwner, TCollectionItem.__n60825413b35711fca7359582 ItemClass) {
+			public virtual object Create(MarshalByRefObject AOwner, TCollectionItem.__n60825413b35711fca7359582 ItemClass) {
 				object result = new TIWGridCells32(AOwner, ItemClass);
 				return result;
 			}

@@ -42,7 +42,7 @@ namespace IWGridsWAP
 			/// Always returns null, because an abstract class cannot be instantiated. Callers must
 			/// check the result.
 			/// </summary>
-			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override System.Object Create(System.ComponentModel.Component AOwner)
 			{
 				System.Object Result = null;
 				return Result;

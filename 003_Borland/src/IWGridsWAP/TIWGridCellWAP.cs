@@ -41,7 +41,7 @@ namespace IWGridsWAP
 			/// <summary>
 			/// A cell is created inside ACollection instead of under an owner component.
 			/// </summary>
-			public override System.Object __n44d8890f883820620ec58307(Borland.Vcl.TCollection ACollection)
+			public override System.Object Create(Borland.Vcl.TCollection ACollection)
 			{
 				System.Object Result = new TIWGridCellWAP(ACollection);
 				return Result;

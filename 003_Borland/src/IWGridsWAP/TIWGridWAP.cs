@@ -41,7 +41,7 @@ namespace IWGridsWAP
 			/// Creates a concrete TIWGridWAP for AOwner, unlike its abstract parent's reference,
 			/// which yields null.
 			/// </summary>
-			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override System.Object Create(System.ComponentModel.Component AOwner)
 			{
 				System.Object Result = new TIWGridWAP(AOwner);
 				return Result;

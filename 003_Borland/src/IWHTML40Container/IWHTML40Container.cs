@@ -480,7 +480,7 @@ namespace IWHTML40Container
 						{
 							// The context is built for the list item itself, which for a frame is
 							// the frame and not the region substituted above.
-							LContext = IWBaseInterfaces.Units.IWBaseInterfaces.BaseComponentInterface(LComponent).ComponentContextClass().__n44d8890f883820620ec58307(LList.get_Items(I) as Component, AContainerContext, APageContext) as IWBaseRenderContext.TIWBaseComponentContext;
+							LContext = IWBaseInterfaces.Units.IWBaseInterfaces.BaseComponentInterface(LComponent).ComponentContextClass().Create(LList.get_Items(I) as Component, AContainerContext, APageContext) as IWBaseRenderContext.TIWBaseComponentContext;
 							LTag = IWHTML40Interfaces.Units.IWHTML40Interfaces.HTML40ComponentInterface(((object) (LList.get_Items(I)))).RenderAsyncComponent(LContext);
 							LContext.MarkupLanguageTag = LTag;
 							if (((object) (LTag)) != null)

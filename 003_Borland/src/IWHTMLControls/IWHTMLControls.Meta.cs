@@ -37,7 +37,7 @@ namespace IWHTMLControls
 				RuntimeHelpers.RunClassConstructor(typeof(TIWHRule).TypeHandle);
 			}
 
-			public override object __n44d8890f883820620ec58307(Component AOwner)
+			public override object Create(Component AOwner)
 			{
 				var c = new TIWHRule(AOwner);
 				return c;
@@ -69,7 +69,7 @@ namespace IWHTMLControls
 				RuntimeHelpers.RunClassConstructor(typeof(TIWList).TypeHandle);
 			}
 
-			public override object __n44d8890f883820620ec58307(Component AOwner)
+			public override object Create(Component AOwner)
 			{
 				var c = new TIWList(AOwner);
 				return c;
@@ -106,7 +106,7 @@ namespace IWHTMLControls
 			/// <summary>
 			/// The link base is not abstract, so it can be created directly for an owner.
 			/// </summary>
-			public override object __n44d8890f883820620ec58307(Component AOwner)
+			public override object Create(Component AOwner)
 			{
 				var c = new TIWLinkBase(AOwner);
 				return c;
@@ -137,7 +137,7 @@ namespace IWHTMLControls
 				RuntimeHelpers.RunClassConstructor(typeof(TIWLink).TypeHandle);
 			}
 
-			public override object __n44d8890f883820620ec58307(Component AOwner)
+			public override object Create(Component AOwner)
 			{
 				var c = new TIWLink(AOwner);
 				return c;
@@ -170,7 +170,7 @@ namespace IWHTMLControls
 				RuntimeHelpers.RunClassConstructor(typeof(TIWCustomURL).TypeHandle);
 			}
 
-			public override object __n44d8890f883820620ec58307(Component AOwner)
+			public override object Create(Component AOwner)
 			{
 				var c = new TIWCustomURL(AOwner);
 				return c;
@@ -201,7 +201,7 @@ namespace IWHTMLControls
 				RuntimeHelpers.RunClassConstructor(typeof(TIWURL).TypeHandle);
 			}
 
-			public override object __n44d8890f883820620ec58307(Component AOwner)
+			public override object Create(Component AOwner)
 			{
 				var c = new TIWURL(AOwner);
 				return c;
@@ -233,7 +233,7 @@ namespace IWHTMLControls
 				RuntimeHelpers.RunClassConstructor(typeof(TIWApplet).TypeHandle);
 			}
 
-			public override object __n44d8890f883820620ec58307(Component AOwner)
+			public override object Create(Component AOwner)
 			{
 				var c = new TIWApplet(AOwner);
 				return c;
@@ -265,7 +265,7 @@ namespace IWHTMLControls
 				RuntimeHelpers.RunClassConstructor(typeof(TIWURLWindow).TypeHandle);
 			}
 
-			public override object __n44d8890f883820620ec58307(Component AOwner)
+			public override object Create(Component AOwner)
 			{
 				// Creates the URL window for the owner.
 				var c = new TIWURLWindow(AOwner);

@@ -32,14 +32,14 @@ namespace IWHTMLControls
 				Instance = new TIWURLTarget.TIWURLTargetClass();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWURLTarget).TypeHandle);
 			}
-			public virtual object __n44d8890f883820620ec58307()
+			public virtual object Create()
 			{
 				object result = default(object);
 				result = new TIWURLTarget();
 				return result;
 			}
 
-			public virtual object __n44d8890f883820620ec58307(bool AAddressBar,int AHeight,int ALeft,bool AMenu,bool AResizable,bool AScrollbars,bool AToolbar,int ATop,int AWidth,string AWindowName)
+			public virtual object Create(bool AAddressBar,int AHeight,int ALeft,bool AMenu,bool AResizable,bool AScrollbars,bool AToolbar,int ATop,int AWidth,string AWindowName)
 			{
 				object result = default(object);
 				result = new TIWURLTarget(AAddressBar,AHeight,ALeft,AMenu,AResizable,AScrollbars,AToolbar,ATop,AWidth,AWindowName);

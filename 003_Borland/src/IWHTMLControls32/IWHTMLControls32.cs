@@ -35,7 +35,7 @@ namespace IWHTMLControls32
 				RuntimeHelpers.RunClassConstructor(typeof(TIWHRule32).TypeHandle);
 			}
 
-			public override object __n44d8890f883820620ec58307(Component AOwner)
+			public override object Create(Component AOwner)
 			{
 				var c = new TIWHRule32(AOwner);
 				return c;
@@ -66,7 +66,7 @@ namespace IWHTMLControls32
 				RuntimeHelpers.RunClassConstructor(typeof(TIWList32).TypeHandle);
 			}
 
-			public override object __n44d8890f883820620ec58307(Component AOwner)
+			public override object Create(Component AOwner)
 			{
 				var c = new TIWList32(AOwner);
 				return c;
@@ -99,7 +99,7 @@ namespace IWHTMLControls32
 				RuntimeHelpers.RunClassConstructor(typeof(TIWLinkBase32).TypeHandle);
 			}
 
-			public override object __n44d8890f883820620ec58307(Component AOwner)
+			public override object Create(Component AOwner)
 			{
 				var c = new TIWLinkBase32(AOwner);
 				return c;
@@ -131,7 +131,7 @@ namespace IWHTMLControls32
 				RuntimeHelpers.RunClassConstructor(typeof(TIWHyperLink32).TypeHandle);
 			}
 
-			public override object __n44d8890f883820620ec58307(Component AOwner)
+			public override object Create(Component AOwner)
 			{
 				var c = new TIWHyperLink32(AOwner);
 				return c;
@@ -163,7 +163,7 @@ namespace IWHTMLControls32
 				RuntimeHelpers.RunClassConstructor(typeof(TIWCustomURL32).TypeHandle);
 			}
 
-			public override object __n44d8890f883820620ec58307(Component AOwner)
+			public override object Create(Component AOwner)
 			{
 				var c = new TIWCustomURL32(AOwner);
 				return c;
@@ -194,7 +194,7 @@ namespace IWHTMLControls32
 				RuntimeHelpers.RunClassConstructor(typeof(TIWURL32).TypeHandle);
 			}
 
-			public override object __n44d8890f883820620ec58307(Component AOwner)
+			public override object Create(Component AOwner)
 			{
 				var c = new TIWURL32(AOwner);
 				return c;

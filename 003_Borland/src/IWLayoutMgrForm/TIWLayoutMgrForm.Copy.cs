@@ -149,7 +149,7 @@ namespace IWLayoutMgrForm {
 				Instance = new TIWLayoutMgrFormMeta();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWLayoutMgrForm).TypeHandle);
 			}
-			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOnwer) {
+			public override object Create(System.ComponentModel.Component AOnwer) {
 				object result = new TIWLayoutMgrForm(AOnwer);
 				return result;
 			}

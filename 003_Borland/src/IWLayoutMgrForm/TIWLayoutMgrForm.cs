@@ -307,7 +307,7 @@ namespace IWLayoutMgrForm
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWLayoutMgrForm).TypeHandle);
 			}
 
-			public override object __n44d8890f883820620ec58307(Component AOnwer)
+			public override object Create(Component AOnwer)
 			{
 				object _Result = default(TIWLayoutMgrForm);
 				_Result = new TIWLayoutMgrForm(AOnwer);

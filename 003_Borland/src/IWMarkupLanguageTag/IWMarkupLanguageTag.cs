@@ -242,7 +242,7 @@ namespace IWMarkupLanguageTag
             FParams = new TIWTagParamsStringList();
             // The collection class is virtual, so subclasses can supply their own collection type
             // for their children.
-            FContents = ContentsClass().__n44d8890f883820620ec58307(this, ClassType() as TIWMarkupLanguageTag.MetaTIWMarkupLanguageTag) as TIWMarkupLanguageTagCollection;
+            FContents = ContentsClass().Create(this, ClassType() as TIWMarkupLanguageTag.MetaTIWMarkupLanguageTag) as TIWMarkupLanguageTagCollection;
             FIsPreformated = false;
         }
 

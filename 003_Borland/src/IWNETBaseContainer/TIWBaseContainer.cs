@@ -44,7 +44,7 @@ namespace IWNETBaseContainer
 			/// <summary>
 			/// Creation with no owner. This hierarchy allows owner-less instances.
 			/// </summary>
-			public override System.Object __n44d8890f883820620ec58307()
+			public override System.Object Create()
 			{
 				System.Object Result = new TIWBaseContainer();
 				return Result;
@@ -54,7 +54,7 @@ namespace IWNETBaseContainer
 			/// Here the owner is a TPlatformComponent rather than a
 			/// System.ComponentModel.Component.
 			/// </summary>
-			public override System.Object __n44d8890f883820620ec58307(IWNetComponent.TPlatformComponent AOwner)
+			public override System.Object Create(IWNetComponent.TPlatformComponent AOwner)
 			{
 				System.Object Result = new TIWBaseContainer(AOwner);
 				return Result;

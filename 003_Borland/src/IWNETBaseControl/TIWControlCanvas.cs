@@ -34,7 +34,7 @@ namespace IWNETBaseControl
 			/// This method is declared virtual here rather than override. It takes no arguments,
 			/// because a canvas is created without an owner.
 			/// </summary>
-			public virtual System.Object __n44d8890f883820620ec58307()
+			public virtual System.Object Create()
 			{
 				System.Object Result = new TIWControlCanvas();
 				return Result;

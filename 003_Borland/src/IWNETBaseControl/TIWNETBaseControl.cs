@@ -36,7 +36,7 @@ namespace IWNETBaseControl
 			/// <summary>
 			/// Creates a control without an owner.
 			/// </summary>
-			public override System.Object __n44d8890f883820620ec58307()
+			public override System.Object Create()
 			{
 				System.Object Result = new TIWNETBaseControl();
 				return Result;
@@ -45,7 +45,7 @@ namespace IWNETBaseControl
 			/// <summary>
 			/// Creates a control owned by a TPlatformComponent.
 			/// </summary>
-			public override System.Object __n44d8890f883820620ec58307(IWNetComponent.TPlatformComponent AOwner)
+			public override System.Object Create(IWNetComponent.TPlatformComponent AOwner)
 			{
 				System.Object Result = new TIWNETBaseControl(AOwner);
 				return Result;

@@ -46,7 +46,7 @@ namespace IWNETPageForms {
                 return result;
             }
 
-            public override object __n44d8890f883820620ec58307(Component AOwner) {
+            public override object Create(Component AOwner) {
                 object result;
                 result = new IWNETPageForms.TIWPageForm(AOwner);
                 return result;
@@ -100,7 +100,7 @@ namespace IWNETPageForms {
                 return result;
             }
 
-            public override object __n44d8890f883820620ec58307(Component AOwner) {
+            public override object Create(Component AOwner) {
                 object result;
                 result = new IWNETPageForms.TIWPageForm32(AOwner);
                 return result;
@@ -136,7 +136,7 @@ namespace IWNETPageModeWebDispatcherModule {
                 RuntimeHelpers.RunClassConstructor(typeof(TIWPageModeWebDispatcherModule).TypeHandle);
             }
 
-            public override object __n44d8890f883820620ec58307(Component AOwner) {
+            public override object Create(Component AOwner) {
                 object result;
                 result = new IWNETPageModeWebDispatcherModule.TIWPageModeWebDispatcherModule(AOwner);
                 return result;

@@ -175,7 +175,7 @@ namespace IWNetClasses {
 				FInstanceTypeHandle = typeof(TStringListEnumerator).TypeHandle;
 			}
 			
-			public virtual object __n44d8890f883820620ec58307(TDotNetStringList AStringList)
+			public virtual object Create(TDotNetStringList AStringList)
 			{
 				object Result = default(object);
 				Result = new TStringListEnumerator(AStringList);

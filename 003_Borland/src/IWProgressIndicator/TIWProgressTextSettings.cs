@@ -247,7 +247,7 @@ namespace IWProgressIndicator
             /// <summary>
             /// Factory for a new instance through the parameterless constructor.
             /// </summary>
-            public virtual System.Object __n44d8890f883820620ec58307() /* Parameterless Constructor */
+            public virtual System.Object Create() /* Parameterless Constructor */
             {
                 System.Object __result;
                 __result = new TIWProgressTextSettings();

@@ -40,7 +40,7 @@ namespace IWRegion32
 			/// <summary>
 			/// Creates a region container for the given owner.
 			/// </summary>
-			public override object __n44d8890f883820620ec58307(Component AOwner)
+			public override object Create(Component AOwner)
 			{
 				var c = new TIWCustomRegion32(AOwner);
 				return c;
@@ -71,7 +71,7 @@ namespace IWRegion32
 				RuntimeHelpers.RunClassConstructor(typeof(TIWRegion32).TypeHandle);
 			}
 
-			public override object __n44d8890f883820620ec58307(Component AOwner)
+			public override object Create(Component AOwner)
 			{
 				var c = new TIWRegion32(AOwner);
 				return c;

@@ -654,7 +654,7 @@ namespace IWRenderContext
       /// <summary>
       /// Creates a page context bound to the given application.
       /// </summary>
-      public override object __n44d8890f883820620ec58307(TIWApplication AWebApplication)
+      public override object Create(TIWApplication AWebApplication)
 	  {
 		object Result = new TIWPageContext40(AWebApplication);
 		return Result;

@@ -452,7 +452,7 @@ namespace IWServer
                 {
                     try
                     {
-                        LTemplateReference = IWServer.Units.IWServer.GTemplateReferenceFormClass.__n44d8890f883820620ec58307(null) as IWBaseForm.TIWBaseForm;
+                        LTemplateReference = IWServer.Units.IWServer.GTemplateReferenceFormClass.Create(null) as IWBaseForm.TIWBaseForm;
                         if (LTemplateReference.AllowPageAccess)
                         {
                             if (IWGlobal.Units.IWGlobal.GServerController.SessionTrackingMethod == IWServerControllerBase.TIWSessionTrackingMethod.tmCookie)

@@ -590,7 +590,7 @@ namespace IWServer
 
 				if (IWServer.Units.IWServer.GTemplateReferenceFormClass != null)
 				{
-					LForm = IWServer.Units.IWServer.GTemplateReferenceFormClass.__n44d8890f883820620ec58307(AApplication) as IWBaseForm.TIWBaseForm;
+					LForm = IWServer.Units.IWServer.GTemplateReferenceFormClass.Create(AApplication) as IWBaseForm.TIWBaseForm;
 				}
 
 				if (LForm == null)

@@ -20,7 +20,7 @@ namespace IWServerControllerBase {
 				// runs it at most once, so this does nothing if it has already run.
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWServerControllerBase).TypeHandle);
 			}
-			public override object  __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+			public override object  Create(System.ComponentModel.Component AOwner) {
 					object c=new TIWServerControllerBase(AOwner);
 				return c ;
 			}

@@ -43,7 +43,7 @@ namespace IWSilverlight
 			/// <summary>
 			/// Each call returns a new control owned by AOwner.
 			/// </summary>
-			public override Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override Object Create(System.ComponentModel.Component AOwner)
 			{
 				Object result = new TIWBaseSilverlight(AOwner);
 				return result;
@@ -84,7 +84,7 @@ namespace IWSilverlight
 
 			#region Method dummy stubs
 
-			public override Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override Object Create(System.ComponentModel.Component AOwner)
 			{
 				Object result = new TIWSilverlight(AOwner);
 				return result;
@@ -126,7 +126,7 @@ namespace IWSilverlight
 			/// Creating by this reference gives a TIWSilverlightVideo, even when the caller holds
 			/// it typed as the base Silverlight reference.
 			/// </summary>
-			public override Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override Object Create(System.ComponentModel.Component AOwner)
 			{
 				Object result = new TIWSilverlightVideo(AOwner);
 				return result;

@@ -44,7 +44,7 @@ namespace IWSilverlight
 			/// <summary>
 			/// Each call returns a new control owned by AOwner.
 			/// </summary>
-			public override Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override Object Create(System.ComponentModel.Component AOwner)
 			{
 				Object result = new TIWBaseSilverlight(AOwner);
 				return result;

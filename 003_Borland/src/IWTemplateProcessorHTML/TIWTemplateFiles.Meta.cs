@@ -32,11 +32,11 @@ namespace IWTemplateProcessorHTML {
 				Instance = new TIWTemplateFilesMeta();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWTemplateFiles).TypeHandle);
 			}
-			public virtual object __n44d8890f883820620ec58307(string ADefault, string AIE, string ANetscape6, string ANetscape7, string AOpera) {
+			public virtual object Create(string ADefault, string AIE, string ANetscape6, string ANetscape7, string AOpera) {
 				object result = new TIWTemplateFiles(ADefault, AIE, ANetscape6, ANetscape7, AOpera);
 				return result;
 			}
-			public virtual object __n44d8890f883820620ec58307() {
+			public virtual object Create() {
 				object result = new TIWTemplateFiles();
 				return result;
 			}

@@ -81,7 +81,7 @@ namespace IWTemplateProcessorHTML
 			/// Factory used through the class reference. It creates an instance with all five
 			/// template names set.
 			/// </summary>
-			public virtual object __n44d8890f883820620ec58307(string ADefault, string AIE, string ANetscape6, string ANetscape7, string AOpera)
+			public virtual object Create(string ADefault, string AIE, string ANetscape6, string ANetscape7, string AOpera)
 			{
 				return new TIWTemplateFiles(ADefault, AIE, ANetscape6, ANetscape7, AOpera);
 			}
@@ -89,7 +89,7 @@ namespace IWTemplateProcessorHTML
 			/// <summary>
 			/// Factory for an instance whose template names are left at their field defaults.
 			/// </summary>
-			public virtual object __n44d8890f883820620ec58307()
+			public virtual object Create()
 			{
 				return new TIWTemplateFiles();
 			}

@@ -1217,7 +1217,7 @@ namespace IWTemplateProcessorHTML
                 FInstanceTypeHandle = typeof(TIWTemplateProcessorHTML).TypeHandle;
                 FClassParent = IWContainerLayout.TIWContainerLayout.MetaTIWContainerLayout.Instance;
             }
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOnwer)
+            public override object Create(System.ComponentModel.Component AOnwer)
             {
                 object result = new TIWTemplateProcessorHTML(AOnwer);
                 return result;

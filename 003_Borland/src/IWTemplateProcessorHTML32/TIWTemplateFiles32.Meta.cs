@@ -115,12 +115,12 @@ namespace IWTemplateProcessorHTML32  {
 				bul = new rl();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWTemplateFiles32).TypeHandle);
 			}
-			public virtual object __n44d8890f883820620ec58307(string ADefault) {
+			public virtual object Create(string ADefault) {
 				object result;
 				result = new TIWTemplateFiles32(ADefault);
 				return result;
 			}
-			public virtual object __n44d8890f883820620ec58307() {
+			public virtual object Create() {
 				object result;
 				result = new TIWTemplateFiles32();
 				return result;

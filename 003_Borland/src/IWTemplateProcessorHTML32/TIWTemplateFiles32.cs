@@ -102,7 +102,7 @@ namespace IWTemplateProcessorHTML32
 			/// Factory used by the class reference to build an instance with a given default file
 			/// name.
 			/// </summary>
-			public virtual object __n44d8890f883820620ec58307(string ADefault)
+			public virtual object Create(string ADefault)
 			{
 				object c = new TIWTemplateFiles32(ADefault);
 				return c;
@@ -112,7 +112,7 @@ namespace IWTemplateProcessorHTML32
 			/// <summary>
 			/// Factory for an instance whose Default is left unset.
 			/// </summary>
-			public virtual object __n44d8890f883820620ec58307()
+			public virtual object Create()
 			{
 				object c = new TIWTemplateFiles32();
 				return c;

@@ -859,7 +859,7 @@ namespace IWTemplateProcessorHTML32
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWTemplateProcessorHTML32).TypeHandle);
 			}
 
-			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOnwer)
+			public override object Create(System.ComponentModel.Component AOnwer)
 			{
 				object LInstance = null;
 				LInstance = new TIWTemplateProcessorHTML32(AOnwer);
@@ -1144,7 +1144,7 @@ namespace IWExtCtrls
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWTimer).TypeHandle);
 			}
 
-			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override object Create(System.ComponentModel.Component AOwner)
 			{
 				object LInstance = null;
 				LInstance = new TIWTimer(AOwner);

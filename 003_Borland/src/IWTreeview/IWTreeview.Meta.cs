@@ -39,7 +39,7 @@ namespace IWTreeview
 			/// <summary>
 			/// The new item is created inside the given collection.
 			/// </summary>
-			public override object __n44d8890f883820620ec58307(TCollection ACollection)
+			public override object Create(TCollection ACollection)
 			{
 				var c = new TIWTreeViewItem(ACollection);
 				return c;
@@ -69,7 +69,7 @@ namespace IWTreeview
 				RuntimeHelpers.RunClassConstructor(typeof(TIWTreeView).TypeHandle);
 			}
 
-			public override object __n44d8890f883820620ec58307(Component AOwner)
+			public override object Create(Component AOwner)
 			{
 				var c = new TIWTreeView(AOwner);
 				return c;
@@ -103,7 +103,7 @@ namespace IWTreeview
 			/// Declared virtual, not override, and takes a MarshalByRefObject owner. It therefore
 			/// adds a new slot instead of replacing a base factory method.
 			/// </summary>
-			public virtual object __n44d8890f883820620ec58307(MarshalByRefObject AOwner)
+			public virtual object Create(MarshalByRefObject AOwner)
 			{
 				var c = new TIWTreeViewItems(AOwner);
 				return c;

@@ -30,7 +30,7 @@ namespace IWTreeview
 				Instance = new TIWTreeViewImages.TIWTreeViewImagesClass();
 				RuntimeHelpers.RunClassConstructor(typeof(TIWTreeViewImages).TypeHandle);
 			}
-			public virtual object __n44d8890f883820620ec58307()
+			public virtual object Create()
 			{
 				object result = default(object);
 				result = new TIWTreeViewImages();

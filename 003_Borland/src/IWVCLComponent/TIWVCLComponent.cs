@@ -162,11 +162,6 @@ namespace IWVCLComponent
 			{
 				return Activator.CreateInstance(InstanceType, new object[] { AOwner });
 			}
-
-			public virtual object __n44d8890f883820620ec58307(Component AOwner)
-			{
-				return Create(AOwner);
-			}
 		}
 	}
 }

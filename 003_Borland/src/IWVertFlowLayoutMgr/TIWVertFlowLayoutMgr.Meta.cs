@@ -31,7 +31,7 @@ namespace IWVertFlowLayoutMgr  {
 				buc = new rc();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWVertFlowLayoutMgr).TypeHandle);
 			}
-			public override object __n44d8890f883820620ec58307(Component AOnwer) {
+			public override object Create(Component AOnwer) {
 				object result;
 				result = new TIWVertFlowLayoutMgr(AOnwer);
 				return result;

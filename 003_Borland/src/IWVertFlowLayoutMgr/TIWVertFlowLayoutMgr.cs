@@ -152,7 +152,7 @@ namespace IWVertFlowLayoutMgr
 			}
 
 			
-			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOnwer)
+			public override object Create(System.ComponentModel.Component AOnwer)
 			{
 				object c = new TIWVertFlowLayoutMgr(AOnwer);
 				return c;

@@ -68,7 +68,7 @@ namespace IWWAPRenderContext
 				RuntimeHelpers.RunClassConstructor(typeof(TIWBaseWAPComponentContext).TypeHandle);
 			}
 			
-			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AComponent, TIWContainerContext AContainerContext, TIWBasePageContext APageContext)
+			public override object Create(System.ComponentModel.Component AComponent, TIWContainerContext AContainerContext, TIWBasePageContext APageContext)
 			{
 				object Result = new TIWBaseWAPComponentContext(AComponent, AContainerContext, APageContext);
 				return Result;

@@ -66,7 +66,7 @@ namespace IWWMLFormLayout
 			}
 
 			[SpecialName]
-			public override object __n44d8890f883820620ec58307(Component AOnwer)
+			public override object Create(Component AOnwer)
 			{
 				TIWWMLFormLayout c = new TIWWMLFormLayout(AOnwer);
 				return c;

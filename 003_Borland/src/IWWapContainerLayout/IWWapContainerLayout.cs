@@ -30,7 +30,7 @@ namespace IWWapContainerLayout
 			/// Factory the framework calls to create the layout at runtime; each call returns a new
 			/// instance owned by AOnwer.
 			/// </summary>
-			public override object __n44d8890f883820620ec58307(Component AOnwer)
+			public override object Create(Component AOnwer)
 			{
 				object c = new TIWWMLContainerLayout(AOnwer);
 				return c;
@@ -55,7 +55,7 @@ namespace IWWapContainerLayout
 				bxw = new TIWXHTMLMPContainerLayout.TIWXHTMLMPContainerLayoutMeta();
 				RuntimeHelpers.RunClassConstructor(typeof(TIWXHTMLMPContainerLayout).TypeHandle);
 			}
-			public override object __n44d8890f883820620ec58307(Component AOnwer)
+			public override object Create(Component AOnwer)
 			{
 				object c = new TIWXHTMLMPContainerLayout(AOnwer);
 				return c;

@@ -77,7 +77,7 @@ namespace IWWapContainerLayout
 			}
 
 			[SpecialName]
-			public override object __n44d8890f883820620ec58307(Component AOnwer)
+			public override object Create(Component AOnwer)
 			{
 				TIWWMLContainerLayout c = new TIWWMLContainerLayout(AOnwer);
 				return c;
@@ -122,7 +122,7 @@ namespace IWWapContainerLayout
 			}
 
 			[SpecialName]
-			public override object __n44d8890f883820620ec58307(Component AOnwer)
+			public override object Create(Component AOnwer)
 			{
 				TIWXHTMLMPContainerLayout c = new TIWXHTMLMPContainerLayout(AOnwer);
 				return c;

@@ -118,7 +118,7 @@ namespace IWWapContainerLayout
             /// <summary>
             /// Returns a new layout owned by AOnwer on every call.
             /// </summary>
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOnwer)
+            public override object Create(System.ComponentModel.Component AOnwer)
             {
                 object ret_ = new TIWWapContainerLayout(AOnwer);
                 return ret_;

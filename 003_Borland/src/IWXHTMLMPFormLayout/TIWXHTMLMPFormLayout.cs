@@ -76,7 +76,7 @@ namespace IWXHTMLMPFormLayout
 			}
 
 			[SpecialName]
-			public override object __n44d8890f883820620ec58307(Component AOnwer)
+			public override object Create(Component AOnwer)
 			{
 				TIWXHTMLMPFormLayout c = new TIWXHTMLMPFormLayout(AOnwer);
 				return c;

@@ -57,7 +57,7 @@ using IWMarkupLanguageTag;
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWXMLTag).TypeHandle);
             }
 
-            public override object __n44d8890f883820620ec58307(IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement) {
+            public override object Create(IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement) {
                 object result = new TIWXMLTag(AParentElement);
                 return result;
             }

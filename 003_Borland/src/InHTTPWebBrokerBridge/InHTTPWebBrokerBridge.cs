@@ -51,7 +51,7 @@ namespace InHTTPWebBrokerBridge
 			/// Overrides the base factory so that creating by the EWBBException reference yields
 			/// this subclass with the given message.
 			/// </summary>
-			public override Object __n44d8890f883820620ec58307([In] string AMsg)
+			public override Object Create([In] string AMsg)
 			{
 				Object result = new EWBBInvalidIdxSetStringVar(AMsg);
 				return result;
@@ -60,7 +60,7 @@ namespace InHTTPWebBrokerBridge
 			/// <summary>
 			/// Parameterless form, matching the standard exception constructor.
 			/// </summary>
-			public virtual Object __n44d8890f883820620ec58307()
+			public virtual Object Create()
 			{
 				Object result = new EWBBInvalidIdxSetStringVar();
 				return result;
@@ -70,7 +70,7 @@ namespace InHTTPWebBrokerBridge
 			/// Keeps innerException, so a wrapped cause is preserved when raised through the
 			/// reference.
 			/// </summary>
-			public virtual Object __n44d8890f883820620ec58307(string message, Exception innerException)
+			public virtual Object Create(string message, Exception innerException)
 			{
 				Object result = new EWBBInvalidIdxSetStringVar(message, innerException);
 				return result;
@@ -115,19 +115,19 @@ namespace InHTTPWebBrokerBridge
 			/// <summary>
 			/// Creating through the base reference with a message yields an EWBBInvalidStringVar.
 			/// </summary>
-			public override Object __n44d8890f883820620ec58307([In] string AMsg)
+			public override Object Create([In] string AMsg)
 			{
 				Object result = new EWBBInvalidStringVar(AMsg);
 				return result;
 			}
 
-			public virtual Object __n44d8890f883820620ec58307()
+			public virtual Object Create()
 			{
 				Object result = new EWBBInvalidStringVar();
 				return result;
 			}
 
-			public virtual Object __n44d8890f883820620ec58307(string message, Exception innerException)
+			public virtual Object Create(string message, Exception innerException)
 			{
 				Object result = new EWBBInvalidStringVar(message, innerException);
 				return result;

@@ -37,7 +37,7 @@ namespace InStackDotNet
             /// Factory used in place of a direct constructor call, and it always yields a new
             /// TIdSocketListDotNet.
             /// </summary>
-            public override object __n44d8890f883820620ec58307()
+            public override object Create()
             {
                 object result = new InStackDotNet.TIdSocketListDotNet();
                 return result;
@@ -176,7 +176,7 @@ namespace InStack
             /// <summary>
             /// TIdSocketList is abstract, so its factory yields null, and MetaTIdSocketListDotNet overrides it.
             /// </summary>
-            public virtual object __n44d8890f883820620ec58307()
+            public virtual object Create()
             {
                 object result = null;
                 return result;
@@ -219,7 +219,7 @@ namespace IWApplication
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWFlexLock).TypeHandle);
 			}
 
-            public virtual object __n44d8890f883820620ec58307()
+            public virtual object Create()
             {
                 object result = new IWApplication.TIWFlexLock();
                 return result;
@@ -250,20 +250,20 @@ namespace InBuffer
             /// <summary>
             /// The TInBuffer factories mirror its four constructors one to one.
             /// </summary>
-            public virtual object __n44d8890f883820620ec58307()
+            public virtual object Create()
             {
                 object result = new InBuffer.TInBuffer();
                 return result;
             }
 
-            public virtual object __n44d8890f883820620ec58307(
+            public virtual object Create(
 					InBuffer.TInBufferBytesRemoved AOnBytesRemoved)
             {
                 object result = new InBuffer.TInBuffer(AOnBytesRemoved);
                 return result;
             }
 
-            public virtual object __n44d8890f883820620ec58307(int AGrowthFactor)
+            public virtual object Create(int AGrowthFactor)
             {
                 object result = new InBuffer.TInBuffer(AGrowthFactor);
                 return result;
@@ -273,7 +273,7 @@ namespace InBuffer
             /// ALength defaults to -1 when omitted, and both values reach the constructor
             /// unchanged.
             /// </summary>
-            public virtual object __n44d8890f883820620ec58307(
+            public virtual object Create(
 					[global::System.Runtime.InteropServices.InAttribute()]byte[] ABytes,
 					[global::System.Runtime.InteropServices.InAttribute()][global::System.Runtime.InteropServices.DefaultParameterValueAttribute(-1)]int ALength)
             {
@@ -309,20 +309,20 @@ namespace InBuffer
             /// message-plus-inner overloads are new virtual members matching the constructors of
             /// the same shape.
             /// </summary>
-            public override object __n44d8890f883820620ec58307(
+            public override object Create(
 					[global::System.Runtime.InteropServices.InAttribute()]string AMsg)
             {
                 object result = new InBuffer.EIdTooMuchDataInBuffer(AMsg);
                 return result;
             }
 
-            public virtual object __n44d8890f883820620ec58307()
+            public virtual object Create()
             {
                 object result = new InBuffer.EIdTooMuchDataInBuffer();
                 return result;
             }
 
-            public virtual object __n44d8890f883820620ec58307(string message, System.Exception innerException)
+            public virtual object Create(string message, System.Exception innerException)
             {
                 object result = new InBuffer.EIdTooMuchDataInBuffer(message, innerException);
                 return result;
@@ -349,20 +349,20 @@ namespace InBuffer
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(EIdNotEnoughDataInBuffer).TypeHandle);
 			}
 
-            public override object __n44d8890f883820620ec58307(
+            public override object Create(
 					[global::System.Runtime.InteropServices.InAttribute()]string AMsg)
             {
                 object result = new InBuffer.EIdNotEnoughDataInBuffer(AMsg);
                 return result;
             }
 
-            public virtual object __n44d8890f883820620ec58307()
+            public virtual object Create()
             {
                 object result = new InBuffer.EIdNotEnoughDataInBuffer();
                 return result;
             }
 
-            public virtual object __n44d8890f883820620ec58307(string message, System.Exception innerException)
+            public virtual object Create(string message, System.Exception innerException)
             {
                 object result = new InBuffer.EIdNotEnoughDataInBuffer(message, innerException);
                 return result;
@@ -391,7 +391,7 @@ namespace InSocketHandle
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TInSocketHandle).TypeHandle);
 			}
 
-            public override object __n44d8890f883820620ec58307(
+            public override object Create(
 					Borland.Vcl.TCollection ACollection)
             {
                 object result = new InSocketHandle.TInSocketHandle(ACollection);
@@ -426,7 +426,7 @@ namespace InSocketHandle
             /// <summary>
             /// The owner component is passed straight to the TInSocketHandles constructor.
             /// </summary>
-            public virtual object __n44d8890f883820620ec58307(
+            public virtual object Create(
 					System.ComponentModel.Component AOwner)
             {
                 object result = new InSocketHandle.TInSocketHandles(AOwner);
@@ -456,20 +456,20 @@ namespace InCustomTransparentProxy
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(EIdTransparentProxyCircularLink).TypeHandle);
 			}
 
-            public override object __n44d8890f883820620ec58307(
+            public override object Create(
 					[global::System.Runtime.InteropServices.InAttribute()]string AMsg)
             {
                 object result = new InCustomTransparentProxy.EIdTransparentProxyCircularLink(AMsg);
                 return result;
             }
 
-            public virtual object __n44d8890f883820620ec58307()
+            public virtual object Create()
             {
                 object result = new InCustomTransparentProxy.EIdTransparentProxyCircularLink();
                 return result;
             }
 
-            public virtual object __n44d8890f883820620ec58307(string message, System.Exception innerException)
+            public virtual object Create(string message, System.Exception innerException)
             {
                 object result = new InCustomTransparentProxy.EIdTransparentProxyCircularLink(message, innerException);
                 return result;
@@ -496,20 +496,20 @@ namespace InCustomTransparentProxy
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(EIdTransparentProxyUDPNotSupported).TypeHandle);
 			}
 
-            public override object __n44d8890f883820620ec58307(
+            public override object Create(
 					[global::System.Runtime.InteropServices.InAttribute()]string AMsg)
             {
                 object result = new InCustomTransparentProxy.EIdTransparentProxyUDPNotSupported(AMsg);
                 return result;
             }
 
-            public virtual object __n44d8890f883820620ec58307()
+            public virtual object Create()
             {
                 object result = new InCustomTransparentProxy.EIdTransparentProxyUDPNotSupported();
                 return result;
             }
 
-            public virtual object __n44d8890f883820620ec58307(string message, System.Exception innerException)
+            public virtual object Create(string message, System.Exception innerException)
             {
                 object result = new InCustomTransparentProxy.EIdTransparentProxyUDPNotSupported(message, innerException);
                 return result;
@@ -538,20 +538,20 @@ namespace InExceptionCore
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(EIdTransparentProxyCantBind).TypeHandle);
 			}
 
-            public override object __n44d8890f883820620ec58307(
+            public override object Create(
 					[global::System.Runtime.InteropServices.InAttribute()]string AMsg)
             {
                 object result = new InExceptionCore.EIdTransparentProxyCantBind(AMsg);
                 return result;
             }
 
-            public virtual object __n44d8890f883820620ec58307()
+            public virtual object Create()
             {
                 object result = new InExceptionCore.EIdTransparentProxyCantBind();
                 return result;
             }
 
-            public virtual object __n44d8890f883820620ec58307(string message, System.Exception innerException)
+            public virtual object Create(string message, System.Exception innerException)
             {
                 object result = new InExceptionCore.EIdTransparentProxyCantBind(message, innerException);
                 return result;
@@ -579,7 +579,7 @@ namespace InIPAddress
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TInIPAddress).TypeHandle);
 			}
 
-            public virtual object __n44d8890f883820620ec58307()
+            public virtual object Create()
             {
                 object result = new InIPAddress.TInIPAddress();
                 return result;
@@ -610,20 +610,20 @@ namespace InExceptionCore
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(EInSocksServerRespondError).TypeHandle);
 			}
 
-            public override object __n44d8890f883820620ec58307(
+            public override object Create(
 					[global::System.Runtime.InteropServices.InAttribute()]string AMsg)
             {
                 object result = new InExceptionCore.EInSocksServerRespondError(AMsg);
                 return result;
             }
 
-            public virtual object __n44d8890f883820620ec58307()
+            public virtual object Create()
             {
                 object result = new InExceptionCore.EInSocksServerRespondError();
                 return result;
             }
 
-            public virtual object __n44d8890f883820620ec58307(string message, System.Exception innerException)
+            public virtual object Create(string message, System.Exception innerException)
             {
                 object result = new InExceptionCore.EInSocksServerRespondError(message, innerException);
                 return result;

@@ -39,7 +39,7 @@ namespace IWAppForm
                                 return classType;
                         }
                         
-                        public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+                        public override object Create(System.ComponentModel.Component AOwner)
                         {
                                 object instance = new TIWAppForm(AOwner);
                                 return instance;

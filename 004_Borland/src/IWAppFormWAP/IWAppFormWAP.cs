@@ -46,7 +46,7 @@ namespace IWAppFormWAP {
 				Borland.Delphi.__na21253d601aa31a4612b438b result = Instance;
 				return result;
 			}
-			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+			public override System.Object Create(System.ComponentModel.Component AOwner) {
 				System.Object s;
 				s = new TIWAppFormWAP(AOwner);
 				return s;
@@ -82,7 +82,7 @@ namespace IWAppFormWAP {
 				Instance = new TIWShowMessageWAP.MetaTIWShowMessageWAP();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWShowMessageWAP).TypeHandle);
 			}
-			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+			public override System.Object Create(System.ComponentModel.Component AOwner) {
 				System.Object s;
 				s = new TIWShowMessageWAP(AOwner);
 				return s;

@@ -1683,7 +1683,7 @@ namespace IWApplication {
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWApplication).TypeHandle);
 			}
 			
-			public override object __n44d8890f883820620ec58307(IWTypes.TIWBrowserType ABrowser, string AUserAgent, [System.Runtime.InteropServices.In] string AIP, [System.Runtime.InteropServices.In] string AAuthUser, [System.Runtime.InteropServices.In] string AAuthPassword, [System.Runtime.InteropServices.In] string AReferringURL, Borland.Vcl.TStrings AParams, [System.Runtime.InteropServices.In] string AURLBase) {
+			public override object Create(IWTypes.TIWBrowserType ABrowser, string AUserAgent, [System.Runtime.InteropServices.In] string AIP, [System.Runtime.InteropServices.In] string AAuthUser, [System.Runtime.InteropServices.In] string AAuthPassword, [System.Runtime.InteropServices.In] string AReferringURL, Borland.Vcl.TStrings AParams, [System.Runtime.InteropServices.In] string AURLBase) {
 				object result = new TIWApplication(ABrowser, AUserAgent, AIP, AAuthUser, AAuthPassword, AReferringURL, AParams, AURLBase);
 				return result;
 			}

@@ -448,7 +448,7 @@ namespace IWBaseComponent {
             /// Builds an instance of this class through Activator, given the owner; because the
             /// class is abstract, only subclasses override this to create something usable.
             /// </summary>
-            public virtual object __n44d8890f883820620ec58307(Component AOwner) {
+            public virtual object Create(Component AOwner) {
                 object Result;
                 Result = Activator.CreateInstance(typeof(TIWBaseComponent), new object[] { AOwner });
                 return Result;

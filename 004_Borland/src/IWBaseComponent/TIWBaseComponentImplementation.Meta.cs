@@ -30,7 +30,7 @@ namespace IWBaseComponent
                 RuntimeHelpers.RunClassConstructor(typeof(TIWBaseComponentImplementation).TypeHandle);
             }
 
-            public virtual object __n44d8890f883820620ec58307(System.ComponentModel.Component AComponent)
+            public virtual object Create(System.ComponentModel.Component AComponent)
             {
                 object Result = new TIWBaseComponentImplementation(AComponent);
                 return Result;

@@ -118,7 +118,7 @@ namespace IWBaseContainerLayout
                 Instance = new TIWBaseContainerLayout.MetaClass();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWBaseContainerLayout).TypeHandle);
             }
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOnwer)
+            public override object Create(System.ComponentModel.Component AOnwer)
             {
                 object Result = System.Activator.CreateInstance(typeof(TIWBaseContainerLayout), new object[] { AOnwer });
                 return Result;

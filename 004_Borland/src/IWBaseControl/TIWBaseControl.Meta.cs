@@ -33,7 +33,7 @@ namespace IWBaseControl
             /// <summary>
             /// TIWBaseControl is abstract, so the instance type this reference records is created.
             /// </summary>
-            public virtual object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+            public virtual object Create(System.ComponentModel.Component AOwner)
             {
                 object Result = System.Activator.CreateInstance(System.Type.GetTypeFromHandle(FInstanceTypeHandle), new object[] { AOwner });
                 return Result;

@@ -205,11 +205,11 @@ namespace IWBaseControl
 				int s = IWBaseControl.Units.IWBaseControl.GIWRegisteredPaints.IndexOf(AClassName);
 				if (s > -1)
 				{
-					c = (((TStrings)IWBaseControl.Units.IWBaseControl.GIWRegisteredPaints).get_Objects(s) as TIWPaintHandler.MetaTIWPaintHandler).__n44d8890f883820620ec58307(AControl) as TIWPaintHandler;
+					c = (((TStrings)IWBaseControl.Units.IWBaseControl.GIWRegisteredPaints).get_Objects(s) as TIWPaintHandler.MetaTIWPaintHandler).Create(AControl) as TIWPaintHandler;
 				}
 				else if (IWBaseControl.Units.IWBaseControl.GDefaultPaintHandler != null)
 				{
-					c = IWBaseControl.Units.IWBaseControl.GDefaultPaintHandler.__n44d8890f883820620ec58307(AControl) as TIWPaintHandler;
+					c = IWBaseControl.Units.IWBaseControl.GDefaultPaintHandler.Create(AControl) as TIWPaintHandler;
 				}
 			}
 			return c;

@@ -30,7 +30,7 @@ namespace IWBaseControl
 				RuntimeHelpers.RunClassConstructor(typeof(TIWBaseControlImplementation).TypeHandle);
 			}
 			
-			public virtual object __n44d8890f883820620ec58307(System.ComponentModel.Component AComponent)
+			public virtual object Create(System.ComponentModel.Component AComponent)
 			{
 				object Result = new TIWBaseControlImplementation(AComponent);
 				return Result;

@@ -30,7 +30,7 @@ namespace IWBaseControl
                 RuntimeHelpers.RunClassConstructor(typeof(TIWPaintHandler).TypeHandle);
             }
 
-            public virtual object __n44d8890f883820620ec58307(Borland.Vcl.TControl AControl)
+            public virtual object Create(Borland.Vcl.TControl AControl)
             {
                 object Result = System.Activator.CreateInstance(System.Type.GetTypeFromHandle(FInstanceTypeHandle), new object[] { AControl });
                 return Result;

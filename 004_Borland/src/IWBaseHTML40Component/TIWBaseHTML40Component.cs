@@ -259,7 +259,7 @@ namespace IWBaseHTML40Component
         System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IWBaseHTML40Component.TIWBaseHTML40Component).TypeHandle);
       }
       
-      public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+      public override object Create(System.ComponentModel.Component AOwner) {
         object Result = new TIWBaseHTML40Component(AOwner);
         return Result;
       }

@@ -23,7 +23,7 @@ namespace IWBaseHTMLComponent {
         RuntimeHelpers.RunClassConstructor (typeof (TIWBaseHTMLComponent).TypeHandle);
       }
       
-      public override object __n44d8890f883820620ec58307 (Component AOwner) {
+      public override object Create (Component AOwner) {
         System.Object c = new TIWBaseHTMLComponent (AOwner);
         return c;
       }

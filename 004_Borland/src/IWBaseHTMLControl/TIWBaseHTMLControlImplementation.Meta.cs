@@ -31,7 +31,7 @@ namespace IWBaseHTMLControl
                 RuntimeHelpers.RunClassConstructor(typeof(TIWBaseHTMLControlImplementation).TypeHandle);
             }
 
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AComponent)
+            public override object Create(System.ComponentModel.Component AComponent)
             {
                 object Result = new TIWBaseHTMLControlImplementation(AComponent);
                 return Result;

@@ -30,7 +30,7 @@ namespace IWBaseRenderContext
                                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TIWContainerContext).TypeHandle);
                         }
                         
-                        public virtual object __n44d8890f883820620ec58307(IWApplication.TIWApplication AWebApplication)
+                        public virtual object Create(IWApplication.TIWApplication AWebApplication)
                         {
                                 object instance = new TIWContainerContext(AWebApplication);
                                 return instance;
@@ -63,7 +63,7 @@ namespace IWBaseRenderContext
                                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TIWBaseComponentContext).TypeHandle);
                         }
                         
-                        public virtual object __n44d8890f883820620ec58307(System.ComponentModel.Component AComponent, IWBaseRenderContext.TIWContainerContext AContainerContext, IWBaseRenderContext.TIWBasePageContext APageContext)
+                        public virtual object Create(System.ComponentModel.Component AComponent, IWBaseRenderContext.TIWContainerContext AContainerContext, IWBaseRenderContext.TIWBasePageContext APageContext)
                         {
                                 object instance = new TIWBaseComponentContext(AComponent, AContainerContext, APageContext);
                                 return instance;
@@ -92,7 +92,7 @@ namespace IWBaseRenderContext
                                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TIWBasePageContext).TypeHandle);
                         }
                         
-                        public virtual object __n44d8890f883820620ec58307(IWApplication.TIWApplication AWebApplication)
+                        public virtual object Create(IWApplication.TIWApplication AWebApplication)
                         {
                                 object instance = new TIWBasePageContext(AWebApplication);
                                 return instance;

@@ -216,7 +216,7 @@ namespace IWBaseWAPComponent {
 			/// <summary>
 			///  Creates an instance of TIWBaseWAPComponent.
 			/// </summary>
-			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override object Create(System.ComponentModel.Component AOwner)
 			{
 				object c = Activator.CreateInstance(typeof (TIWBaseWAPComponent), new object[] { AOwner });
 				return c;

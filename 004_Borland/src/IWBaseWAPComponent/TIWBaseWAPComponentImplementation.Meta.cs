@@ -40,7 +40,7 @@ namespace IWBaseWAPComponent {
 			/// The argument is the component being implemented, not an owner; it is passed
 			/// unchanged to the constructor.
 			/// </summary>
-			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AComponent) {
+			public override System.Object Create(System.ComponentModel.Component AComponent) {
 				System.Object s;
 				s = new TIWBaseWAPComponentImplementation(AComponent);
 				return s;

@@ -40,7 +40,7 @@ namespace IWBaseWAPControl {
 				Instance = new TIWBaseWAPControlImplementation.MetaTIWBaseWAPControlImplementation();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWBaseWAPControlImplementation).TypeHandle);
 			}
-			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AComponent) {
+			public override System.Object Create(System.ComponentModel.Component AComponent) {
 				System.Object s;
 				s = new TIWBaseWAPControlImplementation(AComponent);
 				return s;
@@ -71,7 +71,7 @@ namespace IWBaseWAPControl {
 				Instance = new TIWBaseWAPControl.MetaTIWBaseWAPControl();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWBaseWAPControl).TypeHandle);
 			}
-			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+			public override System.Object Create(System.ComponentModel.Component AOwner) {
 				System.Object s;
 				s = new TIWBaseWAPControl(AOwner);
 				return s;

@@ -34,7 +34,7 @@ namespace IWBaseWAPForm {
 				Instance = new TIWBaseWAPForm.MetaTIWBaseWAPForm();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWBaseWAPForm).TypeHandle);
 			}
-			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+			public override System.Object Create(System.ComponentModel.Component AOwner) {
 				System.Object s;
 				s = new TIWBaseWAPForm(AOwner);
 				return s;

@@ -34,7 +34,7 @@ namespace IWClientSideDatasetBase
             /// <summary>
             /// TIWClientSideDatasetBase is abstract: its class reference makes no instance and answers null.
             /// </summary>
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+            public override object Create(System.ComponentModel.Component AOwner)
             {
                 object Result = null;
                 return Result;

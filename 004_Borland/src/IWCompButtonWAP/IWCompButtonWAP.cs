@@ -36,7 +36,7 @@ namespace IWCompButtonWAP {
 				Instance = new TIWCustomButtonWAP.MetaTIWCustomButtonWAP();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWCustomButtonWAP).TypeHandle);
 			}
-			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+			public override System.Object Create(System.ComponentModel.Component AOwner) {
 				System.Object s;
 				s = new TIWCustomButtonWAP(AOwner);
 				return s;
@@ -66,7 +66,7 @@ namespace IWCompButtonWAP {
 				Instance = new TIWButtonWAP.MetaTIWButtonWAP();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWButtonWAP).TypeHandle);
 			}
-			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+			public override System.Object Create(System.ComponentModel.Component AOwner) {
 				System.Object s;
 				s = new TIWButtonWAP(AOwner);
 				return s;

@@ -24,7 +24,7 @@ namespace IWCompCheckbox {
             /// Takes any Component as owner. The owner is passed through unchanged to the control
             /// constructor.
             /// </summary>
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+            public override object Create(System.ComponentModel.Component AOwner) {
                 object c = new TIWCustomCheckBox(AOwner);
                 return c;
             }
@@ -48,7 +48,7 @@ namespace IWCompCheckbox {
                 bwb = new IWCompCheckbox.TIWCheckBox.tb();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWCheckBox).TypeHandle);
             }
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+            public override object Create(System.ComponentModel.Component AOwner) {
                 object c = new TIWCheckBox(AOwner);
                 return c;
             }

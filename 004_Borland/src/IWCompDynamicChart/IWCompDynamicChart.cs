@@ -36,7 +36,7 @@ namespace IWCompDynamicChart {
 				Instance = new TIWCustomDynamicChart.MetaTIWCustomDynamicChart();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWCustomDynamicChart).TypeHandle);
 			}
-			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+			public override System.Object Create(System.ComponentModel.Component AOwner) {
 				System.Object s;
 				s = new TIWCustomDynamicChart(AOwner);
 				return s;
@@ -62,7 +62,7 @@ namespace IWCompDynamicChart {
 				Instance = new TIWDynamicChart.MetaTIWDynamicChart();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWDynamicChart).TypeHandle);
 			}
-			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+			public override System.Object Create(System.ComponentModel.Component AOwner) {
 				System.Object s;
 				s = new TIWDynamicChart(AOwner);
 				return s;

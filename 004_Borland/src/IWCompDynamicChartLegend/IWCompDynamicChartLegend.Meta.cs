@@ -40,7 +40,7 @@ namespace IWCompDynamicChartLegend {
 				Instance = new TIWCustomDynamicChartLegend.MetaTIWCustomDynamicChartLegend();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWCustomDynamicChartLegend).TypeHandle);
 			}
-			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+			public override System.Object Create(System.ComponentModel.Component AOwner) {
 				System.Object s;
 				s = new TIWCustomDynamicChartLegend(AOwner);
 				return s;
@@ -66,7 +66,7 @@ namespace IWCompDynamicChartLegend {
 				Instance = new TIWDynamicChartLegend.MetaTIWDynamicChartLegend();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWDynamicChartLegend).TypeHandle);
 			}
-			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+			public override System.Object Create(System.ComponentModel.Component AOwner) {
 				System.Object s;
 				s = new TIWDynamicChartLegend(AOwner);
 				return s;

@@ -20,7 +20,7 @@ namespace IWCompFlash {
             /// <summary>
             /// Each call returns a new control attached to the given owner.
             /// </summary>
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+            public override object Create(System.ComponentModel.Component AOwner) {
                 object c = new TIWCustomFlash(AOwner);
                 return c;
             }
@@ -44,7 +44,7 @@ namespace IWCompFlash {
                 bwd = new IWCompFlash.TIWFlash.td();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWFlash).TypeHandle);
             }
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+            public override object Create(System.ComponentModel.Component AOwner) {
                 object c = new TIWFlash(AOwner);
                 return c;
             }

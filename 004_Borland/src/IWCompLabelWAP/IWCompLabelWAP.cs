@@ -40,7 +40,7 @@ namespace IWCompLabelWAP {
 				Instance = new TIWCustomLabelWAP.MetaTIWCustomLabelWAP();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWCustomLabelWAP).TypeHandle);
 			}
-			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+			public override System.Object Create(System.ComponentModel.Component AOwner) {
 				System.Object s;
 				s = new TIWCustomLabelWAP(AOwner);
 				return s;
@@ -66,7 +66,7 @@ namespace IWCompLabelWAP {
 				Instance = new TIWLabelWAP.MetaTIWLabelWAP();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWLabelWAP).TypeHandle);
 			}
-			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+			public override System.Object Create(System.ComponentModel.Component AOwner) {
 				System.Object s;
 				s = new TIWLabelWAP(AOwner);
 				return s;

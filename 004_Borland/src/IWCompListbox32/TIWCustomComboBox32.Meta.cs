@@ -31,7 +31,7 @@ namespace IWCompListbox32
                 RuntimeHelpers.RunClassConstructor(typeof(TIWCustomComboBox32).TypeHandle);
             }
 
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+            public override object Create(System.ComponentModel.Component AOwner)
             {
                 object Result = new TIWCustomComboBox32(AOwner);
                 return Result;

@@ -18,7 +18,7 @@ namespace IWCompMPEG {
                 Instance = new IWCompMPEG.TIWMPEG.MetaTIWMPEG();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWMPEG).TypeHandle);
             }
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+            public override object Create(System.ComponentModel.Component AOwner) {
                 object c = new TIWMPEG(AOwner);
                 return c;
             }

@@ -31,7 +31,7 @@ namespace IWCompMemo
                 RuntimeHelpers.RunClassConstructor(typeof(TIWCustomMemo).TypeHandle);
             }
 
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+            public override object Create(System.ComponentModel.Component AOwner)
             {
                 object Result = new TIWCustomMemo(AOwner);
                 return Result;

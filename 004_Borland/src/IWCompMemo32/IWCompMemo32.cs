@@ -36,7 +36,7 @@ namespace IWCompMemo32 {
 				Instance = new TIWCustomMemo32.MetaTIWCustomMemo32();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWCustomMemo32).TypeHandle);
 			}
-			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+			public override System.Object Create(System.ComponentModel.Component AOwner) {
 				System.Object s;
 				s = new TIWCustomMemo32(AOwner);
 				return s;
@@ -62,7 +62,7 @@ namespace IWCompMemo32 {
 				Instance = new TIWMemo32.MetaTIWMemo32();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWMemo32).TypeHandle);
 			}
-			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+			public override System.Object Create(System.ComponentModel.Component AOwner) {
 				System.Object s;
 				s = new TIWMemo32(AOwner);
 				return s;

@@ -24,7 +24,7 @@ namespace IWCompMenu // unit: IntraWeb_90_90_90net/IWCompMenu/IWCompMenu.pas
                 bip = new IWCompMenu.TIWMainMenuStyle.fk();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IWCompMenu.TIWMainMenuStyle).TypeHandle);
             }
-            public override object __n44d8890f883820620ec58307([In] TIWMenu AIWMenu) {
+            public override object Create([In] TIWMenu AIWMenu) {
                 object auto__result = new IWCompMenu.TIWMainMenuStyle(AIWMenu);
                 return auto__result;
             }

@@ -407,7 +407,7 @@ namespace IWCompMenu {
 			/// Metaclass factory; the new style is tied to AIWMenu just as with the public
 			/// constructor.
 			/// </summary>
-			public virtual object __n44d8890f883820620ec58307(TIWMenu AIWMenu) {
+			public virtual object Create(TIWMenu AIWMenu) {
 				object Result = default(object);
 				Result = new TIWMenuStyle(AIWMenu);
 				return Result;

@@ -351,7 +351,7 @@ namespace IWCompMenu
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWMenuTag).TypeHandle);
 			}
 			
-			public override object __n44d8890f883820620ec58307(TIWMenu AMenu, Borland.Vcl.TMenuItem AMenuItem)
+			public override object Create(TIWMenu AMenu, Borland.Vcl.TMenuItem AMenuItem)
 			{
 				object result = new TIWMenuTag(AMenu, AMenuItem);
 				return result;

@@ -18,7 +18,7 @@ namespace IWCompProgressBar {
                 bwe = new IWCompProgressBar.TIWProgressBar.te();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWProgressBar).TypeHandle);
             }
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+            public override object Create(System.ComponentModel.Component AOwner) {
                 object c = new TIWProgressBar(AOwner);
                 return c;
             }

@@ -18,7 +18,7 @@ namespace IWCompQuickTime {
                 Instance = new IWCompQuickTime.TIWCustomQuickTime.MetaTIWCustomQuickTime();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWCustomQuickTime).TypeHandle);
             }
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+            public override object Create(System.ComponentModel.Component AOwner) {
                 object c = new TIWCustomQuickTime(AOwner);
                 return c;
             }
@@ -44,7 +44,7 @@ namespace IWCompQuickTime {
             /// Overrides the custom factory so a base-typed call still yields the concrete
             /// QuickTime control.
             /// </summary>
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+            public override object Create(System.ComponentModel.Component AOwner) {
                 object c = new TIWQuickTime(AOwner);
                 return c;
             }

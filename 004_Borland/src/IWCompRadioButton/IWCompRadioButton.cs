@@ -22,7 +22,7 @@ namespace IWCompRadioButton {
             /// <summary>
             /// Builds a control owned by the given component. Every call makes a new instance.
             /// </summary>
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+            public override object Create(System.ComponentModel.Component AOwner) {
                 object c = new TIWCustomRadioButton(AOwner);
                 return c;
             }
@@ -46,7 +46,7 @@ namespace IWCompRadioButton {
                 bwj = new IWCompRadioButton.TIWRadioButton.tj();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWRadioButton).TypeHandle);
             }
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+            public override object Create(System.ComponentModel.Component AOwner) {
                 object c = new TIWRadioButton(AOwner);
                 return c;
             }

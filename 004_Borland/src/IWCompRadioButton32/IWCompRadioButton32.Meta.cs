@@ -20,7 +20,7 @@ namespace IWCompRadioButton32 {
                 bwk = new IWCompRadioButton32.TIWCustomRadioButton32.tk();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWCustomRadioButton32).TypeHandle);
             }
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+            public override object Create(System.ComponentModel.Component AOwner) {
                 object c = new TIWCustomRadioButton32(AOwner);
                 return c;
             }
@@ -43,7 +43,7 @@ namespace IWCompRadioButton32 {
                 bwl = new IWCompRadioButton32.TIWRadioButton32.tl();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWRadioButton32).TypeHandle);
             }
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+            public override object Create(System.ComponentModel.Component AOwner) {
                 object c = new TIWRadioButton32(AOwner);
                 return c;
             }

@@ -332,7 +332,7 @@ namespace IWContainer
                             }
                         }
                         if (IWBaseInterfaces.Units.IWBaseInterfaces.isBaseComponent( c2 ) ) {
-							cmpCntxt = (((IWBaseInterfaces.Units.IWBaseInterfaces.BaseComponentInterface(c2).ComponentContextClass()).__n44d8890f883820620ec58307(lst.get_Items(i) as global::System.ComponentModel.Component, AContainerContext, APageContext)) as TIWBaseComponentContext);
+							cmpCntxt = (((IWBaseInterfaces.Units.IWBaseInterfaces.BaseComponentInterface(c2).ComponentContextClass()).Create(lst.get_Items(i) as global::System.ComponentModel.Component, AContainerContext, APageContext)) as TIWBaseComponentContext);
 							rtl = IWBaseInterfaces.Units.IWBaseInterfaces.BaseComponentInterface(lst.get_Items(i)).RenderMarkupLanguageTag(cmpCntxt);
 							rtl = this.DoPostRenderProcessing(rtl, cmpCntxt, c2);
 							if ( IWBaseInterfaces.Units.IWBaseInterfaces.BaseControlInterface(c2) != null && !(IWBaseInterfaces.Units.IWBaseInterfaces.BaseControlInterface(c2).Visible)) {

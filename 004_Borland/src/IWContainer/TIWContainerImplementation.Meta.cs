@@ -30,7 +30,7 @@ namespace IWContainer
 				RuntimeHelpers.RunClassConstructor(typeof(TIWContainerImplementation).TypeHandle);
 			}
 			
-			public virtual object __n44d8890f883820620ec58307(System.ComponentModel.Component AContainer)
+			public virtual object Create(System.ComponentModel.Component AContainer)
 			{
 				object Result = new TIWContainerImplementation(AContainer);
 				return Result;

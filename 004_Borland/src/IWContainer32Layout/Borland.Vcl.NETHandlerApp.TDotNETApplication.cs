@@ -48,7 +48,7 @@ namespace IWContainer32Layout {
                 FInstanceTypeHandle = typeof(TIWContainer32Layout).TypeHandle;
                 FClassParent = IWBaseContainerLayout.TIWBaseContainerLayout.es.bhx;
             }
-            public override object __n44d8890f883820620ec58307(Component AOnwer) {
+            public override object Create(Component AOnwer) {
                 object Result;
                 Result = Activator.CreateInstance(typeof(TIWContainer32Layout), new object[] { AOnwer });
                 return Result;

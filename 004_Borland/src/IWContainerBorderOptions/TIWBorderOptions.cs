@@ -28,12 +28,12 @@ namespace IWContainerBorderOptions {
         RuntimeHelpers.RunClassConstructor (typeof (TIWBorderOptions).TypeHandle);
       }
       
-      public virtual object __n44d8890f883820620ec58307 () {
+      public virtual object Create () {
         System.Object c = new TIWBorderOptions ();
         return c;
       }
       
-      public virtual object __n44d8890f883820620ec58307 (TColor AColor, int AWidth) {
+      public virtual object Create (TColor AColor, int AWidth) {
         System.Object c = new TIWBorderOptions (AColor, AWidth);
         return c;
       }

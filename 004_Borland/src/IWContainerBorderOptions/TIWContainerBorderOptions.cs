@@ -733,7 +733,7 @@ namespace IWContainerBorderOptions
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TIWContainerBorderOptions).TypeHandle);
 			}
 			
-			public virtual object __n44d8890f883820620ec58307(object AControl)
+			public virtual object Create(object AControl)
 			{
 				object RESULT;
 				
@@ -742,7 +742,7 @@ namespace IWContainerBorderOptions
 				return RESULT;
 			}
 			
-			public virtual object __n44d8890f883820620ec58307(int ANumericWidth, TIWContainerBorderWidth ABorderWidth, TIWContainerBorderStyle AStyle, Borland.Vcl.TColor AColor)
+			public virtual object Create(int ANumericWidth, TIWContainerBorderWidth ABorderWidth, TIWContainerBorderStyle AStyle, Borland.Vcl.TColor AColor)
 			{
 				object RESULT;
 				
@@ -751,7 +751,7 @@ namespace IWContainerBorderOptions
 				return RESULT;
 			}
 			
-			public virtual object __n44d8890f883820620ec58307()
+			public virtual object Create()
 			{
 				object RESULT;
 				

@@ -319,7 +319,7 @@ namespace IWContainerLayout
                 Instance = new TIWContainerLayout.MetaClass();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWContainerLayout).TypeHandle);
             }
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOnwer)
+            public override object Create(System.ComponentModel.Component AOnwer)
             {
                 object Result = new TIWContainerLayout(AOnwer);
                 return Result;

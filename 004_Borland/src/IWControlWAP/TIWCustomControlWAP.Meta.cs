@@ -41,7 +41,7 @@ namespace IWControlWAP {
 			/// The factory hands the owner to the constructor unchanged; null handling is left to
 			/// that constructor.
 			/// </summary>
-			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+			public override System.Object Create(System.ComponentModel.Component AOwner) {
 				System.Object s;
 				s = new TIWCustomControlWAP(AOwner);
 				return s;

@@ -30,7 +30,7 @@ namespace IWDataModulePool {
 			/// The factory takes no owner because the pool is created without one; the method is
 			/// virtual rather than an override since nothing above declares it.
 			/// </summary>
-			public virtual System.Object __n44d8890f883820620ec58307() {
+			public virtual System.Object Create() {
 				System.Object s;
 				s = new TObjectPool();
 				return s;

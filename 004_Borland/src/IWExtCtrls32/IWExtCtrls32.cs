@@ -17,7 +17,7 @@ namespace IWExtCtrls32 {
                 bwm = new IWExtCtrls32.TIWCustomRadioGroup32.tm();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWCustomRadioGroup32).TypeHandle);
             }
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+            public override object Create(System.ComponentModel.Component AOwner) {
                 object c = new TIWCustomRadioGroup32(AOwner);
                 return c;
             }
@@ -41,7 +41,7 @@ namespace IWExtCtrls32 {
                 bwn = new IWExtCtrls32.TIWRadioGroup32.tn();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWRadioGroup32).TypeHandle);
             }
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+            public override object Create(System.ComponentModel.Component AOwner) {
                 object c = new TIWRadioGroup32(AOwner);
                 return c;
             }
@@ -69,7 +69,7 @@ namespace IWExtCtrls32 {
             /// Builds the custom image itself, not a subclass. Overrides in derived descriptors
             /// replace this.
             /// </summary>
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+            public override object Create(System.ComponentModel.Component AOwner) {
                 object c = new TIWCustomImage32(AOwner);
                 return c;
             }
@@ -91,7 +91,7 @@ namespace IWExtCtrls32 {
                 bwp = new IWExtCtrls32.TIWDynamicImage32.tp();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWDynamicImage32).TypeHandle);
             }
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+            public override object Create(System.ComponentModel.Component AOwner) {
                 object c = new TIWDynamicImage32(AOwner);
                 return c;
             }
@@ -115,7 +115,7 @@ namespace IWExtCtrls32 {
                 bwq = new IWExtCtrls32.TIWImage32.tq();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWImage32).TypeHandle);
             }
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+            public override object Create(System.ComponentModel.Component AOwner) {
                 object c = new TIWImage32(AOwner);
                 return c;
             }
@@ -138,7 +138,7 @@ namespace IWExtCtrls32 {
                 bwr = new IWExtCtrls32.TIWImageFile32.tr();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWImageFile32).TypeHandle);
             }
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+            public override object Create(System.ComponentModel.Component AOwner) {
                 object c = new TIWImageFile32(AOwner);
                 return c;
             }

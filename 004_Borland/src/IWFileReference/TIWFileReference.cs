@@ -240,11 +240,11 @@ namespace IWFileReference // unit: IntraWeb_90_90_90net/IWFileReference/IWFileRe
                 biu = new IWFileReference.TIWFileReference.fp();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IWFileReference.TIWFileReference).TypeHandle);
             }
-            public virtual object __n44d8890f883820620ec58307() {
+            public virtual object Create() {
                 object auto__result = new IWFileReference.TIWFileReference();
                 return auto__result;
             }
-            public virtual object __n44d8890f883820620ec58307([TFileName] string AFilename, string AURL) {
+            public virtual object Create([TFileName] string AFilename, string AURL) {
                 object auto__result = new IWFileReference.TIWFileReference(AFilename, AURL);
                 return auto__result;
             }

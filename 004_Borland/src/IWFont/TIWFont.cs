@@ -35,13 +35,13 @@ namespace IWFont
                 RuntimeHelpers.RunClassConstructor(typeof(TIWFont).TypeHandle);
             }
             
-            public virtual object __n44d8890f883820620ec58307()
+            public virtual object Create()
             {
                 object Result = new TIWFont();
                 return Result;
             }
             
-            public virtual object __n44d8890f883820620ec58307(Borland.Vcl.TColor AColor, bool AEnabled, string AFontName, string AFontFamily, string AFontVariant, int ASize, Borland.Vcl.TFontStyles AStyle)
+            public virtual object Create(Borland.Vcl.TColor AColor, bool AEnabled, string AFontName, string AFontFamily, string AFontVariant, int ASize, Borland.Vcl.TFontStyles AStyle)
             {
                 object Result = new TIWFont(AColor, AEnabled, AFontName, AFontFamily, AFontVariant, ASize, AStyle);
                 return Result;

@@ -48,15 +48,15 @@ namespace IWForm // unit: IntraWeb_90_90_90net/IWForm/IWForm.pas
                 biv = new IWForm.TIWBackground.fq();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IWForm.TIWBackground).TypeHandle);
             }
-            public virtual object __n44d8890f883820620ec58307([TFileName] string AFilename, bool AFixed, string AURL) {
+            public virtual object Create([TFileName] string AFilename, bool AFixed, string AURL) {
                 object auto__result = new IWForm.TIWBackground(AFilename, AFixed, AURL);
                 return auto__result;
             }
-            public override object __n44d8890f883820620ec58307() {
+            public override object Create() {
                 object auto__result = new IWForm.TIWBackground();
                 return auto__result;
             }
-            public override object __n44d8890f883820620ec58307([TFileName] string AFilename, string AURL) {
+            public override object Create([TFileName] string AFilename, string AURL) {
                 object auto__result = new IWForm.TIWBackground(AFilename, AURL);
                 return auto__result;
             }

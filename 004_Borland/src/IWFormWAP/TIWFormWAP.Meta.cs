@@ -37,7 +37,7 @@ namespace IWFormWAP {
 				bye = new TIWFormWAP.ve();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWFormWAP).TypeHandle);
 			}
-			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+			public override System.Object Create(System.ComponentModel.Component AOwner) {
 				System.Object s;
 				s = new TIWFormWAP(AOwner);
 				return s;

@@ -31,12 +31,12 @@ namespace IWGridCommon {
         RuntimeHelpers.RunClassConstructor (typeof (TIWGridBorderColors).TypeHandle);
       }
       
-      public virtual object __n44d8890f883820620ec58307 () {
+      public virtual object Create () {
         System.Object c = new TIWGridBorderColors ();
         return c;
       }
       
-      public virtual object __n44d8890f883820620ec58307 (TColor AColor, TColor ALight, TColor ADark) {
+      public virtual object Create (TColor AColor, TColor ALight, TColor ADark) {
         System.Object c = new TIWGridBorderColors (AColor, ALight, ADark);
         return c;
       }

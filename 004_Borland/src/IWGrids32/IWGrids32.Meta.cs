@@ -21,7 +21,7 @@ namespace IWGrids32 {
             /// Cells are created for a collection instead of an owner component. The collection is
             /// passed through unchanged.
             /// </summary>
-            public override object __n44d8890f883820620ec58307(Borland.Vcl.TCollection ACollection) {
+            public override object Create(Borland.Vcl.TCollection ACollection) {
                 object c = new TIWGridCell32(ACollection);
                 return c;
             }
@@ -44,7 +44,7 @@ namespace IWGrids32 {
                 bwt = new IWGrids32.TIWCustomGrid32.tt();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWCustomGrid32).TypeHandle);
             }
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+            public override object Create(System.ComponentModel.Component AOwner) {
                 // The abstract type cannot be built with new, so the construction is handed to
                 // Activator with the owner as the only argument.
                 object c = Activator.CreateInstance(typeof(TIWCustomGrid32), new object[] { AOwner });
@@ -68,7 +68,7 @@ namespace IWGrids32 {
                 bwv = new IWGrids32.TIWGrid32.tv();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWGrid32).TypeHandle);
             }
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+            public override object Create(System.ComponentModel.Component AOwner) {
                 // The concrete grid is built directly, unlike its abstract parent.
                 object c = new TIWGrid32(AOwner);
                 return c;

@@ -17,7 +17,7 @@ namespace IWHTMLControls {
                 bww = new IWHTMLControls.TIWHRule.tw();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWHRule).TypeHandle);
             }
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+            public override object Create(System.ComponentModel.Component AOwner) {
                 object c = new TIWHRule(AOwner);
                 return c;
             }
@@ -39,7 +39,7 @@ namespace IWHTMLControls {
                 bwx = new IWHTMLControls.TIWList.tx();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWList).TypeHandle);
             }
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+            public override object Create(System.ComponentModel.Component AOwner) {
                 object c = new TIWList(AOwner);
                 return c;
             }
@@ -66,7 +66,7 @@ namespace IWHTMLControls {
             /// Builds the link base itself. Subclass descriptors override this to build their own
             /// type.
             /// </summary>
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+            public override object Create(System.ComponentModel.Component AOwner) {
                 object c = new TIWLinkBase(AOwner);
                 return c;
             }
@@ -88,7 +88,7 @@ namespace IWHTMLControls {
                 bxa = new IWHTMLControls.TIWLink.ua();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWLink).TypeHandle);
             }
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+            public override object Create(System.ComponentModel.Component AOwner) {
                 object c = new TIWLink(AOwner);
                 return c;
             }
@@ -110,7 +110,7 @@ namespace IWHTMLControls {
                 bxb = new IWHTMLControls.TIWCustomURL.ub();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWCustomURL).TypeHandle);
             }
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+            public override object Create(System.ComponentModel.Component AOwner) {
                 object c = new TIWCustomURL(AOwner);
                 return c;
             }
@@ -135,7 +135,7 @@ namespace IWHTMLControls {
             /// <summary>
             /// Overrides the custom URL factory so that a base-typed call yields TIWURL.
             /// </summary>
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+            public override object Create(System.ComponentModel.Component AOwner) {
                 object c = new TIWURL(AOwner);
                 return c;
             }
@@ -157,7 +157,7 @@ namespace IWHTMLControls {
                 bxd = new IWHTMLControls.TIWApplet.ud();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWApplet).TypeHandle);
             }
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+            public override object Create(System.ComponentModel.Component AOwner) {
                 object c = new TIWApplet(AOwner);
                 return c;
             }
@@ -179,7 +179,7 @@ namespace IWHTMLControls {
                 bxe = new IWHTMLControls.TIWURLWindow.ue();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWURLWindow).TypeHandle);
             }
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+            public override object Create(System.ComponentModel.Component AOwner) {
                 object c = new TIWURLWindow(AOwner);
                 return c;
             }

@@ -16,7 +16,7 @@ namespace IWHTMLControls32 {
                 bxf = new IWHTMLControls32.TIWHRule32.uf();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWHRule32).TypeHandle);
             }
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+            public override object Create(System.ComponentModel.Component AOwner) {
                 object c = new TIWHRule32(AOwner);
                 return c;
             }
@@ -38,7 +38,7 @@ namespace IWHTMLControls32 {
                 bxg = new IWHTMLControls32.TIWList32.ug();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWList32).TypeHandle);
             }
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+            public override object Create(System.ComponentModel.Component AOwner) {
                 object c = new TIWList32(AOwner);
                 return c;
             }
@@ -63,7 +63,7 @@ namespace IWHTMLControls32 {
             /// <summary>
             /// Builds the link base itself. The hyperlink descriptor overrides this.
             /// </summary>
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+            public override object Create(System.ComponentModel.Component AOwner) {
                 object c = new TIWLinkBase32(AOwner);
                 return c;
             }
@@ -89,7 +89,7 @@ namespace IWHTMLControls32 {
             /// Overrides the base factory so calls through a base-typed descriptor yield a
             /// hyperlink.
             /// </summary>
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+            public override object Create(System.ComponentModel.Component AOwner) {
                 object c = new TIWHyperLink32(AOwner);
                 return c;
             }

@@ -44,7 +44,7 @@ namespace IWHTMLControls32 {
 			/// Virtual constructor entry point: a caller holding only the descriptor can create a
 			/// TIWCustomURL32 with the given owner.
 			/// </summary>
-			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+			public override System.Object Create(System.ComponentModel.Component AOwner) {
 				System.Object s;
 				s = new TIWCustomURL32(AOwner);
 				return s;
@@ -68,7 +68,7 @@ namespace IWHTMLControls32 {
 				bxk = new TIWURL32.uk();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWURL32).TypeHandle);
 			}
-			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+			public override System.Object Create(System.ComponentModel.Component AOwner) {
 				System.Object s;
 				s = new TIWURL32(AOwner);
 				return s;

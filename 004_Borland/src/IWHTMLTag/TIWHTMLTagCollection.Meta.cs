@@ -31,7 +31,7 @@ namespace IWHTMLTag
                 RuntimeHelpers.RunClassConstructor(typeof(TIWHTMLTagCollection).TypeHandle);
             }
 
-            public override object __n44d8890f883820620ec58307(IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, IWMarkupLanguageTag.TIWMarkupLanguageTag.TagMeta ATagClass)
+            public override object Create(IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, IWMarkupLanguageTag.TIWMarkupLanguageTag.TagMeta ATagClass)
             {
                 object Result = new TIWHTMLTagCollection(AParentElement, ATagClass);
                 return Result;

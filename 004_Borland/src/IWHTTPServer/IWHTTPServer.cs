@@ -47,7 +47,7 @@ namespace IWHTTPServer
             /// This is the factory used through the metaclass. It builds the module with the given
             /// owner, which also starts the listener as part of construction.
             /// </summary>
-            public virtual object __n44d8890f883820620ec58307(Component AOwner)
+            public virtual object Create(Component AOwner)
             {
                 Object result = new TIWHTTPServerModule(AOwner);
                 return result;
@@ -773,13 +773,13 @@ namespace IWHTTPServer
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWSocketThrottler).TypeHandle);
             }
 
-            public override object __n44d8890f883820620ec58307()
+            public override object Create()
             {
                 Object result = new TIWSocketThrottler();
                 return result;
             }
 
-            public override object __n44d8890f883820620ec58307(Component AOwner)
+            public override object Create(Component AOwner)
             {
                 Object result = new TIWSocketThrottler(AOwner);
                 return result;

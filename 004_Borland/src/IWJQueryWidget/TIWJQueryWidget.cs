@@ -537,7 +537,7 @@ namespace IWJQueryWidget
       /// Factory used by by-type creation; it always passes the owner through, because the widget
       /// has no parameterless constructor.
       /// </summary>
-      public virtual object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+      public virtual object Create(System.ComponentModel.Component AOwner) {
         object Result = new TIWJQueryWidget(AOwner);
         return Result;
       }

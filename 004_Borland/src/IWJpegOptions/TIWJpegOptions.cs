@@ -172,10 +172,10 @@ namespace IWJpegOptions // unit: IntraWeb_90_90_90net/IWJpegOptions/IWJpegOption
                 Instance = new IWJpegOptions.TIWJpegOptions.MetaTIWJpegOptions();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IWJpegOptions.TIWJpegOptions).TypeHandle);
             }
-            public virtual object __n44d8890f883820620ec58307() {
+            public virtual object Create() {
                 return new IWJpegOptions.TIWJpegOptions();
             }
-            public virtual object __n44d8890f883820620ec58307(int ACompressionQuality, TJPEGPerformance APerformance, bool AProgressiveEncoding, bool ASmoothing) {
+            public virtual object Create(int ACompressionQuality, TJPEGPerformance APerformance, bool AProgressiveEncoding, bool ASmoothing) {
                 return new IWJpegOptions.TIWJpegOptions(ACompressionQuality, APerformance, AProgressiveEncoding, ASmoothing);
             }
         }

@@ -124,7 +124,7 @@ namespace IWMarkupLanguageTag
         {
             base.InitializeElement(AParentElement);
             FParams = new TIWTagParamsStringList();
-            FContents = ContentsClass().__n44d8890f883820620ec58307(this, ClassType() as TIWMarkupLanguageTag.TagMeta) as TIWMarkupLanguageTagCollection;
+            FContents = ContentsClass().Create(this, ClassType() as TIWMarkupLanguageTag.TagMeta) as TIWMarkupLanguageTagCollection;
             FIsPreformated = false;
         }
 

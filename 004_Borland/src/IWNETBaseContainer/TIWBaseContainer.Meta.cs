@@ -33,12 +33,12 @@ namespace IWNETBaseContainer {
 			/// Two factories exist because the container can be built with no owner or with a
 			/// TPlatformComponent owner.
 			/// </summary>
-			public override System.Object __n44d8890f883820620ec58307() {
+			public override System.Object Create() {
 				System.Object s;
 				s = new TIWBaseContainer();
 				return s;
 			}
-			public override System.Object __n44d8890f883820620ec58307(TPlatformComponent AOwner) {
+			public override System.Object Create(TPlatformComponent AOwner) {
 				System.Object s;
 				s = new TIWBaseContainer(AOwner);
 				return s;

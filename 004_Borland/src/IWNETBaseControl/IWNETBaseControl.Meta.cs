@@ -37,12 +37,12 @@ namespace IWNETBaseControl {
 			/// The parameterless factory serves creation without an owner; the overload below
 			/// passes the owner on.
 			/// </summary>
-			public override System.Object __n44d8890f883820620ec58307() {
+			public override System.Object Create() {
 				System.Object s;
 				s = new TIWNETBaseControl();
 				return s;
 			}
-			public override System.Object __n44d8890f883820620ec58307(TPlatformComponent AOwner) {
+			public override System.Object Create(TPlatformComponent AOwner) {
 				System.Object s;
 				s = new TIWNETBaseControl(AOwner);
 				return s;
@@ -68,7 +68,7 @@ namespace IWNETBaseControl {
 				byq = new TIWControlCanvas.vq();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWControlCanvas).TypeHandle);
 			}
-			public override System.Object __n44d8890f883820620ec58307() {
+			public override System.Object Create() {
 				System.Object s;
 				s = new TIWControlCanvas();
 				return s;

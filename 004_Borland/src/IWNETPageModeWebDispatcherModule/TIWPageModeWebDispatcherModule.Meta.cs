@@ -26,7 +26,7 @@ namespace IWNETPageModeWebDispatcherModule
 				// exists, so class-level setup is complete before any instance is created.
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWPageModeWebDispatcherModule).TypeHandle);
 			}
-			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override object Create(System.ComponentModel.Component AOwner)
 			{
 				object c = new TIWPageModeWebDispatcherModule(AOwner);
 				return c;

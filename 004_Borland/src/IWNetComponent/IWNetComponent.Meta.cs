@@ -27,7 +27,7 @@ namespace IWNetComponent {
             /// Builds a component with no owner. Each call returns a new instance, typed as object
             /// so that subclasses can override it with their own type.
             /// </summary>
-            public virtual object __n44d8890f883820620ec58307() {
+            public virtual object Create() {
                 object c = new TPlatformComponent();
                 return c;
             }
@@ -36,7 +36,7 @@ namespace IWNetComponent {
             /// Owner overload. The owner is passed straight to the constructor, and nothing here
             /// checks it for null.
             /// </summary>
-            public virtual object __n44d8890f883820620ec58307(TPlatformComponent AOwner) {
+            public virtual object Create(TPlatformComponent AOwner) {
                 object c = new TPlatformComponent(AOwner);
                 return c;
             }
@@ -65,12 +65,12 @@ namespace IWNetComponent {
             /// Overrides the factory so that a call through a base-typed descriptor still builds
             /// this subclass and not the parent type.
             /// </summary>
-            public override object __n44d8890f883820620ec58307() {
+            public override object Create() {
                 object c = new TIWPlatformComponent();
                 return c;
             }
             
-            public override object __n44d8890f883820620ec58307(TPlatformComponent AOwner) {
+            public override object Create(TPlatformComponent AOwner) {
                 object c = new TIWPlatformComponent(AOwner);
                 return c;
             }

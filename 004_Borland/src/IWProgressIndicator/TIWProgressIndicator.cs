@@ -384,7 +384,7 @@ namespace IWProgressIndicator
         Borland.Vcl.TComponentHelper.UpdateRegistry((Borland.Delphi.__na21253d601aa31a4612b438b)this, Register, ClassID, ProgID);
       }
 
-      public virtual System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+      public virtual System.Object Create(System.ComponentModel.Component AOwner)
       {
         System.Object d;
         d = new global::IWProgressIndicator.TIWProgressIndicator(AOwner);

@@ -41,7 +41,7 @@ namespace IWRegion32 {
 				bxl = new TIWCustomRegion32.ul();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWCustomRegion32).TypeHandle);
 			}
-			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+			public override System.Object Create(System.ComponentModel.Component AOwner) {
 				System.Object s;
 				s = new TIWCustomRegion32(AOwner);
 				return s;
@@ -65,7 +65,7 @@ namespace IWRegion32 {
 				bxm = new TIWRegion32.um();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWRegion32).TypeHandle);
 			}
-			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+			public override System.Object Create(System.ComponentModel.Component AOwner) {
 				System.Object s;
 				s = new TIWRegion32(AOwner);
 				return s;

@@ -31,7 +31,7 @@ namespace IWRenderContext
                 RuntimeHelpers.RunClassConstructor(typeof(TIWBaseHTMLPageContext).TypeHandle);
             }
 
-            public override object __n44d8890f883820620ec58307(IWApplication.TIWApplication AWebApplication)
+            public override object Create(IWApplication.TIWApplication AWebApplication)
             {
                 object Result = new TIWBaseHTMLPageContext(AWebApplication);
                 return Result;

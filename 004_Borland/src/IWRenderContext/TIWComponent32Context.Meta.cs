@@ -31,7 +31,7 @@ namespace IWRenderContext
                 RuntimeHelpers.RunClassConstructor(typeof(TIWComponent32Context).TypeHandle);
             }
 
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AComponent, IWBaseRenderContext.TIWContainerContext AContainerContext, IWBaseRenderContext.TIWBasePageContext APageContext)
+            public override object Create(System.ComponentModel.Component AComponent, IWBaseRenderContext.TIWContainerContext AContainerContext, IWBaseRenderContext.TIWBasePageContext APageContext)
             {
                 object Result = new TIWComponent32Context(AComponent, AContainerContext, APageContext);
                 return Result;

@@ -50,7 +50,7 @@ public class TIWPageContext40 : TIWBaseHTMLPageContext
 
   static TIWPageContext40Class() { bgx = new TIWPageContext40Class(); System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWPageContext40).TypeHandle); }
 
-  public override object  __n44d8890f883820620ec58307(IWApplication.TIWApplication AWebApplication)
+  public override object  Create(IWApplication.TIWApplication AWebApplication)
   {
     return new TIWPageContext40( AWebApplication);
   }

@@ -50,19 +50,19 @@ namespace IWServer
                         /// arguments. Callers holding only the companion can create any of the
                         /// three shapes.
                         /// </summary>
-                        public override object __n44d8890f883820620ec58307([In] string AMsg)
+                        public override object Create([In] string AMsg)
                         {
                                 object instance = new EDeviceNotSupported(AMsg);
                                 return instance;
                         }
                         
-                        public override object __n44d8890f883820620ec58307()
+                        public override object Create()
                         {
                                 object instance = new EDeviceNotSupported();
                                 return instance;
                         }
                         
-                        public override object __n44d8890f883820620ec58307(string message, System.Exception innerException)
+                        public override object Create(string message, System.Exception innerException)
                         {
                                 object instance = new EDeviceNotSupported(message, innerException);
                                 return instance;
@@ -99,7 +99,7 @@ namespace InStack
                         /// <summary>
                         /// Creates the class named here, even though TInStack is declared abstract.
                         /// </summary>
-                        public virtual object __n44d8890f883820620ec58307()
+                        public virtual object Create()
                         {
                                 object instance = new TInStack();
                                 return instance;
@@ -131,19 +131,19 @@ namespace InStack
                                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (EIdIPVersionUnsupported).TypeHandle);
                         }
                         
-                        public override object __n44d8890f883820620ec58307([In] string AMsg)
+                        public override object Create([In] string AMsg)
                         {
                                 object instance = new EIdIPVersionUnsupported(AMsg);
                                 return instance;
                         }
                         
-                        public override object __n44d8890f883820620ec58307()
+                        public override object Create()
                         {
                                 object instance = new EIdIPVersionUnsupported();
                                 return instance;
                         }
                         
-                        public override object __n44d8890f883820620ec58307(string message, System.Exception innerException)
+                        public override object Create(string message, System.Exception innerException)
                         {
                                 object instance = new EIdIPVersionUnsupported(message, innerException);
                                 return instance;
@@ -177,19 +177,19 @@ namespace InStack
                                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (EInStackError).TypeHandle);
                         }
                         
-                        public override object __n44d8890f883820620ec58307([In] string AMsg)
+                        public override object Create([In] string AMsg)
                         {
                                 object instance = new EInStackError(AMsg);
                                 return instance;
                         }
                         
-                        public override object __n44d8890f883820620ec58307()
+                        public override object Create()
                         {
                                 object instance = new EInStackError();
                                 return instance;
                         }
                         
-                        public override object __n44d8890f883820620ec58307(string message, System.Exception innerException)
+                        public override object Create(string message, System.Exception innerException)
                         {
                                 object instance = new EInStackError(message, innerException);
                                 return instance;
@@ -225,7 +225,7 @@ namespace InGlobal
                                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TIdCriticalSection).TypeHandle);
                         }
                         
-                        public override object __n44d8890f883820620ec58307()
+                        public override object Create()
                         {
                                 object instance = new TIdCriticalSection();
                                 return instance;
@@ -255,7 +255,7 @@ namespace InGlobal
                                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TCriticalSection).TypeHandle);
                         }
                         
-                        public virtual object __n44d8890f883820620ec58307()
+                        public virtual object Create()
                         {
                                 object instance = new TCriticalSection();
                                 return instance;
@@ -299,19 +299,19 @@ namespace InStack
                                 return instance;
                         }
                         
-                        public override object __n44d8890f883820620ec58307([In] string AMsg)
+                        public override object Create([In] string AMsg)
                         {
                                 object instance = new EIdNotASocket(AMsg);
                                 return instance;
                         }
                         
-                        public override object __n44d8890f883820620ec58307()
+                        public override object Create()
                         {
                                 object instance = new EIdNotASocket();
                                 return instance;
                         }
                         
-                        public override object __n44d8890f883820620ec58307(string message, System.Exception innerException)
+                        public override object Create(string message, System.Exception innerException)
                         {
                                 object instance = new EIdNotASocket(message, innerException);
                                 return instance;
@@ -353,19 +353,19 @@ namespace InStack
                                 return instance;
                         }
                         
-                        public override object __n44d8890f883820620ec58307([In] string AMsg)
+                        public override object Create([In] string AMsg)
                         {
                                 object instance = new EIdSocketError(AMsg);
                                 return instance;
                         }
                         
-                        public override object __n44d8890f883820620ec58307()
+                        public override object Create()
                         {
                                 object instance = new EIdSocketError();
                                 return instance;
                         }
                         
-                        public override object __n44d8890f883820620ec58307(string message, System.Exception innerException)
+                        public override object Create(string message, System.Exception innerException)
                         {
                                 object instance = new EIdSocketError(message, innerException);
                                 return instance;
@@ -395,7 +395,7 @@ namespace InStack
                                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TIdPacketInfo).TypeHandle);
                         }
                         
-                        public virtual object __n44d8890f883820620ec58307()
+                        public virtual object Create()
                         {
                                 object instance = new TIdPacketInfo();
                                 return instance;
@@ -429,7 +429,7 @@ namespace InStackDotNet
                                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TInStackDotNet).TypeHandle);
                         }
                         
-                        public override object __n44d8890f883820620ec58307()
+                        public override object Create()
                         {
                                 object instance = new TInStackDotNet();
                                 return instance;
@@ -464,7 +464,7 @@ namespace IWContainer
                                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TIWContainer).TypeHandle);
                         }
                         
-                        public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+                        public override object Create(System.ComponentModel.Component AOwner)
                         {
                                 // TIWContainer is abstract: the class this reference stands for is created.
                                 object instance = System.Activator.CreateInstance(System.Type.GetTypeFromHandle(FInstanceTypeHandle), new object[] { AOwner });
@@ -499,7 +499,7 @@ namespace IWVCLBaseContainer
                                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TIWBaseContainer).TypeHandle);
                         }
                         
-                        public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+                        public override object Create(System.ComponentModel.Component AOwner)
                         {
                                 // TIWBaseContainer is abstract: the class this reference stands for is created.
                                 object instance = System.Activator.CreateInstance(System.Type.GetTypeFromHandle(FInstanceTypeHandle), new object[] { AOwner });
@@ -534,7 +534,7 @@ namespace IWMarkupLanguageTag
                                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TIWMarkupLanguageTagCollection).TypeHandle);
                         }
                         
-                        public virtual object __n44d8890f883820620ec58307(TIWMarkupLanguageElement AParentElement, TIWMarkupLanguageTag.TagMeta ATagClass)
+                        public virtual object Create(TIWMarkupLanguageElement AParentElement, TIWMarkupLanguageTag.TagMeta ATagClass)
                         {
                                 object instance = new TIWMarkupLanguageTagCollection(AParentElement, ATagClass);
                                 return instance;
@@ -564,7 +564,7 @@ namespace IWMarkupLanguageTag
                                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TIWTagParamsStringList).TypeHandle);
                         }
                         
-                        public override object __n44d8890f883820620ec58307()
+                        public override object Create()
                         {
                                 object instance = new TIWTagParamsStringList();
                                 return instance;
@@ -598,7 +598,7 @@ namespace IWForm
                                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TIWForm).TypeHandle);
                         }
                         
-                        public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+                        public override object Create(System.ComponentModel.Component AOwner)
                         {
                                 object instance = new TIWForm(AOwner);
                                 return instance;

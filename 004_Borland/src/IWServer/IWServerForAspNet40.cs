@@ -42,19 +42,19 @@ namespace IWServer
                         /// arguments. Callers holding only the companion can create any of the
                         /// three shapes.
                         /// </summary>
-                        public override object __n44d8890f883820620ec58307([In] string AMsg)
+                        public override object Create([In] string AMsg)
                         {
                                 object instance = new EDeviceNotSupported(AMsg);
                                 return instance;
                         }
                         
-                        public override object __n44d8890f883820620ec58307()
+                        public override object Create()
                         {
                                 object instance = new EDeviceNotSupported();
                                 return instance;
                         }
                         
-                        public override object __n44d8890f883820620ec58307(string message, System.Exception innerException)
+                        public override object Create(string message, System.Exception innerException)
                         {
                                 object instance = new EDeviceNotSupported(message, innerException);
                                 return instance;
@@ -158,19 +158,19 @@ namespace InStack
                                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (EIdIPVersionUnsupported).TypeHandle);
                         }
                         
-                        public override object __n44d8890f883820620ec58307([In] string AMsg)
+                        public override object Create([In] string AMsg)
                         {
                                 object instance = new EIdIPVersionUnsupported(AMsg);
                                 return instance;
                         }
                         
-                        public override object __n44d8890f883820620ec58307()
+                        public override object Create()
                         {
                                 object instance = new EIdIPVersionUnsupported();
                                 return instance;
                         }
                         
-                        public override object __n44d8890f883820620ec58307(string message, System.Exception innerException)
+                        public override object Create(string message, System.Exception innerException)
                         {
                                 object instance = new EIdIPVersionUnsupported(message, innerException);
                                 return instance;
@@ -203,19 +203,19 @@ namespace InStack
                                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (EInStackError).TypeHandle);
                         }
                         
-                        public override object __n44d8890f883820620ec58307([In] string AMsg)
+                        public override object Create([In] string AMsg)
                         {
                                 object instance = new EInStackError(AMsg);
                                 return instance;
                         }
                         
-                        public override object __n44d8890f883820620ec58307()
+                        public override object Create()
                         {
                                 object instance = new EInStackError();
                                 return instance;
                         }
                         
-                        public override object __n44d8890f883820620ec58307(string message, System.Exception innerException)
+                        public override object Create(string message, System.Exception innerException)
                         {
                                 object instance = new EInStackError(message, innerException);
                                 return instance;
@@ -250,7 +250,7 @@ namespace InGlobal
                                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TIdCriticalSection).TypeHandle);
                         }
                         
-                        public override object __n44d8890f883820620ec58307()
+                        public override object Create()
                         {
                                 object instance = new TIdCriticalSection();
                                 return instance;
@@ -279,7 +279,7 @@ namespace InGlobal
                                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TCriticalSection).TypeHandle);
                         }
                         
-                        public virtual object __n44d8890f883820620ec58307()
+                        public virtual object Create()
                         {
                                 object instance = new TCriticalSection();
                                 return instance;
@@ -322,19 +322,19 @@ namespace InStack
                                 return instance;
                         }
                         
-                        public override object __n44d8890f883820620ec58307([In] string AMsg)
+                        public override object Create([In] string AMsg)
                         {
                                 object instance = new EIdNotASocket(AMsg);
                                 return instance;
                         }
                         
-                        public override object __n44d8890f883820620ec58307()
+                        public override object Create()
                         {
                                 object instance = new EIdNotASocket();
                                 return instance;
                         }
                         
-                        public override object __n44d8890f883820620ec58307(string message, System.Exception innerException)
+                        public override object Create(string message, System.Exception innerException)
                         {
                                 object instance = new EIdNotASocket(message, innerException);
                                 return instance;
@@ -375,19 +375,19 @@ namespace InStack
                                 return instance;
                         }
                         
-                        public override object __n44d8890f883820620ec58307([In] string AMsg)
+                        public override object Create([In] string AMsg)
                         {
                                 object instance = new EIdSocketError(AMsg);
                                 return instance;
                         }
                         
-                        public override object __n44d8890f883820620ec58307()
+                        public override object Create()
                         {
                                 object instance = new EIdSocketError();
                                 return instance;
                         }
                         
-                        public override object __n44d8890f883820620ec58307(string message, System.Exception innerException)
+                        public override object Create(string message, System.Exception innerException)
                         {
                                 object instance = new EIdSocketError(message, innerException);
                                 return instance;
@@ -416,7 +416,7 @@ namespace InStack
                                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TIdPacketInfo).TypeHandle);
                         }
                         
-                        public virtual object __n44d8890f883820620ec58307()
+                        public virtual object Create()
                         {
                                 object instance = new TIdPacketInfo();
                                 return instance;
@@ -449,7 +449,7 @@ namespace InStackDotNet
                                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TInStackDotNet).TypeHandle);
                         }
                         
-                        public override object __n44d8890f883820620ec58307()
+                        public override object Create()
                         {
                                 object instance = new TInStackDotNet();
                                 return instance;
@@ -482,19 +482,19 @@ namespace InException
                                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (EIdWrapperException).TypeHandle);
                         }
                         
-                        public override object __n44d8890f883820620ec58307([In] string AMsg)
+                        public override object Create([In] string AMsg)
                         {
                                 object instance = new EIdWrapperException(AMsg);
                                 return instance;
                         }
                         
-                        public override object __n44d8890f883820620ec58307()
+                        public override object Create()
                         {
                                 object instance = new EIdWrapperException();
                                 return instance;
                         }
                         
-                        public override object __n44d8890f883820620ec58307(string message, System.Exception innerException)
+                        public override object Create(string message, System.Exception innerException)
                         {
                                 object instance = new EIdWrapperException(message, innerException);
                                 return instance;
@@ -528,19 +528,19 @@ namespace InStackDotNet
                                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (EIdNotSupportedInMicrosoftNET11).TypeHandle);
                         }
                         
-                        public override object __n44d8890f883820620ec58307([In] string AMsg)
+                        public override object Create([In] string AMsg)
                         {
                                 object instance = new EIdNotSupportedInMicrosoftNET11(AMsg);
                                 return instance;
                         }
                         
-                        public override object __n44d8890f883820620ec58307()
+                        public override object Create()
                         {
                                 object instance = new EIdNotSupportedInMicrosoftNET11();
                                 return instance;
                         }
                         
-                        public override object __n44d8890f883820620ec58307(string message, System.Exception innerException)
+                        public override object Create(string message, System.Exception innerException)
                         {
                                 object instance = new EIdNotSupportedInMicrosoftNET11(message, innerException);
                                 return instance;
@@ -572,7 +572,7 @@ namespace InStackDotNet
                                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TIdSocketListDotNet).TypeHandle);
                         }
                         
-                        public override object __n44d8890f883820620ec58307()
+                        public override object Create()
                         {
                                 object instance = new TIdSocketListDotNet();
                                 return instance;
@@ -709,7 +709,7 @@ namespace InStack
                                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TIdSocketList).TypeHandle);
                         }
                         
-                        public virtual object __n44d8890f883820620ec58307()
+                        public virtual object Create()
                         {
                                 object instance = new TIdSocketList();
                                 return instance;
@@ -755,7 +755,7 @@ namespace IWFormDsn
                         /// <summary>
                         /// The owner is passed through unchanged to the constructor.
                         /// </summary>
-                        public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+                        public override object Create(System.ComponentModel.Component AOwner)
                         {
                                 object instance = new TIWModuleDsn(AOwner);
                                 return instance;
@@ -789,7 +789,7 @@ namespace IWContainer
                                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TIWContainer).TypeHandle);
                         }
                         
-                        public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+                        public override object Create(System.ComponentModel.Component AOwner)
                         {
                                 object instance = new TIWContainer(AOwner);
                                 return instance;
@@ -823,7 +823,7 @@ namespace IWVCLBaseContainer
                                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TIWBaseContainer).TypeHandle);
                         }
                         
-                        public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+                        public override object Create(System.ComponentModel.Component AOwner)
                         {
                                 object instance = new TIWBaseContainer(AOwner);
                                 return instance;
@@ -856,7 +856,7 @@ namespace IWBaseRenderContext
                                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TIWContainerContext).TypeHandle);
                         }
                         
-                        public virtual object __n44d8890f883820620ec58307(IWApplication.TIWApplication AWebApplication)
+                        public virtual object Create(IWApplication.TIWApplication AWebApplication)
                         {
                                 object instance = new TIWContainerContext(AWebApplication);
                                 return instance;
@@ -889,7 +889,7 @@ namespace IWStreams
                                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TIWRenderStream).TypeHandle);
                         }
                         
-                        public override object __n44d8890f883820620ec58307()
+                        public override object Create()
                         {
                                 object instance = new TIWRenderStream();
                                 return instance;
@@ -924,25 +924,25 @@ namespace IWStreams
                         /// The parameterless factory is new here, because the parent file stream
                         /// companion has no override for it.
                         /// </summary>
-                        public virtual object __n44d8890f883820620ec58307()
+                        public virtual object Create()
                         {
                                 object instance = new TTempFileStream();
                                 return instance;
                         }
                         
-                        public override object __n44d8890f883820620ec58307([In] string FileName, ushort Mode)
+                        public override object Create([In] string FileName, ushort Mode)
                         {
                                 object instance = new TTempFileStream(FileName, Mode);
                                 return instance;
                         }
                         
-                        public override object __n44d8890f883820620ec58307([In] string FileName, ushort Mode, uint Rights)
+                        public override object Create([In] string FileName, ushort Mode, uint Rights)
                         {
                                 object instance = new TTempFileStream(FileName, Mode, Rights);
                                 return instance;
                         }
                         
-                        public override object __n44d8890f883820620ec58307(System.IO.Stream AHandle)
+                        public override object Create(System.IO.Stream AHandle)
                         {
                                 object instance = new TTempFileStream(AHandle);
                                 return instance;
@@ -974,7 +974,7 @@ namespace IWServerControllerBase
                                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TSafePlace).TypeHandle);
                         }
                         
-                        public virtual object __n44d8890f883820620ec58307()
+                        public virtual object Create()
                         {
                                 object instance = new TSafePlace();
                                 return instance;
@@ -1008,7 +1008,7 @@ namespace IWMarkupLanguageTag
                                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TIWMarkupLanguageTagCollection).TypeHandle);
                         }
                         
-                        public override object __n44d8890f883820620ec58307(TIWMarkupLanguageElement AParentElement, TIWMarkupLanguageTag.cz ATagClass)
+                        public override object Create(TIWMarkupLanguageElement AParentElement, TIWMarkupLanguageTag.cz ATagClass)
                         {
                                 object instance = new TIWMarkupLanguageTagCollection(AParentElement, ATagClass);
                                 return instance;
@@ -1038,7 +1038,7 @@ namespace IWMarkupLanguageTag
                                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TIWTagParamsStringList).TypeHandle);
                         }
                         
-                        public override object __n44d8890f883820620ec58307()
+                        public override object Create()
                         {
                                 object instance = new TIWTagParamsStringList();
                                 return instance;
@@ -1071,7 +1071,7 @@ namespace IWBaseRenderContext
                                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TIWBaseComponentContext).TypeHandle);
                         }
                         
-                        public virtual object __n44d8890f883820620ec58307(System.ComponentModel.Component AComponent, IWBaseRenderContext.TIWContainerContext AContainerContext, IWBaseRenderContext.TIWBasePageContext APageContext)
+                        public virtual object Create(System.ComponentModel.Component AComponent, IWBaseRenderContext.TIWContainerContext AContainerContext, IWBaseRenderContext.TIWBasePageContext APageContext)
                         {
                                 object instance = new TIWBaseComponentContext(AComponent, AContainerContext, APageContext);
                                 return instance;
@@ -1100,7 +1100,7 @@ namespace IWBaseRenderContext
                                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TIWBasePageContext).TypeHandle);
                         }
                         
-                        public virtual object __n44d8890f883820620ec58307(IWApplication.TIWApplication AWebApplication)
+                        public virtual object Create(IWApplication.TIWApplication AWebApplication)
                         {
                                 object instance = new TIWBasePageContext(AWebApplication);
                                 return instance;
@@ -1144,7 +1144,7 @@ namespace IWAppForm
                                 return classType;
                         }
                         
-                        public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+                        public override object Create(System.ComponentModel.Component AOwner)
                         {
                                 object instance = new TIWAppForm(AOwner);
                                 return instance;
@@ -1187,7 +1187,7 @@ namespace IWForm
                                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof (TIWForm).TypeHandle);
                         }
                         
-                        public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+                        public override object Create(System.ComponentModel.Component AOwner)
                         {
                                 object instance = new TIWForm(AOwner);
                                 return instance;

@@ -156,11 +156,11 @@ namespace IWServerControllerBase // unit: IntraWeb_90_90_90net/IWServerControlle
                 bjd = new IWServerControllerBase.TIWReEntryOptions.fy();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IWServerControllerBase.TIWReEntryOptions).TypeHandle);
             }
-            public virtual object __n44d8890f883820620ec58307() {
+            public virtual object Create() {
                 object auto__result = new IWServerControllerBase.TIWReEntryOptions();
                 return auto__result;
             }
-            public virtual object __n44d8890f883820620ec58307(bool AAutoSession, string ACmd, IWFileReference.TIWFileReference AInvalidSession) {
+            public virtual object Create(bool AAutoSession, string ACmd, IWFileReference.TIWFileReference AInvalidSession) {
                 object auto__result = new IWServerControllerBase.TIWReEntryOptions(AAutoSession, ACmd, AInvalidSession);
                 return auto__result;
             }

@@ -189,13 +189,13 @@ namespace IWTemplateProcessorHTML
 				Instance = new MetaTIWTemplateFiles();
 				RuntimeHelpers.RunClassConstructor(typeof(TIWTemplateFiles).TypeHandle);
 			}
-			public virtual object __n44d8890f883820620ec58307(string ADefault, string AIE, string ANetscape6, string ANetscape7, string AOpera)
+			public virtual object Create(string ADefault, string AIE, string ANetscape6, string ANetscape7, string AOpera)
 			{
 				object Result = default(object);
 				Result = new TIWTemplateFiles(ADefault, AIE, ANetscape6, ANetscape7, AOpera);
 				return Result;
 			}
-			public virtual object __n44d8890f883820620ec58307()
+			public virtual object Create()
 			{
 				object Result = default(object);
 				Result = new TIWTemplateFiles();
@@ -580,7 +580,7 @@ namespace IWLayoutMgrForm
 				Instance = new MetaTIWLayoutMgrForm();
 				RuntimeHelpers.RunClassConstructor(typeof(TIWLayoutMgrForm).TypeHandle);
 			}
-			public override object __n44d8890f883820620ec58307(Component AOnwer)
+			public override object Create(Component AOnwer)
 			{
 				object Result = default(object);
 				Result = new TIWLayoutMgrForm(AOnwer);

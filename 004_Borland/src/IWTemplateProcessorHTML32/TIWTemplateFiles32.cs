@@ -176,14 +176,14 @@ namespace IWTemplateProcessorHTML32
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWTemplateFiles32).TypeHandle);
 			}
 			
-			public virtual object __n44d8890f883820620ec58307(string ADefault)
+			public virtual object Create(string ADefault)
 			{
 				// 		** Call the Constructor
 				object result = new TIWTemplateFiles32(ADefault);
 				return result;
 			}
 			
-			public virtual object __n44d8890f883820620ec58307()
+			public virtual object Create()
 			{
 				// 		** Call the Constructor
 				object result = new TIWTemplateFiles32();

@@ -57,7 +57,7 @@ namespace IWTestFramework {
             /// <summary>
             /// AParams defaults to an empty string when the caller omits it.
             /// </summary>
-            public override object __n44d8890f883820620ec58307([In] [DefaultParameterValue("")] string AParams) {
+            public override object Create([In] [DefaultParameterValue("")] string AParams) {
                 object Result;
                 Result = new TIWTestApplication(AParams);
                 return Result;
@@ -486,7 +486,7 @@ namespace IWBaseComponent {
             /// Builds an instance of this class through Activator, given the owner; because the
             /// class is abstract, only subclasses override this to create something usable.
             /// </summary>
-            public virtual object __n44d8890f883820620ec58307(Component AOwner) {
+            public virtual object Create(Component AOwner) {
                 object Result;
                 Result = Activator.CreateInstance(typeof(TIWBaseComponent), new object[] { AOwner });
                 return Result;

@@ -47,7 +47,7 @@ namespace IWTreeview {
 			/// Items are created with their owning collection instead of a component owner,
 			/// matching the TCollectionItem constructor.
 			/// </summary>
-			public override System.Object __n44d8890f883820620ec58307(TCollection ACollection) {
+			public override System.Object Create(TCollection ACollection) {
 				System.Object s;
 				s = new TIWTreeViewItem(ACollection);
 				return s;
@@ -71,7 +71,7 @@ namespace IWTreeview {
 				bxp = new TIWTreeView.up();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWTreeView).TypeHandle);
 			}
-			public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+			public override System.Object Create(System.ComponentModel.Component AOwner) {
 				System.Object s;
 				s = new TIWTreeView(AOwner);
 				return s;
@@ -99,7 +99,7 @@ namespace IWTreeview {
 			/// The owner parameter is typed MarshalByRefObject, which is broader than Component, so
 			/// the collection can be owned by any such object.
 			/// </summary>
-			public override System.Object __n44d8890f883820620ec58307(MarshalByRefObject AOwner) {
+			public override System.Object Create(MarshalByRefObject AOwner) {
 				System.Object s;
 				s = new TIWTreeViewItems(AOwner);
 				return s;

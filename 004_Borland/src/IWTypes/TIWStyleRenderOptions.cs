@@ -249,7 +249,7 @@ namespace IWTypes
                 Instance = new TIWStyleRenderOptions.MetaClass();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWStyleRenderOptions).TypeHandle);
             }
-            public virtual object __n44d8890f883820620ec58307()
+            public virtual object Create()
             {
                 object Result = new TIWStyleRenderOptions();
                 return Result;

@@ -177,7 +177,7 @@ namespace IWVertFlowLayoutMgr
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWVertFlowLayoutMgr).TypeHandle);
 			}
 			
-			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOnwer)
+			public override object Create(System.ComponentModel.Component AOnwer)
 			{
 				// 		** Call the Constructor
 				object result = new TIWVertFlowLayoutMgr(AOnwer);

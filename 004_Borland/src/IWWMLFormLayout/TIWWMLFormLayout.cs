@@ -166,7 +166,7 @@ namespace IWWMLFormLayout {
 			/// <summary>
 			///  Creates an instance of TIWWMLFormLayout.
 			/// </summary>
-			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOnwer)
+			public override object Create(System.ComponentModel.Component AOnwer)
 			{
 				object c = new TIWWMLFormLayout(AOnwer);
 				return c;

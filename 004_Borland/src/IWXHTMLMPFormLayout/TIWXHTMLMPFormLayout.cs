@@ -221,7 +221,7 @@ namespace IWXHTMLMPFormLayout {
 			/// <summary>
 			///  Creates an instance of TIWXHTMLMPFormLayout.
 			/// </summary>
-			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOnwer)
+			public override object Create(System.ComponentModel.Component AOnwer)
 			{
 				object c = new TIWXHTMLMPFormLayout(AOnwer);
 				return c;

@@ -79,7 +79,7 @@ namespace IWXMLTag
                 Instance = new TIWXMLTag.MetaClass();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWXMLTag).TypeHandle);
             }
-            public override object __n44d8890f883820620ec58307(IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement)
+            public override object Create(IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement)
             {
                 object Result = new TIWXMLTag(AParentElement);
                 return Result;

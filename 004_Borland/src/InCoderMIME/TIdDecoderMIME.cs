@@ -27,7 +27,7 @@ namespace InCoderMIME
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIdDecoderMIME).TypeHandle);
             }
 
-            public virtual object __n44d8890f883820620ec58307()
+            public virtual object Create()
             {
                 object result = new TIdDecoderMIME();
                 return result;

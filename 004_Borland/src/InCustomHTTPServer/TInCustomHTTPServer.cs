@@ -195,13 +195,13 @@ namespace InCustomHTTPServer
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TInCustomHTTPServer).TypeHandle);
             }
 
-            public virtual object __n44d8890f883820620ec58307()
+            public virtual object Create()
             {
                 object result = new TInCustomHTTPServer();
                 return result;
             }
 
-            public virtual object __n44d8890f883820620ec58307(Component AOwner)
+            public virtual object Create(Component AOwner)
             {
                 object result = new TInCustomHTTPServer(AOwner);
                 return result;

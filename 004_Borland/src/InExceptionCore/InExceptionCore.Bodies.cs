@@ -49,7 +49,7 @@ namespace InExceptionCore
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(EInSocksError).TypeHandle);
             }
 
-            public override object __n44d8890f883820620ec58307([In] string AMsg)
+            public override object Create([In] string AMsg)
             {
                 object result = new EInSocksError(AMsg);
                 return result;

@@ -27,7 +27,7 @@ namespace InHTTPWebBrokerBridge
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(EWBBException).TypeHandle);
             }
 
-            public override object __n44d8890f883820620ec58307([In] string AMsg)
+            public override object Create([In] string AMsg)
             {
                 object result = new EWBBException(AMsg);
                 return result;

@@ -97,12 +97,12 @@ namespace InHTTPWebBrokerBridge
         System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(InHTTPWebBrokerBridge.TInHTTPWebBrokerBridge).TypeHandle);
       }
       
-      public override object __n44d8890f883820620ec58307() {
+      public override object Create() {
         object Result = new TInHTTPWebBrokerBridge();
         return Result;
       }
       
-      public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+      public override object Create(System.ComponentModel.Component AOwner) {
         object Result = new TInHTTPWebBrokerBridge(AOwner);
         return Result;
       }

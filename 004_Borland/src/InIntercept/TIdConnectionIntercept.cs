@@ -33,13 +33,13 @@ namespace InIntercept
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIdConnectionIntercept).TypeHandle);
             }
 
-            public virtual object __n44d8890f883820620ec58307()
+            public virtual object Create()
             {
                 object result = new TIdConnectionIntercept();
                 return result;
             }
 
-            public virtual object __n44d8890f883820620ec58307(Component AOwner)
+            public virtual object Create(Component AOwner)
             {
                 object result = new TIdConnectionIntercept(AOwner);
                 return result;

@@ -30,13 +30,13 @@ namespace InServerIOHandler
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TInServerIOHandler).TypeHandle);
             }
 
-            public virtual object __n44d8890f883820620ec58307()
+            public virtual object Create()
             {
                 object result = new TInServerIOHandler();
                 return result;
             }
 
-            public virtual object __n44d8890f883820620ec58307(Component AOwner)
+            public virtual object Create(Component AOwner)
             {
                 object result = new TInServerIOHandler(AOwner);
                 return result;

@@ -48,7 +48,7 @@ namespace IWCSStdCtrls
             /// Overrides the creation entry point again so that creating through this class object
             /// yields a TIWCSLabel, not the custom base label.
             /// </summary>
-            public override object __n44d8890f883820620ec58307(     System.ComponentModel.Component AOwner)
+            public override object Create(     System.ComponentModel.Component AOwner)
             {
                 object @as = new TIWCSLabel( AOwner);
                 return @as;
@@ -84,7 +84,7 @@ namespace IWCSStdCtrls
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWCSCustomNavigator).TypeHandle);
             }
 
-            public override object __n44d8890f883820620ec58307(     System.ComponentModel.Component AOwner)
+            public override object Create(     System.ComponentModel.Component AOwner)
             {
                 object @as = new TIWCSCustomNavigator( AOwner);
                 return @as;
@@ -118,7 +118,7 @@ namespace IWCSStdCtrls
             /// Creating through this class object produces the concrete navigator and not the
             /// custom base.
             /// </summary>
-            public override object __n44d8890f883820620ec58307(     System.ComponentModel.Component AOwner)
+            public override object Create(     System.ComponentModel.Component AOwner)
             {
                 object @as = new TIWCSNavigator( AOwner);
                 return @as;

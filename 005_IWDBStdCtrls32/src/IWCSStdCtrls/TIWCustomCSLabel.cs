@@ -58,7 +58,7 @@ namespace IWCSStdCtrls
             /// still gets a TIWCustomCSLabel bound to AOwner, and each derived class object
             /// overrides it to return its own type.
             /// </summary>
-            public override object __n44d8890f883820620ec58307(     System.ComponentModel.Component AOwner)
+            public override object Create(     System.ComponentModel.Component AOwner)
             {
                 object @as = new TIWCustomCSLabel( AOwner);
                 return @as;

@@ -37,7 +37,7 @@ namespace IWClientSideDatasetDBLink
             /// <summary>
             /// Creates a new link owned by AOwner.
             /// </summary>
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+            public override object Create(System.ComponentModel.Component AOwner)
             {
                 return new TIWClientSideDatasetDBLink(AOwner);
             }

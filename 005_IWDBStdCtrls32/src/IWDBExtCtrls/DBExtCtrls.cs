@@ -44,7 +44,7 @@ namespace IWDBExtCtrls
             /// Creates the link bound to AControl. This has the same shape as the TIWDataLink
             /// overload, so a caller holding either class object can create a link for a control.
             /// </summary>
-            public virtual object __n44d8890f883820620ec58307(     IWBaseControl.TIWBaseControl AControl)
+            public virtual object Create(     IWBaseControl.TIWBaseControl AControl)
             {
                 object @as = new TIWImageDataLink( AControl );
                 return @as;
@@ -83,7 +83,7 @@ namespace IWDBExtCtrls
             /// Overrides the component creation entry point so that creating through the class
             /// object yields a TIWDBImage, not the base dynamic image.
             /// </summary>
-            public override object __n44d8890f883820620ec58307(     System.ComponentModel.Component AOwner)
+            public override object Create(     System.ComponentModel.Component AOwner)
             {
                 object @as = new TIWDBImage( AOwner);
                 return @as;

@@ -52,7 +52,7 @@ namespace IWDBExtCtrls
             /// <summary>
             /// Builds a new radio group owned by AOwner; the result is returned as object.
             /// </summary>
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+            public override object Create(System.ComponentModel.Component AOwner)
             {
                 return new TIWDBRadioGroup(AOwner);
             }

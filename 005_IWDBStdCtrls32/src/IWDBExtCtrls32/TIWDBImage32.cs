@@ -38,7 +38,7 @@ namespace IWDBExtCtrls32
             /// <summary>
             /// Creates an image owned by AOwner.
             /// </summary>
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+            public override object Create(System.ComponentModel.Component AOwner)
             {
                 return new TIWDBImage32(AOwner);
             }

@@ -37,7 +37,7 @@ namespace IWDBExtCtrls32
             /// <summary>
             /// Creates a radio group owned by AOwner.
             /// </summary>
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+            public override object Create(System.ComponentModel.Component AOwner)
             {
                 return new TIWDBRadioGroup32(AOwner);
             }

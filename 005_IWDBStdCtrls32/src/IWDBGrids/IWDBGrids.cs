@@ -39,7 +39,7 @@ namespace IWDBGrids
             /// Columns are created from their collection, so this overload takes a TCollection
             /// instead of a Component owner.
             /// </summary>
-            public override object __n44d8890f883820620ec58307(Borland.Vcl.TCollection ACollection)
+            public override object Create(Borland.Vcl.TCollection ACollection)
             {
                 return new TIWDBGridColumn(ACollection);
             }
@@ -71,7 +71,7 @@ namespace IWDBGrids
             /// <summary>
             /// Creates the grid with AOwner as its owning component.
             /// </summary>
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+            public override object Create(System.ComponentModel.Component AOwner)
             {
                 return new TIWDBGrid(AOwner);
             }

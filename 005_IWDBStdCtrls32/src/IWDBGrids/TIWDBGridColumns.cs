@@ -81,7 +81,7 @@ namespace IWDBGrids
             /// class) differs from the component creation entry point. Derived class objects must
             /// override this overload to create their own collection type.
             /// </summary>
-            public virtual object __n44d8890f883820620ec58307(System.MarshalByRefObject AOwner,     [TAliasType(typeof(Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582))] Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582 ItemClass)
+            public virtual object Create(System.MarshalByRefObject AOwner,     [TAliasType(typeof(Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582))] Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582 ItemClass)
             {
                 object @as = new TIWDBGridColumns( AOwner, ItemClass);
                 return @as;

@@ -37,7 +37,7 @@ namespace IWDBGrids32
             /// <summary>
             /// Takes the owning TCollection, unlike the component factories that take an owner.
             /// </summary>
-            public override object __n44d8890f883820620ec58307(Borland.Vcl.TCollection ACollection)
+            public override object Create(Borland.Vcl.TCollection ACollection)
             {
                 return new TIWDBGridColumn32(ACollection);
             }

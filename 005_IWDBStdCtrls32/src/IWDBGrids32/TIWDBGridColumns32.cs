@@ -79,7 +79,7 @@ namespace IWDBGrids32
             /// This is the collection-specific creation overload. It is virtual, not an override,
             /// because the parameters differ from the component-owner form.
             /// </summary>
-            public virtual object __n44d8890f883820620ec58307(System.MarshalByRefObject AOwner,     [TAliasType(typeof(Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582))] Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582 ItemClass)
+            public virtual object Create(System.MarshalByRefObject AOwner,     [TAliasType(typeof(Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582))] Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582 ItemClass)
             {
                 object @as = new TIWDBGridColumns32( AOwner, ItemClass);
                 return @as;

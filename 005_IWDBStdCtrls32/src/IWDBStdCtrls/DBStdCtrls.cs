@@ -396,7 +396,7 @@ namespace IWDBStdCtrls
             /// There are three creation overloads, one per constructor, so each construction path
             /// can also be reached through the class object.
             /// </summary>
-            public virtual object __n44d8890f883820620ec58307(   [In] bool ADesignMode )
+            public virtual object Create(   [In] bool ADesignMode )
             {
                 object @as = new TIWDBNavConfirmations( ADesignMode);
                 return @as;
@@ -405,13 +405,13 @@ namespace IWDBStdCtrls
             /// <summary>
             /// All ten strings are passed through unchanged to the field-assigning constructor.
             /// </summary>
-            public virtual object __n44d8890f883820620ec58307(     string AFirst,     string APrior,     string ANext,     string ALast,     string AEdit,     string AInsert,     string ADelete,     string APost,     string ACancel,     string ARefresh)
+            public virtual object Create(     string AFirst,     string APrior,     string ANext,     string ALast,     string AEdit,     string AInsert,     string ADelete,     string APost,     string ACancel,     string ARefresh)
             {
                 object @as = new TIWDBNavConfirmations( AFirst, APrior, ANext, ALast, AEdit, AInsert, ADelete, APost, ACancel, ARefresh);
                 return @as;
             }
 
-            public virtual object __n44d8890f883820620ec58307(  )
+            public virtual object Create(  )
             {
                 object @as = new TIWDBNavConfirmations();
                 return @as;
@@ -447,7 +447,7 @@ namespace IWDBStdCtrls
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWDBNavigator).TypeHandle);
             }
 
-            public override object __n44d8890f883820620ec58307(     System.ComponentModel.Component AOwner)
+            public override object Create(     System.ComponentModel.Component AOwner)
             {
                 object @as = new TIWDBNavigator( AOwner);
                 return @as;
@@ -484,7 +484,7 @@ namespace IWDBStdCtrls
             /// This is the control-bound creation overload. Subclasses such as the image link
             /// provide a matching one.
             /// </summary>
-            public virtual object __n44d8890f883820620ec58307(     IWBaseControl.TIWBaseControl AControl)
+            public virtual object Create(     IWBaseControl.TIWBaseControl AControl)
             {
                 object @as = new TIWDataLink( AControl );
                 return @as;
@@ -521,7 +521,7 @@ namespace IWDBStdCtrls
             /// Overrides the owner-based creation so that creating through the class object yields
             /// the DB check box itself.
             /// </summary>
-            public override object __n44d8890f883820620ec58307(     System.ComponentModel.Component AOwner)
+            public override object Create(     System.ComponentModel.Component AOwner)
             {
                 object @as = new TIWDBCheckBox( AOwner);
                 return @as;
@@ -554,7 +554,7 @@ namespace IWDBStdCtrls
             /// Creating through this class object yields a TIWDBComboBox, even though the lookup
             /// combo shares the same base class object.
             /// </summary>
-            public override object __n44d8890f883820620ec58307(     System.ComponentModel.Component AOwner)
+            public override object Create(     System.ComponentModel.Component AOwner)
             {
                 object @as = new TIWDBComboBox( AOwner);
                 return @as;
@@ -587,7 +587,7 @@ namespace IWDBStdCtrls
             /// Overrides the creation entry point so that creating through the edit class object
             /// produces a TIWDBEdit.
             /// </summary>
-            public override object __n44d8890f883820620ec58307(     System.ComponentModel.Component AOwner)
+            public override object Create(     System.ComponentModel.Component AOwner)
             {
                 object @as = new TIWDBEdit( AOwner);
                 return @as;
@@ -620,7 +620,7 @@ namespace IWDBStdCtrls
             /// The DB file field creates its own type through the class object instead of the base
             /// TIWFile.
             /// </summary>
-            public override object __n44d8890f883820620ec58307(     System.ComponentModel.Component AOwner)
+            public override object Create(     System.ComponentModel.Component AOwner)
             {
                 object @as = new TIWDBFile( AOwner);
                 return @as;
@@ -652,7 +652,7 @@ namespace IWDBStdCtrls
             /// Label creation through the class object yields a TIWDBLabel, separate from the CS
             /// label chain in IWCSStdCtrls.
             /// </summary>
-            public override object __n44d8890f883820620ec58307(     System.ComponentModel.Component AOwner)
+            public override object Create(     System.ComponentModel.Component AOwner)
             {
                 object @as = new TIWDBLabel( AOwner);
                 return @as;
@@ -680,7 +680,7 @@ namespace IWDBStdCtrls
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWDBListbox).TypeHandle);
             }
 
-            public override object __n44d8890f883820620ec58307(     System.ComponentModel.Component AOwner)
+            public override object Create(     System.ComponentModel.Component AOwner)
             {
                 object @as = new TIWDBListbox( AOwner);
                 return @as;
@@ -712,7 +712,7 @@ namespace IWDBStdCtrls
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWDBLookupComboBox).TypeHandle);
             }
 
-            public override object __n44d8890f883820620ec58307(     System.ComponentModel.Component AOwner)
+            public override object Create(     System.ComponentModel.Component AOwner)
             {
                 object @as = new TIWDBLookupComboBox( AOwner);
                 return @as;
@@ -744,7 +744,7 @@ namespace IWDBStdCtrls
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWDBLookupListBox).TypeHandle);
             }
 
-            public override object __n44d8890f883820620ec58307(     System.ComponentModel.Component AOwner)
+            public override object Create(     System.ComponentModel.Component AOwner)
             {
                 object @as = new TIWDBLookupListBox( AOwner);
                 return @as;
@@ -772,7 +772,7 @@ namespace IWDBStdCtrls
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWDBMemo).TypeHandle);
             }
 
-            public override object __n44d8890f883820620ec58307(     System.ComponentModel.Component AOwner)
+            public override object Create(     System.ComponentModel.Component AOwner)
             {
                 object @as = new TIWDBMemo( AOwner);
                 return @as;
@@ -800,7 +800,7 @@ namespace IWDBStdCtrls
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWDBText).TypeHandle);
             }
 
-            public override object __n44d8890f883820620ec58307(     System.ComponentModel.Component AOwner)
+            public override object Create(     System.ComponentModel.Component AOwner)
             {
                 object @as = new TIWDBText( AOwner);
                 return @as;

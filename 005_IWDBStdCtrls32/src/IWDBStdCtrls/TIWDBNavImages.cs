@@ -327,13 +327,13 @@ public partial class TIWDBNavImages : MarshalByRefObject, IDisposable, Borland.V
 		/// Builds an instance with all twenty image objects created and the parent navigator
 		/// stored.
 		/// </summary>
-		public virtual object __n44d8890f883820620ec58307([In] TIWDBNavigator AParenDBNav)
+		public virtual object Create([In] TIWDBNavigator AParenDBNav)
 		{
 			object Result = new TIWDBNavImages(AParenDBNav);
 			return Result;
 		}
 		
-		public virtual object __n44d8890f883820620ec58307(TIWFileReference ACancel, TIWFileReference ADelete, TIWFileReference AEdit, TIWFileReference AFirst, TIWFileReference AInsert, TIWFileReference ALast, TIWFileReference ANext, TIWFileReference APost, TIWFileReference APrior, TIWFileReference ARefresh, TIWFileReference ACancelDisabled, TIWFileReference ADeleteDisabled, TIWFileReference AEditDisabled, TIWFileReference AFirstDisabled, TIWFileReference AInsertDisabled, TIWFileReference ALastDisabled, TIWFileReference ANextDisabled, TIWFileReference APostDisabled, TIWFileReference APriorDisabled, TIWFileReference ARefreshDisabled)
+		public virtual object Create(TIWFileReference ACancel, TIWFileReference ADelete, TIWFileReference AEdit, TIWFileReference AFirst, TIWFileReference AInsert, TIWFileReference ALast, TIWFileReference ANext, TIWFileReference APost, TIWFileReference APrior, TIWFileReference ARefresh, TIWFileReference ACancelDisabled, TIWFileReference ADeleteDisabled, TIWFileReference AEditDisabled, TIWFileReference AFirstDisabled, TIWFileReference AInsertDisabled, TIWFileReference ALastDisabled, TIWFileReference ANextDisabled, TIWFileReference APostDisabled, TIWFileReference APriorDisabled, TIWFileReference ARefreshDisabled)
 		{
 			// Argument order follows the constructor: enabled images first, then disabled, each
 			// group alphabetical by button.
@@ -341,7 +341,7 @@ public partial class TIWDBNavImages : MarshalByRefObject, IDisposable, Borland.V
 			return Result;
 		}
 		
-		public virtual object __n44d8890f883820620ec58307()
+		public virtual object Create()
 		{
 			// The result has no image objects until they are created elsewhere.
 			object Result = new TIWDBNavImages();

@@ -45,7 +45,7 @@ namespace IWDBStdCtrls32
             /// <summary>
             /// Creates the checkbox with AOwner as its owner and returns it as object.
             /// </summary>
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+            public override object Create(System.ComponentModel.Component AOwner)
             {
                 return new TIWDBCheckBox32(AOwner);
             }

@@ -40,7 +40,7 @@ namespace IWDBStdCtrls32
             /// <summary>
             /// Creates a combo box owned by AOwner.
             /// </summary>
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+            public override object Create(System.ComponentModel.Component AOwner)
             {
                 return new TIWDBComboBox32(AOwner);
             }

@@ -39,7 +39,7 @@ namespace IWDBStdCtrls32
             /// <summary>
             /// Creates an edit owned by AOwner.
             /// </summary>
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+            public override object Create(System.ComponentModel.Component AOwner)
             {
                 return new TIWDBEdit32(AOwner);
             }

@@ -43,7 +43,7 @@ namespace IWDBStdCtrlsWAP
             /// <summary>
             /// Creates a WAP label owned by AOwner and returns it as object.
             /// </summary>
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+            public override object Create(System.ComponentModel.Component AOwner)
             {
                 return new TIWDBLabelWAP(AOwner);
             }
@@ -77,7 +77,7 @@ namespace IWDBStdCtrlsWAP
             /// <summary>
             /// Creates a WAP edit owned by AOwner.
             /// </summary>
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+            public override object Create(System.ComponentModel.Component AOwner)
             {
                 return new TIWDBEditWAP(AOwner);
             }
@@ -111,7 +111,7 @@ namespace IWDBStdCtrlsWAP
             /// <summary>
             /// Creates a WAP checkbox owned by AOwner.
             /// </summary>
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+            public override object Create(System.ComponentModel.Component AOwner)
             {
                 return new TIWDBCheckBoxWAP(AOwner);
             }
@@ -146,7 +146,7 @@ namespace IWDBStdCtrlsWAP
             /// <summary>
             /// Creates a WAP list box owned by AOwner.
             /// </summary>
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+            public override object Create(System.ComponentModel.Component AOwner)
             {
                 return new TIWDBListBoxWAP(AOwner);
             }
@@ -183,7 +183,7 @@ namespace IWDBStdCtrlsWAP
             /// <summary>
             /// Creates a WAP combo box owned by AOwner.
             /// </summary>
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+            public override object Create(System.ComponentModel.Component AOwner)
             {
                 return new TIWDBComboBoxWAP(AOwner);
             }
@@ -220,7 +220,7 @@ namespace IWDBStdCtrlsWAP
             /// <summary>
             /// Creates a WAP lookup combo box owned by AOwner.
             /// </summary>
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+            public override object Create(System.ComponentModel.Component AOwner)
             {
                 return new TIWDBLookupComboBoxWAP(AOwner);
             }
@@ -257,7 +257,7 @@ namespace IWDBStdCtrlsWAP
             /// <summary>
             /// Creates a WAP lookup list box owned by AOwner.
             /// </summary>
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+            public override object Create(System.ComponentModel.Component AOwner)
             {
                 return new TIWDBLookupListBoxWAP(AOwner);
             }

@@ -52,7 +52,7 @@ namespace IWCSStdCtrls
 				RuntimeHelpers.RunClassConstructor(typeof(TIWCustomCSLabel).TypeHandle);
 			}
 			
-			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override object Create(System.ComponentModel.Component AOwner)
 			{
 				object result = new TIWCustomCSLabel(AOwner);
 				return result;
@@ -84,7 +84,7 @@ namespace IWCSStdCtrls
 				RuntimeHelpers.RunClassConstructor(typeof(TIWCSLabel).TypeHandle);
 			}
 			
-			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override object Create(System.ComponentModel.Component AOwner)
 			{
 				object result = new TIWCSLabel(AOwner);
 				return result;
@@ -115,7 +115,7 @@ namespace IWCSStdCtrls
 				RuntimeHelpers.RunClassConstructor(typeof(TIWCSCustomNavigator).TypeHandle);
 			}
 			
-			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override object Create(System.ComponentModel.Component AOwner)
 			{
 				object result = new TIWCSCustomNavigator(AOwner);
 				return result;
@@ -146,7 +146,7 @@ namespace IWCSStdCtrls
 				RuntimeHelpers.RunClassConstructor(typeof(TIWCSNavigator).TypeHandle);
 			}
 			
-			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override object Create(System.ComponentModel.Component AOwner)
 			{
 				object result = new TIWCSNavigator(AOwner);
 				return result;

@@ -55,7 +55,7 @@ namespace IWDBExtCtrls
 			/// Like its base, this data link is built for a control rather than for an owner
 			/// component.
 			/// </summary>
-			public override object __n44d8890f883820620ec58307(IWBaseControl.TIWBaseControl AControl)
+			public override object Create(IWBaseControl.TIWBaseControl AControl)
 			{
 				object result = new TIWImageDataLink(AControl);
 				return result;
@@ -86,7 +86,7 @@ namespace IWDBExtCtrls
 				RuntimeHelpers.RunClassConstructor(typeof(TIWDBImage).TypeHandle);
 			}
 			
-			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override object Create(System.ComponentModel.Component AOwner)
 			{
 				object result = new TIWDBImage(AOwner);
 				return result;

@@ -61,7 +61,7 @@ namespace IWDBGrids32
 				RuntimeHelpers.RunClassConstructor(typeof(TIWDBGridColumns32).TypeHandle);
 			}
 			
-			public override object __n44d8890f883820620ec58307(System.MarshalByRefObject AOwner, [Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582))] Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582 ItemClass)
+			public override object Create(System.MarshalByRefObject AOwner, [Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582))] Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582 ItemClass)
 			{
 				object result = new TIWDBGridColumns32(AOwner, ItemClass);
 				return result;

@@ -90,7 +90,7 @@ namespace IWDBStdCtrls
 			/// Virtual constructor through the metaclass: creates an instance with design-mode
 			/// defaults when ADesignMode is true.
 			/// </summary>
-			public virtual object __n44d8890f883820620ec58307([In] bool ADesignMode)
+			public virtual object Create([In] bool ADesignMode)
 			{
 				object result = new TIWDBNavConfirmations(ADesignMode);
 				return result;
@@ -100,7 +100,7 @@ namespace IWDBStdCtrls
 			/// Virtual constructor that sets all ten prompts at once, in the same order as the
 			/// positional constructor.
 			/// </summary>
-			public virtual object __n44d8890f883820620ec58307(string AFirst, string APrior, string ANext, string ALast, string AEdit, string AInsert, string ADelete, string APost, string ACancel, string ARefresh)
+			public virtual object Create(string AFirst, string APrior, string ANext, string ALast, string AEdit, string AInsert, string ADelete, string APost, string ACancel, string ARefresh)
 			{
 				object result = new TIWDBNavConfirmations(AFirst, APrior, ANext, ALast, AEdit, AInsert, ADelete, APost, ACancel, ARefresh);
 				return result;
@@ -109,7 +109,7 @@ namespace IWDBStdCtrls
 			/// <summary>
 			/// Virtual constructor that leaves every prompt unset.
 			/// </summary>
-			public virtual object __n44d8890f883820620ec58307()
+			public virtual object Create()
 			{
 				object result = new TIWDBNavConfirmations();
 				return result;
@@ -481,7 +481,7 @@ namespace IWDBStdCtrls
 			/// Component-style virtual constructor: the new navigator is created with AOwner as its
 			/// owner.
 			/// </summary>
-			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override object Create(System.ComponentModel.Component AOwner)
 			{
 				object result = new TIWDBNavigator(AOwner);
 				return result;
@@ -512,7 +512,7 @@ namespace IWDBStdCtrls
 			/// A data link is created for a control, not for an owner component, unlike the
 			/// controls in this unit.
 			/// </summary>
-			public override object __n44d8890f883820620ec58307(IWBaseControl.TIWBaseControl AControl)
+			public override object Create(IWBaseControl.TIWBaseControl AControl)
 			{
 				object result = new TIWDataLink(AControl);
 				return result;
@@ -543,7 +543,7 @@ namespace IWDBStdCtrls
 				RuntimeHelpers.RunClassConstructor(typeof(TIWDBCheckBox).TypeHandle);
 			}
 			
-			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override object Create(System.ComponentModel.Component AOwner)
 			{
 				object result = new TIWDBCheckBox(AOwner);
 				return result;
@@ -570,7 +570,7 @@ namespace IWDBStdCtrls
 				RuntimeHelpers.RunClassConstructor(typeof(TIWDBComboBox).TypeHandle);
 			}
 			
-			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override object Create(System.ComponentModel.Component AOwner)
 			{
 				object result = new TIWDBComboBox(AOwner);
 				return result;
@@ -597,7 +597,7 @@ namespace IWDBStdCtrls
 				RuntimeHelpers.RunClassConstructor(typeof(TIWDBEdit).TypeHandle);
 			}
 			
-			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override object Create(System.ComponentModel.Component AOwner)
 			{
 				object result = new TIWDBEdit(AOwner);
 				return result;
@@ -627,7 +627,7 @@ namespace IWDBStdCtrls
 				RuntimeHelpers.RunClassConstructor(typeof(TIWDBFile).TypeHandle);
 			}
 			
-			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override object Create(System.ComponentModel.Component AOwner)
 			{
 				object result = new TIWDBFile(AOwner);
 				return result;
@@ -654,7 +654,7 @@ namespace IWDBStdCtrls
 				RuntimeHelpers.RunClassConstructor(typeof(TIWDBLabel).TypeHandle);
 			}
 			
-			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override object Create(System.ComponentModel.Component AOwner)
 			{
 				object result = new TIWDBLabel(AOwner);
 				return result;
@@ -681,7 +681,7 @@ namespace IWDBStdCtrls
 				RuntimeHelpers.RunClassConstructor(typeof(TIWDBListbox).TypeHandle);
 			}
 			
-			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override object Create(System.ComponentModel.Component AOwner)
 			{
 				object result = new TIWDBListbox(AOwner);
 				return result;
@@ -712,7 +712,7 @@ namespace IWDBStdCtrls
 				RuntimeHelpers.RunClassConstructor(typeof(TIWDBLookupComboBox).TypeHandle);
 			}
 			
-			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override object Create(System.ComponentModel.Component AOwner)
 			{
 				object result = new TIWDBLookupComboBox(AOwner);
 				return result;
@@ -742,7 +742,7 @@ namespace IWDBStdCtrls
 				RuntimeHelpers.RunClassConstructor(typeof(TIWDBLookupListBox).TypeHandle);
 			}
 			
-			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override object Create(System.ComponentModel.Component AOwner)
 			{
 				object result = new TIWDBLookupListBox(AOwner);
 				return result;
@@ -769,7 +769,7 @@ namespace IWDBStdCtrls
 				RuntimeHelpers.RunClassConstructor(typeof(TIWDBMemo).TypeHandle);
 			}
 			
-			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override object Create(System.ComponentModel.Component AOwner)
 			{
 				object result = new TIWDBMemo(AOwner);
 				return result;
@@ -796,7 +796,7 @@ namespace IWDBStdCtrls
 				RuntimeHelpers.RunClassConstructor(typeof(TIWDBText).TypeHandle);
 			}
 			
-			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override object Create(System.ComponentModel.Component AOwner)
 			{
 				object result = new TIWDBText(AOwner);
 				return result;

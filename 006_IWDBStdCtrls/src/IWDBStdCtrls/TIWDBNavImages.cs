@@ -798,7 +798,7 @@ namespace IWDBStdCtrls
 		[ComVisibleAttribute(false)]
 		[CLSCompliantAttribute(false)]
 		public class e : Borland.Delphi.__na21253d601aa31a4612b438b
-		{public virtual object __n44d8890f883820620ec58307([System.Runtime.InteropServices.In] TIWDBNavigator AParenDBNav)
+		{public virtual object Create([System.Runtime.InteropServices.In] TIWDBNavigator AParenDBNav)
 			{
 				object result = default(object);
 				// This overload builds a new object through the constructor that creates all
@@ -806,7 +806,7 @@ namespace IWDBStdCtrls
 				result = new TIWDBNavImages(AParenDBNav);
 				return result;
 			}
-			public virtual object __n44d8890f883820620ec58307(IWFileReference.TIWFileReference ACancel, IWFileReference.TIWFileReference ADelete, IWFileReference.TIWFileReference AEdit, IWFileReference.TIWFileReference AFirst, IWFileReference.TIWFileReference AInsert, IWFileReference.TIWFileReference ALast, IWFileReference.TIWFileReference ANext, IWFileReference.TIWFileReference APost, IWFileReference.TIWFileReference APrior, IWFileReference.TIWFileReference ARefresh, IWFileReference.TIWFileReference ACancelDisabled, IWFileReference.TIWFileReference ADeleteDisabled, IWFileReference.TIWFileReference AEditDisabled, IWFileReference.TIWFileReference AFirstDisabled, IWFileReference.TIWFileReference AInsertDisabled, IWFileReference.TIWFileReference ALastDisabled, IWFileReference.TIWFileReference ANextDisabled, IWFileReference.TIWFileReference APostDisabled, IWFileReference.TIWFileReference APriorDisabled, IWFileReference.TIWFileReference ARefreshDisabled)
+			public virtual object Create(IWFileReference.TIWFileReference ACancel, IWFileReference.TIWFileReference ADelete, IWFileReference.TIWFileReference AEdit, IWFileReference.TIWFileReference AFirst, IWFileReference.TIWFileReference AInsert, IWFileReference.TIWFileReference ALast, IWFileReference.TIWFileReference ANext, IWFileReference.TIWFileReference APost, IWFileReference.TIWFileReference APrior, IWFileReference.TIWFileReference ARefresh, IWFileReference.TIWFileReference ACancelDisabled, IWFileReference.TIWFileReference ADeleteDisabled, IWFileReference.TIWFileReference AEditDisabled, IWFileReference.TIWFileReference AFirstDisabled, IWFileReference.TIWFileReference AInsertDisabled, IWFileReference.TIWFileReference ALastDisabled, IWFileReference.TIWFileReference ANextDisabled, IWFileReference.TIWFileReference APostDisabled, IWFileReference.TIWFileReference APriorDisabled, IWFileReference.TIWFileReference ARefreshDisabled)
 			{
 				object result = default(object);
 				// This overload builds a new object through the constructor that copies twenty
@@ -814,7 +814,7 @@ namespace IWDBStdCtrls
 				result = new TIWDBNavImages(ACancel, ADelete, AEdit, AFirst, AInsert, ALast, ANext, APost, APrior, ARefresh, ACancelDisabled, ADeleteDisabled, AEditDisabled, AFirstDisabled, AInsertDisabled, ALastDisabled, ANextDisabled, APostDisabled, APriorDisabled, ARefreshDisabled);
 				return result;
 			}
-			public virtual object __n44d8890f883820620ec58307()
+			public virtual object Create()
 			{
 				object result = default(object);
 				// This overload builds a new object through the parameterless constructor, which

@@ -30,7 +30,7 @@ namespace Borland.Vcl
 				RuntimeHelpers.RunClassConstructor(typeof(TAbstractAdapterRequest).TypeHandle);
 			}
 			
-			public virtual object __n44d8890f883820620ec58307()
+			public virtual object Create()
 			{
 				object Result = new TAbstractAdapterRequest();
 				return Result;

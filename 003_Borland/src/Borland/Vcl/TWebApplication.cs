@@ -90,7 +90,7 @@ namespace Borland.Vcl
                 MetaClass.aqd = new TWebApplication.MetaClass();
                 RuntimeHelpers.RunClassConstructor(typeof(TWebApplication).TypeHandle);
             }
-            public override object __n44d8890f883820620ec58307(Component AOwner)
+            public override object Create(Component AOwner)
             {
                 TWebApplication tWebApplication = new TWebApplication(AOwner);
                 return tWebApplication;

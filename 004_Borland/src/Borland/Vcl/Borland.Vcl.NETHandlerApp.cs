@@ -93,7 +93,7 @@ namespace Borland.Vcl {
                 Instance = new TDotNETApplication.MetaTDotNETApplication();
                 RuntimeHelpers.RunClassConstructor(typeof(TDotNETApplication).TypeHandle);
             }
-            public override object __n44d8890f883820620ec58307(Component AOwner) {
+            public override object Create(Component AOwner) {
                 object Result;
                 Result = new TDotNETApplication(AOwner);
                 return Result;

@@ -681,7 +681,7 @@ public abstract partial class TWebRequest : System.IDisposable
                     ParserClass = Borland.Vcl.Units.HTTPApp.d7e623f7c00683a7().get_Items((int) (Index)) as TAbstractContentParser.az;
                     if (ParserClass.CanParse(this))
                     {
-                        FContentParser = ParserClass.__n44d8890f883820620ec58307(this) as TAbstractContentParser;
+                        FContentParser = ParserClass.Create(this) as TAbstractContentParser;
                         break;
                     }
                     

@@ -79,7 +79,7 @@ namespace Borland.Vcl
                 RuntimeHelpers.RunClassConstructor(typeof(TCookieCollection).TypeHandle);
             }
 
-            public virtual object __n44d8890f883820620ec58307(TWebResponse WebResponse, [TAliasTypeAttribute(typeof(TCollectionItem.__n60825413b35711fca7359582))] TCollectionItem.__n60825413b35711fca7359582 ItemClass)
+            public virtual object Create(TWebResponse WebResponse, [TAliasTypeAttribute(typeof(TCollectionItem.__n60825413b35711fca7359582))] TCollectionItem.__n60825413b35711fca7359582 ItemClass)
             {
                 return new TCookieCollection(WebResponse, ItemClass);
             }

@@ -890,7 +890,7 @@ namespace Borland.Vcl
                 RuntimeHelpers.RunClassConstructor(typeof(TWebRequestHandler).TypeHandle);
             }
 
-            public virtual object __n44d8890f883820620ec58307(Component AOwner)
+            public virtual object Create(Component AOwner)
             {
                 return new TWebRequestHandler(AOwner);
             }

@@ -138,7 +138,7 @@ namespace IWInit.Units
 			else
 			{
 				LArgs[0] = AServerController;
-				IWGlobal.Units.IWGlobal.GServerController = (IWServerControllerBase.TIWServerControllerBase)(IWGlobal.Units.IWGlobal.GServerControllerClass_NET == null ? IWGlobal.Units.IWGlobal.GServerControllerClass.__n44d8890f883820620ec58307(AServerController) : Activator.CreateInstance(IWGlobal.Units.IWGlobal.GServerControllerClass_NET, LArgs));
+				IWGlobal.Units.IWGlobal.GServerController = (IWServerControllerBase.TIWServerControllerBase)(IWGlobal.Units.IWGlobal.GServerControllerClass_NET == null ? IWGlobal.Units.IWGlobal.GServerControllerClass.Create(AServerController) : Activator.CreateInstance(IWGlobal.Units.IWGlobal.GServerControllerClass_NET, LArgs));
 				// The new controller is left without a design-time site.
 				IWGlobal.Units.IWGlobal.GServerController.Site = null;
 			}
