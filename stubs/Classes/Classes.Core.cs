@@ -390,11 +390,6 @@ namespace Borland.Vcl
             return (Component)Activator.CreateInstance(AClass.InstanceType, new object[] { AOwner });
         }
 
-        public static Component __n3eada2db3f2bc2d8d8817314(Borland.Delphi.TClass AClass, Component AOwner)
-        {
-            return Create(AClass, AOwner);
-        }
-
         /// <summary>Runs when the component is disposed: the owner and everyone asking for free notification is told.</summary>
         public static void HandleDisposed(Component Self, object Sender, EventArgs Args)
         {

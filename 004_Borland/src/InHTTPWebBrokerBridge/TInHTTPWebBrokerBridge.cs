@@ -23,7 +23,7 @@ namespace InHTTPWebBrokerBridge
             // A new dispatcher is created for each request and freed afterwards, so no module
             // state survives between requests; creation fails if no class was registered first.
             Borland.Vcl.TCustomWebDispatcher localWebDispatcher = (Borland.Vcl.TCustomWebDispatcher)(object)
-            Borland.Vcl.TComponentHelper.__n3eada2db3f2bc2d8d8817314(FWebModuleClass, (System.ComponentModel.Component)null);
+            Borland.Vcl.TComponentHelper.Create(FWebModuleClass, (System.ComponentModel.Component)null);
             try {
               // Sends only when an action handled the request and did not already send; an
               // unhandled request leaves the response to the server's defaults.

@@ -600,7 +600,7 @@ internal partial class TWebModuleClassFactory : TAbstractWebModuleFactory
     public override ComponentModel.Component GetModule()
     {
         ComponentModel.Component result= default(ComponentModel.Component);
-        result = TComponentHelper.__n3eada2db3f2bc2d8d8817314(ahy, (ComponentModel.Component) (null));
+        result = TComponentHelper.Create(ahy, (ComponentModel.Component) (null));
         return result;
     }
     
