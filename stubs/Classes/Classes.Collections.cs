@@ -98,7 +98,7 @@ namespace Borland.Vcl
         [CLSCompliant(false)]
         public class __n60825413b35711fca7359582 : Borland.Delphi.__na21253d601aa31a4612b438b
         {
-            public static __n60825413b35711fca7359582 __nb235c1e93c71e7796b98d39c = new __n60825413b35711fca7359582();
+            public static __n60825413b35711fca7359582 Instance = new __n60825413b35711fca7359582();
 
             public __n60825413b35711fca7359582()
             {
@@ -321,8 +321,8 @@ namespace Borland.Vcl
         [CLSCompliant(false)]
         public class __n9b6f30f05d18bef4c68d63d9 : Borland.Delphi.__na21253d601aa31a4612b438b
         {
-            public static __n9b6f30f05d18bef4c68d63d9 __nb235c1e93c71e7796b98d39c = new __n9b6f30f05d18bef4c68d63d9();
-            public static __n9b6f30f05d18bef4c68d63d9 InternalClassParent { get { return __nb235c1e93c71e7796b98d39c; } }
+            public static __n9b6f30f05d18bef4c68d63d9 Instance = new __n9b6f30f05d18bef4c68d63d9();
+            public static __n9b6f30f05d18bef4c68d63d9 InternalClassParent { get { return Instance; } }
 
             public __n9b6f30f05d18bef4c68d63d9()
             {
@@ -352,12 +352,12 @@ namespace Borland.Vcl
         [CLSCompliant(false)]
         public class __n8a68af197ef94bce945cea73 : TCollection.__n9b6f30f05d18bef4c68d63d9
         {
-            public static new __n8a68af197ef94bce945cea73 __nb235c1e93c71e7796b98d39c = new __n8a68af197ef94bce945cea73();
+            public static new __n8a68af197ef94bce945cea73 Instance = new __n8a68af197ef94bce945cea73();
 
             public __n8a68af197ef94bce945cea73()
             {
                 FInstanceTypeHandle = typeof(TOwnedCollection).TypeHandle;
-                FClassParent = TCollection.__n9b6f30f05d18bef4c68d63d9.__nb235c1e93c71e7796b98d39c;
+                FClassParent = TCollection.__n9b6f30f05d18bef4c68d63d9.Instance;
             }
 
             public virtual object Create(MarshalByRefObject AOwner, TCollectionItem.__n60825413b35711fca7359582 ItemClass)

@@ -224,7 +224,7 @@ namespace Borland.Vcl
         [CLSCompliant(false)]
         public class __n0e4d4525bb9617f3d90c531d : Borland.Delphi.__na21253d601aa31a4612b438b
         {
-            public static __n0e4d4525bb9617f3d90c531d __nb235c1e93c71e7796b98d39c = new __n0e4d4525bb9617f3d90c531d();
+            public static __n0e4d4525bb9617f3d90c531d Instance = new __n0e4d4525bb9617f3d90c531d();
 
             public __n0e4d4525bb9617f3d90c531d()
             {

@@ -132,7 +132,7 @@ namespace Borland.Vcl
         [CLSCompliant(false)]
         public class __n388dd00930ad8c89974fc152 : Borland.Delphi.__na21253d601aa31a4612b438b
         {
-            public static __n388dd00930ad8c89974fc152 __nb235c1e93c71e7796b98d39c = new __n388dd00930ad8c89974fc152();
+            public static __n388dd00930ad8c89974fc152 Instance = new __n388dd00930ad8c89974fc152();
             public __n388dd00930ad8c89974fc152() { FInstanceTypeHandle = typeof(EParserError).TypeHandle; }
         }
 

@@ -664,7 +664,7 @@ namespace Borland.Vcl
         [System.CLSCompliant(false)]
         public class __nc06299aa81f37dc9f40982cd : Borland.Delphi.__na21253d601aa31a4612b438b
         {
-            public static __nc06299aa81f37dc9f40982cd __nb235c1e93c71e7796b98d39c = new __nc06299aa81f37dc9f40982cd();
+            public static __nc06299aa81f37dc9f40982cd Instance = new __nc06299aa81f37dc9f40982cd();
 
             public __nc06299aa81f37dc9f40982cd()
             {

@@ -153,7 +153,7 @@ namespace Borland.Vcl
         [CLSCompliant(false)]
         public class __n58ff10b6af08fea6a3aa6513 : Borland.Delphi.__na21253d601aa31a4612b438b
         {
-            public static __n58ff10b6af08fea6a3aa6513 __nb235c1e93c71e7796b98d39c = new __n58ff10b6af08fea6a3aa6513();
+            public static __n58ff10b6af08fea6a3aa6513 Instance = new __n58ff10b6af08fea6a3aa6513();
 
             public __n58ff10b6af08fea6a3aa6513()
             {

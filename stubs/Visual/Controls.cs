@@ -17,7 +17,7 @@ namespace Borland.Vcl
         [CLSCompliant(false)]
         public class __n2638342b4b50bc1af2eb73ee : Borland.Delphi.__na21253d601aa31a4612b438b
         {
-            public static __n2638342b4b50bc1af2eb73ee __nb235c1e93c71e7796b98d39c = new __n2638342b4b50bc1af2eb73ee();
+            public static __n2638342b4b50bc1af2eb73ee Instance = new __n2638342b4b50bc1af2eb73ee();
             public __n2638342b4b50bc1af2eb73ee() { FInstanceTypeHandle = typeof(EInvalidOperation).TypeHandle; }
             public virtual Exception Create(string Msg) { return (Exception)Activator.CreateInstance(InstanceType, new object[] { Msg }); }
         }
@@ -121,7 +121,7 @@ namespace Borland.Vcl
 
         public class __n4ca8c4fc9c8d6b046098b255 : ControlClass
         {
-            public static __n4ca8c4fc9c8d6b046098b255 __nb235c1e93c71e7796b98d39c = new __n4ca8c4fc9c8d6b046098b255();
+            public static __n4ca8c4fc9c8d6b046098b255 Instance = new __n4ca8c4fc9c8d6b046098b255();
         }
 
         public static string ClassName(TClass AClass) { return TObjectHelper.ClassName(AClass); }

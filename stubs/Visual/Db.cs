@@ -41,7 +41,7 @@ namespace Borland.Vcl
         /// <summary>"class of TField".</summary>
         public class __n0a334d9a714ffb93c2afa89e : __na21253d601aa31a4612b438b
         {
-            public static __n0a334d9a714ffb93c2afa89e __nb235c1e93c71e7796b98d39c = new __n0a334d9a714ffb93c2afa89e();
+            public static __n0a334d9a714ffb93c2afa89e Instance = new __n0a334d9a714ffb93c2afa89e();
             public __n0a334d9a714ffb93c2afa89e() { FInstanceTypeHandle = typeof(TField).TypeHandle; }
             /// <summary>True when the referenced class is a blob field class.</summary>
             public virtual bool IsBlob() { return typeof(TBlobField).IsAssignableFrom(InstanceType); }
@@ -591,7 +591,7 @@ namespace Borland.Vcl
         /// <summary>"class of TDataLink".</summary>
         public class __n856b4730ce9f3567d49ab462 : __na21253d601aa31a4612b438b
         {
-            public static __n856b4730ce9f3567d49ab462 __nb235c1e93c71e7796b98d39c = new __n856b4730ce9f3567d49ab462();
+            public static __n856b4730ce9f3567d49ab462 Instance = new __n856b4730ce9f3567d49ab462();
             public __n856b4730ce9f3567d49ab462() { FInstanceTypeHandle = typeof(TDataLink).TypeHandle; }
         }
 

@@ -79,7 +79,7 @@ namespace Borland.Vcl
     {
         public class __n49594eaca17dc69cc1f26338 : TControl.__n4ca8c4fc9c8d6b046098b255
         {
-            public static new __n49594eaca17dc69cc1f26338 __nb235c1e93c71e7796b98d39c = new __n49594eaca17dc69cc1f26338();
+            public static new __n49594eaca17dc69cc1f26338 Instance = new __n49594eaca17dc69cc1f26338();
             public __n49594eaca17dc69cc1f26338() { FInstanceTypeHandle = typeof(TScrollingWinControl).TypeHandle; }
         }
 
@@ -342,7 +342,7 @@ namespace Borland.Vcl
         /// <summary>"class of TForm": its virtual constructor CreateNew(AOwner, Dummy).</summary>
         public class __n5b1e0a34e8ae09a62a0eb5a3 : TScrollingWinControl.__n49594eaca17dc69cc1f26338
         {
-            public static new __n5b1e0a34e8ae09a62a0eb5a3 __nb235c1e93c71e7796b98d39c = new __n5b1e0a34e8ae09a62a0eb5a3();
+            public static new __n5b1e0a34e8ae09a62a0eb5a3 Instance = new __n5b1e0a34e8ae09a62a0eb5a3();
             public __n5b1e0a34e8ae09a62a0eb5a3() { FInstanceTypeHandle = typeof(TForm).TypeHandle; }
 
             public virtual object __n031d950c2947446590b0e203(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In, DefaultParameterValue((TCustomForm.__n0be0df517a220723ab663310)0)] TCustomForm.__n0be0df517a220723ab663310 b)

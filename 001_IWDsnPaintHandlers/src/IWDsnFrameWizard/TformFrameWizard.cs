@@ -133,7 +133,7 @@ namespace IWDsnFrameWizard {
 			
 			public MetaTformFrameWizard() {
 				FInstanceTypeHandle = typeof(IWDsnFrameWizard.TformFrameWizard).TypeHandle;
-				FClassParent = Borland.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3.__nb235c1e93c71e7796b98d39c;
+				FClassParent = Borland.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3.Instance;
 			}
 			
 			public static MetaTformFrameWizard Instance;

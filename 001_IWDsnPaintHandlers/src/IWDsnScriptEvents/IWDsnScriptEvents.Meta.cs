@@ -17,7 +17,7 @@ namespace IWDsnScriptEvents
 			
 			public Meta() {
 				FInstanceTypeHandle = typeof(IWDsnScriptEvents.TfrmEventsEditor).TypeHandle;
-				FClassParent = Borland.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3.__nb235c1e93c71e7796b98d39c;
+				FClassParent = Borland.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3.Instance;
 			}
 			
 			public static Meta Instance;

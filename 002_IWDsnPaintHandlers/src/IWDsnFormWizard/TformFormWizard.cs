@@ -158,7 +158,7 @@ namespace IWDsnFormWizard
       public FormWizardFactory()
       {
         this.FInstanceTypeHandle = typeof(TformFormWizard).TypeHandle;
-        this.FClassParent = global::Borland.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3.__nb235c1e93c71e7796b98d39c;
+        this.FClassParent = global::Borland.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3.Instance;
       }
       
       override public object CreateInstance(System.ComponentModel.Component AOwner)

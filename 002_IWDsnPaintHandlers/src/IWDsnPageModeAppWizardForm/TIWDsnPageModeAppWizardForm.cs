@@ -220,7 +220,7 @@ namespace IWDsnPageModeAppWizardForm
 			public PageModeFormFactory() : base()
 			{
 				this.FInstanceTypeHandle = (typeof(TIWDsnPageModeAppWizardForm)).TypeHandle;
-				this.FClassParent = TForm.__n5b1e0a34e8ae09a62a0eb5a3.__nb235c1e93c71e7796b98d39c;
+				this.FClassParent = TForm.__n5b1e0a34e8ae09a62a0eb5a3.Instance;
 			}
 		
 			static PageModeFormFactory() 

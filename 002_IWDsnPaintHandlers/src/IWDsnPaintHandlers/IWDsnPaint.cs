@@ -383,7 +383,7 @@ namespace IWDsnPaint
 			public DsnPaintHandlerFactory() : base()
 			{
 				this.FInstanceTypeHandle = typeof(TIWPaintHandlerDsn).TypeHandle;
-				this.FClassParent = IWBaseControl.TIWPaintHandler.__n2fa98eac18953f25aaf216e5.__nb235c1e93c71e7796b98d39c;
+				this.FClassParent = IWBaseControl.TIWPaintHandler.__n2fa98eac18953f25aaf216e5.Instance;
 			}
 		
 			static DsnPaintHandlerFactory() 

@@ -21,7 +21,7 @@ namespace IWCompCalendar
             public TIWCalendarCellsMeta()
             {
                 FInstanceTypeHandle = typeof(TIWCalendarCells).TypeHandle;
-                FClassParent = TOwnedCollection.__n8a68af197ef94bce945cea73.__nb235c1e93c71e7796b98d39c;
+                FClassParent = TOwnedCollection.__n8a68af197ef94bce945cea73.Instance;
             }
 
             static TIWCalendarCellsMeta()

@@ -14,7 +14,7 @@ namespace IWCompCalendar
 			public static TIWCalendarCellsClass Instance;
 			public TIWCalendarCellsClass() {
 				FInstanceTypeHandle = typeof(TIWCalendarCells).TypeHandle;
-				FClassParent = TOwnedCollection.__n8a68af197ef94bce945cea73.__nb235c1e93c71e7796b98d39c;
+				FClassParent = TOwnedCollection.__n8a68af197ef94bce945cea73.Instance;
 			}
 			static TIWCalendarCellsClass() {
 				Instance = new TIWCalendarCells.TIWCalendarCellsClass();

@@ -70,7 +70,7 @@ namespace IWCompListbox
 			public MetaTIWStringList2()
 			{
 				FInstanceTypeHandle = typeof(TIWStringList2).TypeHandle;
-				FClassParent = Borland.Vcl.TStringList.__nc06299aa81f37dc9f40982cd.__nb235c1e93c71e7796b98d39c;
+				FClassParent = Borland.Vcl.TStringList.__nc06299aa81f37dc9f40982cd.Instance;
 			}
 			#endregion
 

@@ -26,7 +26,7 @@ namespace IWGrids
 			public MetaTIWGridCell()
 			{
 				FInstanceTypeHandle = typeof(TIWGridCell).TypeHandle;
-				FClassParent = Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582.__nb235c1e93c71e7796b98d39c;
+				FClassParent = Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582.Instance;
 			}
 			#endregion
 

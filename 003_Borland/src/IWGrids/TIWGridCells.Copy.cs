@@ -64,7 +64,7 @@ namespace IWGrids  {
 
 			public qz() : base() {
 				FInstanceTypeHandle = typeof(TIWGridCells).TypeHandle;
-				FClassParent = TOwnedCollection.__n8a68af197ef94bce945cea73.__nb235c1e93c71e7796b98d39c;
+				FClassParent = TOwnedCollection.__n8a68af197ef94bce945cea73.Instance;
 			}
 			static qz() {
 				btz = new qz();

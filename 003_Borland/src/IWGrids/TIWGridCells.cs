@@ -61,7 +61,7 @@ namespace IWGrids
 			public MetaTIWGridCells()
 			{
 				this.FInstanceTypeHandle = typeof(TIWGridCells).TypeHandle;
-				this.FClassParent = TOwnedCollection.__n8a68af197ef94bce945cea73.__nb235c1e93c71e7796b98d39c;
+				this.FClassParent = TOwnedCollection.__n8a68af197ef94bce945cea73.Instance;
 			}
 			
 			static MetaTIWGridCells()

@@ -26,7 +26,7 @@ namespace IWGrids32
 			{
 				FInstanceTypeHandle = typeof(TIWGridCell32).TypeHandle;
 				// The parent is the shared metaclass of the collection item.
-				FClassParent = TCollectionItem.__n60825413b35711fca7359582.__nb235c1e93c71e7796b98d39c;
+				FClassParent = TCollectionItem.__n60825413b35711fca7359582.Instance;
 			}
 
 			static TIWGridCell32Meta()

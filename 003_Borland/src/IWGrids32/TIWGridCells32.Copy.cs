@@ -41,7 +41,7 @@ namespace IWGrids32
             public TIWGridCells32Meta()
             {
                 FInstanceTypeHandle = typeof(TIWGridCells32).TypeHandle;
-                FClassParent = TOwnedCollection.__n8a68af197ef94bce945cea73.__nb235c1e93c71e7796b98d39c;
+                FClassParent = TOwnedCollection.__n8a68af197ef94bce945cea73.Instance;
             }
 
             static TIWGridCells32Meta()

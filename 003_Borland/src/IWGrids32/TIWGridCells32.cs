@@ -14,7 +14,7 @@ namespace IWGrids32
 		public partial class TIWGridCells32Class : TOwnedCollection.__n8a68af197ef94bce945cea73 {
 			public TIWGridCells32Class() {
 				FInstanceTypeHandle = typeof(TIWGridCells32).TypeHandle;
-				FClassParent = TOwnedCollection.__n8a68af197ef94bce945cea73.__nb235c1e93c71e7796b98d39c;
+				FClassParent = TOwnedCollection.__n8a68af197ef94bce945cea73.Instance;
 			}
 			static TIWGridCells32Class() {
 				Instance = new TIWGridCells32.TIWGridCells32Class();

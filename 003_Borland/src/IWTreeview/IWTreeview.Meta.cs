@@ -27,7 +27,7 @@ namespace IWTreeview
 			  : base()
 			{
 				FInstanceTypeHandle = typeof(TIWTreeViewItem).TypeHandle;
-				FClassParent = TCollectionItem.__n60825413b35711fca7359582.__nb235c1e93c71e7796b98d39c;
+				FClassParent = TCollectionItem.__n60825413b35711fca7359582.Instance;
 			}
 
 			static TIWTreeViewItemMeta()
@@ -90,7 +90,7 @@ namespace IWTreeview
 			  : base()
 			{
 				FInstanceTypeHandle = typeof(TIWTreeViewItems).TypeHandle;
-				FClassParent = TOwnedCollection.__n8a68af197ef94bce945cea73.__nb235c1e93c71e7796b98d39c;
+				FClassParent = TOwnedCollection.__n8a68af197ef94bce945cea73.Instance;
 			}
 
 			static TIWTreeViewItemsMeta()

@@ -209,7 +209,7 @@ namespace IWApplication
 			public MetaTIWFlexLock()
 			{
 				base.FInstanceTypeHandle = typeof(TIWFlexLock).TypeHandle;
-				base.FClassParent = Borland.Vcl.TCriticalSection.__n58ff10b6af08fea6a3aa6513.__nb235c1e93c71e7796b98d39c;
+				base.FClassParent = Borland.Vcl.TCriticalSection.__n58ff10b6af08fea6a3aa6513.Instance;
 			}
 
 			public static MetaTIWFlexLock Instance;
@@ -382,7 +382,7 @@ namespace InSocketHandle
 			public MetaTInSocketHandle()
 			{
 				base.FInstanceTypeHandle = typeof(TInSocketHandle).TypeHandle;
-				base.FClassParent = Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582.__nb235c1e93c71e7796b98d39c;
+				base.FClassParent = Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582.Instance;
 			}
 
 			static MetaTInSocketHandle()
@@ -414,7 +414,7 @@ namespace InSocketHandle
 			public MetaTInSocketHandles()
 			{
 				base.FInstanceTypeHandle = typeof(TInSocketHandles).TypeHandle;
-				base.FClassParent = Borland.Vcl.TOwnedCollection.__n8a68af197ef94bce945cea73.__nb235c1e93c71e7796b98d39c;
+				base.FClassParent = Borland.Vcl.TOwnedCollection.__n8a68af197ef94bce945cea73.Instance;
 			}
 
 			static MetaTInSocketHandles()

@@ -11,7 +11,7 @@ namespace IWGrids32 {
                 // collection item descriptor.
                 FInstanceTypeHandle = typeof(TIWGridCell32).TypeHandle;
                 // Parent is the collection item's own descriptor, following the class base.
-                FClassParent = Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582.__nb235c1e93c71e7796b98d39c;
+                FClassParent = Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582.Instance;
             }
             static ts() {
                 bws = new IWGrids32.TIWGridCell32.ts();

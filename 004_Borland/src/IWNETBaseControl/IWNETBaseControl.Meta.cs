@@ -62,7 +62,7 @@ namespace IWNETBaseControl {
 			/// </summary>
 			public vq() {
 				FInstanceTypeHandle = typeof(TIWControlCanvas).TypeHandle;
-				FClassParent = __n452ffb407687427663509811.__nb235c1e93c71e7796b98d39c;
+				FClassParent = __n452ffb407687427663509811.Instance;
 			}
 			static vq() {
 				byq = new TIWControlCanvas.vq();

@@ -490,7 +490,7 @@ namespace IWVCLBaseContainer
                         public MetaTIWBaseContainer()
                         {
                                 FInstanceTypeHandle = typeof(TIWBaseContainer).TypeHandle;
-                                FClassParent = Borland.Vcl.TScrollingWinControl.__n49594eaca17dc69cc1f26338.__nb235c1e93c71e7796b98d39c;
+                                FClassParent = Borland.Vcl.TScrollingWinControl.__n49594eaca17dc69cc1f26338.Instance;
                         }
                         
                         static MetaTIWBaseContainer()
@@ -525,7 +525,7 @@ namespace IWMarkupLanguageTag
                         public MetaTIWMarkupLanguageTagCollection()
                         {
                                 FInstanceTypeHandle = typeof(TIWMarkupLanguageTagCollection).TypeHandle;
-                                FClassParent = Borland.Vcl.TList.__n0e4d4525bb9617f3d90c531d.__nb235c1e93c71e7796b98d39c;
+                                FClassParent = Borland.Vcl.TList.__n0e4d4525bb9617f3d90c531d.Instance;
                         }
                         
                         static MetaTIWMarkupLanguageTagCollection()
@@ -555,7 +555,7 @@ namespace IWMarkupLanguageTag
                         public MetaTIWTagParamsStringList()
                         {
                                 FInstanceTypeHandle = typeof(TIWTagParamsStringList).TypeHandle;
-                                FClassParent = Borland.Vcl.TStringList.__nc06299aa81f37dc9f40982cd.__nb235c1e93c71e7796b98d39c;
+                                FClassParent = Borland.Vcl.TStringList.__nc06299aa81f37dc9f40982cd.Instance;
                         }
                         
                         static MetaTIWTagParamsStringList()

@@ -814,7 +814,7 @@ namespace IWVCLBaseContainer
                         public cw()
                         {
                                 FInstanceTypeHandle = typeof(TIWBaseContainer).TypeHandle;
-                                FClassParent = Borland.Vcl.TScrollingWinControl.__n49594eaca17dc69cc1f26338.__nb235c1e93c71e7796b98d39c;
+                                FClassParent = Borland.Vcl.TScrollingWinControl.__n49594eaca17dc69cc1f26338.Instance;
                         }
                         
                         static cw()
@@ -880,7 +880,7 @@ namespace IWStreams
                         public db()
                         {
                                 FInstanceTypeHandle = typeof(TIWRenderStream).TypeHandle;
-                                FClassParent = Borland.Vcl.TStream.__n1c0dd6dac780f440f92f6aac.__nb235c1e93c71e7796b98d39c;
+                                FClassParent = Borland.Vcl.TStream.__n1c0dd6dac780f440f92f6aac.Instance;
                         }
                         
                         static db()
@@ -911,7 +911,7 @@ namespace IWStreams
                         public dc()
                         {
                                 FInstanceTypeHandle = typeof(TTempFileStream).TypeHandle;
-                                FClassParent = Borland.Vcl.TFileStream.__nacbdf6fa6055eae6cb3cad82.__nb235c1e93c71e7796b98d39c;
+                                FClassParent = Borland.Vcl.TFileStream.__nacbdf6fa6055eae6cb3cad82.Instance;
                         }
                         
                         static dc()
@@ -999,7 +999,7 @@ namespace IWMarkupLanguageTag
                         public de()
                         {
                                 FInstanceTypeHandle = typeof(TIWMarkupLanguageTagCollection).TypeHandle;
-                                FClassParent = Borland.Vcl.TList.__n0e4d4525bb9617f3d90c531d.__nb235c1e93c71e7796b98d39c;
+                                FClassParent = Borland.Vcl.TList.__n0e4d4525bb9617f3d90c531d.Instance;
                         }
                         
                         static de()
@@ -1029,7 +1029,7 @@ namespace IWMarkupLanguageTag
                         public dh()
                         {
                                 FInstanceTypeHandle = typeof(TIWTagParamsStringList).TypeHandle;
-                                FClassParent = Borland.Vcl.TStringList.__nc06299aa81f37dc9f40982cd.__nb235c1e93c71e7796b98d39c;
+                                FClassParent = Borland.Vcl.TStringList.__nc06299aa81f37dc9f40982cd.Instance;
                         }
                         
                         static dh()

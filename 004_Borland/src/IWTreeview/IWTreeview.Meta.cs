@@ -37,7 +37,7 @@ namespace IWTreeview {
 			/// </summary>
 			public uo() {
 				FInstanceTypeHandle = typeof(TIWTreeViewItem).TypeHandle;
-				FClassParent = __n60825413b35711fca7359582.__nb235c1e93c71e7796b98d39c;
+				FClassParent = __n60825413b35711fca7359582.Instance;
 			}
 			static uo() {
 				bxo = new TIWTreeViewItem.uo();
@@ -89,7 +89,7 @@ namespace IWTreeview {
 				FInstanceTypeHandle = typeof(TIWTreeViewItems).TypeHandle;
 				// The item collection is an owned collection, so its descriptor descends from the
 				// owned collection descriptor.
-				FClassParent = __n8a68af197ef94bce945cea73.__nb235c1e93c71e7796b98d39c;
+				FClassParent = __n8a68af197ef94bce945cea73.Instance;
 			}
 			static uq() {
 				bxq = new TIWTreeViewItems.uq();

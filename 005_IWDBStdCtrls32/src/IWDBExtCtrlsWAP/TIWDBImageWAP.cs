@@ -23,7 +23,7 @@ namespace IWDBExtCtrlsWAP
             public MetaTIWDBImageWAP() : base()
             {
                 FInstanceTypeHandle = typeof(TIWDBImageWAP).TypeHandle;
-                FClassParent = TIWDynamicImageWAP.__n66d8d720b0843c4c37de2846.__nb235c1e93c71e7796b98d39c;
+                FClassParent = TIWDynamicImageWAP.__n66d8d720b0843c4c37de2846.Instance;
             }
             static MetaTIWDBImageWAP()
             {

@@ -62,7 +62,7 @@ namespace IWDBGrids
             public TIWDBGridColumnsClass(  ) : base(   )
             {
                 FInstanceTypeHandle = typeof(TIWDBGridColumns).TypeHandle;
-                FClassParent = Borland.Vcl.TOwnedCollection.__n8a68af197ef94bce945cea73.__nb235c1e93c71e7796b98d39c;
+                FClassParent = Borland.Vcl.TOwnedCollection.__n8a68af197ef94bce945cea73.Instance;
             }
             
             public static TIWDBGridColumnsClass cq;

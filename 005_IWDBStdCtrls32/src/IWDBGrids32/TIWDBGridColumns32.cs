@@ -61,7 +61,7 @@ namespace IWDBGrids32
             public TIWDBGridColumns32Class(  ) : base(   )
             {
                 FInstanceTypeHandle = typeof(TIWDBGridColumns32).TypeHandle;
-                FClassParent = Borland.Vcl.TOwnedCollection.__n8a68af197ef94bce945cea73.__nb235c1e93c71e7796b98d39c;
+                FClassParent = Borland.Vcl.TOwnedCollection.__n8a68af197ef94bce945cea73.Instance;
             }
             
             public static TIWDBGridColumns32Class df;

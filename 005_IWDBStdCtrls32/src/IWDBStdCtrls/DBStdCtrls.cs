@@ -470,7 +470,7 @@ namespace IWDBStdCtrls
             public TIWDataLinkClass(  ) : base(   )
             {
                 FInstanceTypeHandle = typeof(TIWDataLink).TypeHandle;
-                FClassParent = Borland.Vcl.TDataLink.__n856b4730ce9f3567d49ab462.__nb235c1e93c71e7796b98d39c;
+                FClassParent = Borland.Vcl.TDataLink.__n856b4730ce9f3567d49ab462.Instance;
             }
             
             public static TIWDataLinkClass bv;

@@ -43,7 +43,7 @@ namespace IWCSStdCtrls
 			public Meta()
 			{
 				FInstanceTypeHandle = typeof(TIWCustomCSLabel).TypeHandle;
-				FClassParent = IWCompLabel.TIWCustomLabel.__nafc68ce755af90b7c83a36fb.__nb235c1e93c71e7796b98d39c;
+				FClassParent = IWCompLabel.TIWCustomLabel.__nafc68ce755af90b7c83a36fb.Instance;
 			}
 			
 			static Meta()
@@ -106,7 +106,7 @@ namespace IWCSStdCtrls
 			public Meta()
 			{
 				FInstanceTypeHandle = typeof(TIWCSCustomNavigator).TypeHandle;
-				FClassParent = IWControl.TIWCustomControl.__n15416377395bd7a723a26bad.__nb235c1e93c71e7796b98d39c;
+				FClassParent = IWControl.TIWCustomControl.__n15416377395bd7a723a26bad.Instance;
 			}
 			
 			static Meta()

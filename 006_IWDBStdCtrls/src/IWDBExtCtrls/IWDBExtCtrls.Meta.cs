@@ -77,7 +77,7 @@ namespace IWDBExtCtrls
 			public Meta()
 			{
 				FInstanceTypeHandle = typeof(TIWDBImage).TypeHandle;
-				FClassParent = IWExtCtrls.TIWDynamicImage.__ne7155535d7ce23cd5d1d58b7.__nb235c1e93c71e7796b98d39c;
+				FClassParent = IWExtCtrls.TIWDynamicImage.__ne7155535d7ce23cd5d1d58b7.Instance;
 			}
 			
 			static Meta()

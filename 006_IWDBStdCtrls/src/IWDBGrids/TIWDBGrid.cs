@@ -221,7 +221,7 @@ namespace IWDBGrids
 			}
 			else
 			{
-				FRenderBuffer = new TIWMarkupLanguageTagCollection( null, (TIWMarkupLanguageTag.__nf15b539c3bd0a54118141f0f)IWHTMLTag.TIWHTMLTag.__n54d691086c08f70196547569.__nb235c1e93c71e7796b98d39c );
+				FRenderBuffer = new TIWMarkupLanguageTagCollection( null, (TIWMarkupLanguageTag.__nf15b539c3bd0a54118141f0f)IWHTMLTag.TIWHTMLTag.__n54d691086c08f70196547569.Instance );
 			}
 			FRowIsCurrent = false;
 			FCurrentField = null;

@@ -464,7 +464,7 @@ namespace IWDBStdCtrls
 			public Meta()
 			{
 				FInstanceTypeHandle = typeof(TIWDBNavigator).TypeHandle;
-				FClassParent = IWControl.TIWCustomControl.__n15416377395bd7a723a26bad.__nb235c1e93c71e7796b98d39c;
+				FClassParent = IWControl.TIWCustomControl.__n15416377395bd7a723a26bad.Instance;
 			}
 			
 			/// <summary>
@@ -499,7 +499,7 @@ namespace IWDBStdCtrls
 			public Meta()
 			{
 				FInstanceTypeHandle = typeof(TIWDataLink).TypeHandle;
-				FClassParent = Borland.Vcl.TDataLink.__n856b4730ce9f3567d49ab462.__nb235c1e93c71e7796b98d39c;
+				FClassParent = Borland.Vcl.TDataLink.__n856b4730ce9f3567d49ab462.Instance;
 			}
 			
 			static Meta()
@@ -534,7 +534,7 @@ namespace IWDBStdCtrls
 			public Meta()
 			{
 				FInstanceTypeHandle = typeof(TIWDBCheckBox).TypeHandle;
-				FClassParent = IWCompCheckbox.TIWCustomCheckBox.__n5081ddddbbe418eeab78a8c2.__nb235c1e93c71e7796b98d39c;
+				FClassParent = IWCompCheckbox.TIWCustomCheckBox.__n5081ddddbbe418eeab78a8c2.Instance;
 			}
 			
 			static Meta()
@@ -561,7 +561,7 @@ namespace IWDBStdCtrls
 			public Meta()
 			{
 				FInstanceTypeHandle = typeof(TIWDBComboBox).TypeHandle;
-				FClassParent = IWCompListbox.TIWCustomComboBox.__n6fea3f28ab44524c6c13a6fd.__nb235c1e93c71e7796b98d39c;
+				FClassParent = IWCompListbox.TIWCustomComboBox.__n6fea3f28ab44524c6c13a6fd.Instance;
 			}
 			
 			static Meta()
@@ -588,7 +588,7 @@ namespace IWDBStdCtrls
 			public Meta()
 			{
 				FInstanceTypeHandle = typeof(TIWDBEdit).TypeHandle;
-				FClassParent = IWCompEdit.TIWCustomEdit.__n49fe474444a5ecc7d34e0ff7.__nb235c1e93c71e7796b98d39c;
+				FClassParent = IWCompEdit.TIWCustomEdit.__n49fe474444a5ecc7d34e0ff7.Instance;
 			}
 			
 			static Meta()
@@ -618,7 +618,7 @@ namespace IWDBStdCtrls
 			public Meta()
 			{
 				FInstanceTypeHandle = typeof(TIWDBFile).TypeHandle;
-				FClassParent = IWCompEdit.TIWFile.__n3ef372a9ecd8be8e4c40ab55.__nb235c1e93c71e7796b98d39c;
+				FClassParent = IWCompEdit.TIWFile.__n3ef372a9ecd8be8e4c40ab55.Instance;
 			}
 			
 			static Meta()
@@ -645,7 +645,7 @@ namespace IWDBStdCtrls
 			public Meta()
 			{
 				FInstanceTypeHandle = typeof(TIWDBLabel).TypeHandle;
-				FClassParent = IWCompLabel.TIWCustomLabel.__nafc68ce755af90b7c83a36fb.__nb235c1e93c71e7796b98d39c;
+				FClassParent = IWCompLabel.TIWCustomLabel.__nafc68ce755af90b7c83a36fb.Instance;
 			}
 			
 			static Meta()
@@ -672,7 +672,7 @@ namespace IWDBStdCtrls
 			public Meta()
 			{
 				FInstanceTypeHandle = typeof(TIWDBListbox).TypeHandle;
-				FClassParent = IWCompListbox.TIWCustomListbox.__naacd65b3a14e4edcb4043891.__nb235c1e93c71e7796b98d39c;
+				FClassParent = IWCompListbox.TIWCustomListbox.__naacd65b3a14e4edcb4043891.Instance;
 			}
 			
 			static Meta()
@@ -703,7 +703,7 @@ namespace IWDBStdCtrls
 			public Meta()
 			{
 				FInstanceTypeHandle = typeof(TIWDBLookupComboBox).TypeHandle;
-				FClassParent = IWCompListbox.TIWCustomComboBox.__n6fea3f28ab44524c6c13a6fd.__nb235c1e93c71e7796b98d39c;
+				FClassParent = IWCompListbox.TIWCustomComboBox.__n6fea3f28ab44524c6c13a6fd.Instance;
 			}
 			
 			static Meta()
@@ -733,7 +733,7 @@ namespace IWDBStdCtrls
 			public Meta()
 			{
 				FInstanceTypeHandle = typeof(TIWDBLookupListBox).TypeHandle;
-				FClassParent = IWCompListbox.TIWCustomListbox.__naacd65b3a14e4edcb4043891.__nb235c1e93c71e7796b98d39c;
+				FClassParent = IWCompListbox.TIWCustomListbox.__naacd65b3a14e4edcb4043891.Instance;
 			}
 			
 			static Meta()
@@ -760,7 +760,7 @@ namespace IWDBStdCtrls
 			public Meta()
 			{
 				FInstanceTypeHandle = typeof(TIWDBMemo).TypeHandle;
-				FClassParent = IWCompMemo.TIWCustomMemo.__ne75342c1bc0a0315769cbb22.__nb235c1e93c71e7796b98d39c;
+				FClassParent = IWCompMemo.TIWCustomMemo.__ne75342c1bc0a0315769cbb22.Instance;
 			}
 			
 			static Meta()
@@ -787,7 +787,7 @@ namespace IWDBStdCtrls
 			public Meta()
 			{
 				FInstanceTypeHandle = typeof(TIWDBText).TypeHandle;
-				FClassParent = IWCompText.TIWCustomText.__n87d0d6b5b6cdc6dccb333dbc.__nb235c1e93c71e7796b98d39c;
+				FClassParent = IWCompText.TIWCustomText.__n87d0d6b5b6cdc6dccb333dbc.Instance;
 			}
 			
 			static Meta()

@@ -70,7 +70,7 @@ namespace Borland.Vcl
             public TCookieCollectionMeta()
             {
                 base.FInstanceTypeHandle = typeof(TCookieCollection).TypeHandle;
-                base.FClassParent = TCollection.__n9b6f30f05d18bef4c68d63d9.__nb235c1e93c71e7796b98d39c;
+                base.FClassParent = TCollection.__n9b6f30f05d18bef4c68d63d9.Instance;
             }
 
             static TCookieCollectionMeta()
