@@ -96,11 +96,11 @@ namespace Borland.Vcl
 
         /// <summary>Class reference of TCollectionItem ("TCollectionItemClass"): creates items in a collection.</summary>
         [CLSCompliant(false)]
-        public class __n60825413b35711fca7359582 : Borland.Delphi.__na21253d601aa31a4612b438b
+        public class MetaTCollectionItem : Borland.Delphi.__na21253d601aa31a4612b438b
         {
-            public static __n60825413b35711fca7359582 Instance = new __n60825413b35711fca7359582();
+            public static MetaTCollectionItem Instance = new MetaTCollectionItem();
 
-            public __n60825413b35711fca7359582()
+            public MetaTCollectionItem()
             {
                 FInstanceTypeHandle = typeof(TCollectionItem).TypeHandle;
             }
@@ -114,14 +114,14 @@ namespace Borland.Vcl
 
         /// <summary>The same class reference under another name.</summary>
         [CLSCompliant(false)]
-        public class __ClassType : __n60825413b35711fca7359582
+        public class __ClassType : MetaTCollectionItem
         {
             public static __ClassType Instance = new __ClassType();
         }
 
         /// <summary>The same class reference under another name.</summary>
         [CLSCompliant(false)]
-        public class TCollectionItemClassType : __n60825413b35711fca7359582
+        public class TCollectionItemClassType : MetaTCollectionItem
         {
             public static TCollectionItemClassType ClassInstance = new TCollectionItemClassType();
         }
@@ -131,12 +131,12 @@ namespace Borland.Vcl
     public class TCollection : MarshalByRefObject, __n55dcf512b8b3d981086a5e3e, IDisposable, IEnumerable
     {
         private readonly List<TCollectionItem> FItems = new List<TCollectionItem>();
-        private TCollectionItem.__n60825413b35711fca7359582 FItemClass;
+        private TCollectionItem.MetaTCollectionItem FItemClass;
         private int FUpdateCount;
         private int FNextID;
         private string FPropName;
 
-        public TCollection(TCollectionItem.__n60825413b35711fca7359582 ItemClass)
+        public TCollection(TCollectionItem.MetaTCollectionItem ItemClass)
         {
             TPersistentHelper.Create(this);
             FItemClass = ItemClass;
@@ -145,10 +145,10 @@ namespace Borland.Vcl
         public TCollection(Borland.Delphi.TClass ItemClass)
         {
             TPersistentHelper.Create(this);
-            FItemClass = ItemClass as TCollectionItem.__n60825413b35711fca7359582;
+            FItemClass = ItemClass as TCollectionItem.MetaTCollectionItem;
             if (FItemClass == null && ItemClass != null)
             {
-                FItemClass = new TCollectionItem.__n60825413b35711fca7359582();
+                FItemClass = new TCollectionItem.MetaTCollectionItem();
                 FItemClass.FInstanceTypeHandle = ItemClass.FInstanceTypeHandle;
             }
         }
@@ -319,12 +319,12 @@ namespace Borland.Vcl
 
         /// <summary>Class reference of TCollection.</summary>
         [CLSCompliant(false)]
-        public class __n9b6f30f05d18bef4c68d63d9 : Borland.Delphi.__na21253d601aa31a4612b438b
+        public class MetaTCollection : Borland.Delphi.__na21253d601aa31a4612b438b
         {
-            public static __n9b6f30f05d18bef4c68d63d9 Instance = new __n9b6f30f05d18bef4c68d63d9();
-            public static __n9b6f30f05d18bef4c68d63d9 InternalClassParent { get { return Instance; } }
+            public static MetaTCollection Instance = new MetaTCollection();
+            public static MetaTCollection InternalClassParent { get { return Instance; } }
 
-            public __n9b6f30f05d18bef4c68d63d9()
+            public MetaTCollection()
             {
                 FInstanceTypeHandle = typeof(TCollection).TypeHandle;
             }
@@ -336,7 +336,7 @@ namespace Borland.Vcl
     {
         private readonly MarshalByRefObject FOwner;
 
-        public TOwnedCollection(MarshalByRefObject AOwner, TCollectionItem.__n60825413b35711fca7359582 ItemClass) : base(ItemClass)
+        public TOwnedCollection(MarshalByRefObject AOwner, TCollectionItem.MetaTCollectionItem ItemClass) : base(ItemClass)
         {
             FOwner = AOwner;
         }
@@ -350,17 +350,17 @@ namespace Borland.Vcl
 
         /// <summary>Class reference of TOwnedCollection.</summary>
         [CLSCompliant(false)]
-        public class __n8a68af197ef94bce945cea73 : TCollection.__n9b6f30f05d18bef4c68d63d9
+        public class MetaTOwnedCollection : TCollection.MetaTCollection
         {
-            public static new __n8a68af197ef94bce945cea73 Instance = new __n8a68af197ef94bce945cea73();
+            public static new MetaTOwnedCollection Instance = new MetaTOwnedCollection();
 
-            public __n8a68af197ef94bce945cea73()
+            public MetaTOwnedCollection()
             {
                 FInstanceTypeHandle = typeof(TOwnedCollection).TypeHandle;
-                FClassParent = TCollection.__n9b6f30f05d18bef4c68d63d9.Instance;
+                FClassParent = TCollection.MetaTCollection.Instance;
             }
 
-            public virtual object Create(MarshalByRefObject AOwner, TCollectionItem.__n60825413b35711fca7359582 ItemClass)
+            public virtual object Create(MarshalByRefObject AOwner, TCollectionItem.MetaTCollectionItem ItemClass)
             {
                 return Activator.CreateInstance(InstanceType, new object[] { AOwner, ItemClass });
             }

@@ -222,11 +222,11 @@ namespace Borland.Vcl
         void IDisposable.Dispose() { Destroy(); }
 
         [CLSCompliant(false)]
-        public class __n0e4d4525bb9617f3d90c531d : Borland.Delphi.__na21253d601aa31a4612b438b
+        public class MetaTList : Borland.Delphi.__na21253d601aa31a4612b438b
         {
-            public static __n0e4d4525bb9617f3d90c531d Instance = new __n0e4d4525bb9617f3d90c531d();
+            public static MetaTList Instance = new MetaTList();
 
-            public __n0e4d4525bb9617f3d90c531d()
+            public MetaTList()
             {
                 FInstanceTypeHandle = typeof(TList).TypeHandle;
             }

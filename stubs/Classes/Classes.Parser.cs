@@ -130,16 +130,16 @@ namespace Borland.Vcl
     {
         /// <summary>Class reference of EParserError.</summary>
         [CLSCompliant(false)]
-        public class __n388dd00930ad8c89974fc152 : Borland.Delphi.__na21253d601aa31a4612b438b
+        public class MetaEParserError : Borland.Delphi.__na21253d601aa31a4612b438b
         {
-            public static __n388dd00930ad8c89974fc152 Instance = new __n388dd00930ad8c89974fc152();
-            public __n388dd00930ad8c89974fc152() { FInstanceTypeHandle = typeof(EParserError).TypeHandle; }
+            public static MetaEParserError Instance = new MetaEParserError();
+            public MetaEParserError() { FInstanceTypeHandle = typeof(EParserError).TypeHandle; }
         }
 
         public EParserError(string Msg) : base(Msg) { }
 
         /// <summary>An exception of the class Self stands for, the message formatted by SysUtils.Format.</summary>
-        public static Exception CreateFmt(__n388dd00930ad8c89974fc152 Self, string Msg, object[] Args)
+        public static Exception CreateFmt(MetaEParserError Self, string Msg, object[] Args)
         {
             return Borland.Delphi.ExceptionHelper.CreateFmt(Self, Msg, Args);
         }

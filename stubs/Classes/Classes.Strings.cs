@@ -662,11 +662,11 @@ namespace Borland.Vcl
         }
 
         [System.CLSCompliant(false)]
-        public class __nc06299aa81f37dc9f40982cd : Borland.Delphi.__na21253d601aa31a4612b438b
+        public class MetaTStringList : Borland.Delphi.__na21253d601aa31a4612b438b
         {
-            public static __nc06299aa81f37dc9f40982cd Instance = new __nc06299aa81f37dc9f40982cd();
+            public static MetaTStringList Instance = new MetaTStringList();
 
-            public __nc06299aa81f37dc9f40982cd()
+            public MetaTStringList()
             {
                 FInstanceTypeHandle = typeof(TStringList).TypeHandle;
             }

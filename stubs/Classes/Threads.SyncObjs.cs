@@ -151,11 +151,11 @@ namespace Borland.Vcl
 
         /// <summary>Class reference of TCriticalSection.</summary>
         [CLSCompliant(false)]
-        public class __n58ff10b6af08fea6a3aa6513 : Borland.Delphi.__na21253d601aa31a4612b438b
+        public class MetaTCriticalSection : Borland.Delphi.__na21253d601aa31a4612b438b
         {
-            public static __n58ff10b6af08fea6a3aa6513 Instance = new __n58ff10b6af08fea6a3aa6513();
+            public static MetaTCriticalSection Instance = new MetaTCriticalSection();
 
-            public __n58ff10b6af08fea6a3aa6513()
+            public MetaTCriticalSection()
             {
                 FInstanceTypeHandle = typeof(TCriticalSection).TypeHandle;
             }

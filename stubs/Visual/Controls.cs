@@ -15,16 +15,16 @@ namespace Borland.Vcl
     {
         /// <summary>Class reference of EInvalidOperation: builds the exception of the class it stands for.</summary>
         [CLSCompliant(false)]
-        public class __n2638342b4b50bc1af2eb73ee : Borland.Delphi.__na21253d601aa31a4612b438b
+        public class MetaEInvalidOperation : Borland.Delphi.__na21253d601aa31a4612b438b
         {
-            public static __n2638342b4b50bc1af2eb73ee Instance = new __n2638342b4b50bc1af2eb73ee();
-            public __n2638342b4b50bc1af2eb73ee() { FInstanceTypeHandle = typeof(EInvalidOperation).TypeHandle; }
+            public static MetaEInvalidOperation Instance = new MetaEInvalidOperation();
+            public MetaEInvalidOperation() { FInstanceTypeHandle = typeof(EInvalidOperation).TypeHandle; }
             public virtual Exception Create(string Msg) { return (Exception)Activator.CreateInstance(InstanceType, new object[] { Msg }); }
         }
 
         public EInvalidOperation(string Msg) : base(Msg) { }
         /// <summary>CreateFmt through a class reference: the message is formatted with SysUtils.Format.</summary>
-        public static Exception CreateFmt(__n2638342b4b50bc1af2eb73ee Self, string Msg, object[] Args)
+        public static Exception CreateFmt(MetaEInvalidOperation Self, string Msg, object[] Args)
         {
             string S = Borland.Vcl.Units.SysUtils.Format(Msg, Args);
             return Self == null ? new EInvalidOperation(S) : Self.Create(S);
@@ -119,9 +119,9 @@ namespace Borland.Vcl
 
         public class ControlClass : MetaClass { }
 
-        public class __n4ca8c4fc9c8d6b046098b255 : ControlClass
+        public class MetaTControl : ControlClass
         {
-            public static __n4ca8c4fc9c8d6b046098b255 Instance = new __n4ca8c4fc9c8d6b046098b255();
+            public static MetaTControl Instance = new MetaTControl();
         }
 
         public static string ClassName(TClass AClass) { return TObjectHelper.ClassName(AClass); }

@@ -39,10 +39,10 @@ namespace Borland.Vcl
     public class TField : Component
     {
         /// <summary>"class of TField".</summary>
-        public class __n0a334d9a714ffb93c2afa89e : __na21253d601aa31a4612b438b
+        public class MetaTField : __na21253d601aa31a4612b438b
         {
-            public static __n0a334d9a714ffb93c2afa89e Instance = new __n0a334d9a714ffb93c2afa89e();
-            public __n0a334d9a714ffb93c2afa89e() { FInstanceTypeHandle = typeof(TField).TypeHandle; }
+            public static MetaTField Instance = new MetaTField();
+            public MetaTField() { FInstanceTypeHandle = typeof(TField).TypeHandle; }
             /// <summary>True when the referenced class is a blob field class.</summary>
             public virtual bool IsBlob() { return typeof(TBlobField).IsAssignableFrom(InstanceType); }
         }
@@ -117,7 +117,7 @@ namespace Borland.Vcl
 
     /// <summary>The class reference of a field class T ("class of T", a TFieldClass): each field class below names its own, so
     /// the class of a field object is a TFieldClass (IsBlob...).</summary>
-    public class TFieldClassOf<T> : TField.__n0a334d9a714ffb93c2afa89e where T : TField
+    public class TFieldClassOf<T> : TField.MetaTField where T : TField
     {
         public TFieldClassOf() { FInstanceTypeHandle = typeof(T).TypeHandle; }
     }
@@ -589,10 +589,10 @@ namespace Borland.Vcl
     public class TDataLink : MarshalByRefObject, IDisposable
     {
         /// <summary>"class of TDataLink".</summary>
-        public class __n856b4730ce9f3567d49ab462 : __na21253d601aa31a4612b438b
+        public class MetaTDataLink : __na21253d601aa31a4612b438b
         {
-            public static __n856b4730ce9f3567d49ab462 Instance = new __n856b4730ce9f3567d49ab462();
-            public __n856b4730ce9f3567d49ab462() { FInstanceTypeHandle = typeof(TDataLink).TypeHandle; }
+            public static MetaTDataLink Instance = new MetaTDataLink();
+            public MetaTDataLink() { FInstanceTypeHandle = typeof(TDataLink).TypeHandle; }
         }
 
         TDataSource FDataSource;

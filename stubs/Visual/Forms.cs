@@ -77,10 +77,10 @@ namespace Borland.Vcl
     /// <summary>A windowed control with scroll bars.</summary>
     public class TScrollingWinControl : TWinControl
     {
-        public class __n49594eaca17dc69cc1f26338 : TControl.__n4ca8c4fc9c8d6b046098b255
+        public class MetaTScrollingWinControl : TControl.MetaTControl
         {
-            public static new __n49594eaca17dc69cc1f26338 Instance = new __n49594eaca17dc69cc1f26338();
-            public __n49594eaca17dc69cc1f26338() { FInstanceTypeHandle = typeof(TScrollingWinControl).TypeHandle; }
+            public static new MetaTScrollingWinControl Instance = new MetaTScrollingWinControl();
+            public MetaTScrollingWinControl() { FInstanceTypeHandle = typeof(TScrollingWinControl).TypeHandle; }
         }
 
         public bool AutoScroll;
@@ -340,10 +340,10 @@ namespace Borland.Vcl
     public class TForm : TCustomForm
     {
         /// <summary>"class of TForm": its virtual constructor CreateNew(AOwner, Dummy).</summary>
-        public class __n5b1e0a34e8ae09a62a0eb5a3 : TScrollingWinControl.__n49594eaca17dc69cc1f26338
+        public class MetaTForm : TScrollingWinControl.MetaTScrollingWinControl
         {
-            public static new __n5b1e0a34e8ae09a62a0eb5a3 Instance = new __n5b1e0a34e8ae09a62a0eb5a3();
-            public __n5b1e0a34e8ae09a62a0eb5a3() { FInstanceTypeHandle = typeof(TForm).TypeHandle; }
+            public static new MetaTForm Instance = new MetaTForm();
+            public MetaTForm() { FInstanceTypeHandle = typeof(TForm).TypeHandle; }
 
             public virtual object __n031d950c2947446590b0e203(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In, DefaultParameterValue((TCustomForm.__n0be0df517a220723ab663310)0)] TCustomForm.__n0be0df517a220723ab663310 b)
             {

@@ -129,11 +129,11 @@ namespace IWDsnFrameWizard {
 		/// </summary>
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public class MetaTformFrameWizard : Borland.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3 {
+		public class MetaTformFrameWizard : Borland.Vcl.TForm.MetaTForm {
 			
 			public MetaTformFrameWizard() {
 				FInstanceTypeHandle = typeof(IWDsnFrameWizard.TformFrameWizard).TypeHandle;
-				FClassParent = Borland.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3.Instance;
+				FClassParent = Borland.Vcl.TForm.MetaTForm.Instance;
 			}
 			
 			public static MetaTformFrameWizard Instance;

@@ -253,11 +253,11 @@ namespace IWDsnPageModeAppWizardForm {
 		/// </summary>
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public class MetaTIWDsnPageModeAppWizardForm : Borland.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3 {
+		public class MetaTIWDsnPageModeAppWizardForm : Borland.Vcl.TForm.MetaTForm {
 			
 			public MetaTIWDsnPageModeAppWizardForm() {
 				FInstanceTypeHandle = typeof(IWDsnPageModeAppWizardForm.TIWDsnPageModeAppWizardForm).TypeHandle;
-				FClassParent = Borland.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3.Instance;
+				FClassParent = Borland.Vcl.TForm.MetaTForm.Instance;
 			}
 			
 			public static MetaTIWDsnPageModeAppWizardForm Instance;

@@ -13,11 +13,11 @@ namespace IWDsnScriptEvents
 	{
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public class Meta : Borland.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3 {
+		public class Meta : Borland.Vcl.TForm.MetaTForm {
 			
 			public Meta() {
 				FInstanceTypeHandle = typeof(IWDsnScriptEvents.TfrmEventsEditor).TypeHandle;
-				FClassParent = Borland.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3.Instance;
+				FClassParent = Borland.Vcl.TForm.MetaTForm.Instance;
 			}
 			
 			public static Meta Instance;

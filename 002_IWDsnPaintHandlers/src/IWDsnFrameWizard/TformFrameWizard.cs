@@ -134,12 +134,12 @@ namespace IWDsnFrameWizard
       }
 
     [System.Runtime.InteropServices.ComVisible(false), System.CLSCompliant(false)]
-    public partial class FrameWizardFactory : global::Borland.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3
+    public partial class FrameWizardFactory : global::Borland.Vcl.TForm.MetaTForm
     {
       public FrameWizardFactory()
       {
         this.FInstanceTypeHandle = typeof(TformFrameWizard).TypeHandle;
-        this.FClassParent = global::Borland.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3.Instance;
+        this.FClassParent = global::Borland.Vcl.TForm.MetaTForm.Instance;
       }
       
       override public object CreateInstance(System.ComponentModel.Component AOwner)

@@ -215,12 +215,12 @@ namespace IWDsnPageModeAppWizardForm
 
 		[ComVisible( false )]
 		[CLSCompliant( false )]
-		public partial class PageModeFormFactory : TForm.__n5b1e0a34e8ae09a62a0eb5a3
+		public partial class PageModeFormFactory : TForm.MetaTForm
 		{
 			public PageModeFormFactory() : base()
 			{
 				this.FInstanceTypeHandle = (typeof(TIWDsnPageModeAppWizardForm)).TypeHandle;
-				this.FClassParent = TForm.__n5b1e0a34e8ae09a62a0eb5a3.Instance;
+				this.FClassParent = TForm.MetaTForm.Instance;
 			}
 		
 			static PageModeFormFactory() 

@@ -16,7 +16,7 @@ namespace IWAppForm
       activeForm = WebApplication.ActiveForm as TIWAppForm;
       // Only acts when the active form is itself a message form; pressing OK from any other state
       // leaves the form stack alone.
-      if (Borland.Vcl.Units.SysUtils.SameText(Borland.Vcl.TControl.ClassName((Borland.Vcl.TControl.__n4ca8c4fc9c8d6b046098b255)(Borland.Delphi.Units.System.GetMetaFromObject(activeForm) as TIWAppForm.MetaTIWAppForm)), "TIWShowMessage"))
+      if (Borland.Vcl.Units.SysUtils.SameText(Borland.Vcl.TControl.ClassName((Borland.Vcl.TControl.MetaTControl)(Borland.Delphi.Units.System.GetMetaFromObject(activeForm) as TIWAppForm.MetaTIWAppForm)), "TIWShowMessage"))
       {
         // Releasing the message form may leave no active form, which is checked next.
         activeForm.Release();

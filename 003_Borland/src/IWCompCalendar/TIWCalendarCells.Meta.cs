@@ -15,13 +15,13 @@ namespace IWCompCalendar
     {
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public partial class TIWCalendarCellsMeta : TOwnedCollection.__n8a68af197ef94bce945cea73
+        public partial class TIWCalendarCellsMeta : TOwnedCollection.MetaTOwnedCollection
         {
             public static TIWCalendarCellsMeta bvc;
             public TIWCalendarCellsMeta()
             {
                 FInstanceTypeHandle = typeof(TIWCalendarCells).TypeHandle;
-                FClassParent = TOwnedCollection.__n8a68af197ef94bce945cea73.Instance;
+                FClassParent = TOwnedCollection.MetaTOwnedCollection.Instance;
             }
 
             static TIWCalendarCellsMeta()
@@ -30,7 +30,7 @@ namespace IWCompCalendar
                 RuntimeHelpers.RunClassConstructor(typeof(TIWCalendarCells).TypeHandle);
             }
 
-            public virtual object Create(MarshalByRefObject AOwner, [TAliasType(typeof(TCollectionItem.__n60825413b35711fca7359582))] TCollectionItem.__n60825413b35711fca7359582 ItemClass)
+            public virtual object Create(MarshalByRefObject AOwner, [TAliasType(typeof(TCollectionItem.MetaTCollectionItem))] TCollectionItem.MetaTCollectionItem ItemClass)
             {
                 object Result = new TIWCalendarCells(AOwner, ItemClass);
                 return Result;

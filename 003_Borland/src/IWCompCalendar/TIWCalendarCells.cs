@@ -10,17 +10,17 @@ namespace IWCompCalendar
 	{
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public partial class TIWCalendarCellsClass : TOwnedCollection.__n8a68af197ef94bce945cea73 {
+		public partial class TIWCalendarCellsClass : TOwnedCollection.MetaTOwnedCollection {
 			public static TIWCalendarCellsClass Instance;
 			public TIWCalendarCellsClass() {
 				FInstanceTypeHandle = typeof(TIWCalendarCells).TypeHandle;
-				FClassParent = TOwnedCollection.__n8a68af197ef94bce945cea73.Instance;
+				FClassParent = TOwnedCollection.MetaTOwnedCollection.Instance;
 			}
 			static TIWCalendarCellsClass() {
 				Instance = new TIWCalendarCells.TIWCalendarCellsClass();
 				RuntimeHelpers.RunClassConstructor(typeof(TIWCalendarCells).TypeHandle);
 			}
-			public virtual object Create(MarshalByRefObject AOwner, TCollectionItem.__n60825413b35711fca7359582 ItemClass) {
+			public virtual object Create(MarshalByRefObject AOwner, TCollectionItem.MetaTCollectionItem ItemClass) {
 				object result = new TIWCalendarCells(AOwner, ItemClass);
 				return result;
 			}
@@ -42,7 +42,7 @@ namespace IWCompCalendar
 		{
 			RuntimeHelpers.RunClassConstructor(typeof(Units.IWCompCalendar).TypeHandle);
 		}
-		public TIWCalendarCells(MarshalByRefObject AOwner, TCollectionItem.__n60825413b35711fca7359582 ItemClass) : base(AOwner, ItemClass)
+		public TIWCalendarCells(MarshalByRefObject AOwner, TCollectionItem.MetaTCollectionItem ItemClass) : base(AOwner, ItemClass)
 		{
 		}
 	}

@@ -58,7 +58,7 @@ namespace IWCompListbox
 	{
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public new partial class MetaTIWStringList2 : Borland.Vcl.TStringList.__nc06299aa81f37dc9f40982cd
+		public new partial class MetaTIWStringList2 : Borland.Vcl.TStringList.MetaTStringList
 		{
 			public static MetaTIWStringList2 Instance;
 			#region Constructors
@@ -70,7 +70,7 @@ namespace IWCompListbox
 			public MetaTIWStringList2()
 			{
 				FInstanceTypeHandle = typeof(TIWStringList2).TypeHandle;
-				FClassParent = Borland.Vcl.TStringList.__nc06299aa81f37dc9f40982cd.Instance;
+				FClassParent = Borland.Vcl.TStringList.MetaTStringList.Instance;
 			}
 			#endregion
 

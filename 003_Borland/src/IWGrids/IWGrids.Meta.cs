@@ -15,7 +15,7 @@ namespace IWGrids
 	{
 		[CLSCompliant(false)]
 		[ComVisible(false)]
-		public new partial class MetaTIWGridCell : Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582
+		public new partial class MetaTIWGridCell : Borland.Vcl.TCollectionItem.MetaTCollectionItem
 		{
 			public static MetaTIWGridCell Instance;
 			#region Constructors
@@ -26,7 +26,7 @@ namespace IWGrids
 			public MetaTIWGridCell()
 			{
 				FInstanceTypeHandle = typeof(TIWGridCell).TypeHandle;
-				FClassParent = Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582.Instance;
+				FClassParent = Borland.Vcl.TCollectionItem.MetaTCollectionItem.Instance;
 			}
 			#endregion
 

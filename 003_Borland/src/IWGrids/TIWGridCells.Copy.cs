@@ -54,23 +54,23 @@ namespace IWGrids  {
 		}
 		// Constructors
 
-		public TIWGridCells(MarshalByRefObject AOwner, [TAliasTypeAttribute(typeof(TCollectionItem.__n60825413b35711fca7359582))] TCollectionItem.__n60825413b35711fca7359582 ItemClass) : base(AOwner, ItemClass) {
+		public TIWGridCells(MarshalByRefObject AOwner, [TAliasTypeAttribute(typeof(TCollectionItem.MetaTCollectionItem))] TCollectionItem.MetaTCollectionItem ItemClass) : base(AOwner, ItemClass) {
 		}
 		// Class Trailer
 
 		[ComVisibleAttribute(false)]
 		[CLSCompliantAttribute(false)]
-		public partial class qz : TOwnedCollection.__n8a68af197ef94bce945cea73 {
+		public partial class qz : TOwnedCollection.MetaTOwnedCollection {
 
 			public qz() : base() {
 				FInstanceTypeHandle = typeof(TIWGridCells).TypeHandle;
-				FClassParent = TOwnedCollection.__n8a68af197ef94bce945cea73.Instance;
+				FClassParent = TOwnedCollection.MetaTOwnedCollection.Instance;
 			}
 			static qz() {
 				btz = new qz();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWGridCells).TypeHandle);
 			}
-			public virtual object Create(MarshalByRefObject AOwner, [TAliasTypeAttribute(typeof(TCollectionItem.__n60825413b35711fca7359582))] TCollectionItem.__n60825413b35711fca7359582 ItemClass) {
+			public virtual object Create(MarshalByRefObject AOwner, [TAliasTypeAttribute(typeof(TCollectionItem.MetaTCollectionItem))] TCollectionItem.MetaTCollectionItem ItemClass) {
 				object  result;
 				result = new TIWGridCells(AOwner, ItemClass);
 				return result;

@@ -54,14 +54,14 @@ namespace IWGrids
 		
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		public class MetaTIWGridCells : TOwnedCollection.__n8a68af197ef94bce945cea73
+		public class MetaTIWGridCells : TOwnedCollection.MetaTOwnedCollection
 		{
 			public static MetaTIWGridCells Instance;
 
 			public MetaTIWGridCells()
 			{
 				this.FInstanceTypeHandle = typeof(TIWGridCells).TypeHandle;
-				this.FClassParent = TOwnedCollection.__n8a68af197ef94bce945cea73.Instance;
+				this.FClassParent = TOwnedCollection.MetaTOwnedCollection.Instance;
 			}
 			
 			static MetaTIWGridCells()
@@ -71,14 +71,14 @@ namespace IWGrids
 			}
 
 			
-			public virtual object Create(System.MarshalByRefObject AOwner, [TAliasTypeAttribute(typeof(TCollectionItem.__n60825413b35711fca7359582))]TCollectionItem.__n60825413b35711fca7359582 ItemClass)
+			public virtual object Create(System.MarshalByRefObject AOwner, [TAliasTypeAttribute(typeof(TCollectionItem.MetaTCollectionItem))]TCollectionItem.MetaTCollectionItem ItemClass)
 			{
 				object c = new TIWGridCells(AOwner, ItemClass);
 				return c;
 			}
 		}
 		
-		public TIWGridCells(System.MarshalByRefObject AOwner, [TAliasTypeAttribute(typeof(TCollectionItem.__n60825413b35711fca7359582))]TCollectionItem.__n60825413b35711fca7359582 ItemClass): base(AOwner, ItemClass)
+		public TIWGridCells(System.MarshalByRefObject AOwner, [TAliasTypeAttribute(typeof(TCollectionItem.MetaTCollectionItem))]TCollectionItem.MetaTCollectionItem ItemClass): base(AOwner, ItemClass)
 		{
 		}
 		

@@ -14,7 +14,7 @@ namespace IWGrids32
 	{
 		[CLSCompliant(false)]
 		[ComVisible(false)]
-		public partial class TIWGridCell32Meta: TCollectionItem.__n60825413b35711fca7359582
+		public partial class TIWGridCell32Meta: TCollectionItem.MetaTCollectionItem
 		{
 			public static TIWGridCell32Meta bcs;
 			/// <summary>
@@ -26,7 +26,7 @@ namespace IWGrids32
 			{
 				FInstanceTypeHandle = typeof(TIWGridCell32).TypeHandle;
 				// The parent is the shared metaclass of the collection item.
-				FClassParent = TCollectionItem.__n60825413b35711fca7359582.Instance;
+				FClassParent = TCollectionItem.MetaTCollectionItem.Instance;
 			}
 
 			static TIWGridCell32Meta()

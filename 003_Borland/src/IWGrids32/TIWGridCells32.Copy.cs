@@ -31,17 +31,17 @@ namespace IWGrids32
             RuntimeHelpers.RunClassConstructor(typeof(IWGrids32.Units.IWGrids32).TypeHandle);
         }
 
-        public TIWGridCells32(MarshalByRefObject AOwner, [TAliasType(typeof(TCollectionItem.__n60825413b35711fca7359582))] TCollectionItem.__n60825413b35711fca7359582 ItemClass) : base(AOwner, ItemClass)
+        public TIWGridCells32(MarshalByRefObject AOwner, [TAliasType(typeof(TCollectionItem.MetaTCollectionItem))] TCollectionItem.MetaTCollectionItem ItemClass) : base(AOwner, ItemClass)
         { }
 
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public partial class TIWGridCells32Meta : TOwnedCollection.__n8a68af197ef94bce945cea73
+        public partial class TIWGridCells32Meta : TOwnedCollection.MetaTOwnedCollection
         {
             public TIWGridCells32Meta()
             {
                 FInstanceTypeHandle = typeof(TIWGridCells32).TypeHandle;
-                FClassParent = TOwnedCollection.__n8a68af197ef94bce945cea73.Instance;
+                FClassParent = TOwnedCollection.MetaTOwnedCollection.Instance;
             }
 
             static TIWGridCells32Meta()
@@ -50,7 +50,7 @@ namespace IWGrids32
                 RuntimeHelpers.RunClassConstructor(typeof(TIWGridCells32).TypeHandle);
             }
 
-            public virtual object Create(MarshalByRefObject AOwner, [TAliasType(typeof(TCollectionItem.__n60825413b35711fca7359582))] TCollectionItem.__n60825413b35711fca7359582 ItemClass)
+            public virtual object Create(MarshalByRefObject AOwner, [TAliasType(typeof(TCollectionItem.MetaTCollectionItem))] TCollectionItem.MetaTCollectionItem ItemClass)
             {
                 object Result = new TIWGridCells32(AOwner, ItemClass);
                 return Result;

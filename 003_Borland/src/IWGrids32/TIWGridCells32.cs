@@ -11,16 +11,16 @@ namespace IWGrids32
 	{
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public partial class TIWGridCells32Class : TOwnedCollection.__n8a68af197ef94bce945cea73 {
+		public partial class TIWGridCells32Class : TOwnedCollection.MetaTOwnedCollection {
 			public TIWGridCells32Class() {
 				FInstanceTypeHandle = typeof(TIWGridCells32).TypeHandle;
-				FClassParent = TOwnedCollection.__n8a68af197ef94bce945cea73.Instance;
+				FClassParent = TOwnedCollection.MetaTOwnedCollection.Instance;
 			}
 			static TIWGridCells32Class() {
 				Instance = new TIWGridCells32.TIWGridCells32Class();
 				RuntimeHelpers.RunClassConstructor(typeof(TIWGridCells32).TypeHandle);
 			}
-			public virtual object Create(MarshalByRefObject AOwner, TCollectionItem.__n60825413b35711fca7359582 ItemClass) {
+			public virtual object Create(MarshalByRefObject AOwner, TCollectionItem.MetaTCollectionItem ItemClass) {
 				object result = new TIWGridCells32(AOwner, ItemClass);
 				return result;
 			}
@@ -42,7 +42,7 @@ namespace IWGrids32
 		{
 			RuntimeHelpers.RunClassConstructor(typeof(Units.IWGrids32).TypeHandle);
 		}
-		public TIWGridCells32(MarshalByRefObject AOwner, TCollectionItem.__n60825413b35711fca7359582 ItemClass) : base(AOwner, ItemClass)
+		public TIWGridCells32(MarshalByRefObject AOwner, TCollectionItem.MetaTCollectionItem ItemClass) : base(AOwner, ItemClass)
 		{
 		}
 	}

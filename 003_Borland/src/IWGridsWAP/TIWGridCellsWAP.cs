@@ -19,7 +19,7 @@ namespace IWGridsWAP
             return result;
         }
 
-        public TIWGridCellsWAP(MarshalByRefObject AOwner, TCollectionItem.__n60825413b35711fca7359582 ItemClass)
+        public TIWGridCellsWAP(MarshalByRefObject AOwner, TCollectionItem.MetaTCollectionItem ItemClass)
             : base(AOwner, ItemClass)
         {
         }

@@ -16,7 +16,7 @@ namespace IWTreeview
 	{
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public partial class TIWTreeViewItemMeta: TCollectionItem.__n60825413b35711fca7359582
+		public partial class TIWTreeViewItemMeta: TCollectionItem.MetaTCollectionItem
 		{
 			public static TIWTreeViewItemMeta bdo;
 			/// <summary>
@@ -27,7 +27,7 @@ namespace IWTreeview
 			  : base()
 			{
 				FInstanceTypeHandle = typeof(TIWTreeViewItem).TypeHandle;
-				FClassParent = TCollectionItem.__n60825413b35711fca7359582.Instance;
+				FClassParent = TCollectionItem.MetaTCollectionItem.Instance;
 			}
 
 			static TIWTreeViewItemMeta()
@@ -80,7 +80,7 @@ namespace IWTreeview
 	{
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public partial class TIWTreeViewItemsMeta: TOwnedCollection.__n8a68af197ef94bce945cea73
+		public partial class TIWTreeViewItemsMeta: TOwnedCollection.MetaTOwnedCollection
 		{
 			public static TIWTreeViewItemsMeta bdq;
 			/// <summary>
@@ -90,7 +90,7 @@ namespace IWTreeview
 			  : base()
 			{
 				FInstanceTypeHandle = typeof(TIWTreeViewItems).TypeHandle;
-				FClassParent = TOwnedCollection.__n8a68af197ef94bce945cea73.Instance;
+				FClassParent = TOwnedCollection.MetaTOwnedCollection.Instance;
 			}
 
 			static TIWTreeViewItemsMeta()

@@ -200,7 +200,7 @@ namespace IWApplication
 	{
 		[global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[global::System.CLSCompliant(false)]
-        new public partial class MetaTIWFlexLock: Borland.Vcl.TCriticalSection.__n58ff10b6af08fea6a3aa6513
+        new public partial class MetaTIWFlexLock: Borland.Vcl.TCriticalSection.MetaTCriticalSection
 		{
 			/// <summary>
 			/// Same registration pattern: the parent is the single instance held by the
@@ -209,7 +209,7 @@ namespace IWApplication
 			public MetaTIWFlexLock()
 			{
 				base.FInstanceTypeHandle = typeof(TIWFlexLock).TypeHandle;
-				base.FClassParent = Borland.Vcl.TCriticalSection.__n58ff10b6af08fea6a3aa6513.Instance;
+				base.FClassParent = Borland.Vcl.TCriticalSection.MetaTCriticalSection.Instance;
 			}
 
 			public static MetaTIWFlexLock Instance;
@@ -377,12 +377,12 @@ namespace InSocketHandle
 	{
 		[global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[global::System.CLSCompliant(false)]
-        new public partial class MetaTInSocketHandle: Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582
+        new public partial class MetaTInSocketHandle: Borland.Vcl.TCollectionItem.MetaTCollectionItem
 		{
 			public MetaTInSocketHandle()
 			{
 				base.FInstanceTypeHandle = typeof(TInSocketHandle).TypeHandle;
-				base.FClassParent = Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582.Instance;
+				base.FClassParent = Borland.Vcl.TCollectionItem.MetaTCollectionItem.Instance;
 			}
 
 			static MetaTInSocketHandle()
@@ -409,12 +409,12 @@ namespace InSocketHandle
 	{
 		[global::System.CLSCompliant(false)]
 		[global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
-        new public partial class MetaTInSocketHandles: Borland.Vcl.TOwnedCollection.__n8a68af197ef94bce945cea73
+        new public partial class MetaTInSocketHandles: Borland.Vcl.TOwnedCollection.MetaTOwnedCollection
 		{
 			public MetaTInSocketHandles()
 			{
 				base.FInstanceTypeHandle = typeof(TInSocketHandles).TypeHandle;
-				base.FClassParent = Borland.Vcl.TOwnedCollection.__n8a68af197ef94bce945cea73.Instance;
+				base.FClassParent = Borland.Vcl.TOwnedCollection.MetaTOwnedCollection.Instance;
 			}
 
 			static MetaTInSocketHandles()

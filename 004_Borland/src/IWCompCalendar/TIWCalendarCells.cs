@@ -39,7 +39,7 @@ namespace IWCompCalendar
     /// <summary>
     /// constructor Create
     /// </summary>
-     public TIWCalendarCells(MarshalByRefObject AOwner, [TAliasType(typeof(TCollectionItem.__n60825413b35711fca7359582))] TCollectionItem.__n60825413b35711fca7359582 ItemClass)
+     public TIWCalendarCells(MarshalByRefObject AOwner, [TAliasType(typeof(TCollectionItem.MetaTCollectionItem))] TCollectionItem.MetaTCollectionItem ItemClass)
      : base(AOwner, ItemClass)
 		{
 		}

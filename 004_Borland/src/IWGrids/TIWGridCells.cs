@@ -55,20 +55,20 @@ namespace IWGrids
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IWGrids.Units.IWGrids).TypeHandle);
 		}
 
-		public TIWGridCells(System.MarshalByRefObject AOwner, [TAliasType(typeof(TCollectionItem.__n60825413b35711fca7359582))] TCollectionItem.__n60825413b35711fca7359582 ItemClass) : base(AOwner, ItemClass)
+		public TIWGridCells(System.MarshalByRefObject AOwner, [TAliasType(typeof(TCollectionItem.MetaTCollectionItem))] TCollectionItem.MetaTCollectionItem ItemClass) : base(AOwner, ItemClass)
 		{
 		}
 
 		[CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		public class MetaTIWGridCells : Borland.Vcl.TOwnedCollection.__n8a68af197ef94bce945cea73
+		public class MetaTIWGridCells : Borland.Vcl.TOwnedCollection.MetaTOwnedCollection
 		{
 			public static MetaTIWGridCells Instance;
 
 			public MetaTIWGridCells() : base()
 			{
 				FInstanceTypeHandle = typeof(TIWGridCells).TypeHandle;
-				FClassParent = Borland.Vcl.TOwnedCollection.__n8a68af197ef94bce945cea73.Instance;
+				FClassParent = Borland.Vcl.TOwnedCollection.MetaTOwnedCollection.Instance;
 			}
 			
 			static MetaTIWGridCells() 
@@ -78,7 +78,7 @@ namespace IWGrids
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWGridCells).TypeHandle);
 			}
 			
-			public override object Create(System.MarshalByRefObject AOwner, [TAliasType(typeof(TCollectionItem.__n60825413b35711fca7359582))] TCollectionItem.__n60825413b35711fca7359582 ItemClass)
+			public override object Create(System.MarshalByRefObject AOwner, [TAliasType(typeof(TCollectionItem.MetaTCollectionItem))] TCollectionItem.MetaTCollectionItem ItemClass)
 			{
 				// 		** Call the Constructor
 				object result = new TIWGridCells(AOwner, ItemClass);

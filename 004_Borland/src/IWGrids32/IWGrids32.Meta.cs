@@ -5,13 +5,13 @@ namespace IWGrids32 {
     public partial class TIWGridCell32 : Borland.Vcl.TCollectionItem {
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]
         [System.CLSCompliantAttribute(false)]
-        public partial class ts : Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582 {
+        public partial class ts : Borland.Vcl.TCollectionItem.MetaTCollectionItem {
             public ts() {
                 // Grid cells are collection items, not controls, so this chain starts at the
                 // collection item descriptor.
                 FInstanceTypeHandle = typeof(TIWGridCell32).TypeHandle;
                 // Parent is the collection item's own descriptor, following the class base.
-                FClassParent = Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582.Instance;
+                FClassParent = Borland.Vcl.TCollectionItem.MetaTCollectionItem.Instance;
             }
             static ts() {
                 bws = new IWGrids32.TIWGridCell32.ts();

@@ -38,7 +38,7 @@ namespace IWGrids32
     /// <summary>
     /// constructor Create
     /// </summary>
-    public TIWGridCells32(MarshalByRefObject AOwner, [TAliasType(typeof(TCollectionItem.__n60825413b35711fca7359582))] TCollectionItem.__n60825413b35711fca7359582 ItemClass)
+    public TIWGridCells32(MarshalByRefObject AOwner, [TAliasType(typeof(TCollectionItem.MetaTCollectionItem))] TCollectionItem.MetaTCollectionItem ItemClass)
         : base(AOwner, ItemClass)
             {
             }

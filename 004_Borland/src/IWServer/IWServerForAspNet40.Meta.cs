@@ -484,13 +484,13 @@ namespace IWVCLBaseContainer
                 /// </summary>
                 [ComVisible(false)]
                 [CLSCompliant(false)]
-                public class MetaTIWBaseContainer : Borland.Vcl.TScrollingWinControl.__n49594eaca17dc69cc1f26338
+                public class MetaTIWBaseContainer : Borland.Vcl.TScrollingWinControl.MetaTScrollingWinControl
                 {
                         public static MetaTIWBaseContainer Instance;
                         public MetaTIWBaseContainer()
                         {
                                 FInstanceTypeHandle = typeof(TIWBaseContainer).TypeHandle;
-                                FClassParent = Borland.Vcl.TScrollingWinControl.__n49594eaca17dc69cc1f26338.Instance;
+                                FClassParent = Borland.Vcl.TScrollingWinControl.MetaTScrollingWinControl.Instance;
                         }
                         
                         static MetaTIWBaseContainer()
@@ -519,13 +519,13 @@ namespace IWMarkupLanguageTag
                 /// </summary>
                 [ComVisible(false)]
                 [CLSCompliant(false)]
-                public class MetaTIWMarkupLanguageTagCollection : Borland.Vcl.TList.__n0e4d4525bb9617f3d90c531d
+                public class MetaTIWMarkupLanguageTagCollection : Borland.Vcl.TList.MetaTList
                 {
                         public static MetaTIWMarkupLanguageTagCollection Instance;
                         public MetaTIWMarkupLanguageTagCollection()
                         {
                                 FInstanceTypeHandle = typeof(TIWMarkupLanguageTagCollection).TypeHandle;
-                                FClassParent = Borland.Vcl.TList.__n0e4d4525bb9617f3d90c531d.Instance;
+                                FClassParent = Borland.Vcl.TList.MetaTList.Instance;
                         }
                         
                         static MetaTIWMarkupLanguageTagCollection()
@@ -549,13 +549,13 @@ namespace IWMarkupLanguageTag
                 /// </summary>
                 [ComVisible(false)]
                 [CLSCompliant(false)]
-                public class MetaTIWTagParamsStringList : Borland.Vcl.TStringList.__nc06299aa81f37dc9f40982cd
+                public class MetaTIWTagParamsStringList : Borland.Vcl.TStringList.MetaTStringList
                 {
                         public static MetaTIWTagParamsStringList Instance;
                         public MetaTIWTagParamsStringList()
                         {
                                 FInstanceTypeHandle = typeof(TIWTagParamsStringList).TypeHandle;
-                                FClassParent = Borland.Vcl.TStringList.__nc06299aa81f37dc9f40982cd.Instance;
+                                FClassParent = Borland.Vcl.TStringList.MetaTStringList.Instance;
                         }
                         
                         static MetaTIWTagParamsStringList()

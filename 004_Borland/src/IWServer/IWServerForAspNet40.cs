@@ -809,12 +809,12 @@ namespace IWVCLBaseContainer
                 /// </summary>
                 [ComVisible(false)]
                 [CLSCompliant(false)]
-                public class cw : Borland.Vcl.TScrollingWinControl.__n49594eaca17dc69cc1f26338
+                public class cw : Borland.Vcl.TScrollingWinControl.MetaTScrollingWinControl
                 {
                         public cw()
                         {
                                 FInstanceTypeHandle = typeof(TIWBaseContainer).TypeHandle;
-                                FClassParent = Borland.Vcl.TScrollingWinControl.__n49594eaca17dc69cc1f26338.Instance;
+                                FClassParent = Borland.Vcl.TScrollingWinControl.MetaTScrollingWinControl.Instance;
                         }
                         
                         static cw()
@@ -875,12 +875,12 @@ namespace IWStreams
                 /// </summary>
                 [ComVisible(false)]
                 [CLSCompliant(false)]
-                public class db : Borland.Vcl.TStream.__n1c0dd6dac780f440f92f6aac
+                public class db : Borland.Vcl.TStream.MetaTStream
                 {
                         public db()
                         {
                                 FInstanceTypeHandle = typeof(TIWRenderStream).TypeHandle;
-                                FClassParent = Borland.Vcl.TStream.__n1c0dd6dac780f440f92f6aac.Instance;
+                                FClassParent = Borland.Vcl.TStream.MetaTStream.Instance;
                         }
                         
                         static db()
@@ -906,12 +906,12 @@ namespace IWStreams
                 /// </summary>
                 [ComVisible(false)]
                 [CLSCompliant(false)]
-                public class dc : Borland.Vcl.TFileStream.__nacbdf6fa6055eae6cb3cad82
+                public class dc : Borland.Vcl.TFileStream.MetaTFileStream
                 {
                         public dc()
                         {
                                 FInstanceTypeHandle = typeof(TTempFileStream).TypeHandle;
-                                FClassParent = Borland.Vcl.TFileStream.__nacbdf6fa6055eae6cb3cad82.Instance;
+                                FClassParent = Borland.Vcl.TFileStream.MetaTFileStream.Instance;
                         }
                         
                         static dc()
@@ -994,12 +994,12 @@ namespace IWMarkupLanguageTag
                 /// </summary>
                 [ComVisible(false)]
                 [CLSCompliant(false)]
-                public class de : Borland.Vcl.TList.__n0e4d4525bb9617f3d90c531d
+                public class de : Borland.Vcl.TList.MetaTList
                 {
                         public de()
                         {
                                 FInstanceTypeHandle = typeof(TIWMarkupLanguageTagCollection).TypeHandle;
-                                FClassParent = Borland.Vcl.TList.__n0e4d4525bb9617f3d90c531d.Instance;
+                                FClassParent = Borland.Vcl.TList.MetaTList.Instance;
                         }
                         
                         static de()
@@ -1024,12 +1024,12 @@ namespace IWMarkupLanguageTag
                 /// </summary>
                 [ComVisible(false)]
                 [CLSCompliant(false)]
-                public class dh : Borland.Vcl.TStringList.__nc06299aa81f37dc9f40982cd
+                public class dh : Borland.Vcl.TStringList.MetaTStringList
                 {
                         public dh()
                         {
                                 FInstanceTypeHandle = typeof(TIWTagParamsStringList).TypeHandle;
-                                FClassParent = Borland.Vcl.TStringList.__nc06299aa81f37dc9f40982cd.Instance;
+                                FClassParent = Borland.Vcl.TStringList.MetaTStringList.Instance;
                         }
                         
                         static dh()

@@ -30,14 +30,14 @@ namespace IWTreeview {
 	public partial class TIWTreeViewItem : TCollectionItem {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
-		new public partial class uo : __n60825413b35711fca7359582 {
+		new public partial class uo : MetaTCollectionItem {
 			/// <summary>
 			/// Tree view items derive from TCollectionItem, so their descriptor's parent is the
 			/// collection item descriptor and not a component descriptor.
 			/// </summary>
 			public uo() {
 				FInstanceTypeHandle = typeof(TIWTreeViewItem).TypeHandle;
-				FClassParent = __n60825413b35711fca7359582.Instance;
+				FClassParent = MetaTCollectionItem.Instance;
 			}
 			static uo() {
 				bxo = new TIWTreeViewItem.uo();
@@ -84,12 +84,12 @@ namespace IWTreeview {
 	public partial class TIWTreeViewItems : TOwnedCollection {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
-		new public partial class uq : __n8a68af197ef94bce945cea73 {
+		new public partial class uq : MetaTOwnedCollection {
 			public uq() {
 				FInstanceTypeHandle = typeof(TIWTreeViewItems).TypeHandle;
 				// The item collection is an owned collection, so its descriptor descends from the
 				// owned collection descriptor.
-				FClassParent = __n8a68af197ef94bce945cea73.Instance;
+				FClassParent = MetaTOwnedCollection.Instance;
 			}
 			static uq() {
 				bxq = new TIWTreeViewItems.uq();

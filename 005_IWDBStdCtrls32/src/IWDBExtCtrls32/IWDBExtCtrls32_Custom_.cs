@@ -58,7 +58,7 @@ namespace IWDBExtCtrls32 {
             // change never shows the previous record's image.
             this.FPicture.Graphic = null;
             // Only blob fields go on to be read as image data.
-            if (IWDBCommon.Units.IWDBCommon.CheckDataSource(this.FDataSource, this.DataField, ref vField) && ((TField.__n0a334d9a714ffb93c2afa89e)Borland.Delphi.Units.System.GetMetaFromObject(vField)).IsBlob()) {
+            if (IWDBCommon.Units.IWDBCommon.CheckDataSource(this.FDataSource, this.DataField, ref vField) && ((TField.MetaTField)Borland.Delphi.Units.System.GetMetaFromObject(vField)).IsBlob()) {
                 vStream = new TMemoryStream();
                 try {
                     ((TBlobField)vField).SaveToStream(vStream);

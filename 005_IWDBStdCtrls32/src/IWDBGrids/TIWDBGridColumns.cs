@@ -46,13 +46,13 @@ namespace IWDBGrids
         /// of column Add creates, and the owner is what the collection reports as its owner in the
         /// designer and in streaming.
         /// </summary>
-        public TIWDBGridColumns(System.MarshalByRefObject AOwner,     [TAliasType(typeof(Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582))] Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582 ItemClass) : base(   AOwner,   ItemClass )
+        public TIWDBGridColumns(System.MarshalByRefObject AOwner,     [TAliasType(typeof(Borland.Vcl.TCollectionItem.MetaTCollectionItem))] Borland.Vcl.TCollectionItem.MetaTCollectionItem ItemClass) : base(   AOwner,   ItemClass )
         {
         }
 
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public partial class TIWDBGridColumnsClass : Borland.Vcl.TOwnedCollection.__n8a68af197ef94bce945cea73
+        public partial class TIWDBGridColumnsClass : Borland.Vcl.TOwnedCollection.MetaTOwnedCollection
         {
 
             /// <summary>
@@ -62,7 +62,7 @@ namespace IWDBGrids
             public TIWDBGridColumnsClass(  ) : base(   )
             {
                 FInstanceTypeHandle = typeof(TIWDBGridColumns).TypeHandle;
-                FClassParent = Borland.Vcl.TOwnedCollection.__n8a68af197ef94bce945cea73.Instance;
+                FClassParent = Borland.Vcl.TOwnedCollection.MetaTOwnedCollection.Instance;
             }
             
             public static TIWDBGridColumnsClass cq;
@@ -81,7 +81,7 @@ namespace IWDBGrids
             /// class) differs from the component creation entry point. Derived class objects must
             /// override this overload to create their own collection type.
             /// </summary>
-            public virtual object Create(System.MarshalByRefObject AOwner,     [TAliasType(typeof(Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582))] Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582 ItemClass)
+            public virtual object Create(System.MarshalByRefObject AOwner,     [TAliasType(typeof(Borland.Vcl.TCollectionItem.MetaTCollectionItem))] Borland.Vcl.TCollectionItem.MetaTCollectionItem ItemClass)
             {
                 object @as = new TIWDBGridColumns( AOwner, ItemClass);
                 return @as;

@@ -45,13 +45,13 @@ namespace IWDBGrids32
         /// ItemClass fixes the type of item created by Add. Passing a class that is not a column
         /// type makes the collection build items of that other type.
         /// </summary>
-        public TIWDBGridColumns32(System.MarshalByRefObject AOwner,     [TAliasType(typeof(Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582))] Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582 ItemClass) : base(   AOwner,   ItemClass )
+        public TIWDBGridColumns32(System.MarshalByRefObject AOwner,     [TAliasType(typeof(Borland.Vcl.TCollectionItem.MetaTCollectionItem))] Borland.Vcl.TCollectionItem.MetaTCollectionItem ItemClass) : base(   AOwner,   ItemClass )
         {
         }
 
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public partial class TIWDBGridColumns32Class : Borland.Vcl.TOwnedCollection.__n8a68af197ef94bce945cea73
+        public partial class TIWDBGridColumns32Class : Borland.Vcl.TOwnedCollection.MetaTOwnedCollection
         {
 
             /// <summary>
@@ -61,7 +61,7 @@ namespace IWDBGrids32
             public TIWDBGridColumns32Class(  ) : base(   )
             {
                 FInstanceTypeHandle = typeof(TIWDBGridColumns32).TypeHandle;
-                FClassParent = Borland.Vcl.TOwnedCollection.__n8a68af197ef94bce945cea73.Instance;
+                FClassParent = Borland.Vcl.TOwnedCollection.MetaTOwnedCollection.Instance;
             }
             
             public static TIWDBGridColumns32Class df;
@@ -79,7 +79,7 @@ namespace IWDBGrids32
             /// This is the collection-specific creation overload. It is virtual, not an override,
             /// because the parameters differ from the component-owner form.
             /// </summary>
-            public virtual object Create(System.MarshalByRefObject AOwner,     [TAliasType(typeof(Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582))] Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582 ItemClass)
+            public virtual object Create(System.MarshalByRefObject AOwner,     [TAliasType(typeof(Borland.Vcl.TCollectionItem.MetaTCollectionItem))] Borland.Vcl.TCollectionItem.MetaTCollectionItem ItemClass)
             {
                 object @as = new TIWDBGridColumns32( AOwner, ItemClass);
                 return @as;

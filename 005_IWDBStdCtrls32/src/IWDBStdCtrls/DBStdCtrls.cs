@@ -460,7 +460,7 @@ namespace IWDBStdCtrls
     {
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public partial class TIWDataLinkClass : Borland.Vcl.TDataLink.__n856b4730ce9f3567d49ab462
+        public partial class TIWDataLinkClass : Borland.Vcl.TDataLink.MetaTDataLink
         {
 
             /// <summary>
@@ -470,7 +470,7 @@ namespace IWDBStdCtrls
             public TIWDataLinkClass(  ) : base(   )
             {
                 FInstanceTypeHandle = typeof(TIWDataLink).TypeHandle;
-                FClassParent = Borland.Vcl.TDataLink.__n856b4730ce9f3567d49ab462.Instance;
+                FClassParent = Borland.Vcl.TDataLink.MetaTDataLink.Instance;
             }
             
             public static TIWDataLinkClass bv;

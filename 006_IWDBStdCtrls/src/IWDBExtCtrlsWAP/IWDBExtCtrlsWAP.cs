@@ -52,7 +52,7 @@ namespace IWDBExtCtrlsWAP
 			IWNETJpeg.TJpegImage lJPG;
 			byte[] lBuf = new byte [2];
 			FPicture.Graphic = null;
-			if (IWDBCommon.Units.IWDBCommon.CheckDataSource(FDataSource, this.DataField, ref LField) && (Borland.Delphi.Units.System.GetMetaFromObject(LField) as Borland.Vcl.TField.__n0a334d9a714ffb93c2afa89e).IsBlob())
+			if (IWDBCommon.Units.IWDBCommon.CheckDataSource(FDataSource, this.DataField, ref LField) && (Borland.Delphi.Units.System.GetMetaFromObject(LField) as Borland.Vcl.TField.MetaTField).IsBlob())
 			{
 				LMS = new Borland.Vcl.TMemoryStream();
 				try
@@ -171,7 +171,7 @@ namespace IWDBCommon
 			public static string GetFieldText(Borland.Vcl.TField AField)
 			{
 				string Result;
-				if ((Borland.Delphi.Units.System.GetMetaFromObject(AField) as Borland.Vcl.TField.__n0a334d9a714ffb93c2afa89e).IsBlob())
+				if ((Borland.Delphi.Units.System.GetMetaFromObject(AField) as Borland.Vcl.TField.MetaTField).IsBlob())
 				{
 					if (AField.OnGetText != null)
 						Result = AField.Text;

@@ -43,7 +43,7 @@ namespace IWDBGrids
 	{
 		[CLSCompliantAttribute(false)]
 		[ComVisibleAttribute(false)]
-		public partial class Meta : Borland.Vcl.TOwnedCollection.__n8a68af197ef94bce945cea73
+		public partial class Meta : Borland.Vcl.TOwnedCollection.MetaTOwnedCollection
 		{
 			/// <summary>
 			/// Collection metaclass: its virtual constructor also needs the item class, which
@@ -52,7 +52,7 @@ namespace IWDBGrids
 			public Meta()
 			{
 				FInstanceTypeHandle = typeof(TIWDBGridColumns).TypeHandle;
-				FClassParent = Borland.Vcl.TOwnedCollection.__n8a68af197ef94bce945cea73.Instance;
+				FClassParent = Borland.Vcl.TOwnedCollection.MetaTOwnedCollection.Instance;
 			}
 			
 			static Meta()
@@ -61,7 +61,7 @@ namespace IWDBGrids
 				RuntimeHelpers.RunClassConstructor(typeof(TIWDBGridColumns).TypeHandle);
 			}
 			
-			public override object Create(System.MarshalByRefObject AOwner, [Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582))] Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582 ItemClass)
+			public override object Create(System.MarshalByRefObject AOwner, [Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Vcl.TCollectionItem.MetaTCollectionItem))] Borland.Vcl.TCollectionItem.MetaTCollectionItem ItemClass)
 			{
 				object result = new TIWDBGridColumns(AOwner, ItemClass);
 				return result;
@@ -80,7 +80,7 @@ namespace IWDBGrids
 		/// Owner and item class pass straight to TOwnedCollection, which keeps the owner for name
 		/// paths and persistence.
 		/// </summary>
-		public TIWDBGridColumns(System.MarshalByRefObject AOwner, [Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582))] Borland.Vcl.TCollectionItem.__n60825413b35711fca7359582 ItemClass) : base(AOwner, ItemClass)
+		public TIWDBGridColumns(System.MarshalByRefObject AOwner, [Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Vcl.TCollectionItem.MetaTCollectionItem))] Borland.Vcl.TCollectionItem.MetaTCollectionItem ItemClass) : base(AOwner, ItemClass)
 		{
 		}
 		

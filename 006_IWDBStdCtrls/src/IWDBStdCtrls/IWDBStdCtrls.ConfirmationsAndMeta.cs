@@ -494,12 +494,12 @@ namespace IWDBStdCtrls
 	{
 		[CLSCompliantAttribute(false)]
 		[ComVisibleAttribute(false)]
-		public partial class Meta : Borland.Vcl.TDataLink.__n856b4730ce9f3567d49ab462
+		public partial class Meta : Borland.Vcl.TDataLink.MetaTDataLink
 		{
 			public Meta()
 			{
 				FInstanceTypeHandle = typeof(TIWDataLink).TypeHandle;
-				FClassParent = Borland.Vcl.TDataLink.__n856b4730ce9f3567d49ab462.Instance;
+				FClassParent = Borland.Vcl.TDataLink.MetaTDataLink.Instance;
 			}
 			
 			static Meta()

@@ -692,7 +692,7 @@ namespace Borland.Vcl
         internal TCustomWebDispatcher FWebDispatcher;
         [CLSCompliantAttribute(false)]
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-        public partial class MetaTWebActionItems : TCollection.__n9b6f30f05d18bef4c68d63d9
+        public partial class MetaTWebActionItems : TCollection.MetaTCollection
         {
             public static MetaTWebActionItems AncestorClass;
             
@@ -704,7 +704,7 @@ namespace Borland.Vcl
                     base()
             {
                 FInstanceTypeHandle = typeof(TWebActionItems).TypeHandle;
-                FClassParent = TCollection.__n9b6f30f05d18bef4c68d63d9.InternalClassParent;
+                FClassParent = TCollection.MetaTCollection.InternalClassParent;
             }
             static MetaTWebActionItems()
             {
@@ -712,7 +712,7 @@ namespace Borland.Vcl
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TWebActionItems).TypeHandle);
             }
             
-            public virtual object Create(TCustomWebDispatcher WebDispatcher, [Borland.Delphi.TAliasTypeAttribute(typeof(TCollectionItem.__n60825413b35711fca7359582))] TCollectionItem.__n60825413b35711fca7359582 ItemClass)
+            public virtual object Create(TCustomWebDispatcher WebDispatcher, [Borland.Delphi.TAliasTypeAttribute(typeof(TCollectionItem.MetaTCollectionItem))] TCollectionItem.MetaTCollectionItem ItemClass)
             {
                 return new TWebActionItems(WebDispatcher, ItemClass);
             }
@@ -881,7 +881,7 @@ namespace Borland.Vcl
         /// ItemClass decides what type of item Add creates. GetActionItem and Add cast the result
         /// to TWebActionItem, so they give null if ItemClass is not a TWebActionItem type.
         /// </summary>
-        public TWebActionItems(TCustomWebDispatcher WebDispatcher, [Borland.Delphi.TAliasTypeAttribute(typeof(TCollectionItem.__n60825413b35711fca7359582))] TCollectionItem.__n60825413b35711fca7359582 ItemClass) : 
+        public TWebActionItems(TCustomWebDispatcher WebDispatcher, [Borland.Delphi.TAliasTypeAttribute(typeof(TCollectionItem.MetaTCollectionItem))] TCollectionItem.MetaTCollectionItem ItemClass) : 
                 base(ItemClass)
         {
             FWebDispatcher = WebDispatcher;

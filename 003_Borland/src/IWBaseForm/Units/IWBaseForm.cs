@@ -176,7 +176,7 @@ namespace IWBaseForm.Units
         internal static TIWBaseForm ValidParentIWForm(Borland.Vcl.TControl Control)
         { TIWBaseForm result = GetParentIWForm(Control);
           if (result == null)
-          { Borland.Vcl.EInvalidOperation.__n2638342b4b50bc1af2eb73ee createKind = Borland.Vcl.EInvalidOperation.__n2638342b4b50bc1af2eb73ee.Instance;
+          { Borland.Vcl.EInvalidOperation.MetaEInvalidOperation createKind = Borland.Vcl.EInvalidOperation.MetaEInvalidOperation.Instance;
             string message = Borland.Delphi.Units.System.LoadResString(typeof (Borland.Vcl.Units.Consts), "Borland.Vcl.Consts:SParentRequired");
             object[] args = new object[1];
             args[0] = Control.Name;

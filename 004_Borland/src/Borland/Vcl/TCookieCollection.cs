@@ -22,7 +22,7 @@ namespace Borland.Vcl
             this[Index].Assign(Cookie);
         }
 
-        public TCookieCollection(TWebResponse WebResponse, [TAliasTypeAttribute(typeof(TCollectionItem.__n60825413b35711fca7359582))] TCollectionItem.__n60825413b35711fca7359582 ItemClass)
+        public TCookieCollection(TWebResponse WebResponse, [TAliasTypeAttribute(typeof(TCollectionItem.MetaTCollectionItem))] TCollectionItem.MetaTCollectionItem ItemClass)
             : base(ItemClass)
         {
             this.webResponse = WebResponse;
@@ -63,14 +63,14 @@ namespace Borland.Vcl
 
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class TCookieCollectionMeta : TCollection.__n9b6f30f05d18bef4c68d63d9
+        public class TCookieCollectionMeta : TCollection.MetaTCollection
         {
             internal static TCookieCollectionMeta Instance;
 
             public TCookieCollectionMeta()
             {
                 base.FInstanceTypeHandle = typeof(TCookieCollection).TypeHandle;
-                base.FClassParent = TCollection.__n9b6f30f05d18bef4c68d63d9.Instance;
+                base.FClassParent = TCollection.MetaTCollection.Instance;
             }
 
             static TCookieCollectionMeta()
@@ -79,7 +79,7 @@ namespace Borland.Vcl
                 RuntimeHelpers.RunClassConstructor(typeof(TCookieCollection).TypeHandle);
             }
 
-            public virtual object Create(TWebResponse WebResponse, [TAliasTypeAttribute(typeof(TCollectionItem.__n60825413b35711fca7359582))] TCollectionItem.__n60825413b35711fca7359582 ItemClass)
+            public virtual object Create(TWebResponse WebResponse, [TAliasTypeAttribute(typeof(TCollectionItem.MetaTCollectionItem))] TCollectionItem.MetaTCollectionItem ItemClass)
             {
                 return new TCookieCollection(WebResponse, ItemClass);
             }

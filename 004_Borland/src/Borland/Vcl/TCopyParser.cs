@@ -367,7 +367,7 @@ namespace Borland.Vcl
 
         public void ErrorStr([System.Runtime.InteropServices.In] string Message)
         {
-            throw EParserError.CreateFmt(EParserError.__n388dd00930ad8c89974fc152.Instance, Borland.Delphi.Units.System.LoadResString(typeof(Borland.Vcl.Units.RTLConsts), "ResourceIdent7"), new object[] { Message, FSourceLine });
+            throw EParserError.CreateFmt(EParserError.MetaEParserError.Instance, Borland.Delphi.Units.System.LoadResString(typeof(Borland.Vcl.Units.RTLConsts), "ResourceIdent7"), new object[] { Message, FSourceLine });
         }
 
         public char NextToken()

@@ -48,7 +48,7 @@ namespace IWBaseForm.Units
                 string text1 = Borland.Delphi.Units.System.LoadResString(typeof(Borland.Vcl.Units.Consts), string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("ជằ▱Ⲩ㎚㪤䆗䡞侃嚍嶓摒此犍禉肋螉躅镉鱟ꍙꩧ녵롥뽫왮쵉푙\uDB62\uE263\uE954\uF05A\uF74A﹆", 1596462917)));
                 // The control's name is the single format argument passed into the error message.
                 object[] objArray1 = new object[] { AControl.Name };
-                throw EInvalidOperation.CreateFmt(EInvalidOperation.__n2638342b4b50bc1af2eb73ee.Instance, text1, objArray1);
+                throw EInvalidOperation.CreateFmt(EInvalidOperation.MetaEInvalidOperation.Instance, text1, objArray1);
             }
             return form1;
         }
