@@ -148,7 +148,7 @@ namespace Borland.Vcl
                 return Activator.CreateInstance(InstanceType, new object[] { AOwner, Dummy, CreateOptions });
             }
 
-            public virtual object __n031d950c2947446590b0e203(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In, DefaultParameterValue(default(__nd1a772a4158d8e747f033a34))] __nd1a772a4158d8e747f033a34 c)
+            public virtual object CreateNew(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In, DefaultParameterValue(default(__nd1a772a4158d8e747f033a34))] __nd1a772a4158d8e747f033a34 c)
             {
                 return Activator.CreateInstance(InstanceType, new object[] { AOwner, Dummy, c });
             }

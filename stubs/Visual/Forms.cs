@@ -345,7 +345,7 @@ namespace Borland.Vcl
             public static new MetaTForm Instance = new MetaTForm();
             public MetaTForm() { FInstanceTypeHandle = typeof(TForm).TypeHandle; }
 
-            public virtual object __n031d950c2947446590b0e203(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In, DefaultParameterValue((TCustomForm.__n0be0df517a220723ab663310)0)] TCustomForm.__n0be0df517a220723ab663310 b)
+            public virtual object CreateNew(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In, DefaultParameterValue((TCustomForm.__n0be0df517a220723ab663310)0)] TCustomForm.__n0be0df517a220723ab663310 b)
             {
                 return Activator.CreateInstance(InstanceType, new object[] { AOwner, Dummy, b });
             }

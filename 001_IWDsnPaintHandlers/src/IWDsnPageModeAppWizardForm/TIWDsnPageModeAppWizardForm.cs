@@ -272,7 +272,7 @@ namespace IWDsnPageModeAppWizardForm {
 				return Result;
 			}
 			
-			public override object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [In] [DefaultParameterValue((Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310)0)] Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310 b) {
+			public override object CreateNew(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [In] [DefaultParameterValue((Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310)0)] Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310 b) {
 				object Result = new IWDsnPageModeAppWizardForm.TIWDsnPageModeAppWizardForm(AOwner, Dummy, b);
 				return Result;
 			}

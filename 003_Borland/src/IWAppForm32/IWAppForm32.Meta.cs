@@ -63,7 +63,7 @@ namespace IWAppForm32
 			/// <summary>
 			/// Same defaults as the TIWForm32 form: ADummy is 0 and c is the form kind's default.
 			/// </summary>
-			public override Object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [In] [DefaultParameterValue(0)] int ADummy, [In] [DefaultParameterValue(IWBaseForm.TIWBaseFormCreateMarker.cam)] IWBaseForm.TIWBaseFormCreateMarker c)
+			public override Object CreateNew(System.ComponentModel.Component AOwner, [In] [DefaultParameterValue(0)] int ADummy, [In] [DefaultParameterValue(IWBaseForm.TIWBaseFormCreateMarker.cam)] IWBaseForm.TIWBaseFormCreateMarker c)
 			{
 				Object result = new TIWAppForm32(AOwner, ADummy, c);
 				return result;
@@ -111,7 +111,7 @@ namespace IWAppForm32
 			/// <summary>
 			/// Both creation forms are overridden, so either path yields a TIWShowMessage32.
 			/// </summary>
-			public override Object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [In] [DefaultParameterValue(0)] int ADummy, [In] [DefaultParameterValue(IWBaseForm.TIWBaseFormCreateMarker.cam)] IWBaseForm.TIWBaseFormCreateMarker c)
+			public override Object CreateNew(System.ComponentModel.Component AOwner, [In] [DefaultParameterValue(0)] int ADummy, [In] [DefaultParameterValue(IWBaseForm.TIWBaseFormCreateMarker.cam)] IWBaseForm.TIWBaseFormCreateMarker c)
 			{
 				Object result = new TIWShowMessage32(AOwner, ADummy, c);
 				return result;

@@ -64,7 +64,7 @@ namespace IWAppFormWAP
 			/// ADummy defaults to 0 and cr defaults to cfoNormal. Both go straight to the
 			/// constructor.
 			/// </summary>
-			public override System.Object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue(0)] System.Int32 ADummy, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue(IWBaseForm.TIWBaseForm.TCreateFormOption.cfoNormal)] IWBaseForm.TIWBaseForm.TCreateFormOption cr)
+			public override System.Object CreateNew(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue(0)] System.Int32 ADummy, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue(IWBaseForm.TIWBaseForm.TCreateFormOption.cfoNormal)] IWBaseForm.TIWBaseForm.TCreateFormOption cr)
 			{
 				System.Object Result = new TIWAppFormWAP(AOwner, ADummy, cr);
 				return Result;

@@ -46,7 +46,7 @@ namespace IWAppFormWAP
 			/// <summary>
 			/// The option-taking form of creation. Its defaults are 0 and cfoNormal.
 			/// </summary>
-			public override System.Object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue(0)] System.Int32 ADummy, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue(IWBaseForm.TIWBaseForm.TCreateFormOption.cfoNormal)] IWBaseForm.TIWBaseForm.TCreateFormOption cr)
+			public override System.Object CreateNew(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue(0)] System.Int32 ADummy, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue(IWBaseForm.TIWBaseForm.TCreateFormOption.cfoNormal)] IWBaseForm.TIWBaseForm.TCreateFormOption cr)
 			{
 				System.Object Result = new TIWShowMessageWAP(AOwner, ADummy, cr);
 				return Result;

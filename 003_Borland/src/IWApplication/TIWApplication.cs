@@ -1223,7 +1223,7 @@ namespace IWApplication
                     {
                         messageForm = IWAppForm.TIWShowMessage.MetaTIWShowMessage.Instance;
                     }
-                    tmpForm = messageForm.__n031d950c2947446590b0e203(this, -1, default(IWBaseForm.TIWBaseFormCreateMarker)) as TIWBaseForm;
+                    tmpForm = messageForm.CreateNew(this, -1, default(IWBaseForm.TIWBaseFormCreateMarker)) as TIWBaseForm;
                     IWBaseForm.Units.IWBaseForm.MessageFormInterface(tmpForm).InitializeAndShow(AMsg, ATemplate, AType);
                     break;
             }

@@ -56,7 +56,7 @@ namespace IWForm32
 			/// Three-argument creation form; when a caller omits the arguments, ADummy defaults to
 			/// 0 and c to the form kind's default value.
 			/// </summary>
-			public override Object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [In] [DefaultParameterValue(0)] int ADummy, [In] [DefaultParameterValue(IWBaseForm.TIWBaseFormCreateMarker.cam)] IWBaseForm.TIWBaseFormCreateMarker c)
+			public override Object CreateNew(System.ComponentModel.Component AOwner, [In] [DefaultParameterValue(0)] int ADummy, [In] [DefaultParameterValue(IWBaseForm.TIWBaseFormCreateMarker.cam)] IWBaseForm.TIWBaseFormCreateMarker c)
 			{
 				Object result = new TIWForm32(AOwner, ADummy, c);
 				return result;

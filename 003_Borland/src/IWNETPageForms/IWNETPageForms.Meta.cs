@@ -56,7 +56,7 @@ namespace IWNETPageForms {
             /// The owner, dummy and c arguments are passed through unchanged to the matching
             /// TIWPageForm constructor.
             /// </summary>
-            public override object __n031d950c2947446590b0e203(Component AOwner, [In] [DefaultParameterValue(0)] int ADummy, [In] [DefaultParameterValue(default(IWBaseForm.TIWBaseFormCreateMarker))] IWBaseForm.TIWBaseFormCreateMarker c) {
+            public override object CreateNew(Component AOwner, [In] [DefaultParameterValue(0)] int ADummy, [In] [DefaultParameterValue(default(IWBaseForm.TIWBaseFormCreateMarker))] IWBaseForm.TIWBaseFormCreateMarker c) {
                 object result;
                 result = new IWNETPageForms.TIWPageForm(AOwner, ADummy, c);
                 return result;
@@ -106,7 +106,7 @@ namespace IWNETPageForms {
                 return result;
             }
 
-            public override object __n031d950c2947446590b0e203(Component AOwner, [In] [DefaultParameterValue(0)] int ADummy, [In] [DefaultParameterValue(default(IWBaseForm.TIWBaseFormCreateMarker))] IWBaseForm.TIWBaseFormCreateMarker c) {
+            public override object CreateNew(Component AOwner, [In] [DefaultParameterValue(0)] int ADummy, [In] [DefaultParameterValue(default(IWBaseForm.TIWBaseFormCreateMarker))] IWBaseForm.TIWBaseFormCreateMarker c) {
                 object result;
                 result = new IWNETPageForms.TIWPageForm32(AOwner, ADummy, c);
                 return result;
@@ -146,7 +146,7 @@ namespace IWNETPageModeWebDispatcherModule {
             /// Dummy has no [In] attribute here, unlike the form helpers; arguments still pass
             /// straight to the module constructor.
             /// </summary>
-            public override object __n031d950c2947446590b0e203(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In] [DefaultParameterValue(default(TDataModule.__nd1a772a4158d8e747f033a34))] TDataModule.__nd1a772a4158d8e747f033a34 c) {
+            public override object CreateNew(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In] [DefaultParameterValue(default(TDataModule.__nd1a772a4158d8e747f033a34))] TDataModule.__nd1a772a4158d8e747f033a34 c) {
                 object result;
                 result = new IWNETPageModeWebDispatcherModule.TIWPageModeWebDispatcherModule(AOwner, Dummy, c);
                 return result;

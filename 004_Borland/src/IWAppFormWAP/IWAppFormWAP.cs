@@ -55,7 +55,7 @@ namespace IWAppFormWAP {
 			/// All form descriptors override this three-argument factory; leaving one out would
 			/// make that path build the parent class.
 			/// </summary>
-			public override System.Object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.DefaultParameterValue(0)] System.Int32 ADummy, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.DefaultParameterValue(default(TIWBaseFormCreateMarker))] TIWBaseFormCreateMarker c) {
+			public override System.Object CreateNew(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.DefaultParameterValue(0)] System.Int32 ADummy, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.DefaultParameterValue(default(TIWBaseFormCreateMarker))] TIWBaseFormCreateMarker c) {
 				System.Object s;
 				s = new TIWAppFormWAP(AOwner, ADummy, c);
 				return s;
@@ -91,7 +91,7 @@ namespace IWAppFormWAP {
 			/// The message form forwards ADummy and c unchanged, like every other form descriptor
 			/// here.
 			/// </summary>
-			public override System.Object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.DefaultParameterValue(0)] System.Int32 ADummy, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.DefaultParameterValue(default(TIWBaseFormCreateMarker))] TIWBaseFormCreateMarker c) {
+			public override System.Object CreateNew(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.DefaultParameterValue(0)] System.Int32 ADummy, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.DefaultParameterValue(default(TIWBaseFormCreateMarker))] TIWBaseFormCreateMarker c) {
 				System.Object s;
 				s = new TIWShowMessageWAP(AOwner, ADummy, c);
 				return s;

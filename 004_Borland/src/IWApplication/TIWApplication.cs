@@ -917,7 +917,7 @@ namespace IWApplication {
 					} else {
 						MessageFormClass = IWAppForm.TIWShowMessage.MetaTIWShowMessage.Instance;
 					}
-					MsgForm = (MessageFormClass.__n031d950c2947446590b0e203(this, -1, default(IWBaseForm.TIWBaseFormCreateMarker)) as IWBaseForm.TIWBaseForm);
+					MsgForm = (MessageFormClass.CreateNew(this, -1, default(IWBaseForm.TIWBaseFormCreateMarker)) as IWBaseForm.TIWBaseForm);
 					IWBaseForm.Units.IWBaseForm.MessageFormInterface(MsgForm).InitializeAndShow(AMsg, ATemplate, AType);
 					break;
 				}

@@ -37,7 +37,7 @@ namespace IWBaseHTMLForm
                 return Result;
             }
 
-            public override object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [In, DefaultParameterValue(0)] int ADummy, [In, DefaultParameterValue(default(IWBaseForm.TIWBaseFormCreateMarker))] IWBaseForm.TIWBaseFormCreateMarker ACreateOptions)
+            public override object CreateNew(System.ComponentModel.Component AOwner, [In, DefaultParameterValue(0)] int ADummy, [In, DefaultParameterValue(default(IWBaseForm.TIWBaseFormCreateMarker))] IWBaseForm.TIWBaseFormCreateMarker ACreateOptions)
             {
                 object Result = new TIWBaseHTMLForm(AOwner, ADummy, ACreateOptions);
                 return Result;

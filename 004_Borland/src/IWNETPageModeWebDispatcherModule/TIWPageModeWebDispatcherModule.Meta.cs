@@ -31,7 +31,7 @@ namespace IWNETPageModeWebDispatcherModule
 				object c = new TIWPageModeWebDispatcherModule(AOwner);
 				return c;
 			}
-			public override object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy, [System.Runtime.InteropServices.In][System.Runtime.InteropServices.DefaultParameterValue(default(Borland.Vcl.__nc9517ec8e1f70ab85f638fd0))] Borland.Vcl.__nc9517ec8e1f70ab85f638fd0 c)
+			public override object CreateNew(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy, [System.Runtime.InteropServices.In][System.Runtime.InteropServices.DefaultParameterValue(default(Borland.Vcl.__nc9517ec8e1f70ab85f638fd0))] Borland.Vcl.__nc9517ec8e1f70ab85f638fd0 c)
 			{
 				// Passes the extra construction arguments through unchanged to the matching module
 				// constructor.

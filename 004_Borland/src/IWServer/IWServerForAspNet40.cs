@@ -1153,7 +1153,7 @@ namespace IWAppForm
                         /// <summary>
                         /// ADummy and AOptions both default to 0. They are passed through as given.
                         /// </summary>
-                        public override object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [In] [DefaultParameterValue(0)] int ADummy, [In] [DefaultParameterValue((IWBaseForm.TIWBaseFormCreateMarker)0)] IWBaseForm.TIWBaseFormCreateMarker AOptions)
+                        public override object CreateNew(System.ComponentModel.Component AOwner, [In] [DefaultParameterValue(0)] int ADummy, [In] [DefaultParameterValue((IWBaseForm.TIWBaseFormCreateMarker)0)] IWBaseForm.TIWBaseFormCreateMarker AOptions)
                         {
                                 object instance = new TIWAppForm(AOwner, ADummy, AOptions);
                                 return instance;
@@ -1196,7 +1196,7 @@ namespace IWForm
                         /// <summary>
                         /// Same three-argument form factory as the subclass, creating a TIWForm.
                         /// </summary>
-                        public override object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [In] [DefaultParameterValue(0)] int ADummy, [In] [DefaultParameterValue((IWBaseForm.TIWBaseFormCreateMarker)0)] IWBaseForm.TIWBaseFormCreateMarker AOptions)
+                        public override object CreateNew(System.ComponentModel.Component AOwner, [In] [DefaultParameterValue(0)] int ADummy, [In] [DefaultParameterValue((IWBaseForm.TIWBaseFormCreateMarker)0)] IWBaseForm.TIWBaseFormCreateMarker AOptions)
                         {
                                 object instance = new TIWForm(AOwner, ADummy, AOptions);
                                 return instance;
