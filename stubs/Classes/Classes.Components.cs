@@ -15,7 +15,7 @@ namespace Borland.Vcl
     [ToolboxItem(false)]
     public class TDataModule : Component, __n540d45434920155a96117943, __n55dcf512b8b3d981086a5e3e
     {
-        public enum __nd1a772a4158d8e747f033a34 { dmNormal, dmNone }
+        public enum TCreateNewKind { dmNormal, dmNone }
         public enum TDataModuleType { dtCreateOrNew, dtCreate, dtCreateNew }
         public enum TCreateOptions { coNone }
         public enum TCreateNewMarker { cnNew }
@@ -25,21 +25,21 @@ namespace Borland.Vcl
         private bool FOldCreateOrder;
         private bool FDestroyed;
 
-        public TDataModule(Component AOwner) : this(AOwner, 0, default(__nd1a772a4158d8e747f033a34))
+        public TDataModule(Component AOwner) : this(AOwner, 0, default(TCreateNewKind))
         {
             DoCreate();
         }
 
-        public TDataModule(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In, DefaultParameterValue(default(__nd1a772a4158d8e747f033a34))] __nd1a772a4158d8e747f033a34 c)
+        public TDataModule(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In, DefaultParameterValue(default(TCreateNewKind))] TCreateNewKind c)
         {
             TComponentHelper.Create(this, AOwner);
             __n65969f024862edd3609c1a70 add = Borland.Vcl.Units.Classes.AddDataModule;
             if (add != null) add(this);
         }
 
-        public TDataModule(Component AOwner, int Dummy, TDataModuleType c) : this(AOwner, Dummy, default(__nd1a772a4158d8e747f033a34)) { }
-        public TDataModule(Component AOwner, int Dummy, TCreateOptions c) : this(AOwner, Dummy, default(__nd1a772a4158d8e747f033a34)) { }
-        public TDataModule(Component AOwner, int Dummy, TCreateNewMarker c) : this(AOwner, Dummy, default(__nd1a772a4158d8e747f033a34)) { }
+        public TDataModule(Component AOwner, int Dummy, TDataModuleType c) : this(AOwner, Dummy, default(TCreateNewKind)) { }
+        public TDataModule(Component AOwner, int Dummy, TCreateOptions c) : this(AOwner, Dummy, default(TCreateNewKind)) { }
+        public TDataModule(Component AOwner, int Dummy, TCreateNewMarker c) : this(AOwner, Dummy, default(TCreateNewKind)) { }
 
         public TNotifyEvent OnCreate { get { return FOnCreate; } set { FOnCreate = value; } }
         public TNotifyEvent OnDestroy { get { return FOnDestroy; } set { FOnDestroy = value; } }
@@ -148,7 +148,7 @@ namespace Borland.Vcl
                 return Activator.CreateInstance(InstanceType, new object[] { AOwner, Dummy, CreateOptions });
             }
 
-            public virtual object CreateNew(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In, DefaultParameterValue(default(__nd1a772a4158d8e747f033a34))] __nd1a772a4158d8e747f033a34 c)
+            public virtual object CreateNew(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In, DefaultParameterValue(default(TCreateNewKind))] TCreateNewKind c)
             {
                 return Activator.CreateInstance(InstanceType, new object[] { AOwner, Dummy, c });
             }

@@ -136,7 +136,7 @@ namespace Borland.Vcl
     public class TCustomForm : TScrollingWinControl
     {
         /// <summary>The CreateNew marker (its value is not used).</summary>
-        public enum __n0be0df517a220723ab663310 { cfNew }
+        public enum TCreateNewMarker { cfNew }
         /// <summary>Another name of the CreateNew marker.</summary>
         public enum bg { cfNew }
 
@@ -164,7 +164,7 @@ namespace Borland.Vcl
             Width = 320; Height = 240;
         }
 
-        public TCustomForm(Component AOwner, int Dummy, [In] __n0be0df517a220723ab663310 Marker) : this(AOwner, Dummy) { }
+        public TCustomForm(Component AOwner, int Dummy, [In] TCreateNewMarker Marker) : this(AOwner, Dummy) { }
         public TCustomForm(Component AOwner, int Dummy, [In] bg Marker) : this(AOwner, Dummy) { }
 
         protected virtual void DoCreate() { if (OnCreate != null) OnCreate(this); }
@@ -345,7 +345,7 @@ namespace Borland.Vcl
             public static new MetaTForm Instance = new MetaTForm();
             public MetaTForm() { FInstanceTypeHandle = typeof(TForm).TypeHandle; }
 
-            public virtual object CreateNew(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In, DefaultParameterValue((TCustomForm.__n0be0df517a220723ab663310)0)] TCustomForm.__n0be0df517a220723ab663310 b)
+            public virtual object CreateNew(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In, DefaultParameterValue((TCustomForm.TCreateNewMarker)0)] TCustomForm.TCreateNewMarker b)
             {
                 return Activator.CreateInstance(InstanceType, new object[] { AOwner, Dummy, b });
             }
@@ -353,7 +353,7 @@ namespace Borland.Vcl
 
         public TForm(Component AOwner) : base(AOwner) { }
         public TForm(Component AOwner, int Dummy) : base(AOwner, Dummy) { }
-        public TForm(Component AOwner, int Dummy, [In] __n0be0df517a220723ab663310 Marker) : base(AOwner, Dummy, Marker) { }
+        public TForm(Component AOwner, int Dummy, [In] TCreateNewMarker Marker) : base(AOwner, Dummy, Marker) { }
         public TForm(Component AOwner, int Dummy, [In] bg Marker) : base(AOwner, Dummy, Marker) { }
     }
 

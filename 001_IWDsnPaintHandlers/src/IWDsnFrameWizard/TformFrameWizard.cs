@@ -121,7 +121,7 @@ namespace IWDsnFrameWizard {
 		/// above relies on it.
 		/// </summary>
 		[TIdentifierAttribute("CreateNew")]
-		public TformFrameWizard(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [In] [DefaultParameterValue((Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310)0)] Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310 b) : base(AOwner, Dummy, b) {}
+		public TformFrameWizard(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [In] [DefaultParameterValue((Borland.Vcl.TCustomForm.TCreateNewMarker)0)] Borland.Vcl.TCustomForm.TCreateNewMarker b) : base(AOwner, Dummy, b) {}
 		
 		/// <summary>
 		/// Metaclass for the frame wizard form. It exposes both constructors virtually so the form
@@ -148,7 +148,7 @@ namespace IWDsnFrameWizard {
 				return Result;
 			}
 			
-			public override object CreateNew(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [In] [DefaultParameterValue((Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310)0)] Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310 b) {
+			public override object CreateNew(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [In] [DefaultParameterValue((Borland.Vcl.TCustomForm.TCreateNewMarker)0)] Borland.Vcl.TCustomForm.TCreateNewMarker b) {
 				object Result = new IWDsnFrameWizard.TformFrameWizard(AOwner, Dummy, b);
 				return Result;
 			}

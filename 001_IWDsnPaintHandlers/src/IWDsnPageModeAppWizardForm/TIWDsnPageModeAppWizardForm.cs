@@ -245,7 +245,7 @@ namespace IWDsnPageModeAppWizardForm {
 		}
 		
 		[TIdentifierAttribute("CreateNew")]
-		public TIWDsnPageModeAppWizardForm(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [In] [DefaultParameterValue((Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310)0)] Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310 b) : base(AOwner, Dummy, b) {}
+		public TIWDsnPageModeAppWizardForm(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [In] [DefaultParameterValue((Borland.Vcl.TCustomForm.TCreateNewMarker)0)] Borland.Vcl.TCustomForm.TCreateNewMarker b) : base(AOwner, Dummy, b) {}
 		
 		/// <summary>
 		/// Metaclass for the page-mode wizard form; like the frame wizard, it exposes both
@@ -272,7 +272,7 @@ namespace IWDsnPageModeAppWizardForm {
 				return Result;
 			}
 			
-			public override object CreateNew(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [In] [DefaultParameterValue((Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310)0)] Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310 b) {
+			public override object CreateNew(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [In] [DefaultParameterValue((Borland.Vcl.TCustomForm.TCreateNewMarker)0)] Borland.Vcl.TCustomForm.TCreateNewMarker b) {
 				object Result = new IWDsnPageModeAppWizardForm.TIWDsnPageModeAppWizardForm(AOwner, Dummy, b);
 				return Result;
 			}

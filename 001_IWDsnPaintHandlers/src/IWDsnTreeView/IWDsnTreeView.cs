@@ -240,7 +240,7 @@ namespace IWDsnTreeView {
         }
         
         public TIWDsnTreeView(System.ComponentModel.Component AOwner, TIWTreeView AIWTreeView, IDesigner ADesigner) : 
-                base(AOwner, 0, ((TCustomForm.__n0be0df517a220723ab663310)(0))) {
+                base(AOwner, 0, ((TCustomForm.TCreateNewMarker)(0))) {
             TPopupMenu popupmnu;
             TTreeView tv;
             TMenuItem mnu;
@@ -310,7 +310,7 @@ namespace IWDsnTreeView {
         }
         
         [TIdentifier("CreateNew")]
-        public TIWDsnTreeView(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [In()] [DefaultParameterValue(((TCustomForm.__n0be0df517a220723ab663310)(0)))] TCustomForm.__n0be0df517a220723ab663310 CreateMode) : 
+        public TIWDsnTreeView(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [In()] [DefaultParameterValue(((TCustomForm.TCreateNewMarker)(0)))] TCustomForm.TCreateNewMarker CreateMode) : 
                 base(AOwner, Dummy, CreateMode) {
         }
     }

@@ -443,7 +443,7 @@ namespace IWMain
       return Result;
     }
 
-		public TFormIWMain(System.ComponentModel.Component AOwner):base(AOwner, 0, default(Borland.Vcl.TCustomForm.__n0be0df517a220723ab663310))
+		public TFormIWMain(System.ComponentModel.Component AOwner):base(AOwner, 0, default(Borland.Vcl.TCustomForm.TCreateNewMarker))
     {
       InitForm();
     }

@@ -146,7 +146,7 @@ namespace IWNETPageModeWebDispatcherModule {
             /// Dummy has no [In] attribute here, unlike the form helpers; arguments still pass
             /// straight to the module constructor.
             /// </summary>
-            public override object CreateNew(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In] [DefaultParameterValue(default(TDataModule.__nd1a772a4158d8e747f033a34))] TDataModule.__nd1a772a4158d8e747f033a34 c) {
+            public override object CreateNew(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In] [DefaultParameterValue(default(TDataModule.TCreateNewKind))] TDataModule.TCreateNewKind c) {
                 object result;
                 result = new IWNETPageModeWebDispatcherModule.TIWPageModeWebDispatcherModule(AOwner, Dummy, c);
                 return result;

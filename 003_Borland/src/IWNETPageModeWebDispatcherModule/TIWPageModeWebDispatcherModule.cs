@@ -184,7 +184,7 @@ namespace IWNETPageModeWebDispatcherModule {
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IWNETPageModeWebDispatcherModule.Units.IWNETPageModeWebDispatcherModule).TypeHandle);
         }
         [Borland.Delphi.TIdentifierAttribute("CreateNew")]
-        public TIWPageModeWebDispatcherModule(System.ComponentModel.Component AOwner, int Dummy = 0, Borland.Vcl.TDataModule.__nd1a772a4158d8e747f033a34 Selector = default(Borland.Vcl.TDataModule.__nd1a772a4158d8e747f033a34)) : base(AOwner, Dummy, default(Borland.Vcl.TDataModule.TCreateNewMarker)) {
+        public TIWPageModeWebDispatcherModule(System.ComponentModel.Component AOwner, int Dummy = 0, Borland.Vcl.TDataModule.TCreateNewKind Selector = default(Borland.Vcl.TDataModule.TCreateNewKind)) : base(AOwner, Dummy, default(Borland.Vcl.TDataModule.TCreateNewMarker)) {
         }
     }
 } // IWNETPageModeWebDispatcherModule

@@ -28,7 +28,7 @@ namespace IWServerControllerBase {
 			/// Only callers that honour DefaultParameterValue get the defaults: Dummy is 0 and the
 			/// creation mode is dmNone.
 			/// </summary>
-			public override object  CreateNew(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy, [System.Runtime.InteropServices.DefaultParameterValue(Borland.Vcl.TDataModule.__nd1a772a4158d8e747f033a34.dmNone)][System.Runtime.InteropServices.In()] Borland.Vcl.TDataModule.__nd1a772a4158d8e747f033a34 c) {
+			public override object  CreateNew(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy, [System.Runtime.InteropServices.DefaultParameterValue(Borland.Vcl.TDataModule.TCreateNewKind.dmNone)][System.Runtime.InteropServices.In()] Borland.Vcl.TDataModule.TCreateNewKind c) {
 					object l=new TIWServerControllerBase(AOwner,Dummy,c);
 				return l ;
 			}

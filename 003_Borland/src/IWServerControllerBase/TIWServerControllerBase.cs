@@ -722,7 +722,7 @@ namespace IWServerControllerBase
     }
     
     [TIdentifierAttribute("CreateNew")]
-    public TIWServerControllerBase(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [In] [DefaultParameterValue(default(TDataModule.__nd1a772a4158d8e747f033a34))] TDataModule.__nd1a772a4158d8e747f033a34 c) : base(AOwner, Dummy, 0)
+    public TIWServerControllerBase(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [In] [DefaultParameterValue(default(TDataModule.TCreateNewKind))] TDataModule.TCreateNewKind c) : base(AOwner, Dummy, 0)
     {
       FSafePlace = new TSafePlace();
       // InitControl sets FInternalFilesURL to "/", so a non-empty value means it has already run

@@ -41,7 +41,7 @@ namespace IWUserSessionBase
         }
 
         [TIdentifierAttribute("CreateNew")]
-        public TIWUserSessionBase(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [In, DefaultParameterValue(TDataModule.__nd1a772a4158d8e747f033a34.dmNormal)] TDataModule.__nd1a772a4158d8e747f033a34 c)
+        public TIWUserSessionBase(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [In, DefaultParameterValue(TDataModule.TCreateNewKind.dmNormal)] TDataModule.TCreateNewKind c)
             : base(AOwner, Dummy, c)
         {
         }

@@ -17,7 +17,7 @@ namespace IWNETPageModeInit.Units
       // TIWPageModeWebDispatcherModule.
       IWNETPageModeWebDispatcherModule.Units.IWNETPageModeWebDispatcherModule.GPageModeWebDispatcherModule = moduleReference as IWNETPageModeWebDispatcherModule.TIWPageModeWebDispatcherModule ;
       Borland.Vcl.Units.WebBroker.Application.Run() ;
-      new IWServerControllerBase.TIWServerControllerBase(Borland.Vcl.Units.WebBroker.Application, 0, default(Borland.Vcl.TDataModule.__nd1a772a4158d8e747f033a34));
+      new IWServerControllerBase.TIWServerControllerBase(Borland.Vcl.Units.WebBroker.Application, 0, default(Borland.Vcl.TDataModule.TCreateNewKind));
       IWGlobal.Units.IWGlobal.GServerController.HistoryEnabled = true;
       // The template folder is GAppPathname followed by "wwwroot", so GAppPathname has to end in a
       // path separator.
