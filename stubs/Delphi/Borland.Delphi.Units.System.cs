@@ -57,7 +57,6 @@ namespace Borland.Delphi.Units
             S = S.Insert(Index - 1, Source);
         }
 
-
         /// <summary>Ordinal comparison; nil and the empty string are equal. Negative, zero or positive.</summary>
         public static int StringCompare(string S1, string S2)
         {
@@ -114,12 +113,10 @@ namespace Borland.Delphi.Units
             return Data == null ? string.Empty : AnsiEncoding.GetString(Data);
         }
 
-
         public static byte[] StringToAnsiString(string S)
         {
             return S == null ? new byte[0] : AnsiEncoding.GetBytes(S);
         }
-
 
         public static string StringOf(byte[] Bytes) { return AnsiStringToString(Bytes); }
 
@@ -188,7 +185,6 @@ namespace Borland.Delphi.Units
             return TClass.ForType(Type.GetTypeFromHandle(Handle));
         }
 
-
         // ---- exceptions ---------------------------------------------------------------------
 
         [ThreadStatic] private static object FExceptObject;
@@ -212,7 +208,6 @@ namespace Borland.Delphi.Units
             if (string.IsNullOrEmpty(Message)) Message = "Assertion failed";
             throw new Borland.Vcl.EAssertionFailed(string.Format("{0} ({1}, line {2})", Message, FileName, LineNumber));
         }
-
 
         // ---- numbers ------------------------------------------------------------------------
 
