@@ -82,7 +82,7 @@ namespace IWDsnAppWizForm
             butnOk.Height = 25;
             butnOk.Default = true;
             butnOk.Caption = "&Ok";
-            butnOk.ModalResult = (TModalResult)1;
+            butnOk.ModalResult = TModalResult.mrOk;
             butnOk.TabOrder = 9;
             // Collect the choices on click; ModalResult then closes the dialog.
             butnOk.OnClick = new TNotifyEvent(actnOkExecute);
@@ -94,7 +94,7 @@ namespace IWDsnAppWizForm
             butnCancel.Width = 75;
             butnCancel.Height = 25;
             butnCancel.Caption = "&Cancel";
-            butnCancel.ModalResult = (TModalResult)2;
+            butnCancel.ModalResult = TModalResult.mrCancel;
             butnCancel.TabOrder = 10;
             butnCancel.Cancel = true;
 
@@ -174,8 +174,7 @@ namespace IWDsnAppWizForm
             Label1.Font.Color = TColor.clWindowText;
             Label1.Font.Height = -24;
             Label1.Font.Name = "Times New Roman";
-            // The style set is cast from a raw bit value and not named here.
-            Label1.Font.Style = (TFontStyles)3;
+            Label1.Font.Style = TFontStyles.fsBold | TFontStyles.fsItalic;
             Label1.ParentFont = false;
             Label1.AutoSize = true;
 

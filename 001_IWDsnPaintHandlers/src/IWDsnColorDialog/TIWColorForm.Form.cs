@@ -98,14 +98,14 @@ namespace IWDsnColorDialog
 			Button1.Parent = this;
 			Button1.Caption = "&Ok";
 			Button1.Default = true;
-			Button1.ModalResult = (TModalResult)1;
+			Button1.ModalResult = TModalResult.mrOk;
 			Button1.SetBounds(500, 280, 75, 25);
 			Button2 = new TButton(this);
 			Button2.Name = "Button2";
 			Button2.Parent = this;
 			Button2.Caption = "&Cancel";
 			Button2.Cancel = true;
-			Button2.ModalResult = (TModalResult)2;
+			Button2.ModalResult = TModalResult.mrCancel;
 			Button2.SetBounds(500, 312, 75, 25);
 
 			base.DoCreate();

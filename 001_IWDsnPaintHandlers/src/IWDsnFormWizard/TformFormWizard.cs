@@ -60,11 +60,10 @@ namespace IWDsnFormWizard
             Button1.Top = 8;
             Button1.Width = 75;
             Button1.Height = 25;
-            // Raw anchor bit set for the buttons.
-            Button1.Anchors = (TAnchors)12;
+            Button1.Anchors = TAnchors.akRight | TAnchors.akBottom;
             Button1.Caption = "&Ok";
             Button1.Default = true;
-            Button1.ModalResult = (TModalResult)1;
+            Button1.ModalResult = TModalResult.mrOk;
             Button1.TabOrder = 0;
 
             Button2.Name = "Button2";
@@ -73,9 +72,9 @@ namespace IWDsnFormWizard
             Button2.Top = 8;
             Button2.Width = 75;
             Button2.Height = 25;
-            Button2.Anchors = (TAnchors)12;
+            Button2.Anchors = TAnchors.akRight | TAnchors.akBottom;
             Button2.Caption = "&Cancel";
-            Button2.ModalResult = (TModalResult)2;
+            Button2.ModalResult = TModalResult.mrCancel;
             Button2.TabOrder = 1;
             Button2.Cancel = true;
 

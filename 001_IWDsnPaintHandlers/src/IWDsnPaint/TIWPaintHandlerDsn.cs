@@ -16,14 +16,14 @@ namespace IWDsnPaint
         /// Fills the whole control with the background colour and frames it with a one-pixel black
         /// line.
         /// </summary>
-        protected internal void DrawOutline([In][DefaultParameterValue((TColor)12632256)] TColor ABGColor)
+        protected internal void DrawOutline([In][DefaultParameterValue(TColor.clSilver)] TColor ABGColor)
         {
             TPoint[] points = new TPoint[5];
             TCanvas controlCanvas = ControlCanvas;
             controlCanvas.Brush.Style = TBrushStyle.bsSolid;
             controlCanvas.Brush.Color = ABGColor;
             controlCanvas.FillRect(Types.Rect(0, 0, Control.Width, Control.Height));
-            controlCanvas.Pen.Color = (TColor)0;
+            controlCanvas.Pen.Color = TColor.clBlack;
             points[0] = Types.Point(0, 0);
             checked
             {
@@ -41,14 +41,14 @@ namespace IWDsnPaint
         /// Same frame as above but inside the given rectangle, whose right and bottom edges are
         /// exclusive.
         /// </summary>
-        protected internal void DrawOutline([In] int ALeft, [In] int ATop, [In] int ARight, [In] int ABottom, [In][DefaultParameterValue((TColor)12632256)] TColor ABGColor)
+        protected internal void DrawOutline([In] int ALeft, [In] int ATop, [In] int ARight, [In] int ABottom, [In][DefaultParameterValue(TColor.clSilver)] TColor ABGColor)
         {
             TPoint[] points = new TPoint[5];
             TCanvas controlCanvas = ControlCanvas;
             controlCanvas.Brush.Style = TBrushStyle.bsSolid;
             controlCanvas.Brush.Color = ABGColor;
             controlCanvas.FillRect(Types.Rect(ALeft, ATop, ARight, ABottom));
-            controlCanvas.Pen.Color = (TColor)0;
+            controlCanvas.Pen.Color = TColor.clBlack;
             points[0] = Types.Point(ALeft, ATop);
             checked
             {
@@ -105,7 +105,7 @@ namespace IWDsnPaint
         /// Draws a bevelled border ABorderWidth pixels thick, one nested line per pixel; sides in
         /// ALightSides use the border colour and the others a darker shade.
         /// </summary>
-        protected internal void Draw3DBox(TRect ABoxRect, [DefaultParameterValue(1)] int ABorderWidth, [DefaultParameterValue((TColor)12632256)] TColor ABorderColor, [DefaultParameterValue(TSidesSet.ssRight | TSidesSet.ssBottom)] TSidesSet ALightSides)
+        protected internal void Draw3DBox(TRect ABoxRect, [DefaultParameterValue(1)] int ABorderWidth, [DefaultParameterValue(TColor.clSilver)] TColor ABorderColor, [DefaultParameterValue(TSidesSet.ssRight | TSidesSet.ssBottom)] TSidesSet ALightSides)
         {
             int i;
             TCanvas controlCanvas = ControlCanvas;
@@ -153,7 +153,7 @@ namespace IWDsnPaint
         {
             // Uses Width - 1 and Height - 1 because Draw3DBox treats Right and Bottom as the last
             // pixel, not one past it.
-            Draw3DBox(checked(Types.Rect(0, 0, Control.Width - 1, Control.Height - 1)), 1, (TColor)12632256, TSidesSet.ssRight | TSidesSet.ssBottom);
+            Draw3DBox(checked(Types.Rect(0, 0, Control.Width - 1, Control.Height - 1)), 1, TColor.clSilver, TSidesSet.ssRight | TSidesSet.ssBottom);
         }
 
         /// <summary>
@@ -164,8 +164,8 @@ namespace IWDsnPaint
         {
             int middle;
             TCanvas controlCanvas = ControlCanvas;
-            controlCanvas.Brush.Color = (TColor)0;
-            controlCanvas.Pen.Color = (TColor)0;
+            controlCanvas.Brush.Color = TColor.clBlack;
+            controlCanvas.Pen.Color = TColor.clBlack;
             checked
             {
                 switch (ADirection)
@@ -310,17 +310,17 @@ namespace IWDsnPaint
         {
             TCanvas controlCanvas = ControlCanvas;
             controlCanvas.Font.Assign(AFont);
-            // 536870911 and -1 are colour values without a concrete colour, so the font falls back
+            // clNone and -1 are colour values without a concrete colour, so the font falls back
             // to black.
-            if ((int)IWColor.Units.IWColor.toTColor(AFont.Color) == 536870911 || (int)IWColor.Units.IWColor.toTColor(AFont.Color) == -1)
+            if (IWColor.Units.IWColor.toTColor(AFont.Color) == TColor.clNone || (int)IWColor.Units.IWColor.toTColor(AFont.Color) == -1)
             {
-                controlCanvas.Font.Color = (TColor)0;
+                controlCanvas.Font.Color = TColor.clBlack;
             }
         }
 
         public override void Paint()
         {
-            DrawOutline((TColor)12632256);
+            DrawOutline(TColor.clSilver);
         }
 
         static TIWPaintHandlerDsn()

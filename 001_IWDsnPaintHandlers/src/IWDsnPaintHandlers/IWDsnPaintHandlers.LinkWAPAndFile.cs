@@ -126,7 +126,7 @@ namespace IWDsnPaintHandlers
 				// between it and the edit box.
 				Borland.Vcl.Units.Windows.InflateRect(ref vR, -4, 0);
 				DrawButton(this, IWColor.Units.IWColor.fromTColor(TColor.clBtnFace), ControlCanvas, vR, "Browse...");
-				Draw3DBox(checked(Borland.Vcl.Units.Types.Rect(0, vY, checked(Control.Width - vButtonWidth), checked(vY + vHeight))), 1, TColor.clSilver, (TSidesSet)12);
+				Draw3DBox(checked(Borland.Vcl.Units.Types.Rect(0, vY, checked(Control.Width - vButtonWidth), checked(vY + vHeight))), 1, TColor.clSilver, TSidesSet.ssRight | TSidesSet.ssBottom);
 				ControlCanvas.Brush.Style = TBrushStyle.bsSolid;
 				// Uses the same no-color test as DrawButton, but falls back to a white fill for
 				// the edit area.

@@ -23,7 +23,7 @@ namespace IWDsnPaintHandlers
             canvas = ControlCanvas;
             // Only the two sides selected by the set value 12 get the raised edge around the 15x15
             // box.
-            Draw3DBox(Borland.Vcl.Units.Types.Rect(0, 0, 15, 15), 2, TColor.clSilver, ((TSidesSet)(12)));
+            Draw3DBox(Borland.Vcl.Units.Types.Rect(0, 0, 15, 15), 2, TColor.clSilver, TSidesSet.ssRight | TSidesSet.ssBottom);
             canvas.Brush.Style = TBrushStyle.bsSolid;
             canvas.Brush.Color = TColor.clWhite;
             canvas.Rectangle(2, 2, 14, 14);
@@ -34,8 +34,8 @@ namespace IWDsnPaintHandlers
             canvas.TextRect(checked(Borland.Vcl.Units.Types.Rect(20, 2, ((Borland.Vcl.TControl)(checkBox)).Width - 1, ((Borland.Vcl.TControl)(checkBox)).Height - 2)), 20, 2, checkBox.Caption);
             if (checkBox.Checked)
             {
-                canvas.Pen.Color = 0;
-                canvas.Brush.Color = 0;
+                canvas.Pen.Color = TColor.clBlack;
+                canvas.Brush.Color = TColor.clBlack;
                 canvas.Brush.Style = TBrushStyle.bsSolid;
                 // The seven points trace a closed tick shape inside the 2..14 white box; the last
                 // point repeats the first.

@@ -18,7 +18,7 @@ namespace IWDsnPaintHandlers
         {
             IWCompListbox32.TIWCustomListbox32 listBox = ((IWCompListbox32.TIWCustomListbox32)(Control));
             Borland.Vcl.TCanvas canvas = ControlCanvas;
-            canvas.Brush.Color = (TColor)16777215;
+            canvas.Brush.Color = TColor.clWhite;
             canvas.Brush.Style = TBrushStyle.bsSolid;
             canvas.FillRect(Borland.Vcl.Units.Types.Rect(0, 0, ((Borland.Vcl.TControl)(listBox)).Width, ((Borland.Vcl.TControl)(listBox)).Height));
             Draw3DBox();
@@ -57,13 +57,13 @@ namespace IWDsnPaintHandlers
                     {
                         // The font color is set white for a highlighted row; other rows put back
                         // the original font color.
-                        canvas.Font.Color = (TColor)16777215;
-                        canvas.Brush.Color = 0;
+                        canvas.Font.Color = TColor.clWhite;
+                        canvas.Brush.Color = TColor.clBlack;
                     }
                     else
                     {
                         canvas.Font.Color = fontColor;
-                        canvas.Brush.Color = (TColor)16777215;
+                        canvas.Brush.Color = TColor.clWhite;
                     }
                     checked
                     {
@@ -71,7 +71,7 @@ namespace IWDsnPaintHandlers
                     }
                     // This value turns off the brush color before the next row, which then sets
                     // its own color.
-                    canvas.Brush.Color = (TColor)536870911;
+                    canvas.Brush.Color = TColor.clNone;
                 }
             }
         }
