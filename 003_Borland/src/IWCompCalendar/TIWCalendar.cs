@@ -619,9 +619,9 @@ namespace IWCompCalendar
             FCurrentDayImage = new TIWFileReference();
             FNextMonthImage = new TIWFileReference();
             FPreviousMonthImage = new TIWFileReference();
-            FCalendarColor = fromTColor((TColor)14474460);
-            FAlternateCalendarColor = fromTColor((TColor)16443110);
-            FCalendarHeaderColor = fromTColor((TColor)14599344);
+            FCalendarColor = fromTColor(IWColor.Units.IWColor.clWebGAINSBORO);
+            FAlternateCalendarColor = fromTColor(IWColor.Units.IWColor.clWebLAVENDER);
+            FCalendarHeaderColor = fromTColor(IWColor.Units.IWColor.clWebLIGHTSTEELBLUE);
             FCalendarFont = new TIWFont();
             FCalendarHeaderFont = new TIWFont();
             FCheckerBoard = false;
@@ -812,7 +812,7 @@ namespace IWCompCalendar
         }
 
         [Browsable(true)]
-        [DefaultValue(14474460)]
+        [DefaultValue((int)IWColor.Units.IWColor.clWebGAINSBORO)]
         public TColor CalendarColor
         {
             get
@@ -827,7 +827,7 @@ namespace IWCompCalendar
         }
 
         [Browsable(true)]
-        [DefaultValue(16443110)]
+        [DefaultValue((int)IWColor.Units.IWColor.clWebLAVENDER)]
         public TColor AlternateCalendarColor
         {
             get
@@ -842,7 +842,7 @@ namespace IWCompCalendar
         }
 
         [Browsable(true)]
-        [DefaultValue(14599344)]
+        [DefaultValue((int)IWColor.Units.IWColor.clWebLIGHTSTEELBLUE)]
         public TColor CalendarHeaderColor
         {
             get

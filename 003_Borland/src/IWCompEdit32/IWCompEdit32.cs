@@ -352,7 +352,7 @@ namespace IWCompEdit32
             FFile = null;
             // A file input needs multipart form encoding, or the browser sends only the file name.
             this.ControlEncode = TIWControlEncode.ceMPFormData;
-            FBGColor = IWColor.Units.IWColor.fromTColor((TColor)536870911);
+            FBGColor = IWColor.Units.IWColor.fromTColor(TColor.clNone);
         }
         
         /// <summary>

@@ -454,7 +454,7 @@ namespace IWCompListbox {
         public TIWCustomComboBox(System.ComponentModel.Component AOwner) : base(AOwner) {
             this.FButtonImage = new TIWFileReference();
             // The default button colour is a system-colour constant taken through fromTColor.
-            this.FButtonColor = IWColor.Units.IWColor.fromTColor(unchecked((TColor)(-16777201)));
+            this.FButtonColor = IWColor.Units.IWColor.fromTColor(TColor.clBtnFace);
         }
 
         /// <summary>
@@ -690,10 +690,10 @@ namespace IWCompListbox {
             string realWidthStr;
             string realHeightStr;
             TColor dropDownBGColor = Self.BGColor;
-            // This colour value is swapped for 16777215 so the list gets a solid background and is
+            // clNone is swapped for clWhite so the list gets a solid background and is
             // not see-through over the page. CalculateItemStyle applies the same substitution.
-            if ((int)dropDownBGColor == 536870911) {
-                dropDownBGColor = (TColor)16777215;
+            if (dropDownBGColor == TColor.clNone) {
+                dropDownBGColor = TColor.clWhite;
             }
             TIWBrowser browser = frame.AContext.Browser;
             if ((browser == TIWBrowser.brNetscape7) || (browser == TIWBrowser.brNetscape6)) {
@@ -712,8 +712,8 @@ namespace IWCompListbox {
         static string CalculateItemStyle([System.Runtime.InteropServices.In] TIWCustomComboBox Self) {
             string Result;
             TColor itemBGColor = Self.BGColor;
-            if (itemBGColor == IWColor.Units.IWColor.fromTColor((TColor)536870911)) {
-                itemBGColor = IWColor.Units.IWColor.fromTColor((TColor)16777215);
+            if (itemBGColor == IWColor.Units.IWColor.fromTColor(TColor.clNone)) {
+                itemBGColor = IWColor.Units.IWColor.fromTColor(TColor.clWhite);
             }
             Result = "background-color:"+IWColor.Units.IWColor.ColorToRGBString(itemBGColor)+"; cursor :pointer;";
             return Result;

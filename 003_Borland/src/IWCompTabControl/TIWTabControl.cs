@@ -167,16 +167,16 @@ namespace IWCompTabControl
 			BorderOptions.Style = IWContainerBorderOptions.TIWContainerBorderStyle.cbsNone;
 			BorderOptions.NumericWidth = 0;
 			set_UseFrame(false);
-			WebColor = IWColor.Units.IWColor.fromTColor((Borland.Vcl.TColor) 0xc0c0c0);
+			WebColor = IWColor.Units.IWColor.fromTColor(Borland.Vcl.TColor.clSilver);
 			FActiveTabFont = new IWFont.TIWFont();
-			FActiveTabFont.Color = IWColor.Units.IWColor.fromTColor((Borland.Vcl.TColor) 0xffffff);
+			FActiveTabFont.Color = IWColor.Units.IWColor.fromTColor(Borland.Vcl.TColor.clWhite);
 			FActiveTabFont.Style = Borland.Vcl.TFontStyles.fsBold;
 			FActiveTabFont.FontFamily = "sans-serif";
-			FActiveTabColor = IWColor.Units.IWColor.fromTColor((Borland.Vcl.TColor) 0xa9a9a9);
+			FActiveTabColor = IWColor.Units.IWColor.fromTColor(IWColor.Units.IWColor.clWebDARKGRAY);
 			FInactiveTabFont = new IWFont.TIWFont();
-			FInactiveTabFont.Color = IWColor.Units.IWColor.fromTColor((Borland.Vcl.TColor) 0x000000);
+			FInactiveTabFont.Color = IWColor.Units.IWColor.fromTColor(Borland.Vcl.TColor.clBlack);
 			FInactiveTabFont.FontFamily = "sans-serif";
-			FInactiveTabColor = IWColor.Units.IWColor.fromTColor((Borland.Vcl.TColor) 0xd3d3d3);
+			FInactiveTabColor = IWColor.Units.IWColor.fromTColor(IWColor.Units.IWColor.clWebLIGHTGRAY);
 		}
 		protected internal override void InitDesignTime()
 		{

@@ -71,7 +71,7 @@ namespace IWCompTabControl
 			base.BorderOptions.Style = IWContainerBorderOptions.TIWContainerBorderStyle.cbsNone;
 			base.BorderOptions.NumericWidth = 0;
 			base.set_UseFrame(false);
-			base.WebColor = IWColor.Units.IWColor.fromTColor((TColor) 0xFFFFFF);
+			base.WebColor = IWColor.Units.IWColor.fromTColor(TColor.clWhite);
 			// Anchored on all four sides, so the page stretches with the tab control.
 			Anchors = (TAnchors) ((1 << (int) TAnchorKind.akLeft) | (1 << (int) TAnchorKind.akTop) | (1 << (int) TAnchorKind.akRight) | (1 << (int) TAnchorKind.akBottom));
 		}

@@ -258,7 +258,7 @@ namespace IWExtCtrls
                         {
                             LBitmap.Width = Width;
                             LBitmap.Height = Height;
-                            LBitmap.Canvas.Font.Color = ((TColor)(255));
+                            LBitmap.Canvas.Font.Color = TColor.clRed;
                             LBitmap.Canvas.TextOut(5, 5, @"Please see the FAQ about");
                             LBitmap.Canvas.TextOut(5, 20, @"enabling GIF support");
                             LBitmap.Canvas.TextOut(5, 35, @"at design time");

@@ -104,7 +104,7 @@ namespace IWGrids
             FContainerImplementation = new IWContainer.TIWContainerImplementation(this);
             base.InitControl();
             FBorderColors = new IWGridCommon.TIWGridBorderColors();
-            FBGColor = IWColor.Units.IWColor.@fromTColor((Borland.Vcl.TColor)536870911);
+            FBGColor = IWColor.Units.IWColor.@fromTColor(Borland.Vcl.TColor.clNone);
             FBorderSize = 1;
             FFrameBuffer = 40;
             FNeedsFormTag = true;

@@ -235,7 +235,7 @@ public partial class TIWLinkBase : IWControl.TIWCustomControl, IWBaseInterfaces.
 	/// This marker colour means "no colour". The link renders no background until WebColor is
 	/// changed from it.
 	/// </summary>
-	private static readonly Borland.Vcl.TColor clNone = (Borland.Vcl.TColor)0x1FFFFFFF;
+	private static readonly Borland.Vcl.TColor clNone = Borland.Vcl.TColor.clNone;
 	
 	protected internal Borland.Vcl.TAlignment FAlignment;
 	protected internal string FSubmitParam;

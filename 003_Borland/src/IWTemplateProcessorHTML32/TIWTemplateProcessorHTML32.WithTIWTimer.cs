@@ -75,7 +75,7 @@ namespace IWTemplateProcessorHTML32
 		private TIWTemplateProcessEvent FOnBeforeProcess;
 		private TIWTemplateProcessEvent FOnAfterProcess;
 		// [rfReplaceAll, rfIgnoreCase]
-		private const TReplaceFlags ReplaceAllIgnoreCase = (TReplaceFlags)3;
+		private const TReplaceFlags ReplaceAllIgnoreCase = TReplaceFlags.rfReplaceAll | TReplaceFlags.rfIgnoreCase;
 
 		/// <summary>
 		/// Per-call state shared by ProcessStream, DoTag and WriteHeader; passed by ref so

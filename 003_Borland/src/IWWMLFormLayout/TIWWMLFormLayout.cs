@@ -150,7 +150,7 @@ namespace IWWMLFormLayout
 						string value = AStream.Extract();
 						// This must run after the whole document is written, because the
 						// placeholder can appear anywhere in it. Flag 1 replaces every occurrence.
-						value = global::Borland.Vcl.Units.SysUtils.StringReplace(value, "{$FORMTAG$}", pageContext.PostFields, (TReplaceFlags)1);
+						value = global::Borland.Vcl.Units.SysUtils.StringReplace(value, "{$FORMTAG$}", pageContext.PostFields, TReplaceFlags.rfReplaceAll);
 						AStream.WriteString(value);
 					}
 					finally

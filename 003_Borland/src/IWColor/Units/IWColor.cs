@@ -292,9 +292,9 @@ namespace IWColor.Units
             }
             else
             {
-                // The value 536870911 produces an empty string rather than a hex code, and
+                // The value clNone produces an empty string rather than a hex code, and
                 // HTMLColor drops the whole attribute for it.
-                if ((int)(toTColor(AColor)) != 536870911)
+                if (toTColor(AColor) != Borland.Vcl.TColor.clNone)
                 {
                     // ColorToRGB runs before formatting so that VCL system colour values become a
                     // plain RGB integer before the byte swap.
@@ -315,8 +315,8 @@ namespace IWColor.Units
         {
             string Result;
             // iif is an ordinary method call, so ColorToRGBString always runs, even when its
-            // result is thrown away. It returns "" for 536870911, so nothing fails.
-            Result = global::SWSystem.Units.SWSystem.iif((int)(toTColor(AColor)) != 536870911, " " + ATag + "=" + ColorToRGBString(AColor), "");
+            // result is thrown away. It returns "" for clNone, so nothing fails.
+            Result = global::SWSystem.Units.SWSystem.iif(toTColor(AColor) != Borland.Vcl.TColor.clNone, " " + ATag + "=" + ColorToRGBString(AColor), "");
             return Result;
         } // !HTMLColor		
 

@@ -16,7 +16,7 @@ namespace IWServerControllerBase.Units
         {
             string result = SysUtils.IncludeTrailingPathDelimiter(AppDomain.CurrentDomain.BaseDirectory);
             // Forward slashes are replaced so later path handling sees backslashes only.
-            result = SysUtils.StringReplace(result, "/", "\\", (TReplaceFlags)1);
+            result = SysUtils.StringReplace(result, "/", "\\", TReplaceFlags.rfReplaceAll);
             return result;
         }
         internal static string GetEnvCacheBase()
