@@ -13,7 +13,7 @@ namespace IWContainerBorderOptions {
     protected internal int FWidth;
     protected internal TControl FControl;
     protected internal TNotifyEvent FOnChange;
-    private const TColor ColorNone = (TColor) 0x1FFFFFFF;
+    private const TColor ColorNone = TColor.clNone;
     
     [CLSCompliant(false)]
     [ComVisible(false)]
