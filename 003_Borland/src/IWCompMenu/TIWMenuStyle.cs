@@ -104,9 +104,7 @@ namespace IWCompMenu
 
 			public virtual object Create(TIWMenu AIWMenu)
 			{
-				object __result;
-				__result = new TIWMenuStyle(AIWMenu);
-				return __result;
+				return new TIWMenuStyle(AIWMenu);
 			}
 		}
 
@@ -520,9 +518,7 @@ namespace IWCompMenu
 			/// </summary>
 			public override object Create(TIWMenu AIWMenu)
 			{
-				object __result;
-				__result = new TIWMainMenuStyle(AIWMenu);
-				return __result;
+				return new TIWMainMenuStyle(AIWMenu);
 			}
 		}
 		static TIWMainMenuStyle()

@@ -165,8 +165,7 @@ namespace IWDynGrid
 		{
 			get 
 			{
-				TIWDynGridBorderColors __result = FBorderColors;
-				return __result;
+				return FBorderColors;
 			}
 			set 
 			{ SetBorderColors(value); }
@@ -177,8 +176,7 @@ namespace IWDynGrid
 		{
 			get 
 			{
-				Borland.Vcl.TColor __result = FBGColor;
-				return __result;
+				return FBGColor;
 			}
 			set 
 			{ SetBGColor(value); }
@@ -189,8 +187,7 @@ namespace IWDynGrid
 		{
 			get 
 			{
-				TIWDefaultDynGridCell __result = FTitleCellProperties;
-				return __result;
+				return FTitleCellProperties;
 			}
 			set 
 			{ SetTitelCellProperties(value); }
@@ -201,8 +198,7 @@ namespace IWDynGrid
 		{
 			get 
 			{
-				TIWDefaultDynGridCell __result = FFilterCellProperties;
-				return __result;
+				return FFilterCellProperties;
 			}
 			set 
 			{ SetFilterCellProperties(value); }
@@ -213,8 +209,7 @@ namespace IWDynGrid
 		{
 			get 
 			{
-				TIWDefaultDynGridCell __result = FDataCellProperties;
-				return __result;
+				return FDataCellProperties;
 			}
 			set 
 			{ SetDataCellProperties(value); }
@@ -225,8 +220,7 @@ namespace IWDynGrid
 		{
 			get 
 			{
-				IWClientSideDatasetBase.TIWClientSideDatasetBase __result = FData;
-				return __result;
+				return FData;
 			}
 			set 
 			{ SetData(value); }
@@ -237,8 +231,7 @@ namespace IWDynGrid
 		{
 			get 
 			{
-				int __result = FBorderSize;
-				return __result;
+				return FBorderSize;
 			}
 			set 
 			{ FBorderSize = value; }
@@ -249,8 +242,7 @@ namespace IWDynGrid
 		{
 			get 
 			{
-				bool __result = FWrapTitles;
-				return __result;
+				return FWrapTitles;
 			}
 			set 
 			{ FWrapTitles = value; }
@@ -269,8 +261,7 @@ namespace IWDynGrid
 		{
 			get 
 			{
-				TIWDynGridBorderColors __result = base.BorderColors;
-				return __result;
+				return base.BorderColors;
 			}
 			set 
 			{ base.BorderColors = value; }
@@ -281,8 +272,7 @@ namespace IWDynGrid
 		{
 			get 
 			{
-				Borland.Vcl.TColor __result = base.BGColor;
-				return __result;
+				return base.BGColor;
 			}
 			set 
 			{ base.BGColor = value; }
@@ -293,8 +283,7 @@ namespace IWDynGrid
 		{
 			get 
 			{
-				TIWDefaultDynGridCell __result = base.TitleCell;
-				return __result;
+				return base.TitleCell;
 			}
 			set 
 			{ base.TitleCell = value; }
@@ -305,8 +294,7 @@ namespace IWDynGrid
 		{
 			get 
 			{
-				TIWDefaultDynGridCell __result = base.FilterCell;
-				return __result;
+				return base.FilterCell;
 			}
 			set 
 			{ base.FilterCell = value; }
@@ -317,8 +305,7 @@ namespace IWDynGrid
 		{
 			get 
 			{
-				TIWDefaultDynGridCell __result = base.DataCell;
-				return __result;
+				return base.DataCell;
 			}
 			set 
 			{ base.DataCell = value; }
@@ -329,8 +316,7 @@ namespace IWDynGrid
 		{
 			get 
 			{
-				IWClientSideDatasetBase.TIWClientSideDatasetBase __result = base.Data;
-				return __result;
+				return base.Data;
 			}
 			set 
 			{ base.Data = value; }
@@ -341,8 +327,7 @@ namespace IWDynGrid
 		{
 			get 
 			{
-				int __result = base.BorderSize;
-				return __result;
+				return base.BorderSize;
 			}
 			set 
 			{ base.BorderSize = value; }
@@ -353,8 +338,7 @@ namespace IWDynGrid
 		{
 			get 
 			{
-				string __result = base.FriendlyName;
-				return __result;
+				return base.FriendlyName;
 			}
 			set 
 			{ base.FriendlyName = value; }
@@ -365,8 +349,7 @@ namespace IWDynGrid
 		{
 			get 
 			{
-				int __result = base.Height;
-				return __result;
+				return base.Height;
 			}
 			set 
 			{ base.Height = value; }
@@ -377,8 +360,7 @@ namespace IWDynGrid
 		{
 			get 
 			{
-				int __result = base.Left;
-				return __result;
+				return base.Left;
 			}
 			set 
 			{ base.Left = value; }
@@ -389,8 +371,7 @@ namespace IWDynGrid
 		{
 			get 
 			{
-				int __result = base.Width;
-				return __result;
+				return base.Width;
 			}
 			set 
 			{ base.Width = value; }
@@ -401,8 +382,7 @@ namespace IWDynGrid
 		{
 			get 
 			{
-				int __result = base.Top;
-				return __result;
+				return base.Top;
 			}
 			set 
 			{ base.Top = value; }
@@ -416,8 +396,7 @@ namespace IWDynGrid
 		{
 			get 
 			{
-				bool __result = base.Visible;
-				return __result;
+				return base.Visible;
 			}
 			set 
 			{ base.Visible = value; }
@@ -428,8 +407,7 @@ namespace IWDynGrid
 		{
 			get 
 			{
-				bool __result = base.WrapTitles;
-				return __result;
+				return base.WrapTitles;
 			}
 			set 
 			{ base.WrapTitles = value; }
