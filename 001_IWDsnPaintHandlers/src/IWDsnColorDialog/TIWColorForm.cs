@@ -637,7 +637,7 @@ namespace IWDsnColorDialog
         // a "$" hex custom color. A numeric value
         // switches to the third page and loads the RGB entry boxes, then re-derives hue,
         // saturation and brightness from them.
-        if (IWColor.Units.IWColor.IdentToIWColor(FSelectedIdentifier, ref FSelectedColor) == false)
+        if (!IWColor.Units.IWColor.IdentToIWColor(FSelectedIdentifier, ref FSelectedColor))
         {
 					FSelectedColor = SysUtils.StrToInt(FSelectedIdentifier);
 

@@ -45,7 +45,7 @@ namespace IWRegister
 				// file must exist.
 				frmOpen.Options = frmOpen.Options | (TOpenOptions.ofFileMustExist | (TOpenOptions.ofPathMustExist | TOpenOptions.ofShowHelp));
 				// Cancelling the dialog leaves the property unchanged.
-				if (frmOpen.Execute() == true)
+				if (frmOpen.Execute())
 					SetValue(frmOpen.FileName);
 			}
 			finally

@@ -67,7 +67,7 @@ namespace IWCompEdit
                 get_OnSubmit()(this);
             }
             else
-                if (FormHasOnDefaultActionSet() == true)
+                if (FormHasOnDefaultActionSet())
             {
                 (OwnerForm() as TIWForm).get_OnDefaultAction()(this);
             }
@@ -217,7 +217,7 @@ namespace IWCompEdit
             int l;
             // Tab order is rendered only when an input element is produced. A control drawn as a
             // label has no tab stop. This uses the same test as RenderHTML.
-            l = ((Editable || (NonEditableAsLabel == false)) ? 1 : 0);
+            l = ((Editable || !NonEditableAsLabel) ? 1 : 0);
             bool c = l != 0;
             return c;
         } }
@@ -274,7 +274,7 @@ namespace IWCompEdit
             object @as;
             // The control is drawn as a label only when it is not editable and NonEditableAsLabel
             // is set. In every other case it is drawn as an input.
-            if ((Editable || (NonEditableAsLabel == false)))
+            if ((Editable || !NonEditableAsLabel))
             {
                 c = new IWHTMLTag.TIWHTMLTag("INPUT", (IWMarkupLanguageTag.TIWMarkupLanguageElement)null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
                 try
@@ -283,14 +283,14 @@ namespace IWCompEdit
                     c.AddStringParam("NAME", HTMLName);
                     // When the control is not editable and is not shown as a label, it is still
                     // drawn as an input, but marked both DISABLED and READONLY.
-                    if ((Editable == false) && (NonEditableAsLabel == false))
+                    if (!Editable && !NonEditableAsLabel)
                     {
                         c.AddBoolParam("DISABLED", true);
                         c.AddBoolParam("READONLY", true);
                     }
                     // DISABLED may already have been added above. Enabled is checked separately,
                     // so an editable but disabled box still gets it.
-                    if (Enabled == false)
+                    if (!Enabled)
                     {
                         c.AddBoolParam("DISABLED", true);
                     }

@@ -149,7 +149,7 @@ namespace IWCompListBoxWAP
 			IWWapTag.TIWWAPTag Result = null;
 			// A control that is not editable renders as a label that shows the whole item string
 			// of the current entry.
-			if (Editable == true)
+			if (Editable)
 			{
 				Result = new IWWapTag.TIWWAPTag("select", IWMarkupLanguageTag.TIWCloseTag.cbTrue, null, default(IWWapTag.TIWWAPTagCreateMarker));
 				try
@@ -173,7 +173,7 @@ namespace IWCompListBoxWAP
 						string S;
 						// The extra entry posts -1. SetValue maps -1 back to no selection, either
 						// by finding no match or by the integer default.
-						if ((FItemIndex == -1) || (RequireSelection == false))
+						if ((FItemIndex == -1) || !RequireSelection)
 						{
 							if (ASelectControlType != TSelectControlType.sctCheckBox)
 							{
@@ -186,7 +186,7 @@ namespace IWCompListBoxWAP
 						{
 							FValue = Items.get_Strings(I);
 							S = "";
-							if (ItemsHaveValues == true)
+							if (ItemsHaveValues)
 							{
 								S = FValue;
 								// Fetch splits at the first '='. The part before it is shown and
@@ -370,12 +370,12 @@ namespace IWCompListBoxWAP
 			Int32 I;
 			Int32 stop;
 			// The parent is told about the posted value before the selection is changed.
-			if (IWBaseInterfaces.Units.IWBaseInterfaces.RequiresUpdateNotification(Parent) == true)
+			if (IWBaseInterfaces.Units.IWBaseInterfaces.RequiresUpdateNotification(Parent))
 			{
 				IWBaseInterfaces.Units.IWBaseInterfaces.UpdateNotifiedInterface(Parent).NotifyUpdate(this, AValue);
 			}
 			string S = AValue;
-			if (ItemsHaveValues == true)
+			if (ItemsHaveValues)
 			{
 				for (I = 0, stop = Items.Count - 1; I <= stop; I++)
 				{
@@ -430,7 +430,7 @@ namespace IWCompListBoxWAP
 					{
 						// The no-selection entry is marked selected and comes first, so it is what
 						// shows when no item is chosen.
-						if ((FItemIndex == -1) || (RequireSelection == false))
+						if ((FItemIndex == -1) || !RequireSelection)
 						{
 							VTag = Result.Contents.AddTag("option", false);
 							VTag.AddStringParam("selected", "selected");
@@ -441,7 +441,7 @@ namespace IWCompListBoxWAP
 						{
 							string FValue = Items.get_Strings(I);
 							string S = "";
-							if (ItemsHaveValues == true)
+							if (ItemsHaveValues)
 							{
 								S = FValue;
 								FValue = SWStrings.Units.SWStrings.Fetch(ref S, "=", true, true);
@@ -616,7 +616,7 @@ namespace IWCompListBoxWAP
 			if (AValue)
 			{
 				// selecting an item
-				if (GetSelected(AIndex) == false)
+				if (!GetSelected(AIndex))
 				{
 					FSelectedList.Add(AIndex);
 				}
@@ -651,7 +651,7 @@ namespace IWCompListBoxWAP
 			Int32 stop;
 			// Single select keeps only ItemIndex, and an empty selection has nothing to remap, so
 			// no snapshot or remap is needed.
-			if ((MultiSelect == false) || (FSelectedList.Count <= 0))
+			if (!MultiSelect || (FSelectedList.Count <= 0))
 			{
 				return;
 			}
@@ -689,7 +689,7 @@ namespace IWCompListBoxWAP
 		{
 			// This guard must stay the same as the one in DoItemsChange, so that a snapshot exists
 			// exactly when a remap will read it.
-			if ((MultiSelect == false) || (FSelectedList.Count <= 0))
+			if (!MultiSelect || (FSelectedList.Count <= 0))
 			{
 				return;
 			}
@@ -697,7 +697,7 @@ namespace IWCompListBoxWAP
 		}
 		protected internal void SetMultiSelect([In]bool AValue)
 		{
-			if (AValue == true)
+			if (AValue)
 			{
 				// Turning multi select on also turns RequireSelection off. Turning it back off
 				// does not restore RequireSelection.
@@ -709,12 +709,12 @@ namespace IWCompListBoxWAP
 		{
 			Int32 I;
 			Int32 stop;
-			if (IWBaseInterfaces.Units.IWBaseInterfaces.RequiresUpdateNotification(Parent) == true)
+			if (IWBaseInterfaces.Units.IWBaseInterfaces.RequiresUpdateNotification(Parent))
 			{
 				IWBaseInterfaces.Units.IWBaseInterfaces.UpdateNotifiedInterface(Parent).NotifyUpdate(this, AValue);
 			}
 			string S = AValue;
-			if (ItemsHaveValues == true)
+			if (ItemsHaveValues)
 			{
 				for (I = 0, stop = Items.Count - 1; I <= stop; I++)
 				{
@@ -796,11 +796,11 @@ namespace IWCompListBoxWAP
 					Result.Add(SWSystem.Units.SWSystem.iif(FMultiSelect, "multiple", ""));
 					if (Items.Count > 0)
 					{
-						if ((FItemIndex == -1) || (RequireSelection == false))
+						if ((FItemIndex == -1) || !RequireSelection)
 						{
 							// The no-selection entry is offered only in single-select mode, where
 							// choosing it can clear ItemIndex.
-							if (FMultiSelect == false)
+							if (!FMultiSelect)
 							{
 								VTag = Result.Contents.AddTag("option", false);
 								VTag.AddStringParam("selected", "selected");
@@ -812,7 +812,7 @@ namespace IWCompListBoxWAP
 						{
 							string FValue = Items.get_Strings(I);
 							string S = "";
-							if (ItemsHaveValues == true)
+							if (ItemsHaveValues)
 							{
 								S = FValue;
 								FValue = SWStrings.Units.SWStrings.Fetch(ref S, "=", true, true);
@@ -824,7 +824,7 @@ namespace IWCompListBoxWAP
 							LLabel = Result.Contents.AddTag("option", false);
 							// Single select marks the option that matches ItemIndex. Multi select
 							// marks every index in FSelectedList.
-							if (((ItemIndex == I) && (FMultiSelect == false)) || ((this[I] == true) && (FMultiSelect == true)))
+							if (((ItemIndex == I) && !FMultiSelect) || (this[I] && FMultiSelect))
 							{
 								LLabel.AddStringParam("selected", "selected");
 							}

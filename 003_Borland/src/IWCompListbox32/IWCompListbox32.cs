@@ -313,7 +313,7 @@ namespace IWCompListbox32
 			int  i, l;
 			TList  vSelected;
 
-			if ((MultiSelect == false) || (FSelectedList.Count <= 0))
+			if (!MultiSelect || (FSelectedList.Count <= 0))
 			{return;}
 
 			vSelected = new TList();
@@ -340,7 +340,7 @@ namespace IWCompListbox32
 
 		protected internal void  DoItemsChanging(object Sender) 
 		{
-			if ((MultiSelect == false) || (FSelectedList.Count <= 0))
+			if (!MultiSelect || (FSelectedList.Count <= 0))
 			{
 				 return ; 
 			}
@@ -376,7 +376,7 @@ namespace IWCompListbox32
 			{
 				// The check prevents the same index from being added twice while in multi-select
 				// mode.
-				if (GetSelected(AIndex) == false)
+				if (!GetSelected(AIndex))
 				{
 					FSelectedList.Add(AIndex);
 				}
@@ -432,9 +432,9 @@ namespace IWCompListbox32
 						// The placeholder option is added only in single-select mode, and only
 						// when nothing is chosen or a selection is not required. It is marked
 						// SELECTED, but a later option marked SELECTED may follow it.
-						if ((FItemIndex == -1) || (this.RequireSelection == false))
+						if ((FItemIndex == -1) || !this.RequireSelection)
 						{
-							if (FMultiSelect == false)
+							if (!FMultiSelect)
 							{
 								tag = result.Contents.AddTag("OPTION", false);
 								tag.Add("SELECTED");
@@ -462,7 +462,7 @@ namespace IWCompListbox32
 						tag = result.Contents.AddTag("OPTION", false);
 						// Single mode marks the option at ItemIndex. Multi mode marks every index
 						// held in the selection list.
-						tag.Add(SWSystem.Units.SWSystem.iif((this.ItemIndex == i) && (MultiSelect == false) || (this[i] && MultiSelect), "SELECTED", ""));
+						tag.Add(SWSystem.Units.SWSystem.iif((this.ItemIndex == i) && !MultiSelect || (this[i] && MultiSelect), "SELECTED", ""));
 						tag.AddStringParam("VALUE", sValue);
 						tag.Contents.AddText(TextToHTML(Borland.Delphi.TObjectHelper.ClassType(this) as IWBaseHTMLControl.TIWBaseHTMLControl.MetaTIWBaseHTMLControl, sItem, true, false), false);
 						;} while (++i != l);}}

@@ -69,7 +69,7 @@ namespace IWControl {
         }
         
         public override void Dispose() {
-            if ((this.Disposed_ == false)) {
+            if (!this.Disposed_) {
                 object scriptEventsObj = this.FScriptEvents;
                 Borland.Vcl.Units.SysUtils.FreeAndNil(ref scriptEventsObj);
                 this.FScriptEvents = (scriptEventsObj as IWScriptEvents.TIWScriptEvents);
@@ -178,7 +178,7 @@ namespace IWControl {
         protected internal IWXMLTag.TIWXMLTag addAsyncTag(IWMarkupLanguageTag.TIWMarkupLanguageTag ATag, string AName, string AValue, [System.Runtime.InteropServices.DefaultParameterValueAttribute(true)] bool AIgnoreEmpty) {
             IWXMLTag.TIWXMLTag Result = null;
             if (((AIgnoreEmpty && (Borland.Delphi.Units.System.CompStr(AValue, "") != 0)) 
-                        || (AIgnoreEmpty == false))) {
+                        || !AIgnoreEmpty)) {
                 Result = (ATag.Contents.AddTag(Borland.Vcl.Units.SysUtils.LowerCase(AName), false) as IWXMLTag.TIWXMLTag);
                 Result.Contents.AddText(IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(IWBaseHTMLControl.TIWBaseHTMLControl.MetaTIWBaseHTMLControl.Instance, AValue, true, false), false);
             }
@@ -452,7 +452,7 @@ namespace IWControl {
                 // Size is always written unless the control is a TIWCustomControl with AutoSize
                 // on. In that case it is written only when both RenderSize flags are set.
                 if ((Control is TIWCustomControl)) {
-                    sizeable = (((TIWCustomControl)(Control)).AutoSize == false);
+                    sizeable = !((TIWCustomControl)(Control)).AutoSize;
                 }
                 if (((htmlCtrl.RenderSize 
                             && htmlCtrl.get_StyleRenderOptions().RenderSize) 

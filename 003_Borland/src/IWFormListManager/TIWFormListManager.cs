@@ -99,7 +99,7 @@ namespace IWFormListManager
         /// </summary>
         public virtual void Dispose()
         {
-            if (this.Disposed_ == false)
+            if (!this.Disposed_)
             {
                 TAddDataModuleProc addProc = this.FAddDataModule;
                 Borland.Vcl.__n65969f024862edd3609c1a70 addHandler;

@@ -124,7 +124,7 @@ namespace IWHTMLContainer {
                     Container.TabOrderList.Delete(Index);
                 }
                 int IndexOf;
-                if ((((this.isLoading == false) 
+                if (((!this.isLoading 
                             && (AValue != -1)) 
                             && (AValue < Container.TabOrderList.Count))) {
                     Container.TabOrderList.Insert(AValue, this);

@@ -150,7 +150,7 @@ namespace IWRenderContext
 	  this.FValidationMsg.Clear();
 	  // At design time the style tag is left as it is. Otherwise it is rebuilt to the same state
 	  // the constructor leaves it in: a type="text/css" parameter and a single leading line break.
-	  if ((ADesignTime == false))
+	  if (!ADesignTime)
 		{
 		  ((IWMarkupLanguageTag.TIWMarkupLanguageTagCollection) (this.FStyleTag.Contents)).Clear();
 		  this.FStyleTag.Params.Clear();
@@ -170,7 +170,7 @@ namespace IWRenderContext
 		{
 		  // With internal files in use, or for the mobile application type, an underscore and a
 		  // fixed suffix are appended to the file name.
-		  if (((IWGlobal.Units.IWGlobal.GServerController.UseInternalFiles == true) || (IWGlobal.Units.IWGlobal.GAppType == IWGlobal.TIWAppType.atStandAlone)))
+		  if ((IWGlobal.Units.IWGlobal.GServerController.UseInternalFiles || (IWGlobal.Units.IWGlobal.GAppType == IWGlobal.TIWAppType.atStandAlone)))
 			{
 			  result = IWUtils.Units.IWUtils.DebugEOL + "<script type=\"text/javascript\" src=\"" + this.WebApplication.InternalURLBase + AScriptFile + "_" + "9.0.42" + "\">" + "</" + "script>" + IWUtils.Units.IWUtils.DebugEOL;
 			}
@@ -474,7 +474,7 @@ namespace IWRenderContext
 		  // Falls back to umAll when there is no application, no active form, or when the active
 		  // form does not support IIWHTML40Form.
 		  TIWFormUpdateMode result = TIWFormUpdateMode.umAll;
-		  if (((this.WebApplication != null) && (this.WebApplication.ActiveForm != null)) && (IWBaseInterfaces.Units.IWBaseInterfaces.SupportsInterface(((object) (this.WebApplication.ActiveForm)) as Component, typeof(IIWHTML40Form).TypeHandle) == true))
+		  if (((this.WebApplication != null) && (this.WebApplication.ActiveForm != null)) && IWBaseInterfaces.Units.IWBaseInterfaces.SupportsInterface(((object) (this.WebApplication.ActiveForm)) as Component, typeof(IIWHTML40Form).TypeHandle))
 			{
 			  result = IWHTML40Interfaces.Units.IWHTML40Interfaces.HTML40FormInterface(this.WebApplication.ActiveForm).UpdateMode;
 			}

@@ -423,14 +423,14 @@ namespace IWTemplateProcessorHTML32
 										}
 										// A template without HEAD still gets the header written
 										// before BODY.
-										if ((ContextLocals.LHeaderHasBeenWritten == false))
+										if (!ContextLocals.LHeaderHasBeenWritten)
 										{
 											WriteHeader(ref ContextLocals);
 										}
 										LContext.BodyTag.ClosingTag = TIWCloseTag.cbFalse;
 										LContext.BodyTag.Render(ContextLocals.AStream);
 										LParser.SkipToken(true);
-										if ((MasterFormTag == true) && (!terminated))
+										if (MasterFormTag && (!terminated))
 										{
 											LContext.FormTag.ClosingTag = TIWCloseTag.cbFalse;
 											LContext.FormTag.Render(ContextLocals.AStream);
@@ -453,7 +453,7 @@ namespace IWTemplateProcessorHTML32
 											// When the form is not the master form tag, the
 											// framework form tag opens just before the body
 											// closes.
-											if ((MasterFormTag == false) && (!terminated))
+											if (!MasterFormTag && (!terminated))
 											{
 												LContext.FormTag.ClosingTag = TIWCloseTag.cbFalse;
 												LContext.FormTag.Render(ContextLocals.AStream);
@@ -479,7 +479,7 @@ namespace IWTemplateProcessorHTML32
 										{
 											if (LTagSupport)
 											{
-												if ((ContextLocals.LHeaderHasBeenWritten == false))
+												if (!ContextLocals.LHeaderHasBeenWritten)
 												{
 													WriteHeader(ref ContextLocals);
 												}

@@ -169,7 +169,7 @@ namespace IWTemplateProcessorWAP
 			LUnknownTag = AParser.TokenString();
 			if (!string.IsNullOrEmpty(LUnknownTag))
 			{
-				if (AContext.AContainerContext.IsValidComponent(LUnknownTag) == true)
+				if (AContext.AContainerContext.IsValidComponent(LUnknownTag))
 				{
 					LSourceComponent = AContext.AContainerContext.get_Components(LUnknownTag);
 					LWapTag = (AContext.AContainerContext.get_ComponentContext(LUnknownTag) as IWWAPRenderContext.TIWBaseWAPComponentContext).WapTag;
@@ -194,9 +194,9 @@ namespace IWTemplateProcessorWAP
 							}
 							// Without a master form tag each input control registers its own
 							// field: a WML postfield holding "$(name)", or an XHTML hidden input.
-							if (Self.MasterFormTag == false && AContext.LComponent.SupportsInput() == true)
+							if (!Self.MasterFormTag && AContext.LComponent.SupportsInput())
 							{
-								if (AContext.GWML == true)
+								if (AContext.GWML)
 								{
 									AContext.LPostTag = new IWWapTag.TIWWAPTag("postfield", IWMarkupLanguageTag.TIWCloseTag.cbSimpleClose, null, IWWapTag.TIWWAPTagCreateMarker.cav);
 									AContext.LPostTag.AddStringParam("name", AContext.LComponent.ComponentName);
@@ -260,7 +260,7 @@ namespace IWTemplateProcessorWAP
 		
 		private static void DoneWithHeader([In] IWTemplateProcessorWAP.TIWTemplateProcessorWAP Self, [In] ref TProcessStreamContext AContext)
 		{
-			if (AContext.LHeaderHasBeenWritten == false)
+			if (!AContext.LHeaderHasBeenWritten)
 				IWUtils.Units.IWUtils.StreamWrite(AContext.AStream, SWSystem.Units.SWSystem.iif(!string.IsNullOrEmpty(Self.HeadContent), Self.HeadContent, ""));
 			AContext.LHeaderHasBeenWritten = true;
 		}

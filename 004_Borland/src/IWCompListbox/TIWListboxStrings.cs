@@ -78,10 +78,10 @@ namespace IWCompListbox
             if (FOwner is TIWCustomListbox) {
                 // The flags only need swapping when they differ. With two equal flags the swap
                 // changes nothing.
-                if (((FOwner as TIWCustomListbox)[Index1] == true) && ((FOwner as TIWCustomListbox)[Index2] == false)) {
+                if ((FOwner as TIWCustomListbox)[Index1] && !(FOwner as TIWCustomListbox)[Index2]) {
                     (FOwner as TIWCustomListbox)[Index1] = false;
                     (FOwner as TIWCustomListbox)[Index2] = true;
-                } else if (((FOwner as TIWCustomListbox)[Index1] == false) && ((FOwner as TIWCustomListbox)[Index2] == true))
+                } else if (!(FOwner as TIWCustomListbox)[Index1] && (FOwner as TIWCustomListbox)[Index2])
                 {
                     (FOwner as TIWCustomListbox)[Index1] = true;
                     (FOwner as TIWCustomListbox)[Index2] = false;

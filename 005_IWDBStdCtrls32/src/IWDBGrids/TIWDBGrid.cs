@@ -366,7 +366,7 @@ namespace IWDBGrids
               bool LAlternateRow = false;
               if (FRowAlternateColor != TColor.clNone)
                 if (LRowCounter % 2 == 0)
-                  if (LHighlight == false)
+                  if (!LHighlight)
                     LAlternateRow = true;
               // The current-row colour wins over the others; otherwise a highlight colour is added
               // after the alternate colour, and alternate colouring is already suppressed on

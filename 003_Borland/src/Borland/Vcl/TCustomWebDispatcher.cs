@@ -100,7 +100,7 @@ namespace Borland.Vcl
                 {
                     LComponent = TComponentHelper.get_Components(AModule, I);
                     object LIntf;
-                    if (Borland.Vcl.Units.SysUtils.Supports(LComponent, typeof(IWebDispatch).TypeHandle, out LIntf) == true)
+                    if (Borland.Vcl.Units.SysUtils.Supports(LComponent, typeof(IWebDispatch).TypeHandle, out LIntf))
                     {
                         FDispatchList.Add(LComponent);
                     }
@@ -163,7 +163,7 @@ namespace Borland.Vcl
                     Response.SendResponse();
                 }
             }
-            if (Handled == false && Response != null)
+            if (!Handled && Response != null)
             {
                 TWebResponse LResponse;
                 string LFormat;
@@ -181,7 +181,7 @@ namespace Borland.Vcl
                 LResponse.Content = LContent;
                 // When the response is already sent, the content is still set but nothing goes
                 // out. Handled is still reported true.
-                if (Response.Sent() == false)
+                if (!Response.Sent())
                 {
                     Response.StatusCode = 500;
                     Response.SendResponse();
@@ -209,7 +209,7 @@ namespace Borland.Vcl
             TWebActionItem LAction;
             bool Result;
             bool LHandled;
-            if (Response.Sent() == true)
+            if (Response.Sent())
             {
                 Result = true;
             }
@@ -217,7 +217,7 @@ namespace Borland.Vcl
             {
                 // The before hook counts as handling the request when it returns true or when it
                 // has sent the response itself.
-                if (DoBeforeDispatch(Request, Response) == false && Response.Sent() == false)
+                if (!DoBeforeDispatch(Request, Response) && !Response.Sent())
                 {
                     LHandled = false;
                 }
@@ -226,13 +226,13 @@ namespace Borland.Vcl
                     LHandled = true;
                 }
                 Result = LHandled;
-                while (Result == false && i < FActions.Count)
+                while (!Result && i < FActions.Count)
                 {
                     LAction = FActions[i];
                     Result = LAction.DispatchAction(Request, Response, false);
                     // A default item is remembered while it is tried with the non-default pass.
                     // When several items are marked Default, the last one tried wins.
-                    if (LAction.Default == true)
+                    if (LAction.Default)
                     {
                         LDefaultAction = LAction;
                     }
@@ -240,7 +240,7 @@ namespace Borland.Vcl
                 }
                 // The counter is reused for the second list and must start from zero here.
                 i = 0;
-                while (Result == false && i < FDispatchList.Count)
+                while (!Result && i < FDispatchList.Count)
                 {
                     TComponent LWebComponent = FDispatchList[i];
                     object LIntf;
@@ -248,7 +248,7 @@ namespace Borland.Vcl
                     // list may no longer expose IWebDispatch. Such a component is skipped.
                     bool LSupports = Borland.Vcl.Units.SysUtils.Supports(LWebComponent, typeof(IWebDispatch).TypeHandle, out LIntf);
                     IWebDispatch LDispatch = LIntf as IWebDispatch;
-                    if (LSupports == true)
+                    if (LSupports)
                     {
                         Result = Borland.Vcl.Units.HTTPApp.DispatchHandler(this, LDispatch, Request, Response, false);
                     }
@@ -256,17 +256,17 @@ namespace Borland.Vcl
                 }
                 // The default item is retried with its default flag set, and only when no other
                 // item or component handled the request.
-                if (Result == false && LDefaultAction != null)
+                if (!Result && LDefaultAction != null)
                 {
                     Result = LDefaultAction.DispatchAction(Request, Response, true);
                 }
-                if (Result == false)
+                if (!Result)
                 {
                     DoDefaultAction(this, Request, Response, ref Result);
                 }
                 // AfterDispatch runs only for a handled request whose response has not been sent,
                 // and its result becomes the overall result.
-                if (Result == true && Response.Sent() == false)
+                if (Result && !Response.Sent())
                 {
                     Result = DoAfterDispatch(Request, Response);
                 }
@@ -308,7 +308,7 @@ namespace Borland.Vcl
             if (Operation == TOperation.opInsert)
             {
                 object LIntf;
-                if (Borland.Vcl.Units.SysUtils.Supports(AComponent, typeof(ISetAppDispatcher).TypeHandle, out LIntf) == true)
+                if (Borland.Vcl.Units.SysUtils.Supports(AComponent, typeof(ISetAppDispatcher).TypeHandle, out LIntf))
                 {
                     ISetAppDispatcher LSetAppDispatcher = LIntf as ISetAppDispatcher;
                     LSetAppDispatcher.SetAppDispatcher(this);
@@ -316,7 +316,7 @@ namespace Borland.Vcl
                 else
                 {
                     object LDispatchIntf;
-                    if (Borland.Vcl.Units.SysUtils.Supports(AComponent, typeof(IWebDispatch).TypeHandle, out LDispatchIntf) == true)
+                    if (Borland.Vcl.Units.SysUtils.Supports(AComponent, typeof(IWebDispatch).TypeHandle, out LDispatchIntf))
                     {
                         FDispatchList.Add(AComponent);
                     }
@@ -446,7 +446,7 @@ namespace Borland.Vcl
                 {
                     LComponent = TComponentHelper.get_Components(TComponentHelper.get_Owner(this), LIndex);
                     object LIntf;
-                    if (Borland.Vcl.Units.SysUtils.Supports(LComponent, typeof(ISetAppDispatcher).TypeHandle, out LIntf) == true)
+                    if (Borland.Vcl.Units.SysUtils.Supports(LComponent, typeof(ISetAppDispatcher).TypeHandle, out LIntf))
                     {
                         ISetAppDispatcher LSetAppDispatcher = LIntf as ISetAppDispatcher;
                         LSetAppDispatcher.SetAppDispatcher(this);
@@ -454,7 +454,7 @@ namespace Borland.Vcl
                     else
                     {
                         object LDispatchIntf;
-                        if (Borland.Vcl.Units.SysUtils.Supports(LComponent, typeof(IWebDispatch).TypeHandle, out LDispatchIntf) == true)
+                        if (Borland.Vcl.Units.SysUtils.Supports(LComponent, typeof(IWebDispatch).TypeHandle, out LDispatchIntf))
                         {
                             FDispatchList.Add(LComponent);
                         }
@@ -466,7 +466,7 @@ namespace Borland.Vcl
         {
             // Guards against running the teardown twice. The base teardown runs before the action
             // items and dispatch list are freed.
-            if (Disposed_ == false)
+            if (!Disposed_)
             {
                 base.Destroy();
                 FActions?.Free();

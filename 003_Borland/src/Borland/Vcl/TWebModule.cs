@@ -22,7 +22,7 @@ namespace Borland.Vcl
         {
             // OnCreate fires only for a derived class and never at design time. When the type is
             // exactly the base class, or the module is being designed, nothing runs.
-            if (object.Equals(Borland.Delphi.TObjectHelper.ClassType(this), TCustomWebDispatcher.__ClassType.Instance) == false && (TComponentHelper.get_ComponentState(this) & TComponentState.csDesigning) == 0)
+            if (!object.Equals(Borland.Delphi.TObjectHelper.ClassType(this), TCustomWebDispatcher.__ClassType.Instance) && (TComponentHelper.get_ComponentState(this) & TComponentState.csDesigning) == 0)
             {
                 try
                 {
