@@ -144,13 +144,11 @@ namespace IWDsnFrameWizard {
 			}
 			
 			public override object Create(System.ComponentModel.Component AOwner) {
-				object Result = new IWDsnFrameWizard.TformFrameWizard(AOwner);
-				return Result;
+				return new IWDsnFrameWizard.TformFrameWizard(AOwner);
 			}
 			
 			public override object CreateNew(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [In] [DefaultParameterValue((Borland.Vcl.TCustomForm.TCreateNewMarker)0)] Borland.Vcl.TCustomForm.TCreateNewMarker b) {
-				object Result = new IWDsnFrameWizard.TformFrameWizard(AOwner, Dummy, b);
-				return Result;
+				return new IWDsnFrameWizard.TformFrameWizard(AOwner, Dummy, b);
 			}
 		}
 	}

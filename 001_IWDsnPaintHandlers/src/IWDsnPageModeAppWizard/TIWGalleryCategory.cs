@@ -23,8 +23,7 @@ namespace IWDsnPageModeAppWizard {
 
     string IOTAGalleryCategory.DisplayName {
       get {
-        string Result = FDisplayName;
-        return Result;
+        return FDisplayName;
       }
     }
 
@@ -34,15 +33,13 @@ namespace IWDsnPageModeAppWizard {
     /// </summary>
     string IOTAGalleryCategory.IDString {
       get {
-        string Result = FID;
-        return Result;
+        return FID;
       }
     }
 
     IOTAGalleryCategory IOTAGalleryCategory.parent {
       get {
-        IOTAGalleryCategory Result = FParent;
-        return Result;
+        return FParent;
       }
     }
 

@@ -268,13 +268,11 @@ namespace IWDsnPageModeAppWizardForm {
 			}
 			
 			public override object Create(System.ComponentModel.Component AOwner) {
-				object Result = new IWDsnPageModeAppWizardForm.TIWDsnPageModeAppWizardForm(AOwner);
-				return Result;
+				return new IWDsnPageModeAppWizardForm.TIWDsnPageModeAppWizardForm(AOwner);
 			}
 			
 			public override object CreateNew(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [In] [DefaultParameterValue((Borland.Vcl.TCustomForm.TCreateNewMarker)0)] Borland.Vcl.TCustomForm.TCreateNewMarker b) {
-				object Result = new IWDsnPageModeAppWizardForm.TIWDsnPageModeAppWizardForm(AOwner, Dummy, b);
-				return Result;
+				return new IWDsnPageModeAppWizardForm.TIWDsnPageModeAppWizardForm(AOwner, Dummy, b);
 			}
 		}
 	}

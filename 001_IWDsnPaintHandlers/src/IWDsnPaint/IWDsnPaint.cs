@@ -38,8 +38,7 @@ namespace IWDsnPaint {
 			/// given control.
 			/// </summary>
 			public override object Create(Borland.Vcl.TControl AControl) {
-				object Result = new IWDsnPaint.TIWPaintHandlerComponent(AControl);
-				return Result;
+				return new IWDsnPaint.TIWPaintHandlerComponent(AControl);
 			}
 		}
 		
@@ -73,8 +72,7 @@ namespace IWDsnPaint {
 			/// Metaclass-level constructor: returns a new TIWPaintHandlerDsn for AControl.
 			/// </summary>
 			public override object Create(Borland.Vcl.TControl AControl) {
-				object Result = new IWDsnPaint.TIWPaintHandlerDsn(AControl);
-				return Result;
+				return new IWDsnPaint.TIWPaintHandlerDsn(AControl);
 			}
 		}
 		

@@ -28,8 +28,7 @@ namespace IWDsnScriptEvents
 			}
 			
 			public override object Create(System.ComponentModel.Component AOwner) {
-				object Result = new IWDsnScriptEvents.TfrmEventsEditor(AOwner);
-				return Result;
+				return new IWDsnScriptEvents.TfrmEventsEditor(AOwner);
 			}
 		}
 	}

@@ -17,23 +17,19 @@ namespace IWOctaneDSNTestWizard {
     public string get_CreatorType() {
       // Asks the IDE for a plain source unit, so only NewImplSource supplies content and the form
       // and interface hooks may return null.
-      string Result = OTACreatorTypes.sUnit;
-      return Result;
+      return OTACreatorTypes.sUnit;
     }
 
     public bool get_Existing() {
-      bool Result = false;
-      return Result;
+      return false;
     }
 
     public string get_FileSystem() {
-      string Result = "";
-      return Result;
+      return "";
     }
 
     public IOTAModule get_Owner() {
-      IOTAModule Result = FOwner;
-      return Result;
+      return FOwner;
     }
 
     /// <summary>
@@ -41,51 +37,42 @@ namespace IWOctaneDSNTestWizard {
     /// starting name rather than an existing file.
     /// </summary>
     public bool get_Unnamed() {
-      bool Result = true;
-      return Result;
+      return true;
     }
 
     public string get_AncestorName() {
-      string Result = "";
-      return Result;
+      return "";
     }
 
     public string get_ImplFileName() {
       // Path is GetProjectPath() joined directly with FormFile and ".pas"; no separator is added
       // here, so GetProjectPath must end with one. With FormFile "Unit1" the result ends in
       // "Unit1.pas".
-      string Result = global::IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.GetProjectPath() + global::IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.ProjectOptions.FormFile + ".pas";
-      return Result;
+      return global::IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.GetProjectPath() + global::IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.ProjectOptions.FormFile + ".pas";
     }
 
     public string get_IntfFileName() {
-      string Result = "";
-      return Result;
+      return "";
     }
 
     public string get_FormName() {
-      string Result = "";
-      return Result;
+      return "";
     }
 
     public bool get_MainForm() {
-      bool Result = false;
-      return Result;
+      return false;
     }
 
     public bool get_ShowForm() {
-      bool Result = true;
-      return Result;
+      return true;
     }
 
     public bool get_ShowSource() {
-      bool Result = true;
-      return Result;
+      return true;
     }
 
     public IOTAFile NewFormFile(string FormIdent, string AncestorIdent) {
-      IOTAFile Result = null;
-      return Result;
+      return null;
     }
 
     /// <summary>
@@ -107,8 +94,7 @@ namespace IWOctaneDSNTestWizard {
     }
 
     public IOTAFile NewIntfSource(string ModuleIdent, string FormIdent, string AncestorIdent) {
-      IOTAFile Result = null;
-      return Result;
+      return null;
     }
 
     /// <summary>
@@ -183,74 +169,61 @@ namespace IWOctaneDSNTestWizard {
   [ TUnitNameAttribute("IWOctaneDSNTestWizard")]
   public partial class TIWTestDeployCreator : IOTACreator, IOTAModuleCreator {
     public string get_CreatorType() {
-      string Result = OTACreatorTypes.sText;
-      return Result;
+      return OTACreatorTypes.sText;
     }
 
     public bool get_Existing() {
-      bool Result = false;
-      return Result;
+      return false;
     }
 
     public string get_FileSystem() {
-      string Result = "";
-      return Result;
+      return "";
     }
 
     public IOTAModule get_Owner() {
       // Owner is the shared LProject, not a project passed in, so LProject must be set before the
       // IDE runs this creator.
-      IOTAModule Result = global::IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.LProject;
-      return Result;
+      return global::IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.LProject;
     }
 
     public bool get_Unnamed() {
       // False together with a fixed file name means the file is created under that exact name
       // instead of a generated one.
-      bool Result = false;
-      return Result;
+      return false;
     }
 
     public string get_AncestorName() {
-      string Result = "";
-      return Result;
+      return "";
     }
 
     public string get_ImplFileName() {
       // Fixed name "IntraWeb.bdsdeploy" in the project folder; as with the unit creator,
       // GetProjectPath must supply the trailing separator.
-      string Result = global::IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.GetProjectPath() + "IntraWeb.bdsdeploy";
-      return Result;
+      return global::IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.GetProjectPath() + "IntraWeb.bdsdeploy";
     }
 
     public string get_IntfFileName() {
-      string Result = "";
-      return Result;
+      return "";
     }
 
     public string get_FormName() {
-      string Result = "";
-      return Result;
+      return "";
     }
 
     public bool get_MainForm() {
-      bool Result = false;
-      return Result;
+      return false;
     }
 
     public bool get_ShowForm() {
-      bool Result = false;
-      return Result;
+      return false;
     }
 
     public bool get_ShowSource() {
-      bool Result = false;
-      return Result;
+      return false;
     }
 
     public IOTAFile NewFormFile(string FormIdent, string AncestorIdent) {
-      IOTAFile Result = null;
-      return Result;
+      return null;
     }
 
     public IOTAFile NewImplSource(string ModuleIdent, string FormIdent, string AncestorIdent) {
@@ -264,8 +237,7 @@ namespace IWOctaneDSNTestWizard {
     }
 
     public IOTAFile NewIntfSource(string ModuleIdent, string FormIdent, string AncestorIdent) {
-      IOTAFile Result = null;
-      return Result;
+      return null;
     }
 
     public void Free() {
@@ -334,45 +306,37 @@ namespace IWOctaneDSNTestWizard {
     /// IDE identifier for this wizard; changing it makes the IDE treat it as a different wizard.
     /// </summary>
     public string get_IDString() {
-      string Result = "Torrerix.IWTestUnitWizard.NET";
-      return Result;
+      return "Torrerix.IWTestUnitWizard.NET";
     }
 
     public string get_Name() {
-      string Result = "VCL for the Web for .NET Test";
-      return Result;
+      return "VCL for the Web for .NET Test";
     }
 
     public string get_Author() {
-      string Result = "Torrerix Software";
-      return Result;
+      return "Torrerix Software";
     }
 
     public string get_Comment() {
-      string Result = "Add a new test to your test application.";
-      return Result;
+      return "Add a new test to your test application.";
     }
 
     public global::System.IntPtr get_Glyph() {
-      global::System.IntPtr Result = global::IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.GetGlyph("GLYPH_FORM");
-      return Result;
+      return global::IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.GetGlyph("GLYPH_FORM");
     }
 
     public string get_Designer() {
-      string Result = OTADesignerTypes.dDotNet;
-      return Result;
+      return OTADesignerTypes.dDotNet;
     }
 
     public IOTAGalleryCategory get_GalleryCategory() {
       // Puts this item in the shared category object rather than a default gallery page, which
       // groups the test items together.
-      IOTAGalleryCategory Result = global::IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.IntraWebGalleryCategory;
-      return Result;
+      return global::IWOctaneDSNTestWizard.Units.IWOctaneDSNTestWizard.IntraWebGalleryCategory;
     }
 
     public string get_Personality() {
-      string Result = OTAIDEPersonalities.sDelphiDotNetPersonality;
-      return Result;
+      return OTAIDEPersonalities.sDelphiDotNetPersonality;
     }
 
     /// <summary>

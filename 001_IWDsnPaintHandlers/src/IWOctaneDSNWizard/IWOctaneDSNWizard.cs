@@ -340,18 +340,15 @@ namespace IWOctaneDSNWizard
         {
             // The IDE's FormIdent is passed but not stored; the layout takes its class name from
             // ProjectOptions instead.
-            Borland.Studio.ToolsAPI.IOTAFile result = new TIWFrameForm(FormIdent, FFrameType);
-            return result;
+            return new TIWFrameForm(FormIdent, FFrameType);
         }
         public Borland.Studio.ToolsAPI.IOTAFile NewImplSource(string ModuleIdent, string FormIdent, string AncestorIdent)
         {
-            Borland.Studio.ToolsAPI.IOTAFile result = new TIWFrameFile(ModuleIdent, FFrameType);
-            return result;
+            return new TIWFrameFile(ModuleIdent, FFrameType);
         }
         public Borland.Studio.ToolsAPI.IOTAFile NewIntfSource(string ModuleIdent, string FormIdent, string AncestorIdent)
         {
-            Borland.Studio.ToolsAPI.IOTAFile result = null;
-            return result;
+            return null;
         }
         public TIWFrameCreator(Borland.Studio.ToolsAPI.IOTAModule AOwner, TIWFormType AFrameType) : 
                 base()
@@ -415,8 +412,7 @@ namespace IWOctaneDSNWizard
           get
           {
               // Every generated file reports the same shared creation time.
-              DateTime result = Units.IWOctaneDSNWizard.LCreationTime;
-              return result;
+              return Units.IWOctaneDSNWizard.LCreationTime;
           }
         }
         /// <summary>
@@ -480,8 +476,7 @@ namespace IWOctaneDSNWizard
         { 
           get
           {
-              DateTime result = Units.IWOctaneDSNWizard.LCreationTime;
-              return result;
+              return Units.IWOctaneDSNWizard.LCreationTime;
           }
         }
         /// <summary>

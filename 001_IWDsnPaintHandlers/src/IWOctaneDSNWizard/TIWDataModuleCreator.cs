@@ -13,85 +13,72 @@ namespace IWOctaneDSNWizard
     {
         public String get_CreatorType()
         {
-            String result = OTACreatorTypes.sForm;
-            return result;
+            return OTACreatorTypes.sForm;
         }
 
         public Boolean get_Existing()
         {
-            Boolean result = false;
-            return result;
+            return false;
         }
 
         public String get_FileSystem()
         {
-            String result = "";
-            return result;
+            return "";
         }
 
         public IOTAModule get_Owner()
         {
             // Relies on the wizard having set LProject before this creator runs.
-            IOTAModule result = Units.IWOctaneDSNWizard.LProject;
-            return result;
+            return Units.IWOctaneDSNWizard.LProject;
         }
 
         public Boolean get_Unnamed()
         {
-            Boolean result = true;
-            return result;
+            return true;
         }
 
         public String get_AncestorName()
         {
             // The ancestor must match the base class named in the DATA_MODULE template.
-            String result = "DataModule";
-            return result;
+            return "DataModule";
         }
 
         public String get_ImplFileName()
         {
             // The file name is fixed, so creating a second data module through this creator
             // targets the same file.
-            String result = Units.IWOctaneDSNWizard.GetProjectPath() + "DatamoduleUnit.pas";
-            return result;
+            return Units.IWOctaneDSNWizard.GetProjectPath() + "DatamoduleUnit.pas";
         }
 
         public String get_IntfFileName()
         {
-            String result = "";
-            return result;
+            return "";
         }
 
         public String get_FormName()
         {
             // This form name is fixed and does not come from the project options.
-            String result = "DataModule1";
-            return result;
+            return "DataModule1";
         }
 
         public Boolean get_MainForm()
         {
-            Boolean result = false;
-            return result;
+            return false;
         }
 
         public Boolean get_ShowForm()
         {
-            Boolean result = false;
-            return result;
+            return false;
         }
 
         public Boolean get_ShowSource()
         {
-            Boolean result = false;
-            return result;
+            return false;
         }
 
         public IOTAFile NewFormFile(String FormIdent, String AncestorIdent)
         {
-            IOTAFile result = null;
-            return result;
+            return null;
         }
 
         /// <summary>
@@ -99,16 +86,12 @@ namespace IWOctaneDSNWizard
         /// </summary>
         public IOTAFile NewImplSource(String ModuleIdent, String FormIdent, String AncestorIdent)
         {
-            IOTAFile result = new OTAFile(Units.IWOctaneDSNWizard.GetText("DATA_MODULE"));
-
-            return result;
+            return new OTAFile(Units.IWOctaneDSNWizard.GetText("DATA_MODULE"));
         }
 
         public IOTAFile NewIntfSource(String ModuleIdent, String FormIdent, String AncestorIdent)
         {
-            IOTAFile result = null;
-
-            return result;
+            return null;
         }
 
 

@@ -14,67 +14,57 @@ namespace IWOctaneDSNWizard
     {
         public String get_CreatorType()
         {
-            String result = OTACreatorTypes.sForm;
-            return result;
+            return OTACreatorTypes.sForm;
         }
 
         public Boolean get_Existing()
         {
-            Boolean result = false;
-            return result;
+            return false;
         }
 
         public String get_FileSystem()
         {
-            String result = "";
-            return result;
+            return "";
         }
 
         public IOTAModule get_Owner()
         {
             // Relies on the wizard having set LProject before this creator runs; there is no
             // per-instance owner.
-            IOTAModule result = Units.IWOctaneDSNWizard.LProject;
-            return result;
+            return Units.IWOctaneDSNWizard.LProject;
         }
 
         public Boolean get_Unnamed()
         {
-            Boolean result = true;
-            return result;
+            return true;
         }
 
         public String get_AncestorName()
         {
-            String result = "IWServerControllerBase";
-            return result;
+            return "IWServerControllerBase";
         }
 
         public String get_ImplFileName()
         {
             // The file name is fixed, so the generated unit is always ServerController.pas in the
             // project folder.
-            String result = Units.IWOctaneDSNWizard.GetProjectPath() + "ServerController.pas";
-            return result;
+            return Units.IWOctaneDSNWizard.GetProjectPath() + "ServerController.pas";
         }
 
         public String get_IntfFileName()
         {
-            String result = "";
-            return result;
+            return "";
         }
 
         public String get_FormName()
         {
             // This form name is fixed and does not come from the project options.
-            String result = "IWServerController";
-            return result;
+            return "IWServerController";
         }
 
         public Boolean get_MainForm()
         {
-            Boolean result = false;
-            return result;
+            return false;
         }
 
         /// <summary>
@@ -82,20 +72,17 @@ namespace IWOctaneDSNWizard
         /// </summary>
         public Boolean get_ShowForm()
         {
-            Boolean result = false;
-            return result;
+            return false;
         }
 
         public Boolean get_ShowSource()
         {
-            Boolean result = false;
-            return result;
+            return false;
         }
 
         public IOTAFile NewFormFile(String FormIdent, String AncestorIdent)
         {
-            IOTAFile result = null;
-            return result;
+            return null;
         }
 
         /// <summary>
@@ -121,9 +108,7 @@ namespace IWOctaneDSNWizard
 
         public IOTAFile NewIntfSource(String ModuleIdent, String FormIdent, String AncestorIdent)
         {
-            IOTAFile result = null;
-
-            return result;
+            return null;
         }
 
 

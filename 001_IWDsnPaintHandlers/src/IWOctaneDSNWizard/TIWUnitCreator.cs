@@ -18,32 +18,27 @@ namespace IWOctaneDSNWizard
 
         public String get_CreatorType()
         {
-            String result = OTACreatorTypes.sForm;
-            return result;
+            return OTACreatorTypes.sForm;
         }
 
         public Boolean get_Existing()
         {
-            Boolean result = false;
-            return result;
+            return false;
         }
 
         public String get_FileSystem()
         {
-            String result = "";
-            return result;
+            return "";
         }
 
         public IOTAModule get_Owner()
         {
-            IOTAModule result = FOwner;
-            return result;
+            return FOwner;
         }
 
         public Boolean get_Unnamed()
         {
-            Boolean result = true;
-            return result;
+            return true;
         }
 
         /// <summary>
@@ -79,45 +74,37 @@ namespace IWOctaneDSNWizard
         {
             // The file name comes from the project options, so every instance of this creator
             // targets the same unit file regardless of form type.
-            String result = Units.IWOctaneDSNWizard.GetProjectPath() + Units.IWOctaneDSNWizard.ProjectOptions.FormFile + ".pas";
-            return result;
+            return Units.IWOctaneDSNWizard.GetProjectPath() + Units.IWOctaneDSNWizard.ProjectOptions.FormFile + ".pas";
         }
 
         public String get_IntfFileName()
         {
-            String result = "";
-            return result;
+            return "";
         }
 
         public String get_FormName()
         {
-            String result = Units.IWOctaneDSNWizard.ProjectOptions.FormClass;
-            return result;
+            return Units.IWOctaneDSNWizard.ProjectOptions.FormClass;
         }
 
         public Boolean get_MainForm()
         {
-            Boolean result = FIsMainForm;
-            return result;
+            return FIsMainForm;
         }
 
         public Boolean get_ShowForm()
         {
-            Boolean result = true;
-            return result;
+            return true;
         }
 
         public Boolean get_ShowSource()
         {
-            Boolean result = true;
-            return result;
+            return true;
         }
 
         public IOTAFile NewFormFile(String FormIdent, String AncestorIdent)
         {
-            IOTAFile result = null;
-
-            return result;
+            return null;
         }
 
         /// <summary>
@@ -172,9 +159,7 @@ namespace IWOctaneDSNWizard
 
         public IOTAFile NewIntfSource(String ModuleIdent, String FormIdent, String AncestorIdent)
         {
-            IOTAFile result = null;
-
-            return result;
+            return null;
         }
 
 

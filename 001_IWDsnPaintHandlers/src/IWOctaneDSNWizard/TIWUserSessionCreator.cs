@@ -14,85 +14,72 @@ namespace IWOctaneDSNWizard
     {
         public String get_CreatorType()
         {
-            String result = OTACreatorTypes.sForm;
-            return result;
+            return OTACreatorTypes.sForm;
         }
 
         public Boolean get_Existing()
         {
-            Boolean result = false;
-            return result;
+            return false;
         }
 
         public String get_FileSystem()
         {
-            String result = "";
-            return result;
+            return "";
         }
 
         public IOTAModule get_Owner()
         {
             // Relies on the wizard having set LProject before this creator runs.
-            IOTAModule result = Units.IWOctaneDSNWizard.LProject;
-            return result;
+            return Units.IWOctaneDSNWizard.LProject;
         }
 
         public Boolean get_Unnamed()
         {
-            Boolean result = true;
-            return result;
+            return true;
         }
 
         public String get_AncestorName()
         {
             // The ancestor must match the base class named in the USER_SESSION template.
-            String result = "IWUserSessionBase";
-            return result;
+            return "IWUserSessionBase";
         }
 
         public String get_ImplFileName()
         {
             // The file name is fixed, so the server controller template can refer to this unit by
             // a known name.
-            String result = Units.IWOctaneDSNWizard.GetProjectPath() + "UserSessionUnit.pas";
-            return result;
+            return Units.IWOctaneDSNWizard.GetProjectPath() + "UserSessionUnit.pas";
         }
 
         public String get_IntfFileName()
         {
-            String result = "";
-            return result;
+            return "";
         }
 
         public String get_FormName()
         {
             // This form name is fixed and does not come from the project options.
-            String result = "IWUserSession";
-            return result;
+            return "IWUserSession";
         }
 
         public Boolean get_MainForm()
         {
-            Boolean result = false;
-            return result;
+            return false;
         }
 
         public Boolean get_ShowForm()
         {
-            Boolean result = false;
-            return result;
+            return false;
         }
 
         public Boolean get_ShowSource()
         {
-            Boolean result = false;
-            return result;
+            return false;
         }
 
         public IOTAFile NewFormFile(String FormIdent, String AncestorIdent)
         {
-            IOTAFile result = null;
-            return result;
+            return null;
         }
 
         /// <summary>
@@ -100,16 +87,12 @@ namespace IWOctaneDSNWizard
         /// </summary>
         public IOTAFile NewImplSource(String ModuleIdent, String FormIdent, String AncestorIdent)
         {
-            IOTAFile result = new OTAFile(Units.IWOctaneDSNWizard.GetText("USER_SESSION"));
-
-            return result;
+            return new OTAFile(Units.IWOctaneDSNWizard.GetText("USER_SESSION"));
         }
 
         public IOTAFile NewIntfSource(String ModuleIdent, String FormIdent, String AncestorIdent)
         {
-            IOTAFile result = null;
-
-            return result;
+            return null;
         }
 
 

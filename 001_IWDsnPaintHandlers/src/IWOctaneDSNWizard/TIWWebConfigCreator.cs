@@ -15,32 +15,27 @@ namespace IWOctaneDSNWizard
         public String get_CreatorType()
         {
             // The text creator type keeps the IDE from treating web.config as a form unit.
-            String result = OTACreatorTypes.sText;
-            return result;
+            return OTACreatorTypes.sText;
         }
 
         public Boolean get_Existing()
         {
-            Boolean result = false;
-            return result;
+            return false;
         }
 
         public String get_FileSystem()
         {
-            String result = "";
-            return result;
+            return "";
         }
 
         public IOTAModule get_Owner()
         {
-            IOTAModule result = Units.IWOctaneDSNWizard.LProject;
-            return result;
+            return Units.IWOctaneDSNWizard.LProject;
         }
 
         public Boolean get_Unnamed()
         {
-            Boolean result = true;
-            return result;
+            return true;
         }
 
         /// <summary>
@@ -48,51 +43,43 @@ namespace IWOctaneDSNWizard
         /// </summary>
         public String get_AncestorName()
         {
-            String result = "";
-            return result;
+            return "";
         }
 
         public String get_ImplFileName()
         {
             // Always written as web.config in the project folder.
-            String result = Units.IWOctaneDSNWizard.GetProjectPath() + "web.config";
-            return result;
+            return Units.IWOctaneDSNWizard.GetProjectPath() + "web.config";
         }
 
         public String get_IntfFileName()
         {
-            String result = "";
-            return result;
+            return "";
         }
 
         public String get_FormName()
         {
-            String result = "";
-            return result;
+            return "";
         }
 
         public Boolean get_MainForm()
         {
-            Boolean result = false;
-            return result;
+            return false;
         }
 
         public Boolean get_ShowForm()
         {
-            Boolean result = false;
-            return result;
+            return false;
         }
 
         public Boolean get_ShowSource()
         {
-            Boolean result = false;
-            return result;
+            return false;
         }
 
         public IOTAFile NewFormFile(String FormIdent, String AncestorIdent)
         {
-            IOTAFile result = null;
-            return result;
+            return null;
         }
 
         /// <summary>
@@ -104,16 +91,12 @@ namespace IWOctaneDSNWizard
         {
             // The replacement is case-sensitive, so only the exact spelling "Project1" is
             // substituted.
-            IOTAFile result = new OTAFile(Units.IWOctaneDSNWizard.GetText("WEB_CONFIG").Replace("Project1", Units.IWOctaneDSNWizard.ProjectOptions.ProjectFile));
-
-            return result;
+            return new OTAFile(Units.IWOctaneDSNWizard.GetText("WEB_CONFIG").Replace("Project1", Units.IWOctaneDSNWizard.ProjectOptions.ProjectFile));
         }
 
         public IOTAFile NewIntfSource(String ModuleIdent, String FormIdent, String AncestorIdent)
         {
-            IOTAFile result = null;
-
-            return result;
+            return null;
         }
 
 

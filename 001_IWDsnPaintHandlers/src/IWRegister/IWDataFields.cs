@@ -101,8 +101,7 @@ namespace IWRegister
 
 		public override String GetDataSourcePropName()
 		{
-			String result = "ListSource";
-			return result;
+			return "ListSource";
 		}
 	}
 
@@ -114,8 +113,7 @@ namespace IWRegister
 
 		public override String GetDataSourcePropName()
 		{
-			String result = "ListSource";
-			return result;
+			return "ListSource";
 		}
 	}
 }

@@ -23,8 +23,7 @@ namespace IWRegister
 
 		public override String GetDataSourcePropName()
 		{
-			String result = "ClientSideDataSet";
-			return result;
+			return "ClientSideDataSet";
 		}
 
 		/// <summary>

@@ -8,8 +8,7 @@ namespace IWRegister
 
     public override string GetDataSourcePropName()
     {
-      string result = "";
-      return result;
+      return "";
     }
   }
   class TextPropertyEditor : Borland.Vcl.Design.TStringProperty
@@ -39,8 +38,7 @@ namespace IWRegister
 
     public override Borland.Vcl.Design.TPropertyAttributes GetAttributes()
     {
-      Borland.Vcl.Design.TPropertyAttributes result = (Borland.Vcl.Design.TPropertyAttributes)132;
-      return result;
+      return (Borland.Vcl.Design.TPropertyAttributes)132;
     }
   }
   class ValuePropertyEditor : StringPropertyEditorBase
@@ -49,8 +47,7 @@ namespace IWRegister
 
     public override string GetDataSourcePropName()
     {
-      string result = "";
-      return result;
+      return "";
     }
   }
   class ClassPropertyEditor : Borland.Vcl.Design.TClassProperty
@@ -59,8 +56,7 @@ namespace IWRegister
 
     public override Borland.Vcl.Design.TPropertyAttributes GetAttributes()
     {
-      Borland.Vcl.Design.TPropertyAttributes result = (base.GetAttributes() | (Borland.Vcl.Design.TPropertyAttributes)4) & unchecked((Borland.Vcl.Design.TPropertyAttributes)~2);
-      return result;
+      return (base.GetAttributes() | (Borland.Vcl.Design.TPropertyAttributes)4) & unchecked((Borland.Vcl.Design.TPropertyAttributes)~2);
     }
     public override void Edit()
     {
@@ -83,8 +79,7 @@ namespace IWRegister
     public ListPropertyEditor(Borland.Vcl.Design.IDesigner ADesigner, int APropCount) : base(ADesigner, APropCount) { }
     public override string GetDataSourcePropName()
     {
-      string result = "";
-      return result;
+      return "";
     }
     public override void GetValueList(Borland.Vcl.TStringList AList)
     {
@@ -111,8 +106,7 @@ namespace IWRegister
 
     public override Borland.Vcl.Design.TPropertyAttributes GetAttributes()
     {
-      Borland.Vcl.Design.TPropertyAttributes result = (Borland.Vcl.Design.TPropertyAttributes)41;
-      return result;
+      return (Borland.Vcl.Design.TPropertyAttributes)41;
     }
   }
 }

@@ -25,8 +25,7 @@ namespace Borland.Vcl.Units
 		/// </summary>
 		internal static uint PackRgb(global::System.Byte R, global::System.Byte G, global::System.Byte B)
 		{
-			uint Result = R | ((uint)(G)<<8) | ((uint)(B)<<16);
-			return Result;
+			return R | ((uint)(G)<<8) | ((uint)(B)<<16);
 		}
 		
 		/// <summary>
