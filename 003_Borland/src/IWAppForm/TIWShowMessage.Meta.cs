@@ -33,14 +33,12 @@ namespace IWAppForm
 
             public override object Create(System.ComponentModel.Component AOwner)
             {
-                object Result = new TIWShowMessage(AOwner);
-                return Result;
+                return new TIWShowMessage(AOwner);
             }
 
             public override object CreateNew(System.ComponentModel.Component AOwner, [In, DefaultParameterValue(0)] int ADummy, [In, DefaultParameterValue(default(IWBaseForm.TIWBaseFormCreateMarker))] IWBaseForm.TIWBaseFormCreateMarker ACreateOptions)
             {
-                object Result = new TIWShowMessage(AOwner, ADummy, ACreateOptions);
-                return Result;
+                return new TIWShowMessage(AOwner, ADummy, ACreateOptions);
             }
         }
     }

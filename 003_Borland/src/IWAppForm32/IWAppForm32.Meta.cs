@@ -56,8 +56,7 @@ namespace IWAppForm32
 
 			public override Object Create(System.ComponentModel.Component AOwner)
 			{
-				Object result = new TIWAppForm32(AOwner);
-				return result;
+				return new TIWAppForm32(AOwner);
 			}
 
 			/// <summary>
@@ -65,8 +64,7 @@ namespace IWAppForm32
 			/// </summary>
 			public override Object CreateNew(System.ComponentModel.Component AOwner, [In] [DefaultParameterValue(0)] int ADummy, [In] [DefaultParameterValue(IWBaseForm.TIWBaseFormCreateMarker.cam)] IWBaseForm.TIWBaseFormCreateMarker c)
 			{
-				Object result = new TIWAppForm32(AOwner, ADummy, c);
-				return result;
+				return new TIWAppForm32(AOwner, ADummy, c);
 			}
 			#endregion
 		}
@@ -104,8 +102,7 @@ namespace IWAppForm32
 
 			public override Object Create(System.ComponentModel.Component AOwner)
 			{
-				Object result = new TIWShowMessage32(AOwner);
-				return result;
+				return new TIWShowMessage32(AOwner);
 			}
 
 			/// <summary>
@@ -113,8 +110,7 @@ namespace IWAppForm32
 			/// </summary>
 			public override Object CreateNew(System.ComponentModel.Component AOwner, [In] [DefaultParameterValue(0)] int ADummy, [In] [DefaultParameterValue(IWBaseForm.TIWBaseFormCreateMarker.cam)] IWBaseForm.TIWBaseFormCreateMarker c)
 			{
-				Object result = new TIWShowMessage32(AOwner, ADummy, c);
-				return result;
+				return new TIWShowMessage32(AOwner, ADummy, c);
 			}
 			#endregion
 		}

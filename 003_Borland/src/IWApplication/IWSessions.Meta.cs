@@ -32,8 +32,7 @@ namespace IWApplication
 
             public virtual object Create()
             {
-                object Result = new TIWSessions();
-                return Result;
+                return new TIWSessions();
             }
         }
     }

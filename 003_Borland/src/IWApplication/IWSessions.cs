@@ -330,8 +330,7 @@ namespace IWApplication
         [MethodImplAttribute(MethodImplOptions.Synchronized)]
         public TNotifyEvent get_OnCreateSession()
         {
-            TNotifyEvent Result = this.FOnCreateSession;
-            return Result;
+            return this.FOnCreateSession;
         }
 
         [MethodImplAttribute(MethodImplOptions.Synchronized)]
@@ -356,8 +355,7 @@ namespace IWApplication
         [MethodImplAttribute(MethodImplOptions.Synchronized)]
         public TNotifyEvent get_OnDestroySession()
         {
-            TNotifyEvent Result = this.FOnDestroySession;
-            return Result;
+            return this.FOnDestroySession;
         }
 
         [MethodImplAttribute(MethodImplOptions.Synchronized)]

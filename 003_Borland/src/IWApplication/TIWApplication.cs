@@ -148,14 +148,12 @@ namespace IWApplication
 
         protected internal Component GetForm(int AIndex)
         {
-            Component result = this.FForms[AIndex] as Component;
-            return result;
+            return this.FForms[AIndex] as Component;
         }
 
         protected internal int GetFormCount()
         {
-            int result = this.FForms.Count;
-            return result;
+            return this.FForms.Count;
         }
 
         protected internal int GetActiveFormCount()

@@ -62,8 +62,7 @@ namespace IWApplication
         {
             get
             {
-                TIWWAPOutputTagType Result = FOutputTagType;
-                return Result;
+                return FOutputTagType;
             }
             set
             {
@@ -76,8 +75,7 @@ namespace IWApplication
         {
             get
             {
-                string Result = FUserAgent;
-                return Result;
+                return FUserAgent;
             }
             set
             {

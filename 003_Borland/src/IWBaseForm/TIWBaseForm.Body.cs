@@ -82,8 +82,7 @@ namespace IWBaseForm
 		{
 			get
 			{
-				TIWApplication Result = FWebApplication;
-				return Result;
+				return FWebApplication;
 			}
 		}
 
@@ -95,8 +94,7 @@ namespace IWBaseForm
 		{
 			get
 			{
-				TStrings Result = FParams;
-				return Result;
+				return FParams;
 			}
 		}
 
@@ -108,8 +106,7 @@ namespace IWBaseForm
 		{
 			get
 			{
-				TStrings Result = FHiddenFields;
-				return Result;
+				return FHiddenFields;
 			}
 		}
 
@@ -118,8 +115,7 @@ namespace IWBaseForm
 		{
 			get
 			{
-				TStrings Result = FExtraHeader;
-				return Result;
+				return FExtraHeader;
 			}
 			set
 			{
@@ -132,8 +128,7 @@ namespace IWBaseForm
 		{
 			get
 			{
-				TStrings Result = FContentFiles;
-				return Result;
+				return FContentFiles;
 			}
 			set
 			{
@@ -146,8 +141,7 @@ namespace IWBaseForm
 		{
 			get
 			{
-				string Result = FTitle;
-				return Result;
+				return FTitle;
 			}
 			set
 			{
@@ -168,8 +162,7 @@ namespace IWBaseForm
 		{
 			get
 			{
-				string Result = FFormAction;
-				return Result;
+				return FFormAction;
 			}
 			[param: In]
 			set
@@ -183,8 +176,7 @@ namespace IWBaseForm
 		{
 			get
 			{
-				TIWFormType Result = FFormType;
-				return Result;
+				return FFormType;
 			}
 		}
 
@@ -197,8 +189,7 @@ namespace IWBaseForm
 		{
 			get
 			{
-				TIWConnectionMode Result = FConnectionMode;
-				return Result;
+				return FConnectionMode;
 			}
 			set
 			{
@@ -214,8 +205,7 @@ namespace IWBaseForm
 		{
 			get
 			{
-				TIWBrowsers Result = FSupportedBrowsers;
-				return Result;
+				return FSupportedBrowsers;
 			}
 			set
 			{
@@ -232,8 +222,7 @@ namespace IWBaseForm
 		{
 			get
 			{
-				bool Result = FAllowPageAccess;
-				return Result;
+				return FAllowPageAccess;
 			}
 			set
 			{
@@ -308,8 +297,7 @@ namespace IWBaseForm
 		/// </summary>
 		public bool stored_ShowHint()
 		{
-			bool Result = !ParentShowHint;
-			return Result;
+			return !ParentShowHint;
 		}
 
 		/// <summary>

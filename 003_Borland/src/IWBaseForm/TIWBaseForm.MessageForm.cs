@@ -11,8 +11,7 @@ namespace IWBaseForm
 		/// </summary>
 		public virtual TIWBaseForm.MetaTIWBaseForm MessageForm()
 		{
-			TIWBaseForm.MetaTIWBaseForm Result = null;
-			return Result;
+			return null;
 		}
 	}
 }

@@ -33,14 +33,12 @@ namespace IWBaseForm
 
             public override object Create(System.ComponentModel.Component AOwner)
             {
-                object Result = new TIWBaseForm(AOwner);
-                return Result;
+                return new TIWBaseForm(AOwner);
             }
 
             public virtual object CreateNew(System.ComponentModel.Component AOwner, [In, DefaultParameterValue(0)] int ADummy, [In, DefaultParameterValue(default(IWBaseForm.TIWBaseFormCreateMarker))] IWBaseForm.TIWBaseFormCreateMarker ACreateOptions)
             {
-                object Result = new TIWBaseForm(AOwner, ADummy, ACreateOptions);
-                return Result;
+                return new TIWBaseForm(AOwner, ADummy, ACreateOptions);
             }
 
             /// <summary>

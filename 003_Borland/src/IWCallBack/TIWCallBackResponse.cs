@@ -128,8 +128,7 @@ namespace IWCallBack
     {
       get
       {
-        object result = this.FOwner;
-        return result;
+        return this.FOwner;
       }
       set
       {

@@ -27,8 +27,7 @@ namespace IWClientSideDataset
 				RuntimeHelpers.RunClassConstructor(typeof(TIWClientSideDataset).TypeHandle);
 			}
 			public override object Create(Component AOwner) {
-				object result = new TIWClientSideDataset(AOwner);
-				return result;
+				return new TIWClientSideDataset(AOwner);
 			}
 		}
 

@@ -42,8 +42,7 @@ namespace IWCompButton32
 
 			public override Object Create(System.ComponentModel.Component AOwner)
 			{
-				Object result = new TIWCustomButton32(AOwner);
-				return result;
+				return new TIWCustomButton32(AOwner);
 			}
 			#endregion
 		}
@@ -82,8 +81,7 @@ namespace IWCompButton32
 			/// </summary>
 			public override Object Create(System.ComponentModel.Component AOwner)
 			{
-				Object result = new TIWButton32(AOwner);
-				return result;
+				return new TIWButton32(AOwner);
 			}
 			#endregion
 		}

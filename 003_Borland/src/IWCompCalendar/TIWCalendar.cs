@@ -92,20 +92,17 @@ namespace IWCompCalendar
 
         internal TIWFileReference GetCurrentDayImage()
         {
-            var result = FCurrentDayImage;
-            return result;
+            return FCurrentDayImage;
         }
 
         internal TIWFileReference GetNextMonthImage()
         {
-            var result = FNextMonthImage;
-            return result;
+            return FNextMonthImage;
         }
 
         internal TIWFileReference GetPreviousMonthImage()
         {
-            var result = FPreviousMonthImage;
-            return result;
+            return FPreviousMonthImage;
         }
 
         internal void SetCalendarFont([In] TIWFont Value)
@@ -457,8 +454,7 @@ namespace IWCompCalendar
 
         public string GetSubmitParam()
         {
-            string result = FSubmitParam;
-            return result;
+            return FSubmitParam;
         }
 
         protected internal virtual string GetDayName(int DayNo)
@@ -568,8 +564,7 @@ namespace IWCompCalendar
 
         protected internal override bool IsValidCell(TIWGridCell ACell)
         {
-            bool result = false;
-            return result;
+            return false;
         }
 
         protected internal override void DefineProperties(TFiler Filer)
@@ -733,8 +728,7 @@ namespace IWCompCalendar
         {
             get
             {
-                var result = GetCell(ARow, AColumn);
-                return result;
+                return GetCell(ARow, AColumn);
             }
         }
 
@@ -743,8 +737,7 @@ namespace IWCompCalendar
         {
             get
             {
-                int result = FLocaleID;
-                return result;
+                return FLocaleID;
             }
             set
             {
@@ -757,8 +750,7 @@ namespace IWCompCalendar
         {
             get
             {
-                var result = GetCurrentDayImage();
-                return result;
+                return GetCurrentDayImage();
             }
             [param: In]
             set
@@ -772,8 +764,7 @@ namespace IWCompCalendar
         {
             get
             {
-                var result = GetPreviousMonthImage();
-                return result;
+                return GetPreviousMonthImage();
             }
             [param: In]
             set
@@ -787,8 +778,7 @@ namespace IWCompCalendar
         {
             get
             {
-                string result = FCss;
-                return result;
+                return FCss;
             }
             set
             {
@@ -801,8 +791,7 @@ namespace IWCompCalendar
         {
             get
             {
-                var result = GetNextMonthImage();
-                return result;
+                return GetNextMonthImage();
             }
             [param: In]
             set
@@ -817,8 +806,7 @@ namespace IWCompCalendar
         {
             get
             {
-                TColor result = FCalendarColor;
-                return result;
+                return FCalendarColor;
             }
             set
             {
@@ -832,8 +820,7 @@ namespace IWCompCalendar
         {
             get
             {
-                TColor result = FAlternateCalendarColor;
-                return result;
+                return FAlternateCalendarColor;
             }
             set
             {
@@ -847,8 +834,7 @@ namespace IWCompCalendar
         {
             get
             {
-                TColor result = FCalendarHeaderColor;
-                return result;
+                return FCalendarHeaderColor;
             }
             set
             {
@@ -861,8 +847,7 @@ namespace IWCompCalendar
         {
             get
             {
-                TIWFont result = FCalendarFont;
-                return result;
+                return FCalendarFont;
             }
             [param: In]
             set
@@ -876,8 +861,7 @@ namespace IWCompCalendar
         {
             get
             {
-                TIWFont result = FCalendarHeaderFont;
-                return result;
+                return FCalendarHeaderFont;
             }
             [param: In]
             set
@@ -892,8 +876,7 @@ namespace IWCompCalendar
         {
             get
             {
-                bool result = FCheckerBoard;
-                return result;
+                return FCheckerBoard;
             }
             set
             {
@@ -906,8 +889,7 @@ namespace IWCompCalendar
         {
             get
             {
-                TDateTime result = FSelectedDate;
-                return result;
+                return FSelectedDate;
             }
             [param: In]
             set
@@ -921,8 +903,7 @@ namespace IWCompCalendar
         {
             get
             {
-                string result = base.FriendlyName;
-                return result;
+                return base.FriendlyName;
             }
             set
             {
@@ -935,8 +916,7 @@ namespace IWCompCalendar
         {
             get
             {
-                TDateTime result = FStartDate;
-                return result;
+                return FStartDate;
             }
             [param: In]
             set
@@ -951,8 +931,7 @@ namespace IWCompCalendar
         {
             get
             {
-                bool result = FLongDayNames;
-                return result;
+                return FLongDayNames;
             }
             set
             {
@@ -963,8 +942,7 @@ namespace IWCompCalendar
         [SpecialName]
         public string get_CaptionToday()
         {
-            string result = FCaptionToday;
-            return result;
+            return FCaptionToday;
         }
 
         [SpecialName]
@@ -975,15 +953,13 @@ namespace IWCompCalendar
 
         public bool stored_CaptionToday()
         {
-            bool result = false;
-            return result;
+            return false;
         }
 
         [SpecialName]
         public string get_CaptionPrevious()
         {
-            string result = FCaptionPrevious;
-            return result;
+            return FCaptionPrevious;
         }
 
         [SpecialName]
@@ -994,15 +970,13 @@ namespace IWCompCalendar
 
         public bool stored_CaptionPrevious()
         {
-            bool result = false;
-            return result;
+            return false;
         }
 
         [SpecialName]
         public string get_CaptionNext()
         {
-            string result = FCaptionNext;
-            return result;
+            return FCaptionNext;
         }
 
         [SpecialName]
@@ -1013,8 +987,7 @@ namespace IWCompCalendar
 
         public bool stored_CaptionNext()
         {
-            bool result = false;
-            return result;
+            return false;
         }
 
         [Browsable(true)]
@@ -1023,8 +996,7 @@ namespace IWCompCalendar
         {
             get
             {
-                TIWCalendarWeekStarts result = FWeekStarts;
-                return result;
+                return FWeekStarts;
             }
             set
             {
@@ -1035,8 +1007,7 @@ namespace IWCompCalendar
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TIWCalendarDateChange get_OnDateChange()
         {
-            TIWCalendarDateChange result = FOnDateChange;
-            return result;
+            return FOnDateChange;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -1066,8 +1037,7 @@ namespace IWCompCalendar
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TIWCalendarGetDateInformation get_OnGetDateInformation()
         {
-            TIWCalendarGetDateInformation result = FOnGetDateInformation;
-            return result;
+            return FOnGetDateInformation;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -1097,8 +1067,7 @@ namespace IWCompCalendar
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TIWCalendarGetDayNames get_OnGetDayNames()
         {
-            TIWCalendarGetDayNames result = FOnGetDayNames;
-            return result;
+            return FOnGetDayNames;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -1128,8 +1097,7 @@ namespace IWCompCalendar
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TIWCalendarGetMonthName get_OnGetMonthName()
         {
-            TIWCalendarGetMonthName result = FOnGetMonthName;
-            return result;
+            return FOnGetMonthName;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -1161,8 +1129,7 @@ namespace IWCompCalendar
         {
             get
             {
-                bool result = FDisplayYear;
-                return result;
+                return FDisplayYear;
             }
             set
             {
@@ -1172,8 +1139,7 @@ namespace IWCompCalendar
 
         protected internal new TSubmitProc getSubmitProc()
         {
-            TSubmitProc result = base.getSubmitProc();
-            return result;
+            return base.getSubmitProc();
         }
 
         TSubmitProc IIWSubmitControl.getSubmitProc()

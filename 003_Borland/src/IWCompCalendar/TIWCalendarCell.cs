@@ -45,8 +45,7 @@ namespace IWCompCalendar
 			/// </summary>
 			public override object Create(TCollection ACollection)
 			{
-				object result = new TIWCalendarCell(ACollection);
-				return result;
+				return new TIWCalendarCell(ACollection);
 			}
 		}
 		

@@ -32,8 +32,7 @@ namespace IWCompCalendar
 
             public virtual object Create(MarshalByRefObject AOwner, [TAliasType(typeof(TCollectionItem.MetaTCollectionItem))] TCollectionItem.MetaTCollectionItem ItemClass)
             {
-                object Result = new TIWCalendarCells(AOwner, ItemClass);
-                return Result;
+                return new TIWCalendarCells(AOwner, ItemClass);
             }
         }
     }

@@ -21,8 +21,7 @@ namespace IWCompCalendar
 				RuntimeHelpers.RunClassConstructor(typeof(TIWCalendarCells).TypeHandle);
 			}
 			public virtual object Create(MarshalByRefObject AOwner, TCollectionItem.MetaTCollectionItem ItemClass) {
-				object result = new TIWCalendarCells(AOwner, ItemClass);
-				return result;
+				return new TIWCalendarCells(AOwner, ItemClass);
 			}
 		}
 

@@ -134,8 +134,7 @@ namespace IWCompCheckBoxWAP
 		{
 			get
 			{
-				bool Result = FChecked;
-				return Result;
+				return FChecked;
 			}
 
 			[param: In]
@@ -157,8 +156,7 @@ namespace IWCompCheckBoxWAP
 		/// <exclude/>
 		protected internal IWTypes.TIWControlEncode get_ControlEncode()
 		{
-			IWTypes.TIWControlEncode Result = base.ControlEncode;
-			return Result;
+			return base.ControlEncode;
 		}
 
 		/// <exclude/>
@@ -180,8 +178,7 @@ namespace IWCompCheckBoxWAP
 		/// <exclude/>
 		protected internal bool get_Editable()
 		{
-			bool Result = base.Editable;
-			return Result;
+			return base.Editable;
 		}
 
 		protected internal virtual void set_Editable(bool aValue)
@@ -192,8 +189,7 @@ namespace IWCompCheckBoxWAP
 		/// <exclude/>
 		protected internal bool get_NonEditableAsLabel()
 		{
-			bool Result = base.NonEditableAsLabel;
-			return Result;
+			return base.NonEditableAsLabel;
 		}
 
 		/// <exclude/>
@@ -215,8 +211,7 @@ namespace IWCompCheckBoxWAP
 		/// <exclude/>
 		protected internal bool IsForThisControl(string AName)
 		{
-			bool Result = base.IsForThisControl(AName);
-			return Result;
+			return base.IsForThisControl(AName);
 		}
 		bool IWBaseInterfaces.IIWInputControl.IsForThisControl(string AName)
 		{
@@ -238,8 +233,7 @@ namespace IWCompCheckBoxWAP
 		[return: TCaption]
 		public string get_Caption()
 		{
-			string Result = base.Caption;
-			return Result;
+			return base.Caption;
 		}
 
 		/// <exclude/>
@@ -252,8 +246,7 @@ namespace IWCompCheckBoxWAP
 		/// <exclude/>
 		public bool stored_Caption()
 		{
-			bool Result = base.stored_Caption();
-			return Result;
+			return base.stored_Caption();
 		}
 
 		/// <exclude/>
@@ -262,8 +255,7 @@ namespace IWCompCheckBoxWAP
 		{
 			get
 			{
-				bool Result = base.Checked;
-				return Result;
+				return base.Checked;
 			}
 
 			[param: In]

@@ -33,8 +33,7 @@ namespace IWCompCheckBoxWAP
 
             public override object Create(System.ComponentModel.Component AOwner)
             {
-                object Result = new TIWCustomCheckBoxWAP(AOwner);
-                return Result;
+                return new TIWCustomCheckBoxWAP(AOwner);
             }
         }
     }

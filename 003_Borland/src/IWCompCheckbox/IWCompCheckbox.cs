@@ -95,8 +95,7 @@ namespace IWCompCheckbox
             // The comparison is ordinal and case-sensitive, unlike the case-insensitive value test
             // in SetValue. It must build the same suffixed name that GetInputControlNames
             // registers, or posted values will not be routed back to this control.
-            bool Result = String.CompareOrdinal(String.Concat(HTMLName, "_CHECKBOX"), AName) == 0;
-            return Result;
+            return String.CompareOrdinal(String.Concat(HTMLName, "_CHECKBOX"), AName) == 0;
         }
 
         /// <summary>
@@ -104,8 +103,7 @@ namespace IWCompCheckbox
         /// </summary>
         protected internal override bool ShouldRenderTabOrder { get
         {
-            bool Result = false;
-            return Result;
+            return false;
         } }
 
         /// <summary>
@@ -128,8 +126,7 @@ namespace IWCompCheckbox
 
         protected internal virtual bool GetChecked()
         {
-            bool Result = FChecked;
-            return Result;
+            return FChecked;
         }
 
         protected internal override void InitControl()
@@ -178,8 +175,7 @@ namespace IWCompCheckbox
         /// </summary>
         public string GetSubmitParam()
         {
-            string Result = FSubmitParam;
-            return Result;
+            return FSubmitParam;
         }
 
         /// <summary>
@@ -196,8 +192,7 @@ namespace IWCompCheckbox
 
             get
             {
-                bool Result = GetChecked();
-                return Result;
+                return GetChecked();
             }
         }
 
@@ -205,8 +200,7 @@ namespace IWCompCheckbox
         [return: Borland.Vcl.TCaption]
         public string get_Caption()
         {
-            string Result = base.Caption;
-            return Result;
+            return base.Caption;
         }
 
         [System.Runtime.CompilerServices.SpecialName]
@@ -217,15 +211,13 @@ namespace IWCompCheckbox
 
         public bool stored_Caption()
         {
-            bool Result = base.stored_Caption();
-            return Result;
+            return base.stored_Caption();
         }
 
         [System.Runtime.CompilerServices.SpecialName]
         public bool get_Editable()
         {
-            bool Result = base.Editable;
-            return Result;
+            return base.Editable;
         }
 
         [System.Runtime.CompilerServices.SpecialName]
@@ -244,15 +236,13 @@ namespace IWCompCheckbox
 
         get
         {
-            Borland.Vcl.TStringList Result = base.ExtraTagParams;
-            return Result;
+            return base.ExtraTagParams;
         }
     }
 
     public IWTypes.TIWControlEncode get_ControlEncode()
     {
-        IWTypes.TIWControlEncode Result = base.ControlEncode;
-        return Result;
+        return base.ControlEncode;
     }
 
     public void set_ControlEncode(IWTypes.TIWControlEncode AValue)
@@ -275,16 +265,14 @@ namespace IWCompCheckbox
 
         get
         {
-            IWFont.TIWFont Result = base.WebFont;
-            return Result;
+            return base.WebFont;
         }
     }
 
     [System.Runtime.CompilerServices.SpecialName]
     public virtual bool get_SubmitOnAsyncEvent()
     {
-        bool Result = base.SubmitOnAsyncEvent;
-        return Result;
+        return base.SubmitOnAsyncEvent;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
@@ -303,8 +291,7 @@ namespace IWCompCheckbox
 
         get
         {
-            IWScriptEvents.TIWScriptEvents Result = base.ScriptEvents;
-            return Result;
+            return base.ScriptEvents;
         }
     }
 
@@ -318,8 +305,7 @@ namespace IWCompCheckbox
 
         get
         {
-            bool Result = base.DoSubmitValidation;
-            return Result;
+            return base.DoSubmitValidation;
         }
     }
 
@@ -337,15 +323,13 @@ namespace IWCompCheckbox
 
         get
         {
-            TIWCustomCheckBoxStyle Result = FStyle;
-            return Result;
+            return FStyle;
         }
     }
 
     protected internal IWBaseInterfaces.TSubmitProc getSubmitProc()
     {
-        IWBaseInterfaces.TSubmitProc Result = base.getSubmitProc();
-        return Result;
+        return base.getSubmitProc();
     }
 
     /// <summary>
@@ -358,8 +342,7 @@ namespace IWCompCheckbox
 
     protected internal bool get_NonEditableAsLabel()
     {
-        bool Result = base.NonEditableAsLabel;
-        return Result;
+        return base.NonEditableAsLabel;
     }
 
     protected internal void set_NonEditableAsLabel(bool AValue)
@@ -377,16 +360,14 @@ namespace IWCompCheckbox
 
         get
         {
-            Borland.Vcl.TTabOrder Result = base.TabOrder;
-            return Result;
+            return base.TabOrder;
         }
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     public Borland.Vcl.TNotifyEvent get_OnClick()
     {
-        Borland.Vcl.TNotifyEvent Result = base.OnClick;
-        return Result;
+        return base.OnClick;
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -398,8 +379,7 @@ namespace IWCompCheckbox
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     public bool stored_OnClick()
     {
-        bool Result = base.stored_OnClick();
-        return Result;
+        return base.stored_OnClick();
     }
 
     /// <summary>
@@ -409,8 +389,7 @@ namespace IWCompCheckbox
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     public Borland.Vcl.TNotifyEvent get_OnChange()
     {
-        Borland.Vcl.TNotifyEvent Result = FOnChange;
-        return Result;
+        return FOnChange;
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -443,8 +422,7 @@ namespace IWCompCheckbox
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     public IWControl.TIWAsyncEvent get_OnAsyncClick()
     {
-        IWControl.TIWAsyncEvent Result = base.get_OnAsyncClick();
-        return Result;
+        return base.get_OnAsyncClick();
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -474,8 +452,7 @@ namespace IWCompCheckbox
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     public IWControl.TIWAsyncEvent get_OnAsyncChange()
     {
-        IWControl.TIWAsyncEvent Result = base.get_OnAsyncChange();
-        return Result;
+        return base.get_OnAsyncChange();
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -530,8 +507,7 @@ namespace IWCompCheckbox
 
         get
         {
-            string Result = base.Confirmation;
-            return Result;
+            return base.Confirmation;
         }
     }
 
@@ -549,16 +525,14 @@ namespace IWCompCheckbox
 
         get
         {
-            bool Result = base.Checked;
-            return Result;
+            return base.Checked;
         }
     }
 
     [System.Runtime.CompilerServices.SpecialName]
     public bool get_Enabled()
     {
-        bool Result = base.Enabled;
-        return Result;
+        return base.Enabled;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
@@ -569,8 +543,7 @@ namespace IWCompCheckbox
 
     public bool stored_Enabled()
     {
-        bool Result = base.stored_Enabled();
-        return Result;
+        return base.stored_Enabled();
     }
 
     [System.ComponentModel.Browsable(true)]
@@ -583,16 +556,14 @@ namespace IWCompCheckbox
 
         get
         {
-            string Result = base.FriendlyName;
-            return Result;
+            return base.FriendlyName;
         }
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     public IWControl.TIWAsyncEvent get_OnAsyncClick()
     {
-        IWControl.TIWAsyncEvent Result = base.get_OnAsyncClick();
-        return Result;
+        return base.get_OnAsyncClick();
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -618,8 +589,7 @@ namespace IWCompCheckbox
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     public IWControl.TIWAsyncEvent get_OnAsyncChange()
     {
-        IWControl.TIWAsyncEvent Result = base.get_OnAsyncChange();
-        return Result;
+        return base.get_OnAsyncChange();
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -645,8 +615,7 @@ namespace IWCompCheckbox
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     public IWControl.TIWAsyncEvent get_OnAsyncEnter()
     {
-        IWControl.TIWAsyncEvent Result = base.get_OnAsyncEnter();
-        return Result;
+        return base.get_OnAsyncEnter();
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -672,8 +641,7 @@ namespace IWCompCheckbox
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     public IWControl.TIWAsyncEvent get_OnAsyncExit()
     {
-        IWControl.TIWAsyncEvent Result = base.get_OnAsyncExit();
-        return Result;
+        return base.get_OnAsyncExit();
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -699,8 +667,7 @@ namespace IWCompCheckbox
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     public IWControl.TIWAsyncEvent get_OnAsyncKeyDown()
     {
-        IWControl.TIWAsyncEvent Result = base.get_OnAsyncKeyDown();
-        return Result;
+        return base.get_OnAsyncKeyDown();
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -726,8 +693,7 @@ namespace IWCompCheckbox
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     public IWControl.TIWAsyncEvent get_OnAsyncKeyUp()
     {
-        IWControl.TIWAsyncEvent Result = base.get_OnAsyncKeyUp();
-        return Result;
+        return base.get_OnAsyncKeyUp();
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -753,8 +719,7 @@ namespace IWCompCheckbox
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     public IWControl.TIWAsyncEvent get_OnAsyncKeyPress()
     {
-        IWControl.TIWAsyncEvent Result = base.get_OnAsyncKeyPress();
-        return Result;
+        return base.get_OnAsyncKeyPress();
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -780,8 +745,7 @@ namespace IWCompCheckbox
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     public IWControl.TIWAsyncEvent get_OnAsyncMouseDown()
     {
-        IWControl.TIWAsyncEvent Result = base.get_OnAsyncMouseDown();
-        return Result;
+        return base.get_OnAsyncMouseDown();
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -807,8 +771,7 @@ namespace IWCompCheckbox
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     public IWControl.TIWAsyncEvent get_OnAsyncMouseMove()
     {
-        IWControl.TIWAsyncEvent Result = base.get_OnAsyncMouseMove();
-        return Result;
+        return base.get_OnAsyncMouseMove();
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -834,8 +797,7 @@ namespace IWCompCheckbox
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     public IWControl.TIWAsyncEvent get_OnAsyncMouseOver()
     {
-        IWControl.TIWAsyncEvent Result = base.get_OnAsyncMouseOver();
-        return Result;
+        return base.get_OnAsyncMouseOver();
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -861,8 +823,7 @@ namespace IWCompCheckbox
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     public IWControl.TIWAsyncEvent get_OnAsyncMouseOut()
     {
-        IWControl.TIWAsyncEvent Result = base.get_OnAsyncMouseOut();
-        return Result;
+        return base.get_OnAsyncMouseOut();
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -888,8 +849,7 @@ namespace IWCompCheckbox
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     public IWControl.TIWAsyncEvent get_OnAsyncMouseUp()
     {
-        IWControl.TIWAsyncEvent Result = base.get_OnAsyncMouseUp();
-        return Result;
+        return base.get_OnAsyncMouseUp();
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]

@@ -33,8 +33,7 @@ namespace IWCompCheckbox
 
             public override object Create(System.ComponentModel.Component AOwner)
             {
-                object Result = new TIWCustomCheckBox(AOwner);
-                return Result;
+                return new TIWCustomCheckBox(AOwner);
             }
         }
     }

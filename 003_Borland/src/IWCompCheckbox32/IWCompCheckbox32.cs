@@ -93,8 +93,7 @@ namespace IWCompCheckbox32
         {
             get
             {
-                bool Result = FChecked;
-                return Result;
+                return FChecked;
             }
             
             [param: In]
@@ -107,8 +106,7 @@ namespace IWCompCheckbox32
         [return: TCaption]
         public string get_Caption()
         {
-            string Result = this.Caption;
-            return Result;
+            return this.Caption;
         }
         
         public void set_Caption([In] [TCaption] string Value)
@@ -118,8 +116,7 @@ namespace IWCompCheckbox32
 
         public bool stored_Caption()
         {
-            bool Result = base.stored_Caption();
-            return Result;
+            return base.stored_Caption();
         }
 
         [Browsable(true)]
@@ -127,8 +124,7 @@ namespace IWCompCheckbox32
         {
             get
             {
-                TStringList Result = base.ExtraTagParams;
-                return Result;
+                return base.ExtraTagParams;
             }
             
             [param: In]
@@ -142,8 +138,7 @@ namespace IWCompCheckbox32
         {
             get
             {
-                TIWFont Result = ((TIWBaseHTMLControl)this).WebFont;
-                return Result;
+                return ((TIWBaseHTMLControl)this).WebFont;
             }
             
             set
@@ -156,8 +151,7 @@ namespace IWCompCheckbox32
         {
             get
             {
-                TTabOrder Result = base.TabOrder;
-                return Result;
+                return base.TabOrder;
             }
             
             set
@@ -177,8 +171,7 @@ namespace IWCompCheckbox32
 
         public TIWControlEncode get_ControlEncode()
         {
-            TIWControlEncode Result = this.ControlEncode;
-            return Result;
+            return this.ControlEncode;
         }
         
         public void set_ControlEncode(TIWControlEncode AValue)
@@ -193,8 +186,7 @@ namespace IWCompCheckbox32
         
         protected internal bool get_Editable()
         {
-            bool Result = this.Editable;
-            return Result;
+            return this.Editable;
         }
         
         protected internal virtual void set_Editable(bool aValue)
@@ -204,8 +196,7 @@ namespace IWCompCheckbox32
         
         protected internal bool get_NonEditableAsLabel()
         {
-            bool Result = this.NonEditableAsLabel;
-            return Result;
+            return this.NonEditableAsLabel;
         }
         
         protected internal void set_NonEditableAsLabel(bool AValue)
@@ -220,8 +211,7 @@ namespace IWCompCheckbox32
         
         protected internal override bool IsForThisControl(string AName)
         {
-            bool Result = base.IsForThisControl(AName);
-            return Result;
+            return base.IsForThisControl(AName);
         }
         TIWControlEncode IWBaseInterfaces.IIWInputControl.ControlEncode { get { return this.get_ControlEncode(); } set { this.set_ControlEncode(value); } }
         bool IWBaseInterfaces.IIWInputControl.Editable { get { return this.get_Editable(); } set { this.set_Editable(value); } }
@@ -239,8 +229,7 @@ namespace IWCompCheckbox32
         {
             get
             {
-                bool Result = base.Checked;
-                return Result;
+                return base.Checked;
             }
             
             [param: In]

@@ -33,8 +33,7 @@ namespace IWCompCheckbox32
 
             public override object Create(System.ComponentModel.Component AOwner)
             {
-                object Result = new TIWCustomCheckBox32(AOwner);
-                return Result;
+                return new TIWCustomCheckBox32(AOwner);
             }
         }
     }

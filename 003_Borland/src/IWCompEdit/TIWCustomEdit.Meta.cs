@@ -33,8 +33,7 @@ namespace IWCompEdit
 
             public override object Create(System.ComponentModel.Component AOwner)
             {
-                object Result = new TIWCustomEdit(AOwner);
-                return Result;
+                return new TIWCustomEdit(AOwner);
             }
         }
     }

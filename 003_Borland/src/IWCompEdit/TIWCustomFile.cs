@@ -177,8 +177,7 @@ namespace IWCompEdit {
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		
 		public TIWAsyncEvent get_OnStatus() {
-			TIWAsyncEvent result = FOnStatus;
-			return result;
+			return FOnStatus;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		
@@ -189,16 +188,14 @@ namespace IWCompEdit {
 		[Browsable(false)]
 		public string ContentType {
 			get {
-				string result = GetContentType();
-				return result;
+				return GetContentType();
 			}
 		}
 		
 		[Browsable(false)]
 		public int ButtonHeight {
 			get {
-				int result = FButtonHeight;
-				return result;
+				return FButtonHeight;
 			}
 			set {
 				FButtonHeight = value;
@@ -211,8 +208,7 @@ namespace IWCompEdit {
 		/// "IWFILE1.DoOnStatus").
 		/// </summary>
 		public string GetAsyncOnStatus() {
-			string result = "IWTimer(true," + SysUtils.IntToStr(StatusUpdateInterval) + ", \"" + HTMLName + ".DoOnStatus\")";
-			return result;
+			return "IWTimer(true," + SysUtils.IntToStr(StatusUpdateInterval) + ", \"" + HTMLName + ".DoOnStatus\")";
 		}
 		
 		public override TIWHTMLTag RenderHTML(TIWBaseHTMLComponentContext AContext) {
@@ -437,16 +433,14 @@ namespace IWCompEdit {
 		[Browsable(false)]
 		public string Filename {
 			get {
-				string result = FFileName;
-				return result;
+				return FFileName;
 			}
 		}
 		
 		[Browsable(false)]
 		public TColor BGColor {
 			get {
-				TColor result = FBGColor;
-				return result;
+				return FBGColor;
 			}
 			[param: In]
 			set {
@@ -457,8 +451,7 @@ namespace IWCompEdit {
 		[Browsable(false)]
 		public TColor FrameBGColor {
 			get {
-				TColor result = FFrameBGColor;
-				return result;
+				return FFrameBGColor;
 			}
 			[param: In]
 			set {
@@ -469,8 +462,7 @@ namespace IWCompEdit {
 		[Browsable(false)]
 		public int StatusUpdateInterval {
 			get {
-				int result = FStatusUpdateInterval;
-				return result;
+				return FStatusUpdateInterval;
 			}
 			set {
 				FStatusUpdateInterval = value;
@@ -480,8 +472,7 @@ namespace IWCompEdit {
 		[Browsable(true)]
 		public new TTabOrder TabOrder {
 			get {
-				TTabOrder result = base.TabOrder;
-				return result;
+				return base.TabOrder;
 			}
 			set {
 				base.TabOrder = value;
@@ -523,8 +514,7 @@ namespace IWCompEdit {
 		}
 		
 		public TIWControlEncode get_ControlEncode() {
-			TIWControlEncode result = base.ControlEncode;
-			return result;
+			return base.ControlEncode;
 		}
 		
 		public void set_ControlEncode(TIWControlEncode AValue) {

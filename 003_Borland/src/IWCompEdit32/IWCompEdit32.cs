@@ -69,8 +69,7 @@ namespace IWCompEdit32
         {
             get
             {
-                int Result = FMaxLength;
-                return Result;
+                return FMaxLength;
             }
             
             set
@@ -112,8 +111,7 @@ namespace IWCompEdit32
         {
             get
             {
-                bool Result = FPasswordPrompt;
-                return Result;
+                return FPasswordPrompt;
             }
             
             [param: In]
@@ -134,8 +132,7 @@ namespace IWCompEdit32
         
         public TIWControlEncode get_ControlEncode()
         {
-            TIWControlEncode Result = this.ControlEncode;
-            return Result;
+            return this.ControlEncode;
         }
         
         public void set_ControlEncode(TIWControlEncode AValue)
@@ -150,8 +147,7 @@ namespace IWCompEdit32
         
         protected internal bool get_Editable()
         {
-            bool Result = this.Editable;
-            return Result;
+            return this.Editable;
         }
         
         protected internal virtual void set_Editable(bool aValue)
@@ -161,8 +157,7 @@ namespace IWCompEdit32
         
         protected internal bool get_NonEditableAsLabel()
         {
-            bool Result = this.NonEditableAsLabel;
-            return Result;
+            return this.NonEditableAsLabel;
         }
         
         protected internal void set_NonEditableAsLabel(bool AValue)
@@ -177,8 +172,7 @@ namespace IWCompEdit32
         
         protected internal override bool IsForThisControl(string AName)
         {
-            bool Result = base.IsForThisControl(AName);
-            return Result;
+            return base.IsForThisControl(AName);
         }
         TIWControlEncode IWBaseInterfaces.IIWInputControl.ControlEncode { get { return this.get_ControlEncode(); } set { this.set_ControlEncode(value); } }
         bool IWBaseInterfaces.IIWInputControl.Editable { get { return this.get_Editable(); } set { this.set_Editable(value); } }
@@ -206,8 +200,7 @@ namespace IWCompEdit32
         {
             get
             {
-                bool Result = base.PasswordPrompt;
-                return Result;
+                return base.PasswordPrompt;
             }
             
             [param: In]
@@ -221,8 +214,7 @@ namespace IWCompEdit32
         {
             get
             {
-                int Result = base.MaxLength;
-                return Result;
+                return base.MaxLength;
             }
             
             set
@@ -237,8 +229,7 @@ namespace IWCompEdit32
             [return: TCaption]
             get
             {
-                string Result = base.Text;
-                return Result;
+                return base.Text;
             }
             
             [param: In]
@@ -253,8 +244,7 @@ namespace IWCompEdit32
         {
             get
             {
-                TIWFont Result = ((TIWBaseHTMLControl)this).WebFont;
-                return Result;
+                return ((TIWBaseHTMLControl)this).WebFont;
             }
             
             set
@@ -412,8 +402,7 @@ namespace IWCompEdit32
         
         public string GetSubmitParam()
         {
-            string Result = FSubmitParam;
-            return Result;
+            return FSubmitParam;
         }
         
         /// <summary>
@@ -441,8 +430,7 @@ namespace IWCompEdit32
         {
             get
             {
-                string Result = GetContentType();
-                return Result;
+                return GetContentType();
             }
         }
         [Browsable(false)]
@@ -450,8 +438,7 @@ namespace IWCompEdit32
         {
             get
             {
-                string Result = FFileName;
-                return Result;
+                return FFileName;
             }
         }
         [Browsable(false)]
@@ -459,8 +446,7 @@ namespace IWCompEdit32
         {
             get
             {
-                TColor Result = FBGColor;
-                return Result;
+                return FBGColor;
             }
             
             [param: In]
@@ -474,8 +460,7 @@ namespace IWCompEdit32
         {
             get
             {
-                TTabOrder Result = base.TabOrder;
-                return Result;
+                return base.TabOrder;
             }
             
             set
@@ -495,8 +480,7 @@ namespace IWCompEdit32
         
         public TIWControlEncode get_ControlEncode()
         {
-            TIWControlEncode Result = this.ControlEncode;
-            return Result;
+            return this.ControlEncode;
         }
         
         public void set_ControlEncode(TIWControlEncode AValue)
@@ -506,8 +490,7 @@ namespace IWCompEdit32
         
         protected internal bool get_Editable()
         {
-            bool Result = this.Editable;
-            return Result;
+            return this.Editable;
         }
         
         protected internal virtual void set_Editable(bool aValue)
@@ -517,8 +500,7 @@ namespace IWCompEdit32
         
         protected internal bool get_NonEditableAsLabel()
         {
-            bool Result = this.NonEditableAsLabel;
-            return Result;
+            return this.NonEditableAsLabel;
         }
         
         protected internal void set_NonEditableAsLabel(bool AValue)
@@ -533,8 +515,7 @@ namespace IWCompEdit32
         
         protected internal override bool IsForThisControl(string AName)
         {
-            bool Result = base.IsForThisControl(AName);
-            return Result;
+            return base.IsForThisControl(AName);
         }
         bool IWBaseInterfaces.IIWInputControl.Editable { get { return this.get_Editable(); } set { this.set_Editable(value); } }
         void IWBaseInterfaces.IIWInputControl.GetInputControlNames(TStringList ANames) { this.GetInputControlNames(ANames); }
@@ -549,8 +530,7 @@ namespace IWCompEdit32
     {
         public bool get_Enabled()
         {
-            bool Result = base.Enabled;
-            return Result;
+            return base.Enabled;
         }
 
         public void set_Enabled(bool Value)
@@ -560,8 +540,7 @@ namespace IWCompEdit32
 
         public bool stored_Enabled()
         {
-            bool Result = base.stored_Enabled();
-            return Result;
+            return base.stored_Enabled();
         }
 
         [Browsable(true)]
@@ -569,8 +548,7 @@ namespace IWCompEdit32
         {
             get
             {
-                TIWFont Result = ((TIWBaseHTMLControl)this).WebFont;
-                return Result;
+                return ((TIWBaseHTMLControl)this).WebFont;
             }
             
             set
@@ -583,8 +561,7 @@ namespace IWCompEdit32
         {
             get
             {
-                TColor Result = base.BGColor;
-                return Result;
+                return base.BGColor;
             }
             
             [param: In]

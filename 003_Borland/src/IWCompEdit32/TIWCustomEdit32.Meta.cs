@@ -33,8 +33,7 @@ namespace IWCompEdit32
 
             public override object Create(System.ComponentModel.Component AOwner)
             {
-                object Result = new TIWCustomEdit32(AOwner);
-                return Result;
+                return new TIWCustomEdit32(AOwner);
             }
         }
     }

@@ -33,8 +33,7 @@ namespace IWCompEditWAP
 
             public override object Create(System.ComponentModel.Component AOwner)
             {
-                object Result = new TIWCustomEditWAP(AOwner);
-                return Result;
+                return new TIWCustomEditWAP(AOwner);
             }
         }
     }

@@ -80,8 +80,7 @@ namespace IWCompLabel32
         {
             get
             {
-                bool Result = FRawText;
-                return Result;
+                return FRawText;
             }
             
             set
@@ -94,8 +93,7 @@ namespace IWCompLabel32
         {
             get
             {
-                TIWFont Result = ((TIWBaseHTMLControl)this).WebFont;
-                return Result;
+                return ((TIWBaseHTMLControl)this).WebFont;
             }
             
             set
@@ -124,8 +122,7 @@ namespace IWCompLabel32
         [return: TCaption]
         public string get_Caption()
         {
-            string Result = this.Caption;
-            return Result;
+            return this.Caption;
         }
         
         public void set_Caption([In] [TCaption] string Value)
@@ -135,8 +132,7 @@ namespace IWCompLabel32
 
         public bool stored_Caption()
         {
-            bool Result = base.stored_Caption();
-            return Result;
+            return base.stored_Caption();
         }
 
         [DefaultValue((short)0)]
@@ -145,8 +141,7 @@ namespace IWCompLabel32
         {
             get
             {
-                bool Result = base.RawText;
-                return Result;
+                return base.RawText;
             }
             
             set

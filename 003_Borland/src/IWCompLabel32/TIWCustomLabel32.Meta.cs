@@ -33,8 +33,7 @@ namespace IWCompLabel32
 
             public override object Create(System.ComponentModel.Component AOwner)
             {
-                object Result = new TIWCustomLabel32(AOwner);
-                return Result;
+                return new TIWCustomLabel32(AOwner);
             }
         }
     }

@@ -119,8 +119,7 @@ namespace IWCompListBoxWAP
 		{
 			get
 			{
-				TStringList Result = GetItems();
-				return Result;
+				return GetItems();
 			}
 			[param: In]
 			set
@@ -132,8 +131,7 @@ namespace IWCompListBoxWAP
 		{
 			get
 			{
-				Int32 Result = FItemIndex;
-				return Result;
+				return FItemIndex;
 			}
 			set
 			{
@@ -247,8 +245,7 @@ namespace IWCompListBoxWAP
 			[return: TCaption]
 			get
 			{
-				string Result = getText();
-				return Result;
+				return getText();
 			}
 			[param: In]
 			[param: TCaption]
@@ -262,8 +259,7 @@ namespace IWCompListBoxWAP
 		{
 			get
 			{
-				string Result = FNoSelectionText;
-				return Result;
+				return FNoSelectionText;
 			}
 			set
 			{
@@ -274,8 +270,7 @@ namespace IWCompListBoxWAP
 		{
 			get
 			{
-				TTabOrder Result = base.TabOrder;
-				return Result;
+				return base.TabOrder;
 			}
 			set
 			{
@@ -287,8 +282,7 @@ namespace IWCompListBoxWAP
 		{
 			get
 			{
-				bool Result = FRequireSelection;
-				return Result;
+				return FRequireSelection;
 			}
 			[param: In]
 			set
@@ -302,8 +296,7 @@ namespace IWCompListBoxWAP
 			[return: TCaption]
 			get
 			{
-				string Result = base.Caption;
-				return Result;
+				return base.Caption;
 			}
 			[param: In]
 			[param: TCaption]
@@ -314,16 +307,14 @@ namespace IWCompListBoxWAP
 		}
 		public bool stored_Caption()
 		{
-			bool Result = base.stored_Caption();
-			return Result;
+			return base.stored_Caption();
 		}
 		[Browsable(true)]
 		public bool ItemsHaveValues
 		{
 			get
 			{
-				bool Result = FItemsHaveValues;
-				return Result;
+				return FItemsHaveValues;
 			}
 			[param: In]
 			set
@@ -340,18 +331,15 @@ namespace IWCompListBoxWAP
 		}
 		protected internal new TTabOrder get_RealTabOrder()
 		{
-			TTabOrder Result = base.get_RealTabOrder();
-			return Result;
+			return base.get_RealTabOrder();
 		}
 		protected internal override bool ShouldRenderTabOrder { get
 		{
-			bool Result = base.ShouldRenderTabOrder;
-			return Result;
+			return base.ShouldRenderTabOrder;
 		} }
 		public override bool HasTabOrder { get
 		{
-			bool Result = base.HasTabOrder;
-			return Result;
+			return base.HasTabOrder;
 		} }
       bool IWBaseInterfaces.IIWTabOrder.HasTabOrder { get { return this.HasTabOrder; } }
   }
@@ -481,8 +469,7 @@ namespace IWCompListBoxWAP
 		{
 			get
 			{
-				TStringList Result = base.Items;
-				return Result;
+				return base.Items;
 			}
 			[param: In]
 			set
@@ -495,8 +482,7 @@ namespace IWCompListBoxWAP
 		{
 			get
 			{
-				Int32 Result = base.ItemIndex;
-				return Result;
+				return base.ItemIndex;
 			}
 			set
 			{
@@ -507,8 +493,7 @@ namespace IWCompListBoxWAP
 		{
 			get
 			{
-				bool Result = base.Editable;
-				return Result;
+				return base.Editable;
 			}
 			[param: In]
 			set
@@ -522,8 +507,7 @@ namespace IWCompListBoxWAP
 		{
 			get
 			{
-				TTabOrder Result = base.TabOrder;
-				return Result;
+				return base.TabOrder;
 			}
 			set
 			{
@@ -539,8 +523,7 @@ namespace IWCompListBoxWAP
 		}
 		protected internal new IWTypes.TIWControlEncode get_ControlEncode()
 		{
-			IWTypes.TIWControlEncode Result = base.ControlEncode;
-			return Result;
+			return base.ControlEncode;
 		}
 		protected internal new void set_ControlEncode(IWTypes.TIWControlEncode AValue)
 		{
@@ -556,8 +539,7 @@ namespace IWCompListBoxWAP
 		}
 		protected internal new bool get_NonEditableAsLabel()
 		{
-			bool Result = base.NonEditableAsLabel;
-			return Result;
+			return base.NonEditableAsLabel;
 		}
 		protected internal new void set_NonEditableAsLabel(bool AValue)
 		{
@@ -573,8 +555,7 @@ namespace IWCompListBoxWAP
 		}
 		protected internal new bool IsForThisControl(string AName)
 		{
-			bool Result = base.IsForThisControl(AName);
-			return Result;
+			return base.IsForThisControl(AName);
 		}
 		bool IWBaseInterfaces.IIWInputControl.IsForThisControl(string AName)
 		{
@@ -858,8 +839,7 @@ namespace IWCompListBoxWAP
 		{
 			get
 			{
-				TStringList Result = base.Items;
-				return Result;
+				return base.Items;
 			}
 			[param: In]
 			set
@@ -872,8 +852,7 @@ namespace IWCompListBoxWAP
 		{
 			get
 			{
-				Int32 Result = base.ItemIndex;
-				return Result;
+				return base.ItemIndex;
 			}
 			set
 			{
@@ -886,8 +865,7 @@ namespace IWCompListBoxWAP
 		{
 			get
 			{
-				bool Result = GetSelected(AIndex);
-				return Result;
+				return GetSelected(AIndex);
 			}
 			[param: In]
 			set
@@ -900,8 +878,7 @@ namespace IWCompListBoxWAP
 		{
 			get
 			{
-				bool Result = FMultiSelect;
-				return Result;
+				return FMultiSelect;
 			}
 			[param: In]
 			set
@@ -913,8 +890,7 @@ namespace IWCompListBoxWAP
 		{
 			get
 			{
-				bool Result = base.Editable;
-				return Result;
+				return base.Editable;
 			}
 			[param: In]
 			set
@@ -928,8 +904,7 @@ namespace IWCompListBoxWAP
 		{
 			get
 			{
-				TTabOrder Result = base.TabOrder;
-				return Result;
+				return base.TabOrder;
 			}
 			set
 			{
@@ -945,8 +920,7 @@ namespace IWCompListBoxWAP
 		}
 		protected internal new IWTypes.TIWControlEncode get_ControlEncode()
 		{
-			IWTypes.TIWControlEncode Result = base.ControlEncode;
-			return Result;
+			return base.ControlEncode;
 		}
 		protected internal new void set_ControlEncode(IWTypes.TIWControlEncode AValue)
 		{
@@ -962,8 +936,7 @@ namespace IWCompListBoxWAP
 		}
 		protected internal new bool get_NonEditableAsLabel()
 		{
-			bool Result = base.NonEditableAsLabel;
-			return Result;
+			return base.NonEditableAsLabel;
 		}
 		protected internal new void set_NonEditableAsLabel(bool AValue)
 		{
@@ -979,8 +952,7 @@ namespace IWCompListBoxWAP
 		}
 		protected internal new bool IsForThisControl(string AName)
 		{
-			bool Result = base.IsForThisControl(AName);
-			return Result;
+			return base.IsForThisControl(AName);
 		}
 		bool IWBaseInterfaces.IIWInputControl.IsForThisControl(string AName)
 		{
@@ -998,8 +970,7 @@ namespace IWCompListBoxWAP
 		{
 			get
 			{
-				TStringList Result = base.Items;
-				return Result;
+				return base.Items;
 			}
 			[param: In]
 			set
@@ -1012,8 +983,7 @@ namespace IWCompListBoxWAP
 		{
 			get
 			{
-				Int32 Result = base.ItemIndex;
-				return Result;
+				return base.ItemIndex;
 			}
 			set
 			{
@@ -1037,8 +1007,7 @@ namespace IWCompListBoxWAP
 		{
 			get
 			{
-				TStringList Result = base.Items;
-				return Result;
+				return base.Items;
 			}
 			[param: In]
 			set
@@ -1051,8 +1020,7 @@ namespace IWCompListBoxWAP
 		{
 			get
 			{
-				Int32 Result = base.ItemIndex;
-				return Result;
+				return base.ItemIndex;
 			}
 			set
 			{
@@ -1064,8 +1032,7 @@ namespace IWCompListBoxWAP
 		{
 			get
 			{
-				bool Result = base.MultiSelect;
-				return Result;
+				return base.MultiSelect;
 			}
 			[param: In]
 			set

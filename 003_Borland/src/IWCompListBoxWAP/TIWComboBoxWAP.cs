@@ -35,8 +35,7 @@ namespace IWCompListBoxWAP
 			/// </summary>
 			public override System.Object Create(System.ComponentModel.Component AOwner)
 			{
-				System.Object Result = new TIWComboBoxWAP(AOwner);
-				return Result;
+				return new TIWComboBoxWAP(AOwner);
 			}
 		}
 	}

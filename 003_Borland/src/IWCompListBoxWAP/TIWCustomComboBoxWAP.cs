@@ -36,8 +36,7 @@ namespace IWCompListBoxWAP
 			/// </summary>
 			public override System.Object Create(System.ComponentModel.Component AOwner)
 			{
-				System.Object Result = new TIWCustomComboBoxWAP(AOwner);
-				return Result;
+				return new TIWCustomComboBoxWAP(AOwner);
 			}
 		}
 		

@@ -37,8 +37,7 @@ namespace IWCompListBoxWAP
 			/// </summary>
 			public override System.Object Create(System.ComponentModel.Component AOwner)
 			{
-				System.Object Result = new TIWCustomListBoxWAP(AOwner);
-				return Result;
+				return new TIWCustomListBoxWAP(AOwner);
 			}
 		}
 		

@@ -43,8 +43,7 @@ namespace IWCompListBoxWAP
 			/// </summary>
 			public override System.Object Create(System.ComponentModel.Component AOwner)
 			{
-				System.Object Result = new TIWCustomListComboWAP(AOwner);
-				return Result;
+				return new TIWCustomListComboWAP(AOwner);
 			}
 		}
 	}

@@ -35,8 +35,7 @@ namespace IWCompListBoxWAP
 			/// </summary>
 			public override System.Object Create(System.ComponentModel.Component AOwner)
 			{
-				System.Object Result = new TIWListBoxWAP(AOwner);
-				return Result;
+				return new TIWListBoxWAP(AOwner);
 			}
 		}
 	}

@@ -46,8 +46,7 @@ namespace IWCompListbox
 			/// </summary>
 			public override Object Create(System.ComponentModel.Component AOwner)
 			{
-				Object result = new TIWCustomListCombo(AOwner);
-				return result;
+				return new TIWCustomListCombo(AOwner);
 			}
 			#endregion
 		}
@@ -88,8 +87,7 @@ namespace IWCompListbox
 			/// </summary>
 			public virtual Object Create([In] TIWCustomListCombo AOwner)
 			{
-				Object result = new TIWStringList2(AOwner);
-				return result;
+				return new TIWStringList2(AOwner);
 			}
 			#endregion
 		}
@@ -128,8 +126,7 @@ namespace IWCompListbox
 
 			public override Object Create(System.ComponentModel.Component AOwner)
 			{
-				Object result = new TIWCustomListbox(AOwner);
-				return result;
+				return new TIWCustomListbox(AOwner);
 			}
 			#endregion
 		}
@@ -169,8 +166,7 @@ namespace IWCompListbox
 
 			public override Object Create(System.ComponentModel.Component AOwner)
 			{
-				Object result = new TIWCustomComboBox(AOwner);
-				return result;
+				return new TIWCustomComboBox(AOwner);
 			}
 			#endregion
 		}
@@ -207,8 +203,7 @@ namespace IWCompListbox
 
 			public override Object Create(System.ComponentModel.Component AOwner)
 			{
-				Object result = new TIWComboBox(AOwner);
-				return result;
+				return new TIWComboBox(AOwner);
 			}
 			#endregion
 		}
@@ -248,8 +243,7 @@ namespace IWCompListbox
 			/// </summary>
 			public override Object Create(System.ComponentModel.Component AOwner)
 			{
-				Object result = new TIWListbox(AOwner);
-				return result;
+				return new TIWListbox(AOwner);
 			}
 			#endregion
 		}

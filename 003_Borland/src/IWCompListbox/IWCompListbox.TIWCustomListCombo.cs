@@ -70,8 +70,7 @@ namespace IWCompListbox
 
         protected internal bool GetSorted()
         {
-            bool Result = Items.Sorted;
-            return Result;
+            return Items.Sorted;
         }
 
         /// <summary>
@@ -250,23 +249,20 @@ namespace IWCompListbox
         /// </summary>
         protected internal virtual bool RenderOnChangeIntoTag(string AUserAgent)
         {
-            bool Result = false;
-            return Result;
+            return false;
         }
 
         protected internal override bool ShouldRenderTabOrder { get
         {
             // The tab order is rendered unless the control is non-editable and shown as a label.
-            bool Result = (Editable || (!NonEditableAsLabel)) ? true : false;
-            return Result;
+            return (Editable || (!NonEditableAsLabel)) ? true : false;
         } }
 
         protected internal TStringList Items
         { 
             get
             {
-                TStringList Result = GetItems();
-                return Result;
+                return GetItems();
             }
             set => SetItems(value);
         }
@@ -275,8 +271,7 @@ namespace IWCompListbox
         { 
             get
             {
-                int Result = FItemIndex;
-                return Result;
+                return FItemIndex;
             }
             set => SetItemIndex(value);
         }
@@ -285,8 +280,7 @@ namespace IWCompListbox
         { 
             get
             {
-                bool Result = GetSorted();
-                return Result;
+                return GetSorted();
             }
             set => SetSorted(value);
         }
@@ -330,8 +324,7 @@ namespace IWCompListbox
             [return: TCaption]
             get
             {
-                string Result = getText();
-                return Result;
+                return getText();
             }
             [param: TCaption]
             set => SetText(value);
@@ -339,8 +332,7 @@ namespace IWCompListbox
 
         new public bool get_Enabled()
         {
-            bool Result = base.Enabled;
-            return Result;
+            return base.Enabled;
         }
 
         new public void set_Enabled(bool Value)
@@ -350,8 +342,7 @@ namespace IWCompListbox
 
         new public bool stored_Enabled()
         {
-            bool Result = base.stored_Enabled();
-            return Result;
+            return base.stored_Enabled();
         }
 
         [System.ComponentModel.Browsable(true)]
@@ -359,8 +350,7 @@ namespace IWCompListbox
         { 
             get
             {
-                TColor Result = FBGColor;
-                return Result;
+                return FBGColor;
             }
             set => SetBGColor(value);
         }
@@ -370,8 +360,7 @@ namespace IWCompListbox
         { 
             get
             {
-                TStringList Result = base.ExtraTagParams;
-                return Result;
+                return base.ExtraTagParams;
             }
             set => base.ExtraTagParams = value;
         }
@@ -381,8 +370,7 @@ namespace IWCompListbox
         { 
             get
             {
-                TIWFont Result = base.WebFont;
-                return Result;
+                return base.WebFont;
             }
             set => base.WebFont = value;
         }
@@ -392,8 +380,7 @@ namespace IWCompListbox
         { 
             get
             {
-                TColor Result = FFocusColor;
-                return Result;
+                return FFocusColor;
             }
             set => FFocusColor = value;
         }
@@ -403,8 +390,7 @@ namespace IWCompListbox
         { 
             get
             {
-                bool Result = FAutoHide;
-                return Result;
+                return FAutoHide;
             }
             set => FAutoHide = value;
         }
@@ -414,8 +400,7 @@ namespace IWCompListbox
         { 
             get
             {
-                bool Result = FItemsHaveValues;
-                return Result;
+                return FItemsHaveValues;
             }
             set => SetItemsHaveValues(value);
         }
@@ -425,8 +410,7 @@ namespace IWCompListbox
         { 
             get
             {
-                string Result = FNoSelectionText;
-                return Result;
+                return FNoSelectionText;
             }
             set => FNoSelectionText = value;
         }
@@ -436,8 +420,7 @@ namespace IWCompListbox
         { 
             get
             {
-                bool Result = FRequired;
-                return Result;
+                return FRequired;
             }
             set => FRequired = value;
         }
@@ -447,8 +430,7 @@ namespace IWCompListbox
         { 
             get
             {
-                bool Result = FRequireSelection;
-                return Result;
+                return FRequireSelection;
             }
             set => SetRequireSelection(value);
         }
@@ -458,8 +440,7 @@ namespace IWCompListbox
         { 
             get
             {
-                TIWScriptEvents Result = base.ScriptEvents;
-                return Result;
+                return base.ScriptEvents;
             }
             set => base.ScriptEvents = value;
         }
@@ -467,8 +448,7 @@ namespace IWCompListbox
         [MethodImpl(MethodImplOptions.Synchronized)]
         new public TNotifyEvent get_OnChange()
         {
-            TNotifyEvent Result = FOnChange;
-            return Result;
+            return FOnChange;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -494,8 +474,7 @@ namespace IWCompListbox
         { 
             get
             {
-                bool Result = FUseSize;
-                return Result;
+                return FUseSize;
             }
             set => SetUseSize(value);
         }
@@ -503,8 +482,7 @@ namespace IWCompListbox
         [MethodImpl(MethodImplOptions.Synchronized)]
         new public TIWAsyncEvent get_OnAsyncClick()
         {
-            TIWAsyncEvent Result = base.get_OnAsyncClick();
-            return Result;
+            return base.get_OnAsyncClick();
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -524,8 +502,7 @@ namespace IWCompListbox
         [MethodImpl(MethodImplOptions.Synchronized)]
         new public TIWAsyncEvent get_OnAsyncDoubleClick()
         {
-            TIWAsyncEvent Result = base.get_OnAsyncDoubleClick();
-            return Result;
+            return base.get_OnAsyncDoubleClick();
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -545,8 +522,7 @@ namespace IWCompListbox
         [MethodImpl(MethodImplOptions.Synchronized)]
         new public TIWAsyncEvent get_OnAsyncChange()
         {
-            TIWAsyncEvent Result = base.get_OnAsyncChange();
-            return Result;
+            return base.get_OnAsyncChange();
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -566,8 +542,7 @@ namespace IWCompListbox
         [MethodImpl(MethodImplOptions.Synchronized)]
         new public TIWAsyncEvent get_OnAsyncEnter()
         {
-            TIWAsyncEvent Result = base.get_OnAsyncEnter();
-            return Result;
+            return base.get_OnAsyncEnter();
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -587,8 +562,7 @@ namespace IWCompListbox
         [MethodImpl(MethodImplOptions.Synchronized)]
         new public TIWAsyncEvent get_OnAsyncExit()
         {
-            TIWAsyncEvent Result = base.get_OnAsyncExit();
-            return Result;
+            return base.get_OnAsyncExit();
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -608,8 +582,7 @@ namespace IWCompListbox
         [MethodImpl(MethodImplOptions.Synchronized)]
         new public TIWAsyncEvent get_OnAsyncKeyDown()
         {
-            TIWAsyncEvent Result = base.get_OnAsyncKeyDown();
-            return Result;
+            return base.get_OnAsyncKeyDown();
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -629,8 +602,7 @@ namespace IWCompListbox
         [MethodImpl(MethodImplOptions.Synchronized)]
         new public TIWAsyncEvent get_OnAsyncKeyUp()
         {
-            TIWAsyncEvent Result = base.get_OnAsyncKeyUp();
-            return Result;
+            return base.get_OnAsyncKeyUp();
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -650,8 +622,7 @@ namespace IWCompListbox
         [MethodImpl(MethodImplOptions.Synchronized)]
         new public TIWAsyncEvent get_OnAsyncKeyPress()
         {
-            TIWAsyncEvent Result = base.get_OnAsyncKeyPress();
-            return Result;
+            return base.get_OnAsyncKeyPress();
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -671,8 +642,7 @@ namespace IWCompListbox
         [MethodImpl(MethodImplOptions.Synchronized)]
         new public TIWAsyncEvent get_OnAsyncMouseDown()
         {
-            TIWAsyncEvent Result = base.get_OnAsyncMouseDown();
-            return Result;
+            return base.get_OnAsyncMouseDown();
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -692,8 +662,7 @@ namespace IWCompListbox
         [MethodImpl(MethodImplOptions.Synchronized)]
         new public TIWAsyncEvent get_OnAsyncMouseMove()
         {
-            TIWAsyncEvent Result = base.get_OnAsyncMouseMove();
-            return Result;
+            return base.get_OnAsyncMouseMove();
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -713,8 +682,7 @@ namespace IWCompListbox
         [MethodImpl(MethodImplOptions.Synchronized)]
         new public TIWAsyncEvent get_OnAsyncMouseOver()
         {
-            TIWAsyncEvent Result = base.get_OnAsyncMouseOver();
-            return Result;
+            return base.get_OnAsyncMouseOver();
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -734,8 +702,7 @@ namespace IWCompListbox
         [MethodImpl(MethodImplOptions.Synchronized)]
         new public TIWAsyncEvent get_OnAsyncMouseOut()
         {
-            TIWAsyncEvent Result = base.get_OnAsyncMouseOut();
-            return Result;
+            return base.get_OnAsyncMouseOut();
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -755,8 +722,7 @@ namespace IWCompListbox
         [MethodImpl(MethodImplOptions.Synchronized)]
         new public TIWAsyncEvent get_OnAsyncMouseUp()
         {
-            TIWAsyncEvent Result = base.get_OnAsyncMouseUp();
-            return Result;
+            return base.get_OnAsyncMouseUp();
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -776,8 +742,7 @@ namespace IWCompListbox
         [MethodImpl(MethodImplOptions.Synchronized)]
         new public TIWAsyncEvent get_OnAsyncSelect()
         {
-            TIWAsyncEvent Result = base.get_OnAsyncSelect();
-            return Result;
+            return base.get_OnAsyncSelect();
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]

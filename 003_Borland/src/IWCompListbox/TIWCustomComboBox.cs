@@ -426,15 +426,13 @@ namespace IWCompListbox {
         }
 
         public string GetSubmitParam() {
-            string Result = this.FSubmitParam;
-            return Result;
+            return this.FSubmitParam;
         }
 
         [System.ComponentModel.Browsable(false)]
         public TStringList Items {
             get {
-                TStringList Result = base.Items;
-                return Result;
+                return base.Items;
             }
             set {base.Items = value;
             }
@@ -443,8 +441,7 @@ namespace IWCompListbox {
         [System.ComponentModel.Browsable(false)]
         public int ItemIndex {
             get {
-                int Result = base.ItemIndex;
-                return Result;
+                return base.ItemIndex;
             }
             set {
                 base.ItemIndex = value;
@@ -472,8 +469,7 @@ namespace IWCompListbox {
         [System.ComponentModel.Browsable(true)]
         public TIWCustomComboBoxStyle Style {
             get {
-                TIWCustomComboBoxStyle Result = this.FStyle;
-                return Result;
+                return this.FStyle;
             }
             set {this.FStyle = value;
             }
@@ -482,8 +478,7 @@ namespace IWCompListbox {
         [System.ComponentModel.Browsable(true)]
         public TColor ButtonColor {
             get {
-                TColor Result = this.FButtonColor;
-                return Result;
+                return this.FButtonColor;
             }
             set {this.FButtonColor = value;
             }
@@ -492,8 +487,7 @@ namespace IWCompListbox {
         [System.ComponentModel.Browsable(true)]
         public TIWFileReference ButtonImage {
             get {
-                TIWFileReference Result = this.FButtonImage;
-                return Result;
+                return this.FButtonImage;
             }
             set {
                 this.FButtonImage = value;
@@ -503,16 +497,14 @@ namespace IWCompListbox {
         [System.ComponentModel.Browsable(true)]
         public System.Boolean DoSubmitValidation {
         	get {
-        		System.Boolean Result = base.DoSubmitValidation;
-        		return Result;
+        		return base.DoSubmitValidation;
         	} 
         	set {base.DoSubmitValidation = value;
         	}
         }
                 
         public System.Boolean get_Editable() {
-        	System.Boolean Result = base.Editable;
-        	return Result;
+        	return base.Editable;
         }
 
         protected internal override void set_Editable(System.Boolean aValue) {
@@ -520,8 +512,7 @@ namespace IWCompListbox {
         }
                 
         public System.Boolean get_NonEditableAsLabel() {
-        	System.Boolean Result = base.NonEditableAsLabel;
-        	return Result;
+        	return base.NonEditableAsLabel;
         }
 
         public void set_NonEditableAsLabel(System.Boolean AValue) {
@@ -529,8 +520,7 @@ namespace IWCompListbox {
         }
                 
         public virtual System.Boolean get_SubmitOnAsyncEvent() {
-        	System.Boolean Result = base.SubmitOnAsyncEvent;
-        	return Result;
+        	return base.SubmitOnAsyncEvent;
         }
 
         public virtual void set_SubmitOnAsyncEvent(System.Boolean aValue) {
@@ -540,8 +530,7 @@ namespace IWCompListbox {
         [System.ComponentModel.Browsable(true)]
         public TTabOrder TabOrder {
         	get {
-        		TTabOrder Result = base.TabOrder;
-        		return Result;
+        		return base.TabOrder;
         	} 
         	set {base.TabOrder = value;
         	}
@@ -556,8 +545,7 @@ namespace IWCompListbox {
         }
 
         protected internal TSubmitProc getSubmitProc() {
-            TSubmitProc Result = base.getSubmitProc();
-            return Result;
+            return base.getSubmitProc();
         }
 
         TSubmitProc IIWSubmitControl.getSubmitProc() {
@@ -565,8 +553,7 @@ namespace IWCompListbox {
         }
 
         public TIWControlEncode get_ControlEncode() {
-            TIWControlEncode Result = base.ControlEncode;
-            return Result;
+            return base.ControlEncode;
         }
 
         public void set_ControlEncode(TIWControlEncode AValue) {
@@ -582,8 +569,7 @@ namespace IWCompListbox {
         }
 
         protected internal override Boolean IsForThisControl(string AName) {
-            Boolean Result = base.IsForThisControl(AName);
-            return Result;
+            return base.IsForThisControl(AName);
         }
         
         static string CalculateSelectedStyle([System.Runtime.InteropServices.In] TIWCustomComboBox Self, [System.Runtime.InteropServices.In] ref TRenderHTMLFrame frame) {
@@ -673,8 +659,7 @@ namespace IWCompListbox {
             return Result;
         }
         static string CalculateButtonImageStyle() {
-            string Result = "position: absolute;left: -1px;top:1px;";
-            return Result;
+            return "position: absolute;left: -1px;top:1px;";
         }
         static string CalculateFilesURL([System.Runtime.InteropServices.In] ref TRenderHTMLFrame frame, [System.Runtime.InteropServices.In] TIWCustomComboBox Self) {
             string Result = Self.FButtonImage.Location(IWGlobal.Units.IWGlobal.GServerController.FilesURL);

@@ -19,8 +19,7 @@ namespace IWCompListbox
 
 		protected internal BClasses.TNotifyEvent GetOnClick()
 		{
-			BClasses.TNotifyEvent Result = base.OnClick;
-			return Result;
+			return base.OnClick;
 		}
 
 		protected internal void SetOnClick(BClasses.TNotifyEvent AValue)
@@ -438,8 +437,7 @@ namespace IWCompListbox
 
 		public string GetSubmitParam()
 		{
-			string Result = FSubmitParam;
-			return Result;
+			return FSubmitParam;
 		}
 
 		[System.ComponentModel.Browsable(false)]
@@ -447,8 +445,7 @@ namespace IWCompListbox
 		{
 			get
 			{
-				BClasses.TStringList Result = base.Items;
-				return Result;
+				return base.Items;
 			}
 			set
 			{
@@ -461,8 +458,7 @@ namespace IWCompListbox
 		{
 			get
 			{
-				int Result = base.ItemIndex;
-				return Result;
+				return base.ItemIndex;
 			}
 			set
 			{
@@ -475,8 +471,7 @@ namespace IWCompListbox
 		{
 			get
 			{
-				bool Result = FMultiSelect;
-				return Result;
+				return FMultiSelect;
 			}
 			set
 			{
@@ -496,8 +491,7 @@ namespace IWCompListbox
 		{
 			get
 			{
-				bool Result = GetSelected(AIndex);
-				return Result;
+				return GetSelected(AIndex);
 			}
 			set
 			{
@@ -508,8 +502,7 @@ namespace IWCompListbox
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public BClasses.TNotifyEvent get_OnClick()
 		{
-			BClasses.TNotifyEvent Result = GetOnClick();
-			return Result;
+			return GetOnClick();
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -537,8 +530,7 @@ namespace IWCompListbox
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public BClasses.TNotifyEvent get_OnDblClick()
 		{
-			BClasses.TNotifyEvent Result = FOnDblClick;
-			return Result;
+			return FOnDblClick;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -567,8 +559,7 @@ namespace IWCompListbox
 		{
 			get
 			{
-				string Result = base.Confirmation;
-				return Result;
+				return base.Confirmation;
 			}
 			set
 			{
@@ -581,8 +572,7 @@ namespace IWCompListbox
 		{
 			get
 			{
-				bool Result = base.DoSubmitValidation;
-				return Result;
+				return base.DoSubmitValidation;
 			}
 			set
 			{
@@ -594,8 +584,7 @@ namespace IWCompListbox
 		{
 			get
 			{
-				bool Result = base.Editable;
-				return Result;
+				return base.Editable;
 			}
 			set
 			{
@@ -608,8 +597,7 @@ namespace IWCompListbox
 		{
 			get
 			{
-				BClasses.TTabOrder Result = base.TabOrder;
-				return Result;
+				return base.TabOrder;
 			}
 			set
 			{
@@ -621,8 +609,7 @@ namespace IWCompListbox
 		{
 			get
 			{
-				bool Result = base.SubmitOnAsyncEvent;
-				return Result;
+				return base.SubmitOnAsyncEvent;
 			}
 			set
 			{
@@ -635,8 +622,7 @@ namespace IWCompListbox
 		{
 			get
 			{
-				int Result = FMaxItems;
-				return Result;
+				return FMaxItems;
 			}
 			set
 			{
@@ -657,8 +643,7 @@ namespace IWCompListbox
 
 		protected internal new IWBaseInterfaces.TSubmitProc getSubmitProc()
 		{
-			IWBaseInterfaces.TSubmitProc Result = base.getSubmitProc();
-			return Result;
+			return base.getSubmitProc();
 		}
 
 		IWBaseInterfaces.TSubmitProc IWBaseInterfaces.IIWSubmitControl.getSubmitProc()
@@ -670,8 +655,7 @@ namespace IWCompListbox
 		{
 			get
 			{
-				IWTypes.TIWControlEncode Result = base.ControlEncode;
-				return Result;
+				return base.ControlEncode;
 			}
 			set
 			{
@@ -688,8 +672,7 @@ namespace IWCompListbox
 		{
 			get
 			{
-				bool Result = base.NonEditableAsLabel;
-				return Result;
+				return base.NonEditableAsLabel;
 			}
 			set
 			{
@@ -704,8 +687,7 @@ namespace IWCompListbox
 
 		protected internal override bool IsForThisControl(string AName)
 		{
-			bool Result = base.IsForThisControl(AName);
-			return Result;
+			return base.IsForThisControl(AName);
 		}
 
 		void IWBaseInterfaces.IIWInputControl.GetInputControlNames(BClasses.TStringList ANames) { this.GetInputControlNames(ANames); }

@@ -23,8 +23,7 @@ namespace IWCompListbox32
 		{
 			get
 			{
-				int result = base.ItemIndex;
-				return result;
+				return base.ItemIndex;
 			}
 			set
 			{
@@ -37,8 +36,7 @@ namespace IWCompListbox32
 		{
 			get
 			{
-				TStringList result = base.Items;
-				return result;
+				return base.Items;
 			}
 			set
 			{
@@ -51,8 +49,7 @@ namespace IWCompListbox32
 		{
 			get
 			{
-				bool result = base.Sorted;
-				return result;
+				return base.Sorted;
 			}
 			set
 			{
@@ -77,8 +74,7 @@ namespace IWCompListbox32
 
 		public IWTypes.TIWControlEncode  get_ControlEncode() 
 		{
-			IWTypes.TIWControlEncode result = base.ControlEncode;
-			return result;
+			return base.ControlEncode;
 		}
 
 		public  void  set_ControlEncode(IWTypes.TIWControlEncode AValue) 
@@ -168,8 +164,7 @@ namespace IWCompListbox32
 
 		protected internal  bool  get_NonEditableAsLabel() 
 		{
-			bool result = base.NonEditableAsLabel;
-			return result;
+			return base.NonEditableAsLabel;
 		}
 
 		protected internal  void  set_NonEditableAsLabel(bool AValue) 
@@ -209,8 +204,7 @@ namespace IWCompListbox32
 
 		protected internal override  bool  IsForThisControl(string AName) 
 		{
-			bool result = base.IsForThisControl(AName);
-			return result;
+			return base.IsForThisControl(AName);
 		}
 
 		protected override void Dispose(bool ADispose)
@@ -229,8 +223,7 @@ namespace IWCompListbox32
 		{
 			get
 			{
-				TStringList result = base.Items;
-				return result;
+				return base.Items;
 			}
 			set
 			{
@@ -243,8 +236,7 @@ namespace IWCompListbox32
 		{
 			get
 			{
-				int result = base.ItemIndex;
-				return result;
+				return base.ItemIndex;
 			}
 			set
 			{
@@ -257,8 +249,7 @@ namespace IWCompListbox32
 		{
 			get
 			{
-				bool result = FMultiSelect;
-				return result;
+				return FMultiSelect;
 			}
 			set
 			{
@@ -272,8 +263,7 @@ namespace IWCompListbox32
 		{
 			get
 			{
-				bool result = GetSelected(AIndex);
-				return result;
+				return GetSelected(AIndex);
 			}
 			set
 			{
@@ -283,8 +273,7 @@ namespace IWCompListbox32
 
 		public bool get_Editable()
 		{
-			bool  result = base.Editable;
-			return result;
+			return base.Editable;
 		}
 
 		public virtual void set_Editable(bool aValue)
@@ -297,8 +286,7 @@ namespace IWCompListbox32
 		{
 			get
 			{
-				TTabOrder result = base.TabOrder;
-				return result;
+				return base.TabOrder;
 			}
 			set
 			{
@@ -549,8 +537,7 @@ namespace IWCompListbox32
 		{
 			get
 			{
-				int  result = base.ItemIndex;
-				return result;
+				return base.ItemIndex;
 			}
 			set
 			{
@@ -563,8 +550,7 @@ namespace IWCompListbox32
 		{
 			get
 			{
-				TStringList  result = base.Items;
-				return result;
+				return base.Items;
 			}
 			set
 			{
@@ -577,8 +563,7 @@ namespace IWCompListbox32
 		{
 			get
 			{
-				bool  result = FMultiSelect;
-				return result;
+				return FMultiSelect;
 			}
 			set
 			{
@@ -591,8 +576,7 @@ namespace IWCompListbox32
 		{
 			get
 			{
-				bool  result = base.Sorted;
-				return result;
+				return base.Sorted;
 			}
 			set
 			{

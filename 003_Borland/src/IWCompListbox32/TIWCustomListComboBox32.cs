@@ -445,8 +445,7 @@ namespace IWCompListbox32
     {
       get
       {
-        TStringList Result = base.Items;
-        return Result;
+        return base.Items;
       }
       set
       {
@@ -459,8 +458,7 @@ namespace IWCompListbox32
     {
       get
       {
-        int Result = base.ItemIndex;
-        return Result;
+        return base.ItemIndex;
       }
       set
       {
@@ -471,8 +469,7 @@ namespace IWCompListbox32
     // Is necessary for interface implementation
     public bool get_Editable()
     {
-      bool Result = base.Editable;
-      return Result;
+      return base.Editable;
     }
 
     public virtual void set_Editable(bool aValue)
@@ -486,8 +483,7 @@ namespace IWCompListbox32
     {
       get
       {
-        TTabOrder Result = base.TabOrder;
-        return Result;
+        return base.TabOrder;
       }
       set
       {
@@ -502,8 +498,7 @@ namespace IWCompListbox32
     // Is necessary for interface implementation
     public IWTypes.TIWControlEncode get_ControlEncode()
     {
-      TIWControlEncode Result = ControlEncode;
-      return Result;
+      return ControlEncode;
     }
 
     public void set_ControlEncode(TIWControlEncode AValue)
@@ -519,8 +514,7 @@ namespace IWCompListbox32
 
     protected internal bool get_NonEditableAsLabel()
     {
-      bool Result = base.NonEditableAsLabel;
-      return Result;
+      return base.NonEditableAsLabel;
     }
 
     protected internal void set_NonEditableAsLabel(bool AValue)
@@ -536,8 +530,7 @@ namespace IWCompListbox32
 
     protected internal override bool IsForThisControl(string AName)
     {
-      bool Result = base.IsForThisControl(AName);
-      return Result;
+      return base.IsForThisControl(AName);
     }
   }
 }

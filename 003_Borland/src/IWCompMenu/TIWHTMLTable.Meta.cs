@@ -38,8 +38,7 @@ namespace IWCompMenu
 
 			public override object CreateTag([In] string ATag, [In, Optional, DefaultParameterValue(null)] TIWMarkupLanguageElement AParentElement, [In, Optional, DefaultParameterValue(default(TIWMarkupLanguageTagCreateMarker))] TIWMarkupLanguageTagCreateMarker AFormat)
 			{
-				object Result = new TIWHTMLTable(ATag, AParentElement, AFormat);
-				return Result;
+				return new TIWHTMLTable(ATag, AParentElement, AFormat);
 			}
 		}
 	}

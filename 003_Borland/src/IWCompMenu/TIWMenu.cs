@@ -113,8 +113,7 @@ namespace IWCompMenu
 		
 		public string GetSubmitParam()
 		{
-			string result = FSubmitParam;
-			return result;
+			return FSubmitParam;
 		}
 		
 		public override IWHTMLTag.TIWHTMLTag RenderHTML(IWRenderContext.TIWBaseHTMLComponentContext AContext)
@@ -367,8 +366,7 @@ namespace IWCompMenu
 		
 		public override string RenderStyle(IWRenderContext.TIWBaseHTMLComponentContext AContext)
 		{
-			string result = base.RenderStyle(AContext);
-			return result;
+			return base.RenderStyle(AContext);
 		}
 		
 		#endregion
@@ -431,8 +429,7 @@ namespace IWCompMenu
 		{
 			get
 			{
-				int result = FTextOffset;
-				return result;
+				return FTextOffset;
 			}
 		}
 		
@@ -441,8 +438,7 @@ namespace IWCompMenu
 		{
 			get
 			{
-				string result = base.FriendlyName;
-				return result;
+				return base.FriendlyName;
 			}
 			set
 			{
@@ -455,8 +451,7 @@ namespace IWCompMenu
 		{
 			get
 			{
-				TMainMenu result = this.FAttachedMenu;
-				return result;
+				return this.FAttachedMenu;
 			}
 			set
 			{
@@ -469,8 +464,7 @@ namespace IWCompMenu
 		{
 			get
 			{
-				TIWSpaceItems result = this.FItemSpacing;
-				return result;
+				return this.FItemSpacing;
 			}
 			set
 			{
@@ -483,8 +477,7 @@ namespace IWCompMenu
 		{
 			get
 			{
-				TIWMenuAutoSize result = this.FAutoSize;
-				return result;
+				return this.FAutoSize;
 			}
 			[param: System.Runtime.InteropServices.In]
 			set
@@ -498,8 +491,7 @@ namespace IWCompMenu
 		{
 			get
 			{
-				TIWMenuStyle result = this.FMainMenuStyle;
-				return result;
+				return this.FMainMenuStyle;
 			}
 			set
 			{
@@ -512,8 +504,7 @@ namespace IWCompMenu
 		{
 			get
 			{
-				TIWMenuStyle result = this.FSubMenuStyle;
-				return result;
+				return this.FSubMenuStyle;
 			}
 			set
 			{
@@ -526,8 +517,7 @@ namespace IWCompMenu
 		{
 			get
 			{
-				string result =  this.FSubMenuCss;
-				return result;
+				return this.FSubMenuCss;
 			}
 			set
 			{
@@ -540,8 +530,7 @@ namespace IWCompMenu
 		{
 			get
 			{
-				int result = this.FTimeOut;
-				return result;
+				return this.FTimeOut;
 			}
 			set
 			{
@@ -553,8 +542,7 @@ namespace IWCompMenu
 		{
 			get
 			{
-				bool result = this.FComboBoxHide;
-				return result;
+				return this.FComboBoxHide;
 			}
 			set
 			{
@@ -590,8 +578,7 @@ namespace IWCompMenu
 		
 		new protected internal IWBaseInterfaces.TSubmitProc getSubmitProc()
 		{
-			IWBaseInterfaces.TSubmitProc result = base.getSubmitProc();
-			return result;
+			return base.getSubmitProc();
 		}
 		
 		/// <summary>

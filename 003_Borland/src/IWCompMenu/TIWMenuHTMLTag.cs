@@ -342,20 +342,17 @@ namespace IWCompMenu {
       
       #region TIWMenuHTMLTagMeta Public Methods 
       public virtual object Create(TIWMenu AMenu, Borland.Vcl.TMenuItem AMenuItem) {
-        object Result = new TIWMenuHTMLTag(AMenu, AMenuItem);
-        return Result;
+        return new TIWMenuHTMLTag(AMenu, AMenuItem);
       }
       
       
       public override object CreateHTMLTag([In] string ATag, [In, DefaultParameterValue(IWMarkupLanguageTag.TIWCloseTag.cbTrue)] IWMarkupLanguageTag.TIWCloseTag AClosingTag, [In, DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In, DefaultParameterValue(IWHTMLTag.TIWHTMLTagCreateMarker.can)] IWHTMLTag.TIWHTMLTagCreateMarker AFormat) {
-        object Result = new TIWMenuHTMLTag(ATag, AClosingTag, AParentElement, AFormat);
-        return Result;
+        return new TIWMenuHTMLTag(ATag, AClosingTag, AParentElement, AFormat);
       }
       
       
       public override object CreateTag([In] string ATag, [In, DefaultParameterValue(null)] IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, [In, DefaultParameterValue(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker.cal)] IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker AFormat) {
-        object Result = new TIWMenuHTMLTag(ATag, AParentElement, AFormat);
-        return Result;
+        return new TIWMenuHTMLTag(ATag, AParentElement, AFormat);
       }
       #endregion
     }

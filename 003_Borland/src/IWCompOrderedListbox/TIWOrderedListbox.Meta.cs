@@ -45,8 +45,7 @@ namespace IWCompOrderedListbox
 			/// </summary>
 			public override Object Create(System.ComponentModel.Component AOwner)
 			{
-				Object result = new TIWOrderedListbox(AOwner);
-				return result;
+				return new TIWOrderedListbox(AOwner);
 			}
 			#endregion
 		}

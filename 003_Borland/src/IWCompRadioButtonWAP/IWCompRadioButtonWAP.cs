@@ -122,8 +122,7 @@ namespace IWCompRadioButtonWAP
 		{
 			get
 			{
-				bool Result = FChecked;
-				return Result;
+				return FChecked;
 			}
 
 			[param: In]
@@ -145,8 +144,7 @@ namespace IWCompRadioButtonWAP
 		/// <exclude/>
 		protected internal IWTypes.TIWControlEncode get_ControlEncode()
 		{
-			IWTypes.TIWControlEncode Result = base.ControlEncode;
-			return Result;
+			return base.ControlEncode;
 		}
 
 		/// <exclude/>
@@ -168,8 +166,7 @@ namespace IWCompRadioButtonWAP
 		/// <exclude/>
 		protected internal bool get_Editable()
 		{
-			bool Result = base.Editable;
-			return Result;
+			return base.Editable;
 		}
 
 		protected internal virtual void set_Editable(bool aValue)
@@ -180,8 +177,7 @@ namespace IWCompRadioButtonWAP
 		/// <exclude/>
 		protected internal bool get_NonEditableAsLabel()
 		{
-			bool Result = base.NonEditableAsLabel;
-			return Result;
+			return base.NonEditableAsLabel;
 		}
 
 		/// <exclude/>
@@ -203,8 +199,7 @@ namespace IWCompRadioButtonWAP
 		/// <exclude/>
 		protected internal bool IsForThisControl(string AName)
 		{
-			bool Result = base.IsForThisControl(AName);
-			return Result;
+			return base.IsForThisControl(AName);
 		}
 		bool IWBaseInterfaces.IIWInputControl.IsForThisControl(string AName)
 		{
@@ -226,8 +221,7 @@ namespace IWCompRadioButtonWAP
 		[return: TCaption]
 		public string get_Caption()
 		{
-			string Result = base.Caption;
-			return Result;
+			return base.Caption;
 		}
 
 		/// <exclude/>
@@ -240,8 +234,7 @@ namespace IWCompRadioButtonWAP
 		/// <exclude/>
 		public bool stored_Caption()
 		{
-			bool Result = base.stored_Caption();
-			return Result;
+			return base.stored_Caption();
 		}
 
 		/// <exclude/>
@@ -250,8 +243,7 @@ namespace IWCompRadioButtonWAP
 		{
 			get
 			{
-				bool Result = base.Checked;
-				return Result;
+				return base.Checked;
 			}
 
 			[param: In]

@@ -14,8 +14,7 @@ namespace IWCompText
     {
       get
       {
-        TColor result = base.BGColor;
-        return result;
+        return base.BGColor;
       }
       [param: InAttribute]
       set
@@ -29,8 +28,7 @@ namespace IWCompText
     {
       get
       {
-        bool result = base.ConvertSpaces;
-        return result;
+        return base.ConvertSpaces;
       }
       set
       {
@@ -43,8 +41,7 @@ namespace IWCompText
     {
       get
       {
-        IWFont.TIWFont result = base.WebFont;
-        return result;
+        return base.WebFont;
       }
       set
       {
@@ -57,8 +54,7 @@ namespace IWCompText
     {
       get
       {
-        string result = base.FriendlyName;
-        return result;
+        return base.FriendlyName;
       }
       set
       {
@@ -71,8 +67,7 @@ namespace IWCompText
     {
       get
       {
-        TStringList result = base.Lines;
-        return result;
+        return base.Lines;
       }
       [param: InAttribute]
       set
@@ -86,8 +81,7 @@ namespace IWCompText
     {
       get
       {
-        bool result = base.RawText;
-        return result;
+        return base.RawText;
       }
       set
       {
@@ -100,8 +94,7 @@ namespace IWCompText
     {
       get
       {
-        bool result = base.UseFrame;
-        return result;
+        return base.UseFrame;
       }
       set
       {
@@ -114,8 +107,7 @@ namespace IWCompText
     {
       get
       {
-        bool result = base.WantReturns;
-        return result;
+        return base.WantReturns;
       }
       set
       {
@@ -263,8 +255,7 @@ namespace IWCompText
     {
       get
       {
-        bool result = this.FConvertSpaces;
-        return result;
+        return this.FConvertSpaces;
       }
       set
       {
@@ -276,8 +267,7 @@ namespace IWCompText
     {
       get
       {
-        bool result = this.FRawText;
-        return result;
+        return this.FRawText;
       }
       set
       {
@@ -289,8 +279,7 @@ namespace IWCompText
     {
       get
       {
-        bool result = this.FWantReturns;
-        return result;
+        return this.FWantReturns;
       }
       set
       {
@@ -314,8 +303,7 @@ namespace IWCompText
     /// </summary>
     public override bool HasTabOrder { get
     {
-      bool result = false;
-      return result;
+      return false;
     } }
 
     public virtual void Clear()
@@ -363,8 +351,7 @@ namespace IWCompText
     {
       get
       {
-        TColor result = this.FBGColor;
-        return result;
+        return this.FBGColor;
       }
       [param: InAttribute]
       set
@@ -378,8 +365,7 @@ namespace IWCompText
     {
       get
       {
-        TStringList result = this.FLines;
-        return result;
+        return this.FLines;
       }
       [param: InAttribute]
       set

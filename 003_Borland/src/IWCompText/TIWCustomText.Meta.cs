@@ -33,8 +33,7 @@ namespace IWCompText
 
             public override object Create(System.ComponentModel.Component AOwner)
             {
-                object Result = new TIWCustomText(AOwner);
-                return Result;
+                return new TIWCustomText(AOwner);
             }
         }
     }

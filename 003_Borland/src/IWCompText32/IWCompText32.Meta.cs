@@ -42,8 +42,7 @@ namespace IWCompText32
 
 			public override Object Create(System.ComponentModel.Component AOwner)
 			{
-				Object result = new TIWCustomText32(AOwner);
-				return result;
+				return new TIWCustomText32(AOwner);
 			}
 			#endregion
 		}
@@ -82,8 +81,7 @@ namespace IWCompText32
 			/// </summary>
 			public override Object Create(System.ComponentModel.Component AOwner)
 			{
-				Object result = new TIWText32(AOwner);
-				return result;
+				return new TIWText32(AOwner);
 			}
 			#endregion
 		}

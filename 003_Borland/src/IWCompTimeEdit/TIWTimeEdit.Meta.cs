@@ -43,8 +43,7 @@ namespace IWCompTimeEdit
 			/// </summary>
 			public override Object Create(System.ComponentModel.Component AOwner)
 			{
-				Object result = new TIWTimeEdit(AOwner);
-				return result;
+				return new TIWTimeEdit(AOwner);
 			}
 			#endregion
 		}

@@ -35,8 +35,7 @@ namespace IWCompTimeEdit
 		/// </summary>
 		internal String GetWeeks()
 		{
-			String Result = SysUtils.Format ("%2fw", new Object[] { (Double)(FMinutes) / (Double)checked(60 * FHoursPerDay * FDaysPerWeek) });
-			return Result;
+			return SysUtils.Format ("%2fw", new Object[] { (Double)(FMinutes) / (Double)checked(60 * FHoursPerDay * FDaysPerWeek) });
 		}
 
 		/// <summary>
@@ -44,8 +43,7 @@ namespace IWCompTimeEdit
 		/// </summary>
 		internal String GetDays()
 		{
-			String Result = SysUtils.Format ("%2fd", new Object[] { (Double)(FMinutes) / (Double)checked(60 * FHoursPerDay) });
-			return Result;
+			return SysUtils.Format ("%2fd", new Object[] { (Double)(FMinutes) / (Double)checked(60 * FHoursPerDay) });
 		}
 
 		/// <summary>
@@ -221,8 +219,7 @@ namespace IWCompTimeEdit
 		{
 			get 
 			{
-				String Result = GetHours();
-				return Result;
+				return GetHours();
 			}
 		}
 
@@ -231,8 +228,7 @@ namespace IWCompTimeEdit
 		{
 			get 
 			{
-				String Result = GetDays();
-				return Result;
+				return GetDays();
 			}
 		}
 
@@ -241,8 +237,7 @@ namespace IWCompTimeEdit
 		{
 			get 
 			{
-				String Result = GetWeeks();
-				return Result;
+				return GetWeeks();
 			}
 		}
 
@@ -251,8 +246,7 @@ namespace IWCompTimeEdit
 		{
 			get 
 			{
-				String Result = GetFormattedText();
-				return Result;
+				return GetFormattedText();
 			}
 		}
 
@@ -261,8 +255,7 @@ namespace IWCompTimeEdit
 		{
 			get
 			{
-				Int32 Result = FDaysPerWeek;
-				return Result;
+				return FDaysPerWeek;
 			}
 			set
 			{
@@ -275,8 +268,7 @@ namespace IWCompTimeEdit
 		{
 			get
 			{
-				Int32 Result = FHoursPerDay;
-				return Result;
+				return FHoursPerDay;
 			}
 			set
 			{
@@ -289,8 +281,7 @@ namespace IWCompTimeEdit
 		{
 			get
 			{
-				Int32 Result = FMinutes;
-				return Result;
+				return FMinutes;
 			}
 			[param: In]
 			set
@@ -304,8 +295,7 @@ namespace IWCompTimeEdit
 		{
 			get
 			{
-				TIWTimeDisplayFormat Result = FDisplayFormat;
-				return Result;
+				return FDisplayFormat;
 			}
 			set
 			{

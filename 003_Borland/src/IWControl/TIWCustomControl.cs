@@ -244,8 +244,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
 
    protected internal bool UseFrame { get
    {
-      /*bool*/var Result = FUseFrame;
-      return Result;
+      return FUseFrame;
    }
 
    set
@@ -259,8 +258,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
    // TIWHTMLControl
    protected internal override bool RequiresRefresh()
    {
-      /*bool*/var Result = DoRefreshControl;
-      return Result;
+      return DoRefreshControl;
    }
 
    protected internal void set_Clip(bool AValue)
@@ -270,20 +268,17 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
 
    protected internal int get_HTMLLeft()
    {
-      /*int*/var Result = HTMLControlImplementation().GetHTMLLeft();
-      return Result;
+      return HTMLControlImplementation().GetHTMLLeft();
    }
 
    protected internal int get_HTMLTop()
    {
-      /*int*/var Result = HTMLControlImplementation().GetHTMLTop();
-      return Result;
+      return HTMLControlImplementation().GetHTMLTop();
    }
 
    protected internal bool get_SupportsPartial()
    {
-      /*bool*/var Result = HTMLControlImplementation().get_SupportsPartial();
-      return Result;
+      return HTMLControlImplementation().get_SupportsPartial();
    }
 
    protected internal void set_SupportsPartial(bool AValue)
@@ -293,8 +288,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
 
    protected internal bool SupportsSubmit()
    {
-      /*bool*/var Result = HTMLControlImplementation().SupportsSubmit();
-      return Result;
+      return HTMLControlImplementation().SupportsSubmit();
    }
 
    bool IIWBaseComponent.SupportsSubmit()
@@ -304,8 +298,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
 
    protected internal override bool SupportsInput()
    {
-      /*bool*/var Result = HTMLControlImplementation().SupportsInput();
-      return Result;
+      return HTMLControlImplementation().SupportsInput();
    }
 
    protected internal void RenderAsyncPropertyAsString(string APropertyName, 
@@ -372,8 +365,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
    
    protected internal virtual TIWXMLTag RenderAsync( TIWBaseHTMLComponentContext AContext)
    {
-      /*TIWXMLTag*/TIWXMLTag Result = null;
-      return Result;
+      return null;
    }
 
    protected internal void AddAsyncStyle(TIWXMLTag ATag, string AStyle)
@@ -700,8 +692,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
 
    protected internal bool WantsSubmitValidation()
    {
-      /*bool*/var Result = DoSubmitValidation;
-      return Result;
+      return DoSubmitValidation;
    }
 
    bool IIWHTML40Component.WantsSubmitValidation()
@@ -734,8 +725,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
 
    protected internal virtual bool IsForThisControl(string AName)
    {
-      /*bool*/var Result = SysUtils.AnsiSameStr(AName, HTMLName);
-      return Result;
+      return SysUtils.AnsiSameStr(AName, HTMLName);
    }
 
    protected internal override TIWBaseComponentContext.MetaTIWBaseComponentContext ComponentContextClass()
@@ -757,14 +747,12 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
 
    protected internal TSubmitProc getSubmitProc()
    {
-      /*TSubmitProc*/var Result = new TSubmitProc(Submit);
-      return Result;
+      return new TSubmitProc(Submit);
    }
 
    protected internal TIWHTMLControlImplementation HTMLControlImplementation()
    {
-      /*TIWHTMLControlImplementation*/var Result = (TIWHTMLControlImplementation)BaseHTMLControlImplementation;
-      return Result;
+      return (TIWHTMLControlImplementation)BaseHTMLControlImplementation;
    }
 
    protected internal override void ColorChanged()
@@ -811,8 +799,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
    {
       get
       {
-         /*bool*/var Result = FSubmitOnAsyncEvent;
-         return Result;
+         return FSubmitOnAsyncEvent;
       }
       
       set
@@ -830,8 +817,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
    {
       get
       {
-         /*string*/var Result = FConfirmation;
-         return Result;
+         return FConfirmation;
       }
       
       set
@@ -844,8 +830,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
    {
       get
       {
-         /*bool*/var Result = FDoSubmitValidation;
-         return Result;
+         return FDoSubmitValidation;
       }
       
       set
@@ -896,20 +881,17 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
    // TIWHTMLControl
    public virtual string RenderCSSClass(TIWBaseHTMLComponentContext AComponentContext)
    {
-      /*string*/var Result = HTMLControlImplementation().RenderCSSClass(AComponentContext);
-      return Result;
+      return HTMLControlImplementation().RenderCSSClass(AComponentContext);
    }
 
    public virtual string RenderStyle(TIWBaseHTMLComponentContext AComponentContext)
    {
-      /*string*/var Result = HTMLControlImplementation().RenderStyle(AComponentContext);
-      return Result;
+      return HTMLControlImplementation().RenderStyle(AComponentContext);
    }
 
    public virtual TIWXMLTag RenderAsyncComponent(TIWBaseComponentContext AContext)
    {
-      /*TIWXMLTag*/var Result = RenderAsync(AContext as TIWBaseHTMLComponentContext);
-      return Result;
+      return RenderAsync(AContext as TIWBaseHTMLComponentContext);
    }
 
    public void SetFocus()
@@ -928,8 +910,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
 
    public bool DoRefreshControl { get
    {
-      /*bool*/var Result = FDoRefreshControl;
-      return Result;
+      return FDoRefreshControl;
    }
 
    set
@@ -939,14 +920,12 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
 
    public bool get_Clip()
    {
-      /*bool*/var Result = HTMLControlImplementation().FClip;
-      return Result;
+      return HTMLControlImplementation().FClip;
    }
 
    public TIWCursor WebCursor { get
    {
-      /*TIWCursor*/var Result = HTMLControlImplementation().GetCursor();
-      return Result;
+      return HTMLControlImplementation().GetCursor();
    }
 
    set
@@ -956,8 +935,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
 
    public TIWScriptEvents ScriptEvents { get
    {
-      /*TIWScriptEvents*/var Result = HTMLControlImplementation().FScriptEvents;
-      return Result;
+      return HTMLControlImplementation().FScriptEvents;
    }
 
    set
@@ -967,8 +945,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
 
    public string get_SkinId()
    {
-      /*string*/var Result = HTMLControlImplementation().FSkinId;
-      return Result;
+      return HTMLControlImplementation().FSkinId;
    }
 
    public void set_SkinId(string AValue)
@@ -980,8 +957,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
 
    public TColor WebColor { get
    {
-      /*TColor*/var Result = base.get_WebColor();
-      return Result;
+      return base.get_WebColor();
    }
 
    set
@@ -991,8 +967,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
 
    public TIWFont WebFont { get
    {
-      /*TIWFont*/var Result = base.WebFont;
-      return Result;
+      return base.WebFont;
    }
 
    set
@@ -1005,8 +980,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
    {
       get
       {
-         /*string*/var Result = FFriendlyName;
-         return Result;
+         return FFriendlyName;
       }
       
       set
@@ -1020,8 +994,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
    {
       get
       {
-         /*bool*/var Result = FDontSubmitFiles;
-         return Result;
+         return FDontSubmitFiles;
       }
       
       set
@@ -1037,8 +1010,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
     [MethodImpl(MethodImplOptions.Synchronized)]
     public TIWAsyncEvent get_OnAsyncClick()
    {
-      /*TIWAsyncEvent*/var Result = FOnAsyncClick;
-      return Result;
+      return FOnAsyncClick;
    }
 
    [MethodImpl(MethodImplOptions.Synchronized)]
@@ -1069,8 +1041,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
     [MethodImpl(MethodImplOptions.Synchronized)]
     public TIWAsyncEvent get_OnAsyncDoubleClick()
    {
-      /*TIWAsyncEvent*/var Result = FOnAsyncDoubleClick;
-      return Result;
+      return FOnAsyncDoubleClick;
    }
 
    [MethodImpl(MethodImplOptions.Synchronized)]
@@ -1097,8 +1068,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
     [MethodImpl(MethodImplOptions.Synchronized)]
     public TIWAsyncEvent get_OnAsyncChange()
    {
-      /*TIWAsyncEvent*/var Result = FOnAsyncChange;
-      return Result;
+      return FOnAsyncChange;
    }
 
    [MethodImpl(MethodImplOptions.Synchronized)]
@@ -1125,8 +1095,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
     [MethodImpl(MethodImplOptions.Synchronized)]
     public TIWAsyncEvent get_OnAsyncEnter()
    {
-      /*TIWAsyncEvent*/var Result = FOnAsyncEnter;
-      return Result;
+      return FOnAsyncEnter;
    }
 
    [MethodImpl(MethodImplOptions.Synchronized)]
@@ -1153,8 +1122,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
     [MethodImpl(MethodImplOptions.Synchronized)]
     public TIWAsyncEvent get_OnAsyncExit()
    {
-      /*TIWAsyncEvent*/var Result = FOnAsyncExit;
-      return Result;
+      return FOnAsyncExit;
    }
 
    [MethodImpl(MethodImplOptions.Synchronized)]
@@ -1181,8 +1149,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
     [MethodImpl(MethodImplOptions.Synchronized)]
     public TIWAsyncEvent get_OnAsyncKeyDown()
    {
-      /*TIWAsyncEvent*/var Result = FOnAsyncKeyDown;
-      return Result;
+      return FOnAsyncKeyDown;
    }
 
    [MethodImpl(MethodImplOptions.Synchronized)]
@@ -1209,8 +1176,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
     [MethodImpl(MethodImplOptions.Synchronized)]
     public TIWAsyncEvent get_OnAsyncKeyUp()
    {
-      /*TIWAsyncEvent*/var Result = FOnAsyncKeyUp;
-      return Result;
+      return FOnAsyncKeyUp;
    }
 
    [MethodImpl(MethodImplOptions.Synchronized)]
@@ -1237,8 +1203,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
     [MethodImpl(MethodImplOptions.Synchronized)]
     public TIWAsyncEvent get_OnAsyncKeyPress()
    {
-      /*TIWAsyncEvent*/var Result = FOnAsyncKeyPress;
-      return Result;
+      return FOnAsyncKeyPress;
    }
 
    [MethodImpl(MethodImplOptions.Synchronized)]
@@ -1265,8 +1230,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
     [MethodImpl(MethodImplOptions.Synchronized)]
     public TIWAsyncEvent get_OnAsyncMouseDown()
    {
-      /*TIWAsyncEvent*/var Result = FOnAsyncMouseDown;
-      return Result;
+      return FOnAsyncMouseDown;
    }
 
    [MethodImpl(MethodImplOptions.Synchronized)]
@@ -1293,8 +1257,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
     [MethodImpl(MethodImplOptions.Synchronized)]
     public TIWAsyncEvent get_OnAsyncMouseMove()
    {
-      /*TIWAsyncEvent*/var Result = FOnAsyncMouseMove;
-      return Result;
+      return FOnAsyncMouseMove;
    }
 
    [MethodImpl(MethodImplOptions.Synchronized)]
@@ -1321,8 +1284,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
     [MethodImpl(MethodImplOptions.Synchronized)]
     public TIWAsyncEvent get_OnAsyncMouseOver()
    {
-      /*TIWAsyncEvent*/var Result = FOnAsyncMouseOver;
-      return Result;
+      return FOnAsyncMouseOver;
    }
 
    [MethodImpl(MethodImplOptions.Synchronized)]
@@ -1349,8 +1311,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
     [MethodImpl(MethodImplOptions.Synchronized)]
     public TIWAsyncEvent get_OnAsyncMouseOut()
    {
-      /*TIWAsyncEvent*/var Result = FOnAsyncMouseOut;
-      return Result;
+      return FOnAsyncMouseOut;
    }
 
    [MethodImpl(MethodImplOptions.Synchronized)]
@@ -1377,8 +1338,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
     [MethodImpl(MethodImplOptions.Synchronized)]
     public TIWAsyncEvent get_OnAsyncMouseUp()
    {
-      /*TIWAsyncEvent*/var Result = FOnAsyncMouseUp;
-      return Result;
+      return FOnAsyncMouseUp;
    }
 
    [MethodImpl(MethodImplOptions.Synchronized)]
@@ -1405,8 +1365,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
     [MethodImpl(MethodImplOptions.Synchronized)]
     public TIWAsyncEvent get_OnAsyncSelect()
    {
-      /*TIWAsyncEvent*/var Result = FOnAsyncSelect;
-      return Result;
+      return FOnAsyncSelect;
    }
 
    [MethodImpl(MethodImplOptions.Synchronized)]
@@ -1433,8 +1392,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
     [MethodImpl(MethodImplOptions.Synchronized)]
     public TIWAsyncEvent get_OnAsyncLoad()
    {
-      /*TIWAsyncEvent*/var Result = FOnAsyncLoad;
-      return Result;
+      return FOnAsyncLoad;
    }
 
    [MethodImpl(MethodImplOptions.Synchronized)]
@@ -1461,8 +1419,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
     [MethodImpl(MethodImplOptions.Synchronized)]
     public TIWAsyncEvent get_OnAsyncUnLoad()
    {
-      /*TIWAsyncEvent*/var Result = FOnAsyncUnLoad;
-      return Result;
+      return FOnAsyncUnLoad;
    }
 
    [MethodImpl(MethodImplOptions.Synchronized)]
@@ -1496,8 +1453,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
    } }
    public int ZIndex { get
    {
-      /*int*/var Result = HTMLControlImplementation().FZIndex;
-      return Result;
+      return HTMLControlImplementation().FZIndex;
    }
 
    set
@@ -1507,8 +1463,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
 
    public bool RenderSize { get
    {
-      /*bool*/var Result = get_StyleRenderOptions().RenderSize;
-      return Result;
+      return get_StyleRenderOptions().RenderSize;
    }
 
    set
@@ -1535,8 +1490,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
 
    public TIWStyleRenderOptions get_StyleRenderOptions()
    {
-      /*TIWStyleRenderOptions*/var Result = HTMLControlImplementation().FStyleRenderOptions;
-      return Result;
+      return HTMLControlImplementation().FStyleRenderOptions;
    }
 
    public void set_StyleRenderOptions(TIWStyleRenderOptions AValue)
@@ -1553,8 +1507,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
 
    public string get_Css()
    {
-      /*string*/var Result = HTMLControlImplementation().FCss;
-      return Result;
+      return HTMLControlImplementation().FCss;
    }
 
    public void set_Css(string AValue)
@@ -1566,8 +1519,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
 
    public TAlign get_Align()
    {
-      /*TAlign*/var Result = base.Align;
-      return Result;
+      return base.Align;
    }
 
    public void set_Align(TAlign Value)
@@ -1577,8 +1529,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
 
    public TAnchors get_Anchors()
    {
-      /*TAnchors*/var Result = base.Anchors;
-      return Result;
+      return base.Anchors;
    }
 
    public void set_Anchors(TAnchors Value)
@@ -1588,8 +1539,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
 
    public bool stored_Anchors()
    {
-      /*bool*/var Result = base.stored_Anchors();
-      return Result;
+      return base.stored_Anchors();
    }
 
    [Browsable(true)]
@@ -1597,8 +1547,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
    {
       get
       {
-         /*bool*/var Result = FIW50Hint;
-         return Result;
+         return FIW50Hint;
       }
       
       set
@@ -1609,8 +1558,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
 
     public bool get_ParentShowHint()
    {
-      /*bool*/var Result = base.ParentShowHint;
-      return Result;
+      return base.ParentShowHint;
    }
 
    public void set_ParentShowHint( bool Value)
@@ -1620,8 +1568,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
 
     public bool get_ShowHint()
    {
-      /*bool*/var Result = base.ShowHint;
-      return Result;
+      return base.ShowHint;
    }
 
    public void set_ShowHint( bool Value)
@@ -1631,8 +1578,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
 
    public bool stored_ShowHint()
    {
-      /*bool*/var Result = base.stored_ShowHint();
-      return Result;
+      return base.stored_ShowHint();
    }
 
    [Browsable(true)]
@@ -1640,8 +1586,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
    {
       get
       {
-         /*string*/var Result = FStatusText;
-         return Result;
+         return FStatusText;
       }
       
       set
@@ -1652,14 +1597,12 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
 
    public override string HTMLName { get
    {
-      /*string*/var Result = base.HTMLName;
-      return Result;
+      return base.HTMLName;
    } }
 
    public TIWOnHTMLTag get_OnHTMLTag()
    {
-      /*TIWOnHTMLTag*/var Result = base.get_OnHTMLTag();
-      return Result;
+      return base.get_OnHTMLTag();
    }
 
    public void set_OnHTMLTag(TIWOnHTMLTag AValue)
@@ -1670,8 +1613,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
    /*binding to IIWBaseHTMLComponent*/
    protected internal bool NeedsFormTag()
    {
-      /*bool*/var Result = base.NeedsFormTag();
-      return Result;
+      return base.NeedsFormTag();
    }
 
    bool IIWBaseHTMLComponent.NeedsFormTag()
@@ -1680,8 +1622,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
    }
    public override TIWHTMLTag RenderHTML( TIWBaseHTMLComponentContext AContext)
    {
-      /*TIWHTMLTag*/var Result = base.RenderHTML(AContext);
-      return Result;
+      return base.RenderHTML(AContext);
    }
 
    protected internal void MakeHTMLTag( TIWHTMLTag ATag, TIWRenderStream ABuffer)
@@ -1696,8 +1637,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
 
    string IIWBaseHTMLComponent.MakeHTMLTag(TIWHTMLTag ATag)
    {
-      /*string*/var Result = MakeHTMLTag(ATag);
-      return Result;
+      return MakeHTMLTag(ATag);
    }
 
    protected internal void DoHTMLTag( TIWHTMLTag ATag)
@@ -1712,8 +1652,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
 
    protected internal Component InterfaceInstance()
    {
-      /*Component*/Component Result = base.InterfaceInstance();
-      return Result;
+      return base.InterfaceInstance();
    }
 
    Component IIWBaseComponent.InterfaceInstance()
@@ -1724,8 +1663,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
    {
    get
    {
-      /*TStringList*/var Result = base.ExtraTagParams;
-      return Result;
+      return base.ExtraTagParams;
    }
    set
    {
@@ -1736,8 +1674,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
 
    protected internal TIWMarkupLanguageTag RenderMarkupLanguageTag(TIWBaseComponentContext AContext)
    {
-      /*TIWMarkupLanguageTag*/var Result = base.RenderMarkupLanguageTag(AContext);
-      return Result;
+      return base.RenderMarkupLanguageTag(AContext);
    }
    TIWMarkupLanguageTag IIWBaseComponent.RenderMarkupLanguageTag(TIWBaseComponentContext AContext)
    {
@@ -1766,8 +1703,7 @@ public partial class TIWCustomControl : TIWBaseHTMLControl, IIWHTML40Control, II
 
    protected internal string get_ComponentName()
    {
-      /*string*/var Result = base.ComponentName;
-      return Result;
+      return base.ComponentName;
    }
    private static string FindFileControlName(Component AComponent)
    {      /*string*/string Result;

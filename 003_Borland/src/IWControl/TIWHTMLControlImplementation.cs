@@ -57,8 +57,7 @@ namespace IWControl {
         protected internal bool FSupportsPartial;
         
         internal string GetIWCLName() {
-            string Result = this.HTMLName + "IWCL";
-            return Result;
+            return this.HTMLName + "IWCL";
         }
         
         public TIWHTMLControlImplementation(System.ComponentModel.Component AControl) : 
@@ -785,24 +784,21 @@ namespace IWControl {
         [Browsable(false)]
         public int HTMLLeft {
             get {
-                int Result = this.GetHTMLLeft();
-                return Result;
+                return this.GetHTMLLeft();
             }
         }
 
         [Browsable(false)]
         public int HTMLTop {
             get {
-                int Result = this.GetHTMLTop();
-                return Result;
+                return this.GetHTMLTop();
             }
         }
         
         [Browsable(false)]
         public string IWCLName {
             get {
-                string Result = this.GetIWCLName();
-                return Result;
+                return this.GetIWCLName();
             }
         }
         

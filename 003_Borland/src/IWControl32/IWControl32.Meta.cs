@@ -48,8 +48,7 @@ namespace IWControl32
 			/// </summary>
 			public override Object Create(System.ComponentModel.Component AComponent)
 			{
-				Object result = new TIWHTML32ControlImplementation(AComponent);
-				return result;
+				return new TIWHTML32ControlImplementation(AComponent);
 			}
 			#endregion
 		}
@@ -89,8 +88,7 @@ namespace IWControl32
 
 			public override Object Create(System.ComponentModel.Component AOwner)
 			{
-				Object result = new TIWCustomControl32(AOwner);
-				return result;
+				return new TIWCustomControl32(AOwner);
 			}
 			#endregion
 		}
@@ -130,8 +128,7 @@ namespace IWControl32
 
 			public override Object Create(System.ComponentModel.Component AOwner)
 			{
-				Object result = new TIWControl32(AOwner);
-				return result;
+				return new TIWControl32(AOwner);
 			}
 			#endregion
 		}

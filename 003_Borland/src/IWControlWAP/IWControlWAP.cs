@@ -102,8 +102,7 @@ namespace IWControlWAP
     {
       // The delegate is bound to the virtual Submit, so the override of the concrete control runs
       // when the server controller invokes it.
-      IWBaseInterfaces.TSubmitProc result = new IWBaseInterfaces.TSubmitProc(Submit);
-      return result;
+      return new IWBaseInterfaces.TSubmitProc(Submit);
     }
 
     /// <summary>
@@ -185,8 +184,7 @@ namespace IWControlWAP
 
     public override IWWapTag.TIWWAPTag RenderWAP(IWWAPRenderContext.TIWBaseWAPComponentContext AContext)
     {
-      IWWapTag.TIWWAPTag result = default(IWWapTag.TIWWAPTag);
-      return result;
+      return default(IWWapTag.TIWWAPTag);
     }
 
     /// <summary>

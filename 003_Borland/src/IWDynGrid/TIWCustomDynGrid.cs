@@ -50,8 +50,7 @@ namespace IWDynGrid
 			/// </summary>
 			public override System.Object Create(System.ComponentModel.Component AOwner)
 			{
-				System.Object Result = new TIWCustomDynGrid(AOwner);
-				return Result;
+				return new TIWCustomDynGrid(AOwner);
 			}
 		}
 	}

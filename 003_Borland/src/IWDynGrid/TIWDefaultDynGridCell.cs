@@ -60,8 +60,7 @@ namespace IWDynGrid
 		/// </summary>
 		MarshalByRefObject Borland.Vcl.__n55dcf512b8b3d981086a5e3e.GetOwner()
 		{
-			MarshalByRefObject Result = FGrid;
-			return Result;
+			return FGrid;
 		}
 		
 		public void Free()
@@ -96,8 +95,7 @@ namespace IWDynGrid
 		{
 			get
 			{
-				string Result = "<TD ALIGN=\"" + AlignmentText() + "\"" + IWColor.Units.IWColor.HTMLColor(FBGColor, "BGCOLOR") + SWSystem.Units.SWSystem.iif(FWrap, "", " NOWRAP") + ">";
-				return Result;
+				return "<TD ALIGN=\"" + AlignmentText() + "\"" + IWColor.Units.IWColor.HTMLColor(FBGColor, "BGCOLOR") + SWSystem.Units.SWSystem.iif(FWrap, "", " NOWRAP") + ">";
 			}
 		}
 		
@@ -121,8 +119,7 @@ namespace IWDynGrid
 		{
 			get
 			{
-				TAlignment Result = FAlignment;
-				return Result;
+				return FAlignment;
 			}
 			set
 			{
@@ -135,8 +132,7 @@ namespace IWDynGrid
 		{
 			get
 			{
-				TColor Result = FBGColor;
-				return Result;
+				return FBGColor;
 			}
 			set
 			{
@@ -149,8 +145,7 @@ namespace IWDynGrid
 		{
 			get
 			{
-				bool Result = FWrap;
-				return Result;
+				return FWrap;
 			}
 			set
 			{

@@ -35,8 +35,7 @@ namespace IWDynGrid
 			/// </summary>
 			public override System.Object Create(System.ComponentModel.Component AOwner)
 			{
-				System.Object Result = new TIWDynGrid(AOwner);
-				return Result;
+				return new TIWDynGrid(AOwner);
 			}
 		}
 	}

@@ -60,8 +60,7 @@ namespace IWDynGrid
 
             public virtual object CreateInstance()
             {
-                object Result = new IWDynGrid.TIWDynGridBorderColors();
-                return Result;
+                return new IWDynGrid.TIWDynGridBorderColors();
             }
 
             /// <summary>
@@ -69,8 +68,7 @@ namespace IWDynGrid
             /// </summary>
             public virtual object CreateInstance(TColor AColor, TColor ALight, TColor ADark)
             {
-                object Result = new IWDynGrid.TIWDynGridBorderColors(AColor, ALight, ADark);
-                return Result;
+                return new IWDynGrid.TIWDynGridBorderColors(AColor, ALight, ADark);
             }
         }
     }

@@ -267,8 +267,7 @@ namespace IWExtCtrls {
         }
         
         protected internal IWBaseInterfaces.TSubmitProc getSubmitProc() {
-            IWBaseInterfaces.TSubmitProc Result = base.getSubmitProc();
-            return Result;
+            return base.getSubmitProc();
         }
         
         /// <summary>
@@ -320,13 +319,11 @@ namespace IWExtCtrls {
         /// Only controls with a click or async click handler take part in tab order.
         /// </summary>
         public override bool HasTabOrder { get {
-            bool Result = ((this.get_OnClick() != null) || (this.get_OnAsyncClick() != null));
-            return Result;
+            return ((this.get_OnClick() != null) || (this.get_OnAsyncClick() != null));
         } }
         
         public string GetSubmitParam() {
-            string Result = this.FSubmitParam;
-            return Result;
+            return this.FSubmitParam;
         }
         
         /// <summary>
@@ -495,8 +492,7 @@ namespace IWExtCtrls {
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public Borland.Vcl.TNotifyEvent get_OnClick() {
-            Borland.Vcl.TNotifyEvent Result = this.GetOnClick();
-            return Result;
+            return this.GetOnClick();
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]

@@ -26,8 +26,7 @@ namespace IWExtCtrls
         [MethodImpl(MethodImplOptions.Synchronized)]
         public IWControl.TIWAsyncEvent get_OnAsyncClick()
         {
-            IWControl.TIWAsyncEvent Result = base.get_OnAsyncClick();
-            return Result;
+            return base.get_OnAsyncClick();
         }
         [MethodImpl(MethodImplOptions.Synchronized)]
         public void set_OnAsyncClick(IWControl.TIWAsyncEvent Value)
@@ -44,8 +43,7 @@ namespace IWExtCtrls
         [MethodImpl(MethodImplOptions.Synchronized)]
         public IWControl.TIWAsyncEvent get_OnAsyncMouseDown()
         {
-            IWControl.TIWAsyncEvent Result = base.get_OnAsyncMouseDown();
-            return Result;
+            return base.get_OnAsyncMouseDown();
         }
         [MethodImpl(MethodImplOptions.Synchronized)]
         public void set_OnAsyncMouseDown(IWControl.TIWAsyncEvent Value)
@@ -62,8 +60,7 @@ namespace IWExtCtrls
         [MethodImpl(MethodImplOptions.Synchronized)]
         public IWControl.TIWAsyncEvent get_OnAsyncMouseMove()
         {
-            IWControl.TIWAsyncEvent Result = base.get_OnAsyncMouseMove();
-            return Result;
+            return base.get_OnAsyncMouseMove();
         }
         [MethodImpl(MethodImplOptions.Synchronized)]
         public void set_OnAsyncMouseMove(IWControl.TIWAsyncEvent Value)
@@ -80,8 +77,7 @@ namespace IWExtCtrls
         [MethodImpl(MethodImplOptions.Synchronized)]
         public IWControl.TIWAsyncEvent get_OnAsyncMouseOver()
         {
-            IWControl.TIWAsyncEvent Result = base.get_OnAsyncMouseOver();
-            return Result;
+            return base.get_OnAsyncMouseOver();
         }
         [MethodImpl(MethodImplOptions.Synchronized)]
         public void set_OnAsyncMouseOver(IWControl.TIWAsyncEvent Value)
@@ -98,8 +94,7 @@ namespace IWExtCtrls
         [MethodImpl(MethodImplOptions.Synchronized)]
         public IWControl.TIWAsyncEvent get_OnAsyncMouseOut()
         {
-            IWControl.TIWAsyncEvent Result = base.get_OnAsyncMouseOut();
-            return Result;
+            return base.get_OnAsyncMouseOut();
         }
         [MethodImpl(MethodImplOptions.Synchronized)]
         public void set_OnAsyncMouseOut(IWControl.TIWAsyncEvent Value)
@@ -116,8 +111,7 @@ namespace IWExtCtrls
         [MethodImpl(MethodImplOptions.Synchronized)]
         public IWControl.TIWAsyncEvent get_OnAsyncMouseUp()
         {
-            IWControl.TIWAsyncEvent Result = base.get_OnAsyncMouseUp();
-            return Result;
+            return base.get_OnAsyncMouseUp();
         }
         [MethodImpl(MethodImplOptions.Synchronized)]
         public void set_OnAsyncMouseUp(IWControl.TIWAsyncEvent Value)
@@ -140,8 +134,7 @@ namespace IWExtCtrls
         {
             get
             {
-                TPicture Result = base.Picture;
-                return Result;
+                return base.Picture;
             }
             set { base.Picture = value; }
         }
@@ -150,8 +143,7 @@ namespace IWExtCtrls
         {
             get
             {
-                string Result = base.FriendlyName;
-                return Result;
+                return base.FriendlyName;
             }
             set { base.FriendlyName = value; }
         }
@@ -160,8 +152,7 @@ namespace IWExtCtrls
         {
             get
             {
-                TColor Result = base.TransparentColor;
-                return Result;
+                return base.TransparentColor;
             }
             set { base.TransparentColor = value; }
         }
@@ -170,8 +161,7 @@ namespace IWExtCtrls
         {
             get
             {
-                TIWJpegOptions Result = base.JpegOptions;
-                return Result;
+                return base.JpegOptions;
             }
             [param: In]
             set { base.JpegOptions = value; }
@@ -181,8 +171,7 @@ namespace IWExtCtrls
         {
             get
             {
-                TIWImageOutput Result = base.OutputType;
-                return Result;
+                return base.OutputType;
             }
             set { base.OutputType = value; }
         }
@@ -356,8 +345,7 @@ namespace IWExtCtrls
         [MethodImpl(MethodImplOptions.Synchronized)]
         public IWControl.TIWAsyncEvent get_OnAsyncClick()
         {
-            IWControl.TIWAsyncEvent Result = base.get_OnAsyncClick();
-            return Result;
+            return base.get_OnAsyncClick();
         }
         [MethodImpl(MethodImplOptions.Synchronized)]
         public void set_OnAsyncClick(IWControl.TIWAsyncEvent Value)
@@ -374,8 +362,7 @@ namespace IWExtCtrls
         [MethodImpl(MethodImplOptions.Synchronized)]
         public IWControl.TIWAsyncEvent get_OnAsyncMouseDown()
         {
-            IWControl.TIWAsyncEvent Result = base.get_OnAsyncMouseDown();
-            return Result;
+            return base.get_OnAsyncMouseDown();
         }
         [MethodImpl(MethodImplOptions.Synchronized)]
         public void set_OnAsyncMouseDown(IWControl.TIWAsyncEvent Value)
@@ -392,8 +379,7 @@ namespace IWExtCtrls
         [MethodImpl(MethodImplOptions.Synchronized)]
         public IWControl.TIWAsyncEvent get_OnAsyncMouseMove()
         {
-            IWControl.TIWAsyncEvent Result = base.get_OnAsyncMouseMove();
-            return Result;
+            return base.get_OnAsyncMouseMove();
         }
         [MethodImpl(MethodImplOptions.Synchronized)]
         public void set_OnAsyncMouseMove(IWControl.TIWAsyncEvent Value)
@@ -410,8 +396,7 @@ namespace IWExtCtrls
         [MethodImpl(MethodImplOptions.Synchronized)]
         public IWControl.TIWAsyncEvent get_OnAsyncMouseOver()
         {
-            IWControl.TIWAsyncEvent Result = base.get_OnAsyncMouseOver();
-            return Result;
+            return base.get_OnAsyncMouseOver();
         }
         [MethodImpl(MethodImplOptions.Synchronized)]
         public void set_OnAsyncMouseOver(IWControl.TIWAsyncEvent Value)
@@ -428,8 +413,7 @@ namespace IWExtCtrls
         [MethodImpl(MethodImplOptions.Synchronized)]
         public IWControl.TIWAsyncEvent get_OnAsyncMouseOut()
         {
-            IWControl.TIWAsyncEvent Result = base.get_OnAsyncMouseOut();
-            return Result;
+            return base.get_OnAsyncMouseOut();
         }
         [MethodImpl(MethodImplOptions.Synchronized)]
         public void set_OnAsyncMouseOut(IWControl.TIWAsyncEvent Value)
@@ -446,8 +430,7 @@ namespace IWExtCtrls
         [MethodImpl(MethodImplOptions.Synchronized)]
         public IWControl.TIWAsyncEvent get_OnAsyncMouseUp()
         {
-            IWControl.TIWAsyncEvent Result = base.get_OnAsyncMouseUp();
-            return Result;
+            return base.get_OnAsyncMouseUp();
         }
         [MethodImpl(MethodImplOptions.Synchronized)]
         public void set_OnAsyncMouseUp(IWControl.TIWAsyncEvent Value)
@@ -470,8 +453,7 @@ namespace IWExtCtrls
         {
             get
             {
-                bool Result = FCacheable;
-                return Result;
+                return FCacheable;
             }
             set { FCacheable = value; }
         }
@@ -480,8 +462,7 @@ namespace IWExtCtrls
         {
             get
             {
-                string Result = base.FriendlyName;
-                return Result;
+                return base.FriendlyName;
             }
             set { base.FriendlyName = value; }
         }
@@ -490,8 +471,7 @@ namespace IWExtCtrls
         {
             get
             {
-                IWFileReference.TIWFileReference Result = FImageFile;
-                return Result;
+                return FImageFile;
             }
             [param: In]
             set { SetImageFile(value); }
@@ -599,8 +579,7 @@ namespace IWExtCtrls
         {
             get
             {
-                string Result = FHotKey;
-                return Result;
+                return FHotKey;
             }
             set { FHotKey = value; }
         }
@@ -609,8 +588,7 @@ namespace IWExtCtrls
         {
             get
             {
-                IWFileReference.TIWFileReference Result = FHotImageFile;
-                return Result;
+                return FHotImageFile;
             }
             // The setter stores the given reference instead of copying it, unlike ImageFile, which
             // uses Assign. Destroy frees whatever object is held here.

@@ -42,8 +42,7 @@ namespace IWExtCtrls
 
 			public override Object Create(System.ComponentModel.Component AOwner)
 			{
-				Object result = new TIWCustomRadioGroup(AOwner);
-				return result;
+				return new TIWCustomRadioGroup(AOwner);
 			}
 			#endregion
 		}
@@ -79,8 +78,7 @@ namespace IWExtCtrls
 
 			public override Object Create(System.ComponentModel.Component AOwner)
 			{
-				Object result = new TIWRadioGroup(AOwner);
-				return result;
+				return new TIWRadioGroup(AOwner);
 			}
 			#endregion
 		}
@@ -119,8 +117,7 @@ namespace IWExtCtrls
 
 			public override Object Create(System.ComponentModel.Component AOwner)
 			{
-				Object result = new TIWCustomImage(AOwner);
-				return result;
+				return new TIWCustomImage(AOwner);
 			}
 			#endregion
 		}
@@ -160,8 +157,7 @@ namespace IWExtCtrls
 
 			public override Object Create(System.ComponentModel.Component AOwner)
 			{
-				Object result = new TIWDynamicImage(AOwner);
-				return result;
+				return new TIWDynamicImage(AOwner);
 			}
 			#endregion
 		}
@@ -200,8 +196,7 @@ namespace IWExtCtrls
 
 			public override Object Create(System.ComponentModel.Component AOwner)
 			{
-				Object result = new TIWDynamicImageFile(AOwner);
-				return result;
+				return new TIWDynamicImageFile(AOwner);
 			}
 			#endregion
 		}
@@ -244,8 +239,7 @@ namespace IWExtCtrls
 			/// </summary>
 			public override Object Create(System.ComponentModel.Component AOwner)
 			{
-				Object result = new TIWImage(AOwner);
-				return result;
+				return new TIWImage(AOwner);
 			}
 			#endregion
 		}

@@ -98,8 +98,7 @@ namespace IWExtCtrls
 			   ANames.Add(this.HTMLName + "_INPUT");
 		   }
 		   protected internal override bool IsForThisControl(string AName) {
-			   bool Result = (string.CompareOrdinal(AName, this.HTMLName + "_INPUT") == 0);
-			   return Result;
+			   return (string.CompareOrdinal(AName, this.HTMLName + "_INPUT") == 0);
 		   }
 		   protected internal override void InitControl() {
 			   base.InitControl();
@@ -159,8 +158,7 @@ namespace IWExtCtrls
 			   return Result;
 		   }
 		   public string GetSubmitParam() {
-			   string Result = FSubmitParam;
-			   return Result;
+			   return FSubmitParam;
 		   }
 		   public override IWHTMLTag.TIWHTMLTag RenderHTML(IWRenderContext.TIWBaseHTMLComponentContext AContext) {
 			   IWHTMLTag.TIWHTMLTag Result = new IWHTMLTag.TIWHTMLTag("DIV",(TIWMarkupLanguageElement)null);
@@ -252,8 +250,7 @@ namespace IWExtCtrls
 		   //-- Events Start--//
 		   [MethodImpl(MethodImplOptions.Synchronized)]
 		   public TNotifyEvent get_OnClick() {
-			   TNotifyEvent Result = base.OnClick;
-			   return Result;
+			   return base.OnClick;
 		   }
 		   [MethodImpl(MethodImplOptions.Synchronized)]
 		   public void set_OnClick(TNotifyEvent Value) {
@@ -261,8 +258,7 @@ namespace IWExtCtrls
 		   }
 		   [MethodImpl(MethodImplOptions.Synchronized)]
 		   public bool stored_OnClick() {
-			   bool Result = base.stored_OnClick();
-			   return Result;
+			   return base.stored_OnClick();
 		   }
 		   //-- Events End--//
 

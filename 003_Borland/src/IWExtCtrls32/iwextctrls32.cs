@@ -574,8 +574,7 @@ namespace IWExtCtrls32 {
         /// The URL base depends on Cacheable: the cacheable files URL or the non-cached files URL.
         /// </summary>
         public override IWHTMLTag.TIWHTMLTag RenderHTML(IWRenderContext.TIWBaseHTMLComponentContext AContext) {
-            IWHTMLTag.TIWHTMLTag Result = this.ImageHTML(this.ImageFile.Location(SWSystem.Units.SWSystem.iif(this.Cacheable, IWGlobal.Units.IWGlobal.GServerController.FilesURL, IWGlobal.Units.IWGlobal.GServerController.FilesNCURL)));
-            return Result;
+            return this.ImageHTML(this.ImageFile.Location(SWSystem.Units.SWSystem.iif(this.Cacheable, IWGlobal.Units.IWGlobal.GServerController.FilesURL, IWGlobal.Units.IWGlobal.GServerController.FilesNCURL)));
         }
 
         public TIWImageFile32(System.ComponentModel.Component AOwner) : base(AOwner) {

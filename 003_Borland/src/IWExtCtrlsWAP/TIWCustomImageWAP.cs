@@ -41,8 +41,7 @@ namespace IWExtCtrlsWAP
 			/// </summary>
 			public override System.Object Create(System.ComponentModel.Component AOwner)
 			{
-				System.Object Result = new TIWCustomImageWAP(AOwner);
-				return Result;
+				return new TIWCustomImageWAP(AOwner);
 			}
 			
 		}

@@ -36,14 +36,12 @@ namespace IWFileReference
             
             public virtual object Create()
             {
-                object Result = new TIWFileReference();
-                return Result;
+                return new TIWFileReference();
             }
             
             public virtual object Create( [TFileName] string AFilename, string AURL )
             {
-                object Result = new TIWFileReference( AFilename, AURL );
-                return Result;
+                return new TIWFileReference( AFilename, AURL );
             }
             
         }
@@ -407,20 +405,17 @@ namespace IWForm
             
             public virtual object Create( [TFileName] string AFilename, bool AFixed, String AURL )
             {
-                object Result = new TIWBackground( AFilename, AFixed, AURL );
-                return Result;
+                return new TIWBackground( AFilename, AFixed, AURL );
             }
 
             public new virtual object Create()
             {
-                object Result = new TIWBackground();
-                return Result;
+                return new TIWBackground();
             }
             
             public new virtual object Create( [TFileName] string AFilename, String AURL )
             {
-                object Result = new TIWBackground( AFilename, AURL );
-                return Result;
+                return new TIWBackground( AFilename, AURL );
             }
             
         }
@@ -499,14 +494,12 @@ namespace IWServerControllerBase
             
             public virtual object Create()
             {
-                object Result = new TIWReEntryOptions();
-                return Result;
+                return new TIWReEntryOptions();
             }
             
             public virtual object Create( bool AAutoSession, String ACmd, IWFileReference.TIWFileReference AInvalidSession )
             {
-                object Result = new TIWReEntryOptions( AAutoSession, ACmd, AInvalidSession );
-                return Result;
+                return new TIWReEntryOptions( AAutoSession, ACmd, AInvalidSession );
             }
             
         }
@@ -760,8 +753,7 @@ namespace IWTestFramework
             
             public virtual object Create( [In][DefaultParameterValue("")] String AParams )
             {
-                object Result = new TIWTestApplication( AParams );
-                return Result;
+                return new TIWTestApplication( AParams );
             }
             
         }

@@ -48,8 +48,7 @@ namespace IWForm32
 			/// </summary>
 			public override Object Create(System.ComponentModel.Component AOwner)
 			{
-				Object result = new TIWForm32(AOwner);
-				return result;
+				return new TIWForm32(AOwner);
 			}
 
 			/// <summary>
@@ -58,8 +57,7 @@ namespace IWForm32
 			/// </summary>
 			public override Object CreateNew(System.ComponentModel.Component AOwner, [In] [DefaultParameterValue(0)] int ADummy, [In] [DefaultParameterValue(IWBaseForm.TIWBaseFormCreateMarker.cam)] IWBaseForm.TIWBaseFormCreateMarker c)
 			{
-				Object result = new TIWForm32(AOwner, ADummy, c);
-				return result;
+				return new TIWForm32(AOwner, ADummy, c);
 			}
 			#endregion
 		}

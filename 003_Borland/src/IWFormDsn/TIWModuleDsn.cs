@@ -154,8 +154,7 @@ namespace IWFormDsn
 		{
 			get
 			{
-				bool result = base.Visible;
-				return result;
+				return base.Visible;
 			}
 			set
 			{

@@ -43,8 +43,7 @@ namespace IWFormWAP
 			/// </summary>
 			public override System.Object Create(System.ComponentModel.Component AOwner)
 			{
-				System.Object Result = new TIWFormWAP(AOwner);
-				return Result;
+				return new TIWFormWAP(AOwner);
 			}
 			
 			/// <summary>
@@ -53,8 +52,7 @@ namespace IWFormWAP
 			/// </summary>
 			public override System.Object CreateNew(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue(0)] System.Int32 ADummy, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue(IWBaseForm.TIWBaseFormCreateMarker.cam)] IWBaseForm.TIWBaseFormCreateMarker cr)
 			{
-				System.Object Result = new TIWFormWAP(AOwner, ADummy, cr);
-				return Result;
+				return new TIWFormWAP(AOwner, ADummy, cr);
 			}
 		}
 	}

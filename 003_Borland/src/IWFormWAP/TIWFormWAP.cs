@@ -103,8 +103,7 @@ namespace IWFormWAP
     {
       get
       {
-        TIWPageContextWAP Result = FPageContext;
-        return Result;
+        return FPageContext;
       }
     }
 
@@ -462,15 +461,13 @@ namespace IWFormWAP
 
     get
     {
-      TIWWapContainerLayout Result = ((FLayoutMgr) as TIWWapContainerLayout);
-      return Result;
+      return ((FLayoutMgr) as TIWWapContainerLayout);
     } }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
     public Borland.Vcl.TNotifyEvent get_OnDefaultAction()
     {
-      Borland.Vcl.TNotifyEvent Result = FOnDefaultAction;
-      return Result;
+      return FOnDefaultAction;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
@@ -498,8 +495,7 @@ namespace IWFormWAP
     {
       get
       {
-        bool Result = FLeftToRight;
-        return Result;
+        return FLeftToRight;
       }
       set
       {
@@ -513,8 +509,7 @@ namespace IWFormWAP
     {
       get
       {
-        TIWFileReference Result = FStyleSheet;
-        return Result;
+        return FStyleSheet;
       }
       [param: In]
       set
@@ -529,8 +524,7 @@ namespace IWFormWAP
     {
       get
       {
-        string Result = FDefaultActionName;
-        return Result;
+        return FDefaultActionName;
       }
       set
       {
@@ -540,8 +534,7 @@ namespace IWFormWAP
 
     internal protected new string ContainerName()
     {
-      string Result = base.ContainerName();
-      return Result;
+      return base.ContainerName();
     }
 
     string IIWBaseContainer.ContainerName()
@@ -551,14 +544,12 @@ namespace IWFormWAP
 
     internal protected override string ContainerPrefix()
     {
-      string Result = base.ContainerPrefix();
-      return Result;
+      return base.ContainerPrefix();
     }
 
     internal protected new string ContainerClassname()
     {
-      string Result = base.ContainerClassname();
-      return Result;
+      return base.ContainerClassname();
     }
 
     string IIWBaseContainer.ContainerClassname()
@@ -573,8 +564,7 @@ namespace IWFormWAP
 
     internal protected new System.ComponentModel.Component InterfaceInstance()
     {
-      System.ComponentModel.Component Result = base.InterfaceInstance();
-      return Result;
+      return base.InterfaceInstance();
     }
 
     System.ComponentModel.Component IIWBaseContainer.InterfaceInstance()
@@ -604,8 +594,7 @@ namespace IWFormWAP
 
     internal protected new int IWFindComponent(System.ComponentModel.Component AComponent)
     {
-      int Result = base.IWFindComponent(AComponent);
-      return Result;
+      return base.IWFindComponent(AComponent);
     }
 
     int IIWBaseContainer.IWFindComponent(System.ComponentModel.Component AComponent)
@@ -615,8 +604,7 @@ namespace IWFormWAP
 
     internal protected new System.ComponentModel.Component FindComponentByName(string AControl)
     {
-      System.ComponentModel.Component Result = base.FindComponentByName(AControl);
-      return Result;
+      return base.FindComponentByName(AControl);
     }
 
     System.ComponentModel.Component IIWBaseContainer.FindComponentByName(string AControl)
@@ -626,20 +614,17 @@ namespace IWFormWAP
 
     public new System.ComponentModel.Component get_Component(int AIndex)
     {
-      System.ComponentModel.Component Result = base.get_Component(AIndex);
-      return Result;
+      return base.get_Component(AIndex);
     }
 
     public int get_IWComponentsCount()
     {
-      int Result = base.IWComponentsCount;
-      return Result;
+      return base.IWComponentsCount;
     }
 
     public TIWContainerContext get_ContainerContext()
     {
-      TIWContainerContext Result = base.ContainerContext;
-      return Result;
+      return base.ContainerContext;
     }
 
     public void set_ContainerContext([In] TIWContainerContext AContainerContext)
@@ -649,8 +634,7 @@ namespace IWFormWAP
 
     internal protected override bool CheckComponentForRender(System.ComponentModel.Component AComponent)
     {
-      bool Result = base.CheckComponentForRender(AComponent);
-      return Result;
+      return base.CheckComponentForRender(AComponent);
     }
       System.ComponentModel.Component IWBaseInterfaces.IIWBaseContainer.this[int AIndex] { get { return this.get_Component(AIndex); } }
       int IWBaseInterfaces.IIWBaseContainer.IWComponentsCount { get { return this.get_IWComponentsCount(); } }

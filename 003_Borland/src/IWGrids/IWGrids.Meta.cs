@@ -43,8 +43,7 @@ namespace IWGrids
 			/// </summary>
 			public override Object Create(Borland.Vcl.TCollection ACollection)
 			{
-				Object result = new TIWGridCell(ACollection);
-				return result;
+				return new TIWGridCell(ACollection);
 			}
 			#endregion
 		}
@@ -89,8 +88,7 @@ namespace IWGrids
 			/// </summary>
 			public override Object Create(System.ComponentModel.Component AOwner)
 			{
-				Object result = null;
-				return result;
+				return null;
 			}
 			#endregion
 		}
@@ -130,8 +128,7 @@ namespace IWGrids
 			/// </summary>
 			public override Object Create(System.ComponentModel.Component AOwner)
 			{
-				Object result = new TIWGrid(AOwner);
-				return result;
+				return new TIWGrid(AOwner);
 			}
 			#endregion
 		}

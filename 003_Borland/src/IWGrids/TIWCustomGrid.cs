@@ -133,8 +133,7 @@ namespace IWGrids
 
 		protected internal string ContainerName()
         {
-            string result = FContainerImplementation.ContainerName();
-            return result;
+            return FContainerImplementation.ContainerName();
         }
 
 		string IIWBaseContainer.ContainerName()
@@ -144,8 +143,7 @@ namespace IWGrids
 
 		protected internal string ContainerClassname()
         {
-            string result = FContainerImplementation.ContainerClassname();
-            return result;
+            return FContainerImplementation.ContainerClassname();
         }
 
 		string IIWBaseContainer.ContainerClassname()
@@ -155,8 +153,7 @@ namespace IWGrids
 
 		protected internal System.ComponentModel.Component InterfaceInstance()
         {
-            System.ComponentModel.Component result = this;
-            return result;
+            return this;
         }
 
 		System.ComponentModel.Component IIWBaseContainer.InterfaceInstance()
@@ -186,8 +183,7 @@ namespace IWGrids
 
 		protected internal int IWFindComponent(System.ComponentModel.Component AComponent)
         {
-            int result = FContainerImplementation.FindComponent(AComponent);
-            return result;
+            return FContainerImplementation.FindComponent(AComponent);
         }
 
 		int IIWBaseContainer.IWFindComponent(System.ComponentModel.Component AComponent)
@@ -197,8 +193,7 @@ namespace IWGrids
 
 		protected internal System.ComponentModel.Component FindComponentByName(string AComponent)
         {
-            System.ComponentModel.Component result = FContainerImplementation.FindComponentByName(AComponent);
-            return result;
+            return FContainerImplementation.FindComponentByName(AComponent);
         }
 
 		System.ComponentModel.Component IIWBaseContainer.FindComponentByName(string AComponent)
@@ -209,15 +204,13 @@ namespace IWGrids
 		[SpecialName]
         protected internal System.ComponentModel.Component get_Component(int AIndex)
         {
-            System.ComponentModel.Component result = FContainerImplementation.GetComponent(AIndex);
-            return result;
+            return FContainerImplementation.GetComponent(AIndex);
         }
 
 		[SpecialName]
         protected internal int get_IWComponentsCount()
         {
-            int result = FContainerImplementation.IWComponentsCount;
-            return result;
+            return FContainerImplementation.IWComponentsCount;
         }
 
 		protected internal IWBaseRenderContext.TIWContainerContext InitContainerContext(IWApplication.TIWApplication AWebApplication)
@@ -419,14 +412,12 @@ namespace IWGrids
 		[SpecialName]
 		protected internal IWContainerLayout.TIWContainerLayout get_LayoutMgr()
 		{
-            IWContainerLayout.TIWContainerLayout result = null;
-            return result;
+            return null;
 		}
 
 		protected internal IWBaseRenderContext.TIWContainerContext ContainerContext { [SpecialName] get
         {
-            IWBaseRenderContext.TIWContainerContext result = FContainerImplementation.ContainerContext;
-            return result;
+            return FContainerImplementation.ContainerContext;
         }
 
 		[SpecialName] set
@@ -440,8 +431,7 @@ namespace IWGrids
 
 		protected internal string GenerateControlPositions()
 		{
-            string result = "";
-			return result;
+            return "";
 		}
 
 		string IIWHTML40Container.GenerateControlPositions()
@@ -529,8 +519,7 @@ namespace IWGrids
         /// </summary>
         public override bool HasTabOrder { get
         {
-            bool result = false;
-            return result;
+            return false;
         } }
 
         public override IWHTMLTag.TIWHTMLTag RenderHTML(IWRenderContext.TIWBaseHTMLComponentContext AContext)
@@ -603,8 +592,7 @@ namespace IWGrids
 		{
 			get
 			{
-                IWGridCommon.TIWGridBorderColors result = FBorderColors;
-				return result;
+                return FBorderColors;
 			}
 			set
 			{
@@ -617,8 +605,7 @@ namespace IWGrids
 		{
 			get
 			{
-                Borland.Vcl.TColor result = FBGColor;
-				return result;
+                return FBGColor;
 			}
 			set
 			{
@@ -631,8 +618,7 @@ namespace IWGrids
 		{
 			get
 			{
-                int result = FBorderSize;
-				return result;
+                return FBorderSize;
 			}
 			set
 			{
@@ -645,8 +631,7 @@ namespace IWGrids
 		{
 			get
 			{
-                IWGridCommon.TIWGridBorderStyle result = FBorderStyle;
-				return result;
+                return FBorderStyle;
 			}
 			set
 			{
@@ -658,8 +643,7 @@ namespace IWGrids
         [return: Borland.Vcl.TCaption]
 		public string get_Caption()
 		{
-            string result = Caption;
-            return result;
+            return Caption;
 		}
 
 		[SpecialName]
@@ -670,8 +654,7 @@ namespace IWGrids
 
 		public bool stored_Caption()
 		{
-            bool result = base.stored_Caption();
-			return result;
+            return base.stored_Caption();
 		}
 
 		[Browsable(true)]
@@ -679,8 +662,7 @@ namespace IWGrids
 		{
 			get
 			{
-                int result = FCellPadding;
-				return result;
+                return FCellPadding;
 			}
 			set
 			{
@@ -693,8 +675,7 @@ namespace IWGrids
 		{
 			get
 			{
-                int result = FCellSpacing;
-				return result;
+                return FCellSpacing;
 			}
 			set
 			{
@@ -707,8 +688,7 @@ namespace IWGrids
 		{
 			get
 			{
-                IWFont.TIWFont result = base.WebFont;
-				return result;
+                return base.WebFont;
 			}
 			set
 			{
@@ -721,8 +701,7 @@ namespace IWGrids
 		{
 			get
 			{
-                int result = FFrameBuffer;
-				return result;
+                return FFrameBuffer;
 			}
 			set
 			{
@@ -735,8 +714,7 @@ namespace IWGrids
 		{
 			get
 			{
-                IWGridCommon.TIWGridLines result = FLines;
-				return result;
+                return FLines;
 			}
 			set
 			{
@@ -750,8 +728,7 @@ namespace IWGrids
 		[MethodImpl(MethodImplOptions.Synchronized)]
         public TIWOnRenderCell get_OnRenderCell()
         {
-            TIWOnRenderCell result = FOnRenderCell;
-            return result;
+            return FOnRenderCell;
         }
         
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -779,8 +756,7 @@ namespace IWGrids
 		{
 			get
 			{
-                string result = FSummary;
-				return result;
+                return FSummary;
 			}
 			set
 			{
@@ -806,8 +782,7 @@ namespace IWGrids
 		{
 			get
 			{
-                bool result = base.UseFrame;
-				return result;
+                return base.UseFrame;
 			}
 			set
 			{
@@ -820,8 +795,7 @@ namespace IWGrids
 		{
 			get
 			{
-                bool result = FUseSize;
-				return result;
+                return FUseSize;
 			}
 			set
 			{
@@ -832,8 +806,7 @@ namespace IWGrids
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TNotifyEvent get_OnRender()
 		{
-            Borland.Vcl.TNotifyEvent result = FOnRender;
-            return result;
+            return FOnRender;
 		}
         
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -868,8 +841,7 @@ namespace IWGrids
 
 		public bool get_ShowHint()
 		{
-            bool result = ShowHint;
-			return result;
+            return ShowHint;
 		}
 
 		public void set_ShowHint(bool Value)
@@ -879,14 +851,12 @@ namespace IWGrids
 
 		public int get_Width()
 		{
-            int result = Width;
-			return result;
+            return Width;
 		}
 
 		public int get_Height()
 		{
-            int result = Height;
-			return result;
+            return Height;
 		}
         IWBaseRenderContext.TIWContainerContext IWBaseInterfaces.IIWBaseContainer.ContainerContext { get { return this.ContainerContext; } set { this.ContainerContext = value; } }
         int IWBaseInterfaces.IIWBaseContainer.IWComponentsCount { get { return this.get_IWComponentsCount(); } }

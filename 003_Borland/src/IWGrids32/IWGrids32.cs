@@ -285,8 +285,7 @@ namespace IWGrids32
         {
             get
             {
-                TIWCustomGrid32 Result = FGrid;
-                return Result;
+                return FGrid;
             }
             [param: In] set
             {
@@ -299,8 +298,7 @@ namespace IWGrids32
         {
             get
             {
-                TAlignment Result = FAlignment;
-                return Result;
+                return FAlignment;
             }
             set
             {
@@ -313,8 +311,7 @@ namespace IWGrids32
         {
             get
             {
-                TColor Result = FBGColor;
-                return Result;
+                return FBGColor;
             }
             [param: In] set
             {
@@ -327,8 +324,7 @@ namespace IWGrids32
         {
             get
             {
-                TIWCustomControl32 Result = FControl;
-                return Result;
+                return FControl;
             }
             [param: In] set
             {
@@ -341,8 +337,7 @@ namespace IWGrids32
         {
             get
             {
-                TIWFont Result = FFont;
-                return Result;
+                return FFont;
             }
             [param: In] set
             {
@@ -355,8 +350,7 @@ namespace IWGrids32
         {
             get
             {
-                bool Result = FHeader;
-                return Result;
+                return FHeader;
             }
             set
             {
@@ -369,8 +363,7 @@ namespace IWGrids32
         {
             get
             {
-                string Result = FHeight;
-                return Result;
+                return FHeight;
             }
             [param: In] set
             {
@@ -383,8 +376,7 @@ namespace IWGrids32
         {
             get
             {
-                object Result = FTag;
-                return Result;
+                return FTag;
             }
             set
             {
@@ -397,8 +389,7 @@ namespace IWGrids32
         {
             get
             {
-                string Result = FText;
-                return Result;
+                return FText;
             }
             set
             {
@@ -411,8 +402,7 @@ namespace IWGrids32
         {
             get
             {
-                TIWGridVAlign Result = FVAlign;
-                return Result;
+                return FVAlign;
             }
             set
             {
@@ -425,8 +415,7 @@ namespace IWGrids32
         {
             get
             {
-                bool Result = FVisible;
-                return Result;
+                return FVisible;
             }
             set
             {
@@ -439,8 +428,7 @@ namespace IWGrids32
         {
             get
             {
-                string Result = FWidth;
-                return Result;
+                return FWidth;
             }
             [param: In] set
             {
@@ -453,8 +441,7 @@ namespace IWGrids32
         {
             get
             {
-                bool Result = FWrap;
-                return Result;
+                return FWrap;
             }
             set
             {
@@ -467,8 +454,7 @@ namespace IWGrids32
         {
             get
             {
-                bool Result = FRawText;
-                return Result;
+                return FRawText;
             }
             set
             {
@@ -565,8 +551,7 @@ namespace IWGrids32
         {
             get
             {
-                TColor Result = FBGColor;
-                return Result;
+                return FBGColor;
             }
             [param: In] set
             {
@@ -579,8 +564,7 @@ namespace IWGrids32
         {
             get
             {
-                int Result = FBorderSize;
-                return Result;
+                return FBorderSize;
             }
             set
             {
@@ -593,8 +577,7 @@ namespace IWGrids32
         {
             get
             {
-                string Result = FCaption;
-                return Result;
+                return FCaption;
             }
             set
             {
@@ -607,8 +590,7 @@ namespace IWGrids32
         {
             get
             {
-                int Result = FCellPadding;
-                return Result;
+                return FCellPadding;
             }
             set
             {
@@ -621,8 +603,7 @@ namespace IWGrids32
         {
             get
             {
-                int Result = FCellSpacing;
-                return Result;
+                return FCellSpacing;
             }
             set
             {
@@ -635,8 +616,7 @@ namespace IWGrids32
         {
             get
             {
-                TIWFont Result = base.WebFont;
-                return Result;
+                return base.WebFont;
             }
             set
             {
@@ -649,8 +629,7 @@ namespace IWGrids32
         {
             get
             {
-                int Result = FFrameBuffer;
-                return Result;
+                return FFrameBuffer;
             }
             set
             {
@@ -663,8 +642,7 @@ namespace IWGrids32
         {
             get
             {
-                TIWGridLines Result = FLines;
-                return Result;
+                return FLines;
             }
             set
             {
@@ -674,8 +652,7 @@ namespace IWGrids32
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TIWOnRenderCell32 get_OnRenderCell()
         {
-            TIWOnRenderCell32 Result = FOnRenderCell;
-            return Result;
+            return FOnRenderCell;
         }
         [MethodImpl(MethodImplOptions.Synchronized)]
         public void set_OnRenderCell(TIWOnRenderCell32 Value)
@@ -702,8 +679,7 @@ namespace IWGrids32
         {
             get
             {
-                bool Result = FUseSize;
-                return Result;
+                return FUseSize;
             }
             set
             {

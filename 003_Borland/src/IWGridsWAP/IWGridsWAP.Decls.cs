@@ -242,7 +242,7 @@ namespace IWGridsWAP
 
 		public TIWGridWAP( System.ComponentModel.Component AOwner ) : base ( AOwner ) {}
 		static TIWGridWAP() { System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor( typeof( global::IWGridsWAP.Units.IWGridsWAP ).TypeHandle ); }
-		protected internal IWBaseInterfaces.TSubmitProc getSubmitProc() { IWBaseInterfaces.TSubmitProc result = base.getSubmitProc(); return result; }
+		protected internal IWBaseInterfaces.TSubmitProc getSubmitProc() { return base.getSubmitProc(); }
 		IWBaseInterfaces.TSubmitProc IWBaseInterfaces.IIWSubmitControl.getSubmitProc () { return this.getSubmitProc(); }
 			void IWBaseInterfaces.IIWSubmitControl.Submit([In] string AValue) { this.Submit(AValue); }
 		}

@@ -224,8 +224,7 @@ namespace IWGridsWAP
 		[Browsable(true)]
 		public TIWCustomControlWAP Control {
 			get {
-				TIWCustomControlWAP Result = FControl;
-				return Result;
+				return FControl;
 			}
 			[param: In]
 			set {
@@ -236,8 +235,7 @@ namespace IWGridsWAP
 		[Browsable(true)]
 		public bool Header {
 			get {
-				bool Result = FHeader;
-				return Result;
+				return FHeader;
 			}
 			set {
 				FHeader = value;
@@ -247,8 +245,7 @@ namespace IWGridsWAP
 		[Browsable(true)]
 		public string Height {
 			get {
-				string Result = FHeight;
-				return Result;
+				return FHeight;
 			}
 			[param: In]
 			set {
@@ -259,8 +256,7 @@ namespace IWGridsWAP
 		[Browsable(true)]
 		public string Text {
 			get {
-				string Result = FText;
-				return Result;
+				return FText;
 			}
 			set {
 				FText = value;
@@ -270,8 +266,7 @@ namespace IWGridsWAP
 		[Browsable(true)]
 		public TIWGridVAlign VAlign {
 			get {
-				TIWGridVAlign Result = FVAlign;
-				return Result;
+				return FVAlign;
 			}
 			set {
 				FVAlign = value;
@@ -281,8 +276,7 @@ namespace IWGridsWAP
 		[Browsable(true)]
 		public bool Visible {
 			get {
-				bool Result = FVisible;
-				return Result;
+				return FVisible;
 			}
 			set {
 				FVisible = value;
@@ -292,8 +286,7 @@ namespace IWGridsWAP
 		[Browsable(true)]
 		public string Width {
 			get {
-				string Result = FWidth;
-				return Result;
+				return FWidth;
 			}
 			[param: In]
 			set {
@@ -304,8 +297,7 @@ namespace IWGridsWAP
 		[Browsable(true)]
 		public bool Wrap {
 			get {
-				bool Result = FWrap;
-				return Result;
+				return FWrap;
 			}
 			set {
 				FWrap = value;
@@ -399,8 +391,7 @@ namespace IWGridsWAP
 		[Browsable(true)]
 		public string Caption {
 			get {
-				string Result = FCaption;
-				return Result;
+				return FCaption;
 			}
 			set {
 				FCaption = value;
@@ -410,8 +401,7 @@ namespace IWGridsWAP
 		[Browsable(true)]
 		public int CellPadding {
 			get {
-				int Result = FCellPadding;
-				return Result;
+				return FCellPadding;
 			}
 			set {
 				FCellPadding = value;
@@ -421,8 +411,7 @@ namespace IWGridsWAP
 		[Browsable(true)]
 		public int CellSpacing {
 			get {
-				int Result = FCellSpacing;
-				return Result;
+				return FCellSpacing;
 			}
 			set {
 				FCellSpacing = value;
@@ -432,8 +421,7 @@ namespace IWGridsWAP
 		[Browsable(true)]
 		public int FrameBuffer {
 			get {
-				int Result = FFrameBuffer;
-				return Result;
+				return FFrameBuffer;
 			}
 			set {
 				FFrameBuffer = value;
@@ -443,8 +431,7 @@ namespace IWGridsWAP
 		[Browsable(true)]
 		public TIWGridLines Lines {
 			get {
-				TIWGridLines Result = FLines;
-				return Result;
+				return FLines;
 			}
 			set {
 				FLines = value;
@@ -453,8 +440,7 @@ namespace IWGridsWAP
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TIWOnRenderCellWAP get_OnRenderCell() {
-			TIWOnRenderCellWAP Result = FOnRenderCell;
-			return Result;
+			return FOnRenderCell;
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -480,8 +466,7 @@ namespace IWGridsWAP
 		[Browsable(true)]
 		public bool UseSize {
 			get {
-				bool Result = FUseSize;
-				return Result;
+				return FUseSize;
 			}
 			set {
 				FUseSize = value;

@@ -44,8 +44,7 @@ namespace IWGridsWAP
 			/// </summary>
 			public override System.Object Create(System.ComponentModel.Component AOwner)
 			{
-				System.Object Result = null;
-				return Result;
+				return null;
 			}
 		}
 	}

@@ -43,8 +43,7 @@ namespace IWGridsWAP
 			/// </summary>
 			public override System.Object Create(Borland.Vcl.TCollection ACollection)
 			{
-				System.Object Result = new TIWGridCellWAP(ACollection);
-				return Result;
+				return new TIWGridCellWAP(ACollection);
 			}
 		}
 	}

@@ -43,8 +43,7 @@ namespace IWGridsWAP
 			/// </summary>
 			public override System.Object Create(System.ComponentModel.Component AOwner)
 			{
-				System.Object Result = new TIWGridWAP(AOwner);
-				return Result;
+				return new TIWGridWAP(AOwner);
 			}
 		}
 	}

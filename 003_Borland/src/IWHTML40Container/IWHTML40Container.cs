@@ -83,8 +83,7 @@ namespace IWHTML40Container
 		[TMethodAttribute(2u)]
 		protected internal virtual IWXMLTag.TIWXMLTag RenderAsync(IWRenderContext.TIWBaseHTMLComponentContext AContext)
 		{
-			IWXMLTag.TIWXMLTag Result = null;
-			return Result;
+			return null;
 		}
 		
 		[TMethodAttribute(2u)]

@@ -145,21 +145,18 @@ namespace IWHTMLContainer {
         
         [SpecialName]
         protected internal virtual bool get_ShouldRenderTabOrder() {
-            bool Result = true;
-            return Result;
+            return true;
         }
         
         [SpecialName]
         public virtual bool get_HasTabOrder() {
-            bool Result = true;
-            return Result;
+            return true;
         }
         
         [Browsable(false)]
         public TTabOrder InternalTabOrder {
             get {
-                TTabOrder Result = this.FTabOrder;
-                return Result;
+                return this.FTabOrder;
             }
         }
         
@@ -204,8 +201,7 @@ namespace IWHTMLContainer {
         public string Name {
             [return: TComponentName()]
             get {
-                string Result = base.Name;
-                return Result;
+                return base.Name;
             }
             [param: TComponentName()]
             set {
@@ -214,8 +210,7 @@ namespace IWHTMLContainer {
         }
         
         public bool stored_Name() {
-            bool Result = Borland.Vcl.TComponentHelper.stored_Name(this);
-            return Result;
+            return Borland.Vcl.TComponentHelper.stored_Name(this);
         }
         
         public TIWHTMLContainer(Component AOwner) : 
@@ -223,8 +218,7 @@ namespace IWHTMLContainer {
         }
         
         protected internal TTabOrder get_TabOrder() {
-            TTabOrder Result = base.TabOrder;
-            return Result;
+            return base.TabOrder;
         }
         
         protected internal void set_TabOrder(TTabOrder AValue) {

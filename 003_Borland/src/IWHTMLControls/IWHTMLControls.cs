@@ -29,8 +29,7 @@ public partial class TIWHRule : IWControl.TIWCustomControl
 	/// </summary>
 	public override bool HasTabOrder { get
 	{
-		bool result = false;
-		return result;
+		return false;
 	} }
 	
 	public override IWHTMLTag.TIWHTMLTag
@@ -301,15 +300,13 @@ public partial class TIWLinkBase : IWControl.TIWCustomControl, IWBaseInterfaces.
 	{
 		// Background colour is emitted only when WebColor is not the clNone marker, which
 		// InitControl sets by default.
-		string result = base.RenderStyle(AComponentContext) + SWSystem.Units.SWSystem.iif(IWColor.Units.IWColor.toTColor(WebColor) != clNone, "background-Color: " + IWColor.Units.IWColor.ColorToRGBString(WebColor) + ";", "");
-		return result;
+		return base.RenderStyle(AComponentContext) + SWSystem.Units.SWSystem.iif(IWColor.Units.IWColor.toTColor(WebColor) != clNone, "background-Color: " + IWColor.Units.IWColor.ColorToRGBString(WebColor) + ";", "");
 	}
 	
 	public string
 	GetSubmitParam()
 	{
-		string result = FSubmitParam;
-		return result;
+		return FSubmitParam;
 	}
 	
 	[Browsable(false)]
@@ -332,8 +329,7 @@ public partial class TIWLinkBase : IWControl.TIWCustomControl, IWBaseInterfaces.
 	[System.Runtime.CompilerServices.SpecialName]
 	public bool get_Enabled()
 	{
-		bool result = base.Enabled;
-		return result;
+		return base.Enabled;
 	}
 	
 	[System.Runtime.CompilerServices.SpecialName]
@@ -344,8 +340,7 @@ public partial class TIWLinkBase : IWControl.TIWCustomControl, IWBaseInterfaces.
 	
 	public bool stored_Enabled()
 	{
-		bool result = base.stored_Enabled();
-		return result;
+		return base.stored_Enabled();
 	}
 	#endregion
 	
@@ -392,8 +387,7 @@ public partial class TIWLinkBase : IWControl.TIWCustomControl, IWBaseInterfaces.
 	protected internal new IWBaseInterfaces.TSubmitProc
 	getSubmitProc()
 	{
-		IWBaseInterfaces.TSubmitProc result = base.getSubmitProc();
-		return result;
+		return base.getSubmitProc();
 	}
 	IWBaseInterfaces.TSubmitProc IWBaseInterfaces.IIWSubmitControl.getSubmitProc() { return this.getSubmitProc(); }
 	void IWBaseInterfaces.IIWSubmitControl.Submit(string AValue) { this.Submit(AValue); }
@@ -561,8 +555,7 @@ public partial class TIWLink : TIWLinkBase
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 	public new Borland.Vcl.TNotifyEvent get_OnClick()
 	{
-		Borland.Vcl.TNotifyEvent result = base.OnClick;
-		return result;
+		return base.OnClick;
 	}
 	
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -574,8 +567,7 @@ public partial class TIWLink : TIWLinkBase
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 	public new bool stored_OnClick()
 	{
-		bool result = base.stored_OnClick();
-		return result;
+		return base.stored_OnClick();
 	}
 	#endregion
 	
@@ -583,8 +575,7 @@ public partial class TIWLink : TIWLinkBase
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 	public new IWControl.TIWAsyncEvent get_OnAsyncClick()
 	{
-		IWControl.TIWAsyncEvent result = base.get_OnAsyncClick();
-		return result;
+		return base.get_OnAsyncClick();
 	}
 	
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -640,8 +631,7 @@ public partial class TIWLink : TIWLinkBase
 	[return: Borland.Vcl.TCaption]
 	public new string get_Caption()
 	{
-		string result = base.Caption;
-		return result;
+		return base.Caption;
 	}
 	
 	[System.Runtime.CompilerServices.SpecialName]
@@ -652,8 +642,7 @@ public partial class TIWLink : TIWLinkBase
 	
 	public bool stored_Caption()
 	{
-		bool result = base.stored_Caption();
-		return result;
+		return base.stored_Caption();
 	}
 	#endregion
 	

@@ -29,8 +29,7 @@ public partial class TIWCustomURL32 : TIWLinkBase32
 	protected internal string FURL;
 	protected internal string URL {
 		get {
-			string result = FURL;
-			return result;
+			return FURL;
 		}
 		set {
 			FURL = value;
@@ -103,8 +102,7 @@ public partial class TIWCustomURL32 : TIWLinkBase32
 	[Browsable(true)]
 	public bool TerminateApp {
 		get {
-			bool result = FTerminateApp;
-			return result;
+			return FTerminateApp;
 		}
 		set {
 			FTerminateApp = value;

@@ -21,8 +21,7 @@ public partial class TIWURL32 : TIWCustomURL32
 	[Browsable(true)]
 	public string URL {
 		get {
-			string result = base.URL;
-			return result;
+			return base.URL;
 		}
 		set {
 			base.URL = value;
@@ -46,8 +45,7 @@ public partial class TIWURL32 : TIWCustomURL32
 	/// Forwards to the base so the caption is stored under the same condition as before.
 	/// </summary>
 	public bool stored_Caption() {
-		bool result = base.stored_Caption();
-		return result;
+		return base.stored_Caption();
 	}
 
 	static TIWURL32() {

@@ -36,8 +36,7 @@ namespace IWNETBaseControl
 			/// </summary>
 			public virtual System.Object Create()
 			{
-				System.Object Result = new TIWControlCanvas();
-				return Result;
+				return new TIWControlCanvas();
 			}
 		}
 	}

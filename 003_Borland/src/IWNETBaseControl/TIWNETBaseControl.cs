@@ -38,8 +38,7 @@ namespace IWNETBaseControl
 			/// </summary>
 			public override System.Object Create()
 			{
-				System.Object Result = new TIWNETBaseControl();
-				return Result;
+				return new TIWNETBaseControl();
 			}
 			
 			/// <summary>
@@ -47,8 +46,7 @@ namespace IWNETBaseControl
 			/// </summary>
 			public override System.Object Create(IWNetComponent.TPlatformComponent AOwner)
 			{
-				System.Object Result = new TIWNETBaseControl(AOwner);
-				return Result;
+				return new TIWNETBaseControl(AOwner);
 			}
 		}
 	}

@@ -33,8 +33,7 @@ namespace IWNETFileParser
 
             public override object Create(Borland.Vcl.TWebRequest AWebRequest)
             {
-                object Result = new TIWFileParser(AWebRequest);
-                return Result;
+                return new TIWFileParser(AWebRequest);
             }
 
             // The parser takes multipart form posts; other bodies go on to the next parser.

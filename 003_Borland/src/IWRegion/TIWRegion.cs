@@ -449,8 +449,7 @@ namespace IWRegion
 		} // Anchors
 		public bool stored_Anchors()
 		{
-			bool Result = base.stored_Anchors();
-			return Result;
+			return base.stored_Anchors();
 		} // stored_Anchors
 		
 		[System.ComponentModel.Browsable(true)]
@@ -529,8 +528,7 @@ namespace IWRegion
 		} // ShowHint
 		public bool stored_ShowHint()
 		{
-			bool Result = base.stored_ShowHint();
-			return Result;
+			return base.stored_ShowHint();
 		} // stored_ShowHint
 		
 		[System.Runtime.CompilerServices.SpecialName]
@@ -547,8 +545,7 @@ namespace IWRegion
 		} // set_Hint
 		public bool stored_Hint()
 		{
-			bool Result = base.stored_Hint();
-			return Result;
+			return base.stored_Hint();
 		} // stored_Hint
 		[System.ComponentModel.Browsable(true)]
 		public IWTypes.TIWCursor WebCursor

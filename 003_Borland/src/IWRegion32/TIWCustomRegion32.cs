@@ -77,8 +77,7 @@ public partial class TIWCustomRegion32 : IWHTMLContainer.TIWHTMLContainer, IIWHT
 	}
 
 	protected internal TIWBaseComponentContext.MetaTIWBaseComponentContext ComponentContextClass() {
-		TIWBaseComponentContext.MetaTIWBaseComponentContext result = TIWComponent32Context.MetaClass.Instance;
-		return result;
+		return TIWComponent32Context.MetaClass.Instance;
 	}
 
 	TIWBaseComponentContext.MetaTIWBaseComponentContext IIWBaseComponent.ComponentContextClass() {
@@ -86,8 +85,7 @@ public partial class TIWCustomRegion32 : IWHTMLContainer.TIWHTMLContainer, IIWHT
 	}
 
 	protected internal override TIWPaintHandler InitPaintHandler() {
-		TIWPaintHandler result = TIWBaseControl.CreatePaintHandler(TIWBaseControl.MetaTIWBaseControl.Instance, TControl.ClassName(Borland.Delphi.Units.System.GetMetaFromObject(this)), this);
-		return result;
+		return TIWBaseControl.CreatePaintHandler(TIWBaseControl.MetaTIWBaseControl.Instance, TControl.ClassName(Borland.Delphi.Units.System.GetMetaFromObject(this)), this);
 	}
 
 	/// <summary>
@@ -150,8 +148,7 @@ public partial class TIWCustomRegion32 : IWHTMLContainer.TIWHTMLContainer, IIWHT
 	/// A region never asks for a surrounding form tag of its own.
 	/// </summary>
 	protected internal bool NeedsFormTag() {
-		bool result = false;
-		return result;
+		return false;
 	}
 
 	bool IIWBaseHTMLComponent.NeedsFormTag() {
@@ -195,8 +192,7 @@ public partial class TIWCustomRegion32 : IWHTMLContainer.TIWHTMLContainer, IIWHT
 	}
 
 	protected internal bool SupportsSubmit() {
-		bool result = FIWControl32Implementation.SupportsSubmit();
-		return result;
+		return FIWControl32Implementation.SupportsSubmit();
 	}
 
 	bool IIWBaseComponent.SupportsSubmit() {
@@ -204,8 +200,7 @@ public partial class TIWCustomRegion32 : IWHTMLContainer.TIWHTMLContainer, IIWHT
 	}
 
 	protected internal bool SupportsInput() {
-		bool result = FIWControl32Implementation.SupportsInput();
-		return result;
+		return FIWControl32Implementation.SupportsInput();
 	}
 
 	bool IIWBaseComponent.SupportsInput() {
@@ -262,16 +257,14 @@ public partial class TIWCustomRegion32 : IWHTMLContainer.TIWHTMLContainer, IIWHT
 	}
 
 	protected internal IWFont.TIWFont get_WebFont() {
-		IWFont.TIWFont result = FIWControl32Implementation.Font;
-		return result;
+		return FIWControl32Implementation.Font;
 	}
 
 	protected internal override TCanvas Canvas
 	{
 	get
 	{
-		TCanvas result = FIWBaseControlImplementation.GetCanvas();
-		return result;
+		return FIWBaseControlImplementation.GetCanvas();
 	}
 	}
 
@@ -284,8 +277,7 @@ public partial class TIWCustomRegion32 : IWHTMLContainer.TIWHTMLContainer, IIWHT
 	}
 
 	protected internal IIWBaseContainer ParentContainer() {
-		IIWBaseContainer result = FIWBaseControlImplementation.ParentContainer();
-		return result;
+		return FIWBaseControlImplementation.ParentContainer();
 	}
 
 	IIWBaseContainer IIWBaseControl.ParentContainer() {
@@ -293,23 +285,19 @@ public partial class TIWCustomRegion32 : IWHTMLContainer.TIWHTMLContainer, IIWHT
 	}
 
 	protected internal int get_HTMLWidth() {
-		int result = FIWControl32Implementation.HTMLWidth;
-		return result;
+		return FIWControl32Implementation.HTMLWidth;
 	}
 
 	protected internal int get_HTMLHeight() {
-		int result = FIWControl32Implementation.HTMLHeight;
-		return result;
+		return FIWControl32Implementation.HTMLHeight;
 	}
 
 	protected internal string get_ComponentName() {
-		string result = HTMLName;
-		return result;
+		return HTMLName;
 	}
 
 	protected internal override TTabOrder getTabOrder() {
-		TTabOrder result = FIWControl32Implementation.getTabOrder();
-		return result;
+		return FIWControl32Implementation.getTabOrder();
 	}
 
 	protected internal override void setTabOrder(TTabOrder AValue) {
@@ -318,8 +306,7 @@ public partial class TIWCustomRegion32 : IWHTMLContainer.TIWHTMLContainer, IIWHT
 
 	protected internal TIWHTML32ControlImplementation ControlImplementation {
 		get {
-			TIWHTML32ControlImplementation result = FIWControl32Implementation;
-			return result;
+			return FIWControl32Implementation;
 		}
 	}
 
@@ -342,8 +329,7 @@ public partial class TIWCustomRegion32 : IWHTMLContainer.TIWHTMLContainer, IIWHT
 
 	[SpecialName]
 	public string HTMLName { get {
-		string result = ((TIWBaseHTMLControlImplementation) FIWControl32Implementation).getHTMLName();
-		return result;
+		return ((TIWBaseHTMLControlImplementation) FIWControl32Implementation).getHTMLName();
 	} }
 
 	/// <summary>
@@ -352,8 +338,7 @@ public partial class TIWCustomRegion32 : IWHTMLContainer.TIWHTMLContainer, IIWHT
 	/// </summary>
 	[SpecialName]
 	public TIWContainerContext get_ContainerContext() {
-		TIWContainerContext result = null;
-		return result;
+		return null;
 	}
 
 	[SpecialName]
@@ -373,8 +358,7 @@ public partial class TIWCustomRegion32 : IWHTMLContainer.TIWHTMLContainer, IIWHT
 	}
 
 	public TIWOnHTMLTag get_OnHTMLTag() {
-		TIWOnHTMLTag result = FIWControl32Implementation.get_OnHTMLTag();
-		return result;
+		return FIWControl32Implementation.get_OnHTMLTag();
 	}
 
 	public void set_OnHTMLTag(TIWOnHTMLTag AValue) {
@@ -400,14 +384,12 @@ public partial class TIWCustomRegion32 : IWHTMLContainer.TIWHTMLContainer, IIWHT
 
 	[SpecialName]
 	public TIWContainer32Layout get_LayoutMgr() {
-		TIWContainer32Layout result = FLayoutMgr as TIWContainer32Layout;
-		return result;
+		return FLayoutMgr as TIWContainer32Layout;
 	}
 
 	[SpecialName]
 	public TTabOrder get_TabOrder() {
-		TTabOrder result = getTabOrder();
-		return result;
+		return getTabOrder();
 	}
 
 	[SpecialName]
@@ -418,8 +400,7 @@ public partial class TIWCustomRegion32 : IWHTMLContainer.TIWHTMLContainer, IIWHT
 	[Browsable(true)]
 	public int BorderWidth {
 		get {
-			int result = FBorderWidth;
-			return result;
+			return FBorderWidth;
 		}
 		set {
 			SetBorderWidth(value);
@@ -445,8 +426,7 @@ public partial class TIWCustomRegion32 : IWHTMLContainer.TIWHTMLContainer, IIWHT
 
 	[MethodImpl(MethodImplOptions.Synchronized)]
 	public TNotifyEvent get_OnCreate() {
-		TNotifyEvent result = FOnCreate;
-		return result;
+		return FOnCreate;
 	}
 
 	[MethodImpl(MethodImplOptions.Synchronized)]
@@ -473,8 +453,7 @@ public partial class TIWCustomRegion32 : IWHTMLContainer.TIWHTMLContainer, IIWHT
 	{
 	get
 	{
-		bool result = base.Visible;
-		return result;
+		return base.Visible;
 	}
 	set
 	{
@@ -491,8 +470,7 @@ public partial class TIWCustomRegion32 : IWHTMLContainer.TIWHTMLContainer, IIWHT
 	}
 
 	protected internal string ContainerName() {
-		string result = base.ContainerName();
-		return result;
+		return base.ContainerName();
 	}
 
 	string IIWBaseContainer.ContainerName() {
@@ -500,13 +478,11 @@ public partial class TIWCustomRegion32 : IWHTMLContainer.TIWHTMLContainer, IIWHT
 	}
 
 	protected internal override string ContainerPrefix() {
-		string result = base.ContainerPrefix();
-		return result;
+		return base.ContainerPrefix();
 	}
 
 	protected internal string ContainerClassname() {
-		string result = base.ContainerClassname();
-		return result;
+		return base.ContainerClassname();
 	}
 
 	string IIWBaseContainer.ContainerClassname() {
@@ -518,8 +494,7 @@ public partial class TIWCustomRegion32 : IWHTMLContainer.TIWHTMLContainer, IIWHT
 	}
 
 	protected internal Component InterfaceInstance() {
-		Component result = base.InterfaceInstance();
-		return result;
+		return base.InterfaceInstance();
 	}
 
 	Component IIWBaseContainer.InterfaceInstance() {
@@ -547,8 +522,7 @@ public partial class TIWCustomRegion32 : IWHTMLContainer.TIWHTMLContainer, IIWHT
 	}
 
 	protected internal int IWFindComponent(Component AComponent) {
-		int result = base.IWFindComponent(AComponent);
-		return result;
+		return base.IWFindComponent(AComponent);
 	}
 
 	int IIWBaseContainer.IWFindComponent(Component AComponent) {
@@ -556,8 +530,7 @@ public partial class TIWCustomRegion32 : IWHTMLContainer.TIWHTMLContainer, IIWHT
 	}
 
 	protected internal Component FindComponentByName(string AControl) {
-		Component result = base.FindComponentByName(AControl);
-		return result;
+		return base.FindComponentByName(AControl);
 	}
 
 	Component IIWBaseContainer.FindComponentByName(string AControl) {
@@ -565,33 +538,27 @@ public partial class TIWCustomRegion32 : IWHTMLContainer.TIWHTMLContainer, IIWHT
 	}
 
 	public Component get_Component(int AIndex) {
-		Component result = base.get_Component(AIndex);
-		return result;
+		return base.get_Component(AIndex);
 	}
 
 	public int get_IWComponentsCount() {
-		int result = base.IWComponentsCount;
-		return result;
+		return base.IWComponentsCount;
 	}
 
 	protected internal override bool CheckComponentForRender(Component AComponent) {
-		bool result = base.CheckComponentForRender(AComponent);
-		return result;
+		return base.CheckComponentForRender(AComponent);
 	}
 
 	protected internal TTabOrder get_RealTabOrder() {
-		TTabOrder result = base.get_RealTabOrder();
-		return result;
+		return base.get_RealTabOrder();
 	}
 
 	protected internal override bool get_ShouldRenderTabOrder() {
-		bool result = base.get_ShouldRenderTabOrder();
-		return result;
+		return base.get_ShouldRenderTabOrder();
 	}
 
 	public override bool get_HasTabOrder() {
-		bool result = base.get_HasTabOrder();
-		return result;
+		return base.get_HasTabOrder();
 	}
 
 
@@ -599,8 +566,7 @@ public partial class TIWCustomRegion32 : IWHTMLContainer.TIWHTMLContainer, IIWHT
 	{
 	get
 	{
-		TColor result = base.WebColor;
-		return result;
+		return base.WebColor;
 	}
 	set
 	{
@@ -609,8 +575,7 @@ public partial class TIWCustomRegion32 : IWHTMLContainer.TIWHTMLContainer, IIWHT
 	}
 
 	protected internal override TIWMarkupLanguageTag RenderMarkupLanguageTag(TIWBaseComponentContext AContext) {
-		TIWMarkupLanguageTag result = base.RenderMarkupLanguageTag(AContext);
-		return result;
+		return base.RenderMarkupLanguageTag(AContext);
 	}
 
 	protected internal override void ParentChanging(Component AOldParent, Component AParent) {

@@ -65,14 +65,12 @@ namespace IWRenderContext
 	  // The pieces are concatenated in a fixed order: init code, page unlock, focus, new window,
 	  // then the do-last code. Code added with AddToInitProcDoLastCode therefore always comes
 	  // after the other four.
-	  string result = this.FInitProc + this.FInitProcPageUnlockCode + this.FInitProcFocusCode + this.FInitProcNewWindowCode + this.FInitProcDoLastCode;
-	  return result;
+	  return this.FInitProc + this.FInitProcPageUnlockCode + this.FInitProcFocusCode + this.FInitProcNewWindowCode + this.FInitProcDoLastCode;
 	}
 
     internal string GetIWCLInitProc()
     {
-	  string result = this.FIWCLInitProc;
-	  return result;
+	  return this.FIWCLInitProc;
 	}
 
     internal string GetUpdateInitProc()
@@ -80,14 +78,12 @@ namespace IWRenderContext
 	  // Order is update code, then unlock code, then focus and new-window code. The last two are
 	  // escaped into a JavaScript string literal and run through setTimeout with no delay, so they
 	  // start only after the current script block has finished.
-	  string result = this.FUpdateInitProc + this.FUpdateInitProcPageUnlockCode + "setTimeout(\"" + IWBaseHTMLControl.TIWBaseHTMLControl.TextToJSStringLiteral(IWBaseHTMLControl.TIWBaseHTMLControl.MetaTIWBaseHTMLControl.Instance, this.FUpdateInitProcFocusCode) + IWBaseHTMLControl.TIWBaseHTMLControl.TextToJSStringLiteral(IWBaseHTMLControl.TIWBaseHTMLControl.MetaTIWBaseHTMLControl.Instance, this.FUpdateInitProcNewWindowCode) + "\");" + IWUtils.Units.IWUtils.DebugEOL;
-	  return result;
+	  return this.FUpdateInitProc + this.FUpdateInitProcPageUnlockCode + "setTimeout(\"" + IWBaseHTMLControl.TIWBaseHTMLControl.TextToJSStringLiteral(IWBaseHTMLControl.TIWBaseHTMLControl.MetaTIWBaseHTMLControl.Instance, this.FUpdateInitProcFocusCode) + IWBaseHTMLControl.TIWBaseHTMLControl.TextToJSStringLiteral(IWBaseHTMLControl.TIWBaseHTMLControl.MetaTIWBaseHTMLControl.Instance, this.FUpdateInitProcNewWindowCode) + "\");" + IWUtils.Units.IWUtils.DebugEOL;
 	}
 
     internal string GetUpdateControlsProc()
     {
-	  string result = this.FUpdateControlsProc;
-	  return result;
+	  return this.FUpdateControlsProc;
 	}
 
     public TIWPageContext40(TIWApplication AWebApplication) : base(AWebApplication)
@@ -188,8 +184,7 @@ namespace IWRenderContext
 
     public string LinkFile(string ALinkFile)
 	{
-	  string result = "<link href=\"" + ALinkFile + "\" rel=\"stylesheet\" type=\"text/css\"/>";
-	  return result;
+	  return "<link href=\"" + ALinkFile + "\" rel=\"stylesheet\" type=\"text/css\"/>";
 	}
 
     public string RenderScriptFiles()
@@ -487,8 +482,7 @@ namespace IWRenderContext
 	{
 	  get
 		{
-		  string result = this.GetUpdateInitProc();
-		  return result;
+		  return this.GetUpdateInitProc();
 		}
 	}
 
@@ -497,8 +491,7 @@ namespace IWRenderContext
 	{
 	  get
 		{
-		  string result = this.GetUpdateControlsProc();
-		  return result;
+		  return this.GetUpdateControlsProc();
 		}
 	}
 
@@ -507,8 +500,7 @@ namespace IWRenderContext
 	{
 	  get
 		{
-		  string result = this.GetInitProc();
-		  return result;
+		  return this.GetInitProc();
 		}
 	}
 
@@ -517,8 +509,7 @@ namespace IWRenderContext
 	{
 	  get
 		{
-		  string result = this.GetOnReadyProc();
-		  return result;
+		  return this.GetOnReadyProc();
 		}
 	}
 
@@ -527,8 +518,7 @@ namespace IWRenderContext
 	{
 	  get
 		{
-		  string result = this.GetIWCLInitProc();
-		  return result;
+		  return this.GetIWCLInitProc();
 		}
 	}
 
@@ -537,8 +527,7 @@ namespace IWRenderContext
 	{
 	  get
 		{
-		  string result = (string) (this.FJavaScript);
-		  return result;
+		  return (string) (this.FJavaScript);
 		}
 	  set
 		{
@@ -551,8 +540,7 @@ namespace IWRenderContext
 	{
 	  get
 		{
-		  TStringList result = (TStringList) (this.FPreScriptFiles);
-		  return result;
+		  return (TStringList) (this.FPreScriptFiles);
 		}
 	}
 
@@ -561,8 +549,7 @@ namespace IWRenderContext
 	{
 	  get
 		{
-		  TStringList result = (TStringList) (this.FScriptFiles);
-		  return result;
+		  return (TStringList) (this.FScriptFiles);
 		}
 	}
 
@@ -571,8 +558,7 @@ namespace IWRenderContext
 	{
 	  get
 		{
-		  TStringList result = (TStringList) (this.FLinkFiles);
-		  return result;
+		  return (TStringList) (this.FLinkFiles);
 		}
 	}
 
@@ -581,8 +567,7 @@ namespace IWRenderContext
 	{
 	  get
 		{
-		  TIWHTMLTag result = (TIWHTMLTag) (this.FStyleTag);
-		  return result;
+		  return (TIWHTMLTag) (this.FStyleTag);
 		}
 	}
 
@@ -591,8 +576,7 @@ namespace IWRenderContext
 	{
 	  get
 		{
-		  bool result = (bool) (this.FServerResize);
-		  return result;
+		  return (bool) (this.FServerResize);
 		}
 	  set
 		{
@@ -605,8 +589,7 @@ namespace IWRenderContext
 	{
 	  get
 		{
-		  string result = this.FDocType;
-		  return result;
+		  return this.FDocType;
 		}
 	  set
 		{
@@ -619,8 +602,7 @@ namespace IWRenderContext
 	{
 	  get
 		{
-		  TIWProgressIndicator result = this.FProgressIndicator;
-		  return result;
+		  return this.FProgressIndicator;
 		}
 	  set
 		{
@@ -656,8 +638,7 @@ namespace IWRenderContext
       /// </summary>
       public override object Create(TIWApplication AWebApplication)
 	  {
-		object Result = new TIWPageContext40(AWebApplication);
-		return Result;
+		return new TIWPageContext40(AWebApplication);
 	  }
     }
   }

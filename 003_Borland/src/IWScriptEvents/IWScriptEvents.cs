@@ -31,8 +31,7 @@ namespace IWScriptEvents {
         }
         
         protected internal string GetEventNames() {
-            string Result = this.FEventNames.CommaText;
-            return Result;
+            return this.FEventNames.CommaText;
         }
         
         protected internal string GetItemByEvent(string AEventName) {
@@ -73,8 +72,7 @@ namespace IWScriptEvents {
         }
         
         protected internal TIWScriptEventsItem GetItem(int AIndex) {
-            TIWScriptEventsItem Result = (base.get_Items(AIndex) as TIWScriptEventsItem);
-            return Result;
+            return (base.get_Items(AIndex) as TIWScriptEventsItem);
         }
         
         protected internal void SetItem(int AIndex, TIWScriptEventsItem Value) {
@@ -231,8 +229,7 @@ namespace IWScriptEvents {
         [Browsable(false)]
         public string EventNames {
             get {
-                string Result = this.GetEventNames();
-                return Result;
+                return this.GetEventNames();
             }
             set {
                 this.SetEventNames(value);
@@ -242,8 +239,7 @@ namespace IWScriptEvents {
         [Browsable(false)]
         public TStringList EventNamesList {
             get {
-                TStringList Result = this.FEventNames;
-                return Result;
+                return this.FEventNames;
             }
         }
         
@@ -251,8 +247,7 @@ namespace IWScriptEvents {
         [IndexerName("Items")]
         public TIWScriptEventsItem this[int AIndex] {
             get {
-                TIWScriptEventsItem Result = this.GetItem(AIndex);
-                return Result;
+                return this.GetItem(AIndex);
             }
             set {
                 this.SetItem(AIndex, value);
@@ -261,8 +256,7 @@ namespace IWScriptEvents {
         
         [SpecialName]
         public string get_Values(string AEventName) {
-            string Result = this.GetItemByEvent(AEventName);
-            return Result;
+            return this.GetItemByEvent(AEventName);
         }
         
         [SpecialName]
@@ -379,8 +373,7 @@ namespace IWScriptEvents {
         [Browsable(true)]
         public TStrings EventCode {
             get {
-                TStrings Result = this.FEventCode;
-                return Result;
+                return this.FEventCode;
             }
             set {
                 this.SetEventCode(value);
@@ -390,8 +383,7 @@ namespace IWScriptEvents {
         [Browsable(true)]
         public string Event {
             get {
-                string Result = this.FEvent;
-                return Result;
+                return this.FEvent;
             }
             set {
                 this.SetEvent(value);

@@ -33,8 +33,7 @@ namespace IWServer
 
             public override object Create(System.ComponentModel.Component AOwner)
             {
-                object Result = new TIWServer(AOwner);
-                return Result;
+                return new TIWServer(AOwner);
             }
         }
     }

@@ -1051,8 +1051,7 @@ namespace IWServer
 
 		private static Boolean IsReEntryCmd(String ACmd)
 		{
-			Boolean Result = Borland.Delphi.Units.System.StringCompare(IWGlobal.Units.IWGlobal.GServerController.ReEntryOptions.Cmd, "") != 0 && Borland.Vcl.Units.SysUtils.AnsiSameText(ACmd, IWGlobal.Units.IWGlobal.GServerController.ReEntryOptions.Cmd);
-			return Result;
+			return Borland.Delphi.Units.System.StringCompare(IWGlobal.Units.IWGlobal.GServerController.ReEntryOptions.Cmd, "") != 0 && Borland.Vcl.Units.SysUtils.AnsiSameText(ACmd, IWGlobal.Units.IWGlobal.GServerController.ReEntryOptions.Cmd);
 		}
 
 		private static void ServeServerError(ref DefaultActionFrame AData, Exception AException)

@@ -94,8 +94,7 @@ namespace IWServerControllerBase
 		{
 			get
 			{
-				bool result = FPurging;
-				return result;
+				return FPurging;
 			}
 		}
 		

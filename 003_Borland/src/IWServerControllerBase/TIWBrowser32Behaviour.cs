@@ -65,8 +65,7 @@ namespace IWServerControllerBase
     {
       get
       {
-        bool Result = FNetscape4As32;
-        return Result;
+        return FNetscape4As32;
       }
       set
       {
@@ -79,8 +78,7 @@ namespace IWServerControllerBase
     {
       get
       {
-        bool Result = FNetscape6As32;
-        return Result;
+        return FNetscape6As32;
       }
       set
       {
@@ -93,8 +91,7 @@ namespace IWServerControllerBase
     {
       get
       {
-        bool Result = FIExplorer4As32;
-        return Result;
+        return FIExplorer4As32;
       }
       set
       {

@@ -707,8 +707,7 @@ namespace IWServerControllerBase
     /// </summary>
     public bool AuthActive()
     {
-      bool Result = GServerController.AuthList.Count > 0 || GServerController.get_OnAuthRequest() != null;
-      return Result;
+      return GServerController.AuthList.Count > 0 || GServerController.get_OnAuthRequest() != null;
     }
     
     /// <summary>

@@ -20,8 +20,7 @@ namespace IWSilverlight
 		{
 			get
 			{
-				string Result = FPage;
-				return Result;
+				return FPage;
 			}
 			set
 			{

@@ -46,8 +46,7 @@ namespace IWSilverlight
 			/// </summary>
 			public override Object Create(System.ComponentModel.Component AOwner)
 			{
-				Object result = new TIWBaseSilverlight(AOwner);
-				return result;
+				return new TIWBaseSilverlight(AOwner);
 			}
 			#endregion
 		}

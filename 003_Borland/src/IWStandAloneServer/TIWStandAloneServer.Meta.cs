@@ -37,15 +37,13 @@ namespace IWStandAloneServer
 			public virtual object Create(System.ComponentModel.Component AOwner)
 			{
 
-				object Result = new TIWStandAloneServer(AOwner);
-				return Result;
+				return new TIWStandAloneServer(AOwner);
 			}
 
 			public virtual object Create(System.ComponentModel.Component AOwner, TOnDebugLog ALog, TOnDebugLogBytes ALogBytes, TOnUpdateTotalBytes AUpdateTotalBytes)
 			{
 
-				object Result = new TIWStandAloneServer(AOwner, ALog, ALogBytes, AUpdateTotalBytes);
-				return Result;
+				return new TIWStandAloneServer(AOwner, ALog, ALogBytes, AUpdateTotalBytes);
 			}
 
 			protected internal new virtual void UpdateRegistry(bool Register, [In] string ClassID, [In] string ProgID)
@@ -56,8 +54,7 @@ namespace IWStandAloneServer
 			public virtual object Create()
 			{
 
-				object Result = new TIWStandAloneServer();
-				return Result;
+				return new TIWStandAloneServer();
 			}
 		}
 	}

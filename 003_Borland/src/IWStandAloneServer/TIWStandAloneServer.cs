@@ -756,8 +756,7 @@ namespace IWStandAloneServer
 		{
 			get
 			{
-				int Result = FActiveSessions;
-				return Result;
+				return FActiveSessions;
 			}
 		}
 
@@ -766,8 +765,7 @@ namespace IWStandAloneServer
 		{
 			get
 			{
-				int Result = FTotalBytes;
-				return Result;
+				return FTotalBytes;
 			}
 		}
 
@@ -776,8 +774,7 @@ namespace IWStandAloneServer
 		{
 			get
 			{
-				bool Result = FInitialized;
-				return Result;
+				return FInitialized;
 			}
 		}
 
@@ -848,8 +845,7 @@ namespace IWStandAloneServer
 		{
 			get
 			{
-				bool Result = FDebugLog;
-				return Result;
+				return FDebugLog;
 			}
 			set
 			{
@@ -862,8 +858,7 @@ namespace IWStandAloneServer
 		{
 			get
 			{
-				bool Result = FHTML32;
-				return Result;
+				return FHTML32;
 			}
 			set
 			{
@@ -876,8 +871,7 @@ namespace IWStandAloneServer
 		{
 			get
 			{
-				bool Result = FWML;
-				return Result;
+				return FWML;
 			}
 			set
 			{
@@ -890,8 +884,7 @@ namespace IWStandAloneServer
 		{
 			get
 			{
-				bool Result = FXHTMLMP;
-				return Result;
+				return FXHTMLMP;
 			}
 			set
 			{
@@ -904,8 +897,7 @@ namespace IWStandAloneServer
 		{
 			get
 			{
-				string Result = FParams;
-				return Result;
+				return FParams;
 			}
 			set
 			{
@@ -918,8 +910,7 @@ namespace IWStandAloneServer
 		{
 			get
 			{
-				TIWWebBrowser Result = FRunIn;
-				return Result;
+				return FRunIn;
 			}
 			set
 			{
@@ -932,8 +923,7 @@ namespace IWStandAloneServer
 		{
 			get
 			{
-				bool Result = FSSL;
-				return Result;
+				return FSSL;
 			}
 			// Routed through SetSSL so the license check applies to every assignment.
 			[param: In] set
@@ -945,8 +935,7 @@ namespace IWStandAloneServer
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TOnDebugLog get_OnDebugLog()
 		{
-			TOnDebugLog Result = FOnDebugLog;
-			return Result;
+			return FOnDebugLog;
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -976,8 +965,7 @@ namespace IWStandAloneServer
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TOnDebugLogBytes get_OnDebugLogBytes()
 		{
-			TOnDebugLogBytes Result = FOnDebugLogBytes;
-			return Result;
+			return FOnDebugLogBytes;
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -1003,8 +991,7 @@ namespace IWStandAloneServer
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TOnUpdateTotalBytes get_OnUpdateTotalBytes()
 		{
-			TOnUpdateTotalBytes Result = FOnUpdateTotalBytes;
-			return Result;
+			return FOnUpdateTotalBytes;
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -1030,8 +1017,7 @@ namespace IWStandAloneServer
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TNotifyEvent get_OnNewSession()
 		{
-			TNotifyEvent Result = FOnNewSession;
-			return Result;
+			return FOnNewSession;
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -1057,8 +1043,7 @@ namespace IWStandAloneServer
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TNotifyEvent get_OnCloseSession()
 		{
-			TNotifyEvent Result = FOnCloseSession;
-			return Result;
+			return FOnCloseSession;
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -1091,8 +1076,7 @@ namespace IWStandAloneServer
 		[return: TComponentName]
 		public string get_Name()
 		{
-			string Result = GetName();
-			return Result;
+			return GetName();
 		}
 
 		protected internal virtual void SetName([In, TComponentName] string NewName)
@@ -1128,8 +1112,7 @@ namespace IWStandAloneServer
 			[return: Variant]
 			get
 			{
-				object Result = GetTag();
-				return Result;
+				return GetTag();
 			}
 			[param: Variant]
 			set

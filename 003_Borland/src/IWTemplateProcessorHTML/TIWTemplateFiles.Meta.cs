@@ -33,12 +33,10 @@ namespace IWTemplateProcessorHTML {
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWTemplateFiles).TypeHandle);
 			}
 			public virtual object Create(string ADefault, string AIE, string ANetscape6, string ANetscape7, string AOpera) {
-				object result = new TIWTemplateFiles(ADefault, AIE, ANetscape6, ANetscape7, AOpera);
-				return result;
+				return new TIWTemplateFiles(ADefault, AIE, ANetscape6, ANetscape7, AOpera);
 			}
 			public virtual object Create() {
-				object result = new TIWTemplateFiles();
-				return result;
+				return new TIWTemplateFiles();
 			}
 		}
 		[TMethod(MethodKind.Class)]

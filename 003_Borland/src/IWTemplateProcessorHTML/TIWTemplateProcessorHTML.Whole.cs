@@ -24,8 +24,7 @@ namespace IWTemplateProcessorHTML
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public IWTypes.TIWUnknownTagEvent get_OnUnknownTag()
         {
-            IWTypes.TIWUnknownTagEvent result = FOnUnknownTag;
-            return result;
+            return FOnUnknownTag;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public void set_OnUnknownTag(IWTypes.TIWUnknownTagEvent Value)
@@ -36,8 +35,7 @@ namespace IWTemplateProcessorHTML
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public IWTypes.TIWTemplateProcessEvent get_OnBeforeProcess()
         {
-            IWTypes.TIWTemplateProcessEvent result = FOnBeforeProcess;
-            return result;
+            return FOnBeforeProcess;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public void set_OnBeforeProcess(IWTypes.TIWTemplateProcessEvent Value)
@@ -48,8 +46,7 @@ namespace IWTemplateProcessorHTML
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public IWTypes.TIWTemplateProcessEvent get_OnAfterProcess()
         {
-            IWTypes.TIWTemplateProcessEvent result = FOnAfterProcess;
-            return result;
+            return FOnAfterProcess;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public void set_OnAfterProcess(IWTypes.TIWTemplateProcessEvent Value)
@@ -94,8 +91,7 @@ namespace IWTemplateProcessorHTML
         {
             get
             {
-                bool result = FMasterFormTag;
-                return result;
+                return FMasterFormTag;
             }
             [param: System.Runtime.InteropServices.In]
             set
@@ -109,8 +105,7 @@ namespace IWTemplateProcessorHTML
         {
             get
             {
-                IWTypes.TIWTemplateLayoutHTMLTagType result = FTagType;
-                return result;
+                return FTagType;
             }
             set
             {
@@ -123,8 +118,7 @@ namespace IWTemplateProcessorHTML
         {
             get
             {
-                TIWTemplateFiles result = FTemplates;
-                return result;
+                return FTemplates;
             }
             [param: System.Runtime.InteropServices.In]
             set
@@ -194,8 +188,7 @@ namespace IWTemplateProcessorHTML
         {
             get
             {
-                bool result = FRenderStyles;
-                return result;
+                return FRenderStyles;
             }
             set
             {
@@ -1219,8 +1212,7 @@ namespace IWTemplateProcessorHTML
             }
             public override object Create(System.ComponentModel.Component AOnwer)
             {
-                object result = new TIWTemplateProcessorHTML(AOnwer);
-                return result;
+                return new TIWTemplateProcessorHTML(AOnwer);
             }
             static MetaTIWTemplateProcessorHTML()
             {

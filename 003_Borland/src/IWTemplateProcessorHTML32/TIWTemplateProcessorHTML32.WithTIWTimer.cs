@@ -717,8 +717,7 @@ namespace IWTemplateProcessorHTML32
 		{
 			get
 			{
-				bool result = FMasterFormTag;
-				return result;
+				return FMasterFormTag;
 			}
 			set
 			{
@@ -731,8 +730,7 @@ namespace IWTemplateProcessorHTML32
 		{
 			get
 			{
-				TIWTemplateLayoutHTMLTagType result = FTagType;
-				return result;
+				return FTagType;
 			}
 			set
 			{
@@ -745,8 +743,7 @@ namespace IWTemplateProcessorHTML32
 		{
 			get
 			{
-				TIWTemplateFiles32 result = FTemplates;
-				return result;
+				return FTemplates;
 			}
 			set
 			{
@@ -757,8 +754,7 @@ namespace IWTemplateProcessorHTML32
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public TIWUnknownTagEvent get_OnUnknownTag()
 		{
-			TIWUnknownTagEvent result = FOnUnknownTag;
-			return result;
+			return FOnUnknownTag;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -788,8 +784,7 @@ namespace IWTemplateProcessorHTML32
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public TIWTemplateProcessEvent get_OnBeforeProcess()
 		{
-			TIWTemplateProcessEvent result = FOnBeforeProcess;
-			return result;
+			return FOnBeforeProcess;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -815,8 +810,7 @@ namespace IWTemplateProcessorHTML32
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public TIWTemplateProcessEvent get_OnAfterProcess()
 		{
-			TIWTemplateProcessEvent result = FOnAfterProcess;
-			return result;
+			return FOnAfterProcess;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -933,8 +927,7 @@ namespace IWExtCtrls
 
 		protected internal TSubmitProc GetSubmitProc()
 		{
-			TSubmitProc result = new TSubmitProc(Submit);
-			return result;
+			return new TSubmitProc(Submit);
 		}
 
 		TSubmitProc IIWSubmitControl.getSubmitProc()
@@ -947,8 +940,7 @@ namespace IWExtCtrls
 		{
 			get
 			{
-				TIWControlEncode result = TIWControlEncode.ceNone;
-				return result;
+				return TIWControlEncode.ceNone;
 			}
 			set
 			{
@@ -1047,8 +1039,7 @@ namespace IWExtCtrls
 		{
 			get
 			{
-				bool result = FEnabled;
-				return result;
+				return FEnabled;
 			}
 			set
 			{
@@ -1061,8 +1052,7 @@ namespace IWExtCtrls
 		{
 			get
 			{
-				int result = FInterval;
-				return result;
+				return FInterval;
 			}
 			set
 			{
@@ -1073,8 +1063,7 @@ namespace IWExtCtrls
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public TNotifyEvent get_OnTimer()
 		{
-			TNotifyEvent result = FOnTimer;
-			return result;
+			return FOnTimer;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -1100,8 +1089,7 @@ namespace IWExtCtrls
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public TIWAsyncEvent get_OnAsyncTimer()
 		{
-			TIWAsyncEvent result = FOnAsyncTimer;
-			return result;
+			return FOnAsyncTimer;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]

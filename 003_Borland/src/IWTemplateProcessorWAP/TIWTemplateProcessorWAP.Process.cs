@@ -478,8 +478,7 @@ namespace IWTemplateProcessorWAP
         [MethodImpl(MethodImplOptions.Synchronized)]
         public IWTypes.TIWUnknownTagEvent get_OnUnknownTag()
         {
-            TIWUnknownTagEvent result = FOnUnknownTag;
-            return result;
+            return FOnUnknownTag;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -491,8 +490,7 @@ namespace IWTemplateProcessorWAP
         [MethodImpl(MethodImplOptions.Synchronized)]
         public IWTypes.TIWTemplateProcessEvent get_OnBeforeProcess()
         {
-            TIWTemplateProcessEvent result = FOnBeforeProcess;
-            return result;
+            return FOnBeforeProcess;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -504,8 +502,7 @@ namespace IWTemplateProcessorWAP
         [MethodImpl(MethodImplOptions.Synchronized)]
         public IWTypes.TIWTemplateProcessEvent get_OnAfterProcess()
         {
-            TIWTemplateProcessEvent result = FOnAfterProcess;
-            return result;
+            return FOnAfterProcess;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]

@@ -75,47 +75,42 @@ public partial class TIWTreeView : IWControl.TIWCustomControl, IWBaseInterfaces.
   {
     // A custom image location is used when it is not empty; otherwise the built-in image under the
     // application's internal URL base is used.
-    System.String Result = SWSystem.Units.SWSystem.iif(this.FTreeViewImages.PlusImage.Location(
+    return SWSystem.Units.SWSystem.iif(this.FTreeViewImages.PlusImage.Location(
       IWGlobal.Units.IWGlobal.GServerController.FilesURL), this.FTreeViewImages.PlusImage.Location(
       IWGlobal.Units.IWGlobal.GServerController.FilesURL), this.FContext.WebApplication.InternalURLBase + 
       "/gfx/TreeView_plus.gif");
-    return Result;
   } //TIWTreeView.GetPlusImageLocation
   
   protected internal System.String GetMinusImageLocation()
   {
-    System.String Result = SWSystem.Units.SWSystem.iif(this.FTreeViewImages.MinusImage.Location(
+    return SWSystem.Units.SWSystem.iif(this.FTreeViewImages.MinusImage.Location(
       IWGlobal.Units.IWGlobal.GServerController.FilesURL), this.FTreeViewImages.MinusImage.Location(
       IWGlobal.Units.IWGlobal.GServerController.FilesURL), this.FContext.WebApplication.InternalURLBase + 
       "/gfx/TreeView_minus.gif");
-    return Result;
   } //TIWTreeView.GetMinusImageLocation
   
   protected internal System.String GetClosedFolderImageLocation()
   {
-    System.String Result = SWSystem.Units.SWSystem.iif(this.FTreeViewImages.ClosedFolderImage.Location(
+    return SWSystem.Units.SWSystem.iif(this.FTreeViewImages.ClosedFolderImage.Location(
       IWGlobal.Units.IWGlobal.GServerController.FilesURL), this.FTreeViewImages.ClosedFolderImage.Location(
       IWGlobal.Units.IWGlobal.GServerController.FilesURL), this.FContext.WebApplication.InternalURLBase + 
       "/gfx/TreeView_closed.gif");
-    return Result;
   } //TIWTreeView.GetClosedFolderImageLocation
   
   protected internal System.String GetDocumentImageLocation()
   {
-    System.String Result = SWSystem.Units.SWSystem.iif(this.FTreeViewImages.DocumentImage.Location(
+    return SWSystem.Units.SWSystem.iif(this.FTreeViewImages.DocumentImage.Location(
       IWGlobal.Units.IWGlobal.GServerController.FilesURL), this.FTreeViewImages.DocumentImage.Location(
       IWGlobal.Units.IWGlobal.GServerController.FilesURL), this.FContext.WebApplication.InternalURLBase + 
       "/gfx/TreeView_document.gif");
-    return Result;
   } //TIWTreeView.GetDocumentImageLocation
   
   protected internal System.String GetOpenFolderImageLocation()
   {
-    System.String Result = SWSystem.Units.SWSystem.iif(this.FTreeViewImages.OpenFolderImage.Location(
+    return SWSystem.Units.SWSystem.iif(this.FTreeViewImages.OpenFolderImage.Location(
       IWGlobal.Units.IWGlobal.GServerController.FilesURL), this.FTreeViewImages.OpenFolderImage.Location(
       IWGlobal.Units.IWGlobal.GServerController.FilesURL), this.FContext.WebApplication.InternalURLBase + 
       "/gfx/TreeView_open.gif");
-    return Result;
   } //TIWTreeView.GetOpenFolderImageLocation
   
   protected internal virtual void SetValue([System.Runtime.InteropServices.InAttribute] System.String AValue)
@@ -250,8 +245,7 @@ public partial class TIWTreeView : IWControl.TIWCustomControl, IWBaseInterfaces.
   {
     get
     {
-      System.String Result = this.GetPlusImageLocation();
-      return Result;
+      return this.GetPlusImageLocation();
     }
   }
   
@@ -259,8 +253,7 @@ public partial class TIWTreeView : IWControl.TIWCustomControl, IWBaseInterfaces.
   {
     get
     {
-      System.String Result = this.GetMinusImageLocation();
-      return Result;
+      return this.GetMinusImageLocation();
     }
   }
   
@@ -268,8 +261,7 @@ public partial class TIWTreeView : IWControl.TIWCustomControl, IWBaseInterfaces.
   {
     get
     {
-      System.String Result = this.GetOpenFolderImageLocation();
-      return Result;
+      return this.GetOpenFolderImageLocation();
     }
   }
   
@@ -277,8 +269,7 @@ public partial class TIWTreeView : IWControl.TIWCustomControl, IWBaseInterfaces.
   {
     get
     {
-      System.String Result = this.GetClosedFolderImageLocation();
-      return Result;
+      return this.GetClosedFolderImageLocation();
     }
   }
   
@@ -286,8 +277,7 @@ public partial class TIWTreeView : IWControl.TIWCustomControl, IWBaseInterfaces.
   {
     get
     {
-      System.String Result = this.GetDocumentImageLocation();
-      return Result;
+      return this.GetDocumentImageLocation();
     }
   }
   
@@ -603,8 +593,7 @@ public partial class TIWTreeView : IWControl.TIWCustomControl, IWBaseInterfaces.
   
   public System.String GetSubmitParam()
   {
-    System.String Result = this.FSubmitParam;
-    return Result;
+    return this.FSubmitParam;
   } //TIWTreeView.GetSubmitParam
 /*** TIWTreeView.Property &Items ***/
   [System.ComponentModel.Browsable(false)]
@@ -612,8 +601,7 @@ public partial class TIWTreeView : IWControl.TIWCustomControl, IWBaseInterfaces.
   {
     get
     {
-      TIWTreeViewItems Result = this.FTreeViewItems;
-      return Result;
+      return this.FTreeViewItems;
     }
     [param: System.Runtime.InteropServices.InAttribute()]
     set
@@ -627,8 +615,7 @@ public partial class TIWTreeView : IWControl.TIWCustomControl, IWBaseInterfaces.
   {
     get
     {
-      TIWTreeViewItem Result = this.FTreeViewItem;
-      return Result;
+      return this.FTreeViewItem;
     }
     set
     {
@@ -657,8 +644,7 @@ public partial class TIWTreeView : IWControl.TIWCustomControl, IWBaseInterfaces.
   {
     get
     {
-      System.String Result = base.FriendlyName;
-      return Result;
+      return base.FriendlyName;
     }
     set
     {
@@ -672,8 +658,7 @@ public partial class TIWTreeView : IWControl.TIWCustomControl, IWBaseInterfaces.
   {
     get
     {
-      IWFont.TIWFont Result = base.WebFont;
-      return Result;
+      return base.WebFont;
     }
     set
     {
@@ -687,8 +672,7 @@ public partial class TIWTreeView : IWControl.TIWCustomControl, IWBaseInterfaces.
   {
     get
     {
-      System.Boolean Result = this.FAutoIndent;
-      return Result;
+      return this.FAutoIndent;
     }
     [param: System.Runtime.InteropServices.InAttribute()]
     set
@@ -702,8 +686,7 @@ public partial class TIWTreeView : IWControl.TIWCustomControl, IWBaseInterfaces.
   {
     get
     {
-      TIWTreeViewItemSpace Result = this.FItemSpace;
-      return Result;
+      return this.FItemSpace;
     }
   }
   
@@ -713,8 +696,7 @@ public partial class TIWTreeView : IWControl.TIWCustomControl, IWBaseInterfaces.
   {
     get
     {
-      System.String Result = this.FTreeNodes;
-      return Result;
+      return this.FTreeNodes;
     }
     set
     {
@@ -728,8 +710,7 @@ public partial class TIWTreeView : IWControl.TIWCustomControl, IWBaseInterfaces.
   {
     get
     {
-      TIWTreeViewImages Result = this.FTreeViewImages;
-      return Result;
+      return this.FTreeViewImages;
     }
     set
     {
@@ -743,8 +724,7 @@ public partial class TIWTreeView : IWControl.TIWCustomControl, IWBaseInterfaces.
   {
     get
     {
-      System.Boolean Result = this.FUseItemImages;
-      return Result;
+      return this.FUseItemImages;
     }
     [param: System.Runtime.InteropServices.InAttribute()]
     set
@@ -759,8 +739,7 @@ public partial class TIWTreeView : IWControl.TIWCustomControl, IWBaseInterfaces.
   {
     get
     {
-      System.Int32 Result = this.FTreeViewImagesWidth;
-      return Result;
+      return this.FTreeViewImagesWidth;
     }
     [param: System.Runtime.InteropServices.InAttribute()]
     set
@@ -775,8 +754,7 @@ public partial class TIWTreeView : IWControl.TIWCustomControl, IWBaseInterfaces.
   {
     get
     {
-      System.Int32 Result = this.FTreeViewImagesHeight;
-      return Result;
+      return this.FTreeViewImagesHeight;
     }
     [param: System.Runtime.InteropServices.InAttribute()]
     set
@@ -791,8 +769,7 @@ public partial class TIWTreeView : IWControl.TIWCustomControl, IWBaseInterfaces.
   {
     get
     {
-      System.Boolean Result = base.UseFrame;
-      return Result;
+      return base.UseFrame;
     }
     set
     {
@@ -803,8 +780,7 @@ public partial class TIWTreeView : IWControl.TIWCustomControl, IWBaseInterfaces.
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
   public TIWTreeViewClickEvent get_TreeItemClick()
   {
-    TIWTreeViewClickEvent Result = this.FOnClick;
-    return Result;
+    return this.FOnClick;
   } //TIWTreeView.get_TreeItemClick
   
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -838,8 +814,7 @@ public partial class TIWTreeView : IWControl.TIWCustomControl, IWBaseInterfaces.
   {
     get
     {
-      System.String Result = this.FScrollToName;
-      return Result;
+      return this.FScrollToName;
     }
     set
     {
@@ -854,8 +829,7 @@ public partial class TIWTreeView : IWControl.TIWCustomControl, IWBaseInterfaces.
   {
     get
     {
-      System.Boolean Result = this.FWrapItems;
-      return Result;
+      return this.FWrapItems;
     }
     [param: System.Runtime.InteropServices.InAttribute()]
     set
@@ -870,8 +844,7 @@ public partial class TIWTreeView : IWControl.TIWCustomControl, IWBaseInterfaces.
   {
     get
     {
-      System.Boolean Result = this.FDoServerSidePlusMinus;
-      return Result;
+      return this.FDoServerSidePlusMinus;
     }
     set
     {
@@ -882,8 +855,7 @@ public partial class TIWTreeView : IWControl.TIWCustomControl, IWBaseInterfaces.
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
   public TTreeViewPlusMinusProc get_OnPlusMinus()
   {
-    TTreeViewPlusMinusProc Result = this.FOnPlusMinus;
-    return Result;
+    return this.FOnPlusMinus;
   } //TIWTreeView.get_OnPlusMinus
   
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -922,8 +894,7 @@ public partial class TIWTreeView : IWControl.TIWCustomControl, IWBaseInterfaces.
   
   protected internal new IWBaseInterfaces.TSubmitProc getSubmitProc()
   {
-    IWBaseInterfaces.TSubmitProc Result = base.getSubmitProc();
-    return Result;
+    return base.getSubmitProc();
   } //TIWTreeView.getSubmitProc
   
   IWBaseInterfaces.TSubmitProc IWBaseInterfaces.IIWSubmitControl.getSubmitProc()
@@ -933,8 +904,7 @@ public partial class TIWTreeView : IWControl.TIWCustomControl, IWBaseInterfaces.
   
   public new IWTypes.TIWControlEncode get_ControlEncode()
   {
-    IWTypes.TIWControlEncode Result = base.ControlEncode;
-    return Result;
+    return base.ControlEncode;
   } //TIWTreeView.get_ControlEncode
   
   public new void set_ControlEncode(IWTypes.TIWControlEncode AValue)
@@ -949,8 +919,7 @@ public partial class TIWTreeView : IWControl.TIWCustomControl, IWBaseInterfaces.
   
   protected internal new System.Boolean get_Editable()
   {
-    System.Boolean Result = base.Editable;
-    return Result;
+    return base.Editable;
   } //TIWTreeView.get_Editable
   
   protected internal override void set_Editable(System.Boolean aValue)
@@ -960,8 +929,7 @@ public partial class TIWTreeView : IWControl.TIWCustomControl, IWBaseInterfaces.
   
   protected internal new System.Boolean get_NonEditableAsLabel()
   {
-    System.Boolean Result = base.NonEditableAsLabel;
-    return Result;
+    return base.NonEditableAsLabel;
   } //TIWTreeView.get_NonEditableAsLabel
   
   protected internal new void set_NonEditableAsLabel(System.Boolean AValue)
@@ -976,8 +944,7 @@ public partial class TIWTreeView : IWControl.TIWCustomControl, IWBaseInterfaces.
   
   protected internal override System.Boolean IsForThisControl(System.String AName)
   {
-    System.Boolean Result = base.IsForThisControl(AName);
-    return Result;
+    return base.IsForThisControl(AName);
   } //TIWTreeView.IsForThisControl
   
   /// <summary>

@@ -93,8 +93,7 @@ using IWMarkupLanguageTag;
 		{
 			get
 			{
-				string result = FCss;
-				return result;
+				return FCss;
 			}
 			set
 			{
@@ -718,8 +717,7 @@ using IWMarkupLanguageTag;
 		{
 			get
 			{
-				string result = GetPlusImageLocation();
-				return result;
+				return GetPlusImageLocation();
 			}
 		}
 
@@ -731,8 +729,7 @@ using IWMarkupLanguageTag;
 		{
 			get
 			{
-				string result = GetMinusImageLocation();
-				return result;
+				return GetMinusImageLocation();
 			}
 		}
 
@@ -744,8 +741,7 @@ using IWMarkupLanguageTag;
 		{
 			get
 			{
-				string result = GetOpenFolderImageLocation();
-				return result;
+				return GetOpenFolderImageLocation();
 			}
 		}
 
@@ -757,8 +753,7 @@ using IWMarkupLanguageTag;
 		{
 			get
 			{
-				string result = GetClosedFolderImageLocation();
-				return result;
+				return GetClosedFolderImageLocation();
 			}
 		}
 
@@ -770,8 +765,7 @@ using IWMarkupLanguageTag;
 		{
 			get
 			{
-				string result = GetDocumentImageLocation();
-				return result;
+				return GetDocumentImageLocation();
 			}
 		}
 
@@ -787,8 +781,7 @@ using IWMarkupLanguageTag;
 		{
 			get
 			{
-				TIWTreeView result = FTreeView;
-				return result;
+				return FTreeView;
 			}
 			set
 			{
@@ -938,8 +931,7 @@ using IWMarkupLanguageTag;
 		///  </returns>
 		public bool HasChild()
 		{
-			bool result = FSubItems.Count > 0;
-			return result;
+			return FSubItems.Count > 0;
 		}
 
 
@@ -955,8 +947,7 @@ using IWMarkupLanguageTag;
 		{
 			get
 			{
-				TIWTreeViewItem result = FParentItem;
-				return result;
+				return FParentItem;
 			}
 			set
 			{
@@ -974,8 +965,7 @@ using IWMarkupLanguageTag;
 		{
 			get
 			{
-				TList result = FSubItems;
-				return result;
+				return FSubItems;
 			}
 		}
 
@@ -990,8 +980,7 @@ using IWMarkupLanguageTag;
 		{
 			get
 			{
-				object result = FUserData;
-				return result;
+				return FUserData;
 			}
 			set
 			{
@@ -1009,8 +998,7 @@ using IWMarkupLanguageTag;
 		{
 			get
 			{
-				string result = FCaption;
-				return result;
+				return FCaption;
 			}
 			set
 			{
@@ -1027,8 +1015,7 @@ using IWMarkupLanguageTag;
 		{
 			get
 			{
-				bool result = FExpanded;
-				return result;
+				return FExpanded;
 			}
 			set
 			{
@@ -1044,8 +1031,7 @@ using IWMarkupLanguageTag;
 		{
 			get
 			{
-				TIWFont result = FIWFont;
-				return result;
+				return FIWFont;
 			}
 			set
 			{
@@ -1061,8 +1047,7 @@ using IWMarkupLanguageTag;
 		{
 			get
 			{
-				string result = FHint;
-				return result;
+				return FHint;
 			}
 			set
 			{
@@ -1078,8 +1063,7 @@ using IWMarkupLanguageTag;
 		{
 			get
 			{
-				TIWTreeViewImages result = FItemImages;
-				return result;
+				return FItemImages;
 			}
 			set
 			{
@@ -1096,8 +1080,7 @@ using IWMarkupLanguageTag;
 		{
 			get
 			{
-				string result = FName;
-				return result;
+				return FName;
 			}
 			set
 			{
@@ -1116,8 +1099,7 @@ using IWMarkupLanguageTag;
 		{
 			get
 			{
-				int result = FTag;
-				return result;
+				return FTag;
 			}
 			set
 			{
@@ -1136,8 +1118,7 @@ using IWMarkupLanguageTag;
 		{
 			get
 			{
-				string result = FURL;
-				return result;
+				return FURL;
 			}
 			set
 			{
@@ -1155,8 +1136,7 @@ using IWMarkupLanguageTag;
 		{
 			get
 			{
-				int result = FVersion;
-				return result;
+				return FVersion;
 			}
 			set
 			{
@@ -1172,8 +1152,7 @@ using IWMarkupLanguageTag;
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TNotifyEvent get_OnClick()
 		{
-			TNotifyEvent result = FOnClick;
-			return result;
+			return FOnClick;
 		}
 
 		/// <summary>

@@ -43,9 +43,7 @@ namespace IWTypes
       /// </summary>
       public virtual object CreateInstance()
       {
-        object Result = new TIWStyleRenderOptions();
-
-        return Result;
+        return new TIWStyleRenderOptions();
       }
     }
 
@@ -101,8 +99,7 @@ namespace IWTypes
     {
       get
       {
-        bool Result = FRenderSize;
-        return Result;
+        return FRenderSize;
       }
       set
       {
@@ -115,8 +112,7 @@ namespace IWTypes
     {
       get
       {
-        bool Result = FRenderPosition;
-        return Result;
+        return FRenderPosition;
       }
       set
       {
@@ -129,8 +125,7 @@ namespace IWTypes
     {
       get
       {
-        bool Result = FRenderFont;
-        return Result;
+        return FRenderFont;
       }
       set
       {
@@ -143,8 +138,7 @@ namespace IWTypes
     {
       get
       {
-        bool Result = FRenderZIndex;
-        return Result;
+        return FRenderZIndex;
       }
       set
       {
@@ -157,8 +151,7 @@ namespace IWTypes
     {
       get
       {
-        bool Result = FRenderVisibility;
-        return Result;
+        return FRenderVisibility;
       }
       set
       {
@@ -171,8 +164,7 @@ namespace IWTypes
     {
       get
       {
-        bool Result = FRenderStatus;
-        return Result;
+        return FRenderStatus;
       }
       set
       {
@@ -185,8 +177,7 @@ namespace IWTypes
     {
       get
       {
-        bool Result = FRenderAbsolute;
-        return Result;
+        return FRenderAbsolute;
       }
       set
       {

@@ -19,8 +19,7 @@ namespace IWVCLComponent
 		protected internal bool GetDesignMode()
 		{
 			// Tests only the csDesigning bit of the component state, as TIWVCLDataModule does.
-			bool result = (TComponentState.csDesigning & TComponentHelper.get_ComponentState(this)) != 0;
-			return result;
+			return (TComponentState.csDesigning & TComponentHelper.get_ComponentState(this)) != 0;
 		}
 		#endregion
 
@@ -29,8 +28,7 @@ namespace IWVCLComponent
 		{
 			get
 			{
-				bool result = GetDesignMode();
-				return result;
+				return GetDesignMode();
 			}
 		}
 

@@ -20,8 +20,7 @@ namespace IWVCLComponent
 		{
 			get
 			{
-				bool result = GetDesignMode();
-				return result;
+				return GetDesignMode();
 			}
 		}
 		#endregion
@@ -30,8 +29,7 @@ namespace IWVCLComponent
 		{
 			// Tests only the csDesigning bit of the component state, so this is true inside a form
 			// designer regardless of any other state flags that are set.
-			bool result = (TComponentState.csDesigning & TComponentHelper.get_ComponentState(this)) != 0;
-			return result;
+			return (TComponentState.csDesigning & TComponentHelper.get_ComponentState(this)) != 0;
 		}
 		#endregion
 

@@ -198,8 +198,7 @@ namespace IWWAPControls
 		/// </summary>
 		public string GetSubmitParam()
 		{
-			string Result = FSubmitParam;
-			return Result;
+			return FSubmitParam;
 		}
 
     /// <summary>
@@ -219,8 +218,7 @@ namespace IWWAPControls
 
     protected internal IWBaseInterfaces.TSubmitProc getSubmitProc()
     {
-      IWBaseInterfaces.TSubmitProc Result = base.getSubmitProc();
-      return Result;
+      return base.getSubmitProc();
     }
 
     IWBaseInterfaces.TSubmitProc IWBaseInterfaces.IIWSubmitControl.getSubmitProc()
@@ -235,8 +233,7 @@ namespace IWWAPControls
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     public TNotifyEvent get_OnClick()
     {
-      TNotifyEvent Result = base.OnClick;
-      return Result;
+      return base.OnClick;
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -249,16 +246,14 @@ namespace IWWAPControls
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     public bool stored_OnClick()
     {
-      bool Result = base.stored_OnClick();
-      return Result;
+      return base.stored_OnClick();
     }
 
     [System.Runtime.CompilerServices.SpecialName]
     [return: TCaption]
     public string get_Caption()
     {
-      string Result = base.Caption;
-      return Result;
+      return base.Caption;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
@@ -270,8 +265,7 @@ namespace IWWAPControls
     /// <exclude/>
     public bool stored_Caption()
     {
-      bool Result = base.stored_Caption();
-      return Result;
+      return base.stored_Caption();
     }
       void IWBaseInterfaces.IIWSubmitControl.Submit([In] string AValue) { this.Submit(AValue); }
   }
@@ -291,8 +285,7 @@ namespace IWWAPControls
 		{
 			get
 			{
-				string Result = FURL;
-				return Result;
+				return FURL;
 			}
 
 			set
@@ -358,8 +351,7 @@ namespace IWWAPControls
 		{
 			get
 			{
-				bool Result = FTerminateApp;
-				return Result;
+				return FTerminateApp;
 			}
 
 			set
@@ -386,8 +378,7 @@ namespace IWWAPControls
 		{
 			get
 			{
-				string Result = base.URL;
-				return Result;
+				return base.URL;
 			}
 
 			set
@@ -400,8 +391,7 @@ namespace IWWAPControls
 		[return: TCaption]
 		public string get_Caption()
 		{
-			string Result = base.Caption;
-			return Result;
+			return base.Caption;
 		}
 
 		[System.Runtime.CompilerServices.SpecialName]
@@ -412,8 +402,7 @@ namespace IWWAPControls
 		
 		public bool stored_Caption()
 		{
-			bool Result = base.stored_Caption();
-			return Result;
+			return base.stored_Caption();
 		}
 
     static TIWURLWAP()

@@ -28,8 +28,7 @@ namespace IWWAPRenderContext
 		{
 			get
 			{
-				TIWPageContextWAP Result = FPageContext;
-				return Result;
+				return FPageContext;
 			}
 		}
 		
@@ -41,8 +40,7 @@ namespace IWWAPRenderContext
 		{
 			get
 			{
-				TIWWAPTag Result = MarkupLanguageTag as TIWWAPTag;
-				return Result;
+				return MarkupLanguageTag as TIWWAPTag;
 			}
 		}
 		
@@ -70,8 +68,7 @@ namespace IWWAPRenderContext
 			
 			public override object Create(System.ComponentModel.Component AComponent, TIWContainerContext AContainerContext, TIWBasePageContext APageContext)
 			{
-				object Result = new TIWBaseWAPComponentContext(AComponent, AContainerContext, APageContext);
-				return Result;
+				return new TIWBaseWAPComponentContext(AComponent, AContainerContext, APageContext);
 			}
 		}
 		

@@ -55,8 +55,7 @@ namespace IWWAPRenderContext
 		{
 			get
 			{
-				TIWWAPTag Result = FDoTag;
-				return Result;
+				return FDoTag;
 			}
 		}
 		
@@ -65,8 +64,7 @@ namespace IWWAPRenderContext
 		{
 			get
 			{
-				bool Result = FRenderFormTag;
-				return Result;
+				return FRenderFormTag;
 			}
 			set
 			{

@@ -58,8 +58,7 @@ namespace IWWAPRenderContext
 		{
 			get
 			{
-				TIWWAPTag Result = FStyleTag;
-				return Result;
+				return FStyleTag;
 			}
 		}
 		

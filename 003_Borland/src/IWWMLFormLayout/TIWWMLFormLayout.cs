@@ -176,8 +176,7 @@ namespace IWWMLFormLayout
 		{
 			get
 			{
-				bool result = FNewLineAftereachControl;
-				return result;
+				return FNewLineAftereachControl;
 			}
 			set
 			{

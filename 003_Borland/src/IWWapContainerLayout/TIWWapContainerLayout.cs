@@ -61,8 +61,7 @@ namespace IWWapContainerLayout
         /// </summary>
         public virtual string RenderStyle(IIWBaseWAPControl AControl)
         {
-            string Result = "";
-            return Result;
+            return "";
         }
 
         /// <summary>
@@ -73,8 +72,7 @@ namespace IWWapContainerLayout
         {
             get
             {
-                string Result = FPreHeadContent;
-                return Result;
+                return FPreHeadContent;
             }
             set
             {

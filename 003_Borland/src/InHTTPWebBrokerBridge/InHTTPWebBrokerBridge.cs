@@ -53,8 +53,7 @@ namespace InHTTPWebBrokerBridge
 			/// </summary>
 			public override Object Create([In] string AMsg)
 			{
-				Object result = new EWBBInvalidIdxSetStringVar(AMsg);
-				return result;
+				return new EWBBInvalidIdxSetStringVar(AMsg);
 			}
 
 			/// <summary>
@@ -62,8 +61,7 @@ namespace InHTTPWebBrokerBridge
 			/// </summary>
 			public virtual Object Create()
 			{
-				Object result = new EWBBInvalidIdxSetStringVar();
-				return result;
+				return new EWBBInvalidIdxSetStringVar();
 			}
 
 			/// <summary>
@@ -72,8 +70,7 @@ namespace InHTTPWebBrokerBridge
 			/// </summary>
 			public virtual Object Create(string message, Exception innerException)
 			{
-				Object result = new EWBBInvalidIdxSetStringVar(message, innerException);
-				return result;
+				return new EWBBInvalidIdxSetStringVar(message, innerException);
 			}
 			#endregion
 		}
@@ -117,20 +114,17 @@ namespace InHTTPWebBrokerBridge
 			/// </summary>
 			public override Object Create([In] string AMsg)
 			{
-				Object result = new EWBBInvalidStringVar(AMsg);
-				return result;
+				return new EWBBInvalidStringVar(AMsg);
 			}
 
 			public virtual Object Create()
 			{
-				Object result = new EWBBInvalidStringVar();
-				return result;
+				return new EWBBInvalidStringVar();
 			}
 
 			public virtual Object Create(string message, Exception innerException)
 			{
-				Object result = new EWBBInvalidStringVar(message, innerException);
-				return result;
+				return new EWBBInvalidStringVar(message, innerException);
 			}
 			#endregion
 		}

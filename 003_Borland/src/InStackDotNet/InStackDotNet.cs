@@ -39,8 +39,7 @@ namespace InStackDotNet
             /// </summary>
             public override object Create()
             {
-                object result = new InStackDotNet.TIdSocketListDotNet();
-                return result;
+                return new InStackDotNet.TIdSocketListDotNet();
             }
 
 			/// <summary>
@@ -178,8 +177,7 @@ namespace InStack
             /// </summary>
             public virtual object Create()
             {
-                object result = null;
-                return result;
+                return null;
             }
 
 			/// <summary>
@@ -187,8 +185,7 @@ namespace InStack
 			/// </summary>
 			public virtual bool Select(InStack.TIdSocketList AReadList, InStack.TIdSocketList AWriteList, InStack.TIdSocketList AExceptList,[global::System.Runtime.InteropServices.InAttribute()][global::System.Runtime.InteropServices.DefaultParameterValueAttribute(-2)]int ATimeout)
 			{
-				bool result = default(bool);
-				return result;
+				return default(bool);
 			}
 		}
 	}
@@ -221,8 +218,7 @@ namespace IWApplication
 
             public virtual object Create()
             {
-                object result = new IWApplication.TIWFlexLock();
-                return result;
+                return new IWApplication.TIWFlexLock();
             }
 		}
 	}
@@ -252,21 +248,18 @@ namespace InBuffer
             /// </summary>
             public virtual object Create()
             {
-                object result = new InBuffer.TInBuffer();
-                return result;
+                return new InBuffer.TInBuffer();
             }
 
             public virtual object Create(
 					InBuffer.TInBufferBytesRemoved AOnBytesRemoved)
             {
-                object result = new InBuffer.TInBuffer(AOnBytesRemoved);
-                return result;
+                return new InBuffer.TInBuffer(AOnBytesRemoved);
             }
 
             public virtual object Create(int AGrowthFactor)
             {
-                object result = new InBuffer.TInBuffer(AGrowthFactor);
-                return result;
+                return new InBuffer.TInBuffer(AGrowthFactor);
             }
 
             /// <summary>
@@ -277,8 +270,7 @@ namespace InBuffer
 					[global::System.Runtime.InteropServices.InAttribute()]byte[] ABytes,
 					[global::System.Runtime.InteropServices.InAttribute()][global::System.Runtime.InteropServices.DefaultParameterValueAttribute(-1)]int ALength)
             {
-                object result = new InBuffer.TInBuffer(ABytes, ALength);
-                return result;
+                return new InBuffer.TInBuffer(ABytes, ALength);
             }
 		}
 	}
@@ -312,20 +304,17 @@ namespace InBuffer
             public override object Create(
 					[global::System.Runtime.InteropServices.InAttribute()]string AMsg)
             {
-                object result = new InBuffer.EIdTooMuchDataInBuffer(AMsg);
-                return result;
+                return new InBuffer.EIdTooMuchDataInBuffer(AMsg);
             }
 
             public virtual object Create()
             {
-                object result = new InBuffer.EIdTooMuchDataInBuffer();
-                return result;
+                return new InBuffer.EIdTooMuchDataInBuffer();
             }
 
             public virtual object Create(string message, System.Exception innerException)
             {
-                object result = new InBuffer.EIdTooMuchDataInBuffer(message, innerException);
-                return result;
+                return new InBuffer.EIdTooMuchDataInBuffer(message, innerException);
             }
 		}
 	}
@@ -352,20 +341,17 @@ namespace InBuffer
             public override object Create(
 					[global::System.Runtime.InteropServices.InAttribute()]string AMsg)
             {
-                object result = new InBuffer.EIdNotEnoughDataInBuffer(AMsg);
-                return result;
+                return new InBuffer.EIdNotEnoughDataInBuffer(AMsg);
             }
 
             public virtual object Create()
             {
-                object result = new InBuffer.EIdNotEnoughDataInBuffer();
-                return result;
+                return new InBuffer.EIdNotEnoughDataInBuffer();
             }
 
             public virtual object Create(string message, System.Exception innerException)
             {
-                object result = new InBuffer.EIdNotEnoughDataInBuffer(message, innerException);
-                return result;
+                return new InBuffer.EIdNotEnoughDataInBuffer(message, innerException);
             }
 		}
 	}
@@ -394,8 +380,7 @@ namespace InSocketHandle
             public override object Create(
 					Borland.Vcl.TCollection ACollection)
             {
-                object result = new InSocketHandle.TInSocketHandle(ACollection);
-                return result;
+                return new InSocketHandle.TInSocketHandle(ACollection);
             }
 		}
 	}
@@ -429,8 +414,7 @@ namespace InSocketHandle
             public virtual object Create(
 					System.ComponentModel.Component AOwner)
             {
-                object result = new InSocketHandle.TInSocketHandles(AOwner);
-                return result;
+                return new InSocketHandle.TInSocketHandles(AOwner);
             }
 		}
 	}
@@ -459,20 +443,17 @@ namespace InCustomTransparentProxy
             public override object Create(
 					[global::System.Runtime.InteropServices.InAttribute()]string AMsg)
             {
-                object result = new InCustomTransparentProxy.EIdTransparentProxyCircularLink(AMsg);
-                return result;
+                return new InCustomTransparentProxy.EIdTransparentProxyCircularLink(AMsg);
             }
 
             public virtual object Create()
             {
-                object result = new InCustomTransparentProxy.EIdTransparentProxyCircularLink();
-                return result;
+                return new InCustomTransparentProxy.EIdTransparentProxyCircularLink();
             }
 
             public virtual object Create(string message, System.Exception innerException)
             {
-                object result = new InCustomTransparentProxy.EIdTransparentProxyCircularLink(message, innerException);
-                return result;
+                return new InCustomTransparentProxy.EIdTransparentProxyCircularLink(message, innerException);
             }
 		}
 	}
@@ -499,20 +480,17 @@ namespace InCustomTransparentProxy
             public override object Create(
 					[global::System.Runtime.InteropServices.InAttribute()]string AMsg)
             {
-                object result = new InCustomTransparentProxy.EIdTransparentProxyUDPNotSupported(AMsg);
-                return result;
+                return new InCustomTransparentProxy.EIdTransparentProxyUDPNotSupported(AMsg);
             }
 
             public virtual object Create()
             {
-                object result = new InCustomTransparentProxy.EIdTransparentProxyUDPNotSupported();
-                return result;
+                return new InCustomTransparentProxy.EIdTransparentProxyUDPNotSupported();
             }
 
             public virtual object Create(string message, System.Exception innerException)
             {
-                object result = new InCustomTransparentProxy.EIdTransparentProxyUDPNotSupported(message, innerException);
-                return result;
+                return new InCustomTransparentProxy.EIdTransparentProxyUDPNotSupported(message, innerException);
             }
 		}
 	}
@@ -541,20 +519,17 @@ namespace InExceptionCore
             public override object Create(
 					[global::System.Runtime.InteropServices.InAttribute()]string AMsg)
             {
-                object result = new InExceptionCore.EIdTransparentProxyCantBind(AMsg);
-                return result;
+                return new InExceptionCore.EIdTransparentProxyCantBind(AMsg);
             }
 
             public virtual object Create()
             {
-                object result = new InExceptionCore.EIdTransparentProxyCantBind();
-                return result;
+                return new InExceptionCore.EIdTransparentProxyCantBind();
             }
 
             public virtual object Create(string message, System.Exception innerException)
             {
-                object result = new InExceptionCore.EIdTransparentProxyCantBind(message, innerException);
-                return result;
+                return new InExceptionCore.EIdTransparentProxyCantBind(message, innerException);
             }
 		}
 	}
@@ -581,8 +556,7 @@ namespace InIPAddress
 
             public virtual object Create()
             {
-                object result = new InIPAddress.TInIPAddress();
-                return result;
+                return new InIPAddress.TInIPAddress();
             }
 		}
 	}
@@ -613,20 +587,17 @@ namespace InExceptionCore
             public override object Create(
 					[global::System.Runtime.InteropServices.InAttribute()]string AMsg)
             {
-                object result = new InExceptionCore.EInSocksServerRespondError(AMsg);
-                return result;
+                return new InExceptionCore.EInSocksServerRespondError(AMsg);
             }
 
             public virtual object Create()
             {
-                object result = new InExceptionCore.EInSocksServerRespondError();
-                return result;
+                return new InExceptionCore.EInSocksServerRespondError();
             }
 
             public virtual object Create(string message, System.Exception innerException)
             {
-                object result = new InExceptionCore.EInSocksServerRespondError(message, innerException);
-                return result;
+                return new InExceptionCore.EInSocksServerRespondError(message, innerException);
             }
 		}
 	}

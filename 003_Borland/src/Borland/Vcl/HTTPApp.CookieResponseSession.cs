@@ -211,8 +211,7 @@ namespace Borland.Vcl
 
         public string GetCustomHeader([In] string Name)
         {
-            string Result = (string)FCustomHeaders.get_Values(Name);
-            return Result;
+            return (string)FCustomHeaders.get_Values(Name);
         }
 
         public abstract void SendResponse();
@@ -226,8 +225,7 @@ namespace Borland.Vcl
         /// </summary>
         public virtual bool Sent()
         {
-            bool Result = false;
-            return Result;
+            return false;
         }
 
         internal void SetCustomHeaders(TStrings Value)
@@ -331,8 +329,7 @@ namespace Borland.Vcl
         {
             get 
             {
-                TCookieCollection Result = this.FCookies;
-                return Result;
+                return this.FCookies;
             }
         }
 
@@ -341,8 +338,7 @@ namespace Borland.Vcl
         {
             get 
             {
-                TWebRequest Result = this.FHTTPRequest;
-                return Result;
+                return this.FHTTPRequest;
             }
         }
 
@@ -351,8 +347,7 @@ namespace Borland.Vcl
         {
             get
             {
-                string Result = (string)this.GetStringVariable(0);
-                return Result;
+                return (string)this.GetStringVariable(0);
             }
             [param: In]
             set
@@ -366,8 +361,7 @@ namespace Borland.Vcl
         {
             get
             {
-                string Result = (string)this.GetStringVariable(1);
-                return Result;
+                return (string)this.GetStringVariable(1);
             }
             [param: In]
             set
@@ -381,8 +375,7 @@ namespace Borland.Vcl
         {
             get
             {
-                string Result = (string)this.GetStringVariable(2);
-                return Result;
+                return (string)this.GetStringVariable(2);
             }
             [param: In]
             set
@@ -396,8 +389,7 @@ namespace Borland.Vcl
         {
             get
             {
-                string Result = (string)this.GetStringVariable(3);
-                return Result;
+                return (string)this.GetStringVariable(3);
             }
             [param: In]
             set
@@ -411,8 +403,7 @@ namespace Borland.Vcl
         {
             get
             {
-                string Result = (string)this.GetStringVariable(4);
-                return Result;
+                return (string)this.GetStringVariable(4);
             }
             [param: In]
             set
@@ -426,8 +417,7 @@ namespace Borland.Vcl
         {
             get
             {
-                string Result = (string)this.GetStringVariable(5);
-                return Result;
+                return (string)this.GetStringVariable(5);
             }
             [param: In]
             set
@@ -441,8 +431,7 @@ namespace Borland.Vcl
         {
             get
             {
-                string Result = (string)this.GetStringVariable(6);
-                return Result;
+                return (string)this.GetStringVariable(6);
             }
             [param: In]
             set
@@ -456,8 +445,7 @@ namespace Borland.Vcl
         {
             get
             {
-                string Result = (string)this.GetStringVariable(7);
-                return Result;
+                return (string)this.GetStringVariable(7);
             }
             [param: In]
             set
@@ -471,8 +459,7 @@ namespace Borland.Vcl
         {
             get
             {
-                string Result = (string)this.GetStringVariable(8);
-                return Result;
+                return (string)this.GetStringVariable(8);
             }
             [param: In]
             set
@@ -486,8 +473,7 @@ namespace Borland.Vcl
         {
             get
             {
-                string Result = (string)this.GetStringVariable(9);
-                return Result;
+                return (string)this.GetStringVariable(9);
             }
             [param: In]
             set
@@ -501,8 +487,7 @@ namespace Borland.Vcl
         {
             get
             {
-                string Result = (string)this.GetStringVariable(10);
-                return Result;
+                return (string)this.GetStringVariable(10);
             }
             [param: In]
             set
@@ -516,8 +501,7 @@ namespace Borland.Vcl
         {
             get
             {
-                string Result = (string)this.GetStringVariable(11);
-                return Result;
+                return (string)this.GetStringVariable(11);
             }
             [param: In]
             set
@@ -531,8 +515,7 @@ namespace Borland.Vcl
         {
             get
             {
-                int Result = this.GetStatusCode();
-                return Result;
+                return this.GetStatusCode();
             }
             set
             {
@@ -545,8 +528,7 @@ namespace Borland.Vcl
         {
             get
             {
-                int Result = this.GetIntegerVariable(0);
-                return Result;
+                return this.GetIntegerVariable(0);
             }
             set
             {
@@ -559,8 +541,7 @@ namespace Borland.Vcl
         {
             get
             {
-                TDateTime Result = this.GetDateVariable(0);
-                return Result;
+                return this.GetDateVariable(0);
             }
             [param: In]
             set
@@ -589,8 +570,7 @@ namespace Borland.Vcl
         {
             get
             {
-                TDateTime Result = this.GetDateVariable(2);
-                return Result;
+                return this.GetDateVariable(2);
             }
             [param: In]
             set
@@ -604,8 +584,7 @@ namespace Borland.Vcl
         {
             get
             {
-                string Result = (string)this.GetContent();
-                return Result;
+                return (string)this.GetContent();
             }
             [param: In]
             set
@@ -619,8 +598,7 @@ namespace Borland.Vcl
         {
             get 
             {
-                TStream Result = this.FContentStream;
-                return Result;
+                return this.FContentStream;
             }
             set
             {
@@ -633,8 +611,7 @@ namespace Borland.Vcl
         {
             get
             {
-                string Result = this.GetLogMessage();
-                return Result;
+                return this.GetLogMessage();
             }
             [param: In]
             set
@@ -648,8 +625,7 @@ namespace Borland.Vcl
         {
             get
             {
-                TStrings Result = this.FCustomHeaders;
-                return Result;
+                return this.FCustomHeaders;
             }
             set
             {
@@ -665,63 +641,54 @@ namespace Borland.Vcl
 
         public TClass ClassType()
         {
-            TClass Result = Borland.Delphi.TObjectHelper.ClassType(this);
-            return Result;
+            return Borland.Delphi.TObjectHelper.ClassType(this);
         }
 
         [TMethod(4u)]
         public static string ClassName(ClassRef Self)
         {
-            string Result = Borland.Delphi.TObjectHelper.ClassName(Self);
-            return Result;
+            return Borland.Delphi.TObjectHelper.ClassName(Self);
         }
 
         [TMethod(4u)]
         public static bool ClassNameIs(ClassRef Self, [In] string Name)
         {
-            bool Result = Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
-            return Result;
+            return Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
         }
 
         [TMethod(4u)]
         public static TClass ClassParent(ClassRef Self)
         {
-            TClass Result = Borland.Delphi.TObjectHelper.ClassParent(Self);
-            return Result;
+            return Borland.Delphi.TObjectHelper.ClassParent(Self);
         }
 
         [TMethod(4u)]
         public static Type ClassInfo(ClassRef Self)
         {
-            Type Result = Borland.Delphi.TObjectHelper.ClassInfo(Self);
-            return Result;
+            return Borland.Delphi.TObjectHelper.ClassInfo(Self);
         }
 
         [TMethod(4u)]
         public static bool InheritsFrom(ClassRef Self, TClass AClass)
         {
-            bool Result = Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
-            return Result;
+            return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
         }
 
         [TMethod(4u)]
         public static MemberInfo MethodAddress(ClassRef Self, [In] string AName)
         {
-            MemberInfo Result = Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
-            return Result;
+            return Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
         }
 
         [TMethod(4u)]
         public static string MethodName(ClassRef Self, MemberInfo ACode)
         {
-            string Result = Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
-            return Result;
+            return Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
         }
 
         public object FieldAddress([In] string AName)
         {
-            object Result = Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
-            return Result;
+            return Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
         }
 
         public void Dispatch(ref object Message)
@@ -752,8 +719,7 @@ namespace Borland.Vcl
         {
             get
             {
-                int Result = this.GetTimeoutMinutes();
-                return Result;
+                return this.GetTimeoutMinutes();
             }
             set
             {
@@ -772,8 +738,7 @@ namespace Borland.Vcl
             [return: Variant]
             get 
             {
-                object Result = this.GetValue(AName);
-                return Result;
+                return this.GetValue(AName);
             }
             [param: In]
             [param: Variant]
@@ -788,8 +753,7 @@ namespace Borland.Vcl
         {
             get 
             {
-                string Result = this.GetSessionID();
-                return Result;
+                return this.GetSessionID();
             }
         }
 		#endregion (Properties)
@@ -816,63 +780,54 @@ namespace Borland.Vcl
 
         public TClass ClassType()
         {
-            TClass Result = Borland.Delphi.TObjectHelper.ClassType(this);
-            return Result;
+            return Borland.Delphi.TObjectHelper.ClassType(this);
         }
 
         [TMethod(4u)]
         public static string ClassName(ClassRef Self)
         {
-            string Result = Borland.Delphi.TObjectHelper.ClassName(Self);
-            return Result;
+            return Borland.Delphi.TObjectHelper.ClassName(Self);
         }
 
         [TMethod(4u)]
         public static bool ClassNameIs(ClassRef Self, [In] string Name)
         {
-            bool Result = Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
-            return Result;
+            return Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
         }
 
         [TMethod(4u)]
         public static TClass ClassParent(ClassRef Self)
         {
-            TClass Result = Borland.Delphi.TObjectHelper.ClassParent(Self);
-            return Result;
+            return Borland.Delphi.TObjectHelper.ClassParent(Self);
         }
 
         [TMethod(4u)]
         public static Type ClassInfo(ClassRef Self)
         {
-            Type Result = Borland.Delphi.TObjectHelper.ClassInfo(Self);
-            return Result;
+            return Borland.Delphi.TObjectHelper.ClassInfo(Self);
         }
 
         [TMethod(4u)]
         public static bool InheritsFrom(ClassRef Self, TClass AClass)
         {
-            bool Result = Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
-            return Result;
+            return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
         }
 
         [TMethod(4u)]
         public static MemberInfo MethodAddress(ClassRef Self, [In] string AName)
         {
-            MemberInfo Result = Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
-            return Result;
+            return Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
         }
 
         [TMethod(4u)]
         public static string MethodName(ClassRef Self, MemberInfo ACode)
         {
-            string Result = Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
-            return Result;
+            return Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
         }
 
         public object FieldAddress([In] string AName)
         {
-            object Result = Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
-            return Result;
+            return Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
         }
 
         public void Dispatch(ref object Message)
@@ -925,8 +880,7 @@ namespace Borland.Vcl
         {
             get
             {
-                System.ComponentModel.Component Result = this.GetItem(I);
-                return Result;
+                return this.GetItem(I);
             }
         }
 
@@ -935,8 +889,7 @@ namespace Borland.Vcl
         {
             get
             {
-                int Result = this.GetItemCount();
-                return Result;
+                return this.GetItemCount();
             }
         }
 
@@ -945,8 +898,7 @@ namespace Borland.Vcl
         {
             get 
             {
-                int Result = this.GetFactoryCount();
-                return Result;
+                return this.GetFactoryCount();
             }
         }
 		#endregion (Properties)
@@ -954,15 +906,13 @@ namespace Borland.Vcl
         [System.Runtime.CompilerServices.SpecialName]
         public TAbstractWebModuleFactory get_Factory(int I)
         {
-            TAbstractWebModuleFactory Result = this.GetFactory(I);
-            return Result;
+            return this.GetFactory(I);
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TModuleAddedProc get_OnModuleAdded()
         {
-            TModuleAddedProc Result = this.GetOnModuleAdded();
-            return Result;
+            return this.GetOnModuleAdded();
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -998,63 +948,54 @@ namespace Borland.Vcl
 
         public TClass ClassType()
         {
-            TClass Result = Borland.Delphi.TObjectHelper.ClassType(this);
-            return Result;
+            return Borland.Delphi.TObjectHelper.ClassType(this);
         }
 
         [TMethod(4u)]
         public static string ClassName(ClassRef Self)
         {
-            string Result = Borland.Delphi.TObjectHelper.ClassName(Self);
-            return Result;
+            return Borland.Delphi.TObjectHelper.ClassName(Self);
         }
 
         [TMethod(4u)]
         public static bool ClassNameIs(ClassRef Self, [In] string Name)
         {
-            bool Result = Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
-            return Result;
+            return Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
         }
 
         [TMethod(4u)]
         public static TClass ClassParent(ClassRef Self)
         {
-            TClass Result = Borland.Delphi.TObjectHelper.ClassParent(Self);
-            return Result;
+            return Borland.Delphi.TObjectHelper.ClassParent(Self);
         }
 
         [TMethod(4u)]
         public static Type ClassInfo(ClassRef Self)
         {
-            Type Result = Borland.Delphi.TObjectHelper.ClassInfo(Self);
-            return Result;
+            return Borland.Delphi.TObjectHelper.ClassInfo(Self);
         }
 
         [TMethod(4u)]
         public static bool InheritsFrom(ClassRef Self, TClass AClass)
         {
-            bool Result = Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
-            return Result;
+            return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
         }
 
         [TMethod(4u)]
         public static MemberInfo MethodAddress(ClassRef Self, [In] string AName)
         {
-            MemberInfo Result = Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
-            return Result;
+            return Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
         }
 
         [TMethod(4u)]
         public static string MethodName(ClassRef Self, MemberInfo ACode)
         {
-            string Result = Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
-            return Result;
+            return Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
         }
 
         public object FieldAddress([In] string AName)
         {
-            object Result = Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
-            return Result;
+            return Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
         }
 
         public void Dispatch(ref object Message)

@@ -216,8 +216,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				TMethodType result = this.FMethodType;
-				return result;
+				return this.FMethodType;
 			}
 		}
 		
@@ -226,8 +225,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				TAbstractContentParser result = this.GetContentParser();
-				return result;
+				return this.GetContentParser();
 			}
 		}
 		
@@ -236,8 +234,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				TStrings result = this.GetContentFields();
-				return result;
+				return this.GetContentFields();
 			}
 		}
 		
@@ -246,8 +243,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				TStrings result = this.GetCookieFields();
-				return result;
+				return this.GetCookieFields();
 			}
 		}
 		
@@ -256,8 +252,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				TStrings result = this.GetQueryFields();
-				return result;
+				return this.GetQueryFields();
 			}
 		}
 		
@@ -266,8 +261,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				string result = this.GetStringVariable(0);
-				return result;
+				return this.GetStringVariable(0);
 			}
 		}
 		
@@ -276,8 +270,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				string result = this.GetStringVariable(1);
-				return result;
+				return this.GetStringVariable(1);
 			}
 		}
 		
@@ -286,8 +279,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				string result = this.GetStringVariable(2);
-				return result;
+				return this.GetStringVariable(2);
 			}
 		}
 		
@@ -296,8 +288,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				string result = this.GetStringVariable(3);
-				return result;
+				return this.GetStringVariable(3);
 			}
 		}
 		
@@ -306,8 +297,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				string result = this.GetStringVariable(4);
-				return result;
+				return this.GetStringVariable(4);
 			}
 		}
 		
@@ -316,8 +306,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				string result = this.GetStringVariable(5);
-				return result;
+				return this.GetStringVariable(5);
 			}
 		}
 		
@@ -326,8 +315,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				string result = this.GetStringVariable(28);
-				return result;
+				return this.GetStringVariable(28);
 			}
 		}
 		
@@ -336,8 +324,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				string result = this.GetStringVariable(6);
-				return result;
+				return this.GetStringVariable(6);
 			}
 		}
 		
@@ -346,8 +333,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				string result = this.GetStringVariable(27);
-				return result;
+				return this.GetStringVariable(27);
 			}
 		}
 		
@@ -356,8 +342,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				TDateTime result = this.GetDateVariable(7);
-				return result;
+				return this.GetDateVariable(7);
 			}
 		}
 		
@@ -366,8 +351,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				string result = this.GetStringVariable(8);
-				return result;
+				return this.GetStringVariable(8);
 			}
 		}
 		
@@ -376,8 +360,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				string result = this.GetStringVariable(9);
-				return result;
+				return this.GetStringVariable(9);
 			}
 		}
 		
@@ -386,8 +369,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				string result = this.GetStringVariable(10);
-				return result;
+				return this.GetStringVariable(10);
 			}
 		}
 		
@@ -396,8 +378,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				TDateTime result = this.GetDateVariable(11);
-				return result;
+				return this.GetDateVariable(11);
 			}
 		}
 		
@@ -406,8 +387,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				string result = this.GetStringVariable(12);
-				return result;
+				return this.GetStringVariable(12);
 			}
 		}
 		
@@ -416,8 +396,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				string result = this.GetStringVariable(13);
-				return result;
+				return this.GetStringVariable(13);
 			}
 		}
 		
@@ -426,8 +405,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				string result = this.GetStringVariable(14);
-				return result;
+				return this.GetStringVariable(14);
 			}
 		}
 		
@@ -436,8 +414,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				string result = this.GetStringVariable(15);
-				return result;
+				return this.GetStringVariable(15);
 			}
 		}
 		
@@ -446,8 +423,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				int result = this.GetIntegerVariable(16);
-				return result;
+				return this.GetIntegerVariable(16);
 			}
 		}
 		
@@ -456,8 +432,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				string result = this.GetStringVariable(17);
-				return result;
+				return this.GetStringVariable(17);
 			}
 		}
 		
@@ -466,8 +441,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				string result = this.GetStringVariable(25);
-				return result;
+				return this.GetStringVariable(25);
 			}
 		}
 		
@@ -476,8 +450,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				string result = this.GetStringVariable(26);
-				return result;
+				return this.GetStringVariable(26);
 			}
 		}
 		
@@ -486,8 +459,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				string result = this.GetStringVariable(18);
-				return result;
+				return this.GetStringVariable(18);
 			}
 		}
 		
@@ -506,8 +478,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				string result = this.GetStringVariable(20);
-				return result;
+				return this.GetStringVariable(20);
 			}
 		}
 		
@@ -516,8 +487,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				string result = this.GetStringVariable(21);
-				return result;
+				return this.GetStringVariable(21);
 			}
 		}
 		
@@ -526,8 +496,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				string result = this.GetStringVariable(22);
-				return result;
+				return this.GetStringVariable(22);
 			}
 		}
 		
@@ -536,8 +505,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				string result = this.GetStringVariable(23);
-				return result;
+				return this.GetStringVariable(23);
 			}
 		}
 		
@@ -546,8 +514,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				int result = this.GetIntegerVariable(24);
-				return result;
+				return this.GetIntegerVariable(24);
 			}
 		}
 		
@@ -556,8 +523,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				string result = this.GetInternalPathInfo();
-				return result;
+				return this.GetInternalPathInfo();
 			}
 		}
 		
@@ -566,8 +532,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				string result = this.GetInternalScriptName();
-				return result;
+				return this.GetInternalScriptName();
 			}
 		}
 		
@@ -576,8 +541,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				TAbstractWebRequestFiles result = this.GetFiles();
-				return result;
+				return this.GetFiles();
 			}
 		}
 		public void Free()
@@ -673,8 +637,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				TWebRequest result = this.FWebRequest;
-				return result;
+				return this.FWebRequest;
 			}
 		}
 
@@ -777,8 +740,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				TAbstractWebRequestFile result = this.GetItem(I);
-				return result;
+				return this.GetItem(I);
 			}
 		}
 		
@@ -787,8 +749,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				int result = this.GetCount();
-				return result;
+				return this.GetCount();
 			}
 		}
 
@@ -885,8 +846,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				string result = this.GetFieldName();
-				return result;
+				return this.GetFieldName();
 			}
 		}
 		
@@ -895,8 +855,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				string result = this.GetFileName();
-				return result;
+				return this.GetFileName();
 			}
 		}
 		
@@ -905,8 +864,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				TStream result = this.GetStream();
-				return result;
+				return this.GetStream();
 			}
 		}
 		
@@ -915,8 +873,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				string result = this.GetContentType();
-				return result;
+				return this.GetContentType();
 			}
 		}
 

@@ -32,8 +32,7 @@ namespace Borland.Vcl
 			
 			public virtual object Create()
 			{
-				object Result = new TAbstractAdapterRequest();
-				return Result;
+				return new TAbstractAdapterRequest();
 			}
 		}
 	}

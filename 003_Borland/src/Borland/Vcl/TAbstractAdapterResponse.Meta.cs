@@ -32,8 +32,7 @@ namespace Borland.Vcl
 			
 			public virtual object Create()
 			{
-				object Result = new TAbstractAdapterResponse();
-				return Result;
+				return new TAbstractAdapterResponse();
 			}
 		}
 	}

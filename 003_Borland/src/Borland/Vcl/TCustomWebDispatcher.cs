@@ -32,8 +32,7 @@ namespace Borland.Vcl
         internal TWebExceptionEvent FOnException;
         internal TWebActionItem GetAction(int Index)
         {
-            TWebActionItem result = FActions[Index];
-            return result;
+            return FActions[Index];
         }
 
         internal void SetActions(TWebActionItems Value)
@@ -45,14 +44,12 @@ namespace Borland.Vcl
 
         internal TWebRequest GetRequest()
         {
-            TWebRequest result = FRequest;
-            return result;
+            return FRequest;
         }
 
         internal TWebResponse GetResponse()
         {
-            TWebResponse result = FResponse;
-            return result;
+            return FResponse;
         }
 
         /// <summary>
@@ -124,8 +121,7 @@ namespace Borland.Vcl
 
         protected internal TWebRequest Access_Request()
         {
-            TWebRequest result = GetRequest();
-            return result;
+            return GetRequest();
         }
         TWebRequest IWebDispatcherAccess.Request()
         {
@@ -134,8 +130,7 @@ namespace Borland.Vcl
 
         protected internal TWebResponse Access_Response()
         {
-            TWebResponse result = GetResponse();
-            return result;
+            return GetResponse();
         }
         TWebResponse IWebDispatcherAccess.Response()
         {
@@ -347,8 +342,7 @@ namespace Borland.Vcl
         [MethodImplAttribute(MethodImplOptions.Synchronized)]
         protected internal THTTPMethodEvent get_BeforeDispatch()
         {
-            THTTPMethodEvent result = FBeforeDispatch;
-            return result;
+            return FBeforeDispatch;
         }
         [MethodImplAttribute(MethodImplOptions.Synchronized)]
         protected internal void set_BeforeDispatch(THTTPMethodEvent Value)
@@ -379,8 +373,7 @@ namespace Borland.Vcl
         [MethodImplAttribute(MethodImplOptions.Synchronized)]
         protected internal THTTPMethodEvent get_AfterDispatch()
         {
-            THTTPMethodEvent result = FAfterDispatch;
-            return result;
+            return FAfterDispatch;
         }
         [MethodImplAttribute(MethodImplOptions.Synchronized)]
         protected internal void set_AfterDispatch(THTTPMethodEvent Value)
@@ -498,8 +491,7 @@ namespace Borland.Vcl
         {
             get
             {
-                TWebActionItems result = FActions;
-                return result;
+                return FActions;
             }
             set
             {
@@ -512,8 +504,7 @@ namespace Borland.Vcl
         {
             get
             {
-                TWebActionItem result = GetAction(Index);
-                return result;
+                return GetAction(Index);
             }
         }
         [Browsable(false)]
@@ -521,8 +512,7 @@ namespace Borland.Vcl
         {
             get
             {
-                TWebRequest result = GetRequest();
-                return result;
+                return GetRequest();
             }
         }
         [Browsable(false)]
@@ -530,15 +520,13 @@ namespace Borland.Vcl
         {
             get
             {
-                TWebResponse result = GetResponse();
-                return result;
+                return GetResponse();
             }
         }
         [MethodImplAttribute(MethodImplOptions.Synchronized)]
         public TWebExceptionEvent get_OnException()
         {
-            TWebExceptionEvent result = FOnException;
-            return result;
+            return FOnException;
         }
         [MethodImplAttribute(MethodImplOptions.Synchronized)]
         public void set_OnException(TWebExceptionEvent Value)

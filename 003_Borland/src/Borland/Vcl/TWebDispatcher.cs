@@ -25,8 +25,7 @@ namespace Borland.Vcl
         {
             get
             {
-                TWebActionItems result = base.Actions;
-                return result;
+                return base.Actions;
             }
             set
             {
@@ -36,8 +35,7 @@ namespace Borland.Vcl
         [MethodImplAttribute(MethodImplOptions.Synchronized)]
         new public THTTPMethodEvent get_BeforeDispatch()
         {
-            THTTPMethodEvent result = base.get_BeforeDispatch();
-            return result;
+            return base.get_BeforeDispatch();
         }
         [MethodImplAttribute(MethodImplOptions.Synchronized)]
         new public void set_BeforeDispatch(THTTPMethodEvent Value)
@@ -64,8 +62,7 @@ namespace Borland.Vcl
         [MethodImplAttribute(MethodImplOptions.Synchronized)]
         new public THTTPMethodEvent get_AfterDispatch()
         {
-            THTTPMethodEvent result = base.get_AfterDispatch();
-            return result;
+            return base.get_AfterDispatch();
         }
         [MethodImplAttribute(MethodImplOptions.Synchronized)]
         new public void set_AfterDispatch(THTTPMethodEvent Value)
@@ -88,8 +85,7 @@ namespace Borland.Vcl
         [MethodImplAttribute(MethodImplOptions.Synchronized)]
         new public TWebExceptionEvent get_OnException()
         {
-            TWebExceptionEvent result = base.get_OnException();
-            return result;
+            return base.get_OnException();
         }
         [MethodImplAttribute(MethodImplOptions.Synchronized)]
         new public void set_OnException(TWebExceptionEvent Value)

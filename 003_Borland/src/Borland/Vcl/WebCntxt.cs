@@ -103,8 +103,7 @@ namespace Borland.Vcl
         {
             get
             {
-                TWebRequest Result = GetWebRequest();
-                return Result;
+                return GetWebRequest();
             }
         }
 
@@ -113,8 +112,7 @@ namespace Borland.Vcl
         {
             get
             {
-                TWebResponse Result = GetWebResponse();
-                return Result;
+                return GetWebResponse();
             }
         }
 
@@ -125,8 +123,7 @@ namespace Borland.Vcl
             [return: Borland.Delphi.IInterface]
             get
             {
-                object Result = GetAdapterRequest();
-                return Result;
+                return GetAdapterRequest();
             }
         }
 
@@ -137,8 +134,7 @@ namespace Borland.Vcl
             [return: Borland.Delphi.IInterface]
             get
             {
-                object Result = GetAdapterResponse();
-                return Result;
+                return GetAdapterResponse();
             }
         }
 
@@ -147,8 +143,7 @@ namespace Borland.Vcl
         {
             get
             {
-                TAbstractWebSession Result = GetSession();
-                return Result;
+                return GetSession();
             }
         }
 
@@ -157,8 +152,7 @@ namespace Borland.Vcl
         {
             get
             {
-                TAbstractWebModuleList Result = GetWebModules();
-                return Result;
+                return GetWebModules();
             }
         }
 
@@ -167,8 +161,7 @@ namespace Borland.Vcl
         {
             get
             {
-                System.Int32 Result = GetPageCount();
-                return Result;
+                return GetPageCount();
             }
         }
 
@@ -183,8 +176,7 @@ namespace Borland.Vcl
         {
             get
             {
-                IWebPageInfo Result = GetPageInfo(I);
-                return Result;
+                return GetPageInfo(I);
             }
         }
 
@@ -193,8 +185,7 @@ namespace Borland.Vcl
         {
             get
             {
-                IWebEndUser Result = GetEndUser();
-                return Result;
+                return GetEndUser();
             }
         }
 
@@ -207,8 +198,7 @@ namespace Borland.Vcl
         {
             get
             {
-                System.String Result = GetDispatchedPageName();
-                return Result;
+                return GetDispatchedPageName();
             }
 
             [param: System.Runtime.InteropServices.In]
@@ -223,8 +213,7 @@ namespace Borland.Vcl
         {
             get
             {
-                System.String Result = GetRequestedPageName();
-                return Result;
+                return GetRequestedPageName();
             }
 
             [param: System.Runtime.InteropServices.In]
@@ -338,8 +327,7 @@ namespace Borland.Vcl
         #region Methods
         internal System.Int32 GetItemCount()
         {
-            System.Int32 Result = FList.Count;
-            return Result;
+            return FList.Count;
         }
 
         protected internal Borland.Vcl.TAbstractWebModuleFactory GetItem(System.Int32 I)
@@ -401,8 +389,7 @@ namespace Borland.Vcl
         {
             get
             {
-                Borland.Vcl.TAbstractWebModuleFactory Result = FAppModuleFactory;
-                return Result;
+                return FAppModuleFactory;
             }
         }
 
@@ -416,8 +403,7 @@ namespace Borland.Vcl
         {
             get
             {
-                Borland.Vcl.TAbstractWebModuleFactory Result = GetItem(I);
-                return Result;
+                return GetItem(I);
             }
         }
 
@@ -426,8 +412,7 @@ namespace Borland.Vcl
         {
             get
             {
-                System.Int32 Result = GetItemCount();
-                return Result;
+                return GetItemCount();
             }
         }
         #endregion

@@ -145,8 +145,7 @@ namespace IWStandAloneServer.Units {
         /// Returns the value of the named environment variable by way of the runtime library.
         /// </summary>
         internal static string IWGetEnvironmentVariable(string AVarName) {
-            string result = Borland.Vcl.Units.SysUtils.GetEnvironmentVariable(AVarName);
-            return result;
+            return Borland.Vcl.Units.SysUtils.GetEnvironmentVariable(AVarName);
         }
         public static void Initialization() {
         }

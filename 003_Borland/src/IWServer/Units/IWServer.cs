@@ -79,8 +79,7 @@ namespace IWServer.Units
         {
             // Walks up the frame chain to the outermost window; a cross-origin parent throws, and
             // the catch stops at the current window.
-            string result = "function IWTop(){ \r\n  if ((parent != self) && (parent != null) ) {\r\n    try {\r\n      return parent.IWTop();\r\n    } catch (e) {\r\n      return window;\r\n    }\r\n  } else {\r\n    return window;\r\n  }\r\n}\r\n";
-            return result;
+            return "function IWTop(){ \r\n  if ((parent != self) && (parent != null) ) {\r\n    try {\r\n      return parent.IWTop();\r\n    } catch (e) {\r\n      return window;\r\n    }\r\n  } else {\r\n    return window;\r\n  }\r\n}\r\n";
         }
         internal static void PerformSecurityChecks(IWApplication.TIWApplication ASession, IWTypes.TIWBrowserType ABrowser, [In] string AIP)
         {

@@ -21,8 +21,7 @@ namespace IWServerControllerBase.Units
         }
         internal static string GetEnvCacheBase()
         {
-            string result = SWSystem.Units.SWSystem.gsTempPath;
-            return result;
+            return SWSystem.Units.SWSystem.gsTempPath;
         }
         internal static bool CriticalFolder(string ADirectory)
         {

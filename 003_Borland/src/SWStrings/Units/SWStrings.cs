@@ -96,8 +96,7 @@ namespace SWStrings.Units
         {
             // For a null or empty AValue the index is 0. Copy clamps it to 1, finds it past the
             // end, and returns "".
-            var result = Copy(AValue, AValue != null ? AValue.Length : 0, 1);
-            return result;
+            return Copy(AValue, AValue != null ? AValue.Length : 0, 1);
         }
 
         /// <summary>
@@ -310,8 +309,7 @@ namespace SWStrings.Units
         public static string FilterCharsAlphaNumeric(/*const*/ string AInput)
         {
             // Keeps ASCII letters, digits and space only.
-            var result = SWStrings.FilterChars(AInput, "ABCDDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz1234567890 ");
-            return result;
+            return SWStrings.FilterChars(AInput, "ABCDDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz1234567890 ");
         }
 
         /// <summary>
@@ -413,15 +411,12 @@ namespace SWStrings.Units
         /// </summary>
         public static AnsiString AnsiToUtf8(/*const*/ string S)
         {
-            var result = Borland.Delphi.Units.System.UTF8Encode(S);
-
-            return result;
+            return Borland.Delphi.Units.System.UTF8Encode(S);
         }
 
         public static string Utf8ToAnsi(/*const*/ AnsiString S)
         {
-            var result = Borland.Delphi.Units.System.UTF8Decode(S);
-            return result;
+            return Borland.Delphi.Units.System.UTF8Decode(S);
         }
 
         public static void Initialization() { }
