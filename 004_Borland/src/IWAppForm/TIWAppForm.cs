@@ -57,8 +57,7 @@ namespace IWAppForm {
         /// Messages shown from application forms use the TIWShowMessage form class.
         /// </summary>
         public override IWBaseForm.TIWBaseForm.MetaTIWBaseForm MessageForm() {
-            IWBaseForm.TIWBaseForm.MetaTIWBaseForm Result = TIWShowMessage.MetaTIWShowMessage.Instance;
-            return Result;
+            return TIWShowMessage.MetaTIWShowMessage.Instance;
         }
         
         /// <summary>
@@ -81,8 +80,7 @@ namespace IWAppForm {
         [DefaultValue((short)(0))]
         internal protected override IWTypes.TIWFormUpdateMode UpdateMode {
             get {
-                IWTypes.TIWFormUpdateMode Result = base.UpdateMode;
-                return Result;
+                return base.UpdateMode;
             }
             [param: In]
             set {

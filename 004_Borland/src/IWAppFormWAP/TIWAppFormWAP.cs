@@ -31,9 +31,7 @@ namespace IWAppFormWAP
 		
 		public override IWBaseForm.TIWBaseForm.MetaTIWBaseForm MessageForm()
 		{
-			IWBaseForm.TIWBaseForm.MetaTIWBaseForm result = TIWShowMessageWAP.MetaTIWShowMessageWAP.Instance;
-			
-			return result;
+			return TIWShowMessageWAP.MetaTIWShowMessageWAP.Instance;
 		}
 		
 		public static void SetAsMainForm(System.Type AMainFormType)

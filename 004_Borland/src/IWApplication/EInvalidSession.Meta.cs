@@ -33,14 +33,12 @@ namespace IWApplication
 
             public override object Create()
             {
-                object Result = new EInvalidSession();
-                return Result;
+                return new EInvalidSession();
             }
 
             public override object Create([In] string AMsg)
             {
-                object Result = new EInvalidSession(AMsg);
-                return Result;
+                return new EInvalidSession(AMsg);
             }
         }
     }

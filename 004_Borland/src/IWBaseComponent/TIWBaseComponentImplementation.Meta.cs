@@ -32,8 +32,7 @@ namespace IWBaseComponent
 
             public virtual object Create(System.ComponentModel.Component AComponent)
             {
-                object Result = new TIWBaseComponentImplementation(AComponent);
-                return Result;
+                return new TIWBaseComponentImplementation(AComponent);
             }
         }
     }

@@ -79,8 +79,7 @@ namespace IWBaseComponent
 
     public bool SupportsSubmit()
     {
-      bool result = IWBaseInterfaces.Units.IWBaseInterfaces.isSubmitControl(Component);
-      return result;
+      return IWBaseInterfaces.Units.IWBaseInterfaces.isSubmitControl(Component);
     }
 
     public bool SupportsInput()

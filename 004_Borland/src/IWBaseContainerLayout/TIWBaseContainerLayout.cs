@@ -16,8 +16,7 @@ namespace IWBaseContainerLayout
         private string FHeadContent;
         internal IWBaseInterfaces.IIWBaseContainer GetContainer()
         {
-            IWBaseInterfaces.IIWBaseContainer Result = FContainer;
-            return Result;
+            return FContainer;
         }
         internal bool GetNoFormTag()
         {
@@ -37,8 +36,7 @@ namespace IWBaseContainerLayout
         {
             get
             {
-                IWBaseInterfaces.IIWBaseContainer Result = GetContainer();
-                return Result;
+                return GetContainer();
             }
         }
         public void SetContainer(IWBaseInterfaces.IIWBaseContainer AContainer)
@@ -60,8 +58,7 @@ namespace IWBaseContainerLayout
         {
             get
             {
-                string Result = FHeadContent;
-                return Result;
+                return FHeadContent;
             }
             set
             {
@@ -73,8 +70,7 @@ namespace IWBaseContainerLayout
         {
             get
             {
-                bool Result = GetNoFormTag();
-                return Result;
+                return GetNoFormTag();
             }
         }
         static TIWBaseContainerLayout()
@@ -120,8 +116,7 @@ namespace IWBaseContainerLayout
             }
             public override object Create(System.ComponentModel.Component AOnwer)
             {
-                object Result = System.Activator.CreateInstance(typeof(TIWBaseContainerLayout), new object[] { AOnwer });
-                return Result;
+                return System.Activator.CreateInstance(typeof(TIWBaseContainerLayout), new object[] { AOnwer });
             }
         }
     }

@@ -35,8 +35,7 @@ namespace IWBaseControl
             /// </summary>
             public virtual object Create(System.ComponentModel.Component AOwner)
             {
-                object Result = System.Activator.CreateInstance(System.Type.GetTypeFromHandle(FInstanceTypeHandle), new object[] { AOwner });
-                return Result;
+                return System.Activator.CreateInstance(System.Type.GetTypeFromHandle(FInstanceTypeHandle), new object[] { AOwner });
             }
         }
     }

@@ -32,8 +32,7 @@ namespace IWBaseControl
 			
 			public virtual object Create(System.ComponentModel.Component AComponent)
 			{
-				object Result = new TIWBaseControlImplementation(AComponent);
-				return Result;
+				return new TIWBaseControlImplementation(AComponent);
 			}
 		}
 	}

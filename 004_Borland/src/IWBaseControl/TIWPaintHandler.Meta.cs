@@ -32,8 +32,7 @@ namespace IWBaseControl
 
             public virtual object Create(Borland.Vcl.TControl AControl)
             {
-                object Result = System.Activator.CreateInstance(System.Type.GetTypeFromHandle(FInstanceTypeHandle), new object[] { AControl });
-                return Result;
+                return System.Activator.CreateInstance(System.Type.GetTypeFromHandle(FInstanceTypeHandle), new object[] { AControl });
             }
         }
     }

@@ -11,16 +11,14 @@ namespace IWBaseHTML40Component
     /// rendering override this.
     /// </summary>
     protected internal virtual IWXMLTag.TIWXMLTag RenderAsync(IWRenderContext.TIWBaseHTMLComponentContext AContext) {
-      IWXMLTag.TIWXMLTag Result = null;
-      return Result;
+      return null;
     }
     
     /// <summary>
     /// An empty string by default means no CSS class is rendered.
     /// </summary>
     protected internal virtual string RenderCSSClass(IWRenderContext.TIWBaseHTMLComponentContext AComponentContext) {
-      string Result = "";
-      return Result;
+      return "";
     }
     
     string IWHTML40Interfaces.IIWHTML40Component.RenderCSSClass(IWRenderContext.TIWBaseHTMLComponentContext AComponentContext) {
@@ -31,8 +29,7 @@ namespace IWBaseHTML40Component
     /// An empty string by default means no inline style is rendered.
     /// </summary>
     protected internal virtual string RenderStyle(IWRenderContext.TIWBaseHTMLComponentContext AComponentContext) {
-      string Result = "";
-      return Result;
+      return "";
     }
     
     string IWHTML40Interfaces.IIWHTML40Component.RenderStyle(IWRenderContext.TIWBaseHTMLComponentContext AComponentContext) {
@@ -54,9 +51,7 @@ namespace IWBaseHTML40Component
     /// RenderAsync must handle null.
     /// </summary>
     protected internal virtual IWXMLTag.TIWXMLTag RenderAsyncComponent(IWBaseRenderContext.TIWBaseComponentContext AContext) {
-      IWXMLTag.TIWXMLTag Result = 
-      RenderAsync(AContext as IWRenderContext.TIWBaseHTMLComponentContext);
-      return Result;
+      return RenderAsync(AContext as IWRenderContext.TIWBaseHTMLComponentContext);
     }
     
     IWXMLTag.TIWXMLTag IWHTML40Interfaces.IIWHTML40Component.RenderAsyncComponent(IWBaseRenderContext.TIWBaseComponentContext AContext) {
@@ -78,8 +73,7 @@ namespace IWBaseHTML40Component
     /// called through the interface.
     /// </summary>
     protected internal bool WantsSubmitValidation() {
-      bool Result = false;
-      return Result;
+      return false;
     }
     
     bool IWHTML40Interfaces.IIWHTML40Component.WantsSubmitValidation() {
@@ -91,14 +85,12 @@ namespace IWBaseHTML40Component
     /// context type when rendered.
     /// </summary>
     protected internal override IWBaseRenderContext.TIWBaseComponentContext.MetaTIWBaseComponentContext ComponentContextClass() {
-      IWBaseRenderContext.TIWBaseComponentContext.MetaTIWBaseComponentContext Result = IWRenderContext.TIWComponent40Context.MetaTIWComponent40Context.Instance;
-      return Result;
+      return IWRenderContext.TIWComponent40Context.MetaTIWComponent40Context.Instance;
     }
     
     [System.Runtime.CompilerServices.SpecialName] 
     public bool get_DoRefreshControl() {
-      bool Result = FDoRefreshControl;
-      return Result;
+      return FDoRefreshControl;
     }
     
     [System.Runtime.CompilerServices.SpecialName] 
@@ -120,13 +112,11 @@ namespace IWBaseHTML40Component
     /// HTML 4.0 interface members without changing behavior.
     /// </summary>
     public override string HTMLName { get {
-      string Result = base.HTMLName;
-      return Result;
+      return base.HTMLName;
     } }
     
     public IWBaseHTMLInterfaces.TIWOnHTMLTag get_OnHTMLTag() {
-      IWBaseHTMLInterfaces.TIWOnHTMLTag Result = base.get_OnHTMLTag();
-      return Result;
+      return base.get_OnHTMLTag();
     }
     
     public void set_OnHTMLTag(IWBaseHTMLInterfaces.TIWOnHTMLTag Value) {
@@ -134,13 +124,11 @@ namespace IWBaseHTML40Component
     }
     
     public bool NeedsFormTag() {
-      bool Result = base.NeedsFormTag();
-      return Result;
+      return base.NeedsFormTag();
     }
     
     public override IWHTMLTag.TIWHTMLTag RenderHTML(IWRenderContext.TIWBaseHTMLComponentContext AContext) {
-      IWHTMLTag.TIWHTMLTag Result = base.RenderHTML(AContext);
-      return Result;
+      return base.RenderHTML(AContext);
     }
     
     protected internal void MakeHTMLTag(IWHTMLTag.TIWHTMLTag ATag, IWStreams.TIWRenderStream ABuffer) {
@@ -156,8 +144,7 @@ namespace IWBaseHTML40Component
     }
     
     protected internal string MakeHTMLTag(IWHTMLTag.TIWHTMLTag ATag) {
-      string Result = base.MakeHTMLTag(ATag);
-      return Result;
+      return base.MakeHTMLTag(ATag);
     }
     
     string IWBaseHTMLInterfaces.IIWBaseHTMLComponent.MakeHTMLTag(IWHTMLTag.TIWHTMLTag ATag) {
@@ -173,8 +160,7 @@ namespace IWBaseHTML40Component
     }
     
     protected internal System.ComponentModel.Component InterfaceInstance() {
-      System.ComponentModel.Component Result = base.InterfaceInstance();
-      return Result;
+      return base.InterfaceInstance();
     }
     
     System.ComponentModel.Component IWBaseInterfaces.IIWBaseComponent.InterfaceInstance() {
@@ -185,8 +171,7 @@ namespace IWBaseHTML40Component
     {
     get
     {
-      Borland.Vcl.TStringList Result = base.ExtraTagParams;
-      return Result;
+      return base.ExtraTagParams;
     }
     set
     {
@@ -196,8 +181,7 @@ namespace IWBaseHTML40Component
     
     
     protected internal bool SupportsSubmit() {
-      bool Result = base.SupportsSubmit();
-      return Result;
+      return base.SupportsSubmit();
     }
     
     bool IWBaseInterfaces.IIWBaseComponent.SupportsSubmit() {
@@ -205,8 +189,7 @@ namespace IWBaseHTML40Component
     }
     
     protected internal bool SupportsInput() {
-      bool Result = base.SupportsInput();
-      return Result;
+      return base.SupportsInput();
     }
     
     bool IWBaseInterfaces.IIWBaseComponent.SupportsInput() {
@@ -214,8 +197,7 @@ namespace IWBaseHTML40Component
     }
     
     protected internal override IWMarkupLanguageTag.TIWMarkupLanguageTag RenderMarkupLanguageTag(IWBaseRenderContext.TIWBaseComponentContext AContext) {
-      IWMarkupLanguageTag.TIWMarkupLanguageTag Result = base.RenderMarkupLanguageTag(AContext);
-      return Result;
+      return base.RenderMarkupLanguageTag(AContext);
     }
     
     protected internal void AddFreeNotifier(object AObject) {
@@ -235,8 +217,7 @@ namespace IWBaseHTML40Component
     }
     
     protected internal override string ComponentName { get {
-      string Result = base.ComponentName;
-      return Result;
+      return base.ComponentName;
     } }
     
     /// <summary>
@@ -260,8 +241,7 @@ namespace IWBaseHTML40Component
       }
       
       public override object Create(System.ComponentModel.Component AOwner) {
-        object Result = new TIWBaseHTML40Component(AOwner);
-        return Result;
+        return new TIWBaseHTML40Component(AOwner);
       }
     }
       bool IWHTML40Interfaces.IIWHTML40Component.DoRefreshControl { get { return this.get_DoRefreshControl(); } set { this.set_DoRefreshControl(value); } }

@@ -33,8 +33,7 @@ namespace IWBaseHTMLControl
 
             public override object Create(System.ComponentModel.Component AOwner)
             {
-                object Result = new TIWBaseHTMLControl(AOwner);
-                return Result;
+                return new TIWBaseHTMLControl(AOwner);
             }
         }
     }

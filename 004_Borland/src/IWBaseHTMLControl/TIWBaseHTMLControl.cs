@@ -29,36 +29,31 @@ using Borland.Vcl;
 
             protected internal virtual bool RequiresRefresh()
             {
-                bool Result = false;
-                return Result;
+                return false;
             }
 
             protected internal System.String ComponentName { get
             {
-                System.String Result = this.HTMLName;
-                return Result;
+                return this.HTMLName;
             } }
 
             protected internal System.ComponentModel.Component InterfaceInstance()
             {
-                System.ComponentModel.Component Result = this;
-                return Result;
+                return this;
             }
 
             System.ComponentModel.Component IWBaseInterfaces.IIWBaseComponent.InterfaceInstance() { return this.InterfaceInstance(); }
 
             protected internal bool SupportsSubmit()
             {
-                bool Result = this.BaseHTMLControlImplementation.SupportsSubmit();
-                return Result;
+                return this.BaseHTMLControlImplementation.SupportsSubmit();
             }
 
             bool IWBaseInterfaces.IIWBaseComponent.SupportsSubmit() { return this.SupportsSubmit(); }
 
             protected internal virtual bool SupportsInput()
             {
-                bool Result = this.BaseHTMLControlImplementation.SupportsInput();
-                return Result;
+                return this.BaseHTMLControlImplementation.SupportsInput();
             }
 
             bool IWBaseInterfaces.IIWBaseComponent.SupportsInput() { return this.SupportsInput(); }
@@ -79,24 +74,21 @@ using Borland.Vcl;
 
             protected internal virtual IWBaseRenderContext.TIWBaseComponentContext.MetaTIWBaseComponentContext ComponentContextClass()
             {
-                IWBaseRenderContext.TIWBaseComponentContext.MetaTIWBaseComponentContext Result = null;
-                return Result;
+                return null;
             }
 
             IWBaseRenderContext.TIWBaseComponentContext.MetaTIWBaseComponentContext IWBaseInterfaces.IIWBaseComponent.ComponentContextClass() { return this.ComponentContextClass(); }
 
             protected internal bool NeedsFormTag()
             {
-                bool Result = this.FNeedsFormTag;
-                return Result;
+                return this.FNeedsFormTag;
             }
 
             bool IWBaseHTMLInterfaces.IIWBaseHTMLComponent.NeedsFormTag() { return this.NeedsFormTag(); }
 
             protected internal virtual TIWBaseHTMLControlImplementation InitializeImplementation()
             {
-                TIWBaseHTMLControlImplementation Result = new TIWBaseHTMLControlImplementation(this);
-                return Result;
+                return new TIWBaseHTMLControlImplementation(this);
             }
 
             protected internal void ReleaseImplementation()
@@ -110,21 +102,18 @@ using Borland.Vcl;
             {
                 get
                 {
-                    TIWBaseHTMLControlImplementation Result = FBaseHTMLControlImplementation;
-                    return Result;
+                    return FBaseHTMLControlImplementation;
                 }
             }
 
             protected internal virtual System.Int32 get_HTMLWidth()
             {
-                System.Int32 Result = this.BaseHTMLControlImplementation.HTMLWidth;
-                return Result;
+                return this.BaseHTMLControlImplementation.HTMLWidth;
             }
 
             protected internal virtual System.Int32 get_HTMLHeight()
             {
-                System.Int32 Result = this.BaseHTMLControlImplementation.HTMLHeight;
-                return Result;
+                return this.BaseHTMLControlImplementation.HTMLHeight;
             }
 
             /// <summary>
@@ -219,8 +208,7 @@ using Borland.Vcl;
             {
                 get
                 {
-                    bool Result = FEditable;
-                    return Result;
+                    return FEditable;
                 }
                 set
                 {
@@ -232,8 +220,7 @@ using Borland.Vcl;
             {
                 get
                 {
-                    bool Result = FNonEditableAsLabel;
-                    return Result;
+                    return FNonEditableAsLabel;
                 }
                 set
                 {
@@ -251,14 +238,12 @@ using Borland.Vcl;
             [System.Runtime.CompilerServices.SpecialName]
             protected internal Borland.Vcl.TColor get_WebColor()
             {
-                Borland.Vcl.TColor Result = this.BaseHTMLControlImplementation.getIWColor();
-                return Result;
+                return this.BaseHTMLControlImplementation.getIWColor();
             }
 
             protected internal IWFont.TIWFont WebFont { [System.Runtime.CompilerServices.SpecialName] get
             {
-                IWFont.TIWFont Result = this.BaseHTMLControlImplementation.Font;
-                return Result;
+                return this.BaseHTMLControlImplementation.Font;
             }
 
             [System.Runtime.CompilerServices.SpecialName] set
@@ -333,8 +318,7 @@ using Borland.Vcl;
 
             protected internal virtual bool ShouldRenderTabOrder { [System.Runtime.CompilerServices.SpecialName] get
             {
-                bool Result = true;
-                return Result;
+                return true;
             } }
 
             protected internal Borland.Vcl.TTabOrder RealTabOrder { get
@@ -362,8 +346,7 @@ using Borland.Vcl;
 
             public virtual bool HasTabOrder { [System.Runtime.CompilerServices.SpecialName] get
             {
-                bool Result = true;
-                return Result;
+                return true;
             } }
 
             [System.ComponentModel.Browsable(false)]
@@ -371,8 +354,7 @@ using Borland.Vcl;
             {
                 get
                 {
-                    Borland.Vcl.TTabOrder Result = this.FTabOrder;
-                    return Result;
+                    return this.FTabOrder;
                 }
             }
 
@@ -411,8 +393,7 @@ using Borland.Vcl;
             [System.Runtime.CompilerServices.SpecialName]
             public virtual System.String HTMLName { get
             {
-                System.String Result = this.BaseHTMLControlImplementation.HTMLName;
-                return Result;
+                return this.BaseHTMLControlImplementation.HTMLName;
             } }
 
             [Borland.Delphi.TMethodAttribute(4u)]
@@ -481,8 +462,7 @@ using Borland.Vcl;
 
             public virtual IWHTMLTag.TIWHTMLTag RenderHTML(IWRenderContext.TIWBaseHTMLComponentContext AContext)
             {
-                IWHTMLTag.TIWHTMLTag Result = null;
-                return Result;
+                return null;
             }
 
             [System.ComponentModel.Browsable(false)]
@@ -490,8 +470,7 @@ using Borland.Vcl;
             {
                 get
                 {
-                    IWTypes.TIWControlEncode Result = FControlEncode;
-                    return Result;
+                    return FControlEncode;
                 }
                 set
                 {
@@ -568,8 +547,7 @@ using Borland.Vcl;
             [return: TCaption]
             public System.String get_Caption()
             {
-                System.String Result = base.Caption;
-                return Result;
+                return base.Caption;
             }
 
             [System.Runtime.CompilerServices.SpecialName]
@@ -582,8 +560,7 @@ using Borland.Vcl;
 
             public System.Boolean stored_Caption()
             {
-                System.Boolean Result = base.stored_Caption();
-                return Result;
+                return base.stored_Caption();
             }
 
             [System.ComponentModel.Browsable(false)]
@@ -592,8 +569,7 @@ using Borland.Vcl;
                 [return: TCaption]
                 get
                 {
-                    System.String Result = base.Text;
-                    return Result;
+                    return base.Text;
                 }
                 [param: System.Runtime.InteropServices.In]
                 [param: TCaption]
@@ -607,8 +583,7 @@ using Borland.Vcl;
             {
             get
             {
-                bool Result = this.BaseHTMLControlImplementation.GetVisible();
-                return Result;
+                return this.BaseHTMLControlImplementation.GetVisible();
             }
             set
             {
@@ -623,8 +598,7 @@ using Borland.Vcl;
             {
             get
             {
-                Borland.Vcl.TStringList Result = this.BaseHTMLControlImplementation.ExtraTagParams;
-                return Result;
+                return this.BaseHTMLControlImplementation.ExtraTagParams;
             }
             set
             {
@@ -638,8 +612,7 @@ using Borland.Vcl;
 
             public IWBaseHTMLInterfaces.TIWOnHTMLTag get_OnHTMLTag()
             {
-                IWBaseHTMLInterfaces.TIWOnHTMLTag Result = this.BaseHTMLControlImplementation.get_OnHTMLTag();
-                return Result;
+                return this.BaseHTMLControlImplementation.get_OnHTMLTag();
             }
 
             public void set_OnHTMLTag(IWBaseHTMLInterfaces.TIWOnHTMLTag AValue)
@@ -673,8 +646,7 @@ using Borland.Vcl;
             }
             public Borland.Vcl.TTabOrder get_TabOrder()
             {
-                Borland.Vcl.TTabOrder Result = base.TabOrder;
-                return Result;
+                return base.TabOrder;
             }
 
             public void set_TabOrder(Borland.Vcl.TTabOrder AValue)

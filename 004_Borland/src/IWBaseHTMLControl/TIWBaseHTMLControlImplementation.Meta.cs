@@ -33,8 +33,7 @@ namespace IWBaseHTMLControl
 
             public override object Create(System.ComponentModel.Component AComponent)
             {
-                object Result = new TIWBaseHTMLControlImplementation(AComponent);
-                return Result;
+                return new TIWBaseHTMLControlImplementation(AComponent);
             }
         }
     }

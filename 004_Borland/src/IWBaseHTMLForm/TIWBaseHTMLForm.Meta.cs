@@ -33,14 +33,12 @@ namespace IWBaseHTMLForm
 
             public override object Create(System.ComponentModel.Component AOwner)
             {
-                object Result = new TIWBaseHTMLForm(AOwner);
-                return Result;
+                return new TIWBaseHTMLForm(AOwner);
             }
 
             public override object CreateNew(System.ComponentModel.Component AOwner, [In, DefaultParameterValue(0)] int ADummy, [In, DefaultParameterValue(default(IWBaseForm.TIWBaseFormCreateMarker))] IWBaseForm.TIWBaseFormCreateMarker ACreateOptions)
             {
-                object Result = new TIWBaseHTMLForm(AOwner, ADummy, ACreateOptions);
-                return Result;
+                return new TIWBaseHTMLForm(AOwner, ADummy, ACreateOptions);
             }
         }
     }

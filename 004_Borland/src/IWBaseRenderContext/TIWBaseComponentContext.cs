@@ -69,8 +69,7 @@ namespace IWBaseRenderContext {
         [Browsable(false)]
         public TIWBasePageContext BasePageContext {
             get {
-                TIWBasePageContext Result = this.FBasePageContext;
-                return Result;
+                return this.FBasePageContext;
             }
         }
         
@@ -80,8 +79,7 @@ namespace IWBaseRenderContext {
         [Browsable(false)]
         public TIWContainerContext ContainerContext {
             get {
-                TIWContainerContext Result = this.FContainerContext;
-                return Result;
+                return this.FContainerContext;
             }
             set {
                 this.FContainerContext = value;
@@ -91,16 +89,14 @@ namespace IWBaseRenderContext {
         [Browsable(false)]
         public Component Component {
             get {
-                Component Result = this.FComponent;
-                return Result;
+                return this.FComponent;
             }
         }
         
         [Browsable(false)]
         public IWMarkupLanguageTag.TIWMarkupLanguageTag MarkupLanguageTag {
             get {
-                IWMarkupLanguageTag.TIWMarkupLanguageTag Result = this.FMarkupLanguageTag;
-                return Result;
+                return this.FMarkupLanguageTag;
             }
             [param: In]
             set {
@@ -111,8 +107,7 @@ namespace IWBaseRenderContext {
         [Browsable(false)]
         public IWApplication.TIWApplication WebApplication {
             get {
-                IWApplication.TIWApplication Result = this.FWebApplication;
-                return Result;
+                return this.FWebApplication;
             }
         }
         
@@ -123,8 +118,7 @@ namespace IWBaseRenderContext {
         [Browsable(false)]
         public string PostRender {
             get {
-                string Result = this.FPostRender;
-                return Result;
+                return this.FPostRender;
             }
             set {
                 this.FPostRender = value;
@@ -225,8 +219,7 @@ namespace IWBaseRenderContext {
         [Browsable(false)]
         public IWApplication.TIWApplication WebApplication {
             get {
-                IWApplication.TIWApplication Result = this.FWebApplication;
-                return Result;
+                return this.FWebApplication;
             }
         }
         
@@ -298,8 +291,7 @@ namespace IWBaseRenderContext {
         }
         
         public Type GetOriginalType() {
-            Type Result = typeof(TIWBaseComponentContext.MetaTIWBaseComponentContext);
-            return Result;
+            return typeof(TIWBaseComponentContext.MetaTIWBaseComponentContext);
         }
     }
 }

@@ -36,8 +36,7 @@ namespace IWClientSideDatasetBase
             /// </summary>
             public override object Create(System.ComponentModel.Component AOwner)
             {
-                object Result = null;
-                return Result;
+                return null;
             }
         }
     }

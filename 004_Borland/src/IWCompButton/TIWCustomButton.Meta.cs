@@ -33,8 +33,7 @@ namespace IWCompButton
 			
 			public override object Create(System.ComponentModel.Component AOwner)
 			{
-				object Result = new TIWCustomButton(AOwner);
-				return Result;
+				return new TIWCustomButton(AOwner);
 			}
 		}
 	}

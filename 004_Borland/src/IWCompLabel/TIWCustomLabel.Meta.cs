@@ -33,8 +33,7 @@ namespace IWCompLabel
 
             public override object Create(System.ComponentModel.Component AOwner)
             {
-                object Result = new TIWCustomLabel(AOwner);
-                return Result;
+                return new TIWCustomLabel(AOwner);
             }
         }
     }

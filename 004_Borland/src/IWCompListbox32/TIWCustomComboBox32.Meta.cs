@@ -33,8 +33,7 @@ namespace IWCompListbox32
 
             public override object Create(System.ComponentModel.Component AOwner)
             {
-                object Result = new TIWCustomComboBox32(AOwner);
-                return Result;
+                return new TIWCustomComboBox32(AOwner);
             }
         }
     }

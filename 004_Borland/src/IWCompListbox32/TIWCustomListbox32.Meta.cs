@@ -33,8 +33,7 @@ namespace IWCompListbox32
 
             public override object Create(System.ComponentModel.Component AOwner)
             {
-                object Result = new TIWCustomListbox32(AOwner);
-                return Result;
+                return new TIWCustomListbox32(AOwner);
             }
         }
     }

@@ -33,8 +33,7 @@ namespace IWCompMemo
 
             public override object Create(System.ComponentModel.Component AOwner)
             {
-                object Result = new TIWCustomMemo(AOwner);
-                return Result;
+                return new TIWCustomMemo(AOwner);
             }
         }
     }

@@ -50,11 +50,11 @@ namespace IWCompObject
             }
         }
         [Browsable(false)]
-        public string Name { get { var result = FName; return result; } set { FName = value; } }
+        public string Name { get { return FName; } set { FName = value; } }
         [Browsable(false)]
-        public string Value { get { var result = FValue; return result; } set { FValue = value; } }
+        public string Value { get { return FValue; } set { FValue = value; } }
         [Browsable(false)]
-        public TIWObjectParamValueType ValueType { get { var result = FValueType; return result; } set { FValueType = value; } }
+        public TIWObjectParamValueType ValueType { get { return FValueType; } set { FValueType = value; } }
         static TIWObjectParam() { RuntimeHelpers.RunClassConstructor(typeof(Units.IWCompObject).TypeHandle); }
     }
 

@@ -33,8 +33,7 @@ namespace IWCompObject
 
             public override object Create(System.ComponentModel.Component AOwner)
             {
-                object Result = new TIWCustomObject(AOwner);
-                return Result;
+                return new TIWCustomObject(AOwner);
             }
         }
     }

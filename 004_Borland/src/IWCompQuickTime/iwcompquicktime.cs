@@ -85,8 +85,7 @@ namespace IWCompQuickTime
 		{
 			get
 			{
-				bool result = FAutoPlay;
-				return result;
+				return FAutoPlay;
 			}
 
 			set
@@ -100,8 +99,7 @@ namespace IWCompQuickTime
 		{
 			get
 			{
-				TColor result = FBGColor;
-				return result;
+				return FBGColor;
 			}
 
 			set
@@ -115,8 +113,7 @@ namespace IWCompQuickTime
 		{
 			get
 			{
-				bool result = FCache;
-				return result;
+				return FCache;
 			}
 
 			set
@@ -130,8 +127,7 @@ namespace IWCompQuickTime
 		{
 			get
 			{
-				bool result = FController;
-				return result;
+				return FController;
 			}
 
 			set
@@ -145,8 +141,7 @@ namespace IWCompQuickTime
 		{
 			get
 			{
-				bool result = FHidden;
-				return result;
+				return FHidden;
 			}
 
 			set
@@ -160,8 +155,7 @@ namespace IWCompQuickTime
 		{
 			get
 			{
-				string result = FHRef;
-				return result;
+				return FHRef;
 			}
 
 			set
@@ -175,8 +169,7 @@ namespace IWCompQuickTime
 		{
 			get
 			{
-				bool result = FKioskMode;
-				return result;
+				return FKioskMode;
 			}
 
 			set
@@ -190,8 +183,7 @@ namespace IWCompQuickTime
 		{
 			get
 			{
-				bool result = FLoop;
-				return result;
+				return FLoop;
 			}
 
 			set
@@ -205,8 +197,7 @@ namespace IWCompQuickTime
 		{
 			get
 			{
-				TIWFileReference result = FMovFile;
-				return result;
+				return FMovFile;
 			}
 
 			[param: In]
@@ -221,8 +212,7 @@ namespace IWCompQuickTime
 		{
 			get
 			{
-				string result = FMovieName;
-				return result;
+				return FMovieName;
 			}
 
 			set
@@ -236,8 +226,7 @@ namespace IWCompQuickTime
 		{
 			get
 			{
-				int result = FPan;
-				return result;
+				return FPan;
 			}
 
 			set
@@ -251,8 +240,7 @@ namespace IWCompQuickTime
 		{
 			get
 			{
-				bool result = FPlayEveryFrame;
-				return result;
+				return FPlayEveryFrame;
 			}
 
 			set
@@ -266,8 +254,7 @@ namespace IWCompQuickTime
 		{
 			get
 			{
-				string result = FScale;
-				return result;
+				return FScale;
 			}
 
 			set
@@ -281,8 +268,7 @@ namespace IWCompQuickTime
 		{
 			get
 			{
-				int result = FVolume;
-				return result;
+				return FVolume;
 			}
 
 			set
@@ -390,8 +376,7 @@ namespace IWCompQuickTime
 		{
 			get
 			{
-				bool result = base.AutoPlay;
-				return result;
+				return base.AutoPlay;
 			}
 
 			set
@@ -405,8 +390,7 @@ namespace IWCompQuickTime
 		{
 			get
 			{
-				TColor result = base.BGColor;
-				return result;
+				return base.BGColor;
 			}
 
 			set
@@ -420,8 +404,7 @@ namespace IWCompQuickTime
 		{
 			get
 			{
-				bool result = base.Cache;
-				return result;
+				return base.Cache;
 			}
 
 			set
@@ -435,8 +418,7 @@ namespace IWCompQuickTime
 		{
 			get
 			{
-				bool result = base.Controller;
-				return result;
+				return base.Controller;
 			}
 
 			set
@@ -450,8 +432,7 @@ namespace IWCompQuickTime
 		{
 			get
 			{
-				string result = base.FriendlyName;
-				return result;
+				return base.FriendlyName;
 			}
 
 			set
@@ -465,8 +446,7 @@ namespace IWCompQuickTime
 		{
 			get
 			{
-				int result = base.Height;
-				return result;
+				return base.Height;
 			}
 
 			set
@@ -480,8 +460,7 @@ namespace IWCompQuickTime
 		{
 			get
 			{
-				bool result = base.Hidden;
-				return result;
+				return base.Hidden;
 			}
 
 			set
@@ -495,8 +474,7 @@ namespace IWCompQuickTime
 		{
 			get
 			{
-				string result = base.HRef;
-				return result;
+				return base.HRef;
 			}
 
 			set
@@ -510,8 +488,7 @@ namespace IWCompQuickTime
 		{
 			get
 			{
-				bool result = base.KioskMode;
-				return result;
+				return base.KioskMode;
 			}
 
 			set
@@ -525,8 +502,7 @@ namespace IWCompQuickTime
 		{
 			get
 			{
-				bool result = base.Loop;
-				return result;
+				return base.Loop;
 			}
 
 			set
@@ -540,8 +516,7 @@ namespace IWCompQuickTime
 		{
 			get
 			{
-				string result = base.PluginsPage;
-				return result;
+				return base.PluginsPage;
 			}
 
 			set
@@ -555,8 +530,7 @@ namespace IWCompQuickTime
 		{
 			get
 			{
-				TIWFileReference result = base.MovFile;
-				return result;
+				return base.MovFile;
 			}
 
 			[param: In]
@@ -571,8 +545,7 @@ namespace IWCompQuickTime
 		{
 			get
 			{
-				string result = base.MovieName;
-				return result;
+				return base.MovieName;
 			}
 
 			set
@@ -586,8 +559,7 @@ namespace IWCompQuickTime
 		{
 			get
 			{
-				int result = base.Pan;
-				return result;
+				return base.Pan;
 			}
 
 			set
@@ -601,8 +573,7 @@ namespace IWCompQuickTime
 		{
 			get
 			{
-				bool result = base.PlayEveryFrame;
-				return result;
+				return base.PlayEveryFrame;
 			}
 
 			set
@@ -616,8 +587,7 @@ namespace IWCompQuickTime
 		{
 			get
 			{
-				string result = base.Scale;
-				return result;
+				return base.Scale;
 			}
 
 			set
@@ -631,8 +601,7 @@ namespace IWCompQuickTime
 		{
 			get
 			{
-				int result = base.Volume;
-				return result;
+				return base.Volume;
 			}
 
 			set
@@ -646,8 +615,7 @@ namespace IWCompQuickTime
 		{
 			get
 			{
-				int result = base.Width;
-				return result;
+				return base.Width;
 			}
 
 			set

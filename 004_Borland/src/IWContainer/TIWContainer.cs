@@ -27,8 +27,7 @@ namespace IWContainer
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public TNotifyEvent get_OnRender()
 		{
-			TNotifyEvent result = this.FOnRender;
-			return result;
+			return this.FOnRender;
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -42,8 +41,7 @@ namespace IWContainer
 		{
 			get
 			{
-				TList result = this.FTabOrderList;
-				return result;
+				return this.FTabOrderList;
 			}
 		}
 		
@@ -100,30 +98,26 @@ namespace IWContainer
 		
 		protected internal virtual string ContainerPrefix()
 		{
-			string result = "";
-			return result;
+			return "";
 		}
 
         string IIWBaseContainer.ContainerPrefix() => this.ContainerPrefix();
 
         protected internal virtual bool CheckComponentForRender(global::System.ComponentModel.Component AComponent)
 		{
-			bool result = false;
-			return result;
+			return false;
 		}
 
         bool IIWBaseContainer.CheckComponentForRender(global::System.ComponentModel.Component AComponent) => this.CheckComponentForRender(AComponent);
 
         protected internal virtual bool CheckUpdateTree(global::System.ComponentModel.Component AComponent)
 		{
-			bool result = false;
-			return result;
+			return false;
 		}
 		
 		protected internal virtual TIWMarkupLanguageTag DoPostRenderProcessing(TIWMarkupLanguageTag ATag, TIWBaseComponentContext AComponentContext, global::System.ComponentModel.Component AComponent)
 		{
-			TIWMarkupLanguageTag result = ATag;
-			return result;
+			return ATag;
 		}
 		
 		protected internal virtual void DoRender()
@@ -189,8 +183,7 @@ namespace IWContainer
 		
 		protected internal virtual TIWPaintHandler InitPaintHandler()
 		{
-			TIWPaintHandler result = null;
-			return result;
+			return null;
 		}
 		
 		protected internal override void Notification(global::System.ComponentModel.Component AComponent, TOperation AOperation)
@@ -368,30 +361,26 @@ namespace IWContainer
 
         protected internal virtual TIWContainerImplementation ContainerImplementation()
 		{
-			TIWContainerImplementation result = this.FContainerImplementation;
-			return result;
+			return this.FContainerImplementation;
 		}
 		
 		protected internal string ContainerName()
 		{
-			string result = this.FContainerImplementation.ContainerName();
-			return result;
+			return this.FContainerImplementation.ContainerName();
 		}
 
         string IIWBaseContainer.ContainerName() => this.ContainerName();
 
         protected internal string ContainerClassname()
 		{
-			string result = this.FContainerImplementation.ContainerClassname();
-			return result;
+			return this.FContainerImplementation.ContainerClassname();
 		}
 
         string IIWBaseContainer.ContainerClassname() => this.ContainerClassname();
 
         protected internal global::System.ComponentModel.Component InterfaceInstance()
 		{
-			global::System.ComponentModel.Component result = this;
-			return result;
+			return this;
 		}
 
         global::System.ComponentModel.Component IIWBaseContainer.InterfaceInstance() => this.InterfaceInstance();
@@ -423,16 +412,14 @@ namespace IWContainer
 
         protected internal int IWFindComponent(global::System.ComponentModel.Component AComponent)
 		{
-			int result = this.FContainerImplementation.FindComponent(AComponent);
-			return result;
+			return this.FContainerImplementation.FindComponent(AComponent);
 		}
 
         int IIWBaseContainer.IWFindComponent(global::System.ComponentModel.Component AComponent) => this.IWFindComponent(AComponent);
 
         protected internal global::System.ComponentModel.Component FindComponentByName(string AControl)
 		{
-			global::System.ComponentModel.Component result = this.FContainerImplementation.FindComponentByName(AControl);
-			return result;
+			return this.FContainerImplementation.FindComponentByName(AControl);
 		}
 
         global::System.ComponentModel.Component IIWBaseContainer.FindComponentByName(string AControl) => this.FindComponentByName(AControl);
@@ -441,8 +428,7 @@ namespace IWContainer
 		{
 			get
 			{
-				TIWContainerContext result = this.FContainerImplementation.ContainerContext;
-				return result;
+				return this.FContainerImplementation.ContainerContext;
 			}
 			[param: System.Runtime.InteropServices.In]
 			set
@@ -462,16 +448,14 @@ namespace IWContainer
 		{
 			get
 			{
-				int result = this.FContainerImplementation.IWComponentsCount;
-				return result;
+				return this.FContainerImplementation.IWComponentsCount;
 			}
 		}
 		
 		[SpecialName]
 		public global::System.ComponentModel.Component get_Component(int AIndex)
 		{
-			global::System.ComponentModel.Component result = this.FContainerImplementation.GetComponent(AIndex);
-			return result;
+			return this.FContainerImplementation.GetComponent(AIndex);
 		}
 		
         public event TNotifyEvent OnRender

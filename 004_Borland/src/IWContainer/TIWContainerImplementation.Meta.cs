@@ -32,8 +32,7 @@ namespace IWContainer
 			
 			public virtual object Create(System.ComponentModel.Component AContainer)
 			{
-				object Result = new TIWContainerImplementation(AContainer);
-				return Result;
+				return new TIWContainerImplementation(AContainer);
 			}
 		}
 	}

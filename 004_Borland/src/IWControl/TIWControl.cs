@@ -45,8 +45,7 @@ namespace IWControl
 		{
 			// Returns the stored field as is; it may be null or empty if no submit parameter was
 			// ever set.
-			string Result = FSubmitParam;
-			return Result;
+			return FSubmitParam;
 		}
 
 		string IIWSubmitControl.GetSubmitParam()
@@ -72,8 +71,7 @@ namespace IWControl
 		/// </summary>
 		protected internal virtual bool get_SubmitOnAsyncEvent()
 		{
-			bool Result = base.SubmitOnAsyncEvent;
-			return Result;
+			return base.SubmitOnAsyncEvent;
 		}
 
 		protected internal virtual void set_SubmitOnAsyncEvent(bool aValue)
@@ -88,8 +86,7 @@ namespace IWControl
 
 		protected internal new TSubmitProc getSubmitProc()
 		{
-			TSubmitProc Result = base.getSubmitProc();
-			return Result;
+			return base.getSubmitProc();
 		}
 
 		TSubmitProc IIWSubmitControl.getSubmitProc()
@@ -99,8 +96,7 @@ namespace IWControl
 
 		public TIWControlEncode get_ControlEncode()
 		{
-			TIWControlEncode Result = base.ControlEncode;
-			return Result;
+			return base.ControlEncode;
 		}
 
 		public void set_ControlEncode(TIWControlEncode AValue)
@@ -115,8 +111,7 @@ namespace IWControl
 
 		protected internal bool get_Editable()
 		{
-			bool Result = base.Editable;
-			return Result;
+			return base.Editable;
 		}
 
 		protected internal override void set_Editable(bool aValue)
@@ -126,8 +121,7 @@ namespace IWControl
 
 		protected internal bool get_NonEditableAsLabel()
 		{
-			bool Result = base.NonEditableAsLabel;
-			return Result;
+			return base.NonEditableAsLabel;
 		}
 
 		protected internal void set_NonEditableAsLabel(bool AValue)
@@ -143,8 +137,7 @@ namespace IWControl
 		protected internal override bool IsForThisControl(string AName)
 		{
 			// Whether a posted name belongs to this control is decided entirely by the base class.
-			bool Result = base.IsForThisControl(AName);
-			return Result;
+			return base.IsForThisControl(AName);
 		}
 		TIWControlEncode IWBaseInterfaces.IIWInputControl.ControlEncode { get { return this.get_ControlEncode(); } set { this.set_ControlEncode(value); } }
 		bool IWBaseInterfaces.IIWInputControl.Editable { get { return this.get_Editable(); } set { this.set_Editable(value); } }

@@ -37,14 +37,12 @@ namespace IWFont
             
             public virtual object Create()
             {
-                object Result = new TIWFont();
-                return Result;
+                return new TIWFont();
             }
             
             public virtual object Create(Borland.Vcl.TColor AColor, bool AEnabled, string AFontName, string AFontFamily, string AFontVariant, int ASize, Borland.Vcl.TFontStyles AStyle)
             {
-                object Result = new TIWFont(AColor, AEnabled, AFontName, AFontFamily, AFontVariant, ASize, AStyle);
-                return Result;
+                return new TIWFont(AColor, AEnabled, AFontName, AFontFamily, AFontVariant, ASize, AStyle);
             }
         }
 
@@ -391,8 +389,7 @@ namespace IWFont
         [System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Synchronized)]
         public Borland.Vcl.TNotifyEvent get_OnChange()
         {
-            TNotifyEvent Result = this.FOnChange;
-            return Result;
+            return this.FOnChange;
         }
         
         [System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Synchronized)]
@@ -576,8 +573,7 @@ namespace IWFont
         
         private static string FontStyleIE([In] TIWFont AFamilyFont, TIWFont AFont)
         {
-            string Result = SWSystem.Units.SWSystem.iif(AFont.FontName, "font-family:" + AFont.FontName + ";", "") + SWSystem.Units.SWSystem.iif(((System.Int32) AFont.Style & (1 << (System.Int32) TFontStyle.fsBold)) != 0, "font-weight:bold;", "font-weight:normal;") + SWSystem.Units.SWSystem.iif(((System.Int32) AFont.Style & (1 << (System.Int32) TFontStyle.fsItalic)) != 0, "font-style:italic;", "font-style:normal;") + TextDecorationStyle(AFont) + "font-size:" + Borland.Vcl.Units.SysUtils.IntToStr(Borland.Delphi.Units.System.Round((System.Double) checked(AFont.Size * IWFont.Units.IWFont.gcPixelsPerInch) / (System.Double) IWFont.Units.IWFont.gcPointsPerInch)) + "px;" + "line-height:normal;" + SWSystem.Units.SWSystem.iif(AFamilyFont.FFontFamily, "font-family:" + AFamilyFont.FFontFamily + ";", "") + SWSystem.Units.SWSystem.iif(AFamilyFont.FFontVariant, "font-variant:" + AFamilyFont.FFontVariant + ";", "");
-            return Result;
+            return SWSystem.Units.SWSystem.iif(AFont.FontName, "font-family:" + AFont.FontName + ";", "") + SWSystem.Units.SWSystem.iif(((System.Int32) AFont.Style & (1 << (System.Int32) TFontStyle.fsBold)) != 0, "font-weight:bold;", "font-weight:normal;") + SWSystem.Units.SWSystem.iif(((System.Int32) AFont.Style & (1 << (System.Int32) TFontStyle.fsItalic)) != 0, "font-style:italic;", "font-style:normal;") + TextDecorationStyle(AFont) + "font-size:" + Borland.Vcl.Units.SysUtils.IntToStr(Borland.Delphi.Units.System.Round((System.Double) checked(AFont.Size * IWFont.Units.IWFont.gcPixelsPerInch) / (System.Double) IWFont.Units.IWFont.gcPointsPerInch)) + "px;" + "line-height:normal;" + SWSystem.Units.SWSystem.iif(AFamilyFont.FFontFamily, "font-family:" + AFamilyFont.FFontFamily + ";", "") + SWSystem.Units.SWSystem.iif(AFamilyFont.FFontVariant, "font-variant:" + AFamilyFont.FFontVariant + ";", "");
         }
         
         private static int PointSizeToHtmlSize([System.Runtime.InteropServices.In] System.Int32 ASize)

@@ -14,15 +14,13 @@ namespace IWGrids
 		{
 			// add a new Data_Cell item
 			// the New method will take care of making sure the Data_Cell is assigned to the collection
-			TIWGridCell result = (object)base.Add() as TIWGridCell;
-			return result;
+			return (object)base.Add() as TIWGridCell;
 		}
 		
 		public System.MarshalByRefObject Owner()
 		{
 			// Used by access methods to retrieve the owner component
-			System.MarshalByRefObject result = base.GetOwner();
-			return result;
+			return base.GetOwner();
 		}
 		
 		public void Invalidate()
@@ -40,8 +38,7 @@ namespace IWGrids
 		{
 			get
 			{
-				bool result = FDoRefreshControl;
-				return result;
+				return FDoRefreshControl;
 			}
 			set
 			{
@@ -81,8 +78,7 @@ namespace IWGrids
 			public override object Create(System.MarshalByRefObject AOwner, [TAliasType(typeof(TCollectionItem.MetaTCollectionItem))] TCollectionItem.MetaTCollectionItem ItemClass)
 			{
 				// 		** Call the Constructor
-				object result = new TIWGridCells(AOwner, ItemClass);
-				return result;
+				return new TIWGridCells(AOwner, ItemClass);
 			}
 		}
 	}

@@ -10,8 +10,7 @@ namespace IWHTMLTag
   {
     private TIWHTMLTagCollection GetContents() 
 {
-  TIWHTMLTagCollection result = base.Contents as TIWHTMLTagCollection;
-  return result;
+  return base.Contents as TIWHTMLTagCollection;
 }
 
     [CLSCompliant(false)] [ComVisible(false)] public class TIWHTMLTagClass : IWMarkupLanguageTag.TIWMarkupLanguageTag.TagMeta
@@ -81,8 +80,7 @@ protected internal override void SetTag([In] string Value)
 {
   get
   {
-    IWMarkupLanguageTag.TIWCloseTag result = base.ClosingTag;
-    return result;
+    return base.ClosingTag;
   }
   set
   {
@@ -96,15 +94,13 @@ protected internal override void SetTag([In] string Value)
 {
   get
   {
-    IWHTMLTag.TIWHTMLTagCollection result = this.GetContents();
-    return result;
+    return this.GetContents();
   }
 }
 
 protected internal override IWMarkupLanguageTag.TIWMarkupLanguageTagCollection.MetaTIWMarkupLanguageTagCollection ContentsClass()
 {
-  IWMarkupLanguageTag.TIWMarkupLanguageTagCollection.MetaTIWMarkupLanguageTagCollection result = TIWHTMLTagCollection.MetaTIWHTMLTagCollection.Instance;
-  return result;
+  return TIWHTMLTagCollection.MetaTIWHTMLTagCollection.Instance;
 }
 
 protected internal override void InitializeElement(IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement)

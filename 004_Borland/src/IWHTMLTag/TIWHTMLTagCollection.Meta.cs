@@ -33,8 +33,7 @@ namespace IWHTMLTag
 
             public override object Create(IWMarkupLanguageTag.TIWMarkupLanguageElement AParentElement, IWMarkupLanguageTag.TIWMarkupLanguageTag.TagMeta ATagClass)
             {
-                object Result = new TIWHTMLTagCollection(AParentElement, ATagClass);
-                return Result;
+                return new TIWHTMLTagCollection(AParentElement, ATagClass);
             }
         }
     }

@@ -49,8 +49,7 @@ namespace IWHTTPServer
             /// </summary>
             public virtual object Create(Component AOwner)
             {
-                Object result = new TIWHTTPServerModule(AOwner);
-                return result;
+                return new TIWHTTPServerModule(AOwner);
             }
 
             protected internal virtual void UpdateRegistry(bool Register, [In] string ClassID, [In] string ProgID)
@@ -252,8 +251,7 @@ namespace IWHTTPServer
         {
             get
             {
-                Int32 result = FBitsPerSec;
-                return result;
+                return FBitsPerSec;
             }
 
             set
@@ -267,8 +265,7 @@ namespace IWHTTPServer
         {
             get
             {
-                TInHTTPWebBrokerBridge result = FHTTP;
-                return result;
+                return FHTTP;
             }
         }
 
@@ -277,8 +274,7 @@ namespace IWHTTPServer
         {
             get
             {
-                TInHTTPWebBrokerBridge result = FHTTPS;
-                return result;
+                return FHTTPS;
             }
         }
 
@@ -293,8 +289,7 @@ namespace IWHTTPServer
             [return: TComponentName]
             get
             {
-                string result = GetName();
-                return result;
+                return GetName();
             }
 
             [param: TComponentName]
@@ -332,8 +327,7 @@ namespace IWHTTPServer
             [return: Variant]
             get
             {
-                Object result = GetTag();
-                return result;
+                return GetTag();
             }
 
             [param: Variant]
@@ -555,14 +549,12 @@ namespace IWHTTPServer
 
         public virtual bool ExecuteAction(TBasicAction Action)
         {
-            bool result = TComponentHelper.ExecuteAction(this, Action);
-            return result;
+            return TComponentHelper.ExecuteAction(this, Action);
         }
 
         public Component FindComponent([In] string AName)
         {
-            Component result = TComponentHelper.FindComponent(this, AName);
-            return result;
+            return TComponentHelper.FindComponent(this, AName);
         }
 
         public void FreeNotification(Component AComponent)
@@ -577,26 +569,22 @@ namespace IWHTTPServer
 
         public TComponentEnumerator GetEnumerator()
         {
-            TComponentEnumerator result = TComponentHelper.GetEnumerator(this);
-            return result;
+            return TComponentHelper.GetEnumerator(this);
         }
 
         public virtual Component GetParentComponent()
         {
-            Component result = TComponentHelper.GetParentComponent(this);
-            return result;
+            return TComponentHelper.GetParentComponent(this);
         }
 
         public virtual string GetNamePath()
         {
-            string result = TComponentHelper.GetNamePath(this);
-            return result;
+            return TComponentHelper.GetNamePath(this);
         }
 
         public virtual bool HasParent()
         {
-            bool result = TComponentHelper.HasParent(this);
-            return result;
+            return TComponentHelper.HasParent(this);
         }
 
         public void InsertComponent(Component AComponent)
@@ -621,20 +609,17 @@ namespace IWHTTPServer
 
         public virtual bool UpdateAction(TBasicAction Action)
         {
-            bool result = TComponentHelper.UpdateAction(this, Action);
-            return result;
+            return TComponentHelper.UpdateAction(this, Action);
         }
 
         public bool IsImplementorOf([In] [IInterface()] object I)
         {
-            bool result = TComponentHelper.IsImplementorOf(this, I);
-            return result;
+            return TComponentHelper.IsImplementorOf(this, I);
         }
 
         public bool ReferenceInterface([In][IInterface()] object I, TOperation Operation)
         {
-            bool result = TComponentHelper.ReferenceInterface(this, I, Operation);
-            return result;
+            return TComponentHelper.ReferenceInterface(this, I, Operation);
         }
 
         public static void ChangeComponentName(Component Instance, [In] string NewName)
@@ -664,8 +649,7 @@ namespace IWHTTPServer
 
         public virtual IDesignerNotify GetRootDesigner()
         {
-            IDesignerNotify result = TPersistentHelper.GetRootDesigner(this);
-            return result;
+            return TPersistentHelper.GetRootDesigner(this);
         }
 
         public void Free()
@@ -682,15 +666,13 @@ namespace IWHTTPServer
         [TMethod(4u)]
         public static string ClassName(TIWHTTPServerModuleClass Self)
         {
-            string result = Borland.Delphi.TObjectHelper.ClassName(Self);
-            return result;
+            return Borland.Delphi.TObjectHelper.ClassName(Self);
         }
 
         [TMethod(4u)]
         public static bool ClassNameIs(TIWHTTPServerModuleClass Self, [In] string Name)
         {
-            bool result = Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
-            return result;
+            return Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
         }
 
         [TMethod(4u)]
@@ -709,8 +691,7 @@ namespace IWHTTPServer
         [TMethod(4u)]
         public static bool InheritsFrom(TIWHTTPServerModuleClass Self, __na21253d601aa31a4612b438b AClass)
         {
-            bool result = Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
-            return result;
+            return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
         }
 
         [TMethod(4u)]
@@ -722,8 +703,7 @@ namespace IWHTTPServer
         [TMethod(4u)]
         public static string MethodName(TIWHTTPServerModuleClass Self, System.Reflection.MemberInfo ACode)
         {
-            string result = Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
-            return result;
+            return Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
         }
 
         public object FieldAddress([In] string AName)
@@ -775,14 +755,12 @@ namespace IWHTTPServer
 
             public override object Create()
             {
-                Object result = new TIWSocketThrottler();
-                return result;
+                return new TIWSocketThrottler();
             }
 
             public override object Create(Component AOwner)
             {
-                Object result = new TIWSocketThrottler(AOwner);
-                return result;
+                return new TIWSocketThrottler(AOwner);
             }
         }
 
@@ -849,8 +827,7 @@ namespace IWHTTPServer
         {
             get
             {
-                Int32 result = FBytesPerSecond;
-                return result;
+                return FBytesPerSecond;
             }
 
             set

@@ -67,22 +67,18 @@ namespace IWJQueryWidget
     /// Returns the live owned list, not a copy; edits through it change what the widget renders.
     /// </summary>
     public Borland.Vcl.TStringList GetContentFiles() {
-      Borland.Vcl.TStringList Result = 
-      this.ContentFiles;
-      return Result;
+      return this.ContentFiles;
     }
     
     /* function TIWJQueryWidget.GetOnReadyProc() */
     public string GetOnReadyProc() {
       // Text joins all lines of the ready script into one string with line breaks; an empty list
       // gives an empty string.
-      string Result = FOnReady.Text;
-      return Result;
+      return FOnReady.Text;
     }
     
     public bool GetEnabled() {
-      bool Result = this.Enabled;
-      return Result;
+      return this.Enabled;
     }
     
     /// <summary>
@@ -91,8 +87,7 @@ namespace IWJQueryWidget
     [System.ComponentModel.Browsable(true)] 
     public bool Enabled {
       get {
-        bool Result = FEnabled;
-        return Result;
+        return FEnabled;
       }
       
       set {
@@ -107,8 +102,7 @@ namespace IWJQueryWidget
     [System.ComponentModel.Browsable(true)] 
     public Borland.Vcl.TStringList ContentFiles {
       get {
-        Borland.Vcl.TStringList Result = FContentFiles;
-        return Result;
+        return FContentFiles;
       }
       
       [param: System.Runtime.InteropServices.In]
@@ -124,8 +118,7 @@ namespace IWJQueryWidget
     [System.ComponentModel.Browsable(true)] 
     public Borland.Vcl.TStringList OnReady {
       get {
-        Borland.Vcl.TStringList Result = FOnReady;
-        return Result;
+        return FOnReady;
       }
       
       [param: System.Runtime.InteropServices.In]
@@ -146,8 +139,7 @@ namespace IWJQueryWidget
     [System.Runtime.CompilerServices.SpecialName] 
     [return: Borland.Vcl.TComponentName]
     public string get_Name() {
-      string Result = this.GetName();
-      return Result;
+      return this.GetName();
     }
     
     protected internal virtual void SetName([System.Runtime.InteropServices.In, Borland.Vcl.TComponentName()]string NewName) {
@@ -181,9 +173,7 @@ namespace IWJQueryWidget
     public object Tag {
       [return: Borland.Vcl.Variant()]
       get {
-        object Result = 
-        this.GetTag();
-        return Result;
+        return this.GetTag();
       }
       [param: Borland.Vcl.Variant()]
       set {
@@ -538,8 +528,7 @@ namespace IWJQueryWidget
       /// has no parameterless constructor.
       /// </summary>
       public virtual object Create(System.ComponentModel.Component AOwner) {
-        object Result = new TIWJQueryWidget(AOwner);
-        return Result;
+        return new TIWJQueryWidget(AOwner);
       }
       
       protected internal virtual void UpdateRegistry(bool Register, [System.Runtime.InteropServices.In]string ClassID, [System.Runtime.InteropServices.In]string ProgID) {

@@ -57,8 +57,7 @@ namespace IWJpegOptions // unit: IntraWeb_90_90_90net/IWJpegOptions/IWJpegOption
         [Browsable(true)]
         public int CompressionQuality {
             get {
-                int Result = FCompressionQuality;
-                return Result;
+                return FCompressionQuality;
             }
             set {
                 FCompressionQuality = value;
@@ -68,8 +67,7 @@ namespace IWJpegOptions // unit: IntraWeb_90_90_90net/IWJpegOptions/IWJpegOption
         [Browsable(true)]
         public TJPEGPerformance Performance {
             get {
-                TJPEGPerformance Result = FPerformance;
-                return Result;
+                return FPerformance;
             }
             set {
                 FPerformance = value;
@@ -78,8 +76,7 @@ namespace IWJpegOptions // unit: IntraWeb_90_90_90net/IWJpegOptions/IWJpegOption
         [Browsable(true)]
         public bool ProgressiveEncoding {
             get {
-                bool Result = FProgressiveEncoding;
-                return Result;
+                return FProgressiveEncoding;
             }
             set {
                 FProgressiveEncoding = value;
@@ -89,8 +86,7 @@ namespace IWJpegOptions // unit: IntraWeb_90_90_90net/IWJpegOptions/IWJpegOption
         [Browsable(true)]
         public bool Smoothing {
             get {
-                bool Result = FSmoothing;
-                return Result;
+                return FSmoothing;
             }
             set {
                 FSmoothing = value;

@@ -183,8 +183,7 @@ namespace IWMarkupLanguageTag
         {
             get
             {
-                TIWMarkupLanguageElement result = GetHTMLElement(AIndex);
-                return result;
+                return GetHTMLElement(AIndex);
             }
         }
 
@@ -198,8 +197,7 @@ namespace IWMarkupLanguageTag
         #region Methods
         public Type GetOriginalType()
         {
-            Type result = typeof(TIWMarkupLanguageTag.TagMeta);
-            return result;
+            return typeof(TIWMarkupLanguageTag.TagMeta);
         }
         #endregion
     }

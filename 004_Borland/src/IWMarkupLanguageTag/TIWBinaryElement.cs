@@ -41,8 +41,7 @@ namespace IWMarkupLanguageTag
         {
             get
             {
-                TIWRenderStream Result = FBuffer;
-                return Result;
+                return FBuffer;
             }
 
             set
@@ -78,8 +77,7 @@ namespace IWMarkupLanguageTag
 
             public override object Create(TIWMarkupLanguageElement AParentElement)
             {
-                object Result = new TIWBinaryElement(AParentElement);
-                return Result;
+                return new TIWBinaryElement(AParentElement);
             }
         }
     }

@@ -120,8 +120,7 @@ namespace IWMarkupLanguageTag
         {
             get
             {
-                bool Result = FDestroying;
-                return Result;
+                return FDestroying;
             }
         }
 
@@ -130,8 +129,7 @@ namespace IWMarkupLanguageTag
         {
             get
             {
-                TIWMarkupLanguageElement Result = FParentElement;
-                return Result;
+                return FParentElement;
             }
 
             [param: In]
@@ -267,8 +265,7 @@ namespace IWMarkupLanguageTag
 
             public virtual object Create(TIWMarkupLanguageElement AParentElement)
             {
-                object Result = Activator.CreateInstance(typeof(TIWMarkupLanguageElement), AParentElement);
-                return Result;
+                return Activator.CreateInstance(typeof(TIWMarkupLanguageElement), AParentElement);
             }
         }
     }

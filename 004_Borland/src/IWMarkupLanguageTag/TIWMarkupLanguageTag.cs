@@ -116,8 +116,7 @@ namespace IWMarkupLanguageTag
 
         protected internal virtual TIWMarkupLanguageTagCollection.MetaTIWMarkupLanguageTagCollection ContentsClass()
         {
-            TIWMarkupLanguageTagCollection.MetaTIWMarkupLanguageTagCollection Result = TIWMarkupLanguageTagCollection.MetaTIWMarkupLanguageTagCollection.Instance;
-            return Result;
+            return TIWMarkupLanguageTagCollection.MetaTIWMarkupLanguageTagCollection.Instance;
         }
 
         protected internal override void InitializeElement(TIWMarkupLanguageElement AParentElement)
@@ -132,8 +131,7 @@ namespace IWMarkupLanguageTag
         {
             get
             {
-                TIWCloseTag Result = FClosingTag;
-                return Result;
+                return FClosingTag;
             }
 
             set
@@ -254,8 +252,7 @@ namespace IWMarkupLanguageTag
         {
             get
             {
-                TIWTagParamsStringList Result = FParams;
-                return Result;
+                return FParams;
             }
 
             [param: In]
@@ -270,8 +267,7 @@ namespace IWMarkupLanguageTag
         {
             get
             {
-                string Result = FTag;
-                return Result;
+                return FTag;
             }
 
             [param: In]
@@ -286,8 +282,7 @@ namespace IWMarkupLanguageTag
         {
             get
             {
-                TIWMarkupLanguageTagCollection Result = FContents;
-                return Result;
+                return FContents;
             }
         }
 
@@ -296,8 +291,7 @@ namespace IWMarkupLanguageTag
         {
             get
             {
-                string Result = GetScriptEvents();
-                return Result;
+                return GetScriptEvents();
             }
 
             set
@@ -311,8 +305,7 @@ namespace IWMarkupLanguageTag
         {
             get
             {
-                bool Result = FIsPreformated;
-                return Result;
+                return FIsPreformated;
             }
 
             set
@@ -348,14 +341,12 @@ namespace IWMarkupLanguageTag
 
             public virtual object CreateTag([In] string ATag, [In, DefaultParameterValue(null)] TIWMarkupLanguageElement AParentElement, [In, DefaultParameterValue((TIWMarkupLanguageTagCreateMarker)0)] TIWMarkupLanguageTagCreateMarker AMarker)
             {
-                object Result = new TIWMarkupLanguageTag(ATag, AParentElement, AMarker);
-                return Result;
+                return new TIWMarkupLanguageTag(ATag, AParentElement, AMarker);
             }
 
             public override object Create(TIWMarkupLanguageElement AParentElement)
             {
-                object Result = new TIWMarkupLanguageTag(AParentElement);
-                return Result;
+                return new TIWMarkupLanguageTag(AParentElement);
             }
         }
     }

@@ -24,8 +24,7 @@ namespace IWMarkupLanguageTag {
         /// SetValue or AddObject.
         /// </summary>
         internal protected string GetValue(string AName) {
-            string Result = base.get_Values(SysUtils.LowerCase(AName));
-            return Result;
+            return base.get_Values(SysUtils.LowerCase(AName));
         }
         
         /// <summary>
@@ -69,8 +68,7 @@ namespace IWMarkupLanguageTag {
         [Browsable(false)]
         public string this[string AName] {
             get {
-                string Result = this.GetValue(AName);
-                return Result;
+                return this.GetValue(AName);
             }
             [param: In]
             set {
@@ -121,8 +119,7 @@ namespace IWMarkupLanguageTag {
         }
         
         public Type GetOriginalType() {
-            Type Result = typeof(TIWMarkupLanguageTagCollection.MetaTIWMarkupLanguageTagCollection);
-            return Result;
+            return typeof(TIWMarkupLanguageTagCollection.MetaTIWMarkupLanguageTagCollection);
         }
     }
 }

@@ -33,8 +33,7 @@ namespace IWMarkupLanguageTag
         {
             get
             {
-                string Result = FText;
-                return Result;
+                return FText;
             }
 
             set
@@ -70,8 +69,7 @@ namespace IWMarkupLanguageTag
 
             public override object Create(TIWMarkupLanguageElement AParentElement)
             {
-                object Result = new TIWTextElement(AParentElement);
-                return Result;
+                return new TIWTextElement(AParentElement);
             }
         }
     }

@@ -15,8 +15,7 @@ namespace IWNETBaseContainer
 		internal TColor fColor;
 		internal TColor GetColor()
 		{
-			TColor result = fColor;
-			return result;
+			return fColor;
 		}
 
 		internal void SetColor([In]TColor value)
@@ -35,8 +34,7 @@ namespace IWNETBaseContainer
 		{
 			// The client area is the full bounds with origin at zero; a 200 by 100 control gives
 			// (0, 0, 200, 100).
-			Rectangle result = new Rectangle(0, 0, this.Width, this.Height);
-			return result;
+			return new Rectangle(0, 0, this.Width, this.Height);
 		}
 
 		protected internal override void RequestAlign()
@@ -97,8 +95,7 @@ namespace IWNETBaseContainer
 		{
 			get
 			{
-				TColor result = GetColor();
-				return result;
+				return GetColor();
 			}
 			[param: In]
 			set
@@ -112,8 +109,7 @@ namespace IWNETBaseContainer
 		{
 			get
 			{
-				TColor result = GetColor();
-				return result;
+				return GetColor();
 			}
 			[param: In]
 			set

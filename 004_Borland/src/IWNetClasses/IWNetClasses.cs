@@ -20,8 +20,7 @@ namespace IWNetClasses
 		/// </summary>
 		protected internal new IEnumerator GetEnumerator()
 		{
-			IEnumerator Result = new TStringListEnumerator(this);
-			return Result;
+			return new TStringListEnumerator(this);
 		}
 
 		IEnumerator IEnumerable.GetEnumerator()
@@ -60,8 +59,7 @@ namespace IWNetClasses
 
 		protected internal new object get_SyncRoot()
 		{
-			object Result = this;
-			return Result;
+			return this;
 		}
 
 		object ICollection.SyncRoot
@@ -71,8 +69,7 @@ namespace IWNetClasses
 
 		protected internal new bool get_IsSynchronized()
 		{
-			bool Result = false;
-			return Result;
+			return false;
 		}
 
 		bool ICollection.IsSynchronized
@@ -82,15 +79,13 @@ namespace IWNetClasses
 
 		protected internal new int get_Count()
 		{
-			int Result = base.Count;
-			return Result;
+			return base.Count;
 		}
 
 		protected internal new int Add(object AObject)
 		{
 			// Non-string objects become null through as and are added as null entries.
-			int Result = base.Add(AObject as string);
-			return Result;
+			return base.Add(AObject as string);
 		}
 
 		int IList.Add(object AObject)
@@ -100,8 +95,7 @@ namespace IWNetClasses
 
 		protected internal new object get_Item(int AIndex)
 		{
-			object Result = base.get_Strings(AIndex).Clone();
-			return Result;
+			return base.get_Strings(AIndex).Clone();
 		}
 
 		protected internal new void set_Item(int AIndex, object AItem)
@@ -117,8 +111,7 @@ namespace IWNetClasses
 
 		protected internal new bool Contains(object value)
 		{
-			bool Result = IndexOf(value) > -1;
-			return Result;
+			return IndexOf(value) > -1;
 		}
 
 		bool IList.Contains(object value)
@@ -128,8 +121,7 @@ namespace IWNetClasses
 
 		protected internal new int IndexOf(object AObject)
 		{
-			int Result = base.IndexOf(AObject as string);
-			return Result;
+			return base.IndexOf(AObject as string);
 		}
 
 		int IList.IndexOf(object AObject)
@@ -157,8 +149,7 @@ namespace IWNetClasses
 
 		protected internal new bool get_IsReadOnly()
 		{
-			bool Result = false;
-			return Result;
+			return false;
 		}
 
 		bool IList.IsReadOnly
@@ -168,8 +159,7 @@ namespace IWNetClasses
 
 		protected internal new bool get_IsFixedSize()
 		{
-			bool Result = false;
-			return Result;
+			return false;
 		}
 
 		bool IList.IsFixedSize
@@ -245,8 +235,7 @@ namespace IWNetClasses
 		{
 			get
 			{
-				int Result = base.Width;
-				return Result;
+				return base.Width;
 			}
 		}
 
@@ -255,8 +244,7 @@ namespace IWNetClasses
 		{
 			get
 			{
-				int Result = base.Height;
-				return Result;
+				return base.Height;
 			}
 		}
 
@@ -287,8 +275,7 @@ namespace IWNetClasses
 		{
 			get
 			{
-				string Result = FPaletteName;
-				return Result;
+				return FPaletteName;
 			}
 		}
 

@@ -25,8 +25,7 @@ internal partial class TStringInterator : System.Collections.IEnumerator
 		get
 		{
 			// Each read returns a clone, so changing the result leaves the list's line untouched.
-			object result = ( (Borland.Vcl.TStrings)FStringList )[checked( FIndex - 1 )].Clone();
-			return result;
+			return ( (Borland.Vcl.TStrings)FStringList )[checked( FIndex - 1 )].Clone();
 		}
 	}
 

@@ -394,8 +394,7 @@ namespace IWProgressIndicator
 
     internal Borland.Vcl.TColor _GetBoxColor()
     {
-      Borland.Vcl.TColor Result = FBoxColor;
-      return Result;
+      return FBoxColor;
     }
 
     internal void _SetBoxColor([System.Runtime.InteropServices.In] Borland.Vcl.TColor @Value)
@@ -406,8 +405,7 @@ namespace IWProgressIndicator
 
     internal Borland.Vcl.TColor _GetBGColor()
     {
-      Borland.Vcl.TColor Result = FBGColor;
-      return Result;
+      return FBGColor;
     }
 
     internal void _SetBGColor([System.Runtime.InteropServices.In] Borland.Vcl.TColor @Value)
@@ -418,8 +416,7 @@ namespace IWProgressIndicator
 
     internal Borland.Vcl.TColor _GetColor()
     {
-      Borland.Vcl.TColor Result = FBoxBorderColor;
-      return Result;
+      return FBoxBorderColor;
     }
 
     internal void _SetColor([System.Runtime.InteropServices.In] Borland.Vcl.TColor @Value)
@@ -459,16 +456,14 @@ namespace IWProgressIndicator
     [return: Borland.Vcl.TComponentName]
     protected internal System.String GetName()
     {
-      System.String Result = Borland.Vcl.TComponentHelper.GetName((System.ComponentModel.Component)this);
-      return Result;
+      return Borland.Vcl.TComponentHelper.GetName((System.ComponentModel.Component)this);
     }
 
     [System.Runtime.CompilerServices.SpecialName]
     [return: Borland.Vcl.TComponentName]
     public System.String get_Name()
     {
-      System.String Result = GetName();
-      return Result;
+      return GetName();
     }
 
     protected internal virtual void SetName([System.Runtime.InteropServices.In] [Borland.Vcl.TComponentName] System.String NewName)
@@ -489,15 +484,13 @@ namespace IWProgressIndicator
 
     public System.Boolean stored_Name()
     {
-      System.Boolean Result = Borland.Vcl.TComponentHelper.stored_Name((System.ComponentModel.Component)this);
-      return Result;
+      return Borland.Vcl.TComponentHelper.stored_Name((System.ComponentModel.Component)this);
     }
 
     [return: Borland.Vcl.Variant]
     protected internal object GetTag()
     {
-      System.Object Result = Borland.Vcl.TComponentHelper.GetTag((System.ComponentModel.Component)this);
-      return Result;
+      return Borland.Vcl.TComponentHelper.GetTag((System.ComponentModel.Component)this);
     }
 
     /// <summary>
@@ -739,14 +732,12 @@ namespace IWProgressIndicator
 
     public virtual System.Boolean ExecuteAction(Borland.Vcl.TBasicAction Action)
     {
-      System.Boolean Result = Borland.Vcl.TComponentHelper.ExecuteAction((System.ComponentModel.Component)this, Action);
-      return Result;
+      return Borland.Vcl.TComponentHelper.ExecuteAction((System.ComponentModel.Component)this, Action);
     }
 
     public System.ComponentModel.Component FindComponent([System.Runtime.InteropServices.In] System.String AName)
     {
-      System.ComponentModel.Component Result = Borland.Vcl.TComponentHelper.FindComponent((System.ComponentModel.Component)this, AName);
-      return Result;
+      return Borland.Vcl.TComponentHelper.FindComponent((System.ComponentModel.Component)this, AName);
     }
 
     public void FreeNotification(System.ComponentModel.Component AComponent)
@@ -761,26 +752,22 @@ namespace IWProgressIndicator
 
     public Borland.Vcl.TComponentEnumerator GetEnumerator()
     {
-      Borland.Vcl.TComponentEnumerator Result = Borland.Vcl.TComponentHelper.GetEnumerator((System.ComponentModel.Component)this);
-      return Result;
+      return Borland.Vcl.TComponentHelper.GetEnumerator((System.ComponentModel.Component)this);
     }
 
     public virtual System.ComponentModel.Component GetParentComponent()
     {
-      System.ComponentModel.Component Result = Borland.Vcl.TComponentHelper.GetParentComponent((System.ComponentModel.Component)this);
-      return Result;
+      return Borland.Vcl.TComponentHelper.GetParentComponent((System.ComponentModel.Component)this);
     }
 
     public virtual System.String GetNamePath()
     {
-      System.String Result = Borland.Vcl.TComponentHelper.GetNamePath((System.ComponentModel.Component)this);
-      return Result;
+      return Borland.Vcl.TComponentHelper.GetNamePath((System.ComponentModel.Component)this);
     }
 
     public virtual System.Boolean HasParent()
     {
-      System.Boolean Result = Borland.Vcl.TComponentHelper.HasParent((System.ComponentModel.Component)this);
-      return Result;
+      return Borland.Vcl.TComponentHelper.HasParent((System.ComponentModel.Component)this);
     }
 
     public void InsertComponent(System.ComponentModel.Component AComponent)
@@ -805,20 +792,17 @@ namespace IWProgressIndicator
 
     public virtual System.Boolean UpdateAction(Borland.Vcl.TBasicAction Action)
     {
-      System.Boolean Result = Borland.Vcl.TComponentHelper.UpdateAction((System.ComponentModel.Component)this, Action);
-      return Result;
+      return Borland.Vcl.TComponentHelper.UpdateAction((System.ComponentModel.Component)this, Action);
     }
 
     public System.Boolean IsImplementorOf([System.Runtime.InteropServices.In] [Borland.Delphi.IInterface] System.Object I)
     {
-      System.Boolean Result = Borland.Vcl.TComponentHelper.IsImplementorOf((System.ComponentModel.Component)this, I);
-      return Result;
+      return Borland.Vcl.TComponentHelper.IsImplementorOf((System.ComponentModel.Component)this, I);
     }
 
     public System.Boolean ReferenceInterface([System.Runtime.InteropServices.In] [Borland.Delphi.IInterface] System.Object I, Borland.Vcl.TOperation Operation)
     {
-      System.Boolean Result = Borland.Vcl.TComponentHelper.ReferenceInterface((System.ComponentModel.Component)this, I, Operation);
-      return Result;
+      return Borland.Vcl.TComponentHelper.ReferenceInterface((System.ComponentModel.Component)this, I, Operation);
     }
 
     public static void ChangeComponentName(System.ComponentModel.Component Instance, [System.Runtime.InteropServices.In] System.String NewName)
@@ -848,8 +832,7 @@ namespace IWProgressIndicator
 
     public virtual Borland.Vcl.IDesignerNotify GetRootDesigner()
     {
-      Borland.Vcl.IDesignerNotify Result = Borland.Vcl.TPersistentHelper.GetRootDesigner((System.MarshalByRefObject)this);
-      return Result;
+      return Borland.Vcl.TPersistentHelper.GetRootDesigner((System.MarshalByRefObject)this);
     }
 
     public void Free()
@@ -916,8 +899,7 @@ namespace IWProgressIndicator
 
     public System.Object FieldAddress([System.Runtime.InteropServices.In] System.String AName)
     {
-      System.Object Result = Borland.Delphi.TObjectHelper.FieldAddress((System.Object)this, AName);
-      return Result;
+      return Borland.Delphi.TObjectHelper.FieldAddress((System.Object)this, AName);
     }
 
     public void Dispatch(ref System.Object Message)

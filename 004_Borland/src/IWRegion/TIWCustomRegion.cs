@@ -110,8 +110,7 @@ namespace IWRegion
 		}
 		protected internal override IWBaseControl.TIWPaintHandler InitPaintHandler()
 		{
-			IWBaseControl.TIWPaintHandler result = IWBaseControl.TIWBaseControl.CreatePaintHandler(IWBaseControl.TIWBaseControl.MetaTIWBaseControl.Instance, GetType().Name, this);
-			return result;
+			return IWBaseControl.TIWBaseControl.CreatePaintHandler(IWBaseControl.TIWBaseControl.MetaTIWBaseControl.Instance, GetType().Name, this);
 		}
 		protected internal override void Loaded()
 		{
@@ -159,8 +158,7 @@ namespace IWRegion
 		}
 		protected internal virtual string RenderCSSClass(IWRenderContext.TIWBaseHTMLComponentContext AComponentContext)
 		{
-			string result = FHTMLControlImplementation.RenderCSSClass(AComponentContext);
-			return result;
+			return FHTMLControlImplementation.RenderCSSClass(AComponentContext);
 		}
 		string IIWHTML40Component.RenderCSSClass(IWRenderContext.TIWBaseHTMLComponentContext AComponentContext)
 		{
@@ -168,8 +166,7 @@ namespace IWRegion
 		}
 		protected internal virtual string RenderStyle(IWRenderContext.TIWBaseHTMLComponentContext AComponentContext)
 		{
-			string result = FHTMLControlImplementation.RenderStyle(AComponentContext);
-			return result;
+			return FHTMLControlImplementation.RenderStyle(AComponentContext);
 		}
 		string IIWHTML40Component.RenderStyle(IWRenderContext.TIWBaseHTMLComponentContext AComponentContext)
 		{
@@ -198,8 +195,7 @@ namespace IWRegion
 		}
 		protected internal bool WantsSubmitValidation()
 		{
-			bool result = FHTMLControlImplementation.WantsSubmitValidation();
-			return result;
+			return FHTMLControlImplementation.WantsSubmitValidation();
 		}
 		bool IIWHTML40Component.WantsSubmitValidation()
 		{
@@ -211,21 +207,18 @@ namespace IWRegion
 		}
 		protected internal IWFont.TIWFont get_WebFont()
 		{
-			IWFont.TIWFont result = FHTMLControlImplementation.Font;
-			return result;
+			return FHTMLControlImplementation.Font;
 		}
 		protected internal override Borland.Vcl.TCanvas Canvas
 		{
 		get
 		{
-			Borland.Vcl.TCanvas result = FBaseControlImplementation.GetCanvas();
-			return result;
+			return FBaseControlImplementation.GetCanvas();
 		}
 		}
 		protected internal IWBaseInterfaces.IIWBaseContainer ParentContainer()
 		{
-			IWBaseInterfaces.IIWBaseContainer result = FBaseControlImplementation.ParentContainer();
-			return result;
+			return FBaseControlImplementation.ParentContainer();
 		}
 		IWBaseInterfaces.IIWBaseContainer IIWBaseControl.ParentContainer()
 		{
@@ -241,8 +234,7 @@ namespace IWRegion
 		}
 		protected internal bool SupportsSubmit()
 		{
-			bool result = FHTMLControlImplementation.SupportsSubmit();
-			return result;
+			return FHTMLControlImplementation.SupportsSubmit();
 		}
 		bool IIWBaseComponent.SupportsSubmit()
 		{
@@ -250,8 +242,7 @@ namespace IWRegion
 		}
 		protected internal bool SupportsInput()
 		{
-			bool result = FHTMLControlImplementation.SupportsInput();
-			return result;
+			return FHTMLControlImplementation.SupportsInput();
 		}
 		bool IIWBaseComponent.SupportsInput()
 		{
@@ -273,8 +264,7 @@ namespace IWRegion
 		}
 		protected internal virtual IWBaseRenderContext.TIWBaseComponentContext.MetaTIWBaseComponentContext ComponentContextClass()
 		{
-			IWBaseRenderContext.TIWBaseComponentContext.MetaTIWBaseComponentContext result = IWRenderContext.TIWComponent40Context.MetaTIWComponent40Context.Instance;
-			return result;
+			return IWRenderContext.TIWComponent40Context.MetaTIWComponent40Context.Instance;
 		}
 		IWBaseRenderContext.TIWBaseComponentContext.MetaTIWBaseComponentContext IIWBaseComponent.ComponentContextClass()
 		{
@@ -373,8 +363,7 @@ namespace IWRegion
 		}
 		protected internal virtual bool NeedsFormTag()
 		{
-			bool result = false;
-			return result;
+			return false;
 		}
 		bool IIWBaseHTMLComponent.NeedsFormTag()
 		{
@@ -382,24 +371,21 @@ namespace IWRegion
 		}
 		protected internal bool get_RenderSize()
 		{
-			bool result = true;
-			return result;
+			return true;
 		}
 		protected internal void set_RenderSize(bool AValue)
 		{
 		}
 		protected internal IWTypes.TIWStyleRenderOptions get_StyleRenderOptions()
 		{
-			IWTypes.TIWStyleRenderOptions result = FHTMLControlImplementation.GetStyleRenderOptions();
-			return result;
+			return FHTMLControlImplementation.GetStyleRenderOptions();
 		}
 		protected internal void set_StyleRenderOptions(IWTypes.TIWStyleRenderOptions AValue)
 		{
 		}
 		protected internal IWScriptEvents.TIWScriptEvents get_ScriptEvents()
 		{
-			IWScriptEvents.TIWScriptEvents result = FHTMLControlImplementation.GetScriptEvents();
-			return result;
+			return FHTMLControlImplementation.GetScriptEvents();
 		}
 		protected internal void set_ScriptEvents(IWScriptEvents.TIWScriptEvents Value)
 		{
@@ -407,8 +393,7 @@ namespace IWRegion
 		}
 		protected internal bool get_Clip()
 		{
-			bool result = FHTMLControlImplementation.getClip();
-			return result;
+			return FHTMLControlImplementation.getClip();
 		}
 		protected internal void set_Clip(bool AValue)
 		{
@@ -416,8 +401,7 @@ namespace IWRegion
 		}
 		protected internal string get_Css()
 		{
-			string result = FHTMLControlImplementation.getCss();
-			return result;
+			return FHTMLControlImplementation.getCss();
 		}
 		protected internal void set_Css(string AValue)
 		{
@@ -425,8 +409,7 @@ namespace IWRegion
 		}
 		protected internal string get_SkinId()
 		{
-			string result = FHTMLControlImplementation.getSkinId();
-			return result;
+			return FHTMLControlImplementation.getSkinId();
 		}
 		protected internal void set_SkinId(string AValue)
 		{
@@ -515,13 +498,11 @@ namespace IWRegion
 		}
 		protected internal string get_ComponentName()
 		{
-			string result = HTMLName;
-			return result;
+			return HTMLName;
 		}
 		protected internal bool RequiresRefresh()
 		{
-			bool result = base.DoRefreshControl;
-			return result;
+			return base.DoRefreshControl;
 		}
 		bool IIWHTML40Control.RequiresRefresh()
 		{
@@ -530,8 +511,7 @@ namespace IWRegion
 		[System.Runtime.CompilerServices.SpecialName]
 		protected internal bool get_SupportsPartial()
 		{
-			bool result = FHTMLControlImplementation.get_SupportsPartial();
-			return result;
+			return FHTMLControlImplementation.get_SupportsPartial();
 		}
 		[System.Runtime.CompilerServices.SpecialName]
 		protected internal void set_SupportsPartial(bool AValue)
@@ -570,15 +550,13 @@ namespace IWRegion
 		{
 			get
 			{
-				IWControl.TIWHTMLControlImplementation result = FHTMLControlImplementation;
-				return result;
+				return FHTMLControlImplementation;
 			}
 		}
 		[System.Runtime.CompilerServices.SpecialName]
 		protected internal IWTypes.TIWCursor get_WebCursor()
 		{
-			IWTypes.TIWCursor result = FHTMLControlImplementation.GetCursor();
-			return result;
+			return FHTMLControlImplementation.GetCursor();
 		}
 		[System.Runtime.CompilerServices.SpecialName]
 		protected internal void set_WebCursor(IWTypes.TIWCursor AValue)
@@ -588,8 +566,7 @@ namespace IWRegion
 		[System.Runtime.CompilerServices.SpecialName]
 		protected internal Borland.Vcl.TStringList get_ExtraTagParams()
 		{
-			Borland.Vcl.TStringList result = FHTMLControlImplementation.ExtraTagParams;
-			return result;
+			return FHTMLControlImplementation.ExtraTagParams;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
 		protected internal void set_ExtraTagParams([System.Runtime.InteropServices.In] Borland.Vcl.TStringList Value)
@@ -598,8 +575,7 @@ namespace IWRegion
 		}
 		protected internal IWBaseHTMLInterfaces.TIWOnHTMLTag get_OnHTMLTag()
 		{
-			IWBaseHTMLInterfaces.TIWOnHTMLTag result = FHTMLControlImplementation.get_OnHTMLTag();
-			return result;
+			return FHTMLControlImplementation.get_OnHTMLTag();
 		}
 		protected internal void set_OnHTMLTag(IWBaseHTMLInterfaces.TIWOnHTMLTag AValue)
 		{
@@ -608,8 +584,7 @@ namespace IWRegion
 		[System.Runtime.CompilerServices.SpecialName]
 		protected internal int get_ZIndex()
 		{
-			int result = FHTMLControlImplementation.GetZIndex();
-			return result;
+			return FHTMLControlImplementation.GetZIndex();
 		}
 		[System.Runtime.CompilerServices.SpecialName]
 		protected internal void set_ZIndex(int AValue)
@@ -619,8 +594,7 @@ namespace IWRegion
 		[System.Runtime.CompilerServices.SpecialName]
 		protected internal Borland.Vcl.TAlign get_Align()
 		{
-			Borland.Vcl.TAlign result = base.Align;
-			return result;
+			return base.Align;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
 		protected internal void set_Align(Borland.Vcl.TAlign Value)
@@ -630,8 +604,7 @@ namespace IWRegion
 		[System.Runtime.CompilerServices.SpecialName]
 		protected internal Borland.Vcl.TAnchors get_Anchors()
 		{
-			Borland.Vcl.TAnchors result = base.Anchors;
-			return result;
+			return base.Anchors;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
 		protected internal void set_Anchors(Borland.Vcl.TAnchors Value)
@@ -640,16 +613,14 @@ namespace IWRegion
 		}
 		protected internal bool stored_Anchors()
 		{
-			bool result = base.stored_Anchors();
-			return result;
+			return base.stored_Anchors();
 		}
 		[System.Runtime.CompilerServices.SpecialName]
 		protected internal override Borland.Vcl.TColor WebColor
 		{
 		get
 		{
-			Borland.Vcl.TColor result = base.WebColor;
-			return result;
+			return base.WebColor;
 		}
 		set
 		{
@@ -659,8 +630,7 @@ namespace IWRegion
 		[System.Runtime.CompilerServices.SpecialName]
 		protected internal bool get_ParentShowHint()
 		{
-			bool result = base.ParentShowHint;
-			return result;
+			return base.ParentShowHint;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
 		protected internal void set_ParentShowHint(bool Value)
@@ -670,8 +640,7 @@ namespace IWRegion
 		[System.Runtime.CompilerServices.SpecialName]
 		protected internal bool get_ShowHint()
 		{
-			bool result = base.ShowHint;
-			return result;
+			return base.ShowHint;
 		}
 		bool IIWHTML40Control.ShowHint
 		{
@@ -702,14 +671,12 @@ namespace IWRegion
 		}
 		protected internal bool stored_ShowHint()
 		{
-			bool result = base.stored_ShowHint();
-			return result;
+			return base.stored_ShowHint();
 		}
 		[System.Runtime.CompilerServices.SpecialName]
 		protected internal string get_Hint()
 		{
-			string result = base.Hint;
-			return result;
+			return base.Hint;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
 		protected internal void set_Hint(string Value)
@@ -718,15 +685,13 @@ namespace IWRegion
 		}
 		protected internal bool stored_Hint()
 		{
-			bool result = base.stored_Hint();
-			return result;
+			return base.stored_Hint();
 		}
 		protected internal bool ClipRegion
 		{
 			get
 			{
-				bool result = get_Clip();
-				return result;
+				return get_Clip();
 			}
 			set
 			{
@@ -753,8 +718,7 @@ namespace IWRegion
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		protected internal Borland.Vcl.TNotifyEvent get_OnCreate()
 		{
-			Borland.Vcl.TNotifyEvent result = FOnCreate;
-			return result;
+			return FOnCreate;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		protected internal void set_OnCreate(Borland.Vcl.TNotifyEvent Value)
@@ -808,14 +772,12 @@ namespace IWRegion
 		[System.Runtime.CompilerServices.SpecialName]
 		public string HTMLName { get
 		{
-			string result = FHTMLControlImplementation.HTMLName;
-			return result;
+			return FHTMLControlImplementation.HTMLName;
 		} }
 		[System.Runtime.CompilerServices.SpecialName]
 		public bool get_UseFrame()
 		{
-			bool result = FUseFrame;
-			return result;
+			return FUseFrame;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
 		public void set_UseFrame(bool AValue)
@@ -885,8 +847,7 @@ namespace IWRegion
 		{
 			get
 			{
-				IWContainerBorderOptions.TIWContainerBorderOptions result = FBorderOptions;
-				return result;
+				return FBorderOptions;
 			}
 			[param: System.Runtime.InteropServices.In]
 			set
@@ -899,8 +860,7 @@ namespace IWRegion
 		{
 		get
 		{
-			bool result = FHTMLControlImplementation.GetVisible();
-			return result;
+			return FHTMLControlImplementation.GetVisible();
 		}
 		set
 		{
@@ -918,8 +878,7 @@ namespace IWRegion
 		{
 			get
 			{
-				Borland.Vcl.TTabOrder result = ((IWVCLBaseContainer.TIWBaseContainer)this).TabOrder;
-				return result;
+				return ((IWVCLBaseContainer.TIWBaseContainer)this).TabOrder;
 			}
 			set
 			{
@@ -935,8 +894,7 @@ namespace IWRegion
 		}
 		protected internal string ContainerName()
 		{
-			string result = base.ContainerName();
-			return result;
+			return base.ContainerName();
 		}
 		string IIWBaseContainer.ContainerName()
 		{
@@ -944,13 +902,11 @@ namespace IWRegion
 		}
 		protected internal override string ContainerPrefix()
 		{
-			string result = base.ContainerPrefix();
-			return result;
+			return base.ContainerPrefix();
 		}
 		protected internal string ContainerClassname()
 		{
-			string result = base.ContainerClassname();
-			return result;
+			return base.ContainerClassname();
 		}
 		string IIWBaseContainer.ContainerClassname()
 		{
@@ -962,8 +918,7 @@ namespace IWRegion
 		}
 		protected internal System.ComponentModel.Component InterfaceInstance()
 		{
-			System.ComponentModel.Component result = base.InterfaceInstance();
-			return result;
+			return base.InterfaceInstance();
 		}
 		System.ComponentModel.Component IIWBaseContainer.InterfaceInstance()
 		{
@@ -991,8 +946,7 @@ namespace IWRegion
 		}
 		protected internal int IWFindComponent(System.ComponentModel.Component AComponent)
 		{
-			int result = base.IWFindComponent(AComponent);
-			return result;
+			return base.IWFindComponent(AComponent);
 		}
 		int IIWBaseContainer.IWFindComponent(System.ComponentModel.Component AComponent)
 		{
@@ -1000,8 +954,7 @@ namespace IWRegion
 		}
 		protected internal System.ComponentModel.Component FindComponentByName(string AControl)
 		{
-			System.ComponentModel.Component result = base.FindComponentByName(AControl);
-			return result;
+			return base.FindComponentByName(AControl);
 		}
 		System.ComponentModel.Component IIWBaseContainer.FindComponentByName(string AControl)
 		{
@@ -1009,18 +962,15 @@ namespace IWRegion
 		}
 		public System.ComponentModel.Component get_Component(int AIndex)
 		{
-			System.ComponentModel.Component result = base.get_Component(AIndex);
-			return result;
+			return base.get_Component(AIndex);
 		}
 		public int get_IWComponentsCount()
 		{
-			int result = base.get_IWComponentsCount();
-			return result;
+			return base.get_IWComponentsCount();
 		}
 		public IWBaseRenderContext.TIWContainerContext get_ContainerContext()
 		{
-			IWBaseRenderContext.TIWContainerContext result = base.get_ContainerContext();
-			return result;
+			return base.get_ContainerContext();
 		}
 		public void set_ContainerContext([System.Runtime.InteropServices.In] IWBaseRenderContext.TIWContainerContext AContainerContext)
 		{
@@ -1028,8 +978,7 @@ namespace IWRegion
 		}
 		public bool get_DoRefreshControl()
 		{
-			bool result = base.DoRefreshControl;
-			return result;
+			return base.DoRefreshControl;
 		}
 		public void set_DoRefreshControl(bool AValue)
 		{
@@ -1037,8 +986,7 @@ namespace IWRegion
 		}
 		protected internal override IWXMLTag.TIWXMLTag RenderAsyncComponent(IWBaseRenderContext.TIWBaseComponentContext AContext)
 		{
-			IWXMLTag.TIWXMLTag result = base.RenderAsyncComponent(AContext);
-			return result;
+			return base.RenderAsyncComponent(AContext);
 		}
 		protected internal override void ParentChanging(System.ComponentModel.Component AOldParent, System.ComponentModel.Component AParent)
 		{
@@ -1050,8 +998,7 @@ namespace IWRegion
 		}
 		protected internal override IWMarkupLanguageTag.TIWMarkupLanguageTag RenderMarkupLanguageTag(IWBaseRenderContext.TIWBaseComponentContext AContext)
 		{
-			IWMarkupLanguageTag.TIWMarkupLanguageTag result = base.RenderMarkupLanguageTag(AContext);
-			return result;
+			return base.RenderMarkupLanguageTag(AContext);
 		}
 		protected internal void SetActiveControl(IWHTML40Interfaces.IIWHTML40Control AControl)
 		{
@@ -1067,13 +1014,11 @@ namespace IWRegion
 		}
 		protected internal IWContainerLayout.TIWContainerLayout get_LayoutMgr()
 		{
-			IWContainerLayout.TIWContainerLayout result = base.LayoutMgr;
-			return result;
+			return base.LayoutMgr;
 		}
 		protected internal string GenerateControlPositions()
 		{
-			string result = base.GenerateControlPositions();
-			return result;
+			return base.GenerateControlPositions();
 		}
 		string IIWHTML40Container.GenerateControlPositions()
 		{
@@ -1089,13 +1034,11 @@ namespace IWRegion
 		}
 		public int get_Width()
 		{
-			int result = base.get_Width();
-			return result;
+			return base.get_Width();
 		}
 		public int get_Height()
 		{
-			int result = base.get_Height();
-			return result;
+			return base.get_Height();
 		}
 		int IWBaseInterfaces.IIWBaseContainer.IWComponentsCount { get { return this.get_IWComponentsCount(); } }
 		IWBaseRenderContext.TIWContainerContext IWBaseInterfaces.IIWBaseContainer.ContainerContext { get { return this.get_ContainerContext(); } set { this.set_ContainerContext(value); } }

@@ -25,8 +25,7 @@ namespace IWRenderContext
 
     internal TIWHTMLTag? GetHTMLTag()
     {
-      TIWHTMLTag result = MarkupLanguageTag as TIWHTMLTag;
-      return result;
+      return MarkupLanguageTag as TIWHTMLTag;
     }
 
     internal void SetHTMLTag([In] TIWHTMLTag AValue)

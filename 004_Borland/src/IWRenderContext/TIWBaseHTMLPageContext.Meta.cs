@@ -33,8 +33,7 @@ namespace IWRenderContext
 
             public override object Create(IWApplication.TIWApplication AWebApplication)
             {
-                object Result = new TIWBaseHTMLPageContext(AWebApplication);
-                return Result;
+                return new TIWBaseHTMLPageContext(AWebApplication);
             }
         }
     }

@@ -33,8 +33,7 @@ namespace IWRenderContext
 
             public override object Create(System.ComponentModel.Component AComponent, IWBaseRenderContext.TIWContainerContext AContainerContext, IWBaseRenderContext.TIWBasePageContext APageContext)
             {
-                object Result = new TIWComponent40Context(AComponent, AContainerContext, APageContext);
-                return Result;
+                return new TIWComponent40Context(AComponent, AContainerContext, APageContext);
             }
         }
     }

@@ -33,14 +33,12 @@ namespace IWServer
 
             public override object Create()
             {
-                object Result = new ENoCookieSupportException();
-                return Result;
+                return new ENoCookieSupportException();
             }
 
             public override object Create([In] string AMsg)
             {
-                object Result = new ENoCookieSupportException(AMsg);
-                return Result;
+                return new ENoCookieSupportException(AMsg);
             }
         }
     }

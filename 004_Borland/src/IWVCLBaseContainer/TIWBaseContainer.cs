@@ -32,8 +32,7 @@ namespace IWVCLBaseContainer
 		
 		internal bool GetIsLoading()
 		{
-			bool result = (((int)(TComponentHelper.get_ComponentState(this)) & 1)) != 0;
-			return result;
+			return (((int)(TComponentHelper.get_ComponentState(this)) & 1)) != 0;
 		}
 		
 		protected internal void SetRenderInvisibleControls([System.Runtime.InteropServices.In] bool Value)
@@ -44,8 +43,7 @@ namespace IWVCLBaseContainer
         
         protected internal bool GetRenderInvisibleControls()
 		{
-			bool result = this.FRenderInvisibleControls;
-			return result;
+			return this.FRenderInvisibleControls;
 		}
 
         
@@ -175,14 +173,12 @@ namespace IWVCLBaseContainer
 		
 		protected internal override TRect GetClientRect()
 		{
-			TRect result = Borland.Vcl.Units.Types.Rect(0, 0, this.Width, this.Height);
-			return result;
+			return Borland.Vcl.Units.Types.Rect(0, 0, this.Width, this.Height);
 		}
 		
 		protected internal bool GetDesignMode()
 		{
-			bool result = (((int)(TComponentHelper.get_ComponentState(this)) & 16)) != 0;
-			return result;
+			return (((int)(TComponentHelper.get_ComponentState(this)) & 16)) != 0;
 		}
 		
 		protected internal virtual void ParentChanging(global::System.ComponentModel.Component AOldParent, global::System.ComponentModel.Component AParent)
@@ -223,8 +219,7 @@ namespace IWVCLBaseContainer
 		
 		protected internal virtual TTabOrder getTabOrder()
 		{
-			TTabOrder result = unchecked((TTabOrder) (( global::System.Int16 ) (-1)));
-			return result;
+			return unchecked((TTabOrder) (( global::System.Int16 ) (-1)));
 		}
 		
 		protected internal virtual void setTabOrder(TTabOrder AValue)
@@ -235,8 +230,7 @@ namespace IWVCLBaseContainer
 		{
 			get
 			{
-				bool result = this.GetDesignMode();
-				return result;
+				return this.GetDesignMode();
 			}
 		}
 		
@@ -244,8 +238,7 @@ namespace IWVCLBaseContainer
 		{
 			get
 			{
-				TTabOrder result = this.getTabOrder();
-				return result;
+				return this.getTabOrder();
 			}
 			set => this.setTabOrder(value);
         }
@@ -254,8 +247,7 @@ namespace IWVCLBaseContainer
 		{
 			get
 			{
-				bool result = this.GetIsLoading();
-				return result;
+				return this.GetIsLoading();
 			}
 		}
 		

@@ -29,8 +29,7 @@ namespace InCoderMIME
 
             public virtual object Create()
             {
-                object result = new TIdDecoderMIME();
-                return result;
+                return new TIdDecoderMIME();
             }
         }
 

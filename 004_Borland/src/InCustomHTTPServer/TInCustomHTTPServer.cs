@@ -197,14 +197,12 @@ namespace InCustomHTTPServer
 
             public virtual object Create()
             {
-                object result = new TInCustomHTTPServer();
-                return result;
+                return new TInCustomHTTPServer();
             }
 
             public virtual object Create(Component AOwner)
             {
-                object result = new TInCustomHTTPServer(AOwner);
-                return result;
+                return new TInCustomHTTPServer(AOwner);
             }
         }
 

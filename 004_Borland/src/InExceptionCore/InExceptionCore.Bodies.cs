@@ -51,8 +51,7 @@ namespace InExceptionCore
 
             public override object Create([In] string AMsg)
             {
-                object result = new EInSocksError(AMsg);
-                return result;
+                return new EInSocksError(AMsg);
             }
         }
 

@@ -29,8 +29,7 @@ namespace InHTTPWebBrokerBridge
 
             public override object Create([In] string AMsg)
             {
-                object result = new EWBBException(AMsg);
-                return result;
+                return new EWBBException(AMsg);
             }
         }
 

@@ -124,8 +124,7 @@ namespace InHTTPWebBrokerBridge
 
         public override string GetFieldByName([In] string Name)
         {
-            string result = FRequestInfo.GetHeader(Name);
-            return result;
+            return FRequestInfo.GetHeader(Name);
         }
 
         /// <summary>Reads up to Count bytes of the body from where the last read stopped.</summary>

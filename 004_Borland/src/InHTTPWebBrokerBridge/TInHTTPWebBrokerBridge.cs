@@ -98,13 +98,11 @@ namespace InHTTPWebBrokerBridge
       }
       
       public override object Create() {
-        object Result = new TInHTTPWebBrokerBridge();
-        return Result;
+        return new TInHTTPWebBrokerBridge();
       }
       
       public override object Create(System.ComponentModel.Component AOwner) {
-        object Result = new TInHTTPWebBrokerBridge(AOwner);
-        return Result;
+        return new TInHTTPWebBrokerBridge(AOwner);
       }
     }
   }

@@ -35,14 +35,12 @@ namespace InIntercept
 
             public virtual object Create()
             {
-                object result = new TIdConnectionIntercept();
-                return result;
+                return new TIdConnectionIntercept();
             }
 
             public virtual object Create(Component AOwner)
             {
-                object result = new TIdConnectionIntercept(AOwner);
-                return result;
+                return new TIdConnectionIntercept(AOwner);
             }
         }
 

@@ -32,14 +32,12 @@ namespace InServerIOHandler
 
             public virtual object Create()
             {
-                object result = new TInServerIOHandler();
-                return result;
+                return new TInServerIOHandler();
             }
 
             public virtual object Create(Component AOwner)
             {
-                object result = new TInServerIOHandler(AOwner);
-                return result;
+                return new TInServerIOHandler(AOwner);
             }
         }
 

@@ -61,8 +61,7 @@ namespace InSocketHandle
 
         public new TInSocketHandle Add()
         {
-            TInSocketHandle result = (TInSocketHandle)base.Add();
-            return result;
+            return (TInSocketHandle)base.Add();
         }
 
         public new TInSocketHandle this[int Index]

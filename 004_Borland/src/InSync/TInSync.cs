@@ -47,8 +47,7 @@ namespace InSync
 		{
 			get
 			{
-				TInThread Result = FThread;
-				return Result;
+				return FThread;
 			}
 		}
 

@@ -17,8 +17,7 @@ namespace InThread
         {
             // Reports the type the alias stands for, used where a class reference must resolve to
             // a real type.
-            Type Result = typeof(TInThread.MetaTInThread);
-            return Result;
+            return typeof(TInThread.MetaTInThread);
         }
 	}
 }

@@ -65,8 +65,7 @@ namespace InThreadSafe
 		{
 			get
 			{
-				bool Result = GetValue();
-				return Result;
+				return GetValue();
 			}
 
 			[param: In]
@@ -190,8 +189,7 @@ namespace InThreadSafe
 		{
 			get
 			{
-				uint Result = GetValue();
-				return Result;
+				return GetValue();
 			}
 
 			[param: In]
@@ -308,8 +306,7 @@ namespace InThreadSafe
 		{
 			get
 			{
-				long Result = GetValue();
-				return Result;
+				return GetValue();
 			}
 
 			[param: In]
@@ -393,8 +390,7 @@ namespace InThreadSafe
 		{
 			get
 			{
-				string Result = GetValue();
-				return Result;
+				return GetValue();
 			}
 
 			[param: In]
@@ -588,8 +584,7 @@ namespace InThreadSafe
 		{
 			get
 			{
-				string Result = GetValue(AName);
-				return Result;
+				return GetValue(AName);
 			}
 
 			[param: In]
@@ -666,8 +661,7 @@ namespace InThreadSafe
 		{
 			get
 			{
-				TDateTime Result = GetValue();
-				return Result;
+				return GetValue();
 			}
 
 			[param: In]
@@ -756,8 +750,7 @@ namespace InThreadSafe
 		{
 			get
 			{
-				double Result = GetValue();
-				return Result;
+				return GetValue();
 			}
 
 			[param: In]

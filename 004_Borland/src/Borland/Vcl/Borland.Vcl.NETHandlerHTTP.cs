@@ -226,26 +226,22 @@ namespace Borland.Vcl
 		public override string TranslateURI([In] string URI)
 		{
 			// Resolves a virtual path to a physical file path through ASP.NET's MapPath.
-			string Result = this.HTTPRequest.MapPath(URI);
-			return Result;
+			return this.HTTPRequest.MapPath(URI);
 		}
 		
 		public override int WriteClient(ref object Buffer, int Count)
 		{
-			int Result = 0;
-			return Result;
+			return 0;
 		}
 		
 		public override bool WriteString([In] string AString)
 		{
-			bool Result = false;
-			return Result;
+			return false;
 		}
 		
 		public override bool WriteHeaders(int StatusCode, [In] string StatusString, [In] string Headers)
 		{
-			bool Result = false;
-			return Result;
+			return false;
 		}
 		
 		[Browsable(false)]
@@ -253,8 +249,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				HttpRequest Result = this.FHTTPRequest;
-				return Result;
+				return this.FHTTPRequest;
 			}
 		}
 
@@ -263,8 +258,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				HttpContext Result = this.FContext;
-				return Result;
+				return this.FContext;
 			}
 		}
 
@@ -327,8 +321,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				bool Result = this.FIsReusable;
-				return Result;
+				return this.FIsReusable;
 			}
 		}
 		
@@ -524,8 +517,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				bool Result = this.FIsReusable;
-				return Result;
+				return this.FIsReusable;
 			}
 		}
 		
@@ -658,20 +650,17 @@ namespace Borland.Vcl
 		
 		protected internal override TAbstractWebModuleList GetWebModules()
 		{
-			TAbstractWebModuleList Result = this.FWebModuleList;
-			return Result;
+			return this.FWebModuleList;
 		}
 		
 		protected internal override TWebRequest GetWebRequest()
 		{
-			TWebRequest Result = this.FRequest;
-			return Result;
+			return this.FRequest;
 		}
 		
 		protected internal override TWebResponse GetWebResponse()
 		{
-			TWebResponse Result = this.FResponse;
-			return Result;
+			return this.FResponse;
 		}
 		
 		/// <summary>
@@ -691,28 +680,24 @@ namespace Borland.Vcl
 		
 		protected internal override IWebPageInfo GetPageInfo(int I)
 		{
-			IWebPageInfo Result = (IWebPageInfo)this.FPageInfo.Get(I);
-			return Result;
+			return (IWebPageInfo)this.FPageInfo.Get(I);
 		}
 		
 		protected internal override TAbstractWebSession GetSession()
 		{
-			TAbstractWebSession Result = this.FSession;
-			return Result;
+			return this.FSession;
 		}
 		
 		[return: Borland.Delphi.IInterface]
 		protected internal override object GetAdapterRequest()
 		{
-			object Result = this.FAdapterRequest;
-			return Result;
+			return this.FAdapterRequest;
 		}
 		
 		[return: Borland.Delphi.IInterface]
 		protected internal override object GetAdapterResponse()
 		{
-			object Result = this.FAdapterResponse;
-			return Result;
+			return this.FAdapterResponse;
 		}
 		
 		protected internal override void SetAdapterRequest([Borland.Delphi.IInterface] object Intf)
@@ -727,8 +712,7 @@ namespace Borland.Vcl
 		
 		protected internal override string GetDispatchedPageName()
 		{
-			string Result = this.FPageName;
-			return Result;
+			return this.FPageName;
 		}
 		
 		protected internal override void SetDispatchedPageName([In] string APageName)
@@ -738,8 +722,7 @@ namespace Borland.Vcl
 		
 		protected internal override string GetRequestedPageName()
 		{
-			string Result = this.FRequestedPageName;
-			return Result;
+			return this.FRequestedPageName;
 		}
 		
 		protected internal override void SetRequestedPageName([In] string APageName)
@@ -958,38 +941,32 @@ namespace Borland.Vcl
 		
 		protected internal string get_PageName()
 		{
-			string Result = this.FPageInfo.PageName;
-			return Result;
+			return this.FPageInfo.PageName;
 		}
 		
 		protected internal string get_PageHREF()
 		{
-			string Result = this.FPageInfo.PageHREF;
-			return Result;
+			return this.FPageInfo.PageHREF;
 		}
 		
 		protected internal string get_PageDescription()
 		{
-			string Result = this.FPageInfo.PageDescription;
-			return Result;
+			return this.FPageInfo.PageDescription;
 		}
 		
 		protected internal string get_PageTitle()
 		{
-			string Result = this.FPageInfo.PageTitle;
-			return Result;
+			return this.FPageInfo.PageTitle;
 		}
 		
 		protected internal bool get_PageIsPublished()
 		{
-			bool Result = this.FPageInfo.IsPublished;
-			return Result;
+			return this.FPageInfo.IsPublished;
 		}
 		
 		protected internal bool get_LoginRequired()
 		{
-			bool Result = this.FPageInfo.IsLoginRequired;
-			return Result;
+			return this.FPageInfo.IsLoginRequired;
 		}
 		
 		/// <summary>

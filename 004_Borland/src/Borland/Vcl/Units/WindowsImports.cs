@@ -50,8 +50,7 @@ namespace Borland.Vcl.Units
 		/// </summary>
 		internal static ushort HiWord(uint value)
 		{
-			ushort result = (ushort)(value >> 16);
-			return result;
+			return (ushort)(value >> 16);
 		}
 
 		/// <summary>
@@ -69,8 +68,7 @@ namespace Borland.Vcl.Units
 		/// </summary>
 		internal static uint GetLastErrorCode()
 		{
-			uint result = (uint)Borland.Delphi.Units.System.GetLastError();
-			return result;
+			return (uint)Borland.Delphi.Units.System.GetLastError();
 		}
 
 		/// <summary>
