@@ -86,8 +86,7 @@ namespace IWCSStdCtrls
 		{
 			get
 			{
-				IWClientSideDatasetBase.TIWClientSideDatasetBase result = FCSDataSet;
-				return result;
+				return FCSDataSet;
 			}
 			[param: System.Runtime.InteropServices.In()] set
 			{
@@ -99,8 +98,7 @@ namespace IWCSStdCtrls
 		{
 			get
 			{
-				string result = FFieldName;
-				return result;
+				return FFieldName;
 			}
 			[param: System.Runtime.InteropServices.In()] set
 			{
@@ -168,8 +166,7 @@ namespace IWCSStdCtrls
 		{
 			get
 			{
-				IWClientSideDatasetBase.TIWClientSideDatasetBase result = base.ClientSideDataSet;
-				return result;
+				return base.ClientSideDataSet;
 			}
 			[param: System.Runtime.InteropServices.In()] set
 			{
@@ -182,8 +179,7 @@ namespace IWCSStdCtrls
 		{
 			get
 			{
-				string result = base.FieldName;
-				return result;
+				return base.FieldName;
 			}
 			[param: System.Runtime.InteropServices.In()] set
 			{
@@ -195,8 +191,7 @@ namespace IWCSStdCtrls
 		{
 			get
 			{
-				string result = base.FriendlyName;
-				return result;
+				return base.FriendlyName;
 			}
 			set
 			{

@@ -243,16 +243,14 @@ namespace IWCSStdCtrls
 		}
 		public string GetSubmitParam()
 		{
-			string Result = (string) FSubmitParam;
-			return Result;
+			return (string) FSubmitParam;
 		}
 		[Browsable(false)]
 		public IWDBStdCtrls.TIWDBNavConfirmations Confirmations
 		{
 			get
 			{
-				IWDBStdCtrls.TIWDBNavConfirmations Result = FConfirmations;
-				return Result;
+				return FConfirmations;
 			}
 			set
 			{
@@ -264,8 +262,7 @@ namespace IWCSStdCtrls
 		{
 			get
 			{
-				IWClientSideDatasetBase.TIWClientSideDatasetBase Result = FCSDataSet;
-				return Result;
+				return FCSDataSet;
 			}
 			[param: In]
 			set
@@ -278,8 +275,7 @@ namespace IWCSStdCtrls
 		{
 			get
 			{
-				int Result = FImageHeight;
-				return Result;
+				return FImageHeight;
 			}
 			set
 			{
@@ -291,8 +287,7 @@ namespace IWCSStdCtrls
 		{
 			get
 			{
-				int Result = FImageWidth;
-				return Result;
+				return FImageWidth;
 			}
 			set
 			{
@@ -304,8 +299,7 @@ namespace IWCSStdCtrls
 		{
 			get
 			{
-				IWDBStdCtrls.TButtonSet Result = FVisibleButtons;
-				return Result;
+				return FVisibleButtons;
 			}
 			set
 			{
@@ -317,8 +311,7 @@ namespace IWCSStdCtrls
 		{
 			get
 			{
-				IWDBStdCtrls.TIWDBNavImages Result = FDBNavImages;
-				return Result;
+				return FDBNavImages;
 			}
 			[param: In]
 			set
@@ -331,8 +324,7 @@ namespace IWCSStdCtrls
 		{
 			get
 			{
-				IWDBStdCtrls.TIWOrientation Result = FOrientation;
-				return Result;
+				return FOrientation;
 			}
 			[param: In]
 			set
@@ -349,8 +341,7 @@ namespace IWCSStdCtrls
 		/// </summary>
 		protected internal new IWBaseInterfaces.TSubmitProc getSubmitProc()
 		{
-			IWBaseInterfaces.TSubmitProc Result = base.getSubmitProc();
-			return Result;
+			return base.getSubmitProc();
 		}
 		IWBaseInterfaces.TSubmitProc IWBaseInterfaces.IIWSubmitControl.getSubmitProc()
 		{
@@ -538,8 +529,7 @@ namespace IWCSStdCtrls
 		{
 			get
 			{
-				IWDBStdCtrls.TIWDBNavConfirmations Result = (IWDBStdCtrls.TIWDBNavConfirmations) base.Confirmations;
-				return Result;
+				return (IWDBStdCtrls.TIWDBNavConfirmations) base.Confirmations;
 			}
 			set
 			{
@@ -551,8 +541,7 @@ namespace IWCSStdCtrls
 		{
 			get
 			{
-				IWClientSideDatasetBase.TIWClientSideDatasetBase Result = (IWClientSideDatasetBase.TIWClientSideDatasetBase) base.ClientSideDataSet;
-				return Result;
+				return (IWClientSideDatasetBase.TIWClientSideDatasetBase) base.ClientSideDataSet;
 			}
 			[param: In]
 			set
@@ -565,8 +554,7 @@ namespace IWCSStdCtrls
 		{
 			get
 			{
-				string Result = (string) base.FriendlyName;
-				return Result;
+				return (string) base.FriendlyName;
 			}
 			set
 			{
@@ -578,8 +566,7 @@ namespace IWCSStdCtrls
 		{
 			get
 			{
-				int Result = (int) base.ImageHeight;
-				return Result;
+				return (int) base.ImageHeight;
 			}
 			set
 			{
@@ -591,8 +578,7 @@ namespace IWCSStdCtrls
 		{
 			get
 			{
-				int Result = (int) base.ImageWidth;
-				return Result;
+				return (int) base.ImageWidth;
 			}
 			set
 			{
@@ -604,8 +590,7 @@ namespace IWCSStdCtrls
 		{
 			get
 			{
-				IWDBStdCtrls.TButtonSet Result = (IWDBStdCtrls.TButtonSet) base.VisibleButtons;
-				return Result;
+				return (IWDBStdCtrls.TButtonSet) base.VisibleButtons;
 			}
 			set
 			{
@@ -617,8 +602,7 @@ namespace IWCSStdCtrls
 		{
 			get
 			{
-				IWDBStdCtrls.TIWDBNavImages Result = (IWDBStdCtrls.TIWDBNavImages) base.CustomImages;
-				return Result;
+				return (IWDBStdCtrls.TIWDBNavImages) base.CustomImages;
 			}
 			[param: In]
 			set
@@ -631,8 +615,7 @@ namespace IWCSStdCtrls
 		{
 			get
 			{
-				IWDBStdCtrls.TIWOrientation Result = (IWDBStdCtrls.TIWOrientation) base.Orientation;
-				return Result;
+				return (IWDBStdCtrls.TIWOrientation) base.Orientation;
 			}
 			[param: In]
 			set

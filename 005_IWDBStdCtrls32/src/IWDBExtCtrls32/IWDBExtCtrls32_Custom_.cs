@@ -102,8 +102,7 @@ namespace IWDBExtCtrls32 {
         [Browsable(true)]
         public string DataField {
             get {
-                string result = this.FDataField;
-                return result;
+                return this.FDataField;
             }
             set {
                 this.FDataField = value;
@@ -114,8 +113,7 @@ namespace IWDBExtCtrls32 {
         [Browsable(true)]
         public Borland.Vcl.TDataSource DataSource {
             get {
-                TDataSource result = this.FDataSource;
-                return result;
+                return this.FDataSource;
             }
             set {
                 this.FDataSource = value;
@@ -220,8 +218,7 @@ namespace IWDBExtCtrls32 {
         [Browsable(true)]
         public string DataField {
             get {
-                string result = this.FDataField;
-                return result;
+                return this.FDataField;
             }
             set {
                 this.FDataField = value;
@@ -232,8 +229,7 @@ namespace IWDBExtCtrls32 {
         [Browsable(true)]
         public Borland.Vcl.TDataSource DataSource {
             get {
-                TDataSource result = this.FDataSource;
-                return result;
+                return this.FDataSource;
             }
             set {
                 this.FDataSource = value;
@@ -244,8 +240,7 @@ namespace IWDBExtCtrls32 {
         [Browsable(true)]
         public Borland.Vcl.TStringList Values {
             get {
-                TStringList result = this.FValues;
-                return result;
+                return this.FValues;
             }
             [param: In()]
             set {
@@ -258,8 +253,7 @@ namespace IWDBExtCtrls32 {
         [Browsable(true)]
         public new Borland.Vcl.TStringList Items {
             get {
-                TStringList result = base.Items;
-                return result;
+                return base.Items;
             }
             set {
                 base.Items = value;
@@ -276,8 +270,7 @@ namespace IWDBExtCtrls32 {
         }
         
         public IWTypes.TIWControlEncode get_ControlEncode() {
-            IWTypes.TIWControlEncode result = base.ControlEncode;
-            return result;
+            return base.ControlEncode;
         }
 
         public void set_ControlEncode(IWTypes.TIWControlEncode AValue) {
@@ -289,8 +282,7 @@ namespace IWDBExtCtrls32 {
         }
 
         protected internal bool get_Editable() {
-            bool result = base.Editable;
-            return result;
+            return base.Editable;
         }
         
         protected internal override void set_Editable(bool aValue) {
@@ -298,8 +290,7 @@ namespace IWDBExtCtrls32 {
         }
 
         protected internal bool get_NonEditableAsLabel() {
-            bool result = base.NonEditableAsLabel;
-            return result;
+            return base.NonEditableAsLabel;
         }
         
         protected internal void set_NonEditableAsLabel(bool AValue) {
@@ -311,8 +302,7 @@ namespace IWDBExtCtrls32 {
         }
         
         protected internal override bool IsForThisControl(string AName) {
-            bool result = base.IsForThisControl(AName);
-            return result;
+            return base.IsForThisControl(AName);
         }
         bool IWBaseInterfaces.IIWInputControl.Editable { get { return this.get_Editable(); } set { this.set_Editable(value); } }
         void IWBaseInterfaces.IIWInputControl.GetInputControlNames(Borland.Vcl.TStringList ANames) { this.GetInputControlNames(ANames); }

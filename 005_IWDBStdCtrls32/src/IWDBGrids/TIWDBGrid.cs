@@ -600,8 +600,7 @@ namespace IWDBGrids
 
     public string GetSubmitParam()
     {
-      string Result = FSubmitParam;
-      return Result;
+      return FSubmitParam;
     }
 
     [Browsable(false)]
@@ -609,8 +608,7 @@ namespace IWDBGrids
     {
       get
       {
-        TField Result = FCurrentField;
-        return Result;
+        return FCurrentField;
       }
     }
 
@@ -619,8 +617,7 @@ namespace IWDBGrids
     {
       get
       {
-        int Result = FRecordCount;
-        return Result;
+        return FRecordCount;
       }
     }
 
@@ -629,8 +626,7 @@ namespace IWDBGrids
     {
       get
       {
-        bool Result = FRowIsCurrent;
-        return Result;
+        return FRowIsCurrent;
       }
     }
 
@@ -639,8 +635,7 @@ namespace IWDBGrids
     {
       get
       {
-        bool Result = FScrollToCurrentRow;
-        return Result;
+        return FScrollToCurrentRow;
       }
 
       set
@@ -654,8 +649,7 @@ namespace IWDBGrids
     {
       get
       {
-        TIWDBGridColumns Result = FColumns;
-        return Result;
+        return FColumns;
       }
 
       set
@@ -669,8 +663,7 @@ namespace IWDBGrids
     {
       get
       {
-        TDataSource Result = FDataSource;
-        return Result;
+        return FDataSource;
       }
 
       set
@@ -684,8 +677,7 @@ namespace IWDBGrids
     {
       get
       {
-        int Result = FFooterRowCount;
-        return Result;
+        return FFooterRowCount;
       }
 
       set
@@ -699,8 +691,7 @@ namespace IWDBGrids
     {
       get
       {
-        string Result = base.FriendlyName;
-        return Result;
+        return base.FriendlyName;
       }
 
       set
@@ -714,8 +705,7 @@ namespace IWDBGrids
     {
       get
       {
-        bool Result = FFromStart;
-        return Result;
+        return FFromStart;
       }
 
       set
@@ -729,8 +719,7 @@ namespace IWDBGrids
     {
       get
       {
-        TColor Result = FHighlightColor;
-        return Result;
+        return FHighlightColor;
       }
 
       set
@@ -744,8 +733,7 @@ namespace IWDBGrids
     {
       get
       {
-        bool Result = FHighlightRows;
-        return Result;
+        return FHighlightRows;
       }
 
       set
@@ -759,8 +747,7 @@ namespace IWDBGrids
     {
       get
       {
-        TIWDBGridOptions Result = FOptions;
-        return Result;
+        return FOptions;
       }
 
       set
@@ -774,8 +761,7 @@ namespace IWDBGrids
     {
       get
       {
-        TIWDBGridRefreshMode Result = FRefreshMode;
-        return Result;
+        return FRefreshMode;
       }
 
       set
@@ -789,8 +775,7 @@ namespace IWDBGrids
     {
       get
       {
-        int Result = FRowLimit;
-        return Result;
+        return FRowLimit;
       }
 
       set
@@ -804,8 +789,7 @@ namespace IWDBGrids
     {
       get
       {
-        bool Result = FRollOver;
-        return Result;
+        return FRollOver;
       }
 
       set
@@ -819,8 +803,7 @@ namespace IWDBGrids
     {
       get
       {
-        bool Result = FRowClick;
-        return Result;
+        return FRowClick;
       }
 
       set
@@ -834,8 +817,7 @@ namespace IWDBGrids
     {
       get
       {
-        TColor Result = FRollOverColor;
-        return Result;
+        return FRollOverColor;
       }
 
       set
@@ -849,8 +831,7 @@ namespace IWDBGrids
     {
       get
       {
-        TColor Result = FRowHeaderColor;
-        return Result;
+        return FRowHeaderColor;
       }
 
       set
@@ -864,8 +845,7 @@ namespace IWDBGrids
     {
       get
       {
-        TColor Result = FRowAlternateColor;
-        return Result;
+        return FRowAlternateColor;
       }
 
       set
@@ -879,8 +859,7 @@ namespace IWDBGrids
     {
       get
       {
-        TColor Result = FRowCurrentColor;
-        return Result;
+        return FRowCurrentColor;
       }
 
       set
@@ -894,8 +873,7 @@ namespace IWDBGrids
     {
       get
       {
-        TTabOrder Result = base.TabOrder;
-        return Result;
+        return base.TabOrder;
       }
 
       set
@@ -915,8 +893,7 @@ namespace IWDBGrids
 
     protected internal TSubmitProc getSubmitProc()
     {
-      TSubmitProc Result = base.getSubmitProc();
-      return Result;
+      return base.getSubmitProc();
     }
 
     TSubmitProc IIWSubmitControl.getSubmitProc()

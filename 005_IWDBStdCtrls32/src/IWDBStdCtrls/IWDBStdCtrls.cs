@@ -52,8 +52,7 @@ namespace IWDBStdCtrls
 		
 		protected internal override bool SupportsInput()
 		{
-			bool result = true;
-			return result;
+			return true;
 		}
 		
 		protected internal override void Notification(System.ComponentModel.Component AComponent, Borland.Vcl.TOperation AOperation)
@@ -165,8 +164,7 @@ namespace IWDBStdCtrls
 		{
 			get
 			{
-				bool result = FAutoEditable;
-				return result;
+				return FAutoEditable;
 			}
 			set
 			{
@@ -179,8 +177,7 @@ namespace IWDBStdCtrls
 		{
 			get
 			{
-				string result = FDataField;
-				return result;
+				return FDataField;
 			}
 			set
 			{
@@ -193,8 +190,7 @@ namespace IWDBStdCtrls
 		{
 			get
 			{
-				Borland.Vcl.TDataSource result = FDataSource;
-				return result;
+				return FDataSource;
 			}
 			[param: System.Runtime.InteropServices.In()] set
 			{
@@ -206,8 +202,7 @@ namespace IWDBStdCtrls
 		{
 			get
 			{
-				string result = base.FriendlyName;
-				return result;
+				return base.FriendlyName;
 			}
 			set
 			{
@@ -217,8 +212,7 @@ namespace IWDBStdCtrls
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public IWControl.TIWAsyncEvent get_OnAsyncClick()
 		{
-			IWControl.TIWAsyncEvent result = base.get_OnAsyncClick();
-			return result;
+			return base.get_OnAsyncClick();
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public void set_OnAsyncClick(IWControl.TIWAsyncEvent Value)
@@ -228,8 +222,7 @@ namespace IWDBStdCtrls
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public IWControl.TIWAsyncEvent get_OnAsyncDoubleClick()
 		{
-			IWControl.TIWAsyncEvent result = base.get_OnAsyncDoubleClick();
-			return result;
+			return base.get_OnAsyncDoubleClick();
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public void set_OnAsyncDoubleClick(IWControl.TIWAsyncEvent Value)
@@ -239,8 +232,7 @@ namespace IWDBStdCtrls
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public IWControl.TIWAsyncEvent get_OnAsyncChange()
 		{
-			IWControl.TIWAsyncEvent result = base.get_OnAsyncChange();
-			return result;
+			return base.get_OnAsyncChange();
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public void set_OnAsyncChange(IWControl.TIWAsyncEvent Value)
@@ -250,8 +242,7 @@ namespace IWDBStdCtrls
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public IWControl.TIWAsyncEvent get_OnAsyncEnter()
 		{
-			IWControl.TIWAsyncEvent result = base.get_OnAsyncEnter();
-			return result;
+			return base.get_OnAsyncEnter();
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public void set_OnAsyncEnter(IWControl.TIWAsyncEvent Value)
@@ -261,8 +252,7 @@ namespace IWDBStdCtrls
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public IWControl.TIWAsyncEvent get_OnAsyncExit()
 		{
-			IWControl.TIWAsyncEvent result = base.get_OnAsyncExit();
-			return result;
+			return base.get_OnAsyncExit();
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public void set_OnAsyncExit(IWControl.TIWAsyncEvent Value)
@@ -272,8 +262,7 @@ namespace IWDBStdCtrls
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public IWControl.TIWAsyncEvent get_OnAsyncKeyDown()
 		{
-			IWControl.TIWAsyncEvent result = base.get_OnAsyncKeyDown();
-			return result;
+			return base.get_OnAsyncKeyDown();
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public void set_OnAsyncKeyDown(IWControl.TIWAsyncEvent Value)
@@ -283,8 +272,7 @@ namespace IWDBStdCtrls
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public IWControl.TIWAsyncEvent get_OnAsyncKeyUp()
 		{
-			IWControl.TIWAsyncEvent result = base.get_OnAsyncKeyUp();
-			return result;
+			return base.get_OnAsyncKeyUp();
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public void set_OnAsyncKeyUp(IWControl.TIWAsyncEvent Value)
@@ -294,8 +282,7 @@ namespace IWDBStdCtrls
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public IWControl.TIWAsyncEvent get_OnAsyncKeyPress()
 		{
-			IWControl.TIWAsyncEvent result = base.get_OnAsyncKeyPress();
-			return result;
+			return base.get_OnAsyncKeyPress();
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public void set_OnAsyncKeyPress(IWControl.TIWAsyncEvent Value)
@@ -305,8 +292,7 @@ namespace IWDBStdCtrls
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public IWControl.TIWAsyncEvent get_OnAsyncMouseDown()
 		{
-			IWControl.TIWAsyncEvent result = base.get_OnAsyncMouseDown();
-			return result;
+			return base.get_OnAsyncMouseDown();
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public void set_OnAsyncMouseDown(IWControl.TIWAsyncEvent Value)
@@ -316,8 +302,7 @@ namespace IWDBStdCtrls
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public IWControl.TIWAsyncEvent get_OnAsyncMouseMove()
 		{
-			IWControl.TIWAsyncEvent result = base.get_OnAsyncMouseMove();
-			return result;
+			return base.get_OnAsyncMouseMove();
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public void set_OnAsyncMouseMove(IWControl.TIWAsyncEvent Value)
@@ -327,8 +312,7 @@ namespace IWDBStdCtrls
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public IWControl.TIWAsyncEvent get_OnAsyncMouseOver()
 		{
-			IWControl.TIWAsyncEvent result = base.get_OnAsyncMouseOver();
-			return result;
+			return base.get_OnAsyncMouseOver();
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public void set_OnAsyncMouseOver(IWControl.TIWAsyncEvent Value)
@@ -338,8 +322,7 @@ namespace IWDBStdCtrls
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public IWControl.TIWAsyncEvent get_OnAsyncMouseOut()
 		{
-			IWControl.TIWAsyncEvent result = base.get_OnAsyncMouseOut();
-			return result;
+			return base.get_OnAsyncMouseOut();
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public void set_OnAsyncMouseOut(IWControl.TIWAsyncEvent Value)
@@ -349,8 +332,7 @@ namespace IWDBStdCtrls
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public IWControl.TIWAsyncEvent get_OnAsyncMouseUp()
 		{
-			IWControl.TIWAsyncEvent result = base.get_OnAsyncMouseUp();
-			return result;
+			return base.get_OnAsyncMouseUp();
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public void set_OnAsyncMouseUp(IWControl.TIWAsyncEvent Value)
@@ -360,8 +342,7 @@ namespace IWDBStdCtrls
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public IWControl.TIWAsyncEvent get_OnAsyncSelect()
 		{
-			IWControl.TIWAsyncEvent result = base.get_OnAsyncSelect();
-			return result;
+			return base.get_OnAsyncSelect();
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public void set_OnAsyncSelect(IWControl.TIWAsyncEvent Value)
@@ -474,8 +455,7 @@ namespace IWDBStdCtrls
 		{
 			get
 			{
-				bool result = base.ConvertSpaces;
-				return result;
+				return base.ConvertSpaces;
 			}
 			set
 			{
@@ -488,8 +468,7 @@ namespace IWDBStdCtrls
 		{
 			get
 			{
-				string result = FDataField;
-				return result;
+				return FDataField;
 			}
 			set
 			{
@@ -502,8 +481,7 @@ namespace IWDBStdCtrls
 		{
 			get
 			{
-				Borland.Vcl.TDataSource result = FDataSource;
-				return result;
+				return FDataSource;
 			}
 			[param: System.Runtime.InteropServices.In()] set
 			{
@@ -515,8 +493,7 @@ namespace IWDBStdCtrls
 		{
 			get
 			{
-				string result = base.FriendlyName;
-				return result;
+				return base.FriendlyName;
 			}
 			set
 			{
@@ -529,8 +506,7 @@ namespace IWDBStdCtrls
 		{
 			get
 			{
-				IWFont.TIWFont result = base.WebFont;
-				return result;
+				return base.WebFont;
 			}
 			set
 			{
@@ -543,8 +519,7 @@ namespace IWDBStdCtrls
 		{
 			get
 			{
-				bool result = base.RawText;
-				return result;
+				return base.RawText;
 			}
 			set
 			{
@@ -557,8 +532,7 @@ namespace IWDBStdCtrls
 		{
 			get
 			{
-				bool result = base.UseFrame;
-				return result;
+				return base.UseFrame;
 			}
 			set
 			{
@@ -571,8 +545,7 @@ namespace IWDBStdCtrls
 		{
 			get
 			{
-				bool result = base.WantReturns;
-				return result;
+				return base.WantReturns;
 			}
 			set
 			{

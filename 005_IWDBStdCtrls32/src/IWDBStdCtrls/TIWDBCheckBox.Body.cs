@@ -112,8 +112,7 @@ namespace IWDBStdCtrls
 		{
 			get
 			{
-				bool result = FAutoEditable;
-				return result;
+				return FAutoEditable;
 			}
 			set
 			{
@@ -126,8 +125,7 @@ namespace IWDBStdCtrls
 		{
 			get
 			{
-				string result = FDataField;
-				return result;
+				return FDataField;
 			}
 			set
 			{
@@ -140,8 +138,7 @@ namespace IWDBStdCtrls
 		{
 			get
 			{
-				Borland.Vcl.TDataSource result = FDataSource;
-				return result;
+				return FDataSource;
 			}
 			[param: System.Runtime.InteropServices.In()] set
 			{
@@ -154,8 +151,7 @@ namespace IWDBStdCtrls
 		{
 			get
 			{
-				string result = FValueChecked;
-				return result;
+				return FValueChecked;
 			}
 			set
 			{
@@ -168,8 +164,7 @@ namespace IWDBStdCtrls
 		{
 			get
 			{
-				string result = FValueUnchecked;
-				return result;
+				return FValueUnchecked;
 			}
 			set
 			{

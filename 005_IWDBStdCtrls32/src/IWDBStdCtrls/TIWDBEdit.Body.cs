@@ -122,8 +122,7 @@ namespace IWDBStdCtrls
 		{
 			get
 			{
-				bool result = FAutoEditable;
-				return result;
+				return FAutoEditable;
 			}
 			set
 			{
@@ -136,8 +135,7 @@ namespace IWDBStdCtrls
 		{
 			get
 			{
-				string result = FDataField;
-				return result;
+				return FDataField;
 			}
 			set
 			{
@@ -150,8 +148,7 @@ namespace IWDBStdCtrls
 		{
 			get
 			{
-				Borland.Vcl.TDataSource result = FDataSource;
-				return result;
+				return FDataSource;
 			}
 			[param: System.Runtime.InteropServices.In()] set
 			{

@@ -62,8 +62,7 @@ namespace IWDBStdCtrls
         [System.ComponentModel.Browsable(true)]
         public string DataField {
             get {
-                string Result = FDataField;
-                return Result;
+                return FDataField;
             }
             set {
                 FDataField = value;
@@ -228,8 +227,7 @@ namespace IWDBStdCtrls
         [System.ComponentModel.Browsable(true)]
         public Borland.Vcl.TDataSource DataSource {
             get {
-                Borland.Vcl.TDataSource Result = FDataSource;
-                return Result;
+                return FDataSource;
             }
             [param: In]
             set {
@@ -240,8 +238,7 @@ namespace IWDBStdCtrls
         public new IWControl.TIWAsyncEvent OnAsyncClick {
             [MethodImpl(MethodImplOptions.Synchronized)]
             get {
-                IWControl.TIWAsyncEvent Result = base.get_OnAsyncClick();
-                return Result;
+                return base.get_OnAsyncClick();
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set {
@@ -252,8 +249,7 @@ namespace IWDBStdCtrls
         public new IWControl.TIWAsyncEvent OnAsyncMouseDown {
             [MethodImpl(MethodImplOptions.Synchronized)]
             get {
-                IWControl.TIWAsyncEvent Result = base.get_OnAsyncMouseDown();
-                return Result;
+                return base.get_OnAsyncMouseDown();
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set {
@@ -264,8 +260,7 @@ namespace IWDBStdCtrls
         public new IWControl.TIWAsyncEvent OnAsyncMouseMove {
             [MethodImpl(MethodImplOptions.Synchronized)]
             get {
-                IWControl.TIWAsyncEvent Result = base.get_OnAsyncMouseMove();
-                return Result;
+                return base.get_OnAsyncMouseMove();
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set {
@@ -276,8 +271,7 @@ namespace IWDBStdCtrls
         public new IWControl.TIWAsyncEvent OnAsyncMouseOver {
             [MethodImpl(MethodImplOptions.Synchronized)]
             get {
-                IWControl.TIWAsyncEvent Result = base.get_OnAsyncMouseOver();
-                return Result;
+                return base.get_OnAsyncMouseOver();
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set {
@@ -288,8 +282,7 @@ namespace IWDBStdCtrls
         public new IWControl.TIWAsyncEvent OnAsyncMouseOut {
             [MethodImpl(MethodImplOptions.Synchronized)]
             get {
-                IWControl.TIWAsyncEvent Result = base.get_OnAsyncMouseOut();
-                return Result;
+                return base.get_OnAsyncMouseOut();
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set {
@@ -300,8 +293,7 @@ namespace IWDBStdCtrls
         public new IWControl.TIWAsyncEvent OnAsyncMouseUp {
             [MethodImpl(MethodImplOptions.Synchronized)]
             get {
-                IWControl.TIWAsyncEvent Result = base.get_OnAsyncMouseUp();
-                return Result;
+                return base.get_OnAsyncMouseUp();
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set {

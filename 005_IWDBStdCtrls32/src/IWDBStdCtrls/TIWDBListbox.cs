@@ -44,8 +44,7 @@ namespace IWDBStdCtrls
         [System.ComponentModel.Browsable(true)]
         public bool TrimValues {
             get {
-                bool Result = FTrimValues;
-                return Result;
+                return FTrimValues;
             }
             set {
                 FTrimValues = value;
@@ -65,8 +64,7 @@ namespace IWDBStdCtrls
         [System.ComponentModel.Browsable(true)]
         public bool AutoEditable {
             get {
-                bool Result = FAutoEditable;
-                return Result;
+                return FAutoEditable;
             }
             set {
                 FAutoEditable = value;
@@ -80,8 +78,7 @@ namespace IWDBStdCtrls
         [System.ComponentModel.Browsable(true)]
         public string DataField {
             get {
-                string Result = FDataField;
-                return Result;
+                return FDataField;
             }
             set {
                 FDataField = value;
@@ -102,8 +99,7 @@ namespace IWDBStdCtrls
         [System.ComponentModel.Browsable(true)]
         public Borland.Vcl.TDataSource DataSource {
             get {
-                Borland.Vcl.TDataSource Result = FDataSource;
-                return Result;
+                return FDataSource;
             }
             [param: In]
             set {
@@ -315,8 +311,7 @@ namespace IWDBStdCtrls
         [System.ComponentModel.Browsable(true)]
         public new Borland.Vcl.TStringList Items {
             get {
-                Borland.Vcl.TStringList Result = base.Items;
-                return Result;
+                return base.Items;
             }
             set {
                 base.Items = value;

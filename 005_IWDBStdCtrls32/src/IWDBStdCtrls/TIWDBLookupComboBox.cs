@@ -56,8 +56,7 @@ namespace IWDBStdCtrls
         [System.ComponentModel.Browsable(true)]
         public bool AutoEditable {
             get {
-                bool Result = FAutoEditable;
-                return Result;
+                return FAutoEditable;
             }
             set {
                 FAutoEditable = value;
@@ -71,8 +70,7 @@ namespace IWDBStdCtrls
         [System.ComponentModel.Browsable(true)]
         public string DataField {
             get {
-                string Result = FDataField;
-                return Result;
+                return FDataField;
             }
             set {
                 FDataField = value;
@@ -93,8 +91,7 @@ namespace IWDBStdCtrls
         [System.ComponentModel.Browsable(true)]
         public Borland.Vcl.TDataSource DataSource {
             get {
-                Borland.Vcl.TDataSource Result = FDataSource;
-                return Result;
+                return FDataSource;
             }
             [param: In]
             set {
@@ -114,8 +111,7 @@ namespace IWDBStdCtrls
         [System.ComponentModel.Browsable(true)]
         public bool DisableWhenEmpty {
             get {
-                bool Result = FDisableWhenEmpty;
-                return Result;
+                return FDisableWhenEmpty;
             }
             [param: In]
             set {
@@ -147,8 +143,7 @@ namespace IWDBStdCtrls
         [System.ComponentModel.Browsable(true)]
         public string KeyField {
             get {
-                string Result = FKeyField;
-                return Result;
+                return FKeyField;
             }
             set {
                 FKeyField = value;
@@ -167,8 +162,7 @@ namespace IWDBStdCtrls
         [System.ComponentModel.Browsable(true)]
         public string ListField {
             get {
-                string Result = FListField;
-                return Result;
+                return FListField;
             }
             set {
                 FListField = value;
@@ -187,8 +181,7 @@ namespace IWDBStdCtrls
         [System.ComponentModel.Browsable(true)]
         public Borland.Vcl.TDataSource ListSource {
             get {
-                Borland.Vcl.TDataSource Result = FListSource;
-                return Result;
+                return FListSource;
             }
             set {
                 FListSource = value;
@@ -210,8 +203,7 @@ namespace IWDBStdCtrls
         public object KeyValue {
             [return: Borland.Vcl.Variant]
             get {
-                object Result = GetKeyValue();
-                return Result;
+                return GetKeyValue();
             }
             [param: In]
             [param: Borland.Vcl.Variant]

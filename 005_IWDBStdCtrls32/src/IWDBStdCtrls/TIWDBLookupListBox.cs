@@ -57,8 +57,7 @@ namespace IWDBStdCtrls
         [System.ComponentModel.Browsable(true)]
         public bool AutoEditable {
             get {
-                bool Result = FAutoEditable;
-                return Result;
+                return FAutoEditable;
             }
             set {
                 FAutoEditable = value;
@@ -73,8 +72,7 @@ namespace IWDBStdCtrls
         [System.ComponentModel.Browsable(true)]
         public string DataField {
             get {
-                string Result = FDataField;
-                return Result;
+                return FDataField;
             }
             set {
                 FDataField = value;
@@ -91,8 +89,7 @@ namespace IWDBStdCtrls
         [System.ComponentModel.Browsable(true)]
         public Borland.Vcl.TDataSource DataSource {
             get {
-                Borland.Vcl.TDataSource Result = FDataSource;
-                return Result;
+                return FDataSource;
             }
             [param: In]
             set {
@@ -113,8 +110,7 @@ namespace IWDBStdCtrls
         [System.ComponentModel.Browsable(true)]
         public string KeyField {
             get {
-                string Result = FKeyField;
-                return Result;
+                return FKeyField;
             }
             set {
                 FKeyField = value;
@@ -133,8 +129,7 @@ namespace IWDBStdCtrls
         [System.ComponentModel.Browsable(true)]
         public string ListField {
             get {
-                string Result = FListField;
-                return Result;
+                return FListField;
             }
             set {
                 FListField = value;
@@ -153,8 +148,7 @@ namespace IWDBStdCtrls
         [System.ComponentModel.Browsable(true)]
         public Borland.Vcl.TDataSource ListSource {
             get {
-                Borland.Vcl.TDataSource Result = FListSource;
-                return Result;
+                return FListSource;
             }
             set {
                 FListSource = value;

@@ -329,23 +329,20 @@ public partial class TIWDBNavImages : MarshalByRefObject, IDisposable, Borland.V
 		/// </summary>
 		public virtual object Create([In] TIWDBNavigator AParenDBNav)
 		{
-			object Result = new TIWDBNavImages(AParenDBNav);
-			return Result;
+			return new TIWDBNavImages(AParenDBNav);
 		}
 		
 		public virtual object Create(TIWFileReference ACancel, TIWFileReference ADelete, TIWFileReference AEdit, TIWFileReference AFirst, TIWFileReference AInsert, TIWFileReference ALast, TIWFileReference ANext, TIWFileReference APost, TIWFileReference APrior, TIWFileReference ARefresh, TIWFileReference ACancelDisabled, TIWFileReference ADeleteDisabled, TIWFileReference AEditDisabled, TIWFileReference AFirstDisabled, TIWFileReference AInsertDisabled, TIWFileReference ALastDisabled, TIWFileReference ANextDisabled, TIWFileReference APostDisabled, TIWFileReference APriorDisabled, TIWFileReference ARefreshDisabled)
 		{
 			// Argument order follows the constructor: enabled images first, then disabled, each
 			// group alphabetical by button.
-			object Result = new TIWDBNavImages(ACancel, ADelete, AEdit, AFirst, AInsert, ALast, ANext, APost, APrior, ARefresh, ACancelDisabled, ADeleteDisabled, AEditDisabled, AFirstDisabled, AInsertDisabled, ALastDisabled, ANextDisabled, APostDisabled, APriorDisabled, ARefreshDisabled);
-			return Result;
+			return new TIWDBNavImages(ACancel, ADelete, AEdit, AFirst, AInsert, ALast, ANext, APost, APrior, ARefresh, ACancelDisabled, ADeleteDisabled, AEditDisabled, AFirstDisabled, AInsertDisabled, ALastDisabled, ANextDisabled, APostDisabled, APriorDisabled, ARefreshDisabled);
 		}
 		
 		public virtual object Create()
 		{
 			// The result has no image objects until they are created elsewhere.
-			object Result = new TIWDBNavImages();
-			return Result;
+			return new TIWDBNavImages();
 		}
 		
 		/// <summary>

@@ -174,8 +174,7 @@ namespace IWDBStdCtrls32
 		
 		protected internal override bool IsForThisControl(string AName)
 		{
-			bool result = base.IsForThisControl(AName);
-			return result;
+			return base.IsForThisControl(AName);
 		}
 		bool IWBaseInterfaces.IIWInputControl.Editable { get { return this.get_Editable(); } set { this.set_Editable(value); } }
 		void IWBaseInterfaces.IIWInputControl.GetInputControlNames(TStringList ANames) { this.GetInputControlNames(ANames); }
@@ -342,8 +341,7 @@ namespace IWDBStdCtrls32
 		
 		protected internal override bool IsForThisControl(string AName)
 		{
-			bool result = base.IsForThisControl(AName);
-			return result;
+			return base.IsForThisControl(AName);
 		}
 		bool IWBaseInterfaces.IIWInputControl.Editable { get { return this.get_Editable(); } set { this.set_Editable(value); } }
 		void IWBaseInterfaces.IIWInputControl.GetInputControlNames(TStringList ANames) { this.GetInputControlNames(ANames); }
@@ -503,8 +501,7 @@ namespace IWDBStdCtrls32
 		
 		protected internal override bool IsForThisControl(string AName)
 		{
-			bool result = base.IsForThisControl(AName);
-			return result;
+			return base.IsForThisControl(AName);
 		}
 		bool IWBaseInterfaces.IIWInputControl.Editable { get { return this.get_Editable(); } set { this.set_Editable(value); } }
 		void IWBaseInterfaces.IIWInputControl.GetInputControlNames(TStringList ANames) { this.GetInputControlNames(ANames); }
@@ -765,8 +762,7 @@ namespace IWDBStdCtrls32
 		
 		protected internal override bool IsForThisControl(string AName)
 		{
-			bool result = base.IsForThisControl(AName);
-			return result;
+			return base.IsForThisControl(AName);
 		}
 		bool IWBaseInterfaces.IIWInputControl.Editable { get { return this.get_Editable(); } set { this.set_Editable(value); } }
 		void IWBaseInterfaces.IIWInputControl.GetInputControlNames(TStringList ANames) { this.GetInputControlNames(ANames); }

@@ -174,8 +174,7 @@ namespace IWDBStdCtrls32 {
         [Browsable(true)]
         public bool AutoEditable {
             get {
-                bool result = this.FAutoEditable;
-                return result;
+                return this.FAutoEditable;
             }
             set {
                 this.FAutoEditable = value;
@@ -186,8 +185,7 @@ namespace IWDBStdCtrls32 {
         [Browsable(true)]
         public string DataField {
             get {
-                string result = this.FDataField;
-                return result;
+                return this.FDataField;
             }
             set {
                 this.FDataField = value;
@@ -198,8 +196,7 @@ namespace IWDBStdCtrls32 {
         [Browsable(true)]
         public Borland.Vcl.TDataSource DataSource {
             get {
-                TDataSource result = this.FDataSource;
-                return result;
+                return this.FDataSource;
             }
             set {
                 this.FDataSource = value;
@@ -210,8 +207,7 @@ namespace IWDBStdCtrls32 {
         [Browsable(true)]
         public string KeyField {
             get {
-                string result = this.FKeyField;
-                return result;
+                return this.FKeyField;
             }
             set {
                 this.FKeyField = value;
@@ -222,8 +218,7 @@ namespace IWDBStdCtrls32 {
         [Browsable(true)]
         public string ListField {
             get {
-                string result = this.FListField;
-                return result;
+                return this.FListField;
             }
             set {
                 this.FListField = value;
@@ -234,8 +229,7 @@ namespace IWDBStdCtrls32 {
         [Browsable(true)]
         public Borland.Vcl.TDataSource ListSource {
             get {
-                TDataSource result = this.FListSource;
-                return result;
+                return this.FListSource;
             }
             set {
                 this.FListSource = value;
@@ -254,8 +248,7 @@ namespace IWDBStdCtrls32 {
         }
 
         public IWTypes.TIWControlEncode get_ControlEncode() {
-            IWTypes.TIWControlEncode result = base.ControlEncode;
-            return result;
+            return base.ControlEncode;
         }
 
         public void set_ControlEncode(IWTypes.TIWControlEncode AValue) {
@@ -267,8 +260,7 @@ namespace IWDBStdCtrls32 {
         }
 
         public bool get_Editable() {
-            bool result = base.Editable;
-            return result;
+            return base.Editable;
         }
         
         public override void set_Editable(bool aValue) {
@@ -276,8 +268,7 @@ namespace IWDBStdCtrls32 {
         }
 
         protected internal bool get_NonEditableAsLabel() {
-            bool result = base.NonEditableAsLabel;
-            return result;
+            return base.NonEditableAsLabel;
         }
         
         protected internal void set_NonEditableAsLabel(bool AValue) {
@@ -289,8 +280,7 @@ namespace IWDBStdCtrls32 {
         }
         
         protected internal override bool IsForThisControl(string AName) {
-            bool result = base.IsForThisControl(AName);
-            return result;
+            return base.IsForThisControl(AName);
         }
         bool IWBaseInterfaces.IIWInputControl.Editable { get { return this.get_Editable(); } set { this.set_Editable(value); } }
         void IWBaseInterfaces.IIWInputControl.GetInputControlNames(Borland.Vcl.TStringList ANames) { this.GetInputControlNames(ANames); }
@@ -428,8 +418,7 @@ namespace IWDBStdCtrls32 {
         [Browsable(true)]
         public bool AutoEditable {
             get {
-                bool result = this.FAutoEditable;
-                return result;
+                return this.FAutoEditable;
             }
             set {
                 this.FAutoEditable = value;
@@ -440,8 +429,7 @@ namespace IWDBStdCtrls32 {
         [Browsable(true)]
         public string DataField {
             get {
-                string result = this.FDataField;
-                return result;
+                return this.FDataField;
             }
             set {
                 this.FDataField = value;
@@ -452,8 +440,7 @@ namespace IWDBStdCtrls32 {
         [Browsable(true)]
         public Borland.Vcl.TDataSource DataSource {
             get {
-                TDataSource result = this.FDataSource;
-                return result;
+                return this.FDataSource;
             }
             set {
                 this.FDataSource = value;
@@ -464,8 +451,7 @@ namespace IWDBStdCtrls32 {
         [Browsable(true)]
         public string KeyField {
             get {
-                string result = this.FKeyField;
-                return result;
+                return this.FKeyField;
             }
             set {
                 this.FKeyField = value;
@@ -476,8 +462,7 @@ namespace IWDBStdCtrls32 {
         [Browsable(true)]
         public string ListField {
             get {
-                string result = this.FListField;
-                return result;
+                return this.FListField;
             }
             set {
                 this.FListField = value;
@@ -488,8 +473,7 @@ namespace IWDBStdCtrls32 {
         [Browsable(true)]
         public Borland.Vcl.TDataSource ListSource {
             get {
-                TDataSource result = this.FListSource;
-                return result;
+                return this.FListSource;
             }
             set {
                 this.FListSource = value;
@@ -507,8 +491,7 @@ namespace IWDBStdCtrls32 {
         }
 
         public IWTypes.TIWControlEncode get_ControlEncode() {
-            IWTypes.TIWControlEncode result = base.ControlEncode;
-            return result;
+            return base.ControlEncode;
         }
 
         public void set_ControlEncode(IWTypes.TIWControlEncode AValue) {
@@ -520,8 +503,7 @@ namespace IWDBStdCtrls32 {
         }
 
         public bool get_Editable() {
-            bool result = base.Editable;
-            return result;
+            return base.Editable;
         }
         
         public override void set_Editable(bool aValue) {
@@ -529,8 +511,7 @@ namespace IWDBStdCtrls32 {
         }
 
         protected internal bool get_NonEditableAsLabel() {
-            bool result = base.NonEditableAsLabel;
-            return result;
+            return base.NonEditableAsLabel;
         }
         
         protected internal void set_NonEditableAsLabel(bool AValue) {
@@ -542,8 +523,7 @@ namespace IWDBStdCtrls32 {
         }
         
         protected internal override bool IsForThisControl(string AName) {
-            bool result = base.IsForThisControl(AName);
-            return result;
+            return base.IsForThisControl(AName);
         }
         bool IWBaseInterfaces.IIWInputControl.Editable { get { return this.get_Editable(); } set { this.set_Editable(value); } }
         void IWBaseInterfaces.IIWInputControl.GetInputControlNames(Borland.Vcl.TStringList ANames) { this.GetInputControlNames(ANames); }
@@ -634,8 +614,7 @@ namespace IWDBStdCtrls32 {
         [Browsable(true)]
         public bool AutoEditable {
             get {
-                bool result = this.FAutoEditable;
-                return result;
+                return this.FAutoEditable;
             }
             set {
                 this.FAutoEditable = value;
@@ -646,8 +625,7 @@ namespace IWDBStdCtrls32 {
         [Browsable(true)]
         public string DataField {
             get {
-                string result = this.FDataField;
-                return result;
+                return this.FDataField;
             }
             set {
                 this.FDataField = value;
@@ -658,8 +636,7 @@ namespace IWDBStdCtrls32 {
         [Browsable(true)]
         public Borland.Vcl.TDataSource DataSource {
             get {
-                TDataSource result = this.FDataSource;
-                return result;
+                return this.FDataSource;
             }
             set {
                 this.FDataSource = value;
@@ -677,8 +654,7 @@ namespace IWDBStdCtrls32 {
         }
 
         public IWTypes.TIWControlEncode get_ControlEncode() {
-            IWTypes.TIWControlEncode result = base.ControlEncode;
-            return result;
+            return base.ControlEncode;
         }
 
         public void set_ControlEncode(IWTypes.TIWControlEncode AValue) {
@@ -690,8 +666,7 @@ namespace IWDBStdCtrls32 {
         }
 
         public bool get_Editable() {
-            bool result = base.Editable;
-            return result;
+            return base.Editable;
         }
         
         public override void set_Editable(bool aValue) {
@@ -699,8 +674,7 @@ namespace IWDBStdCtrls32 {
         }
 
         protected internal bool get_NonEditableAsLabel() {
-            bool result = base.NonEditableAsLabel;
-            return result;
+            return base.NonEditableAsLabel;
         }
         
         protected internal void set_NonEditableAsLabel(bool AValue) {
@@ -712,8 +686,7 @@ namespace IWDBStdCtrls32 {
         }
         
         protected internal override bool IsForThisControl(string AName) {
-            bool result = base.IsForThisControl(AName);
-            return result;
+            return base.IsForThisControl(AName);
         }
         bool IWBaseInterfaces.IIWInputControl.Editable { get { return this.get_Editable(); } set { this.set_Editable(value); } }
         void IWBaseInterfaces.IIWInputControl.GetInputControlNames(Borland.Vcl.TStringList ANames) { this.GetInputControlNames(ANames); }
@@ -783,8 +756,7 @@ namespace IWDBStdCtrls32 {
         [Browsable(true)]
         public string DataField {
             get {
-                string result = this.FDataField;
-                return result;
+                return this.FDataField;
             }
             set {
                 this.FDataField = value;
@@ -795,8 +767,7 @@ namespace IWDBStdCtrls32 {
         [Browsable(true)]
         public Borland.Vcl.TDataSource DataSource {
             get {
-                TDataSource result = this.FDataSource;
-                return result;
+                return this.FDataSource;
             }
             set {
                 this.FDataSource = value;
@@ -807,8 +778,7 @@ namespace IWDBStdCtrls32 {
         [Browsable(true)]
         public new TIWFont WebFont {
             get {
-                TIWFont result = base.WebFont;
-                return result;
+                return base.WebFont;
             }
             set {
                 base.WebFont = value;
@@ -819,8 +789,7 @@ namespace IWDBStdCtrls32 {
         [Browsable(true)]
         public new bool RawText {
             get {
-                bool result = base.RawText;
-                return result;
+                return base.RawText;
             }
             set {
                 base.RawText = value;
@@ -831,8 +800,7 @@ namespace IWDBStdCtrls32 {
         [Browsable(true)]
         public new bool WantReturns {
             get {
-                bool result = base.WantReturns;
-                return result;
+                return base.WantReturns;
             }
             set {
                 base.WantReturns = value;

@@ -98,8 +98,7 @@ namespace IWDBExtCtrlsWAP
 		{
 			get
 			{
-				string Result = FDataField;
-				return Result;
+				return FDataField;
 			}
 			set
 			{
@@ -111,8 +110,7 @@ namespace IWDBExtCtrlsWAP
 		{
 			get
 			{
-				Borland.Vcl.TDataSource Result = FDataSource;
-				return Result;
+				return FDataSource;
 			}
 			set
 			{
