@@ -187,7 +187,7 @@ namespace Tests.AspNetApplication
                     break;
                 case "module":
                     object LModule = null;
-                    Borland.Vcl.Units.WebBroker.Application.CreateForm((Borland.Delphi.__na21253d601aa31a4612b438b)Borland.Delphi.TClass.ForType(typeof(TWebModule1)), ref LModule);
+                    Borland.Vcl.Units.WebBroker.Application.CreateForm((Borland.Delphi.TClassReference)Borland.Delphi.TClass.ForType(typeof(TWebModule1)), ref LModule);
                     break;
             }
         }

@@ -96,7 +96,7 @@ namespace Borland.Vcl
 
         /// <summary>Class reference of TCollectionItem ("TCollectionItemClass"): creates items in a collection.</summary>
         [CLSCompliant(false)]
-        public class MetaTCollectionItem : Borland.Delphi.__na21253d601aa31a4612b438b
+        public class MetaTCollectionItem : Borland.Delphi.TClassReference
         {
             public static MetaTCollectionItem Instance = new MetaTCollectionItem();
 
@@ -319,7 +319,7 @@ namespace Borland.Vcl
 
         /// <summary>Class reference of TCollection.</summary>
         [CLSCompliant(false)]
-        public class MetaTCollection : Borland.Delphi.__na21253d601aa31a4612b438b
+        public class MetaTCollection : Borland.Delphi.TClassReference
         {
             public static MetaTCollection Instance = new MetaTCollection();
             public static MetaTCollection InternalClassParent { get { return Instance; } }

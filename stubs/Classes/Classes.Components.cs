@@ -129,7 +129,7 @@ namespace Borland.Vcl
 
         /// <summary>Class reference of TDataModule: the virtual constructors Create and CreateNew.</summary>
         [CLSCompliant(false)]
-        public class __ClassType : Borland.Delphi.__na21253d601aa31a4612b438b
+        public class __ClassType : Borland.Delphi.TClassReference
         {
             public static __ClassType Instance = new __ClassType();
 

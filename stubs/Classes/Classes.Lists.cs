@@ -222,7 +222,7 @@ namespace Borland.Vcl
         void IDisposable.Dispose() { Destroy(); }
 
         [CLSCompliant(false)]
-        public class MetaTList : Borland.Delphi.__na21253d601aa31a4612b438b
+        public class MetaTList : Borland.Delphi.TClassReference
         {
             public static MetaTList Instance = new MetaTList();
 

@@ -130,7 +130,7 @@ namespace Borland.Vcl
     {
         /// <summary>Class reference of EParserError.</summary>
         [CLSCompliant(false)]
-        public class MetaEParserError : Borland.Delphi.__na21253d601aa31a4612b438b
+        public class MetaEParserError : Borland.Delphi.TClassReference
         {
             public static MetaEParserError Instance = new MetaEParserError();
             public MetaEParserError() { FInstanceTypeHandle = typeof(EParserError).TypeHandle; }

@@ -662,7 +662,7 @@ namespace Borland.Vcl
         }
 
         [System.CLSCompliant(false)]
-        public class MetaTStringList : Borland.Delphi.__na21253d601aa31a4612b438b
+        public class MetaTStringList : Borland.Delphi.TClassReference
         {
             public static MetaTStringList Instance = new MetaTStringList();
 

@@ -151,7 +151,7 @@ namespace Borland.Vcl
 
         /// <summary>Class reference of TCriticalSection.</summary>
         [CLSCompliant(false)]
-        public class MetaTCriticalSection : Borland.Delphi.__na21253d601aa31a4612b438b
+        public class MetaTCriticalSection : Borland.Delphi.TClassReference
         {
             public static MetaTCriticalSection Instance = new MetaTCriticalSection();
 

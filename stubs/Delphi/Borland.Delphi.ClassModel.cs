@@ -2,8 +2,8 @@
 // How the parts use it: every class has a nested metaclass that derives (directly or through its
 // parent's metaclass) from one of the class-reference names below, sets FInstanceTypeHandle (and
 // FClassParent) in its constructor and keeps its single instance in a static field.
-// The names TClass, _TClass, ClassReference, ClassRef, TDelphiClass, __TClassType and __na21253d601aa31a4612b438b are the same
-// thing under several names; they form one chain so that a class reference of any of them can be
+// The names TClass, _TClass, ClassReference, ClassRef, TDelphiClass, __TClassType and TClassReference are the
+// same thing under several names; they form one chain so that a class reference of any of them can be
 // handed to code expecting another. TObjectHelper.ClassType/ClassParent return the most derived name.
 using System;
 using System.Collections.Generic;
@@ -39,7 +39,7 @@ namespace Borland.Delphi
 
         private static readonly object FLock = new object();
         private static readonly Dictionary<Type, TClass> FMetas = new Dictionary<Type, TClass>();
-        private static readonly Dictionary<Type, __na21253d601aa31a4612b438b> FPlain = new Dictionary<Type, __na21253d601aa31a4612b438b>();
+        private static readonly Dictionary<Type, TClassReference> FPlain = new Dictionary<Type, TClassReference>();
 
         /// <summary>
         /// The class reference of type T: the metaclass instance that T's nested metaclass keeps,
@@ -65,21 +65,21 @@ namespace Borland.Delphi
         }
 
         /// <summary>A class reference of the most derived name for T (T's own metaclass where it is one).</summary>
-        public static __na21253d601aa31a4612b438b ForTypeDerived(Type T)
+        public static TClassReference ForTypeDerived(Type T)
         {
             if (T == null) return null;
             TClass M = ForType(T);
-            __na21253d601aa31a4612b438b D = M as __na21253d601aa31a4612b438b;
+            TClassReference D = M as TClassReference;
             if (D != null) return D;
             lock (FLock) return PlainLocked(T);
         }
 
-        private static __na21253d601aa31a4612b438b PlainLocked(Type T)
+        private static TClassReference PlainLocked(Type T)
         {
-            __na21253d601aa31a4612b438b P;
+            TClassReference P;
             if (!FPlain.TryGetValue(T, out P))
             {
-                P = new __na21253d601aa31a4612b438b();
+                P = new TClassReference();
                 P.FInstanceTypeHandle = T.TypeHandle;
                 FPlain[T] = P;
             }
@@ -137,9 +137,13 @@ namespace Borland.Delphi
     [CLSCompliant(false)]
     public class __TClassType : TDelphiClass { }
 
-    /// <summary>The class reference under its compiled name; the most derived of the names.</summary>
+    /// <summary>The most derived of the names: the one program metaclasses derive from and ClassType returns.</summary>
     [CLSCompliant(false)]
-    public class __na21253d601aa31a4612b438b : __TClassType { }
+    public class TClassReference : __TClassType { }
+
+    /// <summary>TClassReference under its compiled name, which the licence code's metaclasses still name.</summary>
+    [CLSCompliant(false)]
+    public class __na21253d601aa31a4612b438b : TClassReference { }
 
     /// <summary>Base of the classes the compiler makes for alias types ("type TXClass = class of TX").</summary>
     public class TAliasTypeBase
@@ -158,7 +162,7 @@ namespace Borland.Delphi
         }
 
         [CLSCompliant(false)]
-        public static __na21253d601aa31a4612b438b ClassType(object Self)
+        public static TClassReference ClassType(object Self)
         {
             if (Self == null) throw new NullReferenceException();
             return TClass.ForTypeDerived(Self.GetType());
@@ -177,12 +181,12 @@ namespace Borland.Delphi
         }
 
         [CLSCompliant(false)]
-        public static __na21253d601aa31a4612b438b ClassParent(TClass Self)
+        public static TClassReference ClassParent(TClass Self)
         {
             if (Self == null) return null;
             if (Self.FClassParent != null)
             {
-                __na21253d601aa31a4612b438b P = Self.FClassParent as __na21253d601aa31a4612b438b;
+                TClassReference P = Self.FClassParent as TClassReference;
                 return P ?? TClass.ForTypeDerived(Self.FClassParent.InstanceType);
             }
             Type B = Self.InstanceType.BaseType;

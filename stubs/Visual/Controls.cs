@@ -15,7 +15,7 @@ namespace Borland.Vcl
     {
         /// <summary>Class reference of EInvalidOperation: builds the exception of the class it stands for.</summary>
         [CLSCompliant(false)]
-        public class MetaEInvalidOperation : Borland.Delphi.__na21253d601aa31a4612b438b
+        public class MetaEInvalidOperation : Borland.Delphi.TClassReference
         {
             public static MetaEInvalidOperation Instance = new MetaEInvalidOperation();
             public MetaEInvalidOperation() { FInstanceTypeHandle = typeof(EInvalidOperation).TypeHandle; }
@@ -106,7 +106,7 @@ namespace Borland.Vcl
     public class TControl : Component, __nee4b568280f14116b953c323, __n529e580687b6b2426e710764
     {
         /// <summary>"class of TControl" (one of the names callers use; ControlClass and the compiled name derive from it).</summary>
-        public class MetaClass : __na21253d601aa31a4612b438b
+        public class MetaClass : TClassReference
         {
             public MetaClass() { FInstanceTypeHandle = typeof(TControl).TypeHandle; }
 

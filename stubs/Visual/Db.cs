@@ -39,7 +39,7 @@ namespace Borland.Vcl
     public class TField : Component
     {
         /// <summary>"class of TField".</summary>
-        public class MetaTField : __na21253d601aa31a4612b438b
+        public class MetaTField : TClassReference
         {
             public static MetaTField Instance = new MetaTField();
             public MetaTField() { FInstanceTypeHandle = typeof(TField).TypeHandle; }
@@ -589,7 +589,7 @@ namespace Borland.Vcl
     public class TDataLink : MarshalByRefObject, IDisposable
     {
         /// <summary>"class of TDataLink".</summary>
-        public class MetaTDataLink : __na21253d601aa31a4612b438b
+        public class MetaTDataLink : TClassReference
         {
             public static MetaTDataLink Instance = new MetaTDataLink();
             public MetaTDataLink() { FInstanceTypeHandle = typeof(TDataLink).TypeHandle; }

@@ -211,7 +211,7 @@ namespace Borland.Vcl
     /// <summary>A drawing surface: pen, brush and font over a System.Drawing.Graphics (of a bitmap, a control or a device context).</summary>
     public class TCanvas : TVisualPersistent
     {
-        public class TCanvasClassType : Borland.Delphi.__na21253d601aa31a4612b438b
+        public class TCanvasClassType : Borland.Delphi.TClassReference
         {
             public static TCanvasClassType ClassInstance = new TCanvasClassType();
             public TCanvasClassType() { FInstanceTypeHandle = typeof(TCanvas).TypeHandle; }

@@ -9,7 +9,7 @@ using Borland.Delphi;
 namespace IWDsnPageModeAppWizard {
   public partial class TIWGalleryCategory {
     [CLSCompliant(false), ComVisible(false)]
-    public partial class MetaTIWGalleryCategory : __na21253d601aa31a4612b438b {
+    public partial class MetaTIWGalleryCategory : TClassReference {
       public static MetaTIWGalleryCategory Instance;
       static MetaTIWGalleryCategory() {
         Instance = new MetaTIWGalleryCategory();

@@ -47,8 +47,8 @@ namespace IWDsnPageModeAppWizard {
       TObjectHelper.Free(this);
     }
 
-    [ return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
-    public __na21253d601aa31a4612b438b ClassType() {
+    [ return: TAliasTypeAttribute(typeof(TClassReference))]
+    public TClassReference ClassType() {
       return TObjectHelper.ClassType(this);
     }
 
@@ -62,8 +62,8 @@ namespace IWDsnPageModeAppWizard {
       return TObjectHelper.ClassNameIs(Self, Name);
     }
 
-    [ TMethodAttribute(4)][ return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
-    public static __na21253d601aa31a4612b438b ClassParent(MetaTIWGalleryCategory Self) {
+    [ TMethodAttribute(4)][ return: TAliasTypeAttribute(typeof(TClassReference))]
+    public static TClassReference ClassParent(MetaTIWGalleryCategory Self) {
       return TObjectHelper.ClassParent(Self);
     }
 
@@ -73,7 +73,7 @@ namespace IWDsnPageModeAppWizard {
     }
 
     [ TMethodAttribute(4)]
-    public static bool InheritsFrom(MetaTIWGalleryCategory Self, __na21253d601aa31a4612b438b AClass) {
+    public static bool InheritsFrom(MetaTIWGalleryCategory Self, TClassReference AClass) {
       return TObjectHelper.InheritsFrom(Self, AClass);
     }
 

@@ -10,7 +10,7 @@ using Borland.Delphi;
 namespace IWOctaneDSNTestWizard {
   public partial class TIWTestUnitCreator {
     [CLSCompliant(false), ComVisible(false)]
-    public partial class MetaTIWTestUnitCreator : __na21253d601aa31a4612b438b {
+    public partial class MetaTIWTestUnitCreator : TClassReference {
       public static MetaTIWTestUnitCreator Instance;
       static MetaTIWTestUnitCreator() {
         Instance = new MetaTIWTestUnitCreator();
@@ -24,7 +24,7 @@ namespace IWOctaneDSNTestWizard {
 
   public partial class TIWTestDeployCreator {
     [CLSCompliant(false), ComVisible(false)]
-    public partial class MetaTIWTestDeployCreator : __na21253d601aa31a4612b438b {
+    public partial class MetaTIWTestDeployCreator : TClassReference {
       public static MetaTIWTestDeployCreator Instance;
       static MetaTIWTestDeployCreator() {
         Instance = new MetaTIWTestDeployCreator();
@@ -38,7 +38,7 @@ namespace IWOctaneDSNTestWizard {
 
   public partial class TIWTestUnitWizard {
     [CLSCompliant(false), ComVisible(false)]
-    public partial class MetaTIWTestUnitWizard : __na21253d601aa31a4612b438b {
+    public partial class MetaTIWTestUnitWizard : TClassReference {
       public static MetaTIWTestUnitWizard Instance;
       static MetaTIWTestUnitWizard() {
         Instance = new MetaTIWTestUnitWizard();

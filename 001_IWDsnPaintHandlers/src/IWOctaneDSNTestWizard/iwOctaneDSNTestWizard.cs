@@ -109,8 +109,8 @@ namespace IWOctaneDSNTestWizard {
       TObjectHelper.Free(this);
     }
 
-    [ return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
-    public __na21253d601aa31a4612b438b ClassType() {
+    [ return: TAliasTypeAttribute(typeof(TClassReference))]
+    public TClassReference ClassType() {
       return TObjectHelper.ClassType(this);
     }
 
@@ -124,8 +124,8 @@ namespace IWOctaneDSNTestWizard {
       return TObjectHelper.ClassNameIs(Self, Name);
     }
 
-    [ TMethodAttribute(4)][ return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
-    public static __na21253d601aa31a4612b438b ClassParent(MetaTIWTestUnitCreator Self) {
+    [ TMethodAttribute(4)][ return: TAliasTypeAttribute(typeof(TClassReference))]
+    public static TClassReference ClassParent(MetaTIWTestUnitCreator Self) {
       return TObjectHelper.ClassParent(Self);
     }
 
@@ -135,7 +135,7 @@ namespace IWOctaneDSNTestWizard {
     }
 
     [ TMethodAttribute(4)]
-    public static bool InheritsFrom(MetaTIWTestUnitCreator Self, __na21253d601aa31a4612b438b AClass) {
+    public static bool InheritsFrom(MetaTIWTestUnitCreator Self, TClassReference AClass) {
       return TObjectHelper.InheritsFrom(Self, AClass);
     }
 
@@ -244,8 +244,8 @@ namespace IWOctaneDSNTestWizard {
       TObjectHelper.Free(this);
     }
 
-    [ return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
-    public __na21253d601aa31a4612b438b ClassType() {
+    [ return: TAliasTypeAttribute(typeof(TClassReference))]
+    public TClassReference ClassType() {
       return TObjectHelper.ClassType(this);
     }
 
@@ -259,8 +259,8 @@ namespace IWOctaneDSNTestWizard {
       return TObjectHelper.ClassNameIs(Self, Name);
     }
 
-    [ TMethodAttribute(4)][ return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
-    public static __na21253d601aa31a4612b438b ClassParent(MetaTIWTestDeployCreator Self) {
+    [ TMethodAttribute(4)][ return: TAliasTypeAttribute(typeof(TClassReference))]
+    public static TClassReference ClassParent(MetaTIWTestDeployCreator Self) {
       return TObjectHelper.ClassParent(Self);
     }
 
@@ -270,7 +270,7 @@ namespace IWOctaneDSNTestWizard {
     }
 
     [ TMethodAttribute(4)]
-    public static bool InheritsFrom(MetaTIWTestDeployCreator Self, __na21253d601aa31a4612b438b AClass) {
+    public static bool InheritsFrom(MetaTIWTestDeployCreator Self, TClassReference AClass) {
       return TObjectHelper.InheritsFrom(Self, AClass);
     }
 
@@ -368,8 +368,8 @@ namespace IWOctaneDSNTestWizard {
       TObjectHelper.Free(this);
     }
 
-    [ return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
-    public __na21253d601aa31a4612b438b ClassType() {
+    [ return: TAliasTypeAttribute(typeof(TClassReference))]
+    public TClassReference ClassType() {
       return TObjectHelper.ClassType(this);
     }
 
@@ -383,8 +383,8 @@ namespace IWOctaneDSNTestWizard {
       return TObjectHelper.ClassNameIs(Self, Name);
     }
 
-    [ TMethodAttribute(4)][ return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
-    public static __na21253d601aa31a4612b438b ClassParent(MetaTIWTestUnitWizard Self) {
+    [ TMethodAttribute(4)][ return: TAliasTypeAttribute(typeof(TClassReference))]
+    public static TClassReference ClassParent(MetaTIWTestUnitWizard Self) {
       return TObjectHelper.ClassParent(Self);
     }
 
@@ -394,7 +394,7 @@ namespace IWOctaneDSNTestWizard {
     }
 
     [ TMethodAttribute(4)]
-    public static bool InheritsFrom(MetaTIWTestUnitWizard Self, __na21253d601aa31a4612b438b AClass) {
+    public static bool InheritsFrom(MetaTIWTestUnitWizard Self, TClassReference AClass) {
       return TObjectHelper.InheritsFrom(Self, AClass);
     }
 

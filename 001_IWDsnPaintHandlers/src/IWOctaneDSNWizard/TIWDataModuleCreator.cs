@@ -104,7 +104,7 @@ namespace IWOctaneDSNWizard
             Borland.Delphi.TObjectHelper.Free(this);
         }
 
-        public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
+        public Borland.Delphi.TClassReference ClassType()
         {
             return Borland.Delphi.TObjectHelper.ClassType(this);
         }
@@ -119,7 +119,7 @@ namespace IWOctaneDSNWizard
             return Borland.Delphi.TObjectHelper.ClassNameIs(Borland.Delphi.TObjectHelper.ClassType(Self), Name);
         }
 
-        public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(TIWDataModuleCreator Self)
+        public static Borland.Delphi.TClassReference ClassParent(TIWDataModuleCreator Self)
         {
             return Borland.Delphi.TObjectHelper.ClassParent(Borland.Delphi.TObjectHelper.ClassType(Self));
         }
@@ -129,7 +129,7 @@ namespace IWOctaneDSNWizard
             return Borland.Delphi.TObjectHelper.ClassInfo(Borland.Delphi.TObjectHelper.ClassType(Self));
         }
 
-        public static Boolean InheritsFrom(TIWDataModuleCreator Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
+        public static Boolean InheritsFrom(TIWDataModuleCreator Self, Borland.Delphi.TClassReference AClass)
         {
             return Borland.Delphi.TObjectHelper.InheritsFrom(Borland.Delphi.TObjectHelper.ClassType(Self), AClass);
         }

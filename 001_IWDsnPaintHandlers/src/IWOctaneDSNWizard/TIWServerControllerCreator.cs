@@ -121,7 +121,7 @@ namespace IWOctaneDSNWizard
             Borland.Delphi.TObjectHelper.Free(this);
         }
 
-        public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
+        public Borland.Delphi.TClassReference ClassType()
         {
             return Borland.Delphi.TObjectHelper.ClassType(this);
         }
@@ -136,7 +136,7 @@ namespace IWOctaneDSNWizard
             return Borland.Delphi.TObjectHelper.ClassNameIs(Borland.Delphi.TObjectHelper.ClassType(Self), Name);
         }
 
-        public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(TIWServerControllerCreator Self)
+        public static Borland.Delphi.TClassReference ClassParent(TIWServerControllerCreator Self)
         {
             return Borland.Delphi.TObjectHelper.ClassParent(Borland.Delphi.TObjectHelper.ClassType(Self));
         }
@@ -146,7 +146,7 @@ namespace IWOctaneDSNWizard
             return Borland.Delphi.TObjectHelper.ClassInfo(Borland.Delphi.TObjectHelper.ClassType(Self));
         }
 
-        public static Boolean InheritsFrom(TIWServerControllerCreator Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
+        public static Boolean InheritsFrom(TIWServerControllerCreator Self, Borland.Delphi.TClassReference AClass)
         {
             return Borland.Delphi.TObjectHelper.InheritsFrom(Borland.Delphi.TObjectHelper.ClassType(Self), AClass);
         }

@@ -183,7 +183,7 @@ namespace IWOctaneDSNWizard
             Borland.Delphi.TObjectHelper.Free(this);
         }
 
-        public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
+        public Borland.Delphi.TClassReference ClassType()
         {
             return Borland.Delphi.TObjectHelper.ClassType(this);
         }
@@ -198,7 +198,7 @@ namespace IWOctaneDSNWizard
             return Borland.Delphi.TObjectHelper.ClassNameIs(Borland.Delphi.TObjectHelper.ClassType(Self), Name);
         }
 
-        public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(TIWUnitCreator Self)
+        public static Borland.Delphi.TClassReference ClassParent(TIWUnitCreator Self)
         {
             return Borland.Delphi.TObjectHelper.ClassParent(Borland.Delphi.TObjectHelper.ClassType(Self));
         }
@@ -208,7 +208,7 @@ namespace IWOctaneDSNWizard
             return Borland.Delphi.TObjectHelper.ClassInfo(Borland.Delphi.TObjectHelper.ClassType(Self));
         }
 
-        public static Boolean InheritsFrom(TIWUnitCreator Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
+        public static Boolean InheritsFrom(TIWUnitCreator Self, Borland.Delphi.TClassReference AClass)
         {
             return Borland.Delphi.TObjectHelper.InheritsFrom(Borland.Delphi.TObjectHelper.ClassType(Self), AClass);
         }

@@ -105,7 +105,7 @@ namespace IWOctaneDSNWizard
             Borland.Delphi.TObjectHelper.Free(this);
         }
 
-        public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
+        public Borland.Delphi.TClassReference ClassType()
         {
             return Borland.Delphi.TObjectHelper.ClassType(this);
         }
@@ -120,7 +120,7 @@ namespace IWOctaneDSNWizard
             return Borland.Delphi.TObjectHelper.ClassNameIs(Borland.Delphi.TObjectHelper.ClassType(Self), Name);
         }
 
-        public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(TIWUserSessionCreator Self)
+        public static Borland.Delphi.TClassReference ClassParent(TIWUserSessionCreator Self)
         {
             return Borland.Delphi.TObjectHelper.ClassParent(Borland.Delphi.TObjectHelper.ClassType(Self));
         }
@@ -130,7 +130,7 @@ namespace IWOctaneDSNWizard
             return Borland.Delphi.TObjectHelper.ClassInfo(Borland.Delphi.TObjectHelper.ClassType(Self));
         }
 
-        public static Boolean InheritsFrom(TIWUserSessionCreator Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
+        public static Boolean InheritsFrom(TIWUserSessionCreator Self, Borland.Delphi.TClassReference AClass)
         {
             return Borland.Delphi.TObjectHelper.InheritsFrom(Borland.Delphi.TObjectHelper.ClassType(Self), AClass);
         }

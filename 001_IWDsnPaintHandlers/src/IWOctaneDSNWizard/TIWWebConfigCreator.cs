@@ -109,7 +109,7 @@ namespace IWOctaneDSNWizard
             Borland.Delphi.TObjectHelper.Free(this);
         }
 
-        public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
+        public Borland.Delphi.TClassReference ClassType()
         {
             return Borland.Delphi.TObjectHelper.ClassType(this);
         }
@@ -124,7 +124,7 @@ namespace IWOctaneDSNWizard
             return Borland.Delphi.TObjectHelper.ClassNameIs(Borland.Delphi.TObjectHelper.ClassType(Self), Name);
         }
 
-        public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(TIWWebConfigCreator Self)
+        public static Borland.Delphi.TClassReference ClassParent(TIWWebConfigCreator Self)
         {
             return Borland.Delphi.TObjectHelper.ClassParent(Borland.Delphi.TObjectHelper.ClassType(Self));
         }
@@ -134,7 +134,7 @@ namespace IWOctaneDSNWizard
             return Borland.Delphi.TObjectHelper.ClassInfo(Borland.Delphi.TObjectHelper.ClassType(Self));
         }
 
-        public static Boolean InheritsFrom(TIWWebConfigCreator Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
+        public static Boolean InheritsFrom(TIWWebConfigCreator Self, Borland.Delphi.TClassReference AClass)
         {
             return Borland.Delphi.TObjectHelper.InheritsFrom(Borland.Delphi.TObjectHelper.ClassType(Self), AClass);
         }

@@ -46,10 +46,10 @@ namespace IWAppForm32
 			/// Returns this level's reference, MetaTIWAppForm32.Instance, and not the caller's own reference; derived
 			/// message forms that do not override it report TIWAppForm32 as their end form class.
 			/// </summary>
-			[return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
-			protected internal override __na21253d601aa31a4612b438b EndFormClassType()
+			[return: TAliasType(typeof(TClassReference))]
+			protected internal override TClassReference EndFormClassType()
 			{
-				__na21253d601aa31a4612b438b result = Instance;
+				TClassReference result = Instance;
 				return result;
 			}
 

@@ -15,7 +15,7 @@ namespace IWApplication
         /// </summary>
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class TIWSessionsClass : __na21253d601aa31a4612b438b
+        public class TIWSessionsClass : TClassReference
         {
             public static TIWSessionsClass Instance;
 

@@ -304,7 +304,7 @@ namespace IWBaseForm
 		/// Makes AText safe inside a double-quoted HTML attribute value: &amp;, quotes and angle
 		/// brackets become entities, everything else is kept (line breaks included).
 		/// </summary>
-		public static string TextToHTMLStringLiteral(__na21253d601aa31a4612b438b Self, [In] string AText)
+		public static string TextToHTMLStringLiteral(TClassReference Self, [In] string AText)
 		{
 			System.Text.StringBuilder LResult = new System.Text.StringBuilder();
 			for (int i = 0; i < (AText != null ? AText.Length : 0); i++)

@@ -45,9 +45,9 @@ namespace IWBaseForm
             /// The class a form of this reference finally ends on; at this level the base form's
             /// own reference MetaTIWBaseForm.Instance. Application forms override it with theirs.
             /// </summary>
-            protected internal virtual __na21253d601aa31a4612b438b EndFormClassType()
+            protected internal virtual TClassReference EndFormClassType()
             {
-                __na21253d601aa31a4612b438b Result = Instance;
+                TClassReference Result = Instance;
                 return Result;
             }
         }

@@ -153,8 +153,8 @@ namespace IWBaseRenderContext {
          TObjectHelper.Free(this);
       }
       
-      [return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
-      public __na21253d601aa31a4612b438b ClassType()
+      [return: TAliasTypeAttribute(typeof(TClassReference))]
+      public TClassReference ClassType()
       {
          return TObjectHelper.ClassType(this);
       }
@@ -172,8 +172,8 @@ namespace IWBaseRenderContext {
       }
       
       [TMethodAttribute(4u)]
-      [return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
-      public static __na21253d601aa31a4612b438b ClassParent(jo Self)
+      [return: TAliasTypeAttribute(typeof(TClassReference))]
+      public static TClassReference ClassParent(jo Self)
       {
          return TObjectHelper.ClassParent(Self);
       }
@@ -185,7 +185,7 @@ namespace IWBaseRenderContext {
       }
       
       [TMethodAttribute(4u)]
-      public static Boolean InheritsFrom(jo Self, __na21253d601aa31a4612b438b AClass)
+      public static Boolean InheritsFrom(jo Self, TClassReference AClass)
       {
          return TObjectHelper.InheritsFrom(Self, AClass);
       }
@@ -251,8 +251,8 @@ namespace IWBaseRenderContext {
          TObjectHelper.Free(this);
       }
       
-      [return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
-      public __na21253d601aa31a4612b438b ClassType()
+      [return: TAliasTypeAttribute(typeof(TClassReference))]
+      public TClassReference ClassType()
       {
          return TObjectHelper.ClassType(this);
       }
@@ -270,8 +270,8 @@ namespace IWBaseRenderContext {
       }
       
       [TMethodAttribute(4u)]
-      [return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
-      public static __na21253d601aa31a4612b438b ClassParent(jp Self)
+      [return: TAliasTypeAttribute(typeof(TClassReference))]
+      public static TClassReference ClassParent(jp Self)
       {
          return TObjectHelper.ClassParent(Self);
       }
@@ -283,7 +283,7 @@ namespace IWBaseRenderContext {
       }
       
       [TMethodAttribute(4u)]
-      public static Boolean InheritsFrom(jp Self, __na21253d601aa31a4612b438b AClass)
+      public static Boolean InheritsFrom(jp Self, TClassReference AClass)
       {
          return TObjectHelper.InheritsFrom(Self, AClass);
       }

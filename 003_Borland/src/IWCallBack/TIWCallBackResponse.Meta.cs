@@ -15,7 +15,7 @@ namespace IWCallBack
         /// </summary>
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class MetaClass : __na21253d601aa31a4612b438b
+        public class MetaClass : TClassReference
         {
             public static MetaClass Instance;
 

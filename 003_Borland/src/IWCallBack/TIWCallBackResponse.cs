@@ -141,8 +141,8 @@ namespace IWCallBack
       TObjectHelper.Free(this);
     }
 
-    [return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
-    public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
+    [return: TAliasTypeAttribute(typeof(TClassReference))]
+    public Borland.Delphi.TClassReference ClassType()
     {
       return TObjectHelper.ClassType(this);
     }
@@ -150,44 +150,44 @@ namespace IWCallBack
     [TMethodAttribute(4u)]
     public static string ClassName(TIWCallBackResponse.MetaClass Self)
     {
-      return TObjectHelper.ClassName((__na21253d601aa31a4612b438b)Self);
+      return TObjectHelper.ClassName((TClassReference)Self);
     }
 
     [TMethodAttribute(4u)]
     public static bool ClassNameIs(TIWCallBackResponse.MetaClass Self, [InAttribute] string Name)
     {
-      return TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b)Self, Name);
+      return TObjectHelper.ClassNameIs((TClassReference)Self, Name);
     }
 
     [TMethodAttribute(4u)]
-    [return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
-    public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(TIWCallBackResponse.MetaClass Self)
+    [return: TAliasTypeAttribute(typeof(TClassReference))]
+    public static Borland.Delphi.TClassReference ClassParent(TIWCallBackResponse.MetaClass Self)
     {
-      return TObjectHelper.ClassParent((__na21253d601aa31a4612b438b)Self);
+      return TObjectHelper.ClassParent((TClassReference)Self);
     }
 
     [TMethodAttribute(4u)]
     public static Type ClassInfo(TIWCallBackResponse.MetaClass Self)
     {
-      return TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b)Self);
+      return TObjectHelper.ClassInfo((TClassReference)Self);
     }
 
     [TMethodAttribute(4u)]
-    public static bool InheritsFrom(TIWCallBackResponse.MetaClass Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
+    public static bool InheritsFrom(TIWCallBackResponse.MetaClass Self, Borland.Delphi.TClassReference AClass)
     {
-      return TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b)Self, (__na21253d601aa31a4612b438b)AClass);
+      return TObjectHelper.InheritsFrom((TClassReference)Self, (TClassReference)AClass);
     }
 
     [TMethodAttribute(4u)]
     public static System.Reflection.MemberInfo MethodAddress(TIWCallBackResponse.MetaClass Self, [InAttribute] string AName)
     {
-      return TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b)Self, (string)AName);
+      return TObjectHelper.MethodAddress((TClassReference)Self, (string)AName);
     }
 
     [TMethodAttribute(4u)]
     public static string MethodName(TIWCallBackResponse.MetaClass Self, System.Reflection.MemberInfo ACode)
     {
-      return TObjectHelper.MethodName((__na21253d601aa31a4612b438b)Self, ACode);
+      return TObjectHelper.MethodName((TClassReference)Self, ACode);
     }
 
     public object FieldAddress([InAttribute] string AName)

@@ -88,7 +88,7 @@ namespace IWCompMenu
 
 		[CLSCompliant(false),
 		ComVisible(false)]
-		public partial class MetaTIWMenuStyle : __na21253d601aa31a4612b438b
+		public partial class MetaTIWMenuStyle : TClassReference
 		{
 			public static MetaTIWMenuStyle Instance;
 			static MetaTIWMenuStyle()
@@ -414,10 +414,10 @@ namespace IWCompMenu
 			TObjectHelper.Free(this);
 		}
 
-		[return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
-		public __na21253d601aa31a4612b438b ClassType()
+		[return: TAliasType(typeof(TClassReference))]
+		public TClassReference ClassType()
 		{
-			__na21253d601aa31a4612b438b _result = TObjectHelper.ClassType(this);
+			TClassReference _result = TObjectHelper.ClassType(this);
 			return _result;
 		}
 
@@ -436,10 +436,10 @@ namespace IWCompMenu
 		}
 
 		[TMethod(4u)]
-		[return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
-		public static __na21253d601aa31a4612b438b ClassParent(MetaTIWMenuStyle Self)
+		[return: TAliasType(typeof(TClassReference))]
+		public static TClassReference ClassParent(MetaTIWMenuStyle Self)
 		{
-			__na21253d601aa31a4612b438b _result = TObjectHelper.ClassParent(Self);
+			TClassReference _result = TObjectHelper.ClassParent(Self);
 			return _result;
 		}
 
@@ -451,7 +451,7 @@ namespace IWCompMenu
 		}
 
 		[TMethod(4u)]
-		public static bool InheritsFrom(MetaTIWMenuStyle Self, __na21253d601aa31a4612b438b AClass)
+		public static bool InheritsFrom(MetaTIWMenuStyle Self, TClassReference AClass)
 		{
 			bool _result = TObjectHelper.InheritsFrom(Self, AClass);
 			return _result;

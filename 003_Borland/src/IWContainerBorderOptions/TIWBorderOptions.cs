@@ -208,7 +208,7 @@ namespace IWContainerBorderOptions {
 		
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		public partial class np : __na21253d601aa31a4612b438b
+		public partial class np : TClassReference
 		{
 			
 			static np()
@@ -257,10 +257,10 @@ namespace IWContainerBorderOptions {
 			TObjectHelper.Free(this);
 		}
 		
-		[return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
-		public __na21253d601aa31a4612b438b ClassType()
+		[return: TAliasTypeAttribute(typeof(TClassReference))]
+		public TClassReference ClassType()
 		{
-			__na21253d601aa31a4612b438b Result = default(__na21253d601aa31a4612b438b);
+			TClassReference Result = default(TClassReference);
 			Result = TObjectHelper.ClassType(this);
 			return Result;
 		}
@@ -282,10 +282,10 @@ namespace IWContainerBorderOptions {
 		}
 		
 		[TMethodAttribute(4)]
-		[return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
-		public static __na21253d601aa31a4612b438b ClassParent(np Self)
+		[return: TAliasTypeAttribute(typeof(TClassReference))]
+		public static TClassReference ClassParent(np Self)
 		{
-			__na21253d601aa31a4612b438b Result = default(__na21253d601aa31a4612b438b);
+			TClassReference Result = default(TClassReference);
 			Result = TObjectHelper.ClassParent(Self);
 			return Result;
 		}
@@ -299,7 +299,7 @@ namespace IWContainerBorderOptions {
 		}
 		
 		[TMethodAttribute(4)]
-		public static bool InheritsFrom(np Self, __na21253d601aa31a4612b438b AClass)
+		public static bool InheritsFrom(np Self, TClassReference AClass)
 		{
 			bool Result = default(bool);
 			Result = TObjectHelper.InheritsFrom(Self, AClass);

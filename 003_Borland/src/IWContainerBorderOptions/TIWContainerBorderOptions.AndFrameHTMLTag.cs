@@ -174,7 +174,7 @@ namespace IWContainerBorderOptions
 			this.AssignTo(ADest);
 		}
 		[System.CLSCompliant(false), System.Runtime.InteropServices.ComVisible(false)]
-		public class TIWContainerBorderOptionsClass : Borland.Delphi.__na21253d601aa31a4612b438b
+		public class TIWContainerBorderOptionsClass : Borland.Delphi.TClassReference
 		{
 			public TIWContainerBorderOptionsClass()
 			{
@@ -701,10 +701,10 @@ namespace IWContainerBorderOptions
 		{
 			TObjectHelper.Free(this);
 		}
-		[return: Borland.Delphi.TAliasTypeAttribute(new System.Type[] { typeof(Borland.Delphi.__na21253d601aa31a4612b438b)})]
-		public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
+		[return: Borland.Delphi.TAliasTypeAttribute(new System.Type[] { typeof(Borland.Delphi.TClassReference)})]
+		public Borland.Delphi.TClassReference ClassType()
 		{
-			Borland.Delphi.__na21253d601aa31a4612b438b Result;
+			Borland.Delphi.TClassReference Result;
 			Result = TObjectHelper.ClassType(this);
 			return Result;
 		}
@@ -712,50 +712,50 @@ namespace IWContainerBorderOptions
 		public static string ClassName(TIWContainerBorderOptionsClass Self)
 		{
 			string Result;
-			Result = TObjectHelper.ClassName((Borland.Delphi.__na21253d601aa31a4612b438b)(Self));
+			Result = TObjectHelper.ClassName((Borland.Delphi.TClassReference)(Self));
 			return Result;
 		}
 		[Borland.Delphi.TMethodAttribute(4u)]
 		public static bool ClassNameIs(TIWContainerBorderOptionsClass Self, [In] string Name)
 		{
 			bool Result;
-			Result = TObjectHelper.ClassNameIs((Borland.Delphi.__na21253d601aa31a4612b438b)(Self), Name);
+			Result = TObjectHelper.ClassNameIs((Borland.Delphi.TClassReference)(Self), Name);
 			return Result;
 		}
 		[Borland.Delphi.TMethodAttribute(4u)]
-		[return: Borland.Delphi.TAliasTypeAttribute(new System.Type[] { typeof(Borland.Delphi.__na21253d601aa31a4612b438b)})]
-		public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(TIWContainerBorderOptionsClass Self)
+		[return: Borland.Delphi.TAliasTypeAttribute(new System.Type[] { typeof(Borland.Delphi.TClassReference)})]
+		public static Borland.Delphi.TClassReference ClassParent(TIWContainerBorderOptionsClass Self)
 		{
-			Borland.Delphi.__na21253d601aa31a4612b438b Result;
-			Result = TObjectHelper.ClassParent((Borland.Delphi.__na21253d601aa31a4612b438b)(Self));
+			Borland.Delphi.TClassReference Result;
+			Result = TObjectHelper.ClassParent((Borland.Delphi.TClassReference)(Self));
 			return Result;
 		}
 		[Borland.Delphi.TMethodAttribute(4u)]
 		public static System.Type ClassInfo(TIWContainerBorderOptionsClass Self)
 		{
 			System.Type Result;
-			Result = TObjectHelper.ClassInfo((Borland.Delphi.__na21253d601aa31a4612b438b)(Self));
+			Result = TObjectHelper.ClassInfo((Borland.Delphi.TClassReference)(Self));
 			return Result;
 		}
 		[Borland.Delphi.TMethodAttribute(4u)]
-		public static bool InheritsFrom(TIWContainerBorderOptionsClass Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
+		public static bool InheritsFrom(TIWContainerBorderOptionsClass Self, Borland.Delphi.TClassReference AClass)
 		{
 			bool Result;
-			Result = TObjectHelper.InheritsFrom((Borland.Delphi.__na21253d601aa31a4612b438b)(Self), AClass);
+			Result = TObjectHelper.InheritsFrom((Borland.Delphi.TClassReference)(Self), AClass);
 			return Result;
 		}
 		[Borland.Delphi.TMethodAttribute(4u)]
 		public static MemberInfo MethodAddress(TIWContainerBorderOptionsClass Self, [In] string AName)
 		{
 			MemberInfo Result;
-			Result = TObjectHelper.MethodAddress((Borland.Delphi.__na21253d601aa31a4612b438b)(Self), AName);
+			Result = TObjectHelper.MethodAddress((Borland.Delphi.TClassReference)(Self), AName);
 			return Result;
 		}
 		[Borland.Delphi.TMethodAttribute(4u)]
 		public static string MethodName(TIWContainerBorderOptionsClass Self, MemberInfo ACode)
 		{
 			string Result;
-			Result = TObjectHelper.MethodName((Borland.Delphi.__na21253d601aa31a4612b438b)(Self), ACode);
+			Result = TObjectHelper.MethodName((Borland.Delphi.TClassReference)(Self), ACode);
 			return Result;
 		}
 		public object FieldAddress([In] string AName)

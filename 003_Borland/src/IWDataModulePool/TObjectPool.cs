@@ -6,7 +6,7 @@ namespace IWDataModulePool
   public partial class TObjectPool : IDisposable
   {
     [System.CLSCompliant(false), System.Runtime.InteropServices.ComVisible(false)]
-    public class ur : Borland.Delphi.__na21253d601aa31a4612b438b
+    public class ur : Borland.Delphi.TClassReference
     {
       public ur()
       {

@@ -480,8 +480,8 @@ namespace IWFont
             TObjectHelper.Free(this);
         }
 
-        [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-        public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
+        [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.TClassReference))]
+        public Borland.Delphi.TClassReference ClassType()
         {
             return TObjectHelper.ClassType(this);
         }
@@ -499,8 +499,8 @@ namespace IWFont
         }
 
         [Borland.Delphi.TMethodAttribute(4)]
-        [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-        public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(kf Self)
+        [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.TClassReference))]
+        public static Borland.Delphi.TClassReference ClassParent(kf Self)
         {
             return TObjectHelper.ClassParent(Self);
         }
@@ -512,7 +512,7 @@ namespace IWFont
         }
 
         [Borland.Delphi.TMethodAttribute(4)]
-        public static System.Boolean InheritsFrom(kf Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
+        public static System.Boolean InheritsFrom(kf Self, Borland.Delphi.TClassReference AClass)
         {
             return TObjectHelper.InheritsFrom(Self, AClass);
         }
@@ -644,7 +644,7 @@ namespace IWFont
 
         [System.Runtime.InteropServices.ComVisible(false)]
         [System.CLSCompliant(false)]
-        public partial class kf : Borland.Delphi.__na21253d601aa31a4612b438b
+        public partial class kf : Borland.Delphi.TClassReference
         {
             public kf()
             {

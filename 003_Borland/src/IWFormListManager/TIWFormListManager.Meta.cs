@@ -15,7 +15,7 @@ namespace IWFormListManager
         /// </summary>
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class TMetaClass : __na21253d601aa31a4612b438b
+        public class TMetaClass : TClassReference
         {
             public static TMetaClass Instance;
 

@@ -132,8 +132,8 @@ namespace IWFormListManager
             Borland.Delphi.TObjectHelper.Free(this);
         }
 
-        [return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
-        public __na21253d601aa31a4612b438b ClassType()
+        [return: TAliasTypeAttribute(typeof(TClassReference))]
+        public TClassReference ClassType()
         {
             return Borland.Delphi.TObjectHelper.ClassType(this);
         }
@@ -151,8 +151,8 @@ namespace IWFormListManager
         }
 
         [TMethodAttribute(4)]
-        [return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
-        public static __na21253d601aa31a4612b438b ClassParent(TIWFormListManager.TMetaClass Self)
+        [return: TAliasTypeAttribute(typeof(TClassReference))]
+        public static TClassReference ClassParent(TIWFormListManager.TMetaClass Self)
         {
             return Borland.Delphi.TObjectHelper.ClassParent(Self);
         }
@@ -164,7 +164,7 @@ namespace IWFormListManager
         }
          
         [TMethodAttribute(4)]
-        public static bool InheritsFrom(TIWFormListManager.TMetaClass Self, __na21253d601aa31a4612b438b AClass)
+        public static bool InheritsFrom(TIWFormListManager.TMetaClass Self, TClassReference AClass)
         {
             return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
         }

@@ -129,7 +129,7 @@ namespace IWGridCommon {
 		
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		public partial class MetaTIWGridBorderColors : __na21253d601aa31a4612b438b
+		public partial class MetaTIWGridBorderColors : TClassReference
 		{
 			public static MetaTIWGridBorderColors Instance;
 			
@@ -183,10 +183,10 @@ namespace IWGridCommon {
 			TObjectHelper.Free(this);
 		}
 		
-		[return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
-		public __na21253d601aa31a4612b438b ClassType()
+		[return: TAliasTypeAttribute(typeof(TClassReference))]
+		public TClassReference ClassType()
 		{
-			__na21253d601aa31a4612b438b Result = default(__na21253d601aa31a4612b438b);
+			TClassReference Result = default(TClassReference);
 			Result = TObjectHelper.ClassType(this);
 			return Result;
 		}
@@ -208,10 +208,10 @@ namespace IWGridCommon {
 		}
 		
 		[TMethodAttribute(4)]
-		[return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
-		public static __na21253d601aa31a4612b438b ClassParent(MetaTIWGridBorderColors Self)
+		[return: TAliasTypeAttribute(typeof(TClassReference))]
+		public static TClassReference ClassParent(MetaTIWGridBorderColors Self)
 		{
-			__na21253d601aa31a4612b438b Result = default(__na21253d601aa31a4612b438b);
+			TClassReference Result = default(TClassReference);
 			Result = TObjectHelper.ClassParent(Self);
 			return Result;
 		}
@@ -225,7 +225,7 @@ namespace IWGridCommon {
 		}
 		
 		[TMethodAttribute(4)]
-		public static bool InheritsFrom(MetaTIWGridBorderColors Self, __na21253d601aa31a4612b438b AClass)
+		public static bool InheritsFrom(MetaTIWGridBorderColors Self, TClassReference AClass)
 		{
 			bool Result = default(bool);
 			Result = TObjectHelper.InheritsFrom(Self, AClass);

@@ -23,7 +23,7 @@ namespace IWHTMLControls
 		protected internal string FWindowName;
 
 		[ComVisible(false)][CLSCompliant(false)]
-		public partial class TIWURLTargetClass : Borland.Delphi.__na21253d601aa31a4612b438b {
+		public partial class TIWURLTargetClass : Borland.Delphi.TClassReference {
 			public static TIWURLTargetClass Instance;
 			public TIWURLTargetClass() {
 				FInstanceTypeHandle = typeof(TIWURLTarget).TypeHandle;
@@ -193,7 +193,7 @@ namespace IWHTMLControls
 		{
 			TObjectHelper.Free(this);
 		}
-		public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
+		public Borland.Delphi.TClassReference ClassType()
 		{
 			return TObjectHelper.ClassType(this);
 		}
@@ -205,7 +205,7 @@ namespace IWHTMLControls
 		{
 			return TObjectHelper.ClassNameIs(Self, Name);
 		}
-		public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(TIWURLTargetClass Self)
+		public static Borland.Delphi.TClassReference ClassParent(TIWURLTargetClass Self)
 		{
 			return TObjectHelper.ClassParent(Self);
 		}
@@ -213,7 +213,7 @@ namespace IWHTMLControls
 		{
 			return TObjectHelper.ClassInfo(Self);
 		}
-		public static bool InheritsFrom(TIWURLTargetClass Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
+		public static bool InheritsFrom(TIWURLTargetClass Self, Borland.Delphi.TClassReference AClass)
 		{
 			return TObjectHelper.InheritsFrom(Self, AClass);
 		}

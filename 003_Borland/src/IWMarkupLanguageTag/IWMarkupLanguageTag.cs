@@ -744,8 +744,8 @@ namespace IWMarkupLanguageTag
         /// <summary>
         /// Original Delphi source method: function ClassType: TClass;
         /// </summary>
-        [return:TAliasType(typeof(__na21253d601aa31a4612b438b))]
-        public __na21253d601aa31a4612b438b ClassType()
+        [return:TAliasType(typeof(TClassReference))]
+        public TClassReference ClassType()
         {
             return TObjectHelper.ClassType(this);
         }
@@ -763,8 +763,8 @@ namespace IWMarkupLanguageTag
         }
 
         [TMethod(0x4)]
-        [return:TAliasType(typeof(__na21253d601aa31a4612b438b))]
-        public static __na21253d601aa31a4612b438b ClassParent(TIWMarkupLanguageElement.MetaTIWMarkupLanguageElement Self)
+        [return:TAliasType(typeof(TClassReference))]
+        public static TClassReference ClassParent(TIWMarkupLanguageElement.MetaTIWMarkupLanguageElement Self)
         {
             return TObjectHelper.ClassParent(Self);
         }
@@ -776,7 +776,7 @@ namespace IWMarkupLanguageTag
         }
 
         [TMethod(0x4)]
-        public static bool InheritsFrom(TIWMarkupLanguageElement.MetaTIWMarkupLanguageElement Self, __na21253d601aa31a4612b438b AClass)
+        public static bool InheritsFrom(TIWMarkupLanguageElement.MetaTIWMarkupLanguageElement Self, TClassReference AClass)
         {
             return TObjectHelper.InheritsFrom(Self, AClass);
         }
@@ -816,7 +816,7 @@ namespace IWMarkupLanguageTag
 
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public partial class MetaTIWMarkupLanguageElement : __na21253d601aa31a4612b438b
+        public partial class MetaTIWMarkupLanguageElement : TClassReference
         {
             public MetaTIWMarkupLanguageElement()
             {

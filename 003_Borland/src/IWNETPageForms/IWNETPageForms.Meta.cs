@@ -37,9 +37,9 @@ namespace IWNETPageForms {
                 RuntimeHelpers.RunClassConstructor(typeof(TIWPageForm).TypeHandle);
             }
 
-            [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
-            protected internal override __na21253d601aa31a4612b438b EndFormClassType() {
-                __na21253d601aa31a4612b438b result;
+            [return: TAliasType(typeof(TClassReference))]
+            protected internal override TClassReference EndFormClassType() {
+                TClassReference result;
                 // Always returns the shared singleton, never a new helper, so every caller sees
                 // the same class reference.
                 result = IWNETPageForms.TIWPageForm.MetaTIWPageForm.Instance;
@@ -93,9 +93,9 @@ namespace IWNETPageForms {
                 RuntimeHelpers.RunClassConstructor(typeof(TIWPageForm32).TypeHandle);
             }
 
-            [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
-            protected internal override __na21253d601aa31a4612b438b EndFormClassType() {
-                __na21253d601aa31a4612b438b result;
+            [return: TAliasType(typeof(TClassReference))]
+            protected internal override TClassReference EndFormClassType() {
+                TClassReference result;
                 result = IWNETPageForms.TIWPageForm32.MetaTIWPageForm32.Instance;
                 return result;
             }

@@ -72,10 +72,10 @@ namespace IWNetClasses {
 			TObjectHelper.Free(this);
 		}
 		
-		[return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
-		public __na21253d601aa31a4612b438b ClassType()
+		[return: TAliasTypeAttribute(typeof(TClassReference))]
+		public TClassReference ClassType()
 		{
-			__na21253d601aa31a4612b438b Result = default(__na21253d601aa31a4612b438b);
+			TClassReference Result = default(TClassReference);
 			Result = TObjectHelper.ClassType(this);
 			return Result;
 		}
@@ -97,10 +97,10 @@ namespace IWNetClasses {
 		}
 		
 		[TMethodAttribute(4)]
-		[return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
-		public static __na21253d601aa31a4612b438b ClassParent(MetaTStringListEnumerator Self)
+		[return: TAliasTypeAttribute(typeof(TClassReference))]
+		public static TClassReference ClassParent(MetaTStringListEnumerator Self)
 		{
-			__na21253d601aa31a4612b438b Result = default(__na21253d601aa31a4612b438b);
+			TClassReference Result = default(TClassReference);
 			Result = TObjectHelper.ClassParent(Self);
 			return Result;
 		}
@@ -114,7 +114,7 @@ namespace IWNetClasses {
 		}
 		
 		[TMethodAttribute(4)]
-		public static bool InheritsFrom(MetaTStringListEnumerator Self, __na21253d601aa31a4612b438b AClass)
+		public static bool InheritsFrom(MetaTStringListEnumerator Self, TClassReference AClass)
 		{
 			bool Result = default(bool);
 			Result = TObjectHelper.InheritsFrom(Self, AClass);
@@ -156,7 +156,7 @@ namespace IWNetClasses {
 		
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		public partial class MetaTStringListEnumerator : __na21253d601aa31a4612b438b
+		public partial class MetaTStringListEnumerator : TClassReference
 		{
 			public static MetaTStringListEnumerator Instance;
 			

@@ -15,7 +15,7 @@ using Borland.Vcl;
 using Borland.Vcl.Units;
 using Borland.Delphi.Units;
 using IWProgressIndicator.Units;
-using TClass = Borland.Delphi.__na21253d601aa31a4612b438b;
+using TClass = Borland.Delphi.TClassReference;
 using IWComponent = Borland.Vcl.__n540d45434920155a96117943;
 using IWPersistent = Borland.Vcl.__n55dcf512b8b3d981086a5e3e;
 using TIWMarkupLanguageOutput = IWMarkupLanguageTag.TIWMarkupLanguageTag.xq;

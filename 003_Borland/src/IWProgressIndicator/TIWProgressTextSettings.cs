@@ -157,8 +157,8 @@ namespace IWProgressIndicator
             TObjectHelper.Free(this);
         }
 
-        [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-        public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
+        [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.TClassReference))]
+        public Borland.Delphi.TClassReference ClassType()
         {
             return TObjectHelper.ClassType(this);
         }
@@ -176,8 +176,8 @@ namespace IWProgressIndicator
         }
 
         [Borland.Delphi.TMethodAttribute(4)]
-        [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-        public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(ke Self)
+        [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.TClassReference))]
+        public static Borland.Delphi.TClassReference ClassParent(ke Self)
         {
             return TObjectHelper.ClassParent(Self);
         }
@@ -189,7 +189,7 @@ namespace IWProgressIndicator
         }
 
         [Borland.Delphi.TMethodAttribute(4)]
-        public static bool InheritsFrom(ke Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
+        public static bool InheritsFrom(ke Self, Borland.Delphi.TClassReference AClass)
         {
             return TObjectHelper.InheritsFrom(Self, AClass);
         }
@@ -227,7 +227,7 @@ namespace IWProgressIndicator
 
         [System.Runtime.InteropServices.ComVisible(false)]
         [System.CLSCompliant(false)]
-        public partial class ke : Borland.Delphi.__na21253d601aa31a4612b438b
+        public partial class ke : Borland.Delphi.TClassReference
         {
             public ke()
             {

@@ -18,7 +18,7 @@ namespace IWServer
         /// </summary>
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class MetaTSyncLog : Borland.Delphi.__na21253d601aa31a4612b438b
+        public class MetaTSyncLog : Borland.Delphi.TClassReference
         {
             public static MetaTSyncLog Instance;
 

@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 using Borland.Vcl;
 using Borland.Delphi;
 
-using TClass = Borland.Delphi.__na21253d601aa31a4612b438b;
+using TClass = Borland.Delphi.TClassReference;
 
 namespace IWStandAloneServer
 {

@@ -11,7 +11,7 @@ using IWServerControllerBase.Units;
 
 using IComponentOverrides = Borland.Vcl.__n540d45434920155a96117943;
 using IPersistentOverrides = Borland.Vcl.__n55dcf512b8b3d981086a5e3e;
-using TClass = Borland.Delphi.__na21253d601aa31a4612b438b;
+using TClass = Borland.Delphi.TClassReference;
 
 namespace IWStandAloneServer
 {

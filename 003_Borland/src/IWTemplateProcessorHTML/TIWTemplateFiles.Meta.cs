@@ -23,7 +23,7 @@ namespace IWTemplateProcessorHTML {
 			return this.GetOwner();
 		}
 		[CLSCompliant(false), ComVisible(false)]
-		public class TIWTemplateFilesMeta : __na21253d601aa31a4612b438b {
+		public class TIWTemplateFilesMeta : TClassReference {
 			public static TIWTemplateFilesMeta Instance;
 			public TIWTemplateFilesMeta() {
 				FInstanceTypeHandle = typeof(TIWTemplateFiles).TypeHandle;
@@ -48,8 +48,8 @@ namespace IWTemplateProcessorHTML {
 			return TObjectHelper.ClassNameIs(Self, Name);
 		}
 		[TMethod(MethodKind.Class)]
-		[return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
-		public static __na21253d601aa31a4612b438b ClassParent(TIWTemplateFilesMeta Self) {
+		[return: TAliasType(typeof(TClassReference))]
+		public static TClassReference ClassParent(TIWTemplateFilesMeta Self) {
 			return TObjectHelper.ClassParent(Self);
 		}
 		[TMethod(MethodKind.Class)]
@@ -57,7 +57,7 @@ namespace IWTemplateProcessorHTML {
 			return TObjectHelper.ClassInfo(Self);
 		}
 		[TMethod(MethodKind.Class)]
-		public static bool InheritsFrom(TIWTemplateFilesMeta Self, __na21253d601aa31a4612b438b AClass) {
+		public static bool InheritsFrom(TIWTemplateFilesMeta Self, TClassReference AClass) {
 			return TObjectHelper.InheritsFrom(Self, AClass);
 		}
 		[TMethod(MethodKind.Class)]

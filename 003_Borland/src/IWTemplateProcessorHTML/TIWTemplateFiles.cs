@@ -59,7 +59,7 @@ namespace IWTemplateProcessorHTML
 
 		[CLSCompliant(false),
 		ComVisible(false)]
-		public partial class MetaTIWTemplateFiles : __na21253d601aa31a4612b438b
+		public partial class MetaTIWTemplateFiles : TClassReference
 		{
 			public static MetaTIWTemplateFiles Instance;
 			/// <summary>
@@ -220,10 +220,10 @@ namespace IWTemplateProcessorHTML
 			TObjectHelper.Free(this);
 		}
 
-		[return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
-		public __na21253d601aa31a4612b438b ClassType()
+		[return: TAliasType(typeof(TClassReference))]
+		public TClassReference ClassType()
 		{
-			__na21253d601aa31a4612b438b _result = TObjectHelper.ClassType(this);
+			TClassReference _result = TObjectHelper.ClassType(this);
 			return _result;
 		}
 
@@ -242,10 +242,10 @@ namespace IWTemplateProcessorHTML
 		}
 
 		[TMethod(4u)]
-		[return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
-		public static __na21253d601aa31a4612b438b ClassParent(MetaTIWTemplateFiles Self)
+		[return: TAliasType(typeof(TClassReference))]
+		public static TClassReference ClassParent(MetaTIWTemplateFiles Self)
 		{
-			__na21253d601aa31a4612b438b _result = TObjectHelper.ClassParent(Self);
+			TClassReference _result = TObjectHelper.ClassParent(Self);
 			return _result;
 		}
 
@@ -257,7 +257,7 @@ namespace IWTemplateProcessorHTML
 		}
 
 		[TMethod(4u)]
-		public static bool InheritsFrom(MetaTIWTemplateFiles Self, __na21253d601aa31a4612b438b AClass)
+		public static bool InheritsFrom(MetaTIWTemplateFiles Self, TClassReference AClass)
 		{
 			bool _result = TObjectHelper.InheritsFrom(Self, AClass);
 			return _result;

@@ -30,10 +30,10 @@ namespace IWTemplateProcessorHTML32  {
 			}
 		}
 
-		[return: TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-		public Borland.Delphi.__na21253d601aa31a4612b438b ClassType() {
+		[return: TAliasTypeAttribute(typeof(Borland.Delphi.TClassReference))]
+		public Borland.Delphi.TClassReference ClassType() {
 			{
-			Borland.Delphi.__na21253d601aa31a4612b438b  result = TObjectHelper.ClassType(this);
+			Borland.Delphi.TClassReference  result = TObjectHelper.ClassType(this);
 			return result;
 			}
 		}
@@ -55,10 +55,10 @@ namespace IWTemplateProcessorHTML32  {
 		}
 
 		[TMethodAttribute(4)]
-		[return: TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-		public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(rl Self) {
+		[return: TAliasTypeAttribute(typeof(Borland.Delphi.TClassReference))]
+		public static Borland.Delphi.TClassReference ClassParent(rl Self) {
 			{
-			Borland.Delphi.__na21253d601aa31a4612b438b  result4 = TObjectHelper.ClassParent(Self);
+			Borland.Delphi.TClassReference  result4 = TObjectHelper.ClassParent(Self);
 			return result4;
 			}
 		}
@@ -72,7 +72,7 @@ namespace IWTemplateProcessorHTML32  {
 		}
 
 		[TMethodAttribute(4)]
-		public static bool InheritsFrom(rl Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass) {
+		public static bool InheritsFrom(rl Self, Borland.Delphi.TClassReference AClass) {
 			{
 			bool  result6 = TObjectHelper.InheritsFrom(Self, AClass);
 			return result6;
@@ -105,7 +105,7 @@ namespace IWTemplateProcessorHTML32  {
 
 		[ComVisibleAttribute(false)]
 		[CLSCompliantAttribute(false)]
-		public partial class rl : Borland.Delphi.__na21253d601aa31a4612b438b {
+		public partial class rl : Borland.Delphi.TClassReference {
 			public static rl bul;
 
 			public rl() : base() {

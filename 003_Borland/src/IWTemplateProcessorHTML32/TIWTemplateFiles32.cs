@@ -83,7 +83,7 @@ namespace IWTemplateProcessorHTML32
         
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		public class MetaTIWTemplateFiles32: Borland.Delphi.__na21253d601aa31a4612b438b
+		public class MetaTIWTemplateFiles32: Borland.Delphi.TClassReference
 		{
 			public static MetaTIWTemplateFiles32 Instance;
 
@@ -152,50 +152,50 @@ namespace IWTemplateProcessorHTML32
 		[TMethodAttribute(4u)]
 		public static string ClassName(TIWTemplateFiles32.MetaTIWTemplateFiles32 Self)
 		{
-			string c = TObjectHelper.ClassName((__na21253d601aa31a4612b438b)Self);
+			string c = TObjectHelper.ClassName((TClassReference)Self);
 			return c;
 		}
 		
 		[TMethodAttribute(4u)]
 		public static System.Boolean ClassNameIs(TIWTemplateFiles32.MetaTIWTemplateFiles32 Self, [System.Runtime.InteropServices.In]string Name)
 		{
-			bool c = TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b)Self, Name);
+			bool c = TObjectHelper.ClassNameIs((TClassReference)Self, Name);
 			return c;
 		}
 		
 		[TMethodAttribute(4u)]
-		[return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
-		public static __na21253d601aa31a4612b438b ClassParent(TIWTemplateFiles32.MetaTIWTemplateFiles32 Self)
+		[return: TAliasTypeAttribute(typeof(TClassReference))]
+		public static TClassReference ClassParent(TIWTemplateFiles32.MetaTIWTemplateFiles32 Self)
 		{
-			__na21253d601aa31a4612b438b c = TObjectHelper.ClassParent((__na21253d601aa31a4612b438b)Self);
+			TClassReference c = TObjectHelper.ClassParent((TClassReference)Self);
 			return c;
 		}
 		
 		[TMethodAttribute(4u)]
 		public static System.Type ClassInfo(TIWTemplateFiles32.MetaTIWTemplateFiles32 Self)
 		{
-			System.Type c = TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b)Self);
+			System.Type c = TObjectHelper.ClassInfo((TClassReference)Self);
 			return c;
 		}
 		
 		[TMethodAttribute(4u)]
-		public static System.Boolean InheritsFrom(TIWTemplateFiles32.MetaTIWTemplateFiles32 Self, __na21253d601aa31a4612b438b AClass)
+		public static System.Boolean InheritsFrom(TIWTemplateFiles32.MetaTIWTemplateFiles32 Self, TClassReference AClass)
 		{
-			bool c = TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b)Self, AClass);
+			bool c = TObjectHelper.InheritsFrom((TClassReference)Self, AClass);
 			return c;
 		}
 		
 		[TMethodAttribute(4u)]
 		public static System.Reflection.MemberInfo MethodAddress(TIWTemplateFiles32.MetaTIWTemplateFiles32 Self, [System.Runtime.InteropServices.In]string AName)
 		{
-			System.Reflection.MemberInfo c = TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b)Self, AName);
+			System.Reflection.MemberInfo c = TObjectHelper.MethodAddress((TClassReference)Self, AName);
 			return c;
 		}
 		
 		[TMethodAttribute(4u)]
 		public static System.String MethodName(TIWTemplateFiles32.MetaTIWTemplateFiles32 Self, System.Reflection.MemberInfo ACode)
 		{
-			string c = TObjectHelper.MethodName((__na21253d601aa31a4612b438b)Self, ACode);
+			string c = TObjectHelper.MethodName((TClassReference)Self, ACode);
 			return c;
 		}
 		

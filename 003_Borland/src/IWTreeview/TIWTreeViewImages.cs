@@ -21,7 +21,7 @@ namespace IWTreeview
 		private TIWFileReference FMinusImage;
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public partial class TIWTreeViewImagesClass : Borland.Delphi.__na21253d601aa31a4612b438b {
+		public partial class TIWTreeViewImagesClass : Borland.Delphi.TClassReference {
 			public static TIWTreeViewImagesClass Instance;
 			public TIWTreeViewImagesClass() {
 				FInstanceTypeHandle = typeof(TIWTreeViewImages).TypeHandle;
@@ -178,7 +178,7 @@ namespace IWTreeview
 		{
 			TObjectHelper.Free(this);
 		}
-		public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
+		public Borland.Delphi.TClassReference ClassType()
 		{
 			return TObjectHelper.ClassType(this);
 		}
@@ -190,7 +190,7 @@ namespace IWTreeview
 		{
 			return TObjectHelper.ClassNameIs(Self, Name);
 		}
-		public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(TIWTreeViewImagesClass Self)
+		public static Borland.Delphi.TClassReference ClassParent(TIWTreeViewImagesClass Self)
 		{
 			return TObjectHelper.ClassParent(Self);
 		}
@@ -198,7 +198,7 @@ namespace IWTreeview
 		{
 			return TObjectHelper.ClassInfo(Self);
 		}
-		public static bool InheritsFrom(TIWTreeViewImagesClass Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
+		public static bool InheritsFrom(TIWTreeViewImagesClass Self, Borland.Delphi.TClassReference AClass)
 		{
 			return TObjectHelper.InheritsFrom(Self, AClass);
 		}

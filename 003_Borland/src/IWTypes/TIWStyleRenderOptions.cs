@@ -16,7 +16,7 @@ namespace IWTypes
     /// to the static class helpers below.
     /// </summary>
     [CLSCompliant(false), ComVisible(false)]
-    public class MetaTIWStyleRenderOptions: Borland.Delphi.__na21253d601aa31a4612b438b
+    public class MetaTIWStyleRenderOptions: Borland.Delphi.TClassReference
     {
       public static TIWStyleRenderOptions.MetaTIWStyleRenderOptions Instance;
 
@@ -242,8 +242,8 @@ namespace IWTypes
       Borland.Delphi.TObjectHelper.Free(this);
     }
 
-    [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-    public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
+    [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.TClassReference))]
+    public Borland.Delphi.TClassReference ClassType()
     {
       return Borland.Delphi.TObjectHelper.ClassType(this);
     }
@@ -265,8 +265,8 @@ namespace IWTypes
     }
 
     [Borland.Delphi.TMethodAttribute(0x4)]
-    [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-    public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(MetaTIWStyleRenderOptions Self)
+    [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.TClassReference))]
+    public static Borland.Delphi.TClassReference ClassParent(MetaTIWStyleRenderOptions Self)
     {
       return Borland.Delphi.TObjectHelper.ClassParent(Self);
     }
@@ -278,7 +278,7 @@ namespace IWTypes
     }
 
     [Borland.Delphi.TMethodAttribute(0x4)]
-    public static bool InheritsFrom(MetaTIWStyleRenderOptions Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
+    public static bool InheritsFrom(MetaTIWStyleRenderOptions Self, Borland.Delphi.TClassReference AClass)
     {
       return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
     }

@@ -141,7 +141,7 @@ namespace IWVCLComponent
 		/// </summary>
 		[CLSCompliant(false)]
 		[ComVisible(false)]
-		public partial class MetaTIWVCLComponent : Borland.Delphi.__na21253d601aa31a4612b438b
+		public partial class MetaTIWVCLComponent : Borland.Delphi.TClassReference
 		{
 			public static MetaTIWVCLComponent Instance;
 

@@ -155,7 +155,7 @@ namespace InStack
 	{
 		[global::System.CLSCompliant(false)]
 		[global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
-        new public partial class MetaTIdSocketList: Borland.Delphi.__na21253d601aa31a4612b438b
+        new public partial class MetaTIdSocketList: Borland.Delphi.TClassReference
 		{
 			/// <summary>
 			/// FClassParent is not assigned here, unlike in the derived registrations that point at
@@ -230,7 +230,7 @@ namespace InBuffer
 	{
 		[global::System.CLSCompliant(false)]
 		[global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
-        new public partial class MetaTInBuffer: Borland.Delphi.__na21253d601aa31a4612b438b
+        new public partial class MetaTInBuffer: Borland.Delphi.TClassReference
 		{
 			public MetaTInBuffer()
 			{
@@ -541,7 +541,7 @@ namespace InIPAddress
 	{
 		[global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[global::System.CLSCompliant(false)]
-        new public partial class MetaTInIPAddress: Borland.Delphi.__na21253d601aa31a4612b438b
+        new public partial class MetaTInIPAddress: Borland.Delphi.TClassReference
 		{
 			public MetaTInIPAddress()
 			{

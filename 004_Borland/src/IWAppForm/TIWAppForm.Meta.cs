@@ -32,10 +32,10 @@ namespace IWAppForm
                         /// Returns this companion's own shared instance. Code that asks a form for
                         /// its final class type gets TIWAppForm's companion rather than a base one.
                         /// </summary>
-                        [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
-                        protected internal override __na21253d601aa31a4612b438b EndFormClassType()
+                        [return: TAliasType(typeof(TClassReference))]
+                        protected internal override TClassReference EndFormClassType()
                         {
-                                __na21253d601aa31a4612b438b classType = Instance;
+                                TClassReference classType = Instance;
                                 return classType;
                         }
                         

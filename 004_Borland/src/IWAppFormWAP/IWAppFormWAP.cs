@@ -41,9 +41,9 @@ namespace IWAppFormWAP {
 			/// Returns MetaTIWAppFormWAP.Instance, the app form's own descriptor, whatever derived descriptor it is called
 			/// on; TIWShowMessageWAP's descriptor therefore also reports MetaTIWAppFormWAP.Instance.
 			/// </summary>
-			[return: Borland.Delphi.TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
-			protected internal override Borland.Delphi.__na21253d601aa31a4612b438b EndFormClassType() {
-				Borland.Delphi.__na21253d601aa31a4612b438b result = Instance;
+			[return: Borland.Delphi.TAliasTypeAttribute(typeof(TClassReference))]
+			protected internal override Borland.Delphi.TClassReference EndFormClassType() {
+				Borland.Delphi.TClassReference result = Instance;
 				return result;
 			}
 			public override System.Object Create(System.ComponentModel.Component AOwner) {

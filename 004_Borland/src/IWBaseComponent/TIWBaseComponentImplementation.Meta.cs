@@ -15,7 +15,7 @@ namespace IWBaseComponent
         /// </summary>
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class MetaTIWBaseComponentImplementation : __na21253d601aa31a4612b438b
+        public class MetaTIWBaseComponentImplementation : TClassReference
         {
             public static MetaTIWBaseComponentImplementation Instance;
 

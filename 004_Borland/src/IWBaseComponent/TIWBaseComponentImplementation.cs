@@ -125,8 +125,8 @@ namespace IWBaseComponent
       TObjectHelper.Free(this);
     }
 
-    [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
-    public __na21253d601aa31a4612b438b ClassType()
+    [return: TAliasType(typeof(TClassReference))]
+    public TClassReference ClassType()
     {
       return TObjectHelper.ClassType(this);
     }
@@ -144,8 +144,8 @@ namespace IWBaseComponent
     }
 
     [TMethod(MethodKind.Static)]
-    [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
-    public static __na21253d601aa31a4612b438b ClassParent(TIWBaseComponentImplementation.MetaTIWBaseComponentImplementation Self)
+    [return: TAliasType(typeof(TClassReference))]
+    public static TClassReference ClassParent(TIWBaseComponentImplementation.MetaTIWBaseComponentImplementation Self)
     {
       return TObjectHelper.ClassParent(Self);
     }
@@ -157,7 +157,7 @@ namespace IWBaseComponent
     }
 
     [TMethod(MethodKind.Static)]
-    public static bool InheritsFrom(TIWBaseComponentImplementation.MetaTIWBaseComponentImplementation Self, __na21253d601aa31a4612b438b AClass)
+    public static bool InheritsFrom(TIWBaseComponentImplementation.MetaTIWBaseComponentImplementation Self, TClassReference AClass)
     {
       return TObjectHelper.InheritsFrom(Self, AClass);
     }

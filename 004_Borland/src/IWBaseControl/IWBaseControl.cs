@@ -48,8 +48,8 @@ namespace IWBaseControl
 		{
 			TObjectHelper.Free(this);
 		}
-		[return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
-		public __na21253d601aa31a4612b438b ClassType()
+		[return: TAliasType(typeof(TClassReference))]
+		public TClassReference ClassType()
 		{
 			return TObjectHelper.ClassType(this);
 		}
@@ -64,8 +64,8 @@ namespace IWBaseControl
 			return TObjectHelper.ClassNameIs(Self, Name);
 		}
 		[TMethod(TMethodKind.mkClassFunction)]
-		[return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
-		public static __na21253d601aa31a4612b438b ClassParent(MetaTIWPaintHandler Self)
+		[return: TAliasType(typeof(TClassReference))]
+		public static TClassReference ClassParent(MetaTIWPaintHandler Self)
 		{
 			return TObjectHelper.ClassParent(Self);
 		}
@@ -75,7 +75,7 @@ namespace IWBaseControl
 			return TObjectHelper.ClassInfo(Self);
 		}
 		[TMethod(TMethodKind.mkClassFunction)]
-		public static bool InheritsFrom(MetaTIWPaintHandler Self, __na21253d601aa31a4612b438b AClass)
+		public static bool InheritsFrom(MetaTIWPaintHandler Self, TClassReference AClass)
 		{
 			return TObjectHelper.InheritsFrom(Self, AClass);
 		}

@@ -15,7 +15,7 @@ namespace IWBaseControl
         /// </summary>
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class MetaTIWBaseControl : __na21253d601aa31a4612b438b
+        public class MetaTIWBaseControl : TClassReference
         {
             public static MetaTIWBaseControl Instance;
 

@@ -15,7 +15,7 @@ namespace IWBaseControl
 		/// </summary>
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public class MetaTIWBaseControlImplementation : __na21253d601aa31a4612b438b
+		public class MetaTIWBaseControlImplementation : TClassReference
 		{
 			public static MetaTIWBaseControlImplementation Instance;
 			

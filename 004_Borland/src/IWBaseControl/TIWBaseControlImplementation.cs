@@ -123,8 +123,8 @@ namespace IWBaseControl
 		{
 			TObjectHelper.Free(this);
 		}
-		[return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
-		public __na21253d601aa31a4612b438b ClassType()
+		[return: TAliasType(typeof(TClassReference))]
+		public TClassReference ClassType()
 		{
 			return TObjectHelper.ClassType(this);
 		}
@@ -139,8 +139,8 @@ namespace IWBaseControl
 			return TObjectHelper.ClassNameIs(Self, Name);
 		}
 		[TMethod(4u)]
-		[return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
-		public static __na21253d601aa31a4612b438b ClassParent(MetaTIWBaseControlImplementation Self)
+		[return: TAliasType(typeof(TClassReference))]
+		public static TClassReference ClassParent(MetaTIWBaseControlImplementation Self)
 		{
 			return TObjectHelper.ClassParent(Self);
 		}
@@ -150,7 +150,7 @@ namespace IWBaseControl
 			return TObjectHelper.ClassInfo(Self);
 		}
 		[TMethod(4u)]
-		public static bool InheritsFrom(MetaTIWBaseControlImplementation Self, __na21253d601aa31a4612b438b AClass)
+		public static bool InheritsFrom(MetaTIWBaseControlImplementation Self, TClassReference AClass)
 		{
 			return TObjectHelper.InheritsFrom(Self, AClass);
 		}

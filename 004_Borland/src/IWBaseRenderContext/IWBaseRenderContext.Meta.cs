@@ -16,7 +16,7 @@ namespace IWBaseRenderContext
                 /// </summary>
                 [ComVisible(false)]
                 [CLSCompliant(false)]
-                public class MetaTIWContainerContext : __na21253d601aa31a4612b438b
+                public class MetaTIWContainerContext : TClassReference
                 {
                         public static MetaTIWContainerContext Instance;
                         public MetaTIWContainerContext()
@@ -49,7 +49,7 @@ namespace IWBaseRenderContext
                 /// </summary>
                 [ComVisible(false)]
                 [CLSCompliant(false)]
-                public class MetaTIWBaseComponentContext : __na21253d601aa31a4612b438b
+                public class MetaTIWBaseComponentContext : TClassReference
                 {
                         public static MetaTIWBaseComponentContext Instance;
                         public MetaTIWBaseComponentContext()
@@ -78,7 +78,7 @@ namespace IWBaseRenderContext
                 /// </summary>
                 [ComVisible(false)]
                 [CLSCompliant(false)]
-                public class MetaTIWBasePageContext : __na21253d601aa31a4612b438b
+                public class MetaTIWBasePageContext : TClassReference
                 {
                         public static MetaTIWBasePageContext Instance;
                         public MetaTIWBasePageContext()

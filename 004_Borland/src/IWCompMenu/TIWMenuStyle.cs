@@ -336,8 +336,8 @@ namespace IWCompMenu {
 			TObjectHelper.Free(this);
 		}
 
-		[return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
-		public __na21253d601aa31a4612b438b ClassType() {
+		[return: TAliasTypeAttribute(typeof(TClassReference))]
+		public TClassReference ClassType() {
 			return TObjectHelper.ClassType(this);
 		}
 
@@ -352,8 +352,8 @@ namespace IWCompMenu {
 		}
 
 		[TMethodAttribute(4u)]
-		[return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
-		public static __na21253d601aa31a4612b438b ClassParent(TIWMenuStyle.fi Self) {
+		[return: TAliasTypeAttribute(typeof(TClassReference))]
+		public static TClassReference ClassParent(TIWMenuStyle.fi Self) {
 			return TObjectHelper.ClassParent(Self);
 		}
 
@@ -363,7 +363,7 @@ namespace IWCompMenu {
 		}
 
 		[TMethodAttribute(4u)]
-		public static bool InheritsFrom(TIWMenuStyle.fi Self, __na21253d601aa31a4612b438b AClass) {
+		public static bool InheritsFrom(TIWMenuStyle.fi Self, TClassReference AClass) {
 			return TObjectHelper.InheritsFrom(Self, AClass);
 		}
 
@@ -393,7 +393,7 @@ namespace IWCompMenu {
 		}
 
 		[ComVisibleAttribute(false), CLSCompliantAttribute(false)]
-		public partial class fi : __na21253d601aa31a4612b438b {
+		public partial class fi : TClassReference {
 
 			public fi() {
 				FInstanceTypeHandle = typeof(TIWMenuStyle).TypeHandle;

@@ -15,7 +15,7 @@ namespace IWContainer
 		/// </summary>
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public class MetaTIWContainerImplementation : __na21253d601aa31a4612b438b
+		public class MetaTIWContainerImplementation : TClassReference
 		{
 			public static MetaTIWContainerImplementation Instance;
 			

@@ -218,8 +218,8 @@ namespace IWContainer
 		{
 			TObjectHelper.Free(this);
 		}
-		[return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
-		public __na21253d601aa31a4612b438b ClassType()
+		[return: TAliasType(typeof(TClassReference))]
+		public TClassReference ClassType()
 		{
 			return TObjectHelper.ClassType(this);
 		}
@@ -234,8 +234,8 @@ namespace IWContainer
 			return TObjectHelper.ClassNameIs(Self, Name);
 		}
 		[TMethod(TMethodKind.mkClassFunction)]
-		[return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
-		public static __na21253d601aa31a4612b438b ClassParent(MetaTIWContainerImplementation Self)
+		[return: TAliasType(typeof(TClassReference))]
+		public static TClassReference ClassParent(MetaTIWContainerImplementation Self)
 		{
 			return TObjectHelper.ClassParent(Self);
 		}
@@ -245,7 +245,7 @@ namespace IWContainer
 			return TObjectHelper.ClassInfo(Self);
 		}
 		[TMethod(TMethodKind.mkClassFunction)]
-		public static bool InheritsFrom(MetaTIWContainerImplementation Self, __na21253d601aa31a4612b438b AClass)
+		public static bool InheritsFrom(MetaTIWContainerImplementation Self, TClassReference AClass)
 		{
 			return TObjectHelper.InheritsFrom(Self, AClass);
 		}

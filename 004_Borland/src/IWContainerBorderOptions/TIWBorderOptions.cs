@@ -17,7 +17,7 @@ namespace IWContainerBorderOptions {
     
     [CLSCompliant(false)]
     [ComVisible(false)]
-    public partial class MetaTIWBorderOptions : __na21253d601aa31a4612b438b {
+    public partial class MetaTIWBorderOptions : TClassReference {
       public MetaTIWBorderOptions () {
         FInstanceTypeHandle = typeof (TIWBorderOptions).TypeHandle;
       }
@@ -212,9 +212,9 @@ namespace IWContainerBorderOptions {
       TObjectHelper.Free (this);
     }
     
-    [return:TAliasType(typeof(__na21253d601aa31a4612b438b))]
-    public __na21253d601aa31a4612b438b ClassType () {
-      __na21253d601aa31a4612b438b c = TObjectHelper.ClassType (this);
+    [return:TAliasType(typeof(TClassReference))]
+    public TClassReference ClassType () {
+      TClassReference c = TObjectHelper.ClassType (this);
       return c;
     }
     
@@ -231,9 +231,9 @@ namespace IWContainerBorderOptions {
     }
     
     [TMethod(4u)]
-    [return:TAliasType(typeof(__na21253d601aa31a4612b438b))]
-    public static __na21253d601aa31a4612b438b ClassParent (MetaTIWBorderOptions Self) {
-      __na21253d601aa31a4612b438b c = TObjectHelper.ClassParent (Self);
+    [return:TAliasType(typeof(TClassReference))]
+    public static TClassReference ClassParent (MetaTIWBorderOptions Self) {
+      TClassReference c = TObjectHelper.ClassParent (Self);
       return c;
     }
     
@@ -244,7 +244,7 @@ namespace IWContainerBorderOptions {
     }
     
     [TMethod(4u)]
-    public static bool InheritsFrom (MetaTIWBorderOptions Self, __na21253d601aa31a4612b438b AClass) {
+    public static bool InheritsFrom (MetaTIWBorderOptions Self, TClassReference AClass) {
       bool c = TObjectHelper.InheritsFrom (Self, AClass);
       return c;
     }

@@ -15,7 +15,7 @@ namespace IWContainerBorderOptions
         /// </summary>
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class MetaTIWContainerBorderOptions : __na21253d601aa31a4612b438b
+        public class MetaTIWContainerBorderOptions : TClassReference
         {
             public static MetaTIWContainerBorderOptions Instance;
 

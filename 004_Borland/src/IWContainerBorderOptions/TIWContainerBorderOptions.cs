@@ -652,8 +652,8 @@ namespace IWContainerBorderOptions
 			Borland.Delphi.TObjectHelper.Free(this);
 		}
 
-		[return: Borland.Delphi.TAliasType(typeof (Borland.Delphi.__na21253d601aa31a4612b438b))]
-		public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
+		[return: Borland.Delphi.TAliasType(typeof (Borland.Delphi.TClassReference))]
+		public Borland.Delphi.TClassReference ClassType()
 		{
 			return Borland.Delphi.TObjectHelper.ClassType(this);
 		}
@@ -661,44 +661,44 @@ namespace IWContainerBorderOptions
 		[Borland.Delphi.TMethod(4u)]
 		public static string ClassName(MetaClass Self)
 		{
-			return Borland.Delphi.TObjectHelper.ClassName((Borland.Delphi.__na21253d601aa31a4612b438b) Self);
+			return Borland.Delphi.TObjectHelper.ClassName((Borland.Delphi.TClassReference) Self);
 		}
 
 		[Borland.Delphi.TMethod(4u)]
 		public static bool ClassNameIs(MetaClass Self, [System.Runtime.InteropServices.In]  string Name)
 		{
-			return Borland.Delphi.TObjectHelper.ClassNameIs((Borland.Delphi.__na21253d601aa31a4612b438b) Self, Name);
+			return Borland.Delphi.TObjectHelper.ClassNameIs((Borland.Delphi.TClassReference) Self, Name);
 		}
 
 		[Borland.Delphi.TMethod(4u)]
-		[return: Borland.Delphi.TAliasType(typeof (Borland.Delphi.__na21253d601aa31a4612b438b))]
-		public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(MetaClass Self)
+		[return: Borland.Delphi.TAliasType(typeof (Borland.Delphi.TClassReference))]
+		public static Borland.Delphi.TClassReference ClassParent(MetaClass Self)
 		{
-			return Borland.Delphi.TObjectHelper.ClassParent((Borland.Delphi.__na21253d601aa31a4612b438b) Self);
+			return Borland.Delphi.TObjectHelper.ClassParent((Borland.Delphi.TClassReference) Self);
 		}
 
 		[Borland.Delphi.TMethod(4u)]
 		public static System.Type ClassInfo(MetaClass Self)
 		{
-			return Borland.Delphi.TObjectHelper.ClassInfo((Borland.Delphi.__na21253d601aa31a4612b438b) Self);
+			return Borland.Delphi.TObjectHelper.ClassInfo((Borland.Delphi.TClassReference) Self);
 		}
 
 		[Borland.Delphi.TMethod(4u)]
-		public static bool InheritsFrom(MetaClass Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
+		public static bool InheritsFrom(MetaClass Self, Borland.Delphi.TClassReference AClass)
 		{
-			return Borland.Delphi.TObjectHelper.InheritsFrom((Borland.Delphi.__na21253d601aa31a4612b438b) Self, AClass);
+			return Borland.Delphi.TObjectHelper.InheritsFrom((Borland.Delphi.TClassReference) Self, AClass);
 		}
 
 		[Borland.Delphi.TMethod(4u)]
 		public static System.Reflection.MemberInfo MethodAddress(MetaClass Self, [System.Runtime.InteropServices.In]  string AName)
 		{
-			return Borland.Delphi.TObjectHelper.MethodAddress((Borland.Delphi.__na21253d601aa31a4612b438b) Self, AName);
+			return Borland.Delphi.TObjectHelper.MethodAddress((Borland.Delphi.TClassReference) Self, AName);
 		}
 
 		[Borland.Delphi.TMethod(4u)]
 		public static string MethodName(MetaClass Self, System.Reflection.MemberInfo ACode)
 		{
-			return Borland.Delphi.TObjectHelper.MethodName((Borland.Delphi.__na21253d601aa31a4612b438b) Self, ACode);
+			return Borland.Delphi.TObjectHelper.MethodName((Borland.Delphi.TClassReference) Self, ACode);
 		}
 
 		public object FieldAddress([System.Runtime.InteropServices.In]  string AName)
@@ -717,7 +717,7 @@ namespace IWContainerBorderOptions
 		}
 		
 		[System.CLSCompliant(false), System.Runtime.InteropServices.ComVisible(false)]
-		public class MetaClass : Borland.Delphi.__na21253d601aa31a4612b438b
+		public class MetaClass : Borland.Delphi.TClassReference
 		{
 			public static MetaClass Instance;
 			

@@ -13,7 +13,7 @@ namespace IWDataModulePool {
 	public partial class TObjectPool : System.IDisposable {
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
-		new public partial class MetaTObjectPool : Borland.Delphi.__na21253d601aa31a4612b438b {
+		new public partial class MetaTObjectPool : Borland.Delphi.TClassReference {
 			public static MetaTObjectPool Instance;
 			/// <summary>
 			/// FClassParent is not set here because TObjectPool has no descriptor parent in this

@@ -453,8 +453,8 @@ namespace IWDataModulePool
             TObjectHelper.Free(this);
         }
 
-        [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
-        public __na21253d601aa31a4612b438b ClassType()
+        [return: TAliasType(typeof(TClassReference))]
+        public TClassReference ClassType()
         {
             return TObjectHelper.ClassType(this);
         }
@@ -472,8 +472,8 @@ namespace IWDataModulePool
         }
 
         [TMethod(4)]
-        [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
-        public static __na21253d601aa31a4612b438b ClassParent(MetaTObjectPool Self)
+        [return: TAliasType(typeof(TClassReference))]
+        public static TClassReference ClassParent(MetaTObjectPool Self)
         {
             return TObjectHelper.ClassParent(Self);
         }
@@ -485,7 +485,7 @@ namespace IWDataModulePool
         }
 
         [TMethod(4)]
-        public static bool InheritsFrom(MetaTObjectPool Self, __na21253d601aa31a4612b438b AClass)
+        public static bool InheritsFrom(MetaTObjectPool Self, TClassReference AClass)
         {
             return TObjectHelper.InheritsFrom(Self, AClass);
         }

@@ -189,8 +189,8 @@ namespace IWFileReference // unit: IntraWeb_90_90_90net/IWFileReference/IWFileRe
         public void Free() {
             TObjectHelper.Free(this);
         }
-        [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
-        public __na21253d601aa31a4612b438b ClassType() {
+        [return: TAliasType(typeof(TClassReference))]
+        public TClassReference ClassType() {
             return TObjectHelper.ClassType(this);
         }
         [TMethod(4u)]
@@ -202,8 +202,8 @@ namespace IWFileReference // unit: IntraWeb_90_90_90net/IWFileReference/IWFileRe
             return TObjectHelper.ClassNameIs(Self, Name);
         }
         [TMethod(4u)]
-        [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
-        public static __na21253d601aa31a4612b438b ClassParent(fp Self) {
+        [return: TAliasType(typeof(TClassReference))]
+        public static TClassReference ClassParent(fp Self) {
             return TObjectHelper.ClassParent(Self);
         }
         [TMethod(4u)]
@@ -211,7 +211,7 @@ namespace IWFileReference // unit: IntraWeb_90_90_90net/IWFileReference/IWFileRe
             return TObjectHelper.ClassInfo(Self);
         }
         [TMethod(4u)]
-        public static bool InheritsFrom(fp Self, __na21253d601aa31a4612b438b AClass) {
+        public static bool InheritsFrom(fp Self, TClassReference AClass) {
             return TObjectHelper.InheritsFrom(Self, AClass);
         }
         [TMethod(4u)]
@@ -232,7 +232,7 @@ namespace IWFileReference // unit: IntraWeb_90_90_90net/IWFileReference/IWFileRe
         static TIWFileReference() {
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IWFileReference.Units.IWFileReference).TypeHandle);
         }
-        [ComVisible(false)][CLSCompliant(false)]public partial class fp : __na21253d601aa31a4612b438b {
+        [ComVisible(false)][CLSCompliant(false)]public partial class fp : TClassReference {
             public fp() {
                 FInstanceTypeHandle = typeof(IWFileReference.TIWFileReference).TypeHandle;
             }

@@ -21,7 +21,7 @@ namespace IWFont
 
         [CLSCompliant(false)]
         [System.Runtime.InteropServices.ComVisible(false)]
-        public partial class MetaTIWFont : Borland.Delphi.__na21253d601aa31a4612b438b
+        public partial class MetaTIWFont : Borland.Delphi.TClassReference
         {
             public static MetaTIWFont Instance;
             public MetaTIWFont()
@@ -464,10 +464,10 @@ namespace IWFont
             TObjectHelper.Free(this);
         }
         
-        [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-        public __na21253d601aa31a4612b438b ClassType()
+        [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.TClassReference))]
+        public TClassReference ClassType()
         {
-            __na21253d601aa31a4612b438b Result = null;
+            TClassReference Result = null;
             Result = TObjectHelper.ClassType(this);
             return Result;
         }
@@ -489,10 +489,10 @@ namespace IWFont
         }
         
         [Borland.Delphi.TMethodAttribute(4u)]
-        [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-        public static __na21253d601aa31a4612b438b ClassParent(MetaTIWFont Self)
+        [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.TClassReference))]
+        public static TClassReference ClassParent(MetaTIWFont Self)
         {
-            __na21253d601aa31a4612b438b Result = null;
+            TClassReference Result = null;
             Result = TObjectHelper.ClassParent(Self);
             return Result;
         }
@@ -506,7 +506,7 @@ namespace IWFont
         }
         
         [Borland.Delphi.TMethodAttribute(4u)]
-        public static System.Boolean InheritsFrom(MetaTIWFont Self, __na21253d601aa31a4612b438b AClass)
+        public static System.Boolean InheritsFrom(MetaTIWFont Self, TClassReference AClass)
         {
             System.Boolean Result = new System.Boolean();
             Result = TObjectHelper.InheritsFrom(Self, AClass);

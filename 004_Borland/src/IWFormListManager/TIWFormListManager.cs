@@ -67,27 +67,27 @@ public void Free()
     TObjectHelper.Free (this);
 }
 
-[return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
-public __na21253d601aa31a4612b438b ClassType()
+[return: TAliasType(typeof(TClassReference))]
+public TClassReference ClassType()
 {
     return TObjectHelper.ClassType (this);
 }
 
 [TMethod(TMethodKind.inClassMethod)]
-public static string ClassName(MetaTIWFormListManager Self) { return TObjectHelper.ClassName((__na21253d601aa31a4612b438b) Self); }
+public static string ClassName(MetaTIWFormListManager Self) { return TObjectHelper.ClassName((TClassReference) Self); }
 [TMethod(TMethodKind.inClassMethod)]
-public static bool ClassNameIs(MetaTIWFormListManager Self, [In] string Name) { return TObjectHelper.ClassNameIs ((__na21253d601aa31a4612b438b) Self, Name); }
+public static bool ClassNameIs(MetaTIWFormListManager Self, [In] string Name) { return TObjectHelper.ClassNameIs ((TClassReference) Self, Name); }
 [TMethod(TMethodKind.inClassMethod)]
-[return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
-public static __na21253d601aa31a4612b438b ClassParent(MetaTIWFormListManager Self) { return TObjectHelper.ClassParent ((__na21253d601aa31a4612b438b) Self); }
+[return: TAliasType(typeof(TClassReference))]
+public static TClassReference ClassParent(MetaTIWFormListManager Self) { return TObjectHelper.ClassParent ((TClassReference) Self); }
 [TMethod(TMethodKind.inClassMethod)]
-public static Type ClassInfo(MetaTIWFormListManager Self) { return TObjectHelper.ClassInfo ((__na21253d601aa31a4612b438b) Self); }
+public static Type ClassInfo(MetaTIWFormListManager Self) { return TObjectHelper.ClassInfo ((TClassReference) Self); }
 [TMethod(TMethodKind.inClassMethod)]
-public static bool InheritsFrom(MetaTIWFormListManager Self, __na21253d601aa31a4612b438b AClass) { return TObjectHelper.InheritsFrom ((__na21253d601aa31a4612b438b) Self, AClass); }
+public static bool InheritsFrom(MetaTIWFormListManager Self, TClassReference AClass) { return TObjectHelper.InheritsFrom ((TClassReference) Self, AClass); }
 [TMethod(TMethodKind.inClassMethod)]
-public static MemberInfo MethodAddress(MetaTIWFormListManager Self, [In] string AName) { return TObjectHelper.MethodAddress ((__na21253d601aa31a4612b438b) Self, AName); }
+public static MemberInfo MethodAddress(MetaTIWFormListManager Self, [In] string AName) { return TObjectHelper.MethodAddress ((TClassReference) Self, AName); }
 [TMethod(TMethodKind.inClassMethod)]
-public static string MethodName(MetaTIWFormListManager Self, MemberInfo ACode) { return TObjectHelper.MethodName ((__na21253d601aa31a4612b438b) Self, ACode); }
+public static string MethodName(MetaTIWFormListManager Self, MemberInfo ACode) { return TObjectHelper.MethodName ((TClassReference) Self, ACode); }
 public object FieldAddress([In] string AName)
 {
     return TObjectHelper.FieldAddress (this, AName);

@@ -17,7 +17,7 @@ namespace IWGridCommon {
     
     [CLSCompliant(false)]
     [ComVisible(false)]
-    public partial class no : __na21253d601aa31a4612b438b {
+    public partial class no : TClassReference {
       public no () {
         FInstanceTypeHandle = typeof (TIWGridBorderColors).TypeHandle;
       }
@@ -150,9 +150,9 @@ namespace IWGridCommon {
       TObjectHelper.Free (this);
     }
     
-    [return:TAliasType(typeof(__na21253d601aa31a4612b438b))]
-    public __na21253d601aa31a4612b438b ClassType () {
-      __na21253d601aa31a4612b438b c = TObjectHelper.ClassType (this);
+    [return:TAliasType(typeof(TClassReference))]
+    public TClassReference ClassType () {
+      TClassReference c = TObjectHelper.ClassType (this);
       return c;
     }
     
@@ -169,9 +169,9 @@ namespace IWGridCommon {
     }
     
     [TMethod(4u)]
-    [return:TAliasType(typeof(__na21253d601aa31a4612b438b))]
-    public static __na21253d601aa31a4612b438b ClassParent (no Self) {
-      __na21253d601aa31a4612b438b c = TObjectHelper.ClassParent (Self);
+    [return:TAliasType(typeof(TClassReference))]
+    public static TClassReference ClassParent (no Self) {
+      TClassReference c = TObjectHelper.ClassParent (Self);
       return c;
     }
     
@@ -182,7 +182,7 @@ namespace IWGridCommon {
     }
     
     [TMethod(4u)]
-    public static bool InheritsFrom (no Self, __na21253d601aa31a4612b438b AClass) {
+    public static bool InheritsFrom (no Self, TClassReference AClass) {
       bool c = TObjectHelper.InheritsFrom (Self, AClass);
       return c;
     }

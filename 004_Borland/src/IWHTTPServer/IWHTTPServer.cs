@@ -25,7 +25,7 @@ namespace IWHTTPServer
     {
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public class TIWHTTPServerModuleClass : __na21253d601aa31a4612b438b
+        public class TIWHTTPServerModuleClass : TClassReference
         {
             public TIWHTTPServerModuleClass()
             {
@@ -657,8 +657,8 @@ namespace IWHTTPServer
             Borland.Delphi.TObjectHelper.Free(this);
         }
 
-        [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
-        public __na21253d601aa31a4612b438b ClassType()
+        [return: TAliasType(typeof(TClassReference))]
+        public TClassReference ClassType()
         {
             return Borland.Delphi.TObjectHelper.ClassType(this);
         }
@@ -676,8 +676,8 @@ namespace IWHTTPServer
         }
 
         [TMethod(4u)]
-        [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
-        public static __na21253d601aa31a4612b438b ClassParent(TIWHTTPServerModuleClass Self)
+        [return: TAliasType(typeof(TClassReference))]
+        public static TClassReference ClassParent(TIWHTTPServerModuleClass Self)
         {
             return Borland.Delphi.TObjectHelper.ClassParent(Self);
         }
@@ -689,7 +689,7 @@ namespace IWHTTPServer
         }
 
         [TMethod(4u)]
-        public static bool InheritsFrom(TIWHTTPServerModuleClass Self, __na21253d601aa31a4612b438b AClass)
+        public static bool InheritsFrom(TIWHTTPServerModuleClass Self, TClassReference AClass)
         {
             return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
         }

@@ -446,8 +446,8 @@ namespace IWJQueryWidget
       Borland.Delphi.TObjectHelper.Free((object) this);
     }
     
-    [return: Borland.Delphi.TAliasType(typeof (Borland.Delphi.__na21253d601aa31a4612b438b))]
-    public Borland.Delphi.__na21253d601aa31a4612b438b ClassType() {
+    [return: Borland.Delphi.TAliasType(typeof (Borland.Delphi.TClassReference))]
+    public Borland.Delphi.TClassReference ClassType() {
       return Borland.Delphi.TObjectHelper.ClassType((object) this);
     }
     
@@ -456,38 +456,38 @@ namespace IWJQueryWidget
     /// </summary>
     [Borland.Delphi.TMethod(4)] 
     public static string ClassName(TIWJQueryWidget.MetaTIWJQueryWidget Self) {
-      return Borland.Delphi.TObjectHelper.ClassName((Borland.Delphi.__na21253d601aa31a4612b438b) Self);
+      return Borland.Delphi.TObjectHelper.ClassName((Borland.Delphi.TClassReference) Self);
     }
     
     [Borland.Delphi.TMethod(4)] 
     public static bool ClassNameIs(TIWJQueryWidget.MetaTIWJQueryWidget Self, [System.Runtime.InteropServices.In]string Name) {
-      return Borland.Delphi.TObjectHelper.ClassNameIs((Borland.Delphi.__na21253d601aa31a4612b438b) Self,Name);
+      return Borland.Delphi.TObjectHelper.ClassNameIs((Borland.Delphi.TClassReference) Self,Name);
     }
     
     [Borland.Delphi.TMethod(4)] 
-    [return: Borland.Delphi.TAliasType(typeof (Borland.Delphi.__na21253d601aa31a4612b438b))]
-    public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(TIWJQueryWidget.MetaTIWJQueryWidget Self) {
-      return Borland.Delphi.TObjectHelper.ClassParent((Borland.Delphi.__na21253d601aa31a4612b438b) Self);
+    [return: Borland.Delphi.TAliasType(typeof (Borland.Delphi.TClassReference))]
+    public static Borland.Delphi.TClassReference ClassParent(TIWJQueryWidget.MetaTIWJQueryWidget Self) {
+      return Borland.Delphi.TObjectHelper.ClassParent((Borland.Delphi.TClassReference) Self);
     }
     
     [Borland.Delphi.TMethod(4)] 
     public static System.Type ClassInfo(TIWJQueryWidget.MetaTIWJQueryWidget Self) {
-      return Borland.Delphi.TObjectHelper.ClassInfo((Borland.Delphi.__na21253d601aa31a4612b438b) Self);
+      return Borland.Delphi.TObjectHelper.ClassInfo((Borland.Delphi.TClassReference) Self);
     }
     
     [Borland.Delphi.TMethod(4)] 
-    public static bool InheritsFrom(TIWJQueryWidget.MetaTIWJQueryWidget Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass) {
-      return Borland.Delphi.TObjectHelper.InheritsFrom((Borland.Delphi.__na21253d601aa31a4612b438b) Self,AClass);
+    public static bool InheritsFrom(TIWJQueryWidget.MetaTIWJQueryWidget Self, Borland.Delphi.TClassReference AClass) {
+      return Borland.Delphi.TObjectHelper.InheritsFrom((Borland.Delphi.TClassReference) Self,AClass);
     }
     
     [Borland.Delphi.TMethod(4)] 
     public static System.Reflection.MemberInfo MethodAddress(TIWJQueryWidget.MetaTIWJQueryWidget Self, [System.Runtime.InteropServices.In]string AName) {
-      return Borland.Delphi.TObjectHelper.MethodAddress((Borland.Delphi.__na21253d601aa31a4612b438b) Self,AName);
+      return Borland.Delphi.TObjectHelper.MethodAddress((Borland.Delphi.TClassReference) Self,AName);
     }
     
     [Borland.Delphi.TMethod(4)] 
     public static string MethodName(TIWJQueryWidget.MetaTIWJQueryWidget Self, System.Reflection.MemberInfo ACode) {
-      return Borland.Delphi.TObjectHelper.MethodName((Borland.Delphi.__na21253d601aa31a4612b438b) Self,ACode);
+      return Borland.Delphi.TObjectHelper.MethodName((Borland.Delphi.TClassReference) Self,ACode);
     }
     
     public object FieldAddress([System.Runtime.InteropServices.In]string AName) {
@@ -510,7 +510,7 @@ namespace IWJQueryWidget
     /// </summary>
     [System.CLSCompliant(false)] 
     [System.Runtime.InteropServices.ComVisible(false)] 
-    public class MetaTIWJQueryWidget : Borland.Delphi.__na21253d601aa31a4612b438b {
+    public class MetaTIWJQueryWidget : Borland.Delphi.TClassReference {
       public static MetaTIWJQueryWidget btl;
       public MetaTIWJQueryWidget() : base(){
         FInstanceTypeHandle = typeof(IWJQueryWidget.TIWJQueryWidget).TypeHandle;

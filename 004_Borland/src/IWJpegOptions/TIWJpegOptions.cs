@@ -116,8 +116,8 @@ namespace IWJpegOptions // unit: IntraWeb_90_90_90net/IWJpegOptions/IWJpegOption
         public void Free() {
             TObjectHelper.Free(this);
         }
-        [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
-        public __na21253d601aa31a4612b438b ClassType() {
+        [return: TAliasType(typeof(TClassReference))]
+        public TClassReference ClassType() {
             return TObjectHelper.ClassType(this);
         }
         [TMethod(4u)]
@@ -129,8 +129,8 @@ namespace IWJpegOptions // unit: IntraWeb_90_90_90net/IWJpegOptions/IWJpegOption
             return TObjectHelper.ClassNameIs(Self, Name);
         }
         [TMethod(4u)]
-        [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
-        public static __na21253d601aa31a4612b438b ClassParent(MetaTIWJpegOptions Self) {
+        [return: TAliasType(typeof(TClassReference))]
+        public static TClassReference ClassParent(MetaTIWJpegOptions Self) {
             return TObjectHelper.ClassParent(Self);
         }
         [TMethod(4u)]
@@ -138,7 +138,7 @@ namespace IWJpegOptions // unit: IntraWeb_90_90_90net/IWJpegOptions/IWJpegOption
             return TObjectHelper.ClassInfo(Self);
         }
         [TMethod(4u)]
-        public static bool InheritsFrom(MetaTIWJpegOptions Self, __na21253d601aa31a4612b438b AClass) {
+        public static bool InheritsFrom(MetaTIWJpegOptions Self, TClassReference AClass) {
             return TObjectHelper.InheritsFrom(Self, AClass);
         }
         [TMethod(4u)]
@@ -159,7 +159,7 @@ namespace IWJpegOptions // unit: IntraWeb_90_90_90net/IWJpegOptions/IWJpegOption
         static TIWJpegOptions() {
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IWJpegOptions.Units.IWJpegOptions).TypeHandle);
         }
-        [ComVisible(false)][CLSCompliant(false)]public partial class MetaTIWJpegOptions : __na21253d601aa31a4612b438b {
+        [ComVisible(false)][CLSCompliant(false)]public partial class MetaTIWJpegOptions : TClassReference {
             public static MetaTIWJpegOptions Instance;
             public MetaTIWJpegOptions() {
                 FInstanceTypeHandle = typeof(IWJpegOptions.TIWJpegOptions).TypeHandle;

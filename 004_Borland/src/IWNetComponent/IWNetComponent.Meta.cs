@@ -4,7 +4,7 @@ namespace IWNetComponent {
     public partial class TPlatformComponent : System.ComponentModel.Component, IDisposable {
         [System.CLSCompliantAttribute(false)]
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-        public partial class MetaTPlatformComponent : Borland.Delphi.__na21253d601aa31a4612b438b {
+        public partial class MetaTPlatformComponent : Borland.Delphi.TClassReference {
             public static MetaTPlatformComponent Instance;
             /// <summary>
             /// Records which component type this descriptor stands for, so code holding only the

@@ -364,7 +364,7 @@ namespace IWProgressIndicator
 
     [System.CLSCompliantAttribute(false)]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-    public class TIWProgressIndicatorClass : Borland.Delphi.__na21253d601aa31a4612b438b
+    public class TIWProgressIndicatorClass : Borland.Delphi.TClassReference
     {
       public static TIWProgressIndicatorClass Instance;
 
@@ -381,7 +381,7 @@ namespace IWProgressIndicator
 
       protected internal virtual void UpdateRegistry(System.Boolean Register, [System.Runtime.InteropServices.In] System.String ClassID, [System.Runtime.InteropServices.In] System.String ProgID)
       {
-        Borland.Vcl.TComponentHelper.UpdateRegistry((Borland.Delphi.__na21253d601aa31a4612b438b)this, Register, ClassID, ProgID);
+        Borland.Vcl.TComponentHelper.UpdateRegistry((Borland.Delphi.TClassReference)this, Register, ClassID, ProgID);
       }
 
       public virtual System.Object Create(System.ComponentModel.Component AOwner)
@@ -840,60 +840,60 @@ namespace IWProgressIndicator
       Borland.Delphi.TObjectHelper.Free((System.Object)this);
     }
 
-    [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-    public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
+    [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.TClassReference))]
+    public Borland.Delphi.TClassReference ClassType()
     {
-      Borland.Delphi.__na21253d601aa31a4612b438b Result = Borland.Delphi.TObjectHelper.ClassType((System.Object)this);
+      Borland.Delphi.TClassReference Result = Borland.Delphi.TObjectHelper.ClassType((System.Object)this);
       return Result;
     }
 
     [Borland.Delphi.TMethodAttribute(4)]
     public static System.String ClassName(global::IWProgressIndicator.TIWProgressIndicator.TIWProgressIndicatorClass Self)
     {
-      System.String Result = Borland.Delphi.TObjectHelper.ClassName((Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+      System.String Result = Borland.Delphi.TObjectHelper.ClassName((Borland.Delphi.TClassReference)Self);
       return Result;
     }
 
     [Borland.Delphi.TMethodAttribute(4)]
     public static System.Boolean ClassNameIs(global::IWProgressIndicator.TIWProgressIndicator.TIWProgressIndicatorClass Self, [System.Runtime.InteropServices.In] System.String Name)
     {
-      System.Boolean Result = Borland.Delphi.TObjectHelper.ClassNameIs((Borland.Delphi.__na21253d601aa31a4612b438b)Self, Name);
+      System.Boolean Result = Borland.Delphi.TObjectHelper.ClassNameIs((Borland.Delphi.TClassReference)Self, Name);
       return Result;
     }
 
     [Borland.Delphi.TMethodAttribute(4)]
-    [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-    public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(global::IWProgressIndicator.TIWProgressIndicator.TIWProgressIndicatorClass Self)
+    [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.TClassReference))]
+    public static Borland.Delphi.TClassReference ClassParent(global::IWProgressIndicator.TIWProgressIndicator.TIWProgressIndicatorClass Self)
     {
-      Borland.Delphi.__na21253d601aa31a4612b438b Result = Borland.Delphi.TObjectHelper.ClassParent((Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+      Borland.Delphi.TClassReference Result = Borland.Delphi.TObjectHelper.ClassParent((Borland.Delphi.TClassReference)Self);
       return Result;
     }
 
     [Borland.Delphi.TMethodAttribute(4)]
     public static System.Type ClassInfo(global::IWProgressIndicator.TIWProgressIndicator.TIWProgressIndicatorClass Self)
     {
-      System.Type Result = Borland.Delphi.TObjectHelper.ClassInfo((Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+      System.Type Result = Borland.Delphi.TObjectHelper.ClassInfo((Borland.Delphi.TClassReference)Self);
       return Result;
     }
 
     [Borland.Delphi.TMethodAttribute(4)]
-    public static System.Boolean InheritsFrom(global::IWProgressIndicator.TIWProgressIndicator.TIWProgressIndicatorClass Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
+    public static System.Boolean InheritsFrom(global::IWProgressIndicator.TIWProgressIndicator.TIWProgressIndicatorClass Self, Borland.Delphi.TClassReference AClass)
     {
-      System.Boolean Result = Borland.Delphi.TObjectHelper.InheritsFrom((Borland.Delphi.__na21253d601aa31a4612b438b)Self, AClass);
+      System.Boolean Result = Borland.Delphi.TObjectHelper.InheritsFrom((Borland.Delphi.TClassReference)Self, AClass);
       return Result;
     }
 
     [Borland.Delphi.TMethodAttribute(4)]
     public static System.Reflection.MemberInfo MethodAddress(global::IWProgressIndicator.TIWProgressIndicator.TIWProgressIndicatorClass Self, [System.Runtime.InteropServices.In] System.String AName)
     {
-      System.Reflection.MemberInfo Result = Borland.Delphi.TObjectHelper.MethodAddress((Borland.Delphi.__na21253d601aa31a4612b438b)Self, AName);
+      System.Reflection.MemberInfo Result = Borland.Delphi.TObjectHelper.MethodAddress((Borland.Delphi.TClassReference)Self, AName);
       return Result;
     }
 
     [Borland.Delphi.TMethodAttribute(4)]
     public static System.String MethodName(global::IWProgressIndicator.TIWProgressIndicator.TIWProgressIndicatorClass Self, System.Reflection.MemberInfo ACode)
     {
-      System.String Result = Borland.Delphi.TObjectHelper.MethodName((Borland.Delphi.__na21253d601aa31a4612b438b)Self, ACode);
+      System.String Result = Borland.Delphi.TObjectHelper.MethodName((Borland.Delphi.TClassReference)Self, ACode);
       return Result;
     }
 

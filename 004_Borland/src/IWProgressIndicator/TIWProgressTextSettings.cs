@@ -58,40 +58,40 @@ namespace IWProgressIndicator
         /// </summary>
         public static string ClassName(TIWProgressTextSettingsMetaclass Self)
         {
-            return TObjectHelper.ClassName((Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+            return TObjectHelper.ClassName((Borland.Delphi.TClassReference)Self);
         }
 
         public static bool ClassNameIs(TIWProgressTextSettingsMetaclass Self, [In] string Name)
         {
-            return TObjectHelper.ClassNameIs((Borland.Delphi.__na21253d601aa31a4612b438b)Self, Name);
+            return TObjectHelper.ClassNameIs((Borland.Delphi.TClassReference)Self, Name);
         }
 
-        [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-        public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(TIWProgressTextSettingsMetaclass Self)
+        [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.TClassReference))]
+        public static Borland.Delphi.TClassReference ClassParent(TIWProgressTextSettingsMetaclass Self)
         {
-            return TObjectHelper.ClassParent((Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+            return TObjectHelper.ClassParent((Borland.Delphi.TClassReference)Self);
         }
 
         public static Type ClassInfo(TIWProgressTextSettingsMetaclass Self)
         {
-            return TObjectHelper.ClassInfo((Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+            return TObjectHelper.ClassInfo((Borland.Delphi.TClassReference)Self);
         }
 
-        public static bool InheritsFrom(TIWProgressTextSettingsMetaclass Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
+        public static bool InheritsFrom(TIWProgressTextSettingsMetaclass Self, Borland.Delphi.TClassReference AClass)
         {
-            return TObjectHelper.InheritsFrom((Borland.Delphi.__na21253d601aa31a4612b438b)Self, AClass);
+            return TObjectHelper.InheritsFrom((Borland.Delphi.TClassReference)Self, AClass);
         }
 
         public static System.Reflection.MemberInfo MethodAddress(
                     TIWProgressTextSettings.TIWProgressTextSettingsMetaclass Self, 
                     [In] string AName)
         {
-            return TObjectHelper.MethodAddress((Borland.Delphi.__na21253d601aa31a4612b438b)Self, AName);
+            return TObjectHelper.MethodAddress((Borland.Delphi.TClassReference)Self, AName);
         }
 
         public static string MethodName(TIWProgressTextSettingsMetaclass Self, System.Reflection.MemberInfo ACode)
         {
-            return TObjectHelper.MethodName((Borland.Delphi.__na21253d601aa31a4612b438b)Self, ACode);
+            return TObjectHelper.MethodName((Borland.Delphi.TClassReference)Self, ACode);
         }
 
         static TIWProgressTextSettings()
@@ -221,8 +221,8 @@ namespace IWProgressIndicator
             Borland.Delphi.TObjectHelper.Free((object)this);
         }
 
-        [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-        public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
+        [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.TClassReference))]
+        public Borland.Delphi.TClassReference ClassType()
         {
             return Borland.Delphi.TObjectHelper.ClassType((object)this);
         }
@@ -239,7 +239,7 @@ namespace IWProgressIndicator
         #region Nested type: TIWProgressTextSettingsMetaclass
 
         [System.Runtime.InteropServices.ComVisibleAttribute(false), System.CLSCompliantAttribute(false)]
-        public class TIWProgressTextSettingsMetaclass : Borland.Delphi.__na21253d601aa31a4612b438b
+        public class TIWProgressTextSettingsMetaclass : Borland.Delphi.TClassReference
         {
             public static TIWProgressTextSettingsMetaclass Instance;
 

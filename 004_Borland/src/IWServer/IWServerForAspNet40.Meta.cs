@@ -82,7 +82,7 @@ namespace InStack
                 /// </summary>
                 [ComVisible(false)]
                 [CLSCompliant(false)]
-                public class MetaTInStack : __na21253d601aa31a4612b438b
+                public class MetaTInStack : TClassReference
                 {
                         public static MetaTInStack Instance;
                         public MetaTInStack()
@@ -241,7 +241,7 @@ namespace InGlobal
                 /// </summary>
                 [ComVisible(false)]
                 [CLSCompliant(false)]
-                public class MetaTCriticalSection : __na21253d601aa31a4612b438b
+                public class MetaTCriticalSection : TClassReference
                 {
                         public static MetaTCriticalSection Instance;
                         public MetaTCriticalSection()
@@ -381,7 +381,7 @@ namespace InStack
                 /// </summary>
                 [ComVisible(false)]
                 [CLSCompliant(false)]
-                public class MetaTIdPacketInfo : __na21253d601aa31a4612b438b
+                public class MetaTIdPacketInfo : TClassReference
                 {
                         public static MetaTIdPacketInfo Instance;
                         public MetaTIdPacketInfo()

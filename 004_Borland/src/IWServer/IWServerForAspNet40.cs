@@ -266,7 +266,7 @@ namespace InGlobal
                 /// </summary>
                 [ComVisible(false)]
                 [CLSCompliant(false)]
-                public class cl : __na21253d601aa31a4612b438b
+                public class cl : TClassReference
                 {
                         public cl()
                         {
@@ -403,7 +403,7 @@ namespace InStack
                 /// </summary>
                 [ComVisible(false)]
                 [CLSCompliant(false)]
-                public class co : __na21253d601aa31a4612b438b
+                public class co : TClassReference
                 {
                         public co()
                         {
@@ -696,7 +696,7 @@ namespace InStack
                 /// </summary>
                 [ComVisible(false)]
                 [CLSCompliant(false)]
-                public class ct : __na21253d601aa31a4612b438b
+                public class ct : TClassReference
                 {
                         public ct()
                         {
@@ -843,7 +843,7 @@ namespace IWBaseRenderContext
                 /// </summary>
                 [ComVisible(false)]
                 [CLSCompliant(false)]
-                public class cx : __na21253d601aa31a4612b438b
+                public class cx : TClassReference
                 {
                         public cx()
                         {
@@ -961,7 +961,7 @@ namespace IWServerControllerBase
                 /// </summary>
                 [ComVisible(false)]
                 [CLSCompliant(false)]
-                public class dd : __na21253d601aa31a4612b438b
+                public class dd : TClassReference
                 {
                         public dd()
                         {
@@ -1058,7 +1058,7 @@ namespace IWBaseRenderContext
                 /// </summary>
                 [ComVisible(false)]
                 [CLSCompliant(false)]
-                public class di : __na21253d601aa31a4612b438b
+                public class di : TClassReference
                 {
                         public di()
                         {
@@ -1087,7 +1087,7 @@ namespace IWBaseRenderContext
                 /// </summary>
                 [ComVisible(false)]
                 [CLSCompliant(false)]
-                public class dj : __na21253d601aa31a4612b438b
+                public class dj : TClassReference
                 {
                         public dj()
                         {
@@ -1137,10 +1137,10 @@ namespace IWAppForm
                         /// Returns this companion's own shared instance. Code that asks a form for
                         /// its final class type gets TIWAppForm's companion rather than a base one.
                         /// </summary>
-                        [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
-                        protected internal override __na21253d601aa31a4612b438b EndFormClassType()
+                        [return: TAliasType(typeof(TClassReference))]
+                        protected internal override TClassReference EndFormClassType()
                         {
-                                __na21253d601aa31a4612b438b classType = bgs;
+                                TClassReference classType = bgs;
                                 return classType;
                         }
                         

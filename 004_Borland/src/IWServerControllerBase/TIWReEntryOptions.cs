@@ -105,8 +105,8 @@ namespace IWServerControllerBase // unit: IntraWeb_90_90_90net/IWServerControlle
         public void Free() {
             TObjectHelper.Free(this);
         }
-        [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
-        public __na21253d601aa31a4612b438b ClassType() {
+        [return: TAliasType(typeof(TClassReference))]
+        public TClassReference ClassType() {
             return TObjectHelper.ClassType(this);
         }
         [TMethod(4u)]
@@ -118,8 +118,8 @@ namespace IWServerControllerBase // unit: IntraWeb_90_90_90net/IWServerControlle
             return TObjectHelper.ClassNameIs(Self, Name);
         }
         [TMethod(4u)]
-        [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
-        public static __na21253d601aa31a4612b438b ClassParent(fy Self) {
+        [return: TAliasType(typeof(TClassReference))]
+        public static TClassReference ClassParent(fy Self) {
             return TObjectHelper.ClassParent(Self);
         }
         [TMethod(4u)]
@@ -127,7 +127,7 @@ namespace IWServerControllerBase // unit: IntraWeb_90_90_90net/IWServerControlle
             return TObjectHelper.ClassInfo(Self);
         }
         [TMethod(4u)]
-        public static bool InheritsFrom(fy Self, __na21253d601aa31a4612b438b AClass) {
+        public static bool InheritsFrom(fy Self, TClassReference AClass) {
             return TObjectHelper.InheritsFrom(Self, AClass);
         }
         [TMethod(4u)]
@@ -148,7 +148,7 @@ namespace IWServerControllerBase // unit: IntraWeb_90_90_90net/IWServerControlle
         static TIWReEntryOptions() {
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IWServerControllerBase.Units.IWServerControllerBase).TypeHandle);
         }
-        [ComVisible(false)][CLSCompliant(false)]public partial class fy : __na21253d601aa31a4612b438b {
+        [ComVisible(false)][CLSCompliant(false)]public partial class fy : TClassReference {
             public fy() {
                 FInstanceTypeHandle = typeof(IWServerControllerBase.TIWReEntryOptions).TypeHandle;
             }

@@ -175,7 +175,7 @@ namespace IWTemplateProcessorHTML
 		}
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public new class MetaTIWTemplateFiles : __na21253d601aa31a4612b438b
+		public new class MetaTIWTemplateFiles : TClassReference
 		{
 			public static MetaTIWTemplateFiles Instance;
 			public MetaTIWTemplateFiles()
@@ -206,10 +206,10 @@ namespace IWTemplateProcessorHTML
 		{
 			TObjectHelper.Free(this);
 		}
-		[return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
-		public new __na21253d601aa31a4612b438b ClassType()
+		[return: TAliasType(typeof(TClassReference))]
+		public new TClassReference ClassType()
 		{
-			__na21253d601aa31a4612b438b result = default(__na21253d601aa31a4612b438b);
+			TClassReference result = default(TClassReference);
 			result = TObjectHelper.ClassType(this);
 			return result;
 		}
@@ -228,10 +228,10 @@ namespace IWTemplateProcessorHTML
 			return result;
 		}
 		[TMethodAttribute(4u)]
-		[return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
-		public static new __na21253d601aa31a4612b438b ClassParent(MetaTIWTemplateFiles Self)
+		[return: TAliasType(typeof(TClassReference))]
+		public static new TClassReference ClassParent(MetaTIWTemplateFiles Self)
 		{
-			__na21253d601aa31a4612b438b result = default(__na21253d601aa31a4612b438b);
+			TClassReference result = default(TClassReference);
 			result = TObjectHelper.ClassParent(Self);
 			return result;
 		}
@@ -243,7 +243,7 @@ namespace IWTemplateProcessorHTML
 			return result;
 		}
 		[TMethodAttribute(4u)]
-		public static new bool InheritsFrom(MetaTIWTemplateFiles Self, __na21253d601aa31a4612b438b AClass)
+		public static new bool InheritsFrom(MetaTIWTemplateFiles Self, TClassReference AClass)
 		{
 			bool result = default(bool);
 			result = TObjectHelper.InheritsFrom(Self, AClass);

@@ -93,8 +93,8 @@ namespace IWTemplateProcessorHTML32
 			TObjectHelper.Free((object)this);
 		}
 		
-		[return: TAliasType(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-		public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
+		[return: TAliasType(typeof(Borland.Delphi.TClassReference))]
+		public Borland.Delphi.TClassReference ClassType()
 		{
 			return TObjectHelper.ClassType((object)this);
 		}
@@ -102,44 +102,44 @@ namespace IWTemplateProcessorHTML32
 		[TMethod(4u)]
 		public static string ClassName(TIWTemplateFiles32.MetaTIWTemplateFiles32 Self)
 		{
-			return TObjectHelper.ClassName((Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+			return TObjectHelper.ClassName((Borland.Delphi.TClassReference)Self);
 		}
 		
 		[TMethod(4u)]
 		public static bool ClassNameIs(TIWTemplateFiles32.MetaTIWTemplateFiles32 Self, [System.Runtime.InteropServices.In] string Name)
 		{
-			return TObjectHelper.ClassNameIs((Borland.Delphi.__na21253d601aa31a4612b438b)Self, Name);
+			return TObjectHelper.ClassNameIs((Borland.Delphi.TClassReference)Self, Name);
 		}
 		
 		[TMethod(4u)]
-		[return: TAliasType(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-		public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(TIWTemplateFiles32.MetaTIWTemplateFiles32 Self)
+		[return: TAliasType(typeof(Borland.Delphi.TClassReference))]
+		public static Borland.Delphi.TClassReference ClassParent(TIWTemplateFiles32.MetaTIWTemplateFiles32 Self)
 		{
-			return TObjectHelper.ClassParent((Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+			return TObjectHelper.ClassParent((Borland.Delphi.TClassReference)Self);
 		}
 		
 		[TMethod(4u)]
 		public static System.Type ClassInfo(TIWTemplateFiles32.MetaTIWTemplateFiles32 Self)
 		{
-			return TObjectHelper.ClassInfo((Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+			return TObjectHelper.ClassInfo((Borland.Delphi.TClassReference)Self);
 		}
 		
 		[TMethod(4u)]
-		public static bool InheritsFrom(TIWTemplateFiles32.MetaTIWTemplateFiles32 Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
+		public static bool InheritsFrom(TIWTemplateFiles32.MetaTIWTemplateFiles32 Self, Borland.Delphi.TClassReference AClass)
 		{
-			return TObjectHelper.InheritsFrom((Borland.Delphi.__na21253d601aa31a4612b438b)Self, AClass);
+			return TObjectHelper.InheritsFrom((Borland.Delphi.TClassReference)Self, AClass);
 		}
 		
 		[TMethod(4u)]
 		public static System.Reflection.MemberInfo MethodAddress(TIWTemplateFiles32.MetaTIWTemplateFiles32 Self, [System.Runtime.InteropServices.In] string AName)
 		{
-			return TObjectHelper.MethodAddress((Borland.Delphi.__na21253d601aa31a4612b438b)Self, AName);
+			return TObjectHelper.MethodAddress((Borland.Delphi.TClassReference)Self, AName);
 		}
 		
 		[TMethod(4u)]
 		public static string MethodName(TIWTemplateFiles32.MetaTIWTemplateFiles32 Self, System.Reflection.MemberInfo ACode)
 		{
-			return TObjectHelper.MethodName((Borland.Delphi.__na21253d601aa31a4612b438b)Self, ACode);
+			return TObjectHelper.MethodName((Borland.Delphi.TClassReference)Self, ACode);
 		}
 		
 		public object FieldAddress([System.Runtime.InteropServices.In] string AName)
@@ -160,7 +160,7 @@ namespace IWTemplateProcessorHTML32
 		
 		[CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		public class MetaTIWTemplateFiles32 : Borland.Delphi.__na21253d601aa31a4612b438b
+		public class MetaTIWTemplateFiles32 : Borland.Delphi.TClassReference
 		{
 			public static MetaTIWTemplateFiles32 Instance;
 

@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Vcl;
 using SysUtils = Borland.Vcl.Units.SysUtils;
-using TClass = Borland.Delphi.__na21253d601aa31a4612b438b;
+using TClass = Borland.Delphi.TClassReference;
 using IComponentProtected = Borland.Vcl.__nee4b568280f14116b953c323;
 using IPersistentProtected = Borland.Vcl.__n529e580687b6b2426e710764;
 using _IWTestFramework = IWTestFramework.Units.IWTestFramework;

@@ -173,10 +173,10 @@ namespace IWTypes
         {
             Borland.Delphi.TObjectHelper.Free(this);
         }
-        [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-        public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
+        [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.TClassReference))]
+        public Borland.Delphi.TClassReference ClassType()
         {
-            Borland.Delphi.__na21253d601aa31a4612b438b Result = Borland.Delphi.TObjectHelper.ClassType(this);
+            Borland.Delphi.TClassReference Result = Borland.Delphi.TObjectHelper.ClassType(this);
             return Result;
         }
         [Borland.Delphi.TMethodAttribute(4u)]
@@ -192,10 +192,10 @@ namespace IWTypes
             return Result;
         }
         [Borland.Delphi.TMethodAttribute(4u)]
-        [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-        public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(TIWStyleRenderOptions.MetaClass Self)
+        [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.TClassReference))]
+        public static Borland.Delphi.TClassReference ClassParent(TIWStyleRenderOptions.MetaClass Self)
         {
-            Borland.Delphi.__na21253d601aa31a4612b438b Result = Borland.Delphi.TObjectHelper.ClassParent(Self);
+            Borland.Delphi.TClassReference Result = Borland.Delphi.TObjectHelper.ClassParent(Self);
             return Result;
         }
         [Borland.Delphi.TMethodAttribute(4u)]
@@ -205,7 +205,7 @@ namespace IWTypes
             return Result;
         }
         [Borland.Delphi.TMethodAttribute(4u)]
-        public static bool InheritsFrom(TIWStyleRenderOptions.MetaClass Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
+        public static bool InheritsFrom(TIWStyleRenderOptions.MetaClass Self, Borland.Delphi.TClassReference AClass)
         {
             bool Result = Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
             return Result;
@@ -237,7 +237,7 @@ namespace IWTypes
         }
         [System.CLSCompliantAttribute(false)]
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-        public class MetaClass : Borland.Delphi.__na21253d601aa31a4612b438b
+        public class MetaClass : Borland.Delphi.TClassReference
         {
             public static MetaClass Instance;
             public MetaClass()

@@ -12,7 +12,7 @@ namespace InCoderMIME
     {
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public class MetaClass : __na21253d601aa31a4612b438b
+        public class MetaClass : TClassReference
         {
             public static MetaClass Instance;
 

@@ -177,7 +177,7 @@ namespace InCustomHTTPServer
     {
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public class MetaTInCustomHTTPServer : __na21253d601aa31a4612b438b
+        public class MetaTInCustomHTTPServer : TClassReference
         {
             /// <summary>The single class reference of TInCustomHTTPServer.</summary>
             public static MetaTInCustomHTTPServer Instance;

@@ -11,7 +11,7 @@ namespace InHTTPWebBrokerBridge
     public partial class TInHTTPWebBrokerBridge
     {
         /// <summary>The web module class each request creates (set by RegisterWebModuleClass).</summary>
-        protected internal __na21253d601aa31a4612b438b FWebModuleClass;
+        protected internal TClassReference FWebModuleClass;
     }
 
     /// <summary>

@@ -60,7 +60,7 @@ namespace InHTTPWebBrokerBridge
     /// Must be called before the server receives requests, since each request creates an instance
     /// of this class.
     /// </summary>
-    public void RegisterWebModuleClass([Borland.Delphi.TAliasType(typeof (Borland.Delphi.__na21253d601aa31a4612b438b))] Borland.Delphi.__na21253d601aa31a4612b438b AClass) {
+    public void RegisterWebModuleClass([Borland.Delphi.TAliasType(typeof (Borland.Delphi.TClassReference))] Borland.Delphi.TClassReference AClass) {
       FWebModuleClass = AClass;
     }
     

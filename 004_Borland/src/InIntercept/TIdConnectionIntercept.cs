@@ -17,7 +17,7 @@ namespace InIntercept
     {
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public class MetaTIdConnectionIntercept : __na21253d601aa31a4612b438b
+        public class MetaTIdConnectionIntercept : TClassReference
         {
             /// <summary>The single class reference of TIdConnectionIntercept.</summary>
             public static MetaTIdConnectionIntercept Instance;

@@ -15,7 +15,7 @@ namespace InServerIOHandler
     {
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public class MetaTInServerIOHandler : __na21253d601aa31a4612b438b
+        public class MetaTInServerIOHandler : TClassReference
         {
             public static MetaTInServerIOHandler Instance;
 

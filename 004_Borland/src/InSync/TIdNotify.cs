@@ -11,7 +11,7 @@ namespace InSync
     {
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public class MetaTIdNotify : __na21253d601aa31a4612b438b
+        public class MetaTIdNotify : TClassReference
         {
             /// <summary>The single class reference of TIdNotify.</summary>
             public static MetaTIdNotify Instance;

@@ -10,7 +10,7 @@ namespace InSync
         /// <summary>The class reference of TInSync (the Self of its class methods).</summary>
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public class MetaTInSync : __na21253d601aa31a4612b438b
+        public class MetaTInSync : TClassReference
         {
             public MetaTInSync()
             {

@@ -60,8 +60,8 @@ namespace InSync
 			TObjectHelper.Free(this);
 		}
 
-		[return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
-		public __na21253d601aa31a4612b438b ClassType()
+		[return: TAliasType(typeof(TClassReference))]
+		public TClassReference ClassType()
 		{
 			return TObjectHelper.ClassType(this);
 		}
@@ -79,8 +79,8 @@ namespace InSync
 		}
 
 		[TMethod(TMethodKind.mkAfterConstruction)]
-		[return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
-		public static __na21253d601aa31a4612b438b ClassParent(MetaTInSync Self)
+		[return: TAliasType(typeof(TClassReference))]
+		public static TClassReference ClassParent(MetaTInSync Self)
 		{
 			return TObjectHelper.ClassParent(Self);
 		}
@@ -92,7 +92,7 @@ namespace InSync
 		}
 
 		[TMethod(TMethodKind.mkAfterConstruction)]
-		public static bool InheritsFrom(MetaTInSync Self, __na21253d601aa31a4612b438b AClass)
+		public static bool InheritsFrom(MetaTInSync Self, TClassReference AClass)
 		{
 			return TObjectHelper.InheritsFrom(Self, AClass);
 		}

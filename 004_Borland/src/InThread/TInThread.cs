@@ -58,7 +58,7 @@ namespace InThread
     {
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public class MetaTInThread : __na21253d601aa31a4612b438b
+        public class MetaTInThread : TClassReference
         {
             public static MetaTInThread Instance;
 

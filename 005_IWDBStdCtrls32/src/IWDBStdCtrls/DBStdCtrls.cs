@@ -284,8 +284,8 @@ namespace IWDBStdCtrls
         }
 
 
-        [return: TAliasType(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-        public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
+        [return: TAliasType(typeof(Borland.Delphi.TClassReference))]
+        public Borland.Delphi.TClassReference ClassType()
         {
             return Borland.Delphi.TObjectHelper.ClassType((object)this);
         }
@@ -298,29 +298,29 @@ namespace IWDBStdCtrls
         [Borland.Delphi.TMethodAttribute(4)]
         public static string ClassName(     TIWDBNavConfirmations.TIWDBNavConfirmationsClass Self)
         {
-            return Borland.Delphi.TObjectHelper.ClassName((Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+            return Borland.Delphi.TObjectHelper.ClassName((Borland.Delphi.TClassReference)Self);
         }
 
 
         [Borland.Delphi.TMethodAttribute(4)]
         public static bool ClassNameIs(     TIWDBNavConfirmations.TIWDBNavConfirmationsClass Self,   [In] string Name)
         {
-            return Borland.Delphi.TObjectHelper.ClassNameIs((Borland.Delphi.__na21253d601aa31a4612b438b)Self, Name);
+            return Borland.Delphi.TObjectHelper.ClassNameIs((Borland.Delphi.TClassReference)Self, Name);
         }
 
 
         [Borland.Delphi.TMethodAttribute(4)]
-        [return: TAliasType(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-        public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(     TIWDBNavConfirmations.TIWDBNavConfirmationsClass Self)
+        [return: TAliasType(typeof(Borland.Delphi.TClassReference))]
+        public static Borland.Delphi.TClassReference ClassParent(     TIWDBNavConfirmations.TIWDBNavConfirmationsClass Self)
         {
-            return Borland.Delphi.TObjectHelper.ClassParent((Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+            return Borland.Delphi.TObjectHelper.ClassParent((Borland.Delphi.TClassReference)Self);
         }
 
 
         [Borland.Delphi.TMethodAttribute(4)]
         public static System.Type ClassInfo(     TIWDBNavConfirmations.TIWDBNavConfirmationsClass Self)
         {
-            return Borland.Delphi.TObjectHelper.ClassInfo((Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+            return Borland.Delphi.TObjectHelper.ClassInfo((Borland.Delphi.TClassReference)Self);
         }
 
 
@@ -328,23 +328,23 @@ namespace IWDBStdCtrls
         /// The answer comes from walking the class object's parent links.
         /// </summary>
         [Borland.Delphi.TMethodAttribute(4)]
-        public static bool InheritsFrom(     TIWDBNavConfirmations.TIWDBNavConfirmationsClass Self,     Borland.Delphi.__na21253d601aa31a4612b438b AClass)
+        public static bool InheritsFrom(     TIWDBNavConfirmations.TIWDBNavConfirmationsClass Self,     Borland.Delphi.TClassReference AClass)
         {
-            return Borland.Delphi.TObjectHelper.InheritsFrom((Borland.Delphi.__na21253d601aa31a4612b438b)Self, AClass);
+            return Borland.Delphi.TObjectHelper.InheritsFrom((Borland.Delphi.TClassReference)Self, AClass);
         }
 
 
         [Borland.Delphi.TMethodAttribute(4)]
         public static System.Reflection.MemberInfo MethodAddress(     TIWDBNavConfirmations.TIWDBNavConfirmationsClass Self,   [In] string AName)
         {
-            return Borland.Delphi.TObjectHelper.MethodAddress((Borland.Delphi.__na21253d601aa31a4612b438b)Self, AName);
+            return Borland.Delphi.TObjectHelper.MethodAddress((Borland.Delphi.TClassReference)Self, AName);
         }
 
 
         [Borland.Delphi.TMethodAttribute(4)]
         public static string MethodName(     TIWDBNavConfirmations.TIWDBNavConfirmationsClass Self,     System.Reflection.MemberInfo ACode)
         {
-            return Borland.Delphi.TObjectHelper.MethodName((Borland.Delphi.__na21253d601aa31a4612b438b)Self, ACode);
+            return Borland.Delphi.TObjectHelper.MethodName((Borland.Delphi.TClassReference)Self, ACode);
         }
 
 
@@ -370,7 +370,7 @@ namespace IWDBStdCtrls
 
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public partial class TIWDBNavConfirmationsClass : Borland.Delphi.__na21253d601aa31a4612b438b
+        public partial class TIWDBNavConfirmationsClass : Borland.Delphi.TClassReference
         {
             /// <summary>
             /// This class object sets no parent link, since the base is the root class type and not

@@ -285,8 +285,8 @@ public partial class TIWDBNavImages : MarshalByRefObject, IDisposable, Borland.V
 	/// </summary>
 	public void Free()
 	{ TObjectHelper.Free(this); }
-	[return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
-	public __na21253d601aa31a4612b438b ClassType()
+	[return: TAliasTypeAttribute(typeof(TClassReference))]
+	public TClassReference ClassType()
 	{ return TObjectHelper.ClassType(this); }
 	/// <summary>
 	/// Class-level queries take the metaclass instance and forward to the object helper, cast to
@@ -294,33 +294,33 @@ public partial class TIWDBNavImages : MarshalByRefObject, IDisposable, Borland.V
 	/// </summary>
 	[TMethodAttribute(4u)]
 	public static string ClassName(TIWDBNavImages.MetaTIWDBNavImages Self)
-	{ return TObjectHelper.ClassName((__na21253d601aa31a4612b438b)Self); }
+	{ return TObjectHelper.ClassName((TClassReference)Self); }
 	[TMethodAttribute(4u)]
 	public static bool ClassNameIs(TIWDBNavImages.MetaTIWDBNavImages Self, [In] string Name)
-	{ return TObjectHelper.ClassNameIs((__na21253d601aa31a4612b438b)Self, Name); }
+	{ return TObjectHelper.ClassNameIs((TClassReference)Self, Name); }
 	[TMethodAttribute(4u)]
-	[return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
-	public static __na21253d601aa31a4612b438b ClassParent(TIWDBNavImages.MetaTIWDBNavImages Self)
-	{ return TObjectHelper.ClassParent((__na21253d601aa31a4612b438b)Self); }
+	[return: TAliasTypeAttribute(typeof(TClassReference))]
+	public static TClassReference ClassParent(TIWDBNavImages.MetaTIWDBNavImages Self)
+	{ return TObjectHelper.ClassParent((TClassReference)Self); }
 	[TMethodAttribute(4u)]
 	public static Type ClassInfo(TIWDBNavImages.MetaTIWDBNavImages Self)
-	{ return TObjectHelper.ClassInfo((__na21253d601aa31a4612b438b)Self); }
+	{ return TObjectHelper.ClassInfo((TClassReference)Self); }
 	[TMethodAttribute(4u)]
-	public static bool InheritsFrom(TIWDBNavImages.MetaTIWDBNavImages Self, __na21253d601aa31a4612b438b AClass)
-	{ return TObjectHelper.InheritsFrom((__na21253d601aa31a4612b438b)Self, AClass); }
+	public static bool InheritsFrom(TIWDBNavImages.MetaTIWDBNavImages Self, TClassReference AClass)
+	{ return TObjectHelper.InheritsFrom((TClassReference)Self, AClass); }
 	[TMethodAttribute(4u)]
 	public static MemberInfo MethodAddress(TIWDBNavImages.MetaTIWDBNavImages Self, [In] string AName)
-	{ return TObjectHelper.MethodAddress((__na21253d601aa31a4612b438b)Self, AName); }
+	{ return TObjectHelper.MethodAddress((TClassReference)Self, AName); }
 	[TMethodAttribute(4u)]
 	public static string MethodName(TIWDBNavImages.MetaTIWDBNavImages Self, MemberInfo ACode)
-	{ return TObjectHelper.MethodName((__na21253d601aa31a4612b438b)Self, ACode); }
+	{ return TObjectHelper.MethodName((TClassReference)Self, ACode); }
 	public object FieldAddress([In] string AName)
 	{ return TObjectHelper.FieldAddress(this, AName); }
 	public void Dispatch(ref object Message)
 	{ TObjectHelper.Dispatch(this, ref Message); }
 	//Class Types
 	[ComVisible(false), CLSCompliant(false)]
-	public class MetaTIWDBNavImages : __na21253d601aa31a4612b438b //TIWDBNavImages
+	public class MetaTIWDBNavImages : TClassReference //TIWDBNavImages
 	{
 	
 		/// <summary>

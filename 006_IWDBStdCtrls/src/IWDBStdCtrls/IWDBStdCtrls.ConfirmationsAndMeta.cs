@@ -64,7 +64,7 @@ namespace IWDBStdCtrls
 		
 		[CLSCompliantAttribute(false)]
 		[ComVisibleAttribute(false)]
-		public partial class Meta : Borland.Delphi.__na21253d601aa31a4612b438b
+		public partial class Meta : Borland.Delphi.TClassReference
 		{
 			/// <summary>
 			/// Each Meta records the type handle of the class it describes, so the Delphi
@@ -168,10 +168,10 @@ namespace IWDBStdCtrls
 			TPersistentHelper.AssignTo(this, Dest);
 		}
 		
-		[return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-		public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
+		[return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.TClassReference))]
+		public Borland.Delphi.TClassReference ClassType()
 		{
-			Borland.Delphi.__na21253d601aa31a4612b438b result = null;
+			Borland.Delphi.TClassReference result = null;
 			result = TObjectHelper.ClassType(this);
 			return result;
 		}
@@ -229,10 +229,10 @@ namespace IWDBStdCtrls
 		}
 		
 		[Borland.Delphi.TMethodAttribute(4)]
-		[return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-		public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(TIWDBNavConfirmations.Meta Self)
+		[return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.TClassReference))]
+		public static Borland.Delphi.TClassReference ClassParent(TIWDBNavConfirmations.Meta Self)
 		{
-			Borland.Delphi.__na21253d601aa31a4612b438b result = null;
+			Borland.Delphi.TClassReference result = null;
 			result = TObjectHelper.ClassParent(Self);
 			return result;
 		}
@@ -246,7 +246,7 @@ namespace IWDBStdCtrls
 		}
 		
 		[Borland.Delphi.TMethodAttribute(4)]
-		public static bool InheritsFrom(TIWDBNavConfirmations.Meta Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
+		public static bool InheritsFrom(TIWDBNavConfirmations.Meta Self, Borland.Delphi.TClassReference AClass)
 		{
 			bool result = false;
 			result = TObjectHelper.InheritsFrom(Self, AClass);

@@ -7,7 +7,7 @@ namespace IWDBStdCtrls
 	using System.Runtime.InteropServices;
 	using Borland.Delphi;
 	using Borland.Vcl;
-	using TClass = Borland.Delphi.__na21253d601aa31a4612b438b;
+	using TClass = Borland.Delphi.TClassReference;
 
 	[TUnitNameAttribute("IWDBStdCtrls")]
 	public partial class TIWDBNavImages : System.MarshalByRefObject, System.IDisposable, Borland.Vcl.__n529e580687b6b2426e710764
@@ -797,7 +797,7 @@ namespace IWDBStdCtrls
 		/// </summary>
 		[ComVisibleAttribute(false)]
 		[CLSCompliantAttribute(false)]
-		public class e : Borland.Delphi.__na21253d601aa31a4612b438b
+		public class e : Borland.Delphi.TClassReference
 		{public virtual object Create([System.Runtime.InteropServices.In] TIWDBNavigator AParenDBNav)
 			{
 				object result = default(object);

@@ -16,7 +16,7 @@ namespace Borland.Vcl
 		
 		protected internal abstract bool GetIsAppModule();
 		
-		protected internal abstract Borland.Delphi.__na21253d601aa31a4612b438b GetComponentClass();
+		protected internal abstract Borland.Delphi.TClassReference GetComponentClass();
 		
 		protected internal abstract TWebModuleCreateMode GetCreateMode();
 		
@@ -56,13 +56,13 @@ namespace Borland.Vcl
 		}
         
 		[System.ComponentModel.Browsable(false)]
-		[Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-		public Borland.Delphi.__na21253d601aa31a4612b438b ComponentClass
+		[Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.TClassReference))]
+		public Borland.Delphi.TClassReference ComponentClass
 		{
-			[return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
+			[return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.TClassReference))]
 			get
 			{
-				Borland.Delphi.__na21253d601aa31a4612b438b c = GetComponentClass();
+				Borland.Delphi.TClassReference c = GetComponentClass();
 				return c;
 			}
 		}
@@ -111,8 +111,8 @@ namespace Borland.Vcl
             TObjectHelper.Free(this);
         }
         
-		[return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-        public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
+		[return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.TClassReference))]
+        public Borland.Delphi.TClassReference ClassType()
 		{
             return TObjectHelper.ClassType(this);
         }
@@ -133,8 +133,8 @@ namespace Borland.Vcl
 
         
 		[Borland.Delphi.TMethodAttribute(4u)]
-		[return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-        public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(Borland.Vcl.TAbstractWebModuleFactory.__ClassType Self)
+		[return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.TClassReference))]
+        public static Borland.Delphi.TClassReference ClassParent(Borland.Vcl.TAbstractWebModuleFactory.__ClassType Self)
 		{
             return TObjectHelper.ClassParent(Self);
         }
@@ -148,7 +148,7 @@ namespace Borland.Vcl
 
         
 		[Borland.Delphi.TMethodAttribute(4u)]
-        public static bool InheritsFrom(Borland.Vcl.TAbstractWebModuleFactory.__ClassType Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
+        public static bool InheritsFrom(Borland.Vcl.TAbstractWebModuleFactory.__ClassType Self, Borland.Delphi.TClassReference AClass)
 		{
             return TObjectHelper.InheritsFrom(Self, AClass);
         }
@@ -352,8 +352,8 @@ namespace Borland.Vcl
             TObjectHelper.Free(this);
         }
         
-		[return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-        public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
+		[return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.TClassReference))]
+        public Borland.Delphi.TClassReference ClassType()
 		{
             return TObjectHelper.ClassType(this);
         }
@@ -374,8 +374,8 @@ namespace Borland.Vcl
 
         
 		[Borland.Delphi.TMethodAttribute(4u)]
-		[return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-        public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(Borland.Vcl.TAbstractWebPageInfo.__ClassType Self)
+		[return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.TClassReference))]
+        public static Borland.Delphi.TClassReference ClassParent(Borland.Vcl.TAbstractWebPageInfo.__ClassType Self)
 		{
             return TObjectHelper.ClassParent(Self);
         }
@@ -389,7 +389,7 @@ namespace Borland.Vcl
 
         
 		[Borland.Delphi.TMethodAttribute(4u)]
-        public static bool InheritsFrom(Borland.Vcl.TAbstractWebPageInfo.__ClassType Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
+        public static bool InheritsFrom(Borland.Vcl.TAbstractWebPageInfo.__ClassType Self, Borland.Delphi.TClassReference AClass)
 		{
             return TObjectHelper.InheritsFrom(Self, AClass);
         }

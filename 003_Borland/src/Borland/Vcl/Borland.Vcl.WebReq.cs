@@ -377,10 +377,10 @@ namespace Borland.Vcl
 			Result = TWebModuleCacheMode.caCache;
 			return Result;
 		}
-        protected internal override Borland.Delphi.__na21253d601aa31a4612b438b GetComponentClass()
+        protected internal override Borland.Delphi.TClassReference GetComponentClass()
 		{
-			Borland.Delphi.__na21253d601aa31a4612b438b Result = null;
-			Result = (Borland.Delphi.__na21253d601aa31a4612b438b)FComponentClass;
+			Borland.Delphi.TClassReference Result = null;
+			Result = (Borland.Delphi.TClassReference)FComponentClass;
 			return Result;
 		}
         public TDefaultWebModuleFactory(Borland.Delphi.TClass AComponentClass) : base()

@@ -12,7 +12,7 @@ namespace Borland.Vcl
         internal Component FDispatcher;
         [CLSCompliantAttribute(false)]
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-        public partial class MetaTCustomContentProducer : Borland.Delphi.__na21253d601aa31a4612b438b
+        public partial class MetaTCustomContentProducer : Borland.Delphi.TClassReference
         {
             public static MetaTCustomContentProducer AncestorClass;
             
@@ -609,8 +609,8 @@ namespace Borland.Vcl
             Borland.Delphi.TObjectHelper.Free(this);
         }
         
-        [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-        public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
+        [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.TClassReference))]
+        public Borland.Delphi.TClassReference ClassType()
         {
             return Borland.Delphi.TObjectHelper.ClassType(this);
         }
@@ -618,44 +618,44 @@ namespace Borland.Vcl
         [Borland.Delphi.TMethodAttribute(4u)]
         public static string ClassName(MetaTCustomContentProducer Self)
         {
-            return Borland.Delphi.TObjectHelper.ClassName((Borland.Delphi.__na21253d601aa31a4612b438b) Self);
+            return Borland.Delphi.TObjectHelper.ClassName((Borland.Delphi.TClassReference) Self);
         }
         
         [Borland.Delphi.TMethodAttribute(4u)]
         public static bool ClassNameIs(MetaTCustomContentProducer Self, [System.Runtime.InteropServices.InAttribute()] string Name)
         {
-            return Borland.Delphi.TObjectHelper.ClassNameIs((Borland.Delphi.__na21253d601aa31a4612b438b) Self, Name);
+            return Borland.Delphi.TObjectHelper.ClassNameIs((Borland.Delphi.TClassReference) Self, Name);
         }
         
         [Borland.Delphi.TMethodAttribute(4u)]
-        [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-        public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(MetaTCustomContentProducer Self)
+        [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.TClassReference))]
+        public static Borland.Delphi.TClassReference ClassParent(MetaTCustomContentProducer Self)
         {
-            return Borland.Delphi.TObjectHelper.ClassParent((Borland.Delphi.__na21253d601aa31a4612b438b) Self);
+            return Borland.Delphi.TObjectHelper.ClassParent((Borland.Delphi.TClassReference) Self);
         }
         
         [Borland.Delphi.TMethodAttribute(4u)]
         public static Type ClassInfo(MetaTCustomContentProducer Self)
         {
-            return Borland.Delphi.TObjectHelper.ClassInfo((Borland.Delphi.__na21253d601aa31a4612b438b) Self);
+            return Borland.Delphi.TObjectHelper.ClassInfo((Borland.Delphi.TClassReference) Self);
         }
         
         [Borland.Delphi.TMethodAttribute(4u)]
-        public static bool InheritsFrom(MetaTCustomContentProducer Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
+        public static bool InheritsFrom(MetaTCustomContentProducer Self, Borland.Delphi.TClassReference AClass)
         {
-            return Borland.Delphi.TObjectHelper.InheritsFrom((Borland.Delphi.__na21253d601aa31a4612b438b) Self, AClass);
+            return Borland.Delphi.TObjectHelper.InheritsFrom((Borland.Delphi.TClassReference) Self, AClass);
         }
         
         [Borland.Delphi.TMethodAttribute(4u)]
         public static System.Reflection.MemberInfo MethodAddress(MetaTCustomContentProducer Self, [System.Runtime.InteropServices.InAttribute()] string AName)
         {
-            return Borland.Delphi.TObjectHelper.MethodAddress((Borland.Delphi.__na21253d601aa31a4612b438b) Self, AName);
+            return Borland.Delphi.TObjectHelper.MethodAddress((Borland.Delphi.TClassReference) Self, AName);
         }
         
         [Borland.Delphi.TMethodAttribute(4u)]
         public static string MethodName(MetaTCustomContentProducer Self, System.Reflection.MemberInfo ACode)
         {
-            return Borland.Delphi.TObjectHelper.MethodName((Borland.Delphi.__na21253d601aa31a4612b438b) Self, ACode);
+            return Borland.Delphi.TObjectHelper.MethodName((Borland.Delphi.TClassReference) Self, ACode);
         }
         
         public object FieldAddress([System.Runtime.InteropServices.InAttribute()] string AName)

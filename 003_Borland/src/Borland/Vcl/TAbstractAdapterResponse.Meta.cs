@@ -15,7 +15,7 @@ namespace Borland.Vcl
 		/// </summary>
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public class __Class : __na21253d601aa31a4612b438b
+		public class __Class : TClassReference
 		{
 			public static __Class Instance;
 			

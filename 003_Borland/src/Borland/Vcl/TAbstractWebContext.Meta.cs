@@ -15,7 +15,7 @@ namespace Borland.Vcl
         /// </summary>
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class MetaTAbstractWebContext : __na21253d601aa31a4612b438b
+        public class MetaTAbstractWebContext : TClassReference
         {
             public static MetaTAbstractWebContext Instance;
 

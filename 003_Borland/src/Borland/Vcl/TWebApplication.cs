@@ -26,7 +26,7 @@ namespace Borland.Vcl
             }
         }
 
-        public virtual void CreateForm([TAliasType(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))] Borland.Delphi.__na21253d601aa31a4612b438b InstanceClass, ref object Reference)
+        public virtual void CreateForm([TAliasType(typeof(Borland.Delphi.TClassReference))] Borland.Delphi.TClassReference InstanceClass, ref object Reference)
         {
             // The first call fixes the module class. Later calls with the same class do nothing,
             // and a different class throws, so only one module type is ever served.

@@ -15,7 +15,7 @@ namespace Borland.Vcl
         /// </summary>
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class MetaTWebModuleFactoryList : __na21253d601aa31a4612b438b
+        public class MetaTWebModuleFactoryList : TClassReference
         {
             public static MetaTWebModuleFactoryList Instance;
 

@@ -232,10 +232,10 @@ namespace Borland.Vcl
             Borland.Delphi.TObjectHelper.Free((this));
         }
 
-        [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-        public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
+        [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.TClassReference))]
+        public Borland.Delphi.TClassReference ClassType()
         {
-            Borland.Delphi.__na21253d601aa31a4612b438b _r;
+            Borland.Delphi.TClassReference _r;
             _r = Borland.Delphi.TObjectHelper.ClassType((this));
             return _r;
         }
@@ -244,7 +244,7 @@ namespace Borland.Vcl
         public static System.String ClassName(Borland.Vcl.TAbstractWebContext.MetaTAbstractWebContext Self)
         {
             System.String _r;
-            _r = Borland.Delphi.TObjectHelper.ClassName(((Borland.Delphi.__na21253d601aa31a4612b438b)(Self)));
+            _r = Borland.Delphi.TObjectHelper.ClassName(((Borland.Delphi.TClassReference)(Self)));
             return _r;
         }
 
@@ -252,16 +252,16 @@ namespace Borland.Vcl
         public static System.Boolean ClassNameIs(Borland.Vcl.TAbstractWebContext.MetaTAbstractWebContext Self, [System.Runtime.InteropServices.In] System.String Name)
         {
             System.Boolean _r;
-            _r = Borland.Delphi.TObjectHelper.ClassNameIs(((Borland.Delphi.__na21253d601aa31a4612b438b)(Self)), Name);
+            _r = Borland.Delphi.TObjectHelper.ClassNameIs(((Borland.Delphi.TClassReference)(Self)), Name);
             return _r;
         }
 
         [Borland.Delphi.TMethodAttribute(4)]
-        [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-        public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(Borland.Vcl.TAbstractWebContext.MetaTAbstractWebContext Self)
+        [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.TClassReference))]
+        public static Borland.Delphi.TClassReference ClassParent(Borland.Vcl.TAbstractWebContext.MetaTAbstractWebContext Self)
         {
-            Borland.Delphi.__na21253d601aa31a4612b438b _r;
-            _r = Borland.Delphi.TObjectHelper.ClassParent(((Borland.Delphi.__na21253d601aa31a4612b438b)(Self)));
+            Borland.Delphi.TClassReference _r;
+            _r = Borland.Delphi.TObjectHelper.ClassParent(((Borland.Delphi.TClassReference)(Self)));
             return _r;
         }
 
@@ -269,15 +269,15 @@ namespace Borland.Vcl
         public static System.Type ClassInfo(Borland.Vcl.TAbstractWebContext.MetaTAbstractWebContext Self)
         {
             System.Type _r;
-            _r = Borland.Delphi.TObjectHelper.ClassInfo(((Borland.Delphi.__na21253d601aa31a4612b438b)(Self)));
+            _r = Borland.Delphi.TObjectHelper.ClassInfo(((Borland.Delphi.TClassReference)(Self)));
             return _r;
         }
 
         [Borland.Delphi.TMethodAttribute(4)]
-        public static System.Boolean InheritsFrom(Borland.Vcl.TAbstractWebContext.MetaTAbstractWebContext Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
+        public static System.Boolean InheritsFrom(Borland.Vcl.TAbstractWebContext.MetaTAbstractWebContext Self, Borland.Delphi.TClassReference AClass)
         {
             System.Boolean _r;
-            _r = Borland.Delphi.TObjectHelper.InheritsFrom(((Borland.Delphi.__na21253d601aa31a4612b438b)(Self)), AClass);
+            _r = Borland.Delphi.TObjectHelper.InheritsFrom(((Borland.Delphi.TClassReference)(Self)), AClass);
             return _r;
         }
 
@@ -285,7 +285,7 @@ namespace Borland.Vcl
         public static System.Reflection.MemberInfo MethodAddress(Borland.Vcl.TAbstractWebContext.MetaTAbstractWebContext Self, [System.Runtime.InteropServices.In] System.String AName)
         {
             System.Reflection.MemberInfo _r;
-            _r = Borland.Delphi.TObjectHelper.MethodAddress(((Borland.Delphi.__na21253d601aa31a4612b438b)(Self)), AName);
+            _r = Borland.Delphi.TObjectHelper.MethodAddress(((Borland.Delphi.TClassReference)(Self)), AName);
             return _r;
         }
 
@@ -293,7 +293,7 @@ namespace Borland.Vcl
         public static System.String MethodName(Borland.Vcl.TAbstractWebContext.MetaTAbstractWebContext Self, System.Reflection.MemberInfo ACode)
         {
             System.String _r;
-            _r = Borland.Delphi.TObjectHelper.MethodName(((Borland.Delphi.__na21253d601aa31a4612b438b)(Self)), ACode);
+            _r = Borland.Delphi.TObjectHelper.MethodName(((Borland.Delphi.TClassReference)(Self)), ACode);
             return _r;
         }
 
@@ -422,10 +422,10 @@ namespace Borland.Vcl
             Borland.Delphi.TObjectHelper.Free((this));
         }
 
-        [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-        public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
+        [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.TClassReference))]
+        public Borland.Delphi.TClassReference ClassType()
         {
-            Borland.Delphi.__na21253d601aa31a4612b438b _r;
+            Borland.Delphi.TClassReference _r;
             _r = Borland.Delphi.TObjectHelper.ClassType((this));
             return _r;
         }
@@ -434,7 +434,7 @@ namespace Borland.Vcl
         public static System.String ClassName(Borland.Vcl.TWebModuleFactoryList.MetaTWebModuleFactoryList Self)
         {
             System.String _r;
-            _r = Borland.Delphi.TObjectHelper.ClassName(((Borland.Delphi.__na21253d601aa31a4612b438b)(Self)));
+            _r = Borland.Delphi.TObjectHelper.ClassName(((Borland.Delphi.TClassReference)(Self)));
             return _r;
         }
 
@@ -442,16 +442,16 @@ namespace Borland.Vcl
         public static System.Boolean ClassNameIs(Borland.Vcl.TWebModuleFactoryList.MetaTWebModuleFactoryList Self, [System.Runtime.InteropServices.In] System.String Name)
         {
             System.Boolean _r;
-            _r = Borland.Delphi.TObjectHelper.ClassNameIs(((Borland.Delphi.__na21253d601aa31a4612b438b)(Self)), Name);
+            _r = Borland.Delphi.TObjectHelper.ClassNameIs(((Borland.Delphi.TClassReference)(Self)), Name);
             return _r;
         }
 
         [Borland.Delphi.TMethodAttribute(4)]
-        [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-        public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(Borland.Vcl.TWebModuleFactoryList.MetaTWebModuleFactoryList Self)
+        [return: Borland.Delphi.TAliasTypeAttribute(typeof(Borland.Delphi.TClassReference))]
+        public static Borland.Delphi.TClassReference ClassParent(Borland.Vcl.TWebModuleFactoryList.MetaTWebModuleFactoryList Self)
         {
-            Borland.Delphi.__na21253d601aa31a4612b438b _r;
-            _r = Borland.Delphi.TObjectHelper.ClassParent(((Borland.Delphi.__na21253d601aa31a4612b438b)(Self)));
+            Borland.Delphi.TClassReference _r;
+            _r = Borland.Delphi.TObjectHelper.ClassParent(((Borland.Delphi.TClassReference)(Self)));
             return _r;
         }
 
@@ -459,15 +459,15 @@ namespace Borland.Vcl
         public static System.Type ClassInfo(Borland.Vcl.TWebModuleFactoryList.MetaTWebModuleFactoryList Self)
         {
             System.Type _r;
-            _r = Borland.Delphi.TObjectHelper.ClassInfo(((Borland.Delphi.__na21253d601aa31a4612b438b)(Self)));
+            _r = Borland.Delphi.TObjectHelper.ClassInfo(((Borland.Delphi.TClassReference)(Self)));
             return _r;
         }
 
         [Borland.Delphi.TMethodAttribute(4)]
-        public static System.Boolean InheritsFrom(Borland.Vcl.TWebModuleFactoryList.MetaTWebModuleFactoryList Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
+        public static System.Boolean InheritsFrom(Borland.Vcl.TWebModuleFactoryList.MetaTWebModuleFactoryList Self, Borland.Delphi.TClassReference AClass)
         {
             System.Boolean _r;
-            _r = Borland.Delphi.TObjectHelper.InheritsFrom(((Borland.Delphi.__na21253d601aa31a4612b438b)(Self)), AClass);
+            _r = Borland.Delphi.TObjectHelper.InheritsFrom(((Borland.Delphi.TClassReference)(Self)), AClass);
             return _r;
         }
 
@@ -475,7 +475,7 @@ namespace Borland.Vcl
         public static System.Reflection.MemberInfo MethodAddress(Borland.Vcl.TWebModuleFactoryList.MetaTWebModuleFactoryList Self, [System.Runtime.InteropServices.In] System.String AName)
         {
             System.Reflection.MemberInfo _r;
-            _r = Borland.Delphi.TObjectHelper.MethodAddress(((Borland.Delphi.__na21253d601aa31a4612b438b)(Self)), AName);
+            _r = Borland.Delphi.TObjectHelper.MethodAddress(((Borland.Delphi.TClassReference)(Self)), AName);
             return _r;
         }
 
@@ -483,7 +483,7 @@ namespace Borland.Vcl
         public static System.String MethodName(Borland.Vcl.TWebModuleFactoryList.MetaTWebModuleFactoryList Self, System.Reflection.MemberInfo ACode)
         {
             System.String _r;
-            _r = Borland.Delphi.TObjectHelper.MethodName(((Borland.Delphi.__na21253d601aa31a4612b438b)(Self)), ACode);
+            _r = Borland.Delphi.TObjectHelper.MethodName(((Borland.Delphi.TClassReference)(Self)), ACode);
             return _r;
         }
 

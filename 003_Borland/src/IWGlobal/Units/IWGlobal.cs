@@ -226,7 +226,7 @@ namespace IWGlobal.Units
                     TIWBaseForm.MetaTIWBaseForm LFormType = GIWFormTypes.get_Items(LIndex) as TIWBaseForm.MetaTIWBaseForm;
                     // Matches subclasses as well, because IsInstanceOfType accepts derived
                     // instances. The first match ends the scan.
-                    if (((__na21253d601aa31a4612b438b)LFormType).InstanceType.IsInstanceOfType(AType))
+                    if (((TClassReference)LFormType).InstanceType.IsInstanceOfType(AType))
                     {
                         LResult = true;
                         break;

@@ -351,8 +351,8 @@ namespace Borland.Vcl
 			TObjectHelper.Free(this);
 		}
 		
-		[return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
-		public __na21253d601aa31a4612b438b ClassType()
+		[return: TAliasType(typeof(TClassReference))]
+		public TClassReference ClassType()
 		{
 			return TObjectHelper.ClassType(this);
 		}
@@ -370,8 +370,8 @@ namespace Borland.Vcl
 		}
 		
 		[TMethod(4)]
-		[return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
-		public static __na21253d601aa31a4612b438b ClassParent(bh Self)
+		[return: TAliasType(typeof(TClassReference))]
+		public static TClassReference ClassParent(bh Self)
 		{
 			return TObjectHelper.ClassParent(Self);
 		}
@@ -383,7 +383,7 @@ namespace Borland.Vcl
 		}
 		
 		[TMethod(4)]
-		public static bool InheritsFrom(bh Self, __na21253d601aa31a4612b438b AClass)
+		public static bool InheritsFrom(bh Self, TClassReference AClass)
 		{
 			return TObjectHelper.InheritsFrom(Self, AClass);
 		}

@@ -160,7 +160,7 @@ public class TWebModuleList : TAbstractWebModuleList, System.IDisposable
         
     }
     
-    public override ComponentModel.Component FindModuleClass([Borland.Delphi.TAliasType(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]Borland.Delphi.__na21253d601aa31a4612b438b AClass)
+    public override ComponentModel.Component FindModuleClass([Borland.Delphi.TAliasType(typeof(Borland.Delphi.TClassReference))]Borland.Delphi.TClassReference AClass)
     {
         ComponentModel.Component result= default(ComponentModel.Component);
         int First;
@@ -214,7 +214,7 @@ public class TWebModuleList : TAbstractWebModuleList, System.IDisposable
       return result;
     }
     
-    public override ComponentModel.Component AddModuleClass([Borland.Delphi.TAliasType(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]Borland.Delphi.__na21253d601aa31a4612b438b AClass)
+    public override ComponentModel.Component AddModuleClass([Borland.Delphi.TAliasType(typeof(Borland.Delphi.TClassReference))]Borland.Delphi.TClassReference AClass)
     {
         TAbstractWebModuleFactory Factory;
         int Limit;
@@ -483,8 +483,8 @@ public abstract partial class TAbstractWebModuleList
         Borland.Delphi.TObjectHelper.Free(this);
     }
     
-    [return: Borland.Delphi.TAliasType(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-    public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
+    [return: Borland.Delphi.TAliasType(typeof(Borland.Delphi.TClassReference))]
+    public Borland.Delphi.TClassReference ClassType()
     {
         return Borland.Delphi.TObjectHelper.ClassType(this);
     }
@@ -492,44 +492,44 @@ public abstract partial class TAbstractWebModuleList
     [Borland.Delphi.TMethod((byte)4U)]
     public static string ClassName(aw Self)
     {
-        return Borland.Delphi.TObjectHelper.ClassName((Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+        return Borland.Delphi.TObjectHelper.ClassName((Borland.Delphi.TClassReference)Self);
     }
     
     [Borland.Delphi.TMethod((byte)4U)]
     public static bool ClassNameIs(aw Self, [In]string Name)
     {
-        return Borland.Delphi.TObjectHelper.ClassNameIs((Borland.Delphi.__na21253d601aa31a4612b438b)Self, Name);
+        return Borland.Delphi.TObjectHelper.ClassNameIs((Borland.Delphi.TClassReference)Self, Name);
     }
     
     [Borland.Delphi.TMethod((byte)4U)]
-    [return: Borland.Delphi.TAliasType(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-    public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(aw Self)
+    [return: Borland.Delphi.TAliasType(typeof(Borland.Delphi.TClassReference))]
+    public static Borland.Delphi.TClassReference ClassParent(aw Self)
     {
-        return Borland.Delphi.TObjectHelper.ClassParent((Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+        return Borland.Delphi.TObjectHelper.ClassParent((Borland.Delphi.TClassReference)Self);
     }
     
     [Borland.Delphi.TMethod((byte)4U)]
     public static System.Type ClassInfo(aw Self)
     {
-        return Borland.Delphi.TObjectHelper.ClassInfo((Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+        return Borland.Delphi.TObjectHelper.ClassInfo((Borland.Delphi.TClassReference)Self);
     }
     
     [Borland.Delphi.TMethod((byte)4U)]
-    public static bool InheritsFrom(aw Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
+    public static bool InheritsFrom(aw Self, Borland.Delphi.TClassReference AClass)
     {
-        return Borland.Delphi.TObjectHelper.InheritsFrom((Borland.Delphi.__na21253d601aa31a4612b438b)Self, AClass);
+        return Borland.Delphi.TObjectHelper.InheritsFrom((Borland.Delphi.TClassReference)Self, AClass);
     }
     
     [Borland.Delphi.TMethod((byte)4U)]
     public static System.Reflection.MemberInfo MethodAddress(aw Self, [In]string AName)
     {
-        return Borland.Delphi.TObjectHelper.MethodAddress((Borland.Delphi.__na21253d601aa31a4612b438b)Self, AName);
+        return Borland.Delphi.TObjectHelper.MethodAddress((Borland.Delphi.TClassReference)Self, AName);
     }
     
     [Borland.Delphi.TMethod((byte)4U)]
     public static string MethodName(aw Self, System.Reflection.MemberInfo ACode)
     {
-        return Borland.Delphi.TObjectHelper.MethodName((Borland.Delphi.__na21253d601aa31a4612b438b)Self, ACode);
+        return Borland.Delphi.TObjectHelper.MethodName((Borland.Delphi.TClassReference)Self, ACode);
     }
     
     public object FieldAddress([In]string AName)
@@ -583,16 +583,16 @@ internal partial class TWebModuleClassFactory : TAbstractWebModuleFactory
         return result;
     }
     
-    [return: Borland.Delphi.TAliasType(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-    protected internal override Borland.Delphi.__na21253d601aa31a4612b438b GetComponentClass()
+    [return: Borland.Delphi.TAliasType(typeof(Borland.Delphi.TClassReference))]
+    protected internal override Borland.Delphi.TClassReference GetComponentClass()
     {
-        Borland.Delphi.__na21253d601aa31a4612b438b result= default(Borland.Delphi.__na21253d601aa31a4612b438b);
+        Borland.Delphi.TClassReference result= default(Borland.Delphi.TClassReference);
         result = ahy;
         return result;
     }
     
     
-    public TWebModuleClassFactory([Borland.Delphi.TAliasType(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]Borland.Delphi.__na21253d601aa31a4612b438b AComponentClass) : base()
+    public TWebModuleClassFactory([Borland.Delphi.TAliasType(typeof(Borland.Delphi.TClassReference))]Borland.Delphi.TClassReference AComponentClass) : base()
     {
         ahy = AComponentClass;
     }
@@ -1267,8 +1267,8 @@ public abstract partial class TWebRequest : System.IDisposable
         Borland.Delphi.TObjectHelper.Free(this);
     }
     
-    [return: Borland.Delphi.TAliasType(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-    public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
+    [return: Borland.Delphi.TAliasType(typeof(Borland.Delphi.TClassReference))]
+    public Borland.Delphi.TClassReference ClassType()
     {
         return Borland.Delphi.TObjectHelper.ClassType(this);
     }
@@ -1276,44 +1276,44 @@ public abstract partial class TWebRequest : System.IDisposable
     [Borland.Delphi.TMethod((byte)4U)]
     public static string ClassName(ay Self)
     {
-        return Borland.Delphi.TObjectHelper.ClassName((Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+        return Borland.Delphi.TObjectHelper.ClassName((Borland.Delphi.TClassReference)Self);
     }
     
     [Borland.Delphi.TMethod((byte)4U)]
     public static bool ClassNameIs(ay Self, [In]string Name)
     {
-        return Borland.Delphi.TObjectHelper.ClassNameIs((Borland.Delphi.__na21253d601aa31a4612b438b)Self, Name);
+        return Borland.Delphi.TObjectHelper.ClassNameIs((Borland.Delphi.TClassReference)Self, Name);
     }
     
     [Borland.Delphi.TMethod((byte)4U)]
-    [return: Borland.Delphi.TAliasType(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
-    public static Borland.Delphi.__na21253d601aa31a4612b438b ClassParent(ay Self)
+    [return: Borland.Delphi.TAliasType(typeof(Borland.Delphi.TClassReference))]
+    public static Borland.Delphi.TClassReference ClassParent(ay Self)
     {
-        return Borland.Delphi.TObjectHelper.ClassParent((Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+        return Borland.Delphi.TObjectHelper.ClassParent((Borland.Delphi.TClassReference)Self);
     }
     
     [Borland.Delphi.TMethod((byte)4U)]
     public static System.Type ClassInfo(ay Self)
     {
-        return Borland.Delphi.TObjectHelper.ClassInfo((Borland.Delphi.__na21253d601aa31a4612b438b)Self);
+        return Borland.Delphi.TObjectHelper.ClassInfo((Borland.Delphi.TClassReference)Self);
     }
     
     [Borland.Delphi.TMethod((byte)4U)]
-    public static bool InheritsFrom(ay Self, Borland.Delphi.__na21253d601aa31a4612b438b AClass)
+    public static bool InheritsFrom(ay Self, Borland.Delphi.TClassReference AClass)
     {
-        return Borland.Delphi.TObjectHelper.InheritsFrom((Borland.Delphi.__na21253d601aa31a4612b438b)Self, AClass);
+        return Borland.Delphi.TObjectHelper.InheritsFrom((Borland.Delphi.TClassReference)Self, AClass);
     }
     
     [Borland.Delphi.TMethod((byte)4U)]
     public static System.Reflection.MemberInfo MethodAddress(ay Self, [In]string AName)
     {
-        return Borland.Delphi.TObjectHelper.MethodAddress((Borland.Delphi.__na21253d601aa31a4612b438b)Self, AName);
+        return Borland.Delphi.TObjectHelper.MethodAddress((Borland.Delphi.TClassReference)Self, AName);
     }
     
     [Borland.Delphi.TMethod((byte)4U)]
     public static string MethodName(ay Self, System.Reflection.MemberInfo ACode)
     {
-        return Borland.Delphi.TObjectHelper.MethodName((Borland.Delphi.__na21253d601aa31a4612b438b)Self, ACode);
+        return Borland.Delphi.TObjectHelper.MethodName((Borland.Delphi.TClassReference)Self, ACode);
     }
     
     public object FieldAddress([In]string AName)

@@ -71,13 +71,13 @@ namespace Borland.Vcl
         }
 
         [System.ComponentModel.Browsable(false)]
-        [TAliasType(typeof(__na21253d601aa31a4612b438b))]
-        public __na21253d601aa31a4612b438b ComponentClass
+        [TAliasType(typeof(TClassReference))]
+        public TClassReference ComponentClass
         {
-            [return: TAliasType(typeof(__na21253d601aa31a4612b438b))]
+            [return: TAliasType(typeof(TClassReference))]
             get
             {
-                __na21253d601aa31a4612b438b componentClass = this.GetComponentClass();
+                TClassReference componentClass = this.GetComponentClass();
                 return componentClass;
             }
         }

@@ -15,7 +15,7 @@ namespace Borland.Vcl
         private TList activeWebModules;
         private TList inactiveWebModules;
         private TWebModuleFactoryList webModuleFactories;
-        private __na21253d601aa31a4612b438b webModuleClass;
+        private TClassReference webModuleClass;
         private TList extraList;
         private int pendingActiveCount;
         private int maxConnections;
@@ -347,15 +347,15 @@ namespace Borland.Vcl
         }
 
         [Browsable(false)]
-        [TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
-        public __na21253d601aa31a4612b438b WebModuleClass
+        [TAliasTypeAttribute(typeof(TClassReference))]
+        public TClassReference WebModuleClass
         {
-            [return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
+            [return: TAliasTypeAttribute(typeof(TClassReference))]
             get
             {
                 return webModuleClass;
             }
-            [param: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
+            [param: TAliasTypeAttribute(typeof(TClassReference))]
             set
             {
                 webModuleClass = value;
@@ -809,8 +809,8 @@ namespace Borland.Vcl
             TObjectHelper.Free(this);
         }
 
-        [return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
-        public __na21253d601aa31a4612b438b ClassType()
+        [return: TAliasTypeAttribute(typeof(TClassReference))]
+        public TClassReference ClassType()
         {
             return TObjectHelper.ClassType(this);
         }
@@ -828,8 +828,8 @@ namespace Borland.Vcl
         }
 
         [TMethodAttribute(4u)]
-        [return: TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
-        public static __na21253d601aa31a4612b438b ClassParent(TWebRequestHandlerMeta Self)
+        [return: TAliasTypeAttribute(typeof(TClassReference))]
+        public static TClassReference ClassParent(TWebRequestHandlerMeta Self)
         {
             return TObjectHelper.ClassParent(Self);
         }
@@ -841,7 +841,7 @@ namespace Borland.Vcl
         }
 
         [TMethodAttribute(4u)]
-        public static bool InheritsFrom(TWebRequestHandlerMeta Self, __na21253d601aa31a4612b438b AClass)
+        public static bool InheritsFrom(TWebRequestHandlerMeta Self, TClassReference AClass)
         {
             return TObjectHelper.InheritsFrom(Self, AClass);
         }
@@ -875,7 +875,7 @@ namespace Borland.Vcl
 
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class TWebRequestHandlerMeta : __na21253d601aa31a4612b438b
+        public class TWebRequestHandlerMeta : TClassReference
         {
             internal static TWebRequestHandlerMeta Instance;
 
