@@ -10,7 +10,7 @@ namespace Borland.Vcl
     public enum TCollectionNotification { cnAdded, cnExtracting, cnDeleting }
 
     /// <summary>An item of a TCollection; creating it with a collection adds it there.</summary>
-    public class TCollectionItem : MarshalByRefObject, __n55dcf512b8b3d981086a5e3e, IDisposable
+    public class TCollectionItem : MarshalByRefObject, IPersistentVirtuals, IDisposable
     {
         private TCollection FCollection;
         private int FID;
@@ -86,9 +86,9 @@ namespace Borland.Vcl
         protected internal virtual void DefineProperties(TFiler Filer) { }
         protected internal virtual MarshalByRefObject GetOwner() { return FCollection; }
 
-        void __n55dcf512b8b3d981086a5e3e.AssignTo(MarshalByRefObject Dest) { AssignTo(Dest); }
-        void __n55dcf512b8b3d981086a5e3e.DefineProperties(TFiler Filer) { DefineProperties(Filer); }
-        MarshalByRefObject __n55dcf512b8b3d981086a5e3e.GetOwner() { return GetOwner(); }
+        void IPersistentVirtuals.AssignTo(MarshalByRefObject Dest) { AssignTo(Dest); }
+        void IPersistentVirtuals.DefineProperties(TFiler Filer) { DefineProperties(Filer); }
+        MarshalByRefObject IPersistentVirtuals.GetOwner() { return GetOwner(); }
 
         public virtual void Destroy() { SetCollection(null); }
         public void Free() { ((IDisposable)this).Dispose(); }
@@ -128,7 +128,7 @@ namespace Borland.Vcl
     }
 
     /// <summary>A list of TCollectionItem of one item class.</summary>
-    public class TCollection : MarshalByRefObject, __n55dcf512b8b3d981086a5e3e, IDisposable, IEnumerable
+    public class TCollection : MarshalByRefObject, IPersistentVirtuals, IDisposable, IEnumerable
     {
         private readonly List<TCollectionItem> FItems = new List<TCollectionItem>();
         private TCollectionItem.MetaTCollectionItem FItemClass;
@@ -304,9 +304,9 @@ namespace Borland.Vcl
         protected internal virtual void DefineProperties(TFiler Filer) { }
         protected internal virtual MarshalByRefObject GetOwner() { return null; }
 
-        void __n55dcf512b8b3d981086a5e3e.AssignTo(MarshalByRefObject Dest) { AssignTo(Dest); }
-        void __n55dcf512b8b3d981086a5e3e.DefineProperties(TFiler Filer) { DefineProperties(Filer); }
-        MarshalByRefObject __n55dcf512b8b3d981086a5e3e.GetOwner() { return GetOwner(); }
+        void IPersistentVirtuals.AssignTo(MarshalByRefObject Dest) { AssignTo(Dest); }
+        void IPersistentVirtuals.DefineProperties(TFiler Filer) { DefineProperties(Filer); }
+        MarshalByRefObject IPersistentVirtuals.GetOwner() { return GetOwner(); }
 
         public virtual void Destroy()
         {

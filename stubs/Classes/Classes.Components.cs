@@ -13,7 +13,7 @@ namespace Borland.Vcl
     /// (no form resources are read); the plain one is Create.
     /// </summary>
     [ToolboxItem(false)]
-    public class TDataModule : Component, __n540d45434920155a96117943, __n55dcf512b8b3d981086a5e3e
+    public class TDataModule : Component, IComponentVirtuals, IPersistentVirtuals
     {
         public enum TCreateNewKind { dmNormal, dmNone }
         public enum TDataModuleType { dtCreateOrNew, dtCreate, dtCreateNew }
@@ -108,24 +108,24 @@ namespace Borland.Vcl
         protected internal virtual void DefineProperties(TFiler Filer) { }
         protected internal virtual MarshalByRefObject GetOwner() { return TComponentHelper.get_Owner(this); }
 
-        void __n540d45434920155a96117943.SetName(string NewName) { SetName(NewName); }
-        void __n540d45434920155a96117943.GetChildren(TGetChildProc Proc, Component Root) { GetChildren(Proc, Root); }
-        Component __n540d45434920155a96117943.GetChildOwner() { return GetChildOwner(); }
-        Component __n540d45434920155a96117943.GetChildParent() { return GetChildParent(); }
-        void __n540d45434920155a96117943.Loaded() { Loaded(); }
-        void __n540d45434920155a96117943.Notification(Component AComponent, TOperation Operation) { Notification(AComponent, Operation); }
-        void __n540d45434920155a96117943.PaletteCreated() { PaletteCreated(); }
-        void __n540d45434920155a96117943.ReadState(TReader Reader) { ReadState(Reader); }
-        void __n540d45434920155a96117943.SetChildOrder(Component Child, int Order) { SetChildOrder(Child, Order); }
-        void __n540d45434920155a96117943.Updating() { Updating(); }
-        void __n540d45434920155a96117943.Updated() { Updated(); }
-        void __n540d45434920155a96117943.ValidateRename(Component AComponent, string CurName, string NewName) { ValidateRename(AComponent, CurName, NewName); }
-        void __n540d45434920155a96117943.ValidateContainer(Component AComponent) { ValidateContainer(AComponent); }
-        void __n540d45434920155a96117943.ValidateInsert(Component AComponent) { ValidateInsert(AComponent); }
-        void __n540d45434920155a96117943.WriteState(TWriter Writer) { WriteState(Writer); }
-        void __n55dcf512b8b3d981086a5e3e.AssignTo(MarshalByRefObject Dest) { AssignTo(Dest); }
-        void __n55dcf512b8b3d981086a5e3e.DefineProperties(TFiler Filer) { DefineProperties(Filer); }
-        MarshalByRefObject __n55dcf512b8b3d981086a5e3e.GetOwner() { return GetOwner(); }
+        void IComponentVirtuals.SetName(string NewName) { SetName(NewName); }
+        void IComponentVirtuals.GetChildren(TGetChildProc Proc, Component Root) { GetChildren(Proc, Root); }
+        Component IComponentVirtuals.GetChildOwner() { return GetChildOwner(); }
+        Component IComponentVirtuals.GetChildParent() { return GetChildParent(); }
+        void IComponentVirtuals.Loaded() { Loaded(); }
+        void IComponentVirtuals.Notification(Component AComponent, TOperation Operation) { Notification(AComponent, Operation); }
+        void IComponentVirtuals.PaletteCreated() { PaletteCreated(); }
+        void IComponentVirtuals.ReadState(TReader Reader) { ReadState(Reader); }
+        void IComponentVirtuals.SetChildOrder(Component Child, int Order) { SetChildOrder(Child, Order); }
+        void IComponentVirtuals.Updating() { Updating(); }
+        void IComponentVirtuals.Updated() { Updated(); }
+        void IComponentVirtuals.ValidateRename(Component AComponent, string CurName, string NewName) { ValidateRename(AComponent, CurName, NewName); }
+        void IComponentVirtuals.ValidateContainer(Component AComponent) { ValidateContainer(AComponent); }
+        void IComponentVirtuals.ValidateInsert(Component AComponent) { ValidateInsert(AComponent); }
+        void IComponentVirtuals.WriteState(TWriter Writer) { WriteState(Writer); }
+        void IPersistentVirtuals.AssignTo(MarshalByRefObject Dest) { AssignTo(Dest); }
+        void IPersistentVirtuals.DefineProperties(TFiler Filer) { DefineProperties(Filer); }
+        MarshalByRefObject IPersistentVirtuals.GetOwner() { return GetOwner(); }
 
         /// <summary>Class reference of TDataModule: the virtual constructors Create and CreateNew.</summary>
         [CLSCompliant(false)]

@@ -49,14 +49,17 @@ namespace Borland.Vcl
     }
 
     // The protected "virtuals" of a persistent object (implemented explicitly by the parts' classes).
-    public interface __n55dcf512b8b3d981086a5e3e
+    public interface IPersistentVirtuals
     {
         void AssignTo(MarshalByRefObject Dest);
         void DefineProperties(TFiler Filer);
         MarshalByRefObject GetOwner();
     }
 
-    public interface __n529e580687b6b2426e710764
+    // The same members under a second name: the one the Graphics and Controls units' classes (TGraphicsObject,
+    // TControl) and most classes of 004 and 006 implement; IPersistentVirtuals is the Classes unit's (TCollection,
+    // TStrings) and that of 003 and 005.
+    public interface IVisualPersistentVirtuals
     {
         void AssignTo(MarshalByRefObject Dest);
         void DefineProperties(TFiler Filer);
@@ -85,7 +88,7 @@ namespace Borland.Vcl
     }
 
     // The protected "virtuals" of a component (implemented explicitly by the parts' components).
-    public interface __n540d45434920155a96117943
+    public interface IComponentVirtuals
     {
         void SetName(string NewName);
         void GetChildren(TGetChildProc Proc, Component Root);
@@ -104,7 +107,9 @@ namespace Borland.Vcl
         void WriteState(TWriter Writer);
     }
 
-    public interface __nee4b568280f14116b953c323
+    // The same members under a second name: the one the Controls unit's components (TControl, TCustomImageList)
+    // and the components of 004 implement; IComponentVirtuals is the Classes unit's (TDataModule) and 003's.
+    public interface IVisualComponentVirtuals
     {
         void SetName(string NewName);
         void GetChildren(TGetChildProc Proc, Component Root);
@@ -152,8 +157,8 @@ namespace Borland.Vcl
 
         internal static bool TryAssignTo(object Self, MarshalByRefObject Dest)
         {
-            if (Self is __n55dcf512b8b3d981086a5e3e a) { a.AssignTo(Dest); return true; }
-            if (Self is __n529e580687b6b2426e710764 b) { b.AssignTo(Dest); return true; }
+            if (Self is IPersistentVirtuals a) { a.AssignTo(Dest); return true; }
+            if (Self is IVisualPersistentVirtuals b) { b.AssignTo(Dest); return true; }
             if (Self is IPersistent c) { c.AssignTo(Dest); return true; }
             if (Self is TPersistent d) { d.AssignTo(Dest); return true; }
             if (Self is IAssignable e) { e.AssignTo(Dest); return true; }
@@ -162,8 +167,8 @@ namespace Borland.Vcl
 
         internal static bool TryDefineProperties(object Self, TFiler Filer)
         {
-            if (Self is __n55dcf512b8b3d981086a5e3e a) { a.DefineProperties(Filer); return true; }
-            if (Self is __n529e580687b6b2426e710764 b) { b.DefineProperties(Filer); return true; }
+            if (Self is IPersistentVirtuals a) { a.DefineProperties(Filer); return true; }
+            if (Self is IVisualPersistentVirtuals b) { b.DefineProperties(Filer); return true; }
             if (Self is IPersistent c) { c.DefineProperties(Filer); return true; }
             if (Self is TPersistent d) { d.DefineProperties(Filer); return true; }
             if (Self is IAssignable e) { e.DefineProperties(Filer); return true; }
@@ -173,8 +178,8 @@ namespace Borland.Vcl
         internal static MarshalByRefObject OwnerOf(object Self)
         {
             if (Self is Component comp) return TComponentHelper.get_Owner(comp);
-            if (Self is __n55dcf512b8b3d981086a5e3e a) return a.GetOwner();
-            if (Self is __n529e580687b6b2426e710764 b) return b.GetOwner();
+            if (Self is IPersistentVirtuals a) return a.GetOwner();
+            if (Self is IVisualPersistentVirtuals b) return b.GetOwner();
             if (Self is IPersistent c) return c.GetOwner();
             if (Self is TPersistent d) return d.GetOwner();
             if (Self is IAssignable e) return e.GetOwner();
@@ -320,11 +325,11 @@ namespace Borland.Vcl
 
         // ---- dispatch to the overridable parts ----
 
-        private static void V(Component C, Action<__n540d45434920155a96117943> a, Action<__nee4b568280f14116b953c323> b,
+        private static void V(Component C, Action<IComponentVirtuals> a, Action<IVisualComponentVirtuals> b,
             Action<IComponent> c, Action dflt)
         {
-            if (C is __n540d45434920155a96117943 x) a(x);
-            else if (C is __nee4b568280f14116b953c323 y) b(y);
+            if (C is IComponentVirtuals x) a(x);
+            else if (C is IVisualComponentVirtuals y) b(y);
             else if (C is IComponent z) c(z);
             else dflt();
         }

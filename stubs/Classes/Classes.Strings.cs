@@ -12,7 +12,7 @@ namespace Borland.Vcl
     public delegate int TStringListSortCompare(TStringList List, int Index1, int Index2);
 
     /// <summary>Abstract list of strings, each with an associated object.</summary>
-    public abstract class TStrings : MarshalByRefObject, __n55dcf512b8b3d981086a5e3e, IDisposable, IEnumerable
+    public abstract class TStrings : MarshalByRefObject, IPersistentVirtuals, IDisposable, IEnumerable
     {
         private int FUpdateCount;
         private char FDelimiter = ',';
@@ -396,9 +396,9 @@ namespace Borland.Vcl
         protected internal virtual void DefineProperties(TFiler Filer) { }
         protected internal virtual MarshalByRefObject GetOwner() { return null; }
 
-        void __n55dcf512b8b3d981086a5e3e.AssignTo(MarshalByRefObject Dest) { AssignTo(Dest); }
-        void __n55dcf512b8b3d981086a5e3e.DefineProperties(TFiler Filer) { DefineProperties(Filer); }
-        MarshalByRefObject __n55dcf512b8b3d981086a5e3e.GetOwner() { return GetOwner(); }
+        void IPersistentVirtuals.AssignTo(MarshalByRefObject Dest) { AssignTo(Dest); }
+        void IPersistentVirtuals.DefineProperties(TFiler Filer) { DefineProperties(Filer); }
+        MarshalByRefObject IPersistentVirtuals.GetOwner() { return GetOwner(); }
 
         // ---- destruction ----
         public virtual void Destroy() { }

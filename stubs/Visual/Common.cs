@@ -11,7 +11,7 @@ using System.Runtime.CompilerServices;
 namespace Borland.Vcl
 {
     /// <summary>Common base of the Graphics unit's persistent classes: Assign/AssignTo and the destructor (Destroy/Free).</summary>
-    public class TVisualPersistent : MarshalByRefObject, __n529e580687b6b2426e710764, IDisposable
+    public class TVisualPersistent : MarshalByRefObject, IVisualPersistentVirtuals, IDisposable
     {
         protected bool Disposed_;
 
@@ -27,9 +27,9 @@ namespace Borland.Vcl
         protected virtual void DefineProperties(TFiler Filer) { }
         protected virtual MarshalByRefObject GetOwner() { return null; }
 
-        void __n529e580687b6b2426e710764.AssignTo(MarshalByRefObject Dest) { AssignTo(Dest); }
-        void __n529e580687b6b2426e710764.DefineProperties(TFiler Filer) { DefineProperties(Filer); }
-        MarshalByRefObject __n529e580687b6b2426e710764.GetOwner() { return GetOwner(); }
+        void IVisualPersistentVirtuals.AssignTo(MarshalByRefObject Dest) { AssignTo(Dest); }
+        void IVisualPersistentVirtuals.DefineProperties(TFiler Filer) { DefineProperties(Filer); }
+        MarshalByRefObject IVisualPersistentVirtuals.GetOwner() { return GetOwner(); }
 
         public virtual void Destroy() { Disposed_ = true; }
         public void Dispose() { if (!Disposed_) Destroy(); }

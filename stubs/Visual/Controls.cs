@@ -103,7 +103,7 @@ namespace Borland.Vcl
     /// The base of all controls: a component with a parent, bounds, caption, colour and font. It keeps its state itself;
     /// when a form is shown it builds a System.Windows.Forms control (CreateNativeControl) carrying that state.
     /// </summary>
-    public class TControl : Component, __nee4b568280f14116b953c323, __n529e580687b6b2426e710764
+    public class TControl : Component, IVisualComponentVirtuals, IVisualPersistentVirtuals
     {
         /// <summary>"class of TControl" (one of the names callers use; ControlClass and the compiled name derive from it).</summary>
         public class MetaClass : TClassReference
@@ -202,24 +202,24 @@ namespace Borland.Vcl
         protected internal virtual void DefineProperties(TFiler Filer) { }
         protected internal virtual MarshalByRefObject GetOwner() { return Owner; }
 
-        void __nee4b568280f14116b953c323.SetName(string NewName) { SetName(NewName); }
-        void __nee4b568280f14116b953c323.GetChildren(TGetChildProc Proc, Component Root) { GetChildren(Proc, Root); }
-        Component __nee4b568280f14116b953c323.GetChildOwner() { return GetChildOwner(); }
-        Component __nee4b568280f14116b953c323.GetChildParent() { return GetChildParent(); }
-        void __nee4b568280f14116b953c323.Loaded() { Loaded(); }
-        void __nee4b568280f14116b953c323.Notification(Component AComponent, TOperation Operation) { Notification(AComponent, Operation); }
-        void __nee4b568280f14116b953c323.PaletteCreated() { PaletteCreated(); }
-        void __nee4b568280f14116b953c323.ReadState(TReader Reader) { ReadState(Reader); }
-        void __nee4b568280f14116b953c323.SetChildOrder(Component Child, int Order) { SetChildOrder(Child, Order); }
-        void __nee4b568280f14116b953c323.Updating() { Updating(); }
-        void __nee4b568280f14116b953c323.Updated() { Updated(); }
-        void __nee4b568280f14116b953c323.ValidateRename(Component AComponent, string CurName, string NewName) { ValidateRename(AComponent, CurName, NewName); }
-        void __nee4b568280f14116b953c323.ValidateContainer(Component AComponent) { ValidateContainer(AComponent); }
-        void __nee4b568280f14116b953c323.ValidateInsert(Component AComponent) { ValidateInsert(AComponent); }
-        void __nee4b568280f14116b953c323.WriteState(TWriter Writer) { WriteState(Writer); }
-        void __n529e580687b6b2426e710764.AssignTo(MarshalByRefObject Dest) { AssignTo(Dest); }
-        void __n529e580687b6b2426e710764.DefineProperties(TFiler Filer) { DefineProperties(Filer); }
-        MarshalByRefObject __n529e580687b6b2426e710764.GetOwner() { return GetOwner(); }
+        void IVisualComponentVirtuals.SetName(string NewName) { SetName(NewName); }
+        void IVisualComponentVirtuals.GetChildren(TGetChildProc Proc, Component Root) { GetChildren(Proc, Root); }
+        Component IVisualComponentVirtuals.GetChildOwner() { return GetChildOwner(); }
+        Component IVisualComponentVirtuals.GetChildParent() { return GetChildParent(); }
+        void IVisualComponentVirtuals.Loaded() { Loaded(); }
+        void IVisualComponentVirtuals.Notification(Component AComponent, TOperation Operation) { Notification(AComponent, Operation); }
+        void IVisualComponentVirtuals.PaletteCreated() { PaletteCreated(); }
+        void IVisualComponentVirtuals.ReadState(TReader Reader) { ReadState(Reader); }
+        void IVisualComponentVirtuals.SetChildOrder(Component Child, int Order) { SetChildOrder(Child, Order); }
+        void IVisualComponentVirtuals.Updating() { Updating(); }
+        void IVisualComponentVirtuals.Updated() { Updated(); }
+        void IVisualComponentVirtuals.ValidateRename(Component AComponent, string CurName, string NewName) { ValidateRename(AComponent, CurName, NewName); }
+        void IVisualComponentVirtuals.ValidateContainer(Component AComponent) { ValidateContainer(AComponent); }
+        void IVisualComponentVirtuals.ValidateInsert(Component AComponent) { ValidateInsert(AComponent); }
+        void IVisualComponentVirtuals.WriteState(TWriter Writer) { WriteState(Writer); }
+        void IVisualPersistentVirtuals.AssignTo(MarshalByRefObject Dest) { AssignTo(Dest); }
+        void IVisualPersistentVirtuals.DefineProperties(TFiler Filer) { DefineProperties(Filer); }
+        MarshalByRefObject IVisualPersistentVirtuals.GetOwner() { return GetOwner(); }
 
         /// <summary>The destructor: frees the native control and the owned components.</summary>
         public virtual void Destroy()
@@ -698,7 +698,7 @@ namespace Borland.Vcl
     }
 
     /// <summary>A list of same-sized images (handing on to System.Windows.Forms.ImageList).</summary>
-    public class TCustomImageList : Component, __nee4b568280f14116b953c323, __n529e580687b6b2426e710764
+    public class TCustomImageList : Component, IVisualComponentVirtuals, IVisualPersistentVirtuals
     {
         /// <summary>The colour depth of the images.</summary>
         public enum __nd949bbf04837c28ed2eea5b7 { cdDefault, cdDeviceDependent, cd4Bit, cd8Bit, cd16Bit, cd24Bit, cd32Bit }
@@ -767,24 +767,24 @@ namespace Borland.Vcl
         protected internal virtual void DefineProperties(TFiler Filer) { }
         protected internal virtual void AssignTo(MarshalByRefObject Dest) { TPersistentHelper.AssignTo(this, Dest); }
 
-        void __nee4b568280f14116b953c323.SetName(string NewName) { SetName(NewName); }
-        void __nee4b568280f14116b953c323.GetChildren(TGetChildProc Proc, Component Root) { }
-        Component __nee4b568280f14116b953c323.GetChildOwner() { return null; }
-        Component __nee4b568280f14116b953c323.GetChildParent() { return this; }
-        void __nee4b568280f14116b953c323.Loaded() { Loaded(); }
-        void __nee4b568280f14116b953c323.Notification(Component AComponent, TOperation Operation) { Notification(AComponent, Operation); }
-        void __nee4b568280f14116b953c323.PaletteCreated() { }
-        void __nee4b568280f14116b953c323.ReadState(TReader Reader) { TComponentHelper.ReadState(this, Reader); }
-        void __nee4b568280f14116b953c323.SetChildOrder(Component Child, int Order) { }
-        void __nee4b568280f14116b953c323.Updating() { TComponentHelper.Updating(this); }
-        void __nee4b568280f14116b953c323.Updated() { TComponentHelper.Updated(this); }
-        void __nee4b568280f14116b953c323.ValidateRename(Component AComponent, string CurName, string NewName) { TComponentHelper.ValidateRename(this, AComponent, CurName, NewName); }
-        void __nee4b568280f14116b953c323.ValidateContainer(Component AComponent) { TComponentHelper.ValidateContainer(this, AComponent); }
-        void __nee4b568280f14116b953c323.ValidateInsert(Component AComponent) { }
-        void __nee4b568280f14116b953c323.WriteState(TWriter Writer) { TComponentHelper.WriteState(this, Writer); }
-        void __n529e580687b6b2426e710764.AssignTo(MarshalByRefObject Dest) { AssignTo(Dest); }
-        void __n529e580687b6b2426e710764.DefineProperties(TFiler Filer) { DefineProperties(Filer); }
-        MarshalByRefObject __n529e580687b6b2426e710764.GetOwner() { return Owner; }
+        void IVisualComponentVirtuals.SetName(string NewName) { SetName(NewName); }
+        void IVisualComponentVirtuals.GetChildren(TGetChildProc Proc, Component Root) { }
+        Component IVisualComponentVirtuals.GetChildOwner() { return null; }
+        Component IVisualComponentVirtuals.GetChildParent() { return this; }
+        void IVisualComponentVirtuals.Loaded() { Loaded(); }
+        void IVisualComponentVirtuals.Notification(Component AComponent, TOperation Operation) { Notification(AComponent, Operation); }
+        void IVisualComponentVirtuals.PaletteCreated() { }
+        void IVisualComponentVirtuals.ReadState(TReader Reader) { TComponentHelper.ReadState(this, Reader); }
+        void IVisualComponentVirtuals.SetChildOrder(Component Child, int Order) { }
+        void IVisualComponentVirtuals.Updating() { TComponentHelper.Updating(this); }
+        void IVisualComponentVirtuals.Updated() { TComponentHelper.Updated(this); }
+        void IVisualComponentVirtuals.ValidateRename(Component AComponent, string CurName, string NewName) { TComponentHelper.ValidateRename(this, AComponent, CurName, NewName); }
+        void IVisualComponentVirtuals.ValidateContainer(Component AComponent) { TComponentHelper.ValidateContainer(this, AComponent); }
+        void IVisualComponentVirtuals.ValidateInsert(Component AComponent) { }
+        void IVisualComponentVirtuals.WriteState(TWriter Writer) { TComponentHelper.WriteState(this, Writer); }
+        void IVisualPersistentVirtuals.AssignTo(MarshalByRefObject Dest) { AssignTo(Dest); }
+        void IVisualPersistentVirtuals.DefineProperties(TFiler Filer) { DefineProperties(Filer); }
+        MarshalByRefObject IVisualPersistentVirtuals.GetOwner() { return Owner; }
 
         public virtual void Destroy() { if (Disposed_) return; Disposed_ = true; foreach (SD.Bitmap b in FImages) b.Dispose(); FImages.Clear(); base.Dispose(true); }
         protected override void Dispose(bool ADispose) { if (ADispose && !Disposed_) { Destroy(); return; } base.Dispose(ADispose); }

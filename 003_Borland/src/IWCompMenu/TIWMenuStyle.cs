@@ -12,7 +12,7 @@ using IWFont;
 namespace IWCompMenu
 {
 	[TUnitName("IWCompMenu")]
-	public partial class TIWMenuStyle : MarshalByRefObject, __n55dcf512b8b3d981086a5e3e, IDisposable
+	public partial class TIWMenuStyle : MarshalByRefObject, IPersistentVirtuals, IDisposable
 	{
 		protected internal TIWMenu FIWMenu;
 		protected internal TIWFont FMenuItemFont;
@@ -372,7 +372,7 @@ namespace IWCompMenu
 		{
 			TPersistentHelper.AssignTo(this, Dest);
 		}
-		void __n55dcf512b8b3d981086a5e3e.AssignTo(MarshalByRefObject Dest)
+		void IPersistentVirtuals.AssignTo(MarshalByRefObject Dest)
 		{
 			AssignTo(Dest);
 		}
@@ -381,7 +381,7 @@ namespace IWCompMenu
 		{
 			TPersistentHelper.DefineProperties(this, Filer);
 		}
-		void __n55dcf512b8b3d981086a5e3e.DefineProperties(TFiler Filer)
+		void IPersistentVirtuals.DefineProperties(TFiler Filer)
 		{
 			DefineProperties(Filer);
 		}
@@ -391,7 +391,7 @@ namespace IWCompMenu
 			MarshalByRefObject _result = TPersistentHelper.GetOwner(this);
 			return _result;
 		}
-		MarshalByRefObject __n55dcf512b8b3d981086a5e3e.GetOwner()
+		MarshalByRefObject IPersistentVirtuals.GetOwner()
 		{
 			MarshalByRefObject _result = GetOwner();
 			return _result;

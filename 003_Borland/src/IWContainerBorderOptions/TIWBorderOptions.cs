@@ -5,7 +5,7 @@ namespace IWContainerBorderOptions {
 	
 	
 	[TUnitNameAttribute(@"IWContainerBorderOptions")]
-	public partial class TIWBorderOptions : MarshalByRefObject, __n55dcf512b8b3d981086a5e3e
+	public partial class TIWBorderOptions : MarshalByRefObject, IPersistentVirtuals
 	{
 		
 		/// <summary>
@@ -53,7 +53,7 @@ namespace IWContainerBorderOptions {
 				TPersistentHelper.AssignTo(this, ADest);
 			}
 		}
-		void __n55dcf512b8b3d981086a5e3e.AssignTo(MarshalByRefObject ADest)
+		void IPersistentVirtuals.AssignTo(MarshalByRefObject ADest)
 		{
 			this.AssignTo(ADest);
 		}
@@ -183,7 +183,7 @@ namespace IWContainerBorderOptions {
 		{
 			TPersistentHelper.DefineProperties(this, Filer);
 		}
-		void __n55dcf512b8b3d981086a5e3e.DefineProperties(TFiler Filer)
+		void IPersistentVirtuals.DefineProperties(TFiler Filer)
 		{
 			this.DefineProperties(Filer);
 		}
@@ -194,7 +194,7 @@ namespace IWContainerBorderOptions {
 			Result = TPersistentHelper.GetOwner(this);
 			return Result;
 		}
-		MarshalByRefObject __n55dcf512b8b3d981086a5e3e.GetOwner()
+		MarshalByRefObject IPersistentVirtuals.GetOwner()
 		{
 			MarshalByRefObject Result = default(MarshalByRefObject);
 			Result = this.GetOwner();

@@ -20,7 +20,7 @@ namespace IWContainerBorderOptions
 	using IWTypes;
 
 	[Borland.Delphi.TUnitNameAttribute("IWContainerBorderOptions")]
-	public partial class TIWContainerBorderOptions : MarshalByRefObject, Borland.Vcl.__n55dcf512b8b3d981086a5e3e
+	public partial class TIWContainerBorderOptions : MarshalByRefObject, Borland.Vcl.IPersistentVirtuals
 	{
 		/// <summary>
 		/// Every setter assigns and notifies only when the value really changes. Assigning the same
@@ -169,7 +169,7 @@ namespace IWContainerBorderOptions
 				TPersistentHelper.AssignTo(this, ADest);
 			};
 		}
-		void Borland.Vcl.__n55dcf512b8b3d981086a5e3e.AssignTo(MarshalByRefObject ADest)
+		void Borland.Vcl.IPersistentVirtuals.AssignTo(MarshalByRefObject ADest)
 		{
 			this.AssignTo(ADest);
 		}
@@ -660,7 +660,7 @@ namespace IWContainerBorderOptions
 		{
 			TPersistentHelper.DefineProperties(this, Filer);
 		}
-		void Borland.Vcl.__n55dcf512b8b3d981086a5e3e.DefineProperties(Borland.Vcl.TFiler Filer)
+		void Borland.Vcl.IPersistentVirtuals.DefineProperties(Borland.Vcl.TFiler Filer)
 		{
 			this.DefineProperties(Filer);
 		}
@@ -670,7 +670,7 @@ namespace IWContainerBorderOptions
 			Result = TPersistentHelper.GetOwner(this);
 			return Result;
 		}
-		MarshalByRefObject Borland.Vcl.__n55dcf512b8b3d981086a5e3e.GetOwner()
+		MarshalByRefObject Borland.Vcl.IPersistentVirtuals.GetOwner()
 		{
 			MarshalByRefObject Result;
 			Result = this.GetOwner();

@@ -11,7 +11,7 @@ namespace IWDynGrid
 	/// neither may contain a single quote.
 	/// </summary>
 	[TUnitName("IWDynGrid")]
-	public class TIWDefaultDynGridCell : MarshalByRefObject, Borland.Vcl.__n55dcf512b8b3d981086a5e3e
+	public class TIWDefaultDynGridCell : MarshalByRefObject, Borland.Vcl.IPersistentVirtuals
 	{
 		internal TIWCustomDynGrid FGrid;
 		internal TAlignment FAlignment;
@@ -45,12 +45,12 @@ namespace IWDynGrid
 			}
 		}
 		
-		void Borland.Vcl.__n55dcf512b8b3d981086a5e3e.AssignTo(MarshalByRefObject ADest)
+		void Borland.Vcl.IPersistentVirtuals.AssignTo(MarshalByRefObject ADest)
 		{
 			this.AssignTo(ADest);
 		}
 		
-		void Borland.Vcl.__n55dcf512b8b3d981086a5e3e.DefineProperties(TFiler Filer)
+		void Borland.Vcl.IPersistentVirtuals.DefineProperties(TFiler Filer)
 		{
 			TPersistentHelper.DefineProperties(this, Filer);
 		}
@@ -58,7 +58,7 @@ namespace IWDynGrid
 		/// <summary>
 		/// The grid owns its cell objects, so it is their owner for streaming.
 		/// </summary>
-		MarshalByRefObject Borland.Vcl.__n55dcf512b8b3d981086a5e3e.GetOwner()
+		MarshalByRefObject Borland.Vcl.IPersistentVirtuals.GetOwner()
 		{
 			return FGrid;
 		}

@@ -11,7 +11,7 @@ namespace IWFont
     using SWSystem;
 
     [Borland.Delphi.TUnitNameAttribute("IWFont")]
-    public partial class TIWFont : System.MarshalByRefObject, Borland.Vcl.__n55dcf512b8b3d981086a5e3e
+    public partial class TIWFont : System.MarshalByRefObject, Borland.Vcl.IPersistentVirtuals
     {
         /// <summary>
         /// Raises the single OnChange handler, if one is set, after a tracked property changes.
@@ -83,7 +83,7 @@ namespace IWFont
             }
         }
 
-        void Borland.Vcl.__n55dcf512b8b3d981086a5e3e.AssignTo(System.MarshalByRefObject ADest)
+        void Borland.Vcl.IPersistentVirtuals.AssignTo(System.MarshalByRefObject ADest)
         {
             this.AssignTo(ADest);
         }
@@ -440,7 +440,7 @@ namespace IWFont
             }
         }
 
-        void Borland.Vcl.__n55dcf512b8b3d981086a5e3e.DefineProperties(Borland.Vcl.TFiler Filer)
+        void Borland.Vcl.IPersistentVirtuals.DefineProperties(Borland.Vcl.TFiler Filer)
         {
             this.DefineProperties(Filer);
         }
@@ -450,7 +450,7 @@ namespace IWFont
             TPersistentHelper.DefineProperties(this, Filer);
         }
 
-        System.MarshalByRefObject Borland.Vcl.__n55dcf512b8b3d981086a5e3e.GetOwner()
+        System.MarshalByRefObject Borland.Vcl.IPersistentVirtuals.GetOwner()
         {
             return this.GetOwner();
         }

@@ -5,7 +5,7 @@ namespace IWGridCommon {
 	
 	
 	[TUnitNameAttribute(@"IWGridCommon")]
-	public partial class TIWGridBorderColors : MarshalByRefObject, __n55dcf512b8b3d981086a5e3e
+	public partial class TIWGridBorderColors : MarshalByRefObject, IPersistentVirtuals
 	{
 		protected internal TColor FColor;
 		protected internal TColor FLight;
@@ -92,7 +92,7 @@ namespace IWGridCommon {
 		{
 			TPersistentHelper.AssignTo(this, Dest);
 		}
-		void __n55dcf512b8b3d981086a5e3e.AssignTo(MarshalByRefObject Dest)
+		void IPersistentVirtuals.AssignTo(MarshalByRefObject Dest)
 		{
 			this.AssignTo(Dest);
 		}
@@ -101,7 +101,7 @@ namespace IWGridCommon {
 		{
 			TPersistentHelper.DefineProperties(this, Filer);
 		}
-		void __n55dcf512b8b3d981086a5e3e.DefineProperties(TFiler Filer)
+		void IPersistentVirtuals.DefineProperties(TFiler Filer)
 		{
 			this.DefineProperties(Filer);
 		}
@@ -112,7 +112,7 @@ namespace IWGridCommon {
 			Result = TPersistentHelper.GetOwner(this);
 			return Result;
 		}
-		MarshalByRefObject __n55dcf512b8b3d981086a5e3e.GetOwner()
+		MarshalByRefObject IPersistentVirtuals.GetOwner()
 		{
 			MarshalByRefObject Result = default(MarshalByRefObject);
 			Result = this.GetOwner();

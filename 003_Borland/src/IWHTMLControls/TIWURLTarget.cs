@@ -9,7 +9,7 @@ using Borland.Vcl;
 namespace IWHTMLControls
 {
 	[TUnitNameAttribute("IWHTMLControls")]
-	public partial class TIWURLTarget : MarshalByRefObject, Borland.Vcl.__n55dcf512b8b3d981086a5e3e
+	public partial class TIWURLTarget : MarshalByRefObject, Borland.Vcl.IPersistentVirtuals
 	{
 		protected internal bool FAddressBar;
 		protected internal int FHeight;
@@ -157,7 +157,7 @@ namespace IWHTMLControls
 		{
 			TPersistentHelper.AssignTo(this, Dest);
 		}
-		void Borland.Vcl.__n55dcf512b8b3d981086a5e3e.AssignTo(MarshalByRefObject Dest)
+		void Borland.Vcl.IPersistentVirtuals.AssignTo(MarshalByRefObject Dest)
 		{
 			this.AssignTo(Dest);
 		}
@@ -165,7 +165,7 @@ namespace IWHTMLControls
 		{
 			TPersistentHelper.DefineProperties(this, Filer);
 		}
-		void Borland.Vcl.__n55dcf512b8b3d981086a5e3e.DefineProperties(TFiler Filer)
+		void Borland.Vcl.IPersistentVirtuals.DefineProperties(TFiler Filer)
 		{
 			this.DefineProperties(Filer);
 		}
@@ -173,7 +173,7 @@ namespace IWHTMLControls
 		{
 			return TPersistentHelper.GetOwner(this);
 		}
-		MarshalByRefObject Borland.Vcl.__n55dcf512b8b3d981086a5e3e.GetOwner()
+		MarshalByRefObject Borland.Vcl.IPersistentVirtuals.GetOwner()
 		{
 			return this.GetOwner();
 		}

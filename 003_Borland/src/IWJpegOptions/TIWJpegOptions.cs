@@ -6,7 +6,7 @@ using IWNETJpeg;
 
 namespace IWJpegOptions
 {
-	public partial class TIWJpegOptions : MarshalByRefObject, Borland.Vcl.__n55dcf512b8b3d981086a5e3e
+	public partial class TIWJpegOptions : MarshalByRefObject, Borland.Vcl.IPersistentVirtuals
 	{
 		/// <summary>
 		/// Copies the four JPEG settings to another TIWJpegOptions. For a TJpegImage,
@@ -44,7 +44,7 @@ namespace IWJpegOptions
 		/// The explicit interface member forwards to the virtual method so that overrides take
 		/// effect.
 		/// </summary>
-		void Borland.Vcl.__n55dcf512b8b3d981086a5e3e.AssignTo(MarshalByRefObject ADest)
+		void Borland.Vcl.IPersistentVirtuals.AssignTo(MarshalByRefObject ADest)
 		{
 			this.AssignTo(ADest);
 		}
@@ -145,7 +145,7 @@ namespace IWJpegOptions
 			TPersistentHelper.DefineProperties(this, Filer);
 		}
 
-		void Borland.Vcl.__n55dcf512b8b3d981086a5e3e.DefineProperties(TFiler Filer)
+		void Borland.Vcl.IPersistentVirtuals.DefineProperties(TFiler Filer)
 		{
 			this.DefineProperties(Filer);
 		}
@@ -155,7 +155,7 @@ namespace IWJpegOptions
 			return TPersistentHelper.GetOwner(this);
 		}
 
-		MarshalByRefObject Borland.Vcl.__n55dcf512b8b3d981086a5e3e.GetOwner()
+		MarshalByRefObject Borland.Vcl.IPersistentVirtuals.GetOwner()
 		{
 			return this.GetOwner();
 		}

@@ -526,7 +526,7 @@ namespace IWMarkupLanguageTag
     /// Delphi unit: IWMarkupLanguageTag
     /// </summary>
     [TUnitName("IWMarkupLanguageTag")]
-    public abstract partial class TIWMarkupLanguageElement : MarshalByRefObject, IDisposable, __n55dcf512b8b3d981086a5e3e
+    public abstract partial class TIWMarkupLanguageElement : MarshalByRefObject, IDisposable, IPersistentVirtuals
     {
         /// <summary>
         /// Original Delphi source method: protected procedure SetParentElement(const Value: TIWMarkupLanguageElement);
@@ -688,7 +688,7 @@ namespace IWMarkupLanguageTag
         {
             TPersistentHelper.AssignTo(this, Dest);
         }
-        void __n55dcf512b8b3d981086a5e3e.AssignTo(System.MarshalByRefObject Dest)
+        void IPersistentVirtuals.AssignTo(System.MarshalByRefObject Dest)
         {
             AssignTo(Dest);
         }
@@ -700,7 +700,7 @@ namespace IWMarkupLanguageTag
         {
             TPersistentHelper.DefineProperties(this, Filer);
         }
-        void __n55dcf512b8b3d981086a5e3e.DefineProperties(Borland.Vcl.TFiler Filer)
+        void IPersistentVirtuals.DefineProperties(Borland.Vcl.TFiler Filer)
         {
             DefineProperties(Filer);
         }
@@ -712,7 +712,7 @@ namespace IWMarkupLanguageTag
         {
             return TPersistentHelper.GetOwner(this);
         }
-        System.MarshalByRefObject __n55dcf512b8b3d981086a5e3e.GetOwner()
+        System.MarshalByRefObject IPersistentVirtuals.GetOwner()
         {
             return GetOwner();
         }

@@ -16,8 +16,8 @@ using Borland.Vcl.Units;
 using Borland.Delphi.Units;
 using IWProgressIndicator.Units;
 using TClass = Borland.Delphi.TClassReference;
-using IWComponent = Borland.Vcl.__n540d45434920155a96117943;
-using IWPersistent = Borland.Vcl.__n55dcf512b8b3d981086a5e3e;
+using IWComponent = Borland.Vcl.IComponentVirtuals;
+using IWPersistent = Borland.Vcl.IPersistentVirtuals;
 using TIWMarkupLanguageOutput = IWMarkupLanguageTag.TIWMarkupLanguageTag.xq;
 namespace IWProgressIndicator
 {

@@ -7,7 +7,7 @@ namespace IWProgressIndicator
     using IWFont;
 
     [Borland.Delphi.TUnitNameAttribute("IWProgressIndicator")]
-    public partial class TIWProgressTextSettings : System.MarshalByRefObject, System.IDisposable, Borland.Vcl.__n55dcf512b8b3d981086a5e3e
+    public partial class TIWProgressTextSettings : System.MarshalByRefObject, System.IDisposable, Borland.Vcl.IPersistentVirtuals
     {
         /// <summary>
         /// The font is copied into the existing FFont with Assign rather than replacing the
@@ -107,7 +107,7 @@ namespace IWProgressIndicator
         /// Explicit interface members forward to the virtual methods, so overrides in subclasses
         /// are reached through either path.
         /// </summary>
-        void Borland.Vcl.__n55dcf512b8b3d981086a5e3e.AssignTo(System.MarshalByRefObject Dest)
+        void Borland.Vcl.IPersistentVirtuals.AssignTo(System.MarshalByRefObject Dest)
         {
             this.AssignTo(Dest);
         }
@@ -117,7 +117,7 @@ namespace IWProgressIndicator
             TPersistentHelper.AssignTo(this, Dest);
         }
 
-        void Borland.Vcl.__n55dcf512b8b3d981086a5e3e.DefineProperties(Borland.Vcl.TFiler Filer)
+        void Borland.Vcl.IPersistentVirtuals.DefineProperties(Borland.Vcl.TFiler Filer)
         {
             this.DefineProperties(Filer);
         }
@@ -127,7 +127,7 @@ namespace IWProgressIndicator
             TPersistentHelper.DefineProperties(this, Filer);
         }
 
-        System.MarshalByRefObject Borland.Vcl.__n55dcf512b8b3d981086a5e3e.GetOwner()
+        System.MarshalByRefObject Borland.Vcl.IPersistentVirtuals.GetOwner()
         {
             return this.GetOwner();
         }

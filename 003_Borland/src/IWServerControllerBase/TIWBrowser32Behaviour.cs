@@ -10,7 +10,7 @@ namespace IWServerControllerBase
   /// off until set, so those browsers get HTML 4 by default.
   /// </summary>
   [TUnitNameAttribute("IWServerControllerBase")]
-  public class TIWBrowser32Behaviour : MarshalByRefObject, Borland.Vcl.__n55dcf512b8b3d981086a5e3e
+  public class TIWBrowser32Behaviour : MarshalByRefObject, Borland.Vcl.IPersistentVirtuals
   {
     internal bool FNetscape4As32;
     internal bool FNetscape6As32;
@@ -40,17 +40,17 @@ namespace IWServerControllerBase
       }
     }
 
-    void Borland.Vcl.__n55dcf512b8b3d981086a5e3e.AssignTo(MarshalByRefObject ADest)
+    void Borland.Vcl.IPersistentVirtuals.AssignTo(MarshalByRefObject ADest)
     {
       this.AssignTo(ADest);
     }
 
-    void Borland.Vcl.__n55dcf512b8b3d981086a5e3e.DefineProperties(TFiler Filer)
+    void Borland.Vcl.IPersistentVirtuals.DefineProperties(TFiler Filer)
     {
       TPersistentHelper.DefineProperties(this, Filer);
     }
 
-    MarshalByRefObject Borland.Vcl.__n55dcf512b8b3d981086a5e3e.GetOwner()
+    MarshalByRefObject Borland.Vcl.IPersistentVirtuals.GetOwner()
     {
       return TPersistentHelper.GetOwner(this);
     }

@@ -9,8 +9,8 @@ using Borland.Delphi;
 using IWGlobal.Units;
 using IWServerControllerBase.Units;
 
-using IComponentOverrides = Borland.Vcl.__n540d45434920155a96117943;
-using IPersistentOverrides = Borland.Vcl.__n55dcf512b8b3d981086a5e3e;
+using IComponentOverrides = Borland.Vcl.IComponentVirtuals;
+using IPersistentOverrides = Borland.Vcl.IPersistentVirtuals;
 using TClass = Borland.Delphi.TClassReference;
 
 namespace IWStandAloneServer

@@ -12,7 +12,7 @@ using IWHTML40Interfaces;
 
 namespace IWTemplateProcessorHTML
 {
-	public partial class TIWTemplateFiles : MarshalByRefObject, __n55dcf512b8b3d981086a5e3e
+	public partial class TIWTemplateFiles : MarshalByRefObject, IPersistentVirtuals
 	{
 		/// <summary>
 		/// Copies all five template file names onto another TIWTemplateFiles. Any other destination
@@ -38,7 +38,7 @@ namespace IWTemplateProcessorHTML
 		/// The interface route goes through the virtual method, so an AssignTo override in a
 		/// subclass is still used.
 		/// </summary>
-		void __n55dcf512b8b3d981086a5e3e.AssignTo(MarshalByRefObject ADest)
+		void IPersistentVirtuals.AssignTo(MarshalByRefObject ADest)
 		{
 			AssignTo(ADest);
 		}
@@ -173,7 +173,7 @@ namespace IWTemplateProcessorHTML
 		{
 			TPersistentHelper.DefineProperties(this, Filer);
 		}
-		void __n55dcf512b8b3d981086a5e3e.DefineProperties(TFiler Filer)
+		void IPersistentVirtuals.DefineProperties(TFiler Filer)
 		{
 			DefineProperties(Filer);
 		}
@@ -187,7 +187,7 @@ namespace IWTemplateProcessorHTML
 			MarshalByRefObject _result = TPersistentHelper.GetOwner(this);
 			return _result;
 		}
-		MarshalByRefObject __n55dcf512b8b3d981086a5e3e.GetOwner()
+		MarshalByRefObject IPersistentVirtuals.GetOwner()
 		{
 			MarshalByRefObject _result = GetOwner();
 			return _result;

@@ -7,7 +7,7 @@ using Borland.Vcl;
 
 
 namespace IWTemplateProcessorHTML32  {
-	public partial class TIWTemplateFiles32 : MarshalByRefObject, __n55dcf512b8b3d981086a5e3e {
+	public partial class TIWTemplateFiles32 : MarshalByRefObject, IPersistentVirtuals {
 
 		protected internal virtual MarshalByRefObject GetOwner() {
 			{

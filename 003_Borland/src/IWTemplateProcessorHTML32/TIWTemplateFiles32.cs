@@ -10,7 +10,7 @@ namespace IWTemplateProcessorHTML32
 	/// Persistent settings holding the default template file name of a page.
 	/// </summary>
 	[TUnitNameAttribute("IWTemplateProcessorHTML32")]
-	public partial class TIWTemplateFiles32: System.MarshalByRefObject, Borland.Vcl.__n55dcf512b8b3d981086a5e3e
+	public partial class TIWTemplateFiles32: System.MarshalByRefObject, Borland.Vcl.IPersistentVirtuals
 	{
 		/// <summary>
 		/// Copying to another TIWTemplateFiles32 only transfers Default; any other destination
@@ -34,7 +34,7 @@ namespace IWTemplateProcessorHTML32
 		/// The explicit interface members in this class forward to the virtual methods so that
 		/// subclass overrides are used when the object is reached through the interface.
 		/// </summary>
-		void Borland.Vcl.__n55dcf512b8b3d981086a5e3e.AssignTo(System.MarshalByRefObject ADest)
+		void Borland.Vcl.IPersistentVirtuals.AssignTo(System.MarshalByRefObject ADest)
         {
             this.AssignTo(ADest);
         }
@@ -70,12 +70,12 @@ namespace IWTemplateProcessorHTML32
 			TPersistentHelper.DefineProperties(this, Filer);
 		} // DefineProperties
 		
-		void Borland.Vcl.__n55dcf512b8b3d981086a5e3e.DefineProperties(TFiler Filer)
+		void Borland.Vcl.IPersistentVirtuals.DefineProperties(TFiler Filer)
         {
             this.DefineProperties(Filer);
         }
 		
-		System.MarshalByRefObject Borland.Vcl.__n55dcf512b8b3d981086a5e3e.GetOwner()
+		System.MarshalByRefObject Borland.Vcl.IPersistentVirtuals.GetOwner()
         {
             System.MarshalByRefObject c = this.GetOwner();
             return c;

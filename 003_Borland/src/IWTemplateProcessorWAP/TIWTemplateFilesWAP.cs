@@ -9,7 +9,7 @@ namespace IWTemplateProcessorWAP
 	/// one for XHTML Mobile Profile clients.
 	/// </summary>
 	[TUnitNameAttribute("IWTemplateProcessorWAP")]
-	public class TIWTemplateFilesWAP : System.MarshalByRefObject, Borland.Vcl.__n55dcf512b8b3d981086a5e3e
+	public class TIWTemplateFilesWAP : System.MarshalByRefObject, Borland.Vcl.IPersistentVirtuals
 	{
 		string FDefaultWML;
 		string FDefaultXHTML;
@@ -32,7 +32,7 @@ namespace IWTemplateProcessorWAP
 			}
 		}
 		
-		void Borland.Vcl.__n55dcf512b8b3d981086a5e3e.AssignTo(System.MarshalByRefObject ADest)
+		void Borland.Vcl.IPersistentVirtuals.AssignTo(System.MarshalByRefObject ADest)
 		{
 			this.AssignTo(ADest);
 		}
@@ -42,12 +42,12 @@ namespace IWTemplateProcessorWAP
 			TPersistentHelper.DefineProperties(this, Filer);
 		}
 		
-		void Borland.Vcl.__n55dcf512b8b3d981086a5e3e.DefineProperties(TFiler Filer)
+		void Borland.Vcl.IPersistentVirtuals.DefineProperties(TFiler Filer)
 		{
 			this.DefineProperties(Filer);
 		}
 		
-		System.MarshalByRefObject Borland.Vcl.__n55dcf512b8b3d981086a5e3e.GetOwner()
+		System.MarshalByRefObject Borland.Vcl.IPersistentVirtuals.GetOwner()
 		{
 			return TPersistentHelper.GetOwner(this);
 		}

@@ -11,7 +11,7 @@ using IWFileReference;
 namespace IWTreeview
 {
 	[TUnitNameAttribute("IWTreeview")]
-	public partial class TIWTreeViewImages : MarshalByRefObject, IDisposable, Borland.Vcl.__n55dcf512b8b3d981086a5e3e
+	public partial class TIWTreeViewImages : MarshalByRefObject, IDisposable, Borland.Vcl.IPersistentVirtuals
 	{
 		protected internal bool Disposed_;
 		private TIWFileReference FOpenFolderImage;
@@ -146,7 +146,7 @@ namespace IWTreeview
 		{
 			TPersistentHelper.AssignTo(this, Dest);
 		}
-		void Borland.Vcl.__n55dcf512b8b3d981086a5e3e.AssignTo(MarshalByRefObject Dest)
+		void Borland.Vcl.IPersistentVirtuals.AssignTo(MarshalByRefObject Dest)
 		{
 			this.AssignTo(Dest);
 		}
@@ -154,7 +154,7 @@ namespace IWTreeview
 		{
 			TPersistentHelper.DefineProperties(this, Filer);
 		}
-		void Borland.Vcl.__n55dcf512b8b3d981086a5e3e.DefineProperties(TFiler Filer)
+		void Borland.Vcl.IPersistentVirtuals.DefineProperties(TFiler Filer)
 		{
 			this.DefineProperties(Filer);
 		}
@@ -162,7 +162,7 @@ namespace IWTreeview
 		{
 			return TPersistentHelper.GetOwner(this);
 		}
-		MarshalByRefObject Borland.Vcl.__n55dcf512b8b3d981086a5e3e.GetOwner()
+		MarshalByRefObject Borland.Vcl.IPersistentVirtuals.GetOwner()
 		{
 			return this.GetOwner();
 		}

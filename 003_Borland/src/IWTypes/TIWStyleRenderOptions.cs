@@ -9,7 +9,7 @@ namespace IWTypes
   using Borland.Vcl;
 
   [Borland.Delphi.TUnitNameAttribute("IWTypes")]
-  public class TIWStyleRenderOptions: System.MarshalByRefObject, Borland.Vcl.__n55dcf512b8b3d981086a5e3e
+  public class TIWStyleRenderOptions: System.MarshalByRefObject, Borland.Vcl.IPersistentVirtuals
   {
     /// <summary>
     /// This nested type serves as the class reference for the options type, and is passed as Self
@@ -198,7 +198,7 @@ namespace IWTypes
     /// Explicit interface members forward to the protected virtual methods, so an override in a
     /// subclass is also reached through the interface.
     /// </summary>
-    void Borland.Vcl.__n55dcf512b8b3d981086a5e3e.AssignTo(System.MarshalByRefObject Dest)
+    void Borland.Vcl.IPersistentVirtuals.AssignTo(System.MarshalByRefObject Dest)
     {
       this.AssignTo(Dest);
     }
@@ -212,7 +212,7 @@ namespace IWTypes
       TPersistentHelper.DefineProperties(this, Filer);
     }
 
-    void Borland.Vcl.__n55dcf512b8b3d981086a5e3e.DefineProperties(Borland.Vcl.TFiler Filer)
+    void Borland.Vcl.IPersistentVirtuals.DefineProperties(Borland.Vcl.TFiler Filer)
     {
       this.DefineProperties(Filer);
     }
@@ -222,7 +222,7 @@ namespace IWTypes
       return TPersistentHelper.GetOwner(this);
     }
 
-    System.MarshalByRefObject Borland.Vcl.__n55dcf512b8b3d981086a5e3e.GetOwner()
+    System.MarshalByRefObject Borland.Vcl.IPersistentVirtuals.GetOwner()
     {
       return this.GetOwner();
     }

@@ -11,7 +11,7 @@ using Borland.Delphi;
 namespace IWVCLComponent
 {
 	[TUnitName("IWVCLComponent")]
-	public partial class TIWVCLComponent : Component, IDisposable, __n540d45434920155a96117943
+	public partial class TIWVCLComponent : Component, IDisposable, IComponentVirtuals
 	{
 		protected internal bool Disposed_;
 
@@ -110,21 +110,21 @@ namespace IWVCLComponent
 		protected internal virtual void Loaded() { TComponentHelper.Loaded(this); }
 		protected internal virtual void Notification(Component AComponent, TOperation AOperation) { TComponentHelper.Notification(this, AComponent, AOperation); }
 
-		void __n540d45434920155a96117943.SetName(string NewName) { SetName(NewName); }
-		void __n540d45434920155a96117943.GetChildren(TGetChildProc Proc, Component Root) { GetChildren(Proc, Root); }
-		Component __n540d45434920155a96117943.GetChildOwner() { return GetChildOwner(); }
-		Component __n540d45434920155a96117943.GetChildParent() { return GetChildParent(); }
-		void __n540d45434920155a96117943.Loaded() { Loaded(); }
-		void __n540d45434920155a96117943.Notification(Component AComponent, TOperation Operation) { Notification(AComponent, Operation); }
-		void __n540d45434920155a96117943.PaletteCreated() { TComponentHelper.PaletteCreated(this); }
-		void __n540d45434920155a96117943.ReadState(TReader Reader) { TComponentHelper.ReadState(this, Reader); }
-		void __n540d45434920155a96117943.SetChildOrder(Component Child, int Order) { TComponentHelper.SetChildOrder(this, Child, Order); }
-		void __n540d45434920155a96117943.Updating() { TComponentHelper.Updating(this); }
-		void __n540d45434920155a96117943.Updated() { TComponentHelper.Updated(this); }
-		void __n540d45434920155a96117943.ValidateRename(Component AComponent, string CurName, string NewName) { TComponentHelper.ValidateRename(this, AComponent, CurName, NewName); }
-		void __n540d45434920155a96117943.ValidateContainer(Component AComponent) { TComponentHelper.ValidateContainer(this, AComponent); }
-		void __n540d45434920155a96117943.ValidateInsert(Component AComponent) { TComponentHelper.ValidateInsert(this, AComponent); }
-		void __n540d45434920155a96117943.WriteState(TWriter Writer) { TComponentHelper.WriteState(this, Writer); }
+		void IComponentVirtuals.SetName(string NewName) { SetName(NewName); }
+		void IComponentVirtuals.GetChildren(TGetChildProc Proc, Component Root) { GetChildren(Proc, Root); }
+		Component IComponentVirtuals.GetChildOwner() { return GetChildOwner(); }
+		Component IComponentVirtuals.GetChildParent() { return GetChildParent(); }
+		void IComponentVirtuals.Loaded() { Loaded(); }
+		void IComponentVirtuals.Notification(Component AComponent, TOperation Operation) { Notification(AComponent, Operation); }
+		void IComponentVirtuals.PaletteCreated() { TComponentHelper.PaletteCreated(this); }
+		void IComponentVirtuals.ReadState(TReader Reader) { TComponentHelper.ReadState(this, Reader); }
+		void IComponentVirtuals.SetChildOrder(Component Child, int Order) { TComponentHelper.SetChildOrder(this, Child, Order); }
+		void IComponentVirtuals.Updating() { TComponentHelper.Updating(this); }
+		void IComponentVirtuals.Updated() { TComponentHelper.Updated(this); }
+		void IComponentVirtuals.ValidateRename(Component AComponent, string CurName, string NewName) { TComponentHelper.ValidateRename(this, AComponent, CurName, NewName); }
+		void IComponentVirtuals.ValidateContainer(Component AComponent) { TComponentHelper.ValidateContainer(this, AComponent); }
+		void IComponentVirtuals.ValidateInsert(Component AComponent) { TComponentHelper.ValidateInsert(this, AComponent); }
+		void IComponentVirtuals.WriteState(TWriter Writer) { TComponentHelper.WriteState(this, Writer); }
 		#endregion
 
 		#region Type initializer

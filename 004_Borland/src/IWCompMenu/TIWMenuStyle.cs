@@ -21,7 +21,7 @@ namespace IWCompMenu {
 	using IWHTMLControls;
 
 	[TUnitNameAttribute("IWCompMenu")]
-	public partial class TIWMenuStyle : MarshalByRefObject, IDisposable, __n529e580687b6b2426e710764 {
+	public partial class TIWMenuStyle : MarshalByRefObject, IDisposable, IVisualPersistentVirtuals {
 
 		/// <summary>
 		/// Every colour, font and orientation setter ends by invalidating the owning menu so it
@@ -304,7 +304,7 @@ namespace IWCompMenu {
 		/// Explicit interface members forward to the virtual methods, so overrides in subclasses
 		/// are honoured.
 		/// </summary>
-		void __n529e580687b6b2426e710764.AssignTo(MarshalByRefObject Dest) {
+		void IVisualPersistentVirtuals.AssignTo(MarshalByRefObject Dest) {
 			this.AssignTo(Dest);
 		}
 
@@ -312,7 +312,7 @@ namespace IWCompMenu {
 			TPersistentHelper.DefineProperties(this, Filer);
 		}
 
-		void __n529e580687b6b2426e710764.DefineProperties(TFiler Filer) {
+		void IVisualPersistentVirtuals.DefineProperties(TFiler Filer) {
 			this.DefineProperties(Filer);
 		}
 
@@ -320,7 +320,7 @@ namespace IWCompMenu {
 			return TPersistentHelper.GetOwner(this);
 		}
 
-		MarshalByRefObject __n529e580687b6b2426e710764.GetOwner() {
+		MarshalByRefObject IVisualPersistentVirtuals.GetOwner() {
 			return this.GetOwner();
 		}
 

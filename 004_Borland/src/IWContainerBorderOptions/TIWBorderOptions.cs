@@ -8,7 +8,7 @@ using Borland.Delphi;
 
 namespace IWContainerBorderOptions {
   [TUnitName("IWContainerBorderOptions")]
-  public partial class TIWBorderOptions : MarshalByRefObject, __n529e580687b6b2426e710764 {
+  public partial class TIWBorderOptions : MarshalByRefObject, IVisualPersistentVirtuals {
     protected internal TColor FColor;
     protected internal int FWidth;
     protected internal TControl FControl;
@@ -72,7 +72,7 @@ namespace IWContainerBorderOptions {
       }
     }
     
-    void __n529e580687b6b2426e710764.AssignTo (MarshalByRefObject ADest) {
+    void IVisualPersistentVirtuals.AssignTo (MarshalByRefObject ADest) {
       AssignTo (ADest);
     }
     
@@ -180,7 +180,7 @@ namespace IWContainerBorderOptions {
       TPersistentHelper.DefineProperties (this, Filer);
     }
     
-    void __n529e580687b6b2426e710764.DefineProperties (TFiler Filer) {
+    void IVisualPersistentVirtuals.DefineProperties (TFiler Filer) {
       DefineProperties (Filer);
     }
     
@@ -189,7 +189,7 @@ namespace IWContainerBorderOptions {
       return c;
     }
     
-    MarshalByRefObject __n529e580687b6b2426e710764.GetOwner () {
+    MarshalByRefObject IVisualPersistentVirtuals.GetOwner () {
       MarshalByRefObject c = GetOwner ();
       return c;
     }

@@ -9,7 +9,7 @@ namespace IWContainerBorderOptions
 {
 	[Borland.Delphi.TUnitName("IWContainerBorderOptions")]
 	public partial class TIWContainerBorderOptions : System.MarshalByRefObject,
-		Borland.Vcl.__n529e580687b6b2426e710764
+		Borland.Vcl.IVisualPersistentVirtuals
 	{
 		internal Borland.Vcl.TControl FControl;
 		internal int FNumericWidth;
@@ -150,7 +150,7 @@ namespace IWContainerBorderOptions
 			}
 		}
 		
-		void Borland.Vcl.__n529e580687b6b2426e710764.AssignTo(System.MarshalByRefObject ADest)
+		void Borland.Vcl.IVisualPersistentVirtuals.AssignTo(System.MarshalByRefObject ADest)
 		{
 			this.AssignTo((System.MarshalByRefObject) ADest);
 		}
@@ -612,7 +612,7 @@ namespace IWContainerBorderOptions
 			Borland.Vcl.TPersistentHelper.DefineProperties(this, Filer);
 		}
 		
-		void Borland.Vcl.__n529e580687b6b2426e710764.DefineProperties(Borland.Vcl.TFiler Filer)
+		void Borland.Vcl.IVisualPersistentVirtuals.DefineProperties(Borland.Vcl.TFiler Filer)
 		{
 			this.DefineProperties((Borland.Vcl.TFiler) Filer);
 		}
@@ -622,7 +622,7 @@ namespace IWContainerBorderOptions
 			return Borland.Vcl.TPersistentHelper.GetOwner(this);
 		}
 		
-		System.MarshalByRefObject Borland.Vcl.__n529e580687b6b2426e710764.GetOwner()
+		System.MarshalByRefObject Borland.Vcl.IVisualPersistentVirtuals.GetOwner()
 		{
 			return this.GetOwner();
 		}

@@ -14,7 +14,7 @@ using Borland.Vcl.Units;
 namespace IWFileReference // unit: IntraWeb_90_90_90net/IWFileReference/IWFileReference.pas
 {
     [TUnitName("IWFileReference")]
-    public partial class TIWFileReference : MarshalByRefObject, Borland.Vcl.__n529e580687b6b2426e710764 {
+    public partial class TIWFileReference : MarshalByRefObject, Borland.Vcl.IVisualPersistentVirtuals {
         protected internal virtual void AssignTo(MarshalByRefObject ADest) {
             if (ADest is IWFileReference.TIWFileReference) {
                 IWFileReference.TIWFileReference c = ADest as IWFileReference.TIWFileReference;
@@ -26,7 +26,7 @@ namespace IWFileReference // unit: IntraWeb_90_90_90net/IWFileReference/IWFileRe
                 TPersistentHelper.AssignTo(this, ADest);
             }
         }
-        void Borland.Vcl.__n529e580687b6b2426e710764.AssignTo(MarshalByRefObject ADest) {
+        void Borland.Vcl.IVisualPersistentVirtuals.AssignTo(MarshalByRefObject ADest) {
             this.AssignTo( ADest);
         }
         protected internal void DoChange() {
@@ -168,13 +168,13 @@ namespace IWFileReference // unit: IntraWeb_90_90_90net/IWFileReference/IWFileRe
         protected internal virtual void DefineProperties(TFiler Filer) {
             TPersistentHelper.DefineProperties(this, Filer);
         }
-        void Borland.Vcl.__n529e580687b6b2426e710764.DefineProperties(TFiler Filer) {
+        void Borland.Vcl.IVisualPersistentVirtuals.DefineProperties(TFiler Filer) {
             this.DefineProperties( Filer);
         }
         protected internal virtual MarshalByRefObject GetOwner() {
             return TPersistentHelper.GetOwner(this);
         }
-        MarshalByRefObject Borland.Vcl.__n529e580687b6b2426e710764.GetOwner() {
+        MarshalByRefObject Borland.Vcl.IVisualPersistentVirtuals.GetOwner() {
             return this.GetOwner();
         }
         public virtual void Assign(MarshalByRefObject Source) {

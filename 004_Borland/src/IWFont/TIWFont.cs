@@ -12,7 +12,7 @@ using System.Runtime.CompilerServices;
 namespace IWFont
 {
     [Borland.Delphi.TUnitNameAttribute("IWFont")]
-    public partial class TIWFont : System.MarshalByRefObject, Borland.Vcl.__n529e580687b6b2426e710764
+    public partial class TIWFont : System.MarshalByRefObject, Borland.Vcl.IVisualPersistentVirtuals
     {
         static TIWFont()
         {
@@ -225,7 +225,7 @@ namespace IWFont
             }
         }
         
-        void Borland.Vcl.__n529e580687b6b2426e710764.AssignTo(System.MarshalByRefObject ADest)
+        void Borland.Vcl.IVisualPersistentVirtuals.AssignTo(System.MarshalByRefObject ADest)
         {
             this.AssignTo(ADest);
         }
@@ -421,7 +421,7 @@ namespace IWFont
             TPersistentHelper.DefineProperties(this, Filer);
         }
         
-        void Borland.Vcl.__n529e580687b6b2426e710764.DefineProperties(Borland.Vcl.TFiler Filer)
+        void Borland.Vcl.IVisualPersistentVirtuals.DefineProperties(Borland.Vcl.TFiler Filer)
         {
             this.DefineProperties(Filer);
         }
@@ -433,7 +433,7 @@ namespace IWFont
             return Result;
         }
         
-        System.MarshalByRefObject Borland.Vcl.__n529e580687b6b2426e710764.GetOwner()
+        System.MarshalByRefObject Borland.Vcl.IVisualPersistentVirtuals.GetOwner()
         {
             System.MarshalByRefObject Result = null;
             Result = this.GetOwner();

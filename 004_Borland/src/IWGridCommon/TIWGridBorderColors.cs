@@ -8,7 +8,7 @@ using Borland.Delphi;
 
 namespace IWGridCommon {
   [TUnitName("IWGridCommon")]
-  public partial class TIWGridBorderColors : MarshalByRefObject, __n529e580687b6b2426e710764 {
+  public partial class TIWGridBorderColors : MarshalByRefObject, IVisualPersistentVirtuals {
     /// <summary>
     /// Sentinel colour used as "no colour"; it sits outside the normal range of colour values so it
     /// cannot collide with a real one.
@@ -110,7 +110,7 @@ namespace IWGridCommon {
       TPersistentHelper.AssignTo (this, Dest);
     }
     
-    void __n529e580687b6b2426e710764.AssignTo (MarshalByRefObject Dest) {
+    void IVisualPersistentVirtuals.AssignTo (MarshalByRefObject Dest) {
       AssignTo (Dest);
     }
     
@@ -118,7 +118,7 @@ namespace IWGridCommon {
       TPersistentHelper.DefineProperties (this, Filer);
     }
     
-    void __n529e580687b6b2426e710764.DefineProperties (TFiler Filer) {
+    void IVisualPersistentVirtuals.DefineProperties (TFiler Filer) {
       DefineProperties (Filer);
     }
     
@@ -127,7 +127,7 @@ namespace IWGridCommon {
       return c;
     }
     
-    MarshalByRefObject __n529e580687b6b2426e710764.GetOwner () {
+    MarshalByRefObject IVisualPersistentVirtuals.GetOwner () {
       MarshalByRefObject c = GetOwner ();
       return c;
     }

@@ -21,7 +21,7 @@ namespace IWHTTPServer
     using static SWSystem.Units.SWSystem;
     using static IWHTTPServer.Units.IWHTTPServer;
     [TUnitName("IWHTTPServer")]
-    public partial class TIWHTTPServerModule : Component, IDisposable, __nee4b568280f14116b953c323, __n529e580687b6b2426e710764
+    public partial class TIWHTTPServerModule : Component, IDisposable, IVisualComponentVirtuals, IVisualPersistentVirtuals
     {
         [CLSCompliant(false)]
         [ComVisible(false)]
@@ -304,7 +304,7 @@ namespace IWHTTPServer
             TComponentHelper.SetName(this, NewName);
         }
 
-        void __nee4b568280f14116b953c323.SetName(string NewName)
+        void IVisualComponentVirtuals.SetName(string NewName)
         {
             SetName(NewName);
         }
@@ -352,7 +352,7 @@ namespace IWHTTPServer
             TComponentHelper.DefineProperties(this, Filer);
         }
 
-        void __n529e580687b6b2426e710764.DefineProperties(TFiler Filer)
+        void IVisualPersistentVirtuals.DefineProperties(TFiler Filer)
         {
             this.DefineProperties(Filer);
         }
@@ -362,7 +362,7 @@ namespace IWHTTPServer
             TComponentHelper.GetChildren(this, Proc, Root);
         }
 
-        void __nee4b568280f14116b953c323.GetChildren(TGetChildProc Proc, Component Root)
+        void IVisualComponentVirtuals.GetChildren(TGetChildProc Proc, Component Root)
         {
             this.GetChildren(Proc, Root);
         }
@@ -372,7 +372,7 @@ namespace IWHTTPServer
             return TComponentHelper.GetChildOwner(this);
         }
 
-        Component __nee4b568280f14116b953c323.GetChildOwner()
+        Component IVisualComponentVirtuals.GetChildOwner()
         {
             return this.GetChildOwner();
         }
@@ -382,7 +382,7 @@ namespace IWHTTPServer
             return TComponentHelper.GetChildParent(this);
         }
 
-        Component __nee4b568280f14116b953c323.GetChildParent()
+        Component IVisualComponentVirtuals.GetChildParent()
         {
             return this.GetChildParent();
         }
@@ -392,7 +392,7 @@ namespace IWHTTPServer
             return TComponentHelper.GetOwner(this);
         }
 
-        MarshalByRefObject __n529e580687b6b2426e710764.GetOwner()
+        MarshalByRefObject IVisualPersistentVirtuals.GetOwner()
         {
             return this.GetOwner();
         }
@@ -412,7 +412,7 @@ namespace IWHTTPServer
             TComponentHelper.Loaded(this);
         }
 
-        void __nee4b568280f14116b953c323.Loaded()
+        void IVisualComponentVirtuals.Loaded()
         {
             this.Loaded();
         }
@@ -422,7 +422,7 @@ namespace IWHTTPServer
             TComponentHelper.Notification(this, AComponent, Operation);
         }
 
-        void __nee4b568280f14116b953c323.Notification(Component AComponent, TOperation Operation)
+        void IVisualComponentVirtuals.Notification(Component AComponent, TOperation Operation)
         {
             this.Notification(AComponent, Operation);
         }
@@ -432,7 +432,7 @@ namespace IWHTTPServer
             TComponentHelper.PaletteCreated(this);
         }
 
-        void __nee4b568280f14116b953c323.PaletteCreated()
+        void IVisualComponentVirtuals.PaletteCreated()
         {
             this.PaletteCreated();
         }
@@ -442,7 +442,7 @@ namespace IWHTTPServer
             TComponentHelper.ReadState(this, Reader);
         }
 
-        void __nee4b568280f14116b953c323.ReadState(TReader Reader)
+        void IVisualComponentVirtuals.ReadState(TReader Reader)
         {
             this.ReadState(Reader);
         }
@@ -472,7 +472,7 @@ namespace IWHTTPServer
             TComponentHelper.SetChildOrder(this, Child, Order);
         }
 
-        void __nee4b568280f14116b953c323.SetChildOrder(Component Child, Int32 Order)
+        void IVisualComponentVirtuals.SetChildOrder(Component Child, Int32 Order)
         {
             this.SetChildOrder(Child, Order);
         }
@@ -482,7 +482,7 @@ namespace IWHTTPServer
             TComponentHelper.Updating(this);
         }
 
-        void __nee4b568280f14116b953c323.Updating()
+        void IVisualComponentVirtuals.Updating()
         {
             this.Updating();
         }
@@ -492,7 +492,7 @@ namespace IWHTTPServer
             TComponentHelper.Updated(this);
         }
 
-        void __nee4b568280f14116b953c323.Updated()
+        void IVisualComponentVirtuals.Updated()
         {
             this.Updated();
         }
@@ -502,7 +502,7 @@ namespace IWHTTPServer
             TComponentHelper.ValidateRename(this, AComponent, CurName, NewName);
         }
 
-        void __nee4b568280f14116b953c323.ValidateRename(Component AComponent, string CurName, string NewName)
+        void IVisualComponentVirtuals.ValidateRename(Component AComponent, string CurName, string NewName)
         {
             this.ValidateRename(AComponent, CurName, NewName);
         }
@@ -512,7 +512,7 @@ namespace IWHTTPServer
             TComponentHelper.ValidateContainer(this, AComponent);
         }
 
-        void __nee4b568280f14116b953c323.ValidateContainer(Component AComponent)
+        void IVisualComponentVirtuals.ValidateContainer(Component AComponent)
         {
             this.ValidateContainer(AComponent);
         }
@@ -522,7 +522,7 @@ namespace IWHTTPServer
             TComponentHelper.ValidateInsert(this, AComponent);
         }
 
-        void __nee4b568280f14116b953c323.ValidateInsert(Component AComponent)
+        void IVisualComponentVirtuals.ValidateInsert(Component AComponent)
         {
             this.ValidateInsert(AComponent);
         }
@@ -532,7 +532,7 @@ namespace IWHTTPServer
             TComponentHelper.WriteState(this, Writer);
         }
 
-        void __nee4b568280f14116b953c323.WriteState(TWriter Writer)
+        void IVisualComponentVirtuals.WriteState(TWriter Writer)
         {
             this.WriteState(Writer);
         }
@@ -637,7 +637,7 @@ namespace IWHTTPServer
             TPersistentHelper.AssignTo(this, Dest);
         }
 
-        void __n529e580687b6b2426e710764.AssignTo(MarshalByRefObject Dest)
+        void IVisualPersistentVirtuals.AssignTo(MarshalByRefObject Dest)
         {
             AssignTo(Dest);
         }

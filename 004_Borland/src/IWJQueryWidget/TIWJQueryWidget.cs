@@ -6,7 +6,7 @@ namespace IWJQueryWidget
 
   /* TIWJQueryWidget ancestor is TComponent */
   [Borland.Delphi.TUnitName(@"IWJQueryWidget")] 
-  public partial class TIWJQueryWidget : System.ComponentModel.Component, IWBaseInterfaces.IIWRequieresFormRender, System.IDisposable, Borland.Vcl.__nee4b568280f14116b953c323, Borland.Vcl.__n529e580687b6b2426e710764 {
+  public partial class TIWJQueryWidget : System.ComponentModel.Component, IWBaseInterfaces.IIWRequieresFormRender, System.IDisposable, Borland.Vcl.IVisualComponentVirtuals, Borland.Vcl.IVisualPersistentVirtuals {
       internal Borland.Vcl.TStringList FContentFiles;
       internal Borland.Vcl.TStringList FOnReady;
       internal bool FEnabled;
@@ -150,7 +150,7 @@ namespace IWJQueryWidget
     /// Explicit interface members route to the virtual methods, so that an override in a subclass
     /// also takes effect for calls made through the interface.
     /// </summary>
-    void Borland.Vcl.__nee4b568280f14116b953c323.SetName(string NewName) {
+    void Borland.Vcl.IVisualComponentVirtuals.SetName(string NewName) {
       this.SetName(NewName);
     }
     
@@ -193,7 +193,7 @@ namespace IWJQueryWidget
       Borland.Vcl.TComponentHelper.DefineProperties((System.ComponentModel.Component) this,Filer);
     }
     
-    void Borland.Vcl.__n529e580687b6b2426e710764.DefineProperties(Borland.Vcl.TFiler Filer) {
+    void Borland.Vcl.IVisualPersistentVirtuals.DefineProperties(Borland.Vcl.TFiler Filer) {
       this.DefineProperties(Filer);
     }
     
@@ -201,7 +201,7 @@ namespace IWJQueryWidget
       Borland.Vcl.TComponentHelper.GetChildren((System.ComponentModel.Component) this,Proc,Root);
     }
     
-    void Borland.Vcl.__nee4b568280f14116b953c323.GetChildren(Borland.Vcl.TGetChildProc Proc, System.ComponentModel.Component Root) {
+    void Borland.Vcl.IVisualComponentVirtuals.GetChildren(Borland.Vcl.TGetChildProc Proc, System.ComponentModel.Component Root) {
       this.GetChildren(Proc,Root);
     }
     
@@ -209,7 +209,7 @@ namespace IWJQueryWidget
       return Borland.Vcl.TComponentHelper.GetChildOwner((System.ComponentModel.Component) this);
     }
     
-    System.ComponentModel.Component Borland.Vcl.__nee4b568280f14116b953c323.GetChildOwner() {
+    System.ComponentModel.Component Borland.Vcl.IVisualComponentVirtuals.GetChildOwner() {
       return this.GetChildOwner();
     }
     
@@ -217,7 +217,7 @@ namespace IWJQueryWidget
       return Borland.Vcl.TComponentHelper.GetChildParent((System.ComponentModel.Component) this);
     }
     
-    System.ComponentModel.Component Borland.Vcl.__nee4b568280f14116b953c323.GetChildParent() {
+    System.ComponentModel.Component Borland.Vcl.IVisualComponentVirtuals.GetChildParent() {
       return this.GetChildParent();
     }
     
@@ -225,7 +225,7 @@ namespace IWJQueryWidget
       return Borland.Vcl.TComponentHelper.GetOwner((System.ComponentModel.Component) this);
     }
     
-    System.MarshalByRefObject Borland.Vcl.__n529e580687b6b2426e710764.GetOwner() {
+    System.MarshalByRefObject Borland.Vcl.IVisualPersistentVirtuals.GetOwner() {
       return this.GetOwner();
     }
     
@@ -241,7 +241,7 @@ namespace IWJQueryWidget
       Borland.Vcl.TComponentHelper.Loaded((System.ComponentModel.Component) this);
     }
     
-    void Borland.Vcl.__nee4b568280f14116b953c323.Loaded() {
+    void Borland.Vcl.IVisualComponentVirtuals.Loaded() {
       this.Loaded();
     }
     
@@ -249,7 +249,7 @@ namespace IWJQueryWidget
       Borland.Vcl.TComponentHelper.Notification((System.ComponentModel.Component) this,AComponent,Operation);
     }
     
-    void Borland.Vcl.__nee4b568280f14116b953c323.Notification(System.ComponentModel.Component AComponent, Borland.Vcl.TOperation Operation) {
+    void Borland.Vcl.IVisualComponentVirtuals.Notification(System.ComponentModel.Component AComponent, Borland.Vcl.TOperation Operation) {
       this.Notification(AComponent,Operation);
     }
     
@@ -257,7 +257,7 @@ namespace IWJQueryWidget
       Borland.Vcl.TComponentHelper.PaletteCreated((System.ComponentModel.Component) this);
     }
     
-    void Borland.Vcl.__nee4b568280f14116b953c323.PaletteCreated() {
+    void Borland.Vcl.IVisualComponentVirtuals.PaletteCreated() {
       this.PaletteCreated();
     }
     
@@ -265,7 +265,7 @@ namespace IWJQueryWidget
       Borland.Vcl.TComponentHelper.ReadState((System.ComponentModel.Component) this,Reader);
     }
     
-    void Borland.Vcl.__nee4b568280f14116b953c323.ReadState(Borland.Vcl.TReader Reader) {
+    void Borland.Vcl.IVisualComponentVirtuals.ReadState(Borland.Vcl.TReader Reader) {
       this.ReadState(Reader);
     }
     
@@ -289,7 +289,7 @@ namespace IWJQueryWidget
       Borland.Vcl.TComponentHelper.SetChildOrder((System.ComponentModel.Component) this,Child,Order);
     }
     
-    void Borland.Vcl.__nee4b568280f14116b953c323.SetChildOrder(System.ComponentModel.Component Child, int Order) {
+    void Borland.Vcl.IVisualComponentVirtuals.SetChildOrder(System.ComponentModel.Component Child, int Order) {
       this.SetChildOrder(Child,Order);
     }
     
@@ -297,7 +297,7 @@ namespace IWJQueryWidget
       Borland.Vcl.TComponentHelper.Updating((System.ComponentModel.Component) this);
     }
     
-    void Borland.Vcl.__nee4b568280f14116b953c323.Updating() {
+    void Borland.Vcl.IVisualComponentVirtuals.Updating() {
       this.Updating();
     }
     
@@ -305,7 +305,7 @@ namespace IWJQueryWidget
       Borland.Vcl.TComponentHelper.Updated((System.ComponentModel.Component) this);
     }
     
-    void Borland.Vcl.__nee4b568280f14116b953c323.Updated() {
+    void Borland.Vcl.IVisualComponentVirtuals.Updated() {
       this.Updated();
     }
     
@@ -316,7 +316,7 @@ namespace IWJQueryWidget
       Borland.Vcl.TComponentHelper.ValidateRename((System.ComponentModel.Component) this,AComponent,CurName,NewName);
     }
     
-    void Borland.Vcl.__nee4b568280f14116b953c323.ValidateRename(
+    void Borland.Vcl.IVisualComponentVirtuals.ValidateRename(
       System.ComponentModel.Component AComponent, 
       string CurName, 
       string NewName) {
@@ -327,7 +327,7 @@ namespace IWJQueryWidget
       Borland.Vcl.TComponentHelper.ValidateContainer((System.ComponentModel.Component) this,AComponent);
     }
     
-    void Borland.Vcl.__nee4b568280f14116b953c323.ValidateContainer(System.ComponentModel.Component AComponent) {
+    void Borland.Vcl.IVisualComponentVirtuals.ValidateContainer(System.ComponentModel.Component AComponent) {
       this.ValidateContainer(AComponent);
     }
     
@@ -335,7 +335,7 @@ namespace IWJQueryWidget
       Borland.Vcl.TComponentHelper.ValidateInsert((System.ComponentModel.Component) this,AComponent);
     }
     
-    void Borland.Vcl.__nee4b568280f14116b953c323.ValidateInsert(System.ComponentModel.Component AComponent) {
+    void Borland.Vcl.IVisualComponentVirtuals.ValidateInsert(System.ComponentModel.Component AComponent) {
       this.ValidateInsert(AComponent);
     }
     
@@ -343,7 +343,7 @@ namespace IWJQueryWidget
       Borland.Vcl.TComponentHelper.WriteState((System.ComponentModel.Component) this,Writer);
     }
     
-    void Borland.Vcl.__nee4b568280f14116b953c323.WriteState(Borland.Vcl.TWriter Writer) {
+    void Borland.Vcl.IVisualComponentVirtuals.WriteState(Borland.Vcl.TWriter Writer) {
       this.WriteState(Writer);
     }
     
@@ -427,7 +427,7 @@ namespace IWJQueryWidget
       Borland.Vcl.TPersistentHelper.AssignTo((System.MarshalByRefObject) this,Dest);
     }
     
-    void Borland.Vcl.__n529e580687b6b2426e710764.AssignTo(System.MarshalByRefObject Dest) {
+    void Borland.Vcl.IVisualPersistentVirtuals.AssignTo(System.MarshalByRefObject Dest) {
       this.AssignTo(Dest);
     }
     

@@ -11,7 +11,7 @@ using Borland.Vcl;
 namespace IWJpegOptions // unit: IntraWeb_90_90_90net/IWJpegOptions/IWJpegOptions.pas
 {
     [TUnitName("IWJpegOptions")]
-    public partial class TIWJpegOptions : MarshalByRefObject, Borland.Vcl.__n529e580687b6b2426e710764 {
+    public partial class TIWJpegOptions : MarshalByRefObject, Borland.Vcl.IVisualPersistentVirtuals {
         protected internal int FCompressionQuality;
         protected internal TJPEGPerformance FPerformance;
         protected internal bool FProgressiveEncoding;
@@ -36,7 +36,7 @@ namespace IWJpegOptions // unit: IntraWeb_90_90_90net/IWJpegOptions/IWJpegOption
                 TPersistentHelper.AssignTo(this, ADest);
             }
         }
-        void Borland.Vcl.__n529e580687b6b2426e710764.AssignTo(MarshalByRefObject ADest) {
+        void Borland.Vcl.IVisualPersistentVirtuals.AssignTo(MarshalByRefObject ADest) {
             this.AssignTo( ADest);
         }
         
@@ -95,13 +95,13 @@ namespace IWJpegOptions // unit: IntraWeb_90_90_90net/IWJpegOptions/IWJpegOption
         protected internal virtual void DefineProperties(TFiler Filer) {
             TPersistentHelper.DefineProperties(this, Filer);
         }
-        void Borland.Vcl.__n529e580687b6b2426e710764.DefineProperties(TFiler Filer) {
+        void Borland.Vcl.IVisualPersistentVirtuals.DefineProperties(TFiler Filer) {
             this.DefineProperties( Filer);
         }
         protected internal virtual MarshalByRefObject GetOwner() {
             return TPersistentHelper.GetOwner(this);
         }
-        MarshalByRefObject Borland.Vcl.__n529e580687b6b2426e710764.GetOwner() {
+        MarshalByRefObject Borland.Vcl.IVisualPersistentVirtuals.GetOwner() {
             return this.GetOwner();
         }
         public virtual void Assign(MarshalByRefObject Source) {

@@ -9,7 +9,7 @@ namespace IWMarkupLanguageTag
     using IWStreams;
 
     [TUnitName("IWMarkupLanguageTag")]
-    public abstract partial class TIWMarkupLanguageElement : MarshalByRefObject, IDisposable, __n55dcf512b8b3d981086a5e3e
+    public abstract partial class TIWMarkupLanguageElement : MarshalByRefObject, IDisposable, IPersistentVirtuals
     {
         protected internal TIWMarkupLanguageElement FParentElement;
         protected internal bool FDestroying;
@@ -144,7 +144,7 @@ namespace IWMarkupLanguageTag
             TPersistentHelper.AssignTo(this, Dest);
         }
 
-        void __n55dcf512b8b3d981086a5e3e.AssignTo(MarshalByRefObject Dest)
+        void IPersistentVirtuals.AssignTo(MarshalByRefObject Dest)
         {
             this.AssignTo(Dest);
         }
@@ -154,7 +154,7 @@ namespace IWMarkupLanguageTag
             TPersistentHelper.DefineProperties(this, Filer);
         }
 
-        void __n55dcf512b8b3d981086a5e3e.DefineProperties(TFiler Filer)
+        void IPersistentVirtuals.DefineProperties(TFiler Filer)
         {
             this.DefineProperties(Filer);
         }
@@ -164,7 +164,7 @@ namespace IWMarkupLanguageTag
             return TPersistentHelper.GetOwner(this);
         }
 
-        MarshalByRefObject __n55dcf512b8b3d981086a5e3e.GetOwner()
+        MarshalByRefObject IPersistentVirtuals.GetOwner()
         {
             return this.GetOwner();
         }

@@ -9,7 +9,7 @@ namespace IWProgressIndicator
   /// Progress Indicator component for IntraWeb
   /// </summary>
   [Borland.Delphi.TUnitNameAttribute("IWProgressIndicator")]
-  public class TIWProgressIndicator : System.ComponentModel.Component, System.IDisposable, Borland.Vcl.__nee4b568280f14116b953c323, Borland.Vcl.__n529e580687b6b2426e710764
+  public class TIWProgressIndicator : System.ComponentModel.Component, System.IDisposable, Borland.Vcl.IVisualComponentVirtuals, Borland.Vcl.IVisualPersistentVirtuals
   {
     private Borland.Vcl.TColor FBoxColor;
     private Borland.Vcl.TColor FBGColor;
@@ -471,7 +471,7 @@ namespace IWProgressIndicator
       Borland.Vcl.TComponentHelper.SetName((System.ComponentModel.Component)this, NewName);
     }
 
-    void Borland.Vcl.__nee4b568280f14116b953c323.SetName(System.String NewName)
+    void Borland.Vcl.IVisualComponentVirtuals.SetName(System.String NewName)
     {
       SetName(NewName);
     }
@@ -528,7 +528,7 @@ namespace IWProgressIndicator
       Borland.Vcl.TComponentHelper.DefineProperties((System.ComponentModel.Component)this, Filer);
     }
 
-    void Borland.Vcl.__n529e580687b6b2426e710764.DefineProperties(Borland.Vcl.TFiler Filer)
+    void Borland.Vcl.IVisualPersistentVirtuals.DefineProperties(Borland.Vcl.TFiler Filer)
     {
       DefineProperties(Filer);
     }
@@ -538,7 +538,7 @@ namespace IWProgressIndicator
       Borland.Vcl.TComponentHelper.GetChildren((System.ComponentModel.Component)this, Proc, Root);
     }
 
-    void Borland.Vcl.__nee4b568280f14116b953c323.GetChildren(Borland.Vcl.TGetChildProc Proc, System.ComponentModel.Component Root)
+    void Borland.Vcl.IVisualComponentVirtuals.GetChildren(Borland.Vcl.TGetChildProc Proc, System.ComponentModel.Component Root)
     {
       GetChildren(Proc, Root);
     }
@@ -549,7 +549,7 @@ namespace IWProgressIndicator
       return r36;
     }
 
-    System.ComponentModel.Component Borland.Vcl.__nee4b568280f14116b953c323.GetChildOwner()
+    System.ComponentModel.Component Borland.Vcl.IVisualComponentVirtuals.GetChildOwner()
     {
       System.ComponentModel.Component r37 = GetChildOwner();
       return r37;
@@ -561,7 +561,7 @@ namespace IWProgressIndicator
       return r38;
     }
 
-    System.ComponentModel.Component Borland.Vcl.__nee4b568280f14116b953c323.GetChildParent()
+    System.ComponentModel.Component Borland.Vcl.IVisualComponentVirtuals.GetChildParent()
     {
       System.ComponentModel.Component r39 = GetChildParent();
       return r39;
@@ -573,7 +573,7 @@ namespace IWProgressIndicator
       return r40;
     }
 
-    System.MarshalByRefObject Borland.Vcl.__n529e580687b6b2426e710764.GetOwner()
+    System.MarshalByRefObject Borland.Vcl.IVisualPersistentVirtuals.GetOwner()
     {
       System.MarshalByRefObject r41 = GetOwner();
       return r41;
@@ -595,7 +595,7 @@ namespace IWProgressIndicator
       Borland.Vcl.TComponentHelper.Loaded((System.ComponentModel.Component)this);
     }
 
-    void Borland.Vcl.__nee4b568280f14116b953c323.Loaded()
+    void Borland.Vcl.IVisualComponentVirtuals.Loaded()
     {
       Loaded();
     }
@@ -605,7 +605,7 @@ namespace IWProgressIndicator
       Borland.Vcl.TComponentHelper.Notification((System.ComponentModel.Component)this, AComponent, Operation);
     }
 
-    void Borland.Vcl.__nee4b568280f14116b953c323.Notification(System.ComponentModel.Component AComponent, Borland.Vcl.TOperation Operation)
+    void Borland.Vcl.IVisualComponentVirtuals.Notification(System.ComponentModel.Component AComponent, Borland.Vcl.TOperation Operation)
     {
       Notification(AComponent, Operation);
     }
@@ -615,7 +615,7 @@ namespace IWProgressIndicator
       Borland.Vcl.TComponentHelper.PaletteCreated((System.ComponentModel.Component)this);
     }
 
-    void Borland.Vcl.__nee4b568280f14116b953c323.PaletteCreated()
+    void Borland.Vcl.IVisualComponentVirtuals.PaletteCreated()
     {
       PaletteCreated();
     }
@@ -625,7 +625,7 @@ namespace IWProgressIndicator
       Borland.Vcl.TComponentHelper.ReadState((System.ComponentModel.Component)this, Reader);
     }
 
-    void Borland.Vcl.__nee4b568280f14116b953c323.ReadState(Borland.Vcl.TReader Reader)
+    void Borland.Vcl.IVisualComponentVirtuals.ReadState(Borland.Vcl.TReader Reader)
     {
       ReadState(Reader);
     }
@@ -655,7 +655,7 @@ namespace IWProgressIndicator
       Borland.Vcl.TComponentHelper.SetChildOrder((System.ComponentModel.Component)this, Child, Order);
     }
 
-    void Borland.Vcl.__nee4b568280f14116b953c323.SetChildOrder(System.ComponentModel.Component Child, System.Int32 Order)
+    void Borland.Vcl.IVisualComponentVirtuals.SetChildOrder(System.ComponentModel.Component Child, System.Int32 Order)
     {
       SetChildOrder(Child, Order);
     }
@@ -665,7 +665,7 @@ namespace IWProgressIndicator
       Borland.Vcl.TComponentHelper.Updating((System.ComponentModel.Component)this);
     }
 
-    void Borland.Vcl.__nee4b568280f14116b953c323.Updating()
+    void Borland.Vcl.IVisualComponentVirtuals.Updating()
     {
       Updating();
     }
@@ -675,7 +675,7 @@ namespace IWProgressIndicator
       Borland.Vcl.TComponentHelper.Updated((System.ComponentModel.Component)this);
     }
 
-    void Borland.Vcl.__nee4b568280f14116b953c323.Updated()
+    void Borland.Vcl.IVisualComponentVirtuals.Updated()
     {
       Updated();
     }
@@ -685,7 +685,7 @@ namespace IWProgressIndicator
       Borland.Vcl.TComponentHelper.ValidateRename((System.ComponentModel.Component)this, AComponent, CurName, NewName);
     }
 
-    void Borland.Vcl.__nee4b568280f14116b953c323.ValidateRename(System.ComponentModel.Component AComponent, System.String CurName, System.String NewName)
+    void Borland.Vcl.IVisualComponentVirtuals.ValidateRename(System.ComponentModel.Component AComponent, System.String CurName, System.String NewName)
     {
       ValidateRename(AComponent, CurName, NewName);
     }
@@ -695,7 +695,7 @@ namespace IWProgressIndicator
       Borland.Vcl.TComponentHelper.ValidateContainer((System.ComponentModel.Component)this, AComponent);
     }
 
-    void Borland.Vcl.__nee4b568280f14116b953c323.ValidateContainer(System.ComponentModel.Component AComponent)
+    void Borland.Vcl.IVisualComponentVirtuals.ValidateContainer(System.ComponentModel.Component AComponent)
     {
       ValidateContainer(AComponent);
     }
@@ -705,7 +705,7 @@ namespace IWProgressIndicator
       Borland.Vcl.TComponentHelper.ValidateInsert((System.ComponentModel.Component)this, AComponent);
     }
 
-    void Borland.Vcl.__nee4b568280f14116b953c323.ValidateInsert(System.ComponentModel.Component AComponent)
+    void Borland.Vcl.IVisualComponentVirtuals.ValidateInsert(System.ComponentModel.Component AComponent)
     {
       ValidateInsert(AComponent);
     }
@@ -715,7 +715,7 @@ namespace IWProgressIndicator
       Borland.Vcl.TComponentHelper.WriteState((System.ComponentModel.Component)this, Writer);
     }
 
-    void Borland.Vcl.__nee4b568280f14116b953c323.WriteState(Borland.Vcl.TWriter Writer)
+    void Borland.Vcl.IVisualComponentVirtuals.WriteState(Borland.Vcl.TWriter Writer)
     {
       WriteState(Writer);
     }
@@ -820,7 +820,7 @@ namespace IWProgressIndicator
       Borland.Vcl.TPersistentHelper.AssignTo((System.MarshalByRefObject)this, Dest);
     }
 
-    void Borland.Vcl.__n529e580687b6b2426e710764.AssignTo(System.MarshalByRefObject Dest)
+    void Borland.Vcl.IVisualPersistentVirtuals.AssignTo(System.MarshalByRefObject Dest)
     {
       AssignTo(Dest);
     }

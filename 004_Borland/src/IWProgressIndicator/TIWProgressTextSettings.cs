@@ -26,7 +26,7 @@ namespace IWProgressIndicator
     /// Settings object for a progress indicator's waiting message. It owns its TIWFont instance:
     /// callers never replace it, they only copy into it, and Dispose frees it.
     /// </summary>
-    public class TIWProgressTextSettings : MarshalByRefObject, IDisposable, Borland.Vcl.__n529e580687b6b2426e710764
+    public class TIWProgressTextSettings : MarshalByRefObject, IDisposable, Borland.Vcl.IVisualPersistentVirtuals
     {
         private string FText;
         private Borland.Vcl.TAlignment FTextAlignment;
@@ -175,18 +175,18 @@ namespace IWProgressIndicator
         /// These explicit interface members forward to the virtual methods of the same name, so
         /// overrides in subclasses take effect when the object is used through the interface.
         /// </summary>
-        void Borland.Vcl.__n529e580687b6b2426e710764.AssignTo(MarshalByRefObject Dest)
+        void Borland.Vcl.IVisualPersistentVirtuals.AssignTo(MarshalByRefObject Dest)
         {
             this.AssignTo(Dest);
         }
 
-        void Borland.Vcl.__n529e580687b6b2426e710764.DefineProperties(
+        void Borland.Vcl.IVisualPersistentVirtuals.DefineProperties(
                                                            Borland.Vcl.TFiler Filer)
         {
             this.DefineProperties(Filer);
         }
 
-        MarshalByRefObject Borland.Vcl.__n529e580687b6b2426e710764.GetOwner()
+        MarshalByRefObject Borland.Vcl.IVisualPersistentVirtuals.GetOwner()
         {
             return this.GetOwner();
         }

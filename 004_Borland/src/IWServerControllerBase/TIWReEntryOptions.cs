@@ -11,7 +11,7 @@ using Borland.Vcl.Units;
 namespace IWServerControllerBase // unit: IntraWeb_90_90_90net/IWServerControllerBase/IWServerControllerBase.pas
 {
     [TUnitName("IWServerControllerBase")]
-    public partial class TIWReEntryOptions : MarshalByRefObject, IDisposable, Borland.Vcl.__n529e580687b6b2426e710764 {
+    public partial class TIWReEntryOptions : MarshalByRefObject, IDisposable, Borland.Vcl.IVisualPersistentVirtuals {
         internal void SetInvalidSession([In] IWFileReference.TIWFileReference AValue) {
             FInvalidSession = AValue;
         }
@@ -81,19 +81,19 @@ namespace IWServerControllerBase // unit: IntraWeb_90_90_90net/IWServerControlle
         protected internal virtual void AssignTo(MarshalByRefObject Dest) {
             TPersistentHelper.AssignTo(this, Dest);
         }
-        void Borland.Vcl.__n529e580687b6b2426e710764.AssignTo(MarshalByRefObject Dest) {
+        void Borland.Vcl.IVisualPersistentVirtuals.AssignTo(MarshalByRefObject Dest) {
             this.AssignTo( Dest);
         }
         protected internal virtual void DefineProperties(TFiler Filer) {
             TPersistentHelper.DefineProperties(this, Filer);
         }
-        void Borland.Vcl.__n529e580687b6b2426e710764.DefineProperties(TFiler Filer) {
+        void Borland.Vcl.IVisualPersistentVirtuals.DefineProperties(TFiler Filer) {
             this.DefineProperties( Filer);
         }
         protected internal virtual MarshalByRefObject GetOwner() {
             return TPersistentHelper.GetOwner(this);
         }
-        MarshalByRefObject Borland.Vcl.__n529e580687b6b2426e710764.GetOwner() {
+        MarshalByRefObject Borland.Vcl.IVisualPersistentVirtuals.GetOwner() {
             return this.GetOwner();
         }
         public virtual string GetNamePath() {

@@ -23,7 +23,7 @@ using static SWSystem.Units.SWSystem;
 namespace IWStandAloneServer {
   [Borland.Delphi.TUnitName("IWStandAloneServer")]
   public partial class TIWStandAloneServer :
-    System.ComponentModel.Component, System.IDisposable, Borland.Vcl.__nee4b568280f14116b953c323, Borland.Vcl.__n529e580687b6b2426e710764 {
+    System.ComponentModel.Component, System.IDisposable, Borland.Vcl.IVisualComponentVirtuals, Borland.Vcl.IVisualPersistentVirtuals {
       protected internal void ExecuteApplicationOpera( ) {
         TestForOpera();
         int iTemp;
@@ -716,7 +716,7 @@ namespace IWStandAloneServer {
         TComponentHelper.SetName(this, NewName);
       }
 
-      void Borland.Vcl.__nee4b568280f14116b953c323.SetName(string NewName) {
+      void Borland.Vcl.IVisualComponentVirtuals.SetName(string NewName) {
         this.SetName(NewName);
       }
 
@@ -753,7 +753,7 @@ namespace IWStandAloneServer {
         TComponentHelper.DefineProperties(this, Filer);
       }
 
-      void Borland.Vcl.__n529e580687b6b2426e710764.DefineProperties(Borland.Vcl.TFiler Filer) {
+      void Borland.Vcl.IVisualPersistentVirtuals.DefineProperties(Borland.Vcl.TFiler Filer) {
         this.DefineProperties(Filer);
       }
 
@@ -761,7 +761,7 @@ namespace IWStandAloneServer {
         TComponentHelper.GetChildren(this, Proc, Root);
       }
 
-      void Borland.Vcl.__nee4b568280f14116b953c323.GetChildren(Borland.Vcl.TGetChildProc Proc, System.ComponentModel.Component Root) {
+      void Borland.Vcl.IVisualComponentVirtuals.GetChildren(Borland.Vcl.TGetChildProc Proc, System.ComponentModel.Component Root) {
         this.GetChildren(Proc, Root);
       }
 
@@ -769,7 +769,7 @@ namespace IWStandAloneServer {
         return TComponentHelper.GetChildOwner(this);
       }
 
-      System.ComponentModel.Component Borland.Vcl.__nee4b568280f14116b953c323.GetChildOwner() {
+      System.ComponentModel.Component Borland.Vcl.IVisualComponentVirtuals.GetChildOwner() {
         return this.GetChildOwner();
       }
 
@@ -777,7 +777,7 @@ namespace IWStandAloneServer {
         return TComponentHelper.GetChildParent(this);
       }
 
-      System.ComponentModel.Component Borland.Vcl.__nee4b568280f14116b953c323.GetChildParent() {
+      System.ComponentModel.Component Borland.Vcl.IVisualComponentVirtuals.GetChildParent() {
         return this.GetChildParent();
       }
 
@@ -785,7 +785,7 @@ namespace IWStandAloneServer {
         return TComponentHelper.GetOwner(this);
       }
 
-      System.MarshalByRefObject Borland.Vcl.__n529e580687b6b2426e710764.GetOwner() {
+      System.MarshalByRefObject Borland.Vcl.IVisualPersistentVirtuals.GetOwner() {
         return this.GetOwner();
       }
 
@@ -801,7 +801,7 @@ namespace IWStandAloneServer {
         TComponentHelper.Loaded(this);
       }
 
-      void Borland.Vcl.__nee4b568280f14116b953c323.Loaded() {
+      void Borland.Vcl.IVisualComponentVirtuals.Loaded() {
         this.Loaded();
       }
 
@@ -809,7 +809,7 @@ namespace IWStandAloneServer {
         TComponentHelper.Notification(this, AComponent, Operation);
       }
 
-      void Borland.Vcl.__nee4b568280f14116b953c323.Notification(System.ComponentModel.Component AComponent, Borland.Vcl.TOperation Operation) {
+      void Borland.Vcl.IVisualComponentVirtuals.Notification(System.ComponentModel.Component AComponent, Borland.Vcl.TOperation Operation) {
         this.Notification(AComponent, Operation);
       }
 
@@ -817,7 +817,7 @@ namespace IWStandAloneServer {
         TComponentHelper.PaletteCreated(this);
       }
 
-      void Borland.Vcl.__nee4b568280f14116b953c323.PaletteCreated() {
+      void Borland.Vcl.IVisualComponentVirtuals.PaletteCreated() {
         this.PaletteCreated();
       }
 
@@ -825,7 +825,7 @@ namespace IWStandAloneServer {
         TComponentHelper.ReadState(this, Reader);
       }
 
-      void Borland.Vcl.__nee4b568280f14116b953c323.ReadState(Borland.Vcl.TReader Reader) {
+      void Borland.Vcl.IVisualComponentVirtuals.ReadState(Borland.Vcl.TReader Reader) {
         this.ReadState(Reader);
       }
 
@@ -849,7 +849,7 @@ namespace IWStandAloneServer {
         TComponentHelper.SetChildOrder(this, Child, Order);
       }
 
-      void Borland.Vcl.__nee4b568280f14116b953c323.SetChildOrder(System.ComponentModel.Component Child, int Order) {
+      void Borland.Vcl.IVisualComponentVirtuals.SetChildOrder(System.ComponentModel.Component Child, int Order) {
         this.SetChildOrder(Child, Order);
       }
 
@@ -857,7 +857,7 @@ namespace IWStandAloneServer {
         TComponentHelper.Updating(this);
       }
 
-      void Borland.Vcl.__nee4b568280f14116b953c323.Updating() {
+      void Borland.Vcl.IVisualComponentVirtuals.Updating() {
         this.Updating();
       }
 
@@ -865,7 +865,7 @@ namespace IWStandAloneServer {
         TComponentHelper.Updated(this);
       }
 
-      void Borland.Vcl.__nee4b568280f14116b953c323.Updated() {
+      void Borland.Vcl.IVisualComponentVirtuals.Updated() {
         this.Updated();
       }
 
@@ -873,7 +873,7 @@ namespace IWStandAloneServer {
         TComponentHelper.ValidateRename(this, AComponent, CurName, NewName);
       }
 
-      void Borland.Vcl.__nee4b568280f14116b953c323.ValidateRename(System.ComponentModel.Component AComponent, string CurName, string NewName) {
+      void Borland.Vcl.IVisualComponentVirtuals.ValidateRename(System.ComponentModel.Component AComponent, string CurName, string NewName) {
         this.ValidateRename(AComponent, CurName, NewName);
       }
 
@@ -881,7 +881,7 @@ namespace IWStandAloneServer {
         TComponentHelper.ValidateContainer(this, AComponent);
       }
 
-      void Borland.Vcl.__nee4b568280f14116b953c323.ValidateContainer(System.ComponentModel.Component AComponent) {
+      void Borland.Vcl.IVisualComponentVirtuals.ValidateContainer(System.ComponentModel.Component AComponent) {
         this.ValidateContainer(AComponent);
       }
 
@@ -889,7 +889,7 @@ namespace IWStandAloneServer {
         TComponentHelper.ValidateInsert(this, AComponent);
       }
 
-      void Borland.Vcl.__nee4b568280f14116b953c323.ValidateInsert(System.ComponentModel.Component AComponent) {
+      void Borland.Vcl.IVisualComponentVirtuals.ValidateInsert(System.ComponentModel.Component AComponent) {
         this.ValidateInsert(AComponent);
       }
 
@@ -897,7 +897,7 @@ namespace IWStandAloneServer {
         TComponentHelper.WriteState(this, Writer);
       }
 
-      void Borland.Vcl.__nee4b568280f14116b953c323.WriteState(Borland.Vcl.TWriter Writer) {
+      void Borland.Vcl.IVisualComponentVirtuals.WriteState(Borland.Vcl.TWriter Writer) {
         this.WriteState(Writer);
       }
 
@@ -981,7 +981,7 @@ namespace IWStandAloneServer {
         TPersistentHelper.AssignTo(this, Dest);
       }
 
-      void Borland.Vcl.__n529e580687b6b2426e710764.AssignTo(System.MarshalByRefObject Dest) {
+      void Borland.Vcl.IVisualPersistentVirtuals.AssignTo(System.MarshalByRefObject Dest) {
         this.AssignTo(Dest);
       }
 

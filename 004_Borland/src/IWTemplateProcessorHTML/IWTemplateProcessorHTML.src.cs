@@ -14,7 +14,7 @@ namespace IWTemplateProcessorHTML
 {
 	#region Class TIWTemplateFiles
 	[TUnitName("IWTemplateProcessorHTML")]
-	public class TIWTemplateFiles : MarshalByRefObject, __n529e580687b6b2426e710764
+	public class TIWTemplateFiles : MarshalByRefObject, IVisualPersistentVirtuals
 	{
 		private string FDefault;
 		private string FIE;
@@ -38,7 +38,7 @@ namespace IWTemplateProcessorHTML
 				TPersistentHelper.AssignTo(this, ADest);
 			}
 		}
-		void __n529e580687b6b2426e710764.AssignTo(MarshalByRefObject ADest)
+		void IVisualPersistentVirtuals.AssignTo(MarshalByRefObject ADest)
 		{
 			AssignTo(ADest);
 		}
@@ -126,7 +126,7 @@ namespace IWTemplateProcessorHTML
 		{
 			TPersistentHelper.DefineProperties(this, Filer);
 		}
-		void __n529e580687b6b2426e710764.DefineProperties(TFiler Filer)
+		void IVisualPersistentVirtuals.DefineProperties(TFiler Filer)
 		{
 			DefineProperties(Filer);
 		}
@@ -136,7 +136,7 @@ namespace IWTemplateProcessorHTML
 			Result = TPersistentHelper.GetOwner(this);
 			return Result;
 		}
-		MarshalByRefObject __n529e580687b6b2426e710764.GetOwner()
+		MarshalByRefObject IVisualPersistentVirtuals.GetOwner()
 		{
 			MarshalByRefObject Result = default(MarshalByRefObject);
 			Result = GetOwner();

@@ -6,7 +6,7 @@ using Borland.Vcl;
 namespace IWTemplateProcessorHTML32
 {
 	[TUnitNameAttribute("IWTemplateProcessorHTML32")]
-	public class TIWTemplateFiles32 : System.MarshalByRefObject, Borland.Vcl.__n529e580687b6b2426e710764
+	public class TIWTemplateFiles32 : System.MarshalByRefObject, Borland.Vcl.IVisualPersistentVirtuals
 	{
 		private string FDefault;
 
@@ -23,7 +23,7 @@ namespace IWTemplateProcessorHTML32
 			}
 		}
 		
-		void Borland.Vcl.__n529e580687b6b2426e710764.AssignTo(System.MarshalByRefObject ADest)
+		void Borland.Vcl.IVisualPersistentVirtuals.AssignTo(System.MarshalByRefObject ADest)
 		{
 			this.AssignTo(ADest);
 		}
@@ -53,7 +53,7 @@ namespace IWTemplateProcessorHTML32
 			TPersistentHelper.DefineProperties((System.MarshalByRefObject)this, Filer);
 		}
 		
-		void Borland.Vcl.__n529e580687b6b2426e710764.DefineProperties(TFiler Filer)
+		void Borland.Vcl.IVisualPersistentVirtuals.DefineProperties(TFiler Filer)
 		{
 			this.DefineProperties(Filer);
 		}
@@ -63,7 +63,7 @@ namespace IWTemplateProcessorHTML32
 			return TPersistentHelper.GetOwner((System.MarshalByRefObject)this);
 		}
 		
-		System.MarshalByRefObject Borland.Vcl.__n529e580687b6b2426e710764.GetOwner()
+		System.MarshalByRefObject Borland.Vcl.IVisualPersistentVirtuals.GetOwner()
 		{
 			return this.GetOwner();
 		}

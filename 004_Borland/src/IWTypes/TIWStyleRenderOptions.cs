@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 namespace IWTypes
 {
     [Borland.Delphi.TUnitNameAttribute("IWTypes")]
-    public class TIWStyleRenderOptions : System.MarshalByRefObject, Borland.Vcl.__n529e580687b6b2426e710764
+    public class TIWStyleRenderOptions : System.MarshalByRefObject, Borland.Vcl.IVisualPersistentVirtuals
     {
         private bool FRenderSize;
         private bool FRenderPosition;
@@ -139,7 +139,7 @@ namespace IWTypes
         {
             Borland.Vcl.TPersistentHelper.AssignTo(this, Dest);
         }
-        void Borland.Vcl.__n529e580687b6b2426e710764.AssignTo(System.MarshalByRefObject Dest)
+        void Borland.Vcl.IVisualPersistentVirtuals.AssignTo(System.MarshalByRefObject Dest)
         {
             this.AssignTo(Dest);
         }
@@ -147,7 +147,7 @@ namespace IWTypes
         {
             Borland.Vcl.TPersistentHelper.DefineProperties(this, Filer);
         }
-        void Borland.Vcl.__n529e580687b6b2426e710764.DefineProperties(Borland.Vcl.TFiler Filer)
+        void Borland.Vcl.IVisualPersistentVirtuals.DefineProperties(Borland.Vcl.TFiler Filer)
         {
             this.DefineProperties(Filer);
         }
@@ -155,7 +155,7 @@ namespace IWTypes
         {
             return Borland.Vcl.TPersistentHelper.GetOwner(this);
         }
-        System.MarshalByRefObject Borland.Vcl.__n529e580687b6b2426e710764.GetOwner()
+        System.MarshalByRefObject Borland.Vcl.IVisualPersistentVirtuals.GetOwner()
         {
             return this.GetOwner();
         }

@@ -23,7 +23,7 @@ namespace IWDBStdCtrls
     using IWRes = global::IWResourceStrings.Units.IWResourceStrings;
     using global::IWDBStdCtrls.Units;
     [Borland.Delphi.TUnitNameAttribute("IWDBStdCtrls")]
-    public partial class TIWDBNavConfirmations :   System.MarshalByRefObject, Borland.Vcl.__n55dcf512b8b3d981086a5e3e
+    public partial class TIWDBNavConfirmations :   System.MarshalByRefObject, Borland.Vcl.IPersistentVirtuals
     {
         /// <summary>
         /// All ten confirmation texts are plain stored strings with no validation. A null or empty
@@ -211,7 +211,7 @@ namespace IWDBStdCtrls
         /// An explicit interface member cannot be virtual, so it delegates to the protected virtual
         /// method to keep overrides in the call path.
         /// </summary>
-        void Borland.Vcl.__n55dcf512b8b3d981086a5e3e.AssignTo(    System.MarshalByRefObject Dest)
+        void Borland.Vcl.IPersistentVirtuals.AssignTo(    System.MarshalByRefObject Dest)
         {
             this.AssignTo( Dest );
         }
@@ -224,7 +224,7 @@ namespace IWDBStdCtrls
         {
             Borland.Vcl.TPersistentHelper.DefineProperties((System.MarshalByRefObject)this, Filer);
         }
-        void Borland.Vcl.__n55dcf512b8b3d981086a5e3e.DefineProperties(    Borland.Vcl.TFiler Filer)
+        void Borland.Vcl.IPersistentVirtuals.DefineProperties(    Borland.Vcl.TFiler Filer)
         {
             this.DefineProperties( Filer );
         }
@@ -237,7 +237,7 @@ namespace IWDBStdCtrls
         {
             return Borland.Vcl.TPersistentHelper.GetOwner((System.MarshalByRefObject)this);
         }
-        System.MarshalByRefObject Borland.Vcl.__n55dcf512b8b3d981086a5e3e.GetOwner()
+        System.MarshalByRefObject Borland.Vcl.IPersistentVirtuals.GetOwner()
         {
             return this.GetOwner();
         }

@@ -11,7 +11,7 @@ using IWFileReference;
 namespace IWDBStdCtrls
 {
 [TUnitNameAttribute("IWDBStdCtrls")]
-public partial class TIWDBNavImages : MarshalByRefObject, IDisposable, Borland.Vcl.__n55dcf512b8b3d981086a5e3e
+public partial class TIWDBNavImages : MarshalByRefObject, IDisposable, Borland.Vcl.IPersistentVirtuals
 {
 	//Methods
 	//Delphi-converted property access methods.
@@ -249,24 +249,24 @@ public partial class TIWDBNavImages : MarshalByRefObject, IDisposable, Borland.V
 	//Methods
 	protected internal virtual void AssignTo(MarshalByRefObject Dest)
 	{ TPersistentHelper.AssignTo(this, Dest); }
-	#region __n55dcf512b8b3d981086a5e3e
+	#region IPersistentVirtuals
 	/// <summary>
 	/// Explicit interface members only forward to the virtual methods, so an override in a subclass
 	/// is also reached through the interface.
 	/// </summary>
-	void Borland.Vcl.__n55dcf512b8b3d981086a5e3e.AssignTo(MarshalByRefObject Dest)
+	void Borland.Vcl.IPersistentVirtuals.AssignTo(MarshalByRefObject Dest)
 	{ AssignTo(Dest); }
 	#endregion
 	protected internal virtual void DefineProperties(TFiler Filer)
 	{ TPersistentHelper.DefineProperties(this, Filer); }
-	#region __n55dcf512b8b3d981086a5e3e
-	void Borland.Vcl.__n55dcf512b8b3d981086a5e3e.DefineProperties(TFiler Filer)
+	#region IPersistentVirtuals
+	void Borland.Vcl.IPersistentVirtuals.DefineProperties(TFiler Filer)
 	{ DefineProperties(Filer); }
 	#endregion
 	protected internal virtual MarshalByRefObject GetOwner()
 	{ return TPersistentHelper.GetOwner(this); }
-	#region __n55dcf512b8b3d981086a5e3e
-	MarshalByRefObject Borland.Vcl.__n55dcf512b8b3d981086a5e3e.GetOwner()
+	#region IPersistentVirtuals
+	MarshalByRefObject Borland.Vcl.IPersistentVirtuals.GetOwner()
 	{ return GetOwner(); }
 	#endregion
 	/// <summary>

@@ -42,7 +42,7 @@ namespace IWDBStdCtrls
 	using DBCtrls;
 	using IWResourceStrings.Units;
 	[TUnitName("IWDBStdCtrls")]
-	public partial class TIWDBNavConfirmations : MarshalByRefObject, Borland.Vcl.__n529e580687b6b2426e710764
+	public partial class TIWDBNavConfirmations : MarshalByRefObject, Borland.Vcl.IVisualPersistentVirtuals
 	{
 		/// <summary>
 		/// Only a design-time instance gets default Delete, Post and Cancel prompts from the
@@ -180,7 +180,7 @@ namespace IWDBStdCtrls
 		/// Explicit interface members forward to the protected virtual methods, so overrides in
 		/// subclasses are also reached through the interface.
 		/// </summary>
-		void Borland.Vcl.__n529e580687b6b2426e710764.AssignTo([In] System.MarshalByRefObject Dest)
+		void Borland.Vcl.IVisualPersistentVirtuals.AssignTo([In] System.MarshalByRefObject Dest)
 		{
 			this.AssignTo(Dest);
 		}
@@ -190,7 +190,7 @@ namespace IWDBStdCtrls
 			TPersistentHelper.DefineProperties(this, Filer);
 		}
 		
-		void Borland.Vcl.__n529e580687b6b2426e710764.DefineProperties(Borland.Vcl.TFiler Filer)
+		void Borland.Vcl.IVisualPersistentVirtuals.DefineProperties(Borland.Vcl.TFiler Filer)
 		{
 			this.DefineProperties(Filer);
 		}
@@ -202,7 +202,7 @@ namespace IWDBStdCtrls
 			return result;
 		}
 		
-		System.MarshalByRefObject Borland.Vcl.__n529e580687b6b2426e710764.GetOwner()
+		System.MarshalByRefObject Borland.Vcl.IVisualPersistentVirtuals.GetOwner()
 		{
 			System.MarshalByRefObject result = null;
 			result = this.GetOwner();

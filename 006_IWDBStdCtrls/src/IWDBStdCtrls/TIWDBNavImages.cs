@@ -10,7 +10,7 @@ namespace IWDBStdCtrls
 	using TClass = Borland.Delphi.TClassReference;
 
 	[TUnitNameAttribute("IWDBStdCtrls")]
-	public partial class TIWDBNavImages : System.MarshalByRefObject, System.IDisposable, Borland.Vcl.__n529e580687b6b2426e710764
+	public partial class TIWDBNavImages : System.MarshalByRefObject, System.IDisposable, Borland.Vcl.IVisualPersistentVirtuals
 	{
 		/// <summary>
 		/// Browsable(true) lists the property in the designer's property grid. Each button has an
@@ -630,7 +630,7 @@ namespace IWDBStdCtrls
 		/// The interface method forwards to the virtual method, so a subclass override also runs
 		/// when the call arrives through the interface.
 		/// </summary>
-		void __n529e580687b6b2426e710764.AssignTo(System.MarshalByRefObject Dest)
+		void IVisualPersistentVirtuals.AssignTo(System.MarshalByRefObject Dest)
 		{this.AssignTo( Dest);
 		}
 		
@@ -645,7 +645,7 @@ namespace IWDBStdCtrls
 		/// <summary>
 		/// The interface method forwards to the virtual method so that overrides apply.
 		/// </summary>
-		void __n529e580687b6b2426e710764.DefineProperties(TFiler Filer)
+		void IVisualPersistentVirtuals.DefineProperties(TFiler Filer)
 		{this.DefineProperties( Filer);
 		}
 		
@@ -661,7 +661,7 @@ namespace IWDBStdCtrls
 		/// <summary>
 		/// The interface method forwards to the virtual GetOwner so that an override is honored.
 		/// </summary>
-		System.MarshalByRefObject __n529e580687b6b2426e710764.GetOwner()
+		System.MarshalByRefObject IVisualPersistentVirtuals.GetOwner()
 		{
 			System.MarshalByRefObject result = this.GetOwner();
 			return result;

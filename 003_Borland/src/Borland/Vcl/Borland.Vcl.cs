@@ -7,7 +7,7 @@ namespace Borland.Vcl
 
     [Borland.Delphi.TUnitNameAttribute("Borland.Vcl.HTTPApp")]
     [ToolboxItem(false)]
-    public partial class TCustomContentProducer : Component, ISetAppDispatcher, IGetAppDispatcher, IProduceContent, IProduceContentFrom, Borland.Vcl.__n540d45434920155a96117943, Borland.Vcl.__n55dcf512b8b3d981086a5e3e
+    public partial class TCustomContentProducer : Component, ISetAppDispatcher, IGetAppDispatcher, IProduceContent, IProduceContentFrom, Borland.Vcl.IComponentVirtuals, Borland.Vcl.IPersistentVirtuals
     {
         internal Component FDispatcher;
         [CLSCompliantAttribute(false)]
@@ -155,7 +155,7 @@ namespace Borland.Vcl
             }
         }
         
-        void Borland.Vcl.__n540d45434920155a96117943.Notification(Component AComponent, TOperation Operation)
+        void Borland.Vcl.IComponentVirtuals.Notification(Component AComponent, TOperation Operation)
         {
             Notification(AComponent, Operation);
         }
@@ -243,7 +243,7 @@ namespace Borland.Vcl
             TComponentHelper.SetName(this, NewName);
         }
         
-        void Borland.Vcl.__n540d45434920155a96117943.SetName(string NewName)
+        void Borland.Vcl.IComponentVirtuals.SetName(string NewName)
         {
             SetName(NewName);
         }
@@ -299,7 +299,7 @@ namespace Borland.Vcl
             TComponentHelper.DefineProperties(this, Filer);
         }
         
-        void Borland.Vcl.__n55dcf512b8b3d981086a5e3e.DefineProperties(TFiler Filer)
+        void Borland.Vcl.IPersistentVirtuals.DefineProperties(TFiler Filer)
         {
             DefineProperties(Filer);
         }
@@ -309,7 +309,7 @@ namespace Borland.Vcl
             TComponentHelper.GetChildren(this, Proc, Root);
         }
         
-        void Borland.Vcl.__n540d45434920155a96117943.GetChildren(TGetChildProc Proc, Component Root)
+        void Borland.Vcl.IComponentVirtuals.GetChildren(TGetChildProc Proc, Component Root)
         {
             GetChildren(Proc, Root);
         }
@@ -319,7 +319,7 @@ namespace Borland.Vcl
             return TComponentHelper.GetChildOwner(this);
         }
         
-        Component Borland.Vcl.__n540d45434920155a96117943.GetChildOwner()
+        Component Borland.Vcl.IComponentVirtuals.GetChildOwner()
         {
             return GetChildOwner();
         }
@@ -329,7 +329,7 @@ namespace Borland.Vcl
             return TComponentHelper.GetChildParent(this);
         }
         
-        Component Borland.Vcl.__n540d45434920155a96117943.GetChildParent()
+        Component Borland.Vcl.IComponentVirtuals.GetChildParent()
         {
             return GetChildParent();
         }
@@ -339,7 +339,7 @@ namespace Borland.Vcl
             return TComponentHelper.GetOwner(this);
         }
         
-        System.MarshalByRefObject Borland.Vcl.__n55dcf512b8b3d981086a5e3e.GetOwner()
+        System.MarshalByRefObject Borland.Vcl.IPersistentVirtuals.GetOwner()
         {
             return GetOwner();
         }
@@ -359,7 +359,7 @@ namespace Borland.Vcl
             TComponentHelper.Loaded(this);
         }
         
-        void Borland.Vcl.__n540d45434920155a96117943.Loaded()
+        void Borland.Vcl.IComponentVirtuals.Loaded()
         {
             Loaded();
         }
@@ -369,7 +369,7 @@ namespace Borland.Vcl
             TComponentHelper.PaletteCreated(this);
         }
         
-        void Borland.Vcl.__n540d45434920155a96117943.PaletteCreated()
+        void Borland.Vcl.IComponentVirtuals.PaletteCreated()
         {
             PaletteCreated();
         }
@@ -379,7 +379,7 @@ namespace Borland.Vcl
             TComponentHelper.ReadState(this, Reader);
         }
         
-        void Borland.Vcl.__n540d45434920155a96117943.ReadState(TReader Reader)
+        void Borland.Vcl.IComponentVirtuals.ReadState(TReader Reader)
         {
             ReadState(Reader);
         }
@@ -409,7 +409,7 @@ namespace Borland.Vcl
             TComponentHelper.SetChildOrder(this, Child, Order);
         }
         
-        void Borland.Vcl.__n540d45434920155a96117943.SetChildOrder(Component Child, int Order)
+        void Borland.Vcl.IComponentVirtuals.SetChildOrder(Component Child, int Order)
         {
             SetChildOrder(Child, Order);
         }
@@ -419,7 +419,7 @@ namespace Borland.Vcl
             TComponentHelper.Updating(this);
         }
         
-        void Borland.Vcl.__n540d45434920155a96117943.Updating()
+        void Borland.Vcl.IComponentVirtuals.Updating()
         {
             Updating();
         }
@@ -429,7 +429,7 @@ namespace Borland.Vcl
             TComponentHelper.Updated(this);
         }
         
-        void Borland.Vcl.__n540d45434920155a96117943.Updated()
+        void Borland.Vcl.IComponentVirtuals.Updated()
         {
             Updated();
         }
@@ -439,7 +439,7 @@ namespace Borland.Vcl
             TComponentHelper.ValidateRename(this, AComponent, CurName, NewName);
         }
         
-        void Borland.Vcl.__n540d45434920155a96117943.ValidateRename(Component AComponent, string CurName, string NewName)
+        void Borland.Vcl.IComponentVirtuals.ValidateRename(Component AComponent, string CurName, string NewName)
         {
             ValidateRename(AComponent, CurName, NewName);
         }
@@ -449,7 +449,7 @@ namespace Borland.Vcl
             TComponentHelper.ValidateContainer(this, AComponent);
         }
         
-        void Borland.Vcl.__n540d45434920155a96117943.ValidateContainer(Component AComponent)
+        void Borland.Vcl.IComponentVirtuals.ValidateContainer(Component AComponent)
         {
             ValidateContainer(AComponent);
         }
@@ -459,7 +459,7 @@ namespace Borland.Vcl
             TComponentHelper.ValidateInsert(this, AComponent);
         }
         
-        void Borland.Vcl.__n540d45434920155a96117943.ValidateInsert(Component AComponent)
+        void Borland.Vcl.IComponentVirtuals.ValidateInsert(Component AComponent)
         {
             ValidateInsert(AComponent);
         }
@@ -469,7 +469,7 @@ namespace Borland.Vcl
             TComponentHelper.WriteState(this, Writer);
         }
         
-        void Borland.Vcl.__n540d45434920155a96117943.WriteState(TWriter Writer)
+        void Borland.Vcl.IComponentVirtuals.WriteState(TWriter Writer)
         {
             WriteState(Writer);
         }
@@ -589,7 +589,7 @@ namespace Borland.Vcl
             TPersistentHelper.AssignTo(this, Dest);
         }
         
-        void Borland.Vcl.__n55dcf512b8b3d981086a5e3e.AssignTo(System.MarshalByRefObject Dest)
+        void Borland.Vcl.IPersistentVirtuals.AssignTo(System.MarshalByRefObject Dest)
         {
             AssignTo(Dest);
         }

@@ -9,7 +9,7 @@ namespace Borland.Vcl
     using Borland.Vcl.Units;
 
     [ToolboxItem(false), TUnitName("Borland.Vcl.WebReq")]
-    public class TWebRequestHandler : Component, IDisposable, __nee4b568280f14116b953c323, __n529e580687b6b2426e710764
+    public class TWebRequestHandler : Component, IDisposable, IVisualComponentVirtuals, IVisualPersistentVirtuals
     {
         private TCriticalSection criticalSection;
         private TList activeWebModules;
@@ -451,7 +451,7 @@ namespace Borland.Vcl
             TComponentHelper.SetName(this, NewName);
         }
 
-        void __nee4b568280f14116b953c323.SetName(string NewName)
+        void IVisualComponentVirtuals.SetName(string NewName)
         {
             this.SetName(NewName);
         }
@@ -504,7 +504,7 @@ namespace Borland.Vcl
             TComponentHelper.DefineProperties(this, Filer);
         }
 
-        void __n529e580687b6b2426e710764.DefineProperties(TFiler Filer)
+        void IVisualPersistentVirtuals.DefineProperties(TFiler Filer)
         {
             this.DefineProperties(Filer);
         }
@@ -514,7 +514,7 @@ namespace Borland.Vcl
             TComponentHelper.GetChildren(this, Proc, Root);
         }
 
-        void __nee4b568280f14116b953c323.GetChildren(TGetChildProc Proc, Component Root)
+        void IVisualComponentVirtuals.GetChildren(TGetChildProc Proc, Component Root)
         {
             this.GetChildren(Proc, Root);
         }
@@ -524,7 +524,7 @@ namespace Borland.Vcl
             return TComponentHelper.GetChildOwner(this);
         }
 
-        Component __nee4b568280f14116b953c323.GetChildOwner()
+        Component IVisualComponentVirtuals.GetChildOwner()
         {
             return this.GetChildOwner();
         }
@@ -534,7 +534,7 @@ namespace Borland.Vcl
             return TComponentHelper.GetChildParent(this);
         }
 
-        Component __nee4b568280f14116b953c323.GetChildParent()
+        Component IVisualComponentVirtuals.GetChildParent()
         {
             return this.GetChildParent();
         }
@@ -544,7 +544,7 @@ namespace Borland.Vcl
             return TComponentHelper.GetOwner(this);
         }
 
-        MarshalByRefObject __n529e580687b6b2426e710764.GetOwner()
+        MarshalByRefObject IVisualPersistentVirtuals.GetOwner()
         {
             return this.GetOwner();
         }
@@ -564,7 +564,7 @@ namespace Borland.Vcl
             TComponentHelper.Loaded(this);
         }
 
-        void __nee4b568280f14116b953c323.Loaded()
+        void IVisualComponentVirtuals.Loaded()
         {
             this.Loaded();
         }
@@ -574,7 +574,7 @@ namespace Borland.Vcl
             TComponentHelper.Notification(this, AComponent, Operation);
         }
 
-        void __nee4b568280f14116b953c323.Notification(Component AComponent, TOperation Operation)
+        void IVisualComponentVirtuals.Notification(Component AComponent, TOperation Operation)
         {
             this.Notification(AComponent, Operation);
         }
@@ -584,7 +584,7 @@ namespace Borland.Vcl
             TComponentHelper.PaletteCreated(this);
         }
 
-        void __nee4b568280f14116b953c323.PaletteCreated()
+        void IVisualComponentVirtuals.PaletteCreated()
         {
             this.PaletteCreated();
         }
@@ -594,7 +594,7 @@ namespace Borland.Vcl
             TComponentHelper.ReadState(this, Reader);
         }
 
-        void __nee4b568280f14116b953c323.ReadState(TReader Reader)
+        void IVisualComponentVirtuals.ReadState(TReader Reader)
         {
             this.ReadState(Reader);
         }
@@ -624,7 +624,7 @@ namespace Borland.Vcl
             TComponentHelper.SetChildOrder(this, Child, Order);
         }
 
-        void __nee4b568280f14116b953c323.SetChildOrder(Component Child, int Order)
+        void IVisualComponentVirtuals.SetChildOrder(Component Child, int Order)
         {
             this.SetChildOrder(Child, Order);
         }
@@ -634,7 +634,7 @@ namespace Borland.Vcl
             TComponentHelper.Updating(this);
         }
 
-        void __nee4b568280f14116b953c323.Updating()
+        void IVisualComponentVirtuals.Updating()
         {
             this.Updating();
         }
@@ -644,7 +644,7 @@ namespace Borland.Vcl
             TComponentHelper.Updated(this);
         }
 
-        void __nee4b568280f14116b953c323.Updated()
+        void IVisualComponentVirtuals.Updated()
         {
             this.Updated();
         }
@@ -654,7 +654,7 @@ namespace Borland.Vcl
             TComponentHelper.ValidateRename(this, AComponent, CurName, NewName);
         }
 
-        void __nee4b568280f14116b953c323.ValidateRename(Component AComponent, string CurName, string NewName)
+        void IVisualComponentVirtuals.ValidateRename(Component AComponent, string CurName, string NewName)
         {
             this.ValidateRename(AComponent, CurName, NewName);
         }
@@ -664,7 +664,7 @@ namespace Borland.Vcl
             TComponentHelper.ValidateContainer(this, AComponent);
         }
 
-        void __nee4b568280f14116b953c323.ValidateContainer(Component AComponent)
+        void IVisualComponentVirtuals.ValidateContainer(Component AComponent)
         {
             this.ValidateContainer(AComponent);
         }
@@ -674,7 +674,7 @@ namespace Borland.Vcl
             TComponentHelper.ValidateInsert(this, AComponent);
         }
 
-        void __nee4b568280f14116b953c323.ValidateInsert(Component AComponent)
+        void IVisualComponentVirtuals.ValidateInsert(Component AComponent)
         {
             this.ValidateInsert(AComponent);
         }
@@ -684,7 +684,7 @@ namespace Borland.Vcl
             TComponentHelper.WriteState(this, Writer);
         }
 
-        void __nee4b568280f14116b953c323.WriteState(TWriter Writer)
+        void IVisualComponentVirtuals.WriteState(TWriter Writer)
         {
             this.WriteState(Writer);
         }
@@ -789,7 +789,7 @@ namespace Borland.Vcl
             TPersistentHelper.AssignTo(this, Dest);
         }
 
-        void __n529e580687b6b2426e710764.AssignTo(MarshalByRefObject Dest)
+        void IVisualPersistentVirtuals.AssignTo(MarshalByRefObject Dest)
         {
             this.AssignTo(Dest);
         }
