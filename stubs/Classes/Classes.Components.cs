@@ -33,7 +33,7 @@ namespace Borland.Vcl
         public TDataModule(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In, DefaultParameterValue(default(TCreateNewKind))] TCreateNewKind c)
         {
             TComponentHelper.Create(this, AOwner);
-            __n65969f024862edd3609c1a70 add = Borland.Vcl.Units.Classes.AddDataModule;
+            TAddDataModuleHook add = Borland.Vcl.Units.Classes.AddDataModule;
             if (add != null) add(this);
         }
 
@@ -71,7 +71,7 @@ namespace Borland.Vcl
             FDestroyed = true;
             BeforeDestruction();
             DoDestroy();
-            __n706c23bb272e22e7e1dcca09 remove = Borland.Vcl.Units.Classes.RemoveDataModule;
+            TRemoveDataModuleHook remove = Borland.Vcl.Units.Classes.RemoveDataModule;
             if (remove != null) remove(this);
         }
 

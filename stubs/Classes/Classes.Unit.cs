@@ -17,14 +17,14 @@ namespace Borland.Vcl
     public delegate Component TFindGlobalComponent(string Name);
     public delegate bool TIsUniqueGlobalComponentName(string Name);
 
-    // data module hooks: AddDataModule / RemoveDataModule
-    public delegate void __n65969f024862edd3609c1a70(TDataModule DataModule);
-    public delegate void __n706c23bb272e22e7e1dcca09(TDataModule DataModule);
+    // data module hooks: the types of AddDataModule / RemoveDataModule (Hook) and of the copies the parts keep of them (Proc)
+    public delegate void TAddDataModuleHook(TDataModule DataModule);
+    public delegate void TRemoveDataModuleHook(TDataModule DataModule);
     public delegate void TAddDataModuleProc(TDataModule DataModule);
     public delegate void TRemoveDataModuleProc(TDataModule DataModule);
 
     // the application exception hook: ApplicationHandleException
-    public delegate void __n8abe25c78c435c6d4375f4fa(object Sender);
+    public delegate void TApplicationExceptionHandler(object Sender);
 }
 
 namespace Borland.Vcl.Units
@@ -36,9 +36,9 @@ namespace Borland.Vcl.Units
 
     public static class Classes
     {
-        public static __n65969f024862edd3609c1a70 AddDataModule;
-        public static __n706c23bb272e22e7e1dcca09 RemoveDataModule;
-        public static __n8abe25c78c435c6d4375f4fa ApplicationHandleException;
+        public static TAddDataModuleHook AddDataModule;
+        public static TRemoveDataModuleHook RemoveDataModule;
+        public static TApplicationExceptionHandler ApplicationHandleException;
         public static TIsUniqueGlobalComponentName IsUniqueGlobalComponentNameProc;
 
         private static readonly object FLock = new object();

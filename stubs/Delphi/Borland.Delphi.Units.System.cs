@@ -77,10 +77,10 @@ namespace Borland.Delphi.Units
         }
 
         /// <summary>A one-character string.</summary>
-        public static string __n52585a4b315c98648166f32b(char Ch) { return Ch.ToString(); }
+        public static string CharToString(char Ch) { return Ch.ToString(); }
 
         /// <summary>Sets the character at the 0-based Index of S (the compiled form of S[i] := Ch).</summary>
-        public static void __ncafe2d68e7e29d260da0ace1(ref string S, int Index, char Ch)
+        public static void SetStringChar(ref string S, int Index, char Ch)
         {
             if (S == null || Index < 0 || Index >= S.Length) throw new IndexOutOfRangeException();
             char[] C = S.ToCharArray();
@@ -278,7 +278,7 @@ namespace Borland.Delphi.Units
         }
 
         /// <summary>The I/O check after an I/O routine: raises EInOutError if the last one failed.</summary>
-        public static void __n59b97438b7f5db8dad1b3afd()
+        public static void IOCheck()
         {
             int R = FInOutRes;
             if (R == 0) return;

@@ -701,7 +701,7 @@ namespace Borland.Vcl
     public class TCustomImageList : Component, IVisualComponentVirtuals, IVisualPersistentVirtuals
     {
         /// <summary>The colour depth of the images.</summary>
-        public enum __nd949bbf04837c28ed2eea5b7 { cdDefault, cdDeviceDependent, cd4Bit, cd8Bit, cd16Bit, cd24Bit, cd32Bit }
+        public enum TColorDepth { cdDefault, cdDeviceDependent, cd4Bit, cd8Bit, cd16Bit, cd24Bit, cd32Bit }
 
         readonly List<SD.Bitmap> FImages = new List<SD.Bitmap>();
         int FWidth = 16, FHeight = 16;
@@ -713,12 +713,12 @@ namespace Borland.Vcl
         public TImageType ImageType = TImageType.itImage;
         public bool ShareImages;
         public bool Masked = true;
-        public __nd949bbf04837c28ed2eea5b7 ColorDepth;
+        public TColorDepth ColorDepth;
         public TNotifyEvent OnChange;
 
         public TCustomImageList(Component AOwner) { TComponentHelper.Create(this, AOwner); }
 
-        public TCustomImageList(int AWidth, int AHeight, [In] __nd949bbf04837c28ed2eea5b7 AColors = default(__nd949bbf04837c28ed2eea5b7))
+        public TCustomImageList(int AWidth, int AHeight, [In] TColorDepth AColors = default(TColorDepth))
         {
             FWidth = AWidth; FHeight = AHeight; ColorDepth = AColors;
         }
@@ -793,7 +793,7 @@ namespace Borland.Vcl
     public class TImageList : TCustomImageList
     {
         public TImageList(Component AOwner) : base(AOwner) { }
-        public TImageList(int AWidth, int AHeight, [In] __nd949bbf04837c28ed2eea5b7 AColors = default(__nd949bbf04837c28ed2eea5b7)) : base(AWidth, AHeight, AColors) { }
+        public TImageList(int AWidth, int AHeight, [In] TColorDepth AColors = default(TColorDepth)) : base(AWidth, AHeight, AColors) { }
     }
 }
 

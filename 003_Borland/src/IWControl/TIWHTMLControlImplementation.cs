@@ -154,7 +154,7 @@ namespace IWControl {
                         while ((Borland.Delphi.Units.System.Pos("-", attrName) > 0)) {
                             offset = (Borland.Delphi.Units.System.Pos("-", attrName) + 1);
                             charPos = (offset - 1);
-                            Borland.Delphi.Units.System.__ncafe2d68e7e29d260da0ace1(ref attrName, charPos, Borland.Delphi.Units.System.UpCase(attrName[(Borland.Delphi.Units.System.Pos("-", attrName) + 1) - 1]));
+                            Borland.Delphi.Units.System.SetStringChar(ref attrName, charPos, Borland.Delphi.Units.System.UpCase(attrName[(Borland.Delphi.Units.System.Pos("-", attrName) + 1) - 1]));
                             Borland.Delphi.Units.System.Delete(ref attrName, Borland.Delphi.Units.System.Pos("-", attrName), 1);
                         }
                         // Only the first match is replaced because no flags are passed. That

@@ -65,7 +65,7 @@ namespace IWFormListManager
         /// </summary>
         public TIWFormListManager()
         {
-            Borland.Vcl.__n65969f024862edd3609c1a70 previousAdd = Borland.Vcl.Units.Classes.AddDataModule;
+            Borland.Vcl.TAddDataModuleHook previousAdd = Borland.Vcl.Units.Classes.AddDataModule;
             TAddDataModuleProc addProc;
             if (previousAdd == null)
             {
@@ -76,7 +76,7 @@ namespace IWFormListManager
                 addProc = new TAddDataModuleProc(previousAdd.Invoke);
             }
             this.FAddDataModule = addProc;
-            Borland.Vcl.__n706c23bb272e22e7e1dcca09 previousRemove = Borland.Vcl.Units.Classes.RemoveDataModule;
+            Borland.Vcl.TRemoveDataModuleHook previousRemove = Borland.Vcl.Units.Classes.RemoveDataModule;
             TRemoveDataModuleProc removeProc;
             if (previousRemove == null)
             {
@@ -89,8 +89,8 @@ namespace IWFormListManager
             this.FRemoveDataModule = removeProc;
             // The slots are replaced only after the previous values are captured, otherwise the
             // originals would be lost.
-            Borland.Vcl.Units.Classes.AddDataModule = new Borland.Vcl.__n65969f024862edd3609c1a70(this.AddDataModule);
-            Borland.Vcl.Units.Classes.RemoveDataModule = new Borland.Vcl.__n706c23bb272e22e7e1dcca09(this.RemoveDataModule);
+            Borland.Vcl.Units.Classes.AddDataModule = new Borland.Vcl.TAddDataModuleHook(this.AddDataModule);
+            Borland.Vcl.Units.Classes.RemoveDataModule = new Borland.Vcl.TRemoveDataModuleHook(this.RemoveDataModule);
         }
 
         /// <summary>
@@ -102,25 +102,25 @@ namespace IWFormListManager
             if (!this.Disposed_)
             {
                 TAddDataModuleProc addProc = this.FAddDataModule;
-                Borland.Vcl.__n65969f024862edd3609c1a70 addHandler;
+                Borland.Vcl.TAddDataModuleHook addHandler;
                 if (addProc == null)
                 {
                     addHandler = null;
                 }
                 else
                 {
-                    addHandler = new Borland.Vcl.__n65969f024862edd3609c1a70(addProc.Invoke);
+                    addHandler = new Borland.Vcl.TAddDataModuleHook(addProc.Invoke);
                 }
                 Borland.Vcl.Units.Classes.AddDataModule = addHandler;
                 TRemoveDataModuleProc removeProc = this.FRemoveDataModule;
-                Borland.Vcl.__n706c23bb272e22e7e1dcca09 removeHandler;
+                Borland.Vcl.TRemoveDataModuleHook removeHandler;
                 if (removeProc == null)
                 {
                     removeHandler = null;
                 }
                 else
                 {
-                    removeHandler = new Borland.Vcl.__n706c23bb272e22e7e1dcca09(removeProc.Invoke);
+                    removeHandler = new Borland.Vcl.TRemoveDataModuleHook(removeProc.Invoke);
                 }
                 Borland.Vcl.Units.Classes.RemoveDataModule = removeHandler;
                 this.Disposed_ = true;

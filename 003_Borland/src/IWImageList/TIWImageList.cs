@@ -204,7 +204,7 @@ namespace IWImageList
 		}
 		
 		[Borland.Delphi.TIdentifier("CreateSize")]
-		public TIWImageList(int AWidth, int AHeight, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue(default(TCustomImageList.__nd949bbf04837c28ed2eea5b7))] TCustomImageList.__nd949bbf04837c28ed2eea5b7 AColors): base(AWidth, AHeight, AColors)
+		public TIWImageList(int AWidth, int AHeight, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue(default(TCustomImageList.TColorDepth))] TCustomImageList.TColorDepth AColors): base(AWidth, AHeight, AColors)
 		{
 		}
 	}

@@ -430,7 +430,7 @@ namespace IWTemplateProcessorWAP
                     if (Container != null)
                     {
                         text = SysUtils.StringReplace(Container.ContainerClassname(), "TIWWAP", "", default(TReplaceFlags));
-                        if (text != null && text.Length > 0 && SysUtils.AnsiSameText(Borland.Delphi.Units.System.__n52585a4b315c98648166f32b(text[0]), "T"))
+                        if (text != null && text.Length > 0 && SysUtils.AnsiSameText(Borland.Delphi.Units.System.CharToString(text[0]), "T"))
                         {
                             Borland.Delphi.Units.System.Delete(ref text, 1, 1);
                         }

@@ -112,9 +112,9 @@ namespace IWServer {
                 Borland.Vcl.Units.SysUtils.DecodeTime(ADateTime, ref h, ref m, ref s, ref ms);
                 result = Borland.Vcl.Units.SysUtils.Format("%.2d:%.2d", new object[] { h, m });
                 if (ADateTime < 0.0)//tiempo menor que 0, añadimos -
-                 Borland.Delphi.Units.System.__ncafe2d68e7e29d260da0ace1(ref result, 1 - 1, '-');
+                 Borland.Delphi.Units.System.SetStringChar(ref result, 1 - 1, '-');
                 else//tiempo positivo, añadimos un +
-                 Borland.Delphi.Units.System.__ncafe2d68e7e29d260da0ace1(ref result, 1 - 1, '+');
+                 Borland.Delphi.Units.System.SetStringChar(ref result, 1 - 1, '+');
             }
             return result;
         }

@@ -67,7 +67,7 @@ namespace Borland.Vcl
             // Constructing an instance replaces process-wide handlers, so the most recently
             // created application receives requests and exceptions.
             WebReq.WebRequestHandlerProc = new WebRequestHandlerDelegate(WebBroker.WebRequestHandler);
-            Classes.ApplicationHandleException = new __n8abe25c78c435c6d4375f4fa(this.HandleException);
+            Classes.ApplicationHandleException = new TApplicationExceptionHandler(this.HandleException);
         }
 
         static TWebApplication()

@@ -77,7 +77,7 @@ namespace IWServerControllerBase.Units
                             try
                             {
                                 Borland.Delphi.Units.System.RmDir(LDirectory + SearchRec.Name);
-                                Borland.Delphi.Units.System.__n59b97438b7f5db8dad1b3afd();
+                                Borland.Delphi.Units.System.IOCheck();
                             }
                             catch (Exception)
                             {

@@ -8,7 +8,6 @@ using _Classes = Borland.Vcl.Units.Classes;
 using _WebBroker = Borland.Vcl.Units.WebBroker;
 using _NETHandlerApp = Borland.Vcl.Units.NETHandlerApp;
 using _System = Borland.Delphi.Units.System;
-using TApplicationExceptionHandler = Borland.Vcl.__n8abe25c78c435c6d4375f4fa;
 
 namespace Borland.Vcl {
     [TUnitName("Borland.Vcl.NETHandlerApp")]

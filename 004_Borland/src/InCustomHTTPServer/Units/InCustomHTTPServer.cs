@@ -98,7 +98,7 @@ namespace InCustomHTTPServer.Units
 				{
 					rng.GetBytes(buffer);
 					int index = (int)(System.BitConverter.ToUInt32(buffer, 0) % charCount);
-					result = string.Concat(result, Borland.Delphi.Units.System.__n52585a4b315c98648166f32b(chars[index]));
+					result = string.Concat(result, Borland.Delphi.Units.System.CharToString(chars[index]));
 				}
 			}
 			return result;
