@@ -2,6 +2,7 @@
 // Windows records, handle markers and routines (done with managed code: no user32/kernel32 needed),
 // and the message records the message handlers take.
 using System;
+using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Threading;
 
@@ -263,6 +264,50 @@ namespace Borland.Vcl.Units
             W.SuspendLayout();
             return true;
         }
+
+        // SetBkMode sets how text output fills its background on a device context (TRANSPARENT: not at all;
+        // OPAQUE: with the canvas brush), which TCanvas.TextOut follows; RGB and GetRValue/GetGValue/GetBValue
+        // make and split COLORREF values.
+        public const int TRANSPARENT = 1;
+        public const int OPAQUE = 2;
+        static readonly Dictionary<uint, int> FModes = new Dictionary<uint, int>();
+
+        /// <summary>Sets the background mode of DC; returns the previous one (OPAQUE by default), 0 for no DC.</summary>
+        public static int SetBkMode(uint DC, int BkMode)
+        {
+            if (DC == 0 || (BkMode != TRANSPARENT && BkMode != OPAQUE)) return 0;
+            lock (FModes)
+            {
+                int Old = GetBkMode(DC);
+                FModes[DC] = BkMode;
+                return Old;
+            }
+        }
+
+        /// <summary>A COLORREF of the three channels (red in the low byte).</summary>
+        public static uint RGB(byte r, byte g, byte b) { return (uint)(r | (g << 8) | (b << 16)); }
+        public static byte GetRValue(uint rgb) { return (byte)(rgb & 0xFF); }
+        public static byte GetGValue(uint rgb) { return (byte)((rgb >> 8) & 0xFF); }
+        public static byte GetBValue(uint rgb) { return (byte)((rgb >> 16) & 0xFF); }
+
+        public static int GetBkMode(uint DC)
+        {
+            if (DC == 0) return OPAQUE;
+            lock (FModes)
+            {
+                int M;
+                return FModes.TryGetValue(DC, out M) ? M : OPAQUE;
+            }
+        }
+    }
+
+    /// <summary>
+    /// The Windows unit under its compiled name, which the licence code's unit initialisation still names:
+    /// its class constructor is that of Windows.
+    /// </summary>
+    public static class a420d0c85acbd8ac
+    {
+        static a420d0c85acbd8ac() { System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Windows).TypeHandle); }
     }
 
     /// <summary>Stand-in for the Math unit.</summary>

@@ -388,7 +388,7 @@ namespace Borland.Vcl
             Changing();
             using (SD.Font f = FFont.ToFont())
             {
-                SD.Brush b = Units.a420d0c85acbd8ac.GetBkMode(FHandle) == Units.a420d0c85acbd8ac.TRANSPARENT ? null : FBrush.ToBrush();
+                SD.Brush b = Units.Windows.GetBkMode(FHandle) == Units.Windows.TRANSPARENT ? null : FBrush.ToBrush();
                 if (b != null)
                 {
                     SizeF sz = g.MeasureString(Text, f, PointF.Empty, StringFormat.GenericTypographic);
@@ -888,47 +888,6 @@ namespace Borland.Vcl
 namespace Borland.Vcl.Units
 {
     using Borland.Vcl;
-
-    /// <summary>
-    /// The Windows API unit under its compiled name: SetBkMode sets how text output fills its background
-    /// on a device context (TRANSPARENT: not at all; OPAQUE: with the canvas brush), which TCanvas.TextOut follows;
-    /// RGB and GetRValue/GetGValue/GetBValue make and split COLORREF values.
-    /// </summary>
-    public static class a420d0c85acbd8ac
-    {
-        public const int TRANSPARENT = 1;
-        public const int OPAQUE = 2;
-        static readonly Dictionary<uint, int> FModes = new Dictionary<uint, int>();
-
-        /// <summary>Sets the background mode of DC; returns the previous one (OPAQUE by default), 0 for no DC.</summary>
-        public static int SetBkMode(uint DC, int BkMode)
-        {
-            if (DC == 0 || (BkMode != TRANSPARENT && BkMode != OPAQUE)) return 0;
-            lock (FModes)
-            {
-                int Old = GetBkMode(DC);
-                FModes[DC] = BkMode;
-                return Old;
-            }
-        }
-
-        /// <summary>A COLORREF of the three channels (red in the low byte).</summary>
-        public static uint RGB(byte r, byte g, byte b) { return (uint)(r | (g << 8) | (b << 16)); }
-        public static byte GetRValue(uint rgb) { return (byte)(rgb & 0xFF); }
-        public static byte GetGValue(uint rgb) { return (byte)((rgb >> 8) & 0xFF); }
-        public static byte GetBValue(uint rgb) { return (byte)((rgb >> 16) & 0xFF); }
-
-        public static int GetBkMode(uint DC)
-        {
-            if (DC == 0) return OPAQUE;
-            lock (FModes)
-            {
-                int M;
-                return FModes.TryGetValue(DC, out M) ? M : OPAQUE;
-            }
-        }
-    }
-
 
     /// <summary>Routines and constants of the Graphics unit.</summary>
     public static class Graphics

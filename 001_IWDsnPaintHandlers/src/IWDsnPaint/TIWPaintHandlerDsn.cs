@@ -98,7 +98,7 @@ namespace IWDsnPaint
         {
             // Mode 1 is the transparent background mode, so text drawn after this leaves the
             // pixels behind it unchanged.
-            a420d0c85acbd8ac.SetBkMode(ControlCanvas.Handle, 1);
+            Windows.SetBkMode(ControlCanvas.Handle, 1);
         }
 
         /// <summary>
@@ -114,10 +114,10 @@ namespace IWDsnPaint
             TColor lightColor = ABorderColor;
             uint borderRgb = checked((uint)(int)ABorderColor);
             // The dark shade halves each channel, so a border of 192,192,192 gives 96,96,96.
-            byte red = (byte)(a420d0c85acbd8ac.GetRValue(borderRgb) >> 1);
-            byte green = (byte)(a420d0c85acbd8ac.GetGValue(borderRgb) >> 1);
-            byte blue = (byte)(a420d0c85acbd8ac.GetBValue(borderRgb) >> 1);
-            TColor darkColor = (TColor)checked((int)a420d0c85acbd8ac.RGB(red, green, blue));
+            byte red = (byte)(Windows.GetRValue(borderRgb) >> 1);
+            byte green = (byte)(Windows.GetGValue(borderRgb) >> 1);
+            byte blue = (byte)(Windows.GetBValue(borderRgb) >> 1);
+            TColor darkColor = (TColor)checked((int)Windows.RGB(red, green, blue));
             checked
             {
                 controlCanvas.Pen.Color = (((ALightSides & TSidesSet.ssLeft) != 0) ? lightColor : darkColor);

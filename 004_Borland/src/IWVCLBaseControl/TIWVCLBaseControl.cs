@@ -175,7 +175,7 @@ namespace IWVCLBaseControl
 		}
 		protected internal void SetTransparent()
 		{
-			a420d0c85acbd8ac.SetBkMode(Canvas.Handle, 1);
+			Windows.SetBkMode(Canvas.Handle, 1);
 		}
 
 		protected internal bool HasOnClick()

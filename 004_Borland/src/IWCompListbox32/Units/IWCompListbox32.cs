@@ -29,7 +29,7 @@ namespace IWCompListbox32.Units
 			RuntimeHelpers.RunClassConstructor(typeof(IWNETFileParser.Units.IWNETFileParser).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.SysUtils).TypeHandle);
 			// This unit is set up in order with the others listed here.
-			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.a420d0c85acbd8ac).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Windows).TypeHandle);
 			// The list box needs the label unit, so the label's startup unit runs here.
 			RuntimeHelpers.RunClassConstructor(typeof(IWCompLabel32.Units.IWCompLabel32).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(SWSystem.Units.SWSystem).TypeHandle);
