@@ -105,7 +105,7 @@ namespace Borland.Vcl
     /// </summary>
     public class TControl : Component, IVisualComponentVirtuals, IVisualPersistentVirtuals
     {
-        /// <summary>"class of TControl" (one of the names callers use; ControlClass and the compiled name derive from it).</summary>
+        /// <summary>"class of TControl" (one of the names callers use; ControlClass and MetaTControl derive from it).</summary>
         public class MetaClass : TClassReference
         {
             public MetaClass() { FInstanceTypeHandle = typeof(TControl).TypeHandle; }
