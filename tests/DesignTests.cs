@@ -200,6 +200,47 @@ namespace Tests
             finally { form.Close(); }
         }
 
+        [Fact]
+        public void TreeViewItemsEditorOpenedOnASecondTreeViewShowsThatTreeView()
+        {
+            TControl first = (TControl)FDesigner.Place(typeof(IWTreeview.TIWTreeView));
+            TControl second = (TControl)FDesigner.Place(typeof(IWTreeview.TIWTreeView));
+            DesignIntf.GetPropertyEditor(first, "Items", FDesigner).Edit();
+            DesignIntf.GetPropertyEditor(second, "Items", FDesigner).Edit();
+            IWDsnTreeView.TIWDsnTreeView form = IWDsnTreeView.Units.IWDsnTreeView.formDsnTreeView;
+            try
+            {
+                for (int i = 0; i < 50 && form.Caption != second.Name; i++) { System.Windows.Forms.Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                Assert.Equal(second.Name, form.Caption);
+            }
+            finally { form.Close(); }
+        }
+
+        [Fact]
+        public void RectangleWithAnUnsetFontColourShowsItsTextOnTheBlackFill_AndKeepsTheColourUnset()
+        {
+            var rect = (IWCompRectangle32.TIWRectangle32)FDesigner.Place(typeof(IWCompRectangle32.TIWRectangle32));
+            rect.Text = "Text";
+            TBitmap bitmap = new TBitmap(rect.Width, rect.Height);
+            ((IWBaseInterfaces.IIWBaseControl)rect).PaintTo(bitmap.Canvas);
+            int light = 0;
+            for (int x = 0; x < rect.Width; x++)
+                for (int y = 0; y < rect.Height; y++)
+                    if (bitmap.Image.GetPixel(x, y).GetBrightness() > 0.5) light++;
+            Assert.True(light > 0);
+            Assert.Equal(TColor.clNone, rect.WebFont.Color);
+        }
+
+        [Fact]
+        public void AddPageVerbAddsAPageThatTheFormOwns()
+        {
+            TControl tabs = (TControl)FDesigner.Place(typeof(IWCompTabControl.TIWTabControl));
+            DesignIntf.GetComponentEditor(tabs, FDesigner).ExecuteVerb(0);
+            TControl page = (TControl)FDesigner.Selected;
+            Assert.Same(tabs, page.Parent);
+            Assert.Same(FDesigner.Form, page.Owner);   // the form streams the components it owns
+        }
+
         // ---- rules: the colour dialog's custom colours
 
         [Fact]

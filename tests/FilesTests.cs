@@ -144,6 +144,19 @@ namespace Tests
             Assert.Contains(">no file chosen<", Upload(LPage, ""));
         }
 
+        /// <summary>The frame's post answers with a script that submits the main form for the control and parameter posted, each a whole script string.</summary>
+        [Fact]
+        public void AnUploadAnswerKeepsTheSubmitParameterOneScriptString()
+        {
+            const string B = "----boundary";
+            string LPage = Http.OpenSession(out _, typeof(TFilesFrameUploadForm));
+            string LFrame = Http.Send(Http.URL(Regex.Match(LPage, "<iframe src=\"(/Cache/[^\"]+)\"", RegexOptions.IgnoreCase).Groups[1].Value));
+            string LAnswer = Encoding.UTF8.GetString(Http.Bytes(Http.Request(Http.URL(Regex.Match(LFrame, "action=\"(/upload/[^\"]+)\"").Groups[1].Value),
+                Encoding.UTF8.GetBytes(Multipart(B, "IWFILE1", "uploaded", "note.txt", "IW_ActionParam", "IWFILE1", null, "IW_MainPageSubmitControl", "IWBUTTON1", null,
+                    "IW_MainPageSubmitControlParam", "it's", null)), "multipart/form-data; boundary=" + B)));
+            Assert.Contains("SubmitNextFile('IWBUTTON1','it\\'s');", LAnswer);
+        }
+
         /// <summary>
         /// What a browser posts for the HTML 3.2 form: both files and the other fields in one
         /// multipart body, text and file names in UTF-8 as the page declares.

@@ -54,6 +54,24 @@ namespace Tests
         }
     }
 
+    public class Html32FontForm : TIWAppForm32
+    {
+        public Html32FontForm(System.ComponentModel.Component AOwner) : base(AOwner)
+        {
+            new IWCompLabel32.TIWLabel32(this) { Name = "BIG32", Parent = this, Caption = "Big" }.WebFont.Size = 36;
+        }
+    }
+
+    public class Html32CellForm : TIWAppForm32
+    {
+        public Html32CellForm(System.ComponentModel.Component AOwner) : base(AOwner)
+        {
+            var grid = new IWGrids32.TIWGrid32(this) { Name = "GRID32", Parent = this, Top = 40, RowCount = 1, ColumnCount = 1 };
+            grid[0, 0].Control = new IWControl32.TIWControl32(this) { Name = "NOTAG32" }; // renders no tag
+            grid[0, 0].Text = "Beside";
+        }
+    }
+
     public class Html32ByeForm : TIWAppForm32
     {
         public Html32ByeForm(System.ComponentModel.Component AOwner) : base(AOwner)
@@ -131,6 +149,18 @@ namespace Tests
                 Assert.Contains("name=\"BYE\"", LPage);
             }
             finally { TIWAppForm32.SetAsMainForm(LOld); }
+        }
+
+        [Fact]
+        public void Font_36PointsIsTheLargestHtmlSize()
+        {
+            Assert.Contains("<font size=\"7\">Big</font>", Open(typeof(Html32FontForm), out string LAction));
+        }
+
+        [Fact]
+        public void Grid_CellWhoseControlRendersNoTagShowsItsText()
+        {
+            Assert.Matches("<td[^>]*>\\s*Beside</td>", Open(typeof(Html32CellForm), out string LAction));
         }
 
         [Fact]

@@ -94,6 +94,50 @@ namespace Tests
             Assert.Equal(1, TComboForm.GCombo.ItemIndex);
         }
 
+        /// <summary>A grid whose cell holds a control that renders no tag, beside the cell's text.</summary>
+        public class TGridNoTagForm : TIWAppForm
+        {
+            public TGridNoTagForm(Component AOwner) : base(AOwner)
+            {
+                var LGrid = new TIWGrid(this) { Name = "IWGrid1", Parent = this, RowCount = 1, ColumnCount = 1 };
+                LGrid[0, 0].Control = new IWControl.TIWCustomControl(this) { Name = "NoTag1" };
+                LGrid[0, 0].Text = "Beside";
+            }
+        }
+
+        [Fact]
+        public void GridCellWhoseControlRendersNoTagShowsItsText()
+        {
+            Assert.NotEmpty(Http.StartURL);
+            Assert.Contains("Beside", Http.OpenSession(out string LSessionID, typeof(TGridNoTagForm)));
+        }
+
+        /// <summary>A tab control whose first page is hidden and whose second page is active.</summary>
+        public class TTabForm : TIWAppForm
+        {
+            public static IWCompTabControl.TIWTabControl GTabs;
+
+            public TTabForm(Component AOwner) : base(AOwner)
+            {
+                GTabs = new IWCompTabControl.TIWTabControl(this) { Name = "IWTabControl1", Parent = this, Width = 300, Height = 200 };
+                for (int i = 0; i < 3; i++)
+                    new IWCompTabControl.TIWTabPage(this) { Name = "IWTabPage" + i, Parent = GTabs, TabOrder = (short)i, Title = "Page" + i, Visible = i > 0 };
+                GTabs.ActivePage = 1;
+                new TIWButton(this) { Name = "IWButton1", Parent = this, Left = 8, Top = 240 };
+            }
+        }
+
+        [Fact]
+        public void TabControlCountsOnlyVisiblePagesInTheSelectedPosition()
+        {
+            string LPage = Http.OpenSession(out string LSessionID, typeof(TTabForm));
+            // Page 1 is the first tab the page script is given, so it is tab 0.
+            Assert.Contains("init_IWTABCONTROL1(0);", LPage);
+            string LTrack = Regex.Match(LPage, "/EXEC/(\\d+)/").Groups[1].Value;
+            Http.Send(Http.URL("/EXEC/" + LTrack + "/" + LSessionID), "IWTABCONTROL1_input=1&" + Submit + "&IW_FormId_=TTabForm&IW_TrackID_=" + LTrack + "&IW_SessionID_=" + LSessionID);
+            Assert.Equal(2, TTabForm.GTabs.ActivePage);
+        }
+
         [Fact]
         public void OrderedListboxScriptIsServed()
         {
@@ -140,6 +184,21 @@ namespace Tests
             Assert.Equal(LText, TControlsForm.GAsyncText);
             // The update that goes back (the label the handler set) is UTF-8 as its declaration says.
             Assert.Contains("<![CDATA[Grüße", LAnswer);
+        }
+
+        public class TURLWindowForm : TIWAppForm
+        {
+            public TURLWindowForm(Component AOwner) : base(AOwner)
+            {
+                new IWHTMLControls.TIWURLWindow(this) { Name = "IWURLWindow1", Parent = this, URI = "page.html?name=O'Brien" };
+            }
+        }
+
+        /// <summary>A full page navigates the URL window from its init script, the address a whole script string.</summary>
+        [Fact]
+        public void URLWindowAddressWithAQuoteStaysOneScriptString()
+        {
+            Assert.Contains("frames['IWURLWINDOW1'].location.href='page.html?name=O\\'Brien';", Http.OpenSession(out string LSessionID, typeof(TURLWindowForm)));
         }
     }
 }

@@ -72,6 +72,16 @@ namespace Tests
         }
 
         [Fact]
+        public void ResetSentData_CountsTheSentBytesFromNothingAgain()
+        {
+            var LForm = Window();
+            object Field(string AName) => typeof(TFormIWMain).GetField(AName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(LForm);
+            ((IWStandAloneServer.TIWStandAloneServer)Field("FStandaloneServer")).LogBytes(50 << 20);
+            typeof(TFormIWMain).GetMethod("actnResetBytesExecute", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(LForm, new object[] { LForm });
+            Assert.DoesNotContain(" MB", ((Borland.Vcl.TLabel)Field("lablData")).Caption); // other tests' requests may add a few bytes meanwhile
+        }
+
+        [Fact]
         public void Window_OneMenuBarWhoseTicksAndGreyingFollowTheActions_AboutShowsItsLabelsOverTheSplash()
         {
             var LForm = Window();

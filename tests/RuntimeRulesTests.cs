@@ -266,7 +266,38 @@ namespace Tests
             LTag.Contents.AddText("t", false);
             LTag.Contents.AddTag("TR", false).Contents.AddTag("td", false);
             string LHtml = LTag.Render().Replace("\r\n", "\n");
-            Assert.Equal("<table class=\"z\" b=\"0\" nowrap>t\n  <tr>\n  <td></td></tr></table>", LHtml);
+            Assert.Equal("<table class=\"z\" b=\"0\" nowrap>t\n  <tr>\n    <td></td></tr></table>", LHtml);
+        }
+
+        /// <summary>A child added with its parent set renders once, in its place (not the whole tree again).</summary>
+        [Fact]
+        public void MarkupTag_ChildWithItsParentSetRendersOnce()
+        {
+            Controller();
+            IWHTMLTag.TIWHTMLTag LTag = new IWHTMLTag.TIWHTMLTag("DIV", TIWCloseTag.cbTrue);
+            LTag.Contents.AddTag("P", true);
+            Assert.Equal("<div>\n  <p></p></div>", LTag.Render().Replace("\r\n", "\n"));
+        }
+
+        /// <summary>Script the page is given "once" is in its script once, however often it comes.</summary>
+        [Fact]
+        public void PageContext_JavaScriptOnceHoldsTheSameCodeOnce()
+        {
+            IWApplication.TIWApplication LApp = NewApplication();
+            IWRenderContext.TIWPageContext40 LContext = new IWRenderContext.TIWPageContext40(LApp);
+            try
+            {
+                LContext.AddToJavaScriptOnce("var a = null;");
+                LContext.AddToJavaScriptOnce("var b = null;");
+                LContext.AddToJavaScriptOnce("var a = null;");
+                string LEOL = IWUtils.Units.IWUtils.DebugEOL;
+                Assert.Equal("var a = null;" + LEOL + "var b = null;" + LEOL, LContext.JavaScript);
+            }
+            finally
+            {
+                LContext.Dispose();
+                LApp.Dispose();
+            }
         }
 
         [Theory]

@@ -72,6 +72,27 @@ namespace Tests
         }
     }
 
+    /// <summary>A WAP form whose grid has a cell holding a control that renders no tag, and a button.</summary>
+    public class TWapGridForm : TIWAppFormWAP
+    {
+        public TWapGridForm(Component AOwner) : base(AOwner)
+        {
+            var LGrid = new IWGridsWAP.TIWGridWAP(this) { Name = "Grid1", Parent = this, RowCount = 1, ColumnCount = 1 };
+            LGrid[0, 0].Control = new IWControlWAP.TIWCustomControlWAP(this) { Name = "NoTag1" };
+            new TIWButtonWAP(this) { Name = "Button1", Parent = this }.set_Caption("Go");
+        }
+    }
+
+    /// <summary>A WAP form with a picture and a button.</summary>
+    public class TWapImageForm : TIWAppFormWAP
+    {
+        public TWapImageForm(Component AOwner) : base(AOwner)
+        {
+            new IWExtCtrlsWAP.TIWImageWAP(this) { Name = "Image1", Parent = this }.Picture.Graphic = new Borland.Vcl.TBitmap(20, 10);
+            new TIWButtonWAP(this) { Name = "Button1", Parent = this }.set_Caption("Go");
+        }
+    }
+
     /// <summary>WAP browsers and phones served by the standalone server: WML and XHTML-MP forms, posts and templates.</summary>
     public class WapTests
     {
@@ -135,6 +156,20 @@ namespace Tests
             LPage = Http.Send(Http.URL(LAction), "IW_Action=Button1&Combo1=l&List1=s", "WML");
             Assert.Contains("[1|0]", LPage);
             Assert.Matches("<select name=\"Combo1\"[^>]* value=\"l\"", LPage); // the page keeps the choice
+        }
+
+        [Fact]
+        public void WmlGridCellWhoseControlRendersNoTagIsEmpty()
+        {
+            Assert.Matches("<table columns=\"1\">\\s*<tr>\\s*<td></td></tr></table>", Open("WML", typeof(TWapGridForm), out _));
+        }
+
+        [Fact]
+        public void WmlImageIsWrittenWhereItsTagPoints()
+        {
+            string LPage = Open("WML", typeof(TWapImageForm), out _);
+            byte[] LImage = Http.Bytes(Http.Request(Regex.Match(LPage, "<img src=\"([^\"]+)\"").Groups[1].Value));
+            Assert.True(LImage.Length > 2 && LImage[0] == 0xFF && LImage[1] == 0xD8, LPage); // a JPEG
         }
 
         [Fact]

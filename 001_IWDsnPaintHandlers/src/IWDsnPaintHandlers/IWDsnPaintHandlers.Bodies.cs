@@ -381,13 +381,12 @@ namespace IWDsnPaintHandlers
 			C.Brush.Color = TColor.clBlack;
 			C.Brush.Style = TBrushStyle.bsSolid;
 			C.FillRect(Borland.Vcl.Units.Types.Rect(0, 0, AXControl.Width, AXControl.Height));
-			// A default or all-bits-set font colour would not show on the black fill. It is
-			// replaced with black on the control itself, so the designer preview changes the
-			// component's WebFont.Color property.
-			if (IWColor.Units.IWColor.toTColor(AXControl.WebFont.Color) == TColor.clDefault || ((uint)IWColor.Units.IWColor.toTColor(AXControl.WebFont.Color) == uint.MaxValue))
-				AXControl.WebFont.Color = IWColor.Units.IWColor.fromTColor(TColor.clBlack);
 			C.Brush.Style = TBrushStyle.bsClear;
 			SetCanvasFont(AXControl.WebFont);
+			// An unset or all-bits-set font colour would not show on the black fill. The canvas
+			// draws it in white; the component's WebFont.Color is left as it is.
+			if (IWColor.Units.IWColor.toTColor(AXControl.WebFont.Color) == TColor.clNone || ((uint)IWColor.Units.IWColor.toTColor(AXControl.WebFont.Color) == uint.MaxValue))
+				C.Font.Color = TColor.clWhite;
 			// Right and Bottom hold the text's width and height, not coordinates, until the
 			// alignment switches below turn Left and Top into the drawing origin.
 			TRect R = Borland.Vcl.Units.Types.Rect(AXControl.BorderWidth, AXControl.BorderWidth, C.TextWidth(AXControl.Text), C.TextHeight(AXControl.Text));

@@ -33,7 +33,7 @@ namespace IWDsnTabControl
 			{
 				case 0:
 				{
-					vNewPage = new IWCompTabControl.TIWTabPage((System.ComponentModel.Component)null);
+					vNewPage = new IWCompTabControl.TIWTabPage(vTabControl.Owner);
 					vPageNameIndex = 0;
 
 					// Finds the lowest N for which no page is already named <TabControlName>PageN.

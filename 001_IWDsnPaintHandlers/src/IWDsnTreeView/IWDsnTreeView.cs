@@ -349,8 +349,11 @@ namespace IWDsnTreeView {
         
         public override void Edit() {
             TIWTreeView component;
-            // One form is kept in a shared field. If it already exists, it is only shown and
-            // brought to front.
+            // One form is kept in a shared field. A form open on another tree view is closed
+            // first; if it already exists for this one, it is only shown and brought to front.
+            if (((IWDsnTreeView.Units.IWDsnTreeView.formDsnTreeView != null) && (IWDsnTreeView.Units.IWDsnTreeView.formDsnTreeView.FIWTreeView != this.Component))) {
+                IWDsnTreeView.Units.IWDsnTreeView.formDsnTreeView.Close();
+            }
             if ((IWDsnTreeView.Units.IWDsnTreeView.formDsnTreeView == null)) {
                 component = (this.Component as TIWTreeView);
                 IWDsnTreeView.Units.IWDsnTreeView.formDsnTreeView = new TIWDsnTreeView(Forms.Application, component, this.Designer);
@@ -374,7 +377,10 @@ namespace IWDsnTreeView {
         public override void Edit() {
             TIWTreeView component;
             // Uses the same shared form as the component editor, so both entry points open one
-            // window.
+            // window; a form open on another tree view is closed first.
+            if (((IWDsnTreeView.Units.IWDsnTreeView.formDsnTreeView != null) && (IWDsnTreeView.Units.IWDsnTreeView.formDsnTreeView.FIWTreeView != this.GetComponent(0)))) {
+                IWDsnTreeView.Units.IWDsnTreeView.formDsnTreeView.Close();
+            }
             if ((IWDsnTreeView.Units.IWDsnTreeView.formDsnTreeView == null)) {
                 component = (this.GetComponent(0) as TIWTreeView);
                 IWDsnTreeView.Units.IWDsnTreeView.formDsnTreeView = new TIWDsnTreeView(Forms.Application, component, this.Designer);

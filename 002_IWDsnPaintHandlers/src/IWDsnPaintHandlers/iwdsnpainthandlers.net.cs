@@ -39,6 +39,7 @@ namespace IWDsnPaintHandlers
 			
 			dx = 1;
 			idx = 0;
+			TColor fontColor = c.Font.Color;
 			while (((dx < (ct.Height-2)) && (idx < ct.Items.Count)))
 			{
 		        if (ct.ItemsHaveValues)
@@ -69,6 +70,7 @@ namespace IWDsnPaintHandlers
 				}
 				else
 				{
+					c.Font.Color = fontColor;
 					c.Brush.Color = TColor.clWhite;
 				}
 				
@@ -520,14 +522,14 @@ namespace IWDsnPaintHandlers
 			
 			canvas.FillRect(Types.Rect(0, 0, REC.Width, REC.Height));
 
-			if ((IWColor.Units.IWColor.toTColor(REC.WebFont.Color) == TColor.clNone) || ((int)IWColor.Units.IWColor.toTColor(REC.WebFont.Color) == -1))
-			{
-				REC.WebFont.Color = IWColor.Units.IWColor.fromTColor(TColor.clBlack);
-			}
-			
 			canvas.Brush.Style = TBrushStyle.bsClear;
 			
 			SetCanvasFont(REC.WebFont);
+
+			if ((IWColor.Units.IWColor.toTColor(REC.WebFont.Color) == TColor.clNone) || ((int)IWColor.Units.IWColor.toTColor(REC.WebFont.Color) == -1))
+			{
+				canvas.Font.Color = TColor.clWhite;
+			}
 			
 			cRect = Types.Rect(REC.BorderWidth, REC.BorderWidth, canvas.TextWidth(REC.Text), canvas.TextHeight(REC.Text));
 

@@ -40,7 +40,7 @@ namespace IWDsnTabControl
             switch (Index)
             {
                 case 0:
-                    LPage = new IWCompTabControl.TIWTabPage(null);
+                    LPage = new IWCompTabControl.TIWTabPage(ATabControl.Owner);
                     LCount = 0;
                     do
                     {

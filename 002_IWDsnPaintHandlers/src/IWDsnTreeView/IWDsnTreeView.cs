@@ -278,6 +278,9 @@ namespace IWDsnTreeView {
             return result;
         }
         public override void Edit() {
+            if (IWDsnTreeView.Units.IWDsnTreeView.formDsnTreeView != null && IWDsnTreeView.Units.IWDsnTreeView.formDsnTreeView.FIWTreeView != this.Component) {
+                IWDsnTreeView.Units.IWDsnTreeView.formDsnTreeView.Close();
+            }
             if (IWDsnTreeView.Units.IWDsnTreeView.formDsnTreeView == null) {
                 TIWTreeView LIWTreeView = this.Component as TIWTreeView;
                 IWDsnTreeView.Units.IWDsnTreeView.formDsnTreeView = new TIWDsnTreeView(Borland.Vcl.Units.Forms.Application, LIWTreeView, this.Designer);

@@ -14,7 +14,10 @@ namespace IWDsnTreeView
   public class TTreeViewItemsProperty: TPropertyEditor {
     public override void Edit() {
       // One designer form is shared across Edit calls and created only when none exists; later
-      // calls just show and raise it.
+      // calls just show and raise it. A form open on another tree view is closed first.
+      if (IWDsnTreeView.Units.IWDsnTreeView.formDsnTreeView != null && IWDsnTreeView.Units.IWDsnTreeView.formDsnTreeView.FIWTreeView != GetComponent(0)) {
+        IWDsnTreeView.Units.IWDsnTreeView.formDsnTreeView.Close();
+      }
       if (IWDsnTreeView.Units.IWDsnTreeView.formDsnTreeView == null) {
         // Only the first selected component is used; "as" yields null when it is not a
         // TIWTreeView.

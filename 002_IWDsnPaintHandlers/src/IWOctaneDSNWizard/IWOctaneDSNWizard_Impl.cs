@@ -283,7 +283,7 @@ public partial class
 
 	public string get_AncestorName()
 	{
-		string result = string.Intern("TIWServerControllerBase");
+		string result = string.Intern("IWServerControllerBase");
 		return result;
 	}
 	

@@ -337,12 +337,12 @@ namespace IWGrids {
                     lContext = new IWRenderContext.TIWComponent40Context(Control, lChildContext, 
                         AContext.PageContext);
                     Result = Control.RenderHTML(lContext);
-                    if (Borland.Delphi.Units.System.CompStr(Control.get_Css(), "") != 0) {
-                        Result.AddStringParam("CLASS", Control.get_Css());
-                    }
-                    Result.AddParmsList(Control.ExtraTagParams);
                     lContext.HTMLTag = Result;
                     if (Result != null) {
+                        if (Borland.Delphi.Units.System.CompStr(Control.get_Css(), "") != 0) {
+                            Result.AddStringParam("CLASS", Control.get_Css());
+                        }
+                        Result.AddParmsList(Control.ExtraTagParams);
                         IWHTML40Interfaces.Units.IWHTML40Interfaces.HTML40ControlInterface(Control).DoHTMLTag(Result);
                         style = Control.RenderStyle(lContext);
                         if (Borland.Delphi.Units.System.CompStr(Result.Params["STYLE"], "") != 0) {

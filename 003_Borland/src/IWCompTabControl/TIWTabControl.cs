@@ -58,9 +58,9 @@ namespace IWCompTabControl
 			// spans match the order pages are added to the tab control.
 			FPages.Sort(new Borland.Vcl.TListSortCompare(IWCompTabControl.Units.IWCompTabControl.TabOrderCompare));
 			ScriptStart = false;
-			// The position reached in the sorted list, not the TabOrder, is what the page script
-			// and the hidden field receive; with pages at TabOrder 2, 5, 9 and ActivePage 5, the
-			// index sent is 1.
+			// The position among the visible pages of the sorted list, not the TabOrder, is what
+			// the page script and the hidden field receive; with pages at TabOrder 2, 5, 9 and
+			// ActivePage 5, the index sent is 1, or 0 when the page at 2 is hidden.
 			for (J_ = 0; J_ <= Pages.Count - 1; J_ ++)
 			{
 				J = (int) (Pages.get_Items(J_) as TIWTabPage).TabOrder;
@@ -75,6 +75,13 @@ namespace IWCompTabControl
 			if (!ScriptStart)
 			{
 				J_ = 0;
+			}
+			for (Loop = J_ - 1; Loop >= 0; Loop --)
+			{
+				if (!((IWRegion.TIWCustomRegion) (FPages.get_Items(Loop) as IWCompTabControl.TIWTabPage)).Visible)
+				{
+					J_ --;
+				}
 			}
 			span = new IWHTMLTag.TIWHTMLTag("div", null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker));
 			span.AddStringParam("style", "z-index:1;white-space:nowrap;overflow:hidden;height:" + Borland.Vcl.Units.SysUtils.IntToStr(IWCompTabControl.Units.IWCompTabControl.TAB_ROW_HEIGHT) + ";margin-top: 0;");
@@ -100,8 +107,8 @@ namespace IWCompTabControl
 			for (Loop = 0; Loop <= FPages.Count - 1; Loop ++)
 			{
 				APage = FPages.get_Items(Loop) as IWCompTabControl.TIWTabPage;
-				// Hidden pages get no title and are not added to the script, but they still count
-				// in the J_ position search above.
+				// Hidden pages get no title and are not added to the script, so the J_ position
+				// above does not count them.
 				if (((IWRegion.TIWCustomRegion) APage).Visible)
 				{
 					pagename = "PAGETITLE_" + APage.HTMLName;
@@ -189,10 +196,17 @@ namespace IWCompTabControl
 			{
 				IWBaseInterfaces.Units.IWBaseInterfaces.UpdateNotifiedInterface(Parent).NotifyUpdate(this, AValue);
 			}
-			// The posted value is a position in Pages, not a TabOrder; it is translated back to
-			// that page's TabOrder. A non-numeric value becomes -1, and any value outside
-			// 0..Count-1 leaves ActivePage unchanged.
+			// The posted value is a position among the visible pages, not a TabOrder; it is
+			// translated back to that page's TabOrder. A non-numeric value becomes -1, and any value
+			// outside the visible pages leaves ActivePage unchanged.
 			int I = Borland.Vcl.Units.SysUtils.StrToIntDef(AValue, -1);
+			for (int K = 0; K <= I && K < Pages.Count; K ++)
+			{
+				if (!((IWRegion.TIWCustomRegion) (Pages.get_Items(K) as TIWTabPage)).Visible)
+				{
+					I ++;
+				}
+			}
 			// This check relies on Pages still being in the sorted order used by the last render,
 			// since the browser only knows positions in that order.
 			if ((I >= 0) && (I < Pages.Count))

@@ -340,11 +340,7 @@ namespace IWExtCtrlsWAP
             {
                 if (c)
                 {
-                    if (AContext.PageContext.OutputTagType !=
-                     IWTypes.TIWWAPOutputTagType.wotWML)
-                    {
-                        IWJpegOptions.Units.IWJpegOptions.ToJPEGFile(FPicture.Graphic, s, FJpegOptions);
-                    }
+                    IWJpegOptions.Units.IWJpegOptions.ToJPEGFile(FPicture.Graphic, s, FJpegOptions);
                     // The URL uses only the file name of the cache path, appended to the user
                     // cache URL, so the server path never appears in the page.
                     l = ImageWAP(IWGlobal.Units.IWGlobal.GServerController.UserCacheURL +

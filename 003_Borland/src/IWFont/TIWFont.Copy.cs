@@ -591,7 +591,7 @@ namespace IWFont
 			int i;
 			if (ASize >= 0 && ASize < 10)
 			{
-				i = 0;
+				i = 1;
 			}
 			else if (ASize >= 10 && ASize < 12)
 			{
@@ -621,7 +621,7 @@ namespace IWFont
 			{
 				i = 1;
 			}
-			i++;return i;
+			return i;
 		}
 	}
 }

@@ -599,16 +599,15 @@ namespace IWFont
         }
 
         /// <summary>
-        /// Maps a point size to the HTML FONT SIZE scale. The band value is raised by one at the
-        /// end, so 0–9 gives 1, 10–11 gives 3, 12–13 gives 4, and 36–99 gives 8. Negative sizes and
-        /// sizes of 100 or more fall to 1 and become 2.
+        /// Maps a point size to the HTML FONT SIZE scale: 0–9 gives 1, 10–11 gives 2, 12–13 gives 3,
+        /// and 36–99 gives 7. Negative sizes and sizes of 100 or more fall to 1.
         /// </summary>
         private static System.Int32 PointsToHtmlSize([System.Runtime.InteropServices.In] System.Int32 iPoints)
         {
             System.Int32 __result;
             if ((iPoints >= 0) && (iPoints <= 9))
             {
-                __result = 0;
+                __result = 1;
             }
             else if ((iPoints >= 10) && (iPoints <= 11))
             {
@@ -638,7 +637,6 @@ namespace IWFont
             {
                 __result = 1;
             }
-            __result++;
             return __result;
         }
 

@@ -209,9 +209,9 @@ namespace IWGrids32
                     {
                         TIWComponent32Context cc = new TIWComponent32Context(Control, AContext.ContainerContext, AContext.PageContext);
                         theVTag = Control.RenderHTML(cc);
-                        theVTag.AddParmsList(Control.ExtraTagParams);
                         if (theVTag != null)
                         {
+                            theVTag.AddParmsList(Control.ExtraTagParams);
                             IWHTML32Interfaces.Units.IWHTML32Interfaces.HTML32ControlInterface(Control).DoHTMLTag(theVTag);
                             if (string.IsNullOrEmpty(theVTag.Params["NAME"]))
                             {

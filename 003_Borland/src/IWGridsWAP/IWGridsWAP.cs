@@ -152,8 +152,8 @@ namespace IWGridsWAP
 					if (Control != null) {
 						TIWBaseWAPComponentContext C = new TIWBaseWAPComponentContext(Control, AContext.ContainerContext, AContext.PageContext);
 						Tag = Control.RenderWAP(C);
-						Tag.AddParmsList(Control.ExtraTagParams);
 						if (Tag != null) {
+							Tag.AddParmsList(Control.ExtraTagParams);
 							IIWBaseWAPComponent I = IWBaseWAPInterfaces.Units.IWBaseWAPInterfaces.BaseWAPComponentInterface(Control);
 							I.DoWAPTag(Tag);
 						}

@@ -51,7 +51,7 @@ namespace IWHTMLControls {
                     if (IWHTML40Interfaces.Units.IWHTML40Interfaces.HTML40FormInterface(LForm).PageContext.UpdateMode == IWTypes.TIWFormUpdateMode.umPartial) {
                         LTag.AddStringParam("SRC", FURI);
                     } else if (Borland.Delphi.Units.System.CompStr(FURI, "") != 0) {
-                        ((IWRenderContext.TIWComponent40Context)AContext).AddToInitProc(Borland.Vcl.Units.SysUtils.Format("frames['%s'].location.href='%s';", new object[] {HTMLName, FURI}));
+                        ((IWRenderContext.TIWComponent40Context)AContext).AddToInitProc(Borland.Vcl.Units.SysUtils.Format("frames['%s'].location.href='%s';", new object[] {HTMLName, IWBaseHTMLControl.TIWBaseHTMLControl.TextToJSStringLiteral(IWBaseHTMLControl.TIWBaseHTMLControl.MetaTIWBaseHTMLControl.Instance, FURI)}));
                     }
                 }
 

@@ -125,6 +125,7 @@ namespace IWMain
 
     internal void actnResetBytesExecute(object Sender)
     {
+      FStandaloneServer.TotalBytes = 0;
       SetTotalBytes();
     }
 

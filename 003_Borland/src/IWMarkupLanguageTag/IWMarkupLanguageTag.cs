@@ -205,9 +205,10 @@ namespace IWMarkupLanguageTag
                             {
                                 ABuffer.WriteString("\r\n" + Borland.Delphi.Units.System.StringOfChar(' ', checked(II * 2)));
                             }
-                            // A child is rendered through Render rather than RenderElement, so a
-                            // child with a parent set goes through its own parent-render path.
-                            Contents[i].Render(ABuffer);
+                            // A child is rendered through RenderElement rather than Render, so a
+                            // child with a parent set does not walk up and render its parent again;
+                            // it gets this depth, so its own children are indented one level more.
+                            Contents[i].RenderElement(ABuffer, II);
                         }
                         i += 1;
                     } while (i != Max);

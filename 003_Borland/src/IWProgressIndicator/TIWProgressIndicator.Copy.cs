@@ -124,7 +124,7 @@ namespace IWProgressIndicator {
         this.FRenderTag.AddStringParam("ID", "ProgressIndicator");
         this.FRenderTag.AddStringParam("NAME", "ProgressIndicator");
         this.FRenderTag.AddStringParam("STYLE", SysUtils.Format("position:absolute;visibility:hidden;left:0px;top:0px;height:100%%;width:100%%;z-index:50000;background-color:%s;filter:alpha(opacity=%d);opacity:%d.%.2d;", new object[] { IWColor.Units.IWColor.ColorToRGBString(this.BGColor), this.Opacity, this.Opacity / 100, this.Opacity % 100 }));
-        if (System.String.Compare(this.Css, "") != 0) {
+        if (!System.String.IsNullOrEmpty(this.Css)) {
           throw new Exception("not implemented yet");
         }
         switch (this.ProgressTextSettings.TextAlignment) {

@@ -83,6 +83,9 @@ namespace IWRenderContext {
         /// separator only when its first occurrence begins at the second-to-last character.
         /// </summary>
         public void AddToJavaScriptOnce(string ACode) {
+            if ((Borland.Vcl.Units.SysUtils.AnsiPos(ACode, this.FJavaScript) > 0)) {
+                return;
+            }
             if ((((ACode != null ? ACode.Length : 0) > 2) 
                         && (Borland.Vcl.Units.SysUtils.AnsiPos(IWUtils.Units.IWUtils.DebugEOL, ACode) == (((ACode != null ? ACode.Length : 0)) - 2)))) {
                 this.FJavaScript = (this.FJavaScript + ACode);

@@ -424,6 +424,10 @@ namespace IWRenderContext
 
     public void AddToJavaScriptOnce(string ACode)
 	{
+	  if (SysUtils.AnsiPos(ACode, this.FJavaScript) > 0)
+		{
+		  return;
+		}
 	  int CodeLength = ACode?.Length ?? 0;
 	  if (((CodeLength > 2) && (SysUtils.AnsiPos(IWUtils.Units.IWUtils.DebugEOL, ACode) == checked(CodeLength - 2))))
 		{

@@ -767,6 +767,10 @@ namespace IWStandAloneServer
 			{
 				return FTotalBytes;
 			}
+			set
+			{
+				FTotalBytes = value;
+			}
 		}
 
 		[Browsable(false)]

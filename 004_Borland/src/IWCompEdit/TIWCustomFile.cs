@@ -338,7 +338,7 @@ namespace IWCompEdit
 		public void SaveToFile([DefaultParameterValue("")] string AFilename)
 		{
 			if (string.IsNullOrEmpty(AFilename))
-				AFilename = Filename;
+				AFilename = System.IO.Path.GetFileName(Filename);
 
 			if (FFile != null)
 				FFile.SaveToFile(AFilename);

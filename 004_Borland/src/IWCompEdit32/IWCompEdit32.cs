@@ -280,7 +280,7 @@ namespace IWCompEdit32
 		{
 			if (string.IsNullOrEmpty(AFilename))
 			{
-				AFilename = Filename;
+				AFilename = System.IO.Path.GetFileName(Filename);
 			}
 			if (FFile != null)
 			{

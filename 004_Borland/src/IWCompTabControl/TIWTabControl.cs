@@ -74,6 +74,14 @@ namespace IWCompTabControl
 					break;
 				}
 			} //for
+			// Hidden pages get no tab in the script, so the position sent counts only visible pages
+			for (I = LSelected - 1; I >= 0; I --)
+			{
+				if (!(Pages[I] as TIWTabPage).Visible)
+				{
+					LSelected --;
+				}
+			}
 			LDiv = new IWHTMLTag.TIWHTMLTag("div", null);
 			LDiv.AddStringParam("style", "z-index:1;white-space:nowrap;overflow:hidden;height:" + Borland.Vcl.Units.SysUtils.IntToStr(IWCompTabControl.Units.IWCompTabControl.TABHEIGHT) + ";margin-top: 0;");
 			Result.Contents.AddTagAsObject(LDiv, false);
@@ -177,6 +185,14 @@ namespace IWCompTabControl
 				IWBaseInterfaces.Units.IWBaseInterfaces.UpdateNotifiedInterface(Parent).NotifyUpdate(this, AValue);
 			}
 			LIndex = Borland.Vcl.Units.SysUtils.StrToInt(AValue);
+			// The posted position counts only visible pages
+			for (int K = 0; K <= LIndex && K < Pages.Count; K ++)
+			{
+				if (!(Pages[K] as TIWTabPage).Visible)
+				{
+					LIndex ++;
+				}
+			}
 			ActivePage = (int)(Pages[LIndex] as TIWTabPage).TabOrder;
 		}
 		

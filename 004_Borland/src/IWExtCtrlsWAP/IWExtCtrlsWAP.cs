@@ -337,10 +337,7 @@ namespace IWExtCtrlsWAP
 			{
 				if (TempResult != 0)
 				{
-					if (AContext.PageContext.OutputTagType != IWGlobal.TIWOutputTagType.otWML)
-					{
-						IWJpegOptions.Units.IWJpegOptions.ToJPEGFile(FPicture.Graphic, TempFileName, FJpegOptions);
-					}
+					IWJpegOptions.Units.IWJpegOptions.ToJPEGFile(FPicture.Graphic, TempFileName, FJpegOptions);
 					Result = ImageWAP(IWGlobal.Units.IWGlobal.GServerController.UserCacheURL + SysUtils.ExtractFileName(TempFileName), AContext);
 				}
 				else

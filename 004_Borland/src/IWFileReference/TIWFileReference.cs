@@ -95,7 +95,7 @@ namespace IWFileReference // unit: IntraWeb_90_90_90net/IWFileReference/IWFileRe
                 if (pf.Length == 0) {
                     Result = IWGlobal.Units.IWGlobal.GServerController.FilesDir + SysUtils.ExtractFileName(Filename);
                 }
-                else if ((Borland.Delphi.Units.System.Pos("/%s", pf) > 0) && !IWGlobal.Units.IWGlobal.GServerController.AllowSubFolders) {
+                else if ((Borland.Delphi.Units.System.Pos("/%s", FFilename) > 0) && !IWGlobal.Units.IWGlobal.GServerController.AllowSubFolders) {
                     Result = "";
                 }
                 else {

@@ -583,7 +583,7 @@ namespace IWFont
             {
                 if (((System.UInt32) (ASize)) < 10)
                 {
-                    Result = 0;
+                    Result = 1;
                 }
                 else if (((System.UInt32) (ASize - 10)) < 2)
                 {
@@ -618,7 +618,6 @@ namespace IWFont
             {
                 Result = 1;
             }
-            Result = checked(Result + 1);
             return Result;
         }
     }

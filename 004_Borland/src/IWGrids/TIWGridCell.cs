@@ -249,14 +249,14 @@ namespace IWGrids
 					Control.Visible = true;
 					lclControlContext = new TIWComponent40Context(Control, lclContainer, AContext.PageContext);
 					lclHTMLTag = ((IWBaseHTMLInterfaces.IIWBaseHTMLComponent)Control).RenderHTML(lclControlContext);
-					if (!string.IsNullOrEmpty(Control.Css))
-					{
-						lclHTMLTag.AddStringParam(string.Intern("class"), Control.Css);
-					}
-					lclHTMLTag.AddParmsList(Control.ExtraTagParams);
 					lclControlContext.HTMLTag = lclHTMLTag;
 					if (lclHTMLTag != null)
 					{
+						if (!string.IsNullOrEmpty(Control.Css))
+						{
+							lclHTMLTag.AddStringParam(string.Intern("class"), Control.Css);
+						}
+						lclHTMLTag.AddParmsList(Control.ExtraTagParams);
 						IWHTML40Interfaces.Units.IWHTML40Interfaces.HTML40ControlInterface(Control).DoHTMLTag(lclHTMLTag);
 						string lStrStyle = Control.RenderStyle(lclControlContext);
 						if (!string.IsNullOrEmpty(lclHTMLTag.Params[string.Intern("style")]))

@@ -150,8 +150,8 @@ namespace IWGridsWAP
           if (Control != null) {
             controlContext = new TIWBaseWAPComponentContext(Control, AContext.ContainerContext, AContext.PageContext);
             controlTag = Control.RenderWAP( controlContext);
-            controlTag.AddParmsList( Control.ExtraTagParams);
             if (controlTag != null) {
+              controlTag.AddParmsList( Control.ExtraTagParams);
               IWBaseWAPInterfaces.Units.IWBaseWAPInterfaces.BaseWAPComponentInterface( Control).DoWAPTag( controlTag);
             }
             AContext.ContainerContext.AddComponent( controlContext, null, true);

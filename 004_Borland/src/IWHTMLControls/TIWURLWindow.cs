@@ -51,7 +51,7 @@ namespace IWHTMLControls
 					{
 						global::IWRenderContext.TIWComponent40Context context = (global::IWRenderContext.TIWComponent40Context) (global::System.Object) AContext;
 						System.String script = (System.String) "frames['%s'].location.href='%s';";
-						System.Object[] args = new System.Object[]{this.HTMLName, this.FURI};
+						System.Object[] args = new System.Object[]{this.HTMLName, global::IWBaseHTMLControl.TIWBaseHTMLControl.TextToJSStringLiteral(global::IWBaseHTMLControl.TIWBaseHTMLControl.MetaTIWBaseHTMLControl.Instance, this.FURI)};
 						context.AddToInitProc((global::System.String) global::Borland.Vcl.Units.SysUtils.Format(script, args));
 					}
 				}

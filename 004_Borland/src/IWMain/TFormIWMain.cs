@@ -567,6 +567,7 @@ namespace IWMain {
             UpdateTotalBytes();
         }
         internal void ResetBytesActExecute(object Sender) {
+            FServer.TotalBytes = 0;
             UpdateTotalBytes();
         }
         internal void UseSSLActExecute(object Sender) {

@@ -103,7 +103,7 @@ namespace IWMarkupLanguageTag
                         {
                             ABuffer.WriteString("\r\n" + Borland.Delphi.Units.System.StringOfChar(' ', checked(LIndent * 2)));
                         }
-                        Contents[i].Render(ABuffer);
+                        Contents[i].RenderElement(ABuffer, LIndent);
                     }
                 }
             }

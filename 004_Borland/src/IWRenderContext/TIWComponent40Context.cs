@@ -80,6 +80,10 @@ namespace IWRenderContext
 
     public void AddToJavaScriptOnce([In] string ACode)
     {
+      if (SysUtils.AnsiPos(ACode, FJavaScriptToAddOnce) > 0)
+      {
+        return;
+      }
       int CodeLen = ACode?.Length ?? 0;
       if ((CodeLen > 2) && (SysUtils.AnsiPos(IWUtils.Units.IWUtils.DebugEOL, ACode) == (CodeLen - 2)))
       {

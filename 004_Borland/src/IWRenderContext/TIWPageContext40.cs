@@ -365,6 +365,10 @@ public void AddValidation([In] string ACondition, [In] string AMsg)
 public void AddToJavaScriptOnce([In] String ACode)
 {
   int strLen;
+  if (Borland.Vcl.Units.SysUtils.AnsiPos(ACode, this.FJavaScript) > 0)
+  {
+    return;
+  }
   strLen = (ACode == null ? 0 : ACode.Length);
   if ((strLen > 2) && (Borland.Vcl.Units.SysUtils.AnsiPos(IWUtils.Units.IWUtils.DebugEOL, ACode) == strLen - 2))
   {

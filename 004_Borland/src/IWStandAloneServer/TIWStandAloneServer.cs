@@ -499,6 +499,9 @@ namespace IWStandAloneServer {
         get {
           return FTotalBytes;
         }
+        set {
+          FTotalBytes = value;
+        }
       }
 
       [System.ComponentModel.BrowsableAttribute(false)]public bool Initalized {
