@@ -81,6 +81,18 @@ namespace Tests
         }
     }
 
+    /// <summary>An HTML 3.2 form laid out by a template that has its own form tag.</summary>
+    public class TFilesTemplate32Form : TIWAppForm32
+    {
+        public TFilesTemplate32Form(Component AOwner) : base(AOwner)
+        {
+            new TIWLabel32(this) { Name = "IWLabel1", Parent = this, Caption = "label" };
+            var LTemplate = new IWTemplateProcessorHTML32.TIWTemplateProcessorHTML32(this) { MasterFormTag = false };
+            LTemplate.Templates.Default = "FilesTests32.html";
+            LayoutMgr = LTemplate;
+        }
+    }
+
     public class FilesTests
     {
         static byte[] Get(string APath) => Http.Bytes(Http.Request(APath));
@@ -190,6 +202,27 @@ namespace Tests
             Assert.Contains("saved Grüße", Encoding.UTF8.GetString(Http.Bytes(LResponse)));
             Assert.Equal("first file\r\nline two", File.ReadAllText(Path.Combine(TFilesUploadForm.GSaved, "1-one.txt")));
             Assert.Equal("second file", File.ReadAllText(Path.Combine(TFilesUploadForm.GSaved, "2-é.txt")));
+        }
+
+        /// <summary>A template file of the Templates folder whose own form tag is used keeps its non-ASCII text.</summary>
+        [Fact]
+        public void AnHtml32TemplateWithItsOwnFormTagKeepsItsNonAsciiText()
+        {
+            const string Agent = "HTML 3.2";
+            Assert.NotEmpty(Http.StartURL);
+            string LFile = IWGlobal.Units.IWGlobal.GServerController.TemplateDir + "FilesTests32.html";
+            Directory.CreateDirectory(Path.GetDirectoryName(LFile));
+            File.WriteAllText(LFile, "<html><body><form>Grüße {%IWLabel1%}</form></body></html>");
+            Type LOld = IWGlobal.Units.IWGlobal.GMainForm32Class_NET;
+            TIWAppForm32.SetAsMainForm(typeof(TFilesTemplate32Form));
+            try
+            {
+                string LPage = Http.Send(Http.StartURL, null, Agent);
+                Match LContinue = Regex.Match(LPage, "<A HREF=\"([^\"]+)\">Continue</A>");
+                if (LContinue.Success) LPage = Http.Send(Http.URL(LContinue.Groups[1].Value), null, Agent);
+                Assert.Contains("method=\"post\">Grüße ", LPage);
+            }
+            finally { TIWAppForm32.SetAsMainForm(LOld); File.Delete(LFile); }
         }
 
         /// <summary>A urlencoded post carries no files: the upload control's field is taken all the same.</summary>

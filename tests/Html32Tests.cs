@@ -22,6 +22,10 @@ namespace Tests
             var list = new TIWListbox32(this) { Name = "LST32", Parent = this, Top = 40 };
             list.Items.Add("One");
             list.Items.Add("Two");
+            var shown = new TIWListbox32(this) { Name = "SHOWN32", Parent = this, Top = 80, ItemsHaveValues = true };
+            shown.set_Editable(false);
+            shown.Items.Add("Apple=42");
+            shown.ItemIndex = 0;
         }
     }
 
@@ -72,6 +76,14 @@ namespace Tests
         }
     }
 
+    public class Html32RectangleForm : TIWAppForm32
+    {
+        public Html32RectangleForm(System.ComponentModel.Component AOwner) : base(AOwner)
+        {
+            new IWCompRectangle32.TIWRectangle32(this) { Name = "RECT32", Parent = this, Text = "Box" }; // 200 wide, 100 high
+        }
+    }
+
     public class Html32ByeForm : TIWAppForm32
     {
         public Html32ByeForm(System.ComponentModel.Component AOwner) : base(AOwner)
@@ -116,6 +128,7 @@ namespace Tests
             Assert.Contains("<select name=\"CMB32\" size=\"1\">", LPage);
             Assert.Contains("<option value=\"1\">Green</option>", LPage);
             Assert.Contains("<select name=\"LST32\" size=\"7\">", LPage);
+            Assert.Matches(">\\s*Apple\\s*<", LPage);   // a read-only list shows its item's caption, not its value
 
             LPage = Http.Send(Http.URL(LAction), "CMB32=1&LST32=0&IW_FormName=&IW_FormClass=Html32ListForm", Agent);
             Assert.Contains("<option SELECTED value=\"1\">Green</option>", LPage);
@@ -161,6 +174,12 @@ namespace Tests
         public void Grid_CellWhoseControlRendersNoTagShowsItsText()
         {
             Assert.Matches("<td[^>]*>\\s*Beside</td>", Open(typeof(Html32CellForm), out string LAction));
+        }
+
+        [Fact]
+        public void Rectangle_IsATableOfItsOwnWidthAndHeight()
+        {
+            Assert.Contains("<table border=\"1\" height=\"100\" width=\"200\" cellpadding=\"0\" cellspacing=\"0\">", Open(typeof(Html32RectangleForm), out string LAction));
         }
 
         [Fact]

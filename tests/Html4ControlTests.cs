@@ -94,6 +94,27 @@ namespace Tests
             Assert.Equal(1, TComboForm.GCombo.ItemIndex);
         }
 
+        /// <summary>A read-only listbox of name=value items, drawn as a label (NonEditableAsLabel is on by default).</summary>
+        public class TListLabelForm : TIWAppForm
+        {
+            public TListLabelForm(Component AOwner) : base(AOwner)
+            {
+                var LList = new TIWListbox(this) { Name = "IWListbox1", Parent = this, Left = 8, Top = 8, ItemsHaveValues = true, Editable = false };
+                LList.Items.Add("Apple=42");
+                LList.ItemIndex = 0;
+            }
+        }
+
+        /// <summary>The label shows the chosen item's caption, as the editable list would, not its value.</summary>
+        [Fact]
+        public void ReadOnlyListboxWithValuesShowsTheCaption()
+        {
+            Assert.NotEmpty(Http.StartURL);
+            string LPage = Http.OpenSession(out string LSessionID, typeof(TListLabelForm));
+            Assert.Contains(">Apple<", LPage);
+            Assert.DoesNotContain(">42<", LPage);
+        }
+
         /// <summary>A grid whose cell holds a control that renders no tag, beside the cell's text.</summary>
         public class TGridNoTagForm : TIWAppForm
         {

@@ -37,6 +37,16 @@ namespace Tests
         }
     }
 
+    /// <summary>A form that renders its invisible controls, with an invisible edit.</summary>
+    public class InvisibleEditForm : TIWAppForm
+    {
+        public InvisibleEditForm(Component AOwner) : base(AOwner)
+        {
+            RenderInvisibleControls = true;
+            new IWCompEdit.TIWEdit(this) { Name = "IWEdit1", Parent = this, Visible = false };
+        }
+    }
+
     public class LeftoverControlTests
     {
         /// <summary>The text of the scripts the page names; each of them, and each picture the page shows, is served (200).</summary>
@@ -72,6 +82,13 @@ namespace Tests
             foreach (string N in new[] { "function DefineDynGrid\\b", "var CSDSFieldNames_PEOPLE1\\b", "var CSDSDataArray_PEOPLE1\\b", "var DYNGRID1_TableLook\\b",
                 "GImageCache_DYNGRID1_ImgUp *= *new Image", "\\.InitTable = function", "\\.RenderTable = function" })
                 Assert.True(Regex.IsMatch(LScripts, N), N + " is defined");
+        }
+
+        [Fact]
+        public void InvisibleControlRenderedByItsFormIsHiddenByItsStyle()
+        {
+            string LPage = Http.OpenSession(out string LID, typeof(InvisibleEditForm));
+            Assert.Matches("<input [^>]*name=\"IWEDIT1\"[^>]* style=\"visibility:hidden;\"", LPage);
         }
     }
 }

@@ -65,6 +65,16 @@ namespace Tests
         }
     }
 
+    /// <summary>The menu's Open item has a picture from a plain image list, not a TIWImageList.</summary>
+    public class PlainImageMenuForm : MenuForm
+    {
+        public PlainImageMenuForm(Component AOwner) : base(AOwner)
+        {
+            MainMenu1.Images = new TImageList(this);
+            MainMenu1.Items.get_Items(0).get_Items(0).ImageIndex = 0;
+        }
+    }
+
     public class MediaForm : TIWAppForm
     {
         public TIWSilverlight Silverlight1;
@@ -172,6 +182,13 @@ namespace Tests
             Assert.Contains("id=\"LABEL1\">opened</span>", LPage);
             LPage = Post(LPage, "IW_MainPageSubmitControl=MENU1&IW_MainPageSubmitControlParam=MENU1_submenu3"); // disabled
             Assert.Contains("id=\"LABEL1\">opened</span>", LPage);
+        }
+
+        [Fact]
+        public void MenuWithAPlainImageListRendersItsItemsWithoutPictures()
+        {
+            string LPage = Http.OpenSession(out string LID, typeof(PlainImageMenuForm));
+            Assert.Matches("valign=\"middle\">&nbsp;</td>\\s*<td>Open</td>", LPage);
         }
 
         [Fact]

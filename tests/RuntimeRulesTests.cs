@@ -213,6 +213,14 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void WebRequestHandler_DisposesOnceWithoutAnExtraList()
+        {
+            TWebRequestHandler LHandler = new TWebRequestHandler(null);
+            LHandler.Dispose();
+            LHandler.Dispose();   // a second dispose does nothing more
+        }
+
         // ---- field parsing and escaping of the web-broker units ------------------------------
 
         [Theory]

@@ -93,6 +93,12 @@ namespace Tests
         }
     }
 
+    /// <summary>A plain WAP component: the abstract base class with nothing added, so its tag event can be raised.</summary>
+    public class TWapTagComponent : IWBaseWAPComponent.TIWBaseWAPComponent
+    {
+        public TWapTagComponent(Component AOwner) : base(AOwner) { }
+    }
+
     /// <summary>WAP browsers and phones served by the standalone server: WML and XHTML-MP forms, posts and templates.</summary>
     public class WapTests
     {
@@ -145,6 +151,27 @@ namespace Tests
             LPage = Http.Send(Http.URL(LAction), "IW_Action=Button1&Edit1=&List1=0%3B2&Radio1=0", "WML");
             Assert.Contains("<p>[|0|True]<br/><input name=\"Edit1\" emptyok=\"true\" tabindex=\"1\" />", LPage);
             Assert.Contains("<select name=\"Radio1\" multiple=\"true\" value=\"0\"", LPage);
+        }
+
+        [Fact]
+        public void WmlLabelBreaksItsLinesAtLineFeedsAndKeepsTheTextHash10()
+        {
+            Open("WML", typeof(TWapForm), out string LAction);
+            string LPage = Http.Send(Http.URL(LAction), "IW_Action=Button1&Edit1=a%0Ab%0D%0Ac%2310d%2313e", "WML");
+            Assert.Contains("<p>[a<br/>b<br/>c#10d#13e|-1|False]<br/>", LPage);
+        }
+
+        int FTagEvents;
+        void CountTagEvent(object ASender, IWWapTag.TIWWAPTag ATag) { FTagEvents++; }
+
+        [Fact]
+        public void WapComponentTagHandlerRemovedAsAMethodGroupNoLongerRuns()
+        {
+            var LComponent = new TWapTagComponent(null);
+            LComponent.OnWAPTag += CountTagEvent;
+            LComponent.OnWAPTag -= CountTagEvent; // a new delegate, equal to the one added
+            ((IWBaseWAPInterfaces.IIWBaseWAPComponent)LComponent).DoWAPTag(new IWWapTag.TIWWAPTag("p", null, default(IWMarkupLanguageTag.TIWMarkupLanguageTagCreateMarker)));
+            Assert.Equal(0, FTagEvents);
         }
 
         [Fact]

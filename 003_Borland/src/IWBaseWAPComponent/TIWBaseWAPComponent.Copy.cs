@@ -94,7 +94,7 @@ namespace IWBaseWAPComponent
 			remove
 			{
 				lock (this) {
-					if ((object)get_OnWAPTag() == (object)value)
+					if (get_OnWAPTag() == value)
 					{
 						set_OnWAPTag(null);
 					}

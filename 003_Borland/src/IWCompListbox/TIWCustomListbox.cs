@@ -416,9 +416,9 @@ namespace IWCompListbox
 					{
 						if (ItemsHaveValues)
 						{
-							// With item values, the label shows the part after "=" for the
-							// selected item.
-							Contents.Caption = IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.@GetMetaFromObject(Contents) as IWCompLabel.TIWCustomLabel.MetaTIWCustomLabel, Items.get_Values(Items.get_Names(ItemIndex)), true, false);
+							// With item values, the label shows the part before "=" for the
+							// selected item, as the editable list does.
+							Contents.Caption = IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(Borland.Delphi.Units.System.@GetMetaFromObject(Contents) as IWCompLabel.TIWCustomLabel.MetaTIWCustomLabel, Items.get_Names(ItemIndex), true, false);
 						}
 						else
 						{

@@ -486,9 +486,9 @@ namespace IWCompListbox32
 					{
 						if (this.ItemsHaveValues)
 						{
-							// When items have values, the label shows the value part of the entry,
-							// not the name.
-							lLabel.Caption = TextToHTML(Borland.Delphi.TObjectHelper.ClassType(lLabel) as IWBaseHTMLControl.TIWBaseHTMLControl.MetaTIWBaseHTMLControl, this.Items.get_Values(this.Items.get_Names(this.ItemIndex)), true, false);
+							// When items have values, the label shows the name part of the entry,
+							// as the editable list does.
+							lLabel.Caption = TextToHTML(Borland.Delphi.TObjectHelper.ClassType(lLabel) as IWBaseHTMLControl.TIWBaseHTMLControl.MetaTIWBaseHTMLControl, this.Items.get_Names(this.ItemIndex), true, false);
 						}
 						else
 						{

@@ -267,7 +267,7 @@ namespace IWCompMenu
 					tdmargin.AddStringParam("align", "left");
 					tdmargin.AddStringParam("valign", "middle");
 
-					if ((FIWMenu.AttachedMenu.Images != null) && (AMenuItem.ImageIndex > -1))
+					if ((FIWMenu.AttachedMenu.Images is IWImageList.TIWImageList) && (AMenuItem.ImageIndex > -1))
 					{
 						IWImageList.TIWImageList iwImages;
 						string s;

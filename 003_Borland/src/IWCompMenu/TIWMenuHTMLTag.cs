@@ -278,7 +278,7 @@ namespace IWCompMenu {
           FMenuTD.AddStringParam(string.Intern("valign"), string.Intern("middle"));
           FMenuTD.AddStringParam(string.Intern("width"), string.Intern("1%"));
             {
-              if(FIWMenu.AttachedMenu.Images != null && AMenuItem.ImageIndex > -1) {
+              if(FIWMenu.AttachedMenu.Images is IWImageList.TIWImageList && AMenuItem.ImageIndex > -1) {
                 IWImageList.TIWImageList FMenuImages = FIWMenu.AttachedMenu.Images as IWImageList.TIWImageList;
                 string FMenuImageFile = FMenuImages.ExtractImageToCache(AMenuItem.ImageIndex);
                 if(!string.IsNullOrEmpty(FMenuImageFile)) {

@@ -301,9 +301,9 @@ namespace IWTemplateProcessorHTML32
 			{
 				string LFormAction = String.Format("<form action=\"{0}\" method=\"post\">",
 					APageContext.WebApplication.FormAction);
-				// Read as 7-bit, so non-ASCII characters in the template are not preserved on this
-				// path.
-				string LTemplate = InGlobal.Units.InGlobal.ReadStringFromStream(ATemplateStream, checked((int)ATemplateStream.Size), InGlobal.TIdEncoding.en7Bit);
+				// Read in the encoding the string stream below writes back, so non-ASCII characters
+				// in the template are preserved on this path.
+				string LTemplate = InGlobal.Units.InGlobal.ReadStringFromStream(ATemplateStream, checked((int)ATemplateStream.Size), InGlobal.TIdEncoding.enANSI);
 				string LFormTag = "<form>";
 				LTemplate = IWUtils.Units.IWUtils.IWTextReplace(LTemplate, LFormTag, LFormAction);
 				ATemplateStream = new TStringStream(LTemplate);

@@ -178,7 +178,7 @@ public partial class TIWTemplateProcessorHTML32 : IWContainer32Layout.TIWContain
 				throw new ERangeError("Range check error");
 			}
 			string LContent = "";
-			LContent = ReadStringFromStream(lStream, (int) lSize, InGlobal.TIdEncoding.en7Bit);
+			LContent = ReadStringFromStream(lStream, (int) lSize, InGlobal.TIdEncoding.enANSI);
 			LContent = IWUtils.Units.IWUtils.IWTextReplace(LContent, "<form>", LAction);
 			ATemplateStream = new TStringStream(LContent);
 			ATemplateStream.Position = 0;

@@ -96,7 +96,7 @@ namespace IWBaseWAPComponent {
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				if ((object)get_OnWAPTag() == (object)value)
+				if (get_OnWAPTag() == value)
 				{
 					set_OnWAPTag(null);
 				}

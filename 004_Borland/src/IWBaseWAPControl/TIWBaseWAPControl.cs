@@ -314,8 +314,8 @@ namespace IWBaseWAPControl
 			Result = IWUtils.Units.IWUtils.IWStringReplace(Result, "'", "&#39;");
 			Result = IWUtils.Units.IWUtils.IWStringReplace(Result, "$", "&#36;");
 			if (AConvertEOLs) {
-				Result = IWUtils.Units.IWUtils.IWStringReplace(Result, "#10", "<br/>");
-				Result = IWUtils.Units.IWUtils.IWStringReplace(Result, "#13", "");
+				Result = IWUtils.Units.IWUtils.IWStringReplace(Result, "\n", "<br/>");
+				Result = IWUtils.Units.IWUtils.IWStringReplace(Result, "\r", "");
 				Result = IWUtils.Units.IWUtils.IWStringReplace(Result, "\r\n", "<br/>");
 				Result = IWUtils.Units.IWUtils.IWStringReplace(Result, "\n", "");
 			}
@@ -338,8 +338,8 @@ namespace IWBaseWAPControl
 			Result = IWUtils.Units.IWUtils.IWStringReplace(Result, "'", "&#39;");
 			Result = IWUtils.Units.IWUtils.IWStringReplace(Result, "$", "&#36;");
 			if (AConvertEOLs) {
-				Result = IWUtils.Units.IWUtils.IWStringReplace(Result, "#10", "<br/>");
-				Result = IWUtils.Units.IWUtils.IWStringReplace(Result, "#13", "");
+				Result = IWUtils.Units.IWUtils.IWStringReplace(Result, "\n", "<br/>");
+				Result = IWUtils.Units.IWUtils.IWStringReplace(Result, "\r", "");
 				Result = IWUtils.Units.IWUtils.IWStringReplace(Result, "\r\n", "<br/>");
 				Result = IWUtils.Units.IWUtils.IWStringReplace(Result, "\n", "");
 			}

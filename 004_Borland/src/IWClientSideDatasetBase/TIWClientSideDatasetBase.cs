@@ -30,15 +30,15 @@ namespace IWClientSideDatasetBase
             {
                 this.GetColumnNames(LResult);
 
-                result = "[\"";
+                result = "[";
                 int lastRow;
                 lastRow = LResult.Count - 1;
 
                 for (row = 0; row <= lastRow; row++)
                 {
-                    result = result + "\",\"" + LResult.get_Strings(row) + "\"" + SWSystem.Units.SWSystem.iif((row < (LResult.Count - 1)), ",", "");
+                    result = result + "\"" + LResult.get_Strings(row) + "\"" + SWSystem.Units.SWSystem.iif((row < (LResult.Count - 1)), ",", "");
                 }
-                result = result + "\"]";
+                result = result + "]";
             }
             finally
             {

@@ -447,7 +447,6 @@ namespace IWCompCalendar
 			FCaptionNext = IWResourceStrings.Units.IWResourceStrings.RSNext;
 			FCaptionPrevious = IWResourceStrings.Units.IWResourceStrings.RSPrevious;
 			FUseLongDayNames = false;
-			FStartDate = SysUtils.Now();
 			FRowCount = 8;
 			FColumnCount = 7;
 			TIWGridCell[][] cells = FCells;
@@ -460,6 +459,9 @@ namespace IWCompCalendar
 				FCells[row] = rowCells;
 			}
 			FLocaleID = SysUtils.SysLocale.DefaultLCID;
+			// The start date defaults to now; set through SetStartDate, which takes its month and
+			// (at run time) fills the cells, once the grid is sized.
+			SetStartDate(SysUtils.Now());
 		}
 		protected internal override void InitDesignTime()
 		{

@@ -53,7 +53,7 @@ namespace IWCompCheckbox
             newChecked = SysUtils.AnsiSameText(AValue, String.Intern("true"));
             if (Checked != newChecked)
             {
-                Checked = newChecked;
+                FChecked = newChecked;
                 Invalidate();
                 if (get_OnChange() != null)
                 {

@@ -155,7 +155,7 @@ namespace IWCompEdit
                     else
                         AResult.AddIntegerParam("maxlength", MaxLength);
                     AResult.AddStringParam("value", TIWBaseHTMLControl.TextToHTML(this, Text, true, false));
-                    AResult.Add((ReadOnly || IsDesignMode) ? ("onchange=" + '"' + "IWScriptChange(event, '" + "" + HTMLName + "'); " + "" + '"') : (""));
+                    AResult.Add((ReadOnly || IsDesignMode) ? "readonly" : "");
                     if (Required)
                     {
                         ((TIWComponent40Context)AContext).AddValidation(HTMLName + "_Required", SysUtils.Format(IWResourceStringsUnit.RSValidationRequeredField, new object[] { FriendlyName }));

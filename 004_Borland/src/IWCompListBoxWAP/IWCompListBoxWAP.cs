@@ -205,7 +205,7 @@ namespace IWCompListBoxWAP
 								if (ItemsHaveValues)
 								{
 									v = s;
-									s = SWStrings.Units.SWStrings.Fetch(ref v, ":", true, true);
+									s = SWStrings.Units.SWStrings.Fetch(ref v, "=", true, true);
 								}
 								else
 								{

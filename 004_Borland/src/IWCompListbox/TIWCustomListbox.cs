@@ -451,7 +451,7 @@ namespace IWCompListbox
                     {
                         if ((ItemsHaveValues))
                         {
-                            NoneditableLabel.Caption = TIWBaseHTMLControl.TextToHTML(NoneditableLabel as TIWCustomLabel, Items.get_Values(Items.get_Names(ItemIndex)), true, false);
+                            NoneditableLabel.Caption = TIWBaseHTMLControl.TextToHTML(NoneditableLabel as TIWCustomLabel, Items.get_Names(ItemIndex), true, false);
                         }
                         else
                         {

@@ -572,7 +572,7 @@ namespace IWCompListbox32
 					{
 						if (ItemsHaveValues)
 						{
-							LLabel.Caption = TIWBaseHTMLControl.TextToHTML(TObjectHelper.ClassType(LLabel) as TIWBaseHTMLControl.MetaTIWBaseHTMLControl, Items.get_Values(Items.get_Names(ItemIndex)), true, false);
+							LLabel.Caption = TIWBaseHTMLControl.TextToHTML(TObjectHelper.ClassType(LLabel) as TIWBaseHTMLControl.MetaTIWBaseHTMLControl, Items.get_Names(ItemIndex), true, false);
 						}
 						else
 						{

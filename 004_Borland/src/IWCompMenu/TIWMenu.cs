@@ -333,11 +333,11 @@ namespace IWCompMenu
 						TIWComponent40Context obj = (object) AContext as TIWComponent40Context;
 						obj.AddToJavaScriptOnce("InTweb_Menus[\"" + HTMLName + "\"] = new $.wcMenu();");
 						
-						JS = HTMLName + ".init();" + HTMLName + "." + "selectedItem = " + HTMLName + "{ css: \"" + MainMenuStyle.SelectedMenuCss + "\", cursor: " + ((temp_MainMenuStyle.Orientation == TIWMenuOrientation.iwOHorizontal) ? "\"auto\"" : ((temp_MainMenuStyle.Orientation == TIWMenuOrientation.iwOVertical) ? "\"pointer\"" : "\"auto\"")) + ", select: \"selected_item\", markup:" + JS + "};";
+						JS = HTMLName + ".init();" + HTMLName + "." + "selectedItem = { css: \"" + MainMenuStyle.SelectedMenuCss + "\", cursor: " + ((temp_MainMenuStyle.Orientation == TIWMenuOrientation.iwOHorizontal) ? "\"auto\"" : ((temp_MainMenuStyle.Orientation == TIWMenuOrientation.iwOVertical) ? "\"pointer\"" : "\"auto\"")) + ", select: \"selected_item\", markup:" + JS + "};";
 						
 						JS = JS + HTMLName + ".setHoverEnabled(" + ((FHoverEnabled) ? "true" : "false") + ");";
 						
-						JS = "IWInit_Menus[\"" + HTMLName + "IWCL){" + JS + "};";
+						JS = "if (" + HTMLName + "IWCL){" + JS + "}";
 						
 						//cache image
 						obj.CacheImage(HTMLName + "img_selected_item", obj.WebApplication.InternalURLBase + "/files/selected_item.gif");

@@ -276,7 +276,7 @@ namespace IWCompMenu
 					imageCell.AddStringParam(string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 776826380)), string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 327056356)));
 					imageCell.AddStringParam(string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1147981154)), string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 992005164)));
 					imageCell.AddStringParam(string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 1347191607)), string.Intern(Borland.Vcl.fa42545ec325a54d.e23215fe1cb1024a("", 916387950)));
-					if (FIWMenu.AttachedMenu.Images != null && AMenuItem.ImageIndex > - 1)
+					if (FIWMenu.AttachedMenu.Images is IWImageList.TIWImageList && AMenuItem.ImageIndex > - 1)
 					{
 						IWImageList.TIWImageList imageList = FIWMenu.AttachedMenu.Images as IWImageList.TIWImageList;
 						string imageFile = imageList.ExtractImageToCache(AMenuItem.ImageIndex);

@@ -118,7 +118,7 @@ if (!string.IsNullOrEmpty(AValue))
    ResetSelection();
    try
    {
-   v = SWStrings.Units.SWStrings.Fetch(ref s, Borland.Vcl.Units.Controls.CR, true, true);
+   v = SWStrings.Units.SWStrings.Fetch(ref s, ";", true, true);
    while (!string.IsNullOrEmpty(v))
     {
       b = false;
@@ -148,7 +148,7 @@ if (!string.IsNullOrEmpty(AValue))
           }
        }
 
-      v = SWStrings.Units.SWStrings.Fetch(ref s, ",", true, true);
+      v = SWStrings.Units.SWStrings.Fetch(ref s, ";", true, true);
     }
 
    FItems.Assign(ss);
@@ -340,7 +340,8 @@ try
     }
 
    DownButton.AddStringParam(("ONCLICK"), "MoveOrderedListItem(-1, '" + FSelectBoxId + "', '" + FButtonUpId + "', " + "'" + FButtonDownId + "', " + "'" + HTMLName + "_VALUE" + "')");
-   IWHTMLTag.TIWHTMLTag HiddenTag = TableRows.AddTag(("HIDDEN"), false);
+   IWHTMLTag.TIWHTMLTag HiddenTag = TableRows.AddTag(("INPUT"), false);
+   HiddenTag.AddStringParam(("TYPE"), "HIDDEN");
    HiddenTag.AddStringParam("ALIGN", "CENTER");
    HiddenTag.AddStringParam("NAME", HTMLName + "_VALUE");
  }

@@ -56,12 +56,12 @@ namespace IWCompRectangle32
             TIWHTMLTag
                 tag = default(TIWHTMLTag),
                 cell = default(TIWHTMLTag);
-            tag = new TIWHTMLTag(String.Intern("div"), null, default(TIWMarkupLanguageTagCreateMarker));
+            tag = new TIWHTMLTag(String.Intern("table"), null, default(TIWMarkupLanguageTagCreateMarker));
             try
             {
                 tag.AddIntegerParam(String.Intern("border"), FBorderWidth);
-                tag.AddIntegerParam(String.Intern("height"), Width);
-                tag.AddIntegerParam(String.Intern("width"), Height);
+                tag.AddIntegerParam(String.Intern("height"), Height);
+                tag.AddIntegerParam(String.Intern("width"), Width);
                 tag.AddIntegerParam(String.Intern("cellpadding"), 0);
                 tag.AddIntegerParam(String.Intern("cellspacing"), 0);
                 cell = tag.Contents.AddTag(String.Intern("td"), false);

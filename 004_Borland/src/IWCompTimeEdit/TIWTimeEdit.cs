@@ -177,7 +177,7 @@ public partial class TIWTimeEdit : IWCompEdit.TIWCustomEdit
          }
        else
         {
-          if ( doHours )
+          if ( doHours && (Borland.Delphi.Units.System.Pos(".", s) == 0) )
            {
             hrs = (int)(SysUtils.StrToInt(s));
             rem = (double)(0);
@@ -198,7 +198,7 @@ public partial class TIWTimeEdit : IWCompEdit.TIWCustomEdit
         }
        if ( doHours )
         {
-          if ( Borland.Delphi.Units.System.Pos(":", AValue) > 0 )
+          if ( Borland.Delphi.Units.System.Pos(".", AValue) > 0 )
            {
              FMinutes = checked((int)System.Math.Truncate(rem * (double)(60)));
            }

@@ -265,7 +265,7 @@ namespace IWContainer
 							fr = (((cnt)[i]) as global::Borland.Vcl.TFrame);
                             if (cnt.CheckComponentForRender(cnt[i]) || fr.Visible) {
                                 if ((fr.FindComponent(String.Intern(((char)0)+"frmAddTag"))) != null) {
-                                    lst.Add(fr.FindComponent(String.Intern(((char)0)+"frmAddressField")));
+                                    lst.Add(fr.FindComponent(String.Intern(((char)0)+"frmAddTag")));
                                 }
 								else
 								{
@@ -321,7 +321,7 @@ namespace IWContainer
 						if( c2 is global::Borland.Vcl.TFrame) {
 							fr = (c2 as global::Borland.Vcl.TFrame);
                             if ((fr.FindComponent(String.Intern(((char)0)+"frmWebBrowser"))) != null) {
-                                c2 = fr.FindComponent(String.Intern(((char)0)+"frmMemo"));
+                                c2 = fr.FindComponent(String.Intern(((char)0)+"frmWebBrowser"));
                             }
                         }
                         if (IWBaseInterfaces.Units.IWBaseInterfaces.isBaseComponent( c2 ) ) {
@@ -330,7 +330,7 @@ namespace IWContainer
 							rtl = this.DoPostRenderProcessing(rtl, cmpCntxt, c2);
 							if ( IWBaseInterfaces.Units.IWBaseInterfaces.BaseControlInterface(c2) != null && !(IWBaseInterfaces.Units.IWBaseInterfaces.BaseControlInterface(c2).Visible)) {
                                 if (this.RenderInvisibleControls) {
-                                    rtl.AddStringParam(String.Intern(((char)0)+"style"), "visibility:hidden;"+(rtl.Params[String.Intern(((char)0)+"style")]));
+                                    rtl.AddStringParam(String.Intern("style"), "visibility:hidden;"+(rtl.Params[String.Intern("style")]));
                                 }
 							}
 							cmpCntxt.MarkupLanguageTag = rtl;

@@ -571,7 +571,7 @@ namespace IWControl
 						Events.HookEvent("onclick", SubmitHandler(LParam));
 						if ( ! IsDesignMode)
 						{
-							result.AddStringParam("onmouseover", Events.get_Values("onmouseover"));
+							result.AddStringParam("onclick", Events.get_Values("onclick"));
 						}
 					}
 					finally

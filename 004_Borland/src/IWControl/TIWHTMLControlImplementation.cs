@@ -475,7 +475,7 @@ public void RenderAsyncCommonProperties(TIWBaseHTMLComponentContext AComponentCo
 			this.RenderAsyncPropertyAsString("Css", aTag, FCss, true);
 		}
 		if((APropToRender & TIWAsyncCommonPropToRender.acpEnabled) != 0 && FStyleRenderOptions.RenderStatus) {
-			this.RenderAsyncProperty("", aTag, Control.Enabled);
+			this.RenderAsyncProperty("Enabled", aTag, Control.Enabled);
 		}
 		if((APropToRender & TIWAsyncCommonPropToRender.acpHint) != 0) {
 			this.RenderAsyncPropertyAsString("Hint", aTag, Control.Hint, true);

@@ -153,8 +153,8 @@ public  class TIWCustomDynGrid : IWControl.TIWCustomControl {
       context.CacheImage(HTMLName+NonNLSString.RegHTML_Key_SortUP_Attr,context.WebApplication.InternalURLBase+
         "/ig/IWDynGridSortUP.gif");
       context.AddScriptFile("/js/IWDynGridScript.js");
-      context.AddToInitProc(HTMLName+NonNLSString.MetHTML_LoadRenderer+HTMLName+".TitleCell.SortDNURL="+
-        HTMLName+".TitleCell.SortNormalURL="+HTMLName+".TitleCell.SortUPURL="+
+      context.AddToInitProc(HTMLName+NonNLSString.MetHTML_LoadRenderer+HTMLName+".TitleCell.SortDNURL=GImageCache_"+HTMLName+NonNLSString.RegHTML_Key_SortDN_Attr+".src;"+
+        HTMLName+".TitleCell.SortNormalURL=GImageCache_"+HTMLName+NonNLSString.RegHTML_Key_SortNorm_Attr+".src;"+HTMLName+".TitleCell.SortUPURL=GImageCache_"+HTMLName+NonNLSString.RegHTML_Key_SortUP_Attr+".src;"+
         HTMLName+".setClientDS("+HTMLName+NonNLSString.RegHTML_ClntJS+HTMLName+".setHeaderRow("+
         FData.HTMLName+");\n"+FData.HTMLName+NonNLSString.RegHTML_Wrp+
         SWSystem.Units.SWSystem.iif(FWrapTitles,"\"\"","\"nowrap\"")+";\n"+

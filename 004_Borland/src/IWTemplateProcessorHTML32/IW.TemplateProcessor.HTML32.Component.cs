@@ -237,7 +237,7 @@ namespace IWTemplateProcessorHTML32 {
             ATemplateStream.Position = 0;
             if (!MasterFormTag) {
                 string formTag = string.Concat("<form action=\"", APageContext.WebApplication.FormAction, "\" method=\"post\">");
-                string  data = InGlobal.Units.InGlobal.ReadStringFromStream(ATemplateStream, checked((int)ATemplateStream.Size), TIdEncoding.en7Bit);
+                string  data = InGlobal.Units.InGlobal.ReadStringFromStream(ATemplateStream, checked((int)ATemplateStream.Size), TIdEncoding.enANSI);
                 data = IWTextReplace(data, "<form>", formTag);
                 ATemplateStream = new TStringStream(data);
                 ATemplateStream.Position = 0;

@@ -306,7 +306,7 @@ namespace Borland.Vcl
                     while (num4 != (num5 + 1));
                 }
                 this.inactiveWebModules.Free();
-                this.extraList.Free();
+                TObjectHelper.Free(this.extraList);
                 this.webModuleFactories.Free();
                 base.Dispose();
                 this.disposed = true;

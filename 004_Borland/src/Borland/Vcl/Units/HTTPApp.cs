@@ -192,7 +192,7 @@ namespace Borland.Vcl.Units
             else
             {
                 frame.Month = 1;
-                while (!frame.Parser.TokenSymbolIs(MonthNames[frame.Month - 1]) && frame.Month < 13)
+                while (frame.Month < 13 && !frame.Parser.TokenSymbolIs(MonthNames[frame.Month - 1]))
                 {
                     frame.Month = frame.Month + 1;
                 }
@@ -232,7 +232,6 @@ namespace Borland.Vcl.Units
                 frame.Parser = new TParser(stream, default(TParserErrorEvent));
                 try
                 {
-                    frame.Month = Convert.ToInt32(frame.Parser.TokenInt());
                     frame.Parser.NextToken();
                     if (frame.Parser.Token == ':')
                     {
