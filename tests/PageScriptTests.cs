@@ -58,5 +58,23 @@ namespace Tests
             string LPage = Http.OpenSession(out string LSessionID, typeof(TRequiredForm));
             Assert.Contains("LHandlers[i].call(this, AEvent)", Http.Send(Regex.Match(LPage, "src=\"(/js/IWCL.js[^\"]*)\"").Groups[1].Value));
         }
+
+        /// <summary>A partial update asks the page to enable history where the server controller has it on.</summary>
+        [Fact]
+        public void PartialUpdateEnablesHistoryWhenItIsOn()
+        {
+            string LPage = Http.OpenSession(out string LSessionID, typeof(TPartialForm));
+            string LFrame = Http.Send(Regex.Match(LPage, "<iframe src=\"([^\"]+)\" id=\"IW_FileUpload\"").Groups[1].Value);
+            string LTrack = Regex.Match(LFrame, "/UPDATE/(\\d+)/").Groups[1].Value;
+            var LController = IWGlobal.Units.IWGlobal.GServerController;
+            bool LHistory = LController.HistoryEnabled;
+            LController.HistoryEnabled = true;
+            try
+            {
+                string LAnswer = Http.Send(Http.URL("/UPDATE/" + LTrack + "/" + LSessionID), "IWEDIT1=x&IW_FormId_=TPartialForm&IW_TrackID_=" + LTrack + "&IW_SessionID_=" + LSessionID);
+                Assert.Contains("IWTop().IWEnableHistory();", LAnswer);
+            }
+            finally { LController.HistoryEnabled = LHistory; }
+        }
     }
 }

@@ -44,6 +44,12 @@ namespace Tests
         }
     }
 
+    /// <summary>The tree view on a form in partial update mode.</summary>
+    public class PartialTreeForm : TreeForm
+    {
+        public PartialTreeForm(Component AOwner) : base(AOwner) => UpdateMode = IWTypes.TIWFormUpdateMode.umPartial;
+    }
+
     public class MenuForm : TIWAppForm
     {
         public TMainMenu MainMenu1;
@@ -89,6 +95,14 @@ namespace Tests
             LParam.Value = "high";
             ActiveX2 = new TIWActiveX(this) { Name = "ActiveX2", Parent = this, Left = 8, Top = 280, ClassID = "clsid:D27CDB6E-AE6D-11cf-96B8-444553540000", ForceActivation = true };
         }
+    }
+
+    public class VideoForm : TIWAppForm
+    {
+        public TIWSilverlightVideo Video1;
+
+        public VideoForm(Component AOwner) : base(AOwner) =>
+            Video1 = new TIWSilverlightVideo(this) { Name = "Video1", Parent = this, Left = 8, Top = 8, Width = 320, Height = 240, Volume = 8 };
     }
 
     public class ChartForm : TIWAppForm
@@ -171,6 +185,13 @@ namespace Tests
         }
 
         [Fact]
+        public void TreeViewInPartialUpdateModeCachesItsImageOnTheTopDocument()
+        {
+            string LPage = Http.OpenSession(out string LID, typeof(PartialTreeForm));
+            Assert.Matches("IWTop\\(\\)\\.document\\.GImageCache_TREE1_Blank\\.src = '[^']*/gfx/Tp\\.gif';", LPage);
+        }
+
+        [Fact]
         public void MenuRendersItsItemsAndAnEnabledItemsClickRunsItsOnClick()
         {
             string LPage = Http.OpenSession(out string LID, typeof(MenuForm));
@@ -202,6 +223,14 @@ namespace Tests
             Assert.Contains("><PARAM NAME=\"quality\" VALUE=\"high\" VALUETYPE=\"data\"></object>", LPage);
             Assert.Contains("DoAXReWrite( \"ACTIVEX2_ToBeReWritten\" );", LPage);
             AssertDefined(LPage, "DoAXReWrite");
+        }
+
+        [Fact]
+        public void SilverlightVideoWritesItsVolumeAsAFractionOfFullVolume()
+        {
+            string LPage = Http.OpenSession(out string LID, typeof(VideoForm));
+            string LXaml = Regex.Match(LPage, "Silverlight\\.createObject\\(\"([^\"]+)\"").Groups[1].Value;
+            Assert.Contains("Volume=\"0.8\"", Http.Send(LXaml));
         }
 
         [Fact]

@@ -93,6 +93,25 @@ namespace Tests
         }
 
         [Fact]
+        public void TerminateWithRedirectAndMessageWaitsTheControllersDelayInSeconds()
+        {
+            Assert.NotNull(Http.StartURL);
+            int LDelay = Controller.RedirectMsgDelay;
+            Controller.RedirectMsgDelay = 2;
+            TSessionForm.OnClick = A => A.TerminateAndRedirect("http://localhost/elsewhere", "Bye");
+            try
+            {
+                Http.OpenSession(out string LSessionID, typeof(TSessionForm));
+                Assert.Contains("CONTENT=\"2;URL=http://localhost/elsewhere\"", Click(LSessionID, 1));
+            }
+            finally
+            {
+                Controller.RedirectMsgDelay = LDelay;
+                TSessionForm.OnClick = null;
+            }
+        }
+
+        [Fact]
         public void PostingAnOldPageAgainAnswersTheFormWithAWarning()
         {
             Http.OpenSession(out string LSessionID, typeof(TSessionForm));

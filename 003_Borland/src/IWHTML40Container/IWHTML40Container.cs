@@ -477,10 +477,10 @@ namespace IWHTML40Container
 						}
 						if (LRefresh)
 						{
-							// The context is built for the list item itself, which for a frame is
-							// the frame and not the region substituted above.
-							LContext = IWBaseInterfaces.Units.IWBaseInterfaces.BaseComponentInterface(LComponent).ComponentContextClass().Create(LList.get_Items(I) as Component, AContainerContext, APageContext) as IWBaseRenderContext.TIWBaseComponentContext;
-							LTag = IWHTML40Interfaces.Units.IWHTML40Interfaces.HTML40ComponentInterface(((object) (LList.get_Items(I)))).RenderAsyncComponent(LContext);
+							// The context is built for the component checked above, which for a
+							// frame is the region substituted above.
+							LContext = IWBaseInterfaces.Units.IWBaseInterfaces.BaseComponentInterface(LComponent).ComponentContextClass().Create(LComponent, AContainerContext, APageContext) as IWBaseRenderContext.TIWBaseComponentContext;
+							LTag = IWHTML40Interfaces.Units.IWHTML40Interfaces.HTML40ComponentInterface(LComponent).RenderAsyncComponent(LContext);
 							LContext.MarkupLanguageTag = LTag;
 							if (((object) (LTag)) != null)
 							{

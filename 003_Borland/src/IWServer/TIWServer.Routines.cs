@@ -781,7 +781,7 @@ namespace IWServer
 												"<!DOCTYPE html PUBLIC \"-//WAPFORUM//DTD XHTML Mobile 1.0//EN\" \"http://www.wapforum.org/DTD/xhtml-mobile10.dtd\">\r\n" +
 												"<html xmlns=\"http://www.w3.org/1999/xhtml\">\r\n" +
 												"<head>\r\n" +
-												"<meta http-equiv=\"Refresh\" Content=\"" + Borland.Vcl.Units.SysUtils.IntToStr(checked(IWGlobal.Units.IWGlobal.GServerController.RedirectMsgDelay * 10)) + ";URL=" + AApplication.RedirectURL + "\">" + "\r\n" +
+												"<meta http-equiv=\"Refresh\" Content=\"" + Borland.Vcl.Units.SysUtils.IntToStr(IWGlobal.Units.IWGlobal.GServerController.RedirectMsgDelay) + ";URL=" + AApplication.RedirectURL + "\">" + "\r\n" +
 												"<meta http-equiv=\"cache-control\" content=\"no-cache\">" + "\r\n" +
 												"<meta http-equiv=\"pragma\" content=\"no-cache\">" + "\r\n" +
 												"</head><body>" + "\r\n" +
@@ -805,7 +805,7 @@ namespace IWServer
 					{
 						AResponse.Content = "<html>\r\n" +
 												"<head>\r\n" +
-												"<meta http-equiv=\"Refresh\" Content=\"" + Borland.Vcl.Units.SysUtils.IntToStr(checked(IWGlobal.Units.IWGlobal.GServerController.RedirectMsgDelay * 10)) + ";URL=" + AApplication.RedirectURL + "\">" + "\r\n" +
+												"<meta http-equiv=\"Refresh\" Content=\"" + Borland.Vcl.Units.SysUtils.IntToStr(IWGlobal.Units.IWGlobal.GServerController.RedirectMsgDelay) + ";URL=" + AApplication.RedirectURL + "\">" + "\r\n" +
 												"<meta http-equiv=\"cache-control\" content=\"no-cache\">" + "\r\n" +
 												"<meta http-equiv=\"pragma\" content=\"no-cache\">" + "\r\n" +
 												"</head>" + "\r\n" +
@@ -836,7 +836,7 @@ namespace IWServer
 					{
 						AResponse.ContentStream = null;
 
-						LMeta = "<META HTTP-EQUIV=\"Refresh\" CONTENT=\"" + Borland.Vcl.Units.SysUtils.IntToStr(checked(IWGlobal.Units.IWGlobal.GServerController.RedirectMsgDelay * 10)) + ";URL=" + AApplication.RedirectURL + "\">" + "\r\n" +
+						LMeta = "<META HTTP-EQUIV=\"Refresh\" CONTENT=\"" + Borland.Vcl.Units.SysUtils.IntToStr(IWGlobal.Units.IWGlobal.GServerController.RedirectMsgDelay) + ";URL=" + AApplication.RedirectURL + "\">" + "\r\n" +
 							  "<meta http-equiv=\"cache-control\" content=\"no-cache\">" + "\r\n" +
 							  "<meta http-equiv=\"pragma\" content=\"no-cache\">";
 

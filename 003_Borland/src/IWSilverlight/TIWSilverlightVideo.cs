@@ -152,7 +152,7 @@ namespace IWSilverlight
 					Contents.Add("IsMuted=\"true\"");
 				}
 				if (Volume != 5) {
-					Contents.Add("Volume=\"" + SysUtils.IntToStr(Volume) + "\"");
+					Contents.Add("Volume=\"" + (Volume / 10.0).ToString(System.Globalization.CultureInfo.InvariantCulture) + "\"");
 				}
 				// Any value not listed writes no attribute, which leaves the element's
 				// default stretch in place.

@@ -47,7 +47,7 @@ namespace IWExtCtrls
 				int X;
 				int Y;
 				string Rest = AValue;
-				X = Borland.Vcl.Units.SysUtils.StrToInt(SWStrings.Units.SWStrings.Fetch(ref Rest, "X=", true, true));
+				X = Borland.Vcl.Units.SysUtils.StrToInt(SWStrings.Units.SWStrings.Fetch(ref Rest, ",", true, true));
 				Y = Borland.Vcl.Units.SysUtils.StrToInt(Rest);
 				OnMouseDown(this, X, Y);
 			}

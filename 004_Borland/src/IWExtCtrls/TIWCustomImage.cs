@@ -195,7 +195,7 @@ namespace IWExtCtrls
 			if (this.get_OnMouseDown() != null)
 			{
 				string rest = AValue;
-				int x = Borland.Vcl.Units.SysUtils.StrToInt(SWStrings.Units.SWStrings.Fetch(ref rest, string.Intern("|"), true, true));
+				int x = Borland.Vcl.Units.SysUtils.StrToInt(SWStrings.Units.SWStrings.Fetch(ref rest, string.Intern(","), true, true));
 				int y = Borland.Vcl.Units.SysUtils.StrToInt(rest);
 				this.get_OnMouseDown()(this, x, y);
 			}

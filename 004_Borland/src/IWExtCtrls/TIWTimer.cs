@@ -203,7 +203,7 @@ protected internal void DoOnAsyncTimer(TStringList AParams)
             }
             else if (comp40.WebApplication.IsPartialUpdate)
             {
-                comp40.AddToUpdateInitProc("if(IWTop()." + this.HTMLName + "_ID){clearInterval(IWTop()." + this.HTMLName + ")}");
+                comp40.AddToUpdateInitProc("if(IWTop()." + this.HTMLName + "_ID){clearInterval(IWTop()." + this.HTMLName + "_ID)}");
             }
             else
             {

@@ -815,7 +815,7 @@ namespace IWForm
                         if( WebApplication.IsPartialUpdate )
                         {
                             PageContext.AddToUpdateInitProc( FInitProc ) ;
-                            if( !IWGlobal.Units.IWGlobal.GServerController.HistoryEnabled )
+                            if( IWGlobal.Units.IWGlobal.GServerController.HistoryEnabled )
                             {
                                 PageContext.AddToUpdateInitProc( "IWTop().IWEnableHistory();" ) ;
                             } 

@@ -195,7 +195,7 @@ namespace IWFormWAP
 			{
 				vTail = vLPath.Length > 4 ? vLPath.Substring(vLPath.Length - 4, 4) : vLPath;
 			}
-			if ( (vTail == ".done") && !string.IsNullOrEmpty(WebApplication.Request.Query) )
+			if ( (vTail == "call") && !string.IsNullOrEmpty(WebApplication.Request.Query) )
 			{
 				s = WebApplication.Request.QueryFields.get_Strings(0);
 			}

@@ -130,7 +130,7 @@ namespace IWGridsWAP
       TIWWAPTag tag;
       string vAlignParam;
       if (! Visible) {
-        tag = new TIWWAPTag("<TD>", null, TIWWAPLangColumn.wwlNone);
+        tag = new TIWWAPTag("TD", null, TIWWAPLangColumn.wwlNone);
         try {
           tag.Contents.AddText( @"&nbsp;", false);
         }
@@ -183,13 +183,13 @@ namespace IWGridsWAP
             AText = Text;
           }
           AText = SWSystem.Units.SWSystem.iif( string.IsNullOrEmpty( SysUtils.Trim( AText)), @"&nbsp;", AText);
-          tag = new TIWWAPTag(SWSystem.Units.SWSystem.iif( Header, @"<TH", @"<TD"), null, TIWWAPLangColumn.wwlNone);
+          tag = new TIWWAPTag(SWSystem.Units.SWSystem.iif( Header, @"TH", @"TD"), null, TIWWAPLangColumn.wwlNone);
           try {
             if (AContext.WebApplication.WAPClient.OutputTagType == TIWWAPOutputTagType.wotXHTMLMP) {
               tag.Add( vAlignParam);
             }
-            tag.Add( SWSystem.Units.SWSystem.iif( (!(string.IsNullOrEmpty( Width) || (Width == "0"))), " width=\"" + Width, ""));
-            tag.Add( SWSystem.Units.SWSystem.iif( (!(string.IsNullOrEmpty( Height) || (Height == "0"))), " height=\"" + Height, ""));
+            tag.Add( SWSystem.Units.SWSystem.iif( (!(string.IsNullOrEmpty( Width) || (Width == "0"))), " width=" + Width, ""));
+            tag.Add( SWSystem.Units.SWSystem.iif( (!(string.IsNullOrEmpty( Height) || (Height == "0"))), " height=" + Height, ""));
             if ((! string.IsNullOrEmpty( SysUtils.Trim( AText))) && (Control == null)) {
               if (AContext.WebApplication.WAPClient.OutputTagType == TIWWAPOutputTagType.wotWML) {
                 AText = TIWBaseWAPControl.TextToWML( TIWBaseWAPControl.TIWWMLTextMode.tmDefault, AText, true, false);
@@ -386,7 +386,7 @@ namespace IWGridsWAP
     {
       TIWWAPTag Result;
       TIWWAPTag tag;
-      tag = new TIWWAPTag(@"<TABLE", null, TIWWAPLangColumn.wwlNone);
+      tag = new TIWWAPTag(@"TABLE", null, TIWWAPLangColumn.wwlNone);
       if (AContext.WebApplication.WAPClient.OutputTagType == TIWWAPOutputTagType.wotWML) {
         tag.AddIntegerParam( @"columns", FColumnCount);
       }

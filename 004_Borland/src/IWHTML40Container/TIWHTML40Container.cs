@@ -69,7 +69,7 @@ namespace IWHTML40Container {
           }
 
           if (SupportsInterface(TmpContainer[i], typeof(IIWHTML40Container).TypeHandle)) {
-            TmpResult += "s+='" + HTML40ContainerInterface(TmpContainer[i]).GenerateControlPositions();
+            TmpResult += HTML40ContainerInterface(TmpContainer[i]).GenerateControlPositions();
           }
         }
       }

@@ -78,8 +78,8 @@ namespace IWHTML40Container
                         }
                         if (LRefresh)
                         {
-                            LContext = IWBaseInterfaces.Units.IWBaseInterfaces.BaseComponentInterface(LComponent).ComponentContextClass().Create(LData.LList.get_Items(i) as Component, AContainerContext, APageContext) as TIWBaseComponentContext;
-                            LTag = IWHTML40Interfaces.Units.IWHTML40Interfaces.HTML40ComponentInterface(LData.LList.get_Items(i)).RenderAsyncComponent(LContext);
+                            LContext = IWBaseInterfaces.Units.IWBaseInterfaces.BaseComponentInterface(LComponent).ComponentContextClass().Create(LComponent, AContainerContext, APageContext) as TIWBaseComponentContext;
+                            LTag = IWHTML40Interfaces.Units.IWHTML40Interfaces.HTML40ComponentInterface(LComponent).RenderAsyncComponent(LContext);
                             LContext.MarkupLanguageTag = LTag;
                             if (LTag != null)
                             {

@@ -545,13 +545,13 @@ namespace IWHTMLControls
 					pNode1 = new TIWHTMLTag(string.Intern("table"));
 					if (this.Alignment == TAlignment.taRightJustify)
 					{
-						pNode1.AddStringParam(string.Intern("align"), string.Intern("center"));
+						pNode1.AddStringParam(string.Intern("align"), string.Intern("right"));
 					}
 					else
 					{
 						if (this.Alignment == TAlignment.taCenter)
 						{
-							pNode1.AddStringParam(string.Intern("align"), string.Intern("right"));
+							pNode1.AddStringParam(string.Intern("align"), string.Intern("center"));
 						}
 
 					}

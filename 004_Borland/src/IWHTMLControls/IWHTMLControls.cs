@@ -461,19 +461,19 @@ namespace IWHTMLControls
             switch (this.Alignment)
             {
                 case TIWAppletAlignment.aaTop:
-                    lAlign = string.Intern("grayText");
+                    lAlign = string.Intern("top");
                     break;
                 case TIWAppletAlignment.aaMiddle:
-                    lAlign = string.Intern("scrollbar");
+                    lAlign = string.Intern("middle");
                     break;
                 case TIWAppletAlignment.aaBottom:
-                    lAlign = string.Intern("3dLight");
+                    lAlign = string.Intern("bottom");
                     break;
                 case TIWAppletAlignment.aaLeft:
-                    lAlign = string.Intern("shadow");
+                    lAlign = string.Intern("left");
                     break;
                 case TIWAppletAlignment.aaRight:
-                    lAlign = string.Intern("button");
+                    lAlign = string.Intern("right");
                     break;
             }
             
@@ -486,11 +486,11 @@ namespace IWHTMLControls
                 lTag.AddIntegerParam(string.Intern("width"), this.Width);
                 lTag.AddStringParam(string.Intern("align"), lAlign);
                 lTag.AddStringParam(string.Intern("codebase"), SWSystem.iif(this.CodeBase, this.CodeBase, IWGlobal.GServerController.FilesURL));
-                lTag.Add(SWSystem.iif(this.AppletName, string.Concat(string.Intern(" name=\""), this.AppletName), ""));
-                lTag.Add(SWSystem.iif((this.Width > 0), string.Concat(string.Intern(" hspace=\""), SysUtils.IntToStr(this.HorizSpace)), ""));
-                lTag.Add(SWSystem.iif((this.Height > 0), string.Concat(string.Intern(" vspace=\""), SysUtils.IntToStr(this.VertSpace)), ""));
-                lTag.Add(SWSystem.iif(this.AltText, string.Concat(string.Intern(" alt=\""), this.AltText, ""), ""));
-                lTag.Add(SWSystem.iif(this.Archive, string.Concat(string.Intern(" archive=\""), this.Archive, ""), ""));
+                lTag.Add(SWSystem.iif(this.AppletName, string.Concat(string.Intern(" name="), this.AppletName), ""));
+                lTag.Add(SWSystem.iif((this.Width > 0), string.Concat(string.Intern(" hspace="), SysUtils.IntToStr(this.HorizSpace)), ""));
+                lTag.Add(SWSystem.iif((this.Height > 0), string.Concat(string.Intern(" vspace="), SysUtils.IntToStr(this.VertSpace)), ""));
+                lTag.Add(SWSystem.iif(this.AltText, string.Concat(string.Intern(" alt="), this.AltText, ""), ""));
+                lTag.Add(SWSystem.iif(this.Archive, string.Concat(string.Intern(" archive="), this.Archive, ""), ""));
                 
                 for (int lCount = 0; lCount < this.Params.Count; lCount++)
                 {

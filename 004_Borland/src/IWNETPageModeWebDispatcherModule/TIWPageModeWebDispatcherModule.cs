@@ -62,7 +62,7 @@ protected internal override void DoDefaultAction(object Sender, TWebRequest Requ
         else if ((Borland.Delphi.Units.System.CompStr(sAssemblyPath, "DDD") == 0)||(Borland.Delphi.Units.System.CompStr(sAssemblyPath, "DEF") == 0))
         {
             string wwwRoot = SWSystem.Units.SWSystem.GAppPathname + "wwwroot" + SysUtils.PathDelim;
-            IWServer.TIWServer.ServeFile(IWServer.TIWServer.MetaTIWServer.Instance,Request, Response, FileInFolder(wwwRoot, wwwRoot + serverResourcePath), false);
+            IWServer.TIWServer.ServeFile(IWServer.TIWServer.MetaTIWServer.Instance,Request, Response, FileInFolder(wwwRoot, wwwRoot + serverResourcePath + SWSystem.Units.SWSystem.iif(Borland.Delphi.Units.System.CompStr(serverResourceFileEx, "") != 0, "." + serverResourceFileEx, "")), false);
         }
         else
         {

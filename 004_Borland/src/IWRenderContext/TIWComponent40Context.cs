@@ -108,7 +108,7 @@ namespace IWRenderContext
       AddToJavaScriptOnce("" + IWHTMLTag.Units.IWHTMLTag.JS_GIMAGE_CACHE + AName + " = new Image();" + IWUtils.Units.IWUtils.DebugEOL + "GImageCache_" + AName + ".src = '" + AURL + "';");
       if ((FPageContext as TIWPageContext40).UpdateMode == TIWFormUpdateMode.umPartial)
       {
-        AddToInitProc("IWTop().document.GImageCache_" + AName + " = new Image();" + "IWTop().document.GImageCache_" + AName + ".src = '" + "'");
+        AddToInitProc("IWTop().document.GImageCache_" + AName + " = new Image();" + "IWTop().document.GImageCache_" + AName + ".src = '" + AURL + "';");
       }
     }
 

@@ -169,7 +169,7 @@ public String ScriptFile([In] String AScriptFile)
   String result;
   if (Borland.Vcl.Units.SysUtils.AnsiPos("", AScriptFile) == 1) {
     if (IWGlobal.Units.IWGlobal.GServerController.UseInternalFiles || IWGlobal.Units.IWGlobal.GAppType == IWTypes.TIWAppType.atStandAlone) {
-      result = (String.Concat(IWUtils.Units.IWUtils.DebugEOL, "<script type=\"text/javascript\" src=\"", WebApplication.InternalURLBase, AScriptFile, "?fw_ver=", "9.0.42", "&v=", IWUtils.Units.IWUtils.DebugEOL));
+      result = (String.Concat(IWUtils.Units.IWUtils.DebugEOL, "<script type=\"text/javascript\" src=\"", WebApplication.InternalURLBase, AScriptFile, "?fw_ver=", "9.0.42", "&v=", "\"></script>", IWUtils.Units.IWUtils.DebugEOL));
     } else {
       result = (String.Concat(IWUtils.Units.IWUtils.DebugEOL, "<script type=\"text/javascript\" src=\"", WebApplication.InternalURLBase, AScriptFile, "\"></script>", IWUtils.Units.IWUtils.DebugEOL));
     }

@@ -208,7 +208,7 @@ namespace IWServer
 											}
 											else
 											{
-												if (SystemGlobals.Pos("MOZILLA/", AUserAgent) == 1 || SystemGlobals.Pos("MOZILLA/5", AUserAgent) == 1)
+												if (SystemGlobals.Pos("MOZILLA/4.5", AUserAgent) == 1 || SystemGlobals.Pos("MOZILLA/4.7", AUserAgent) == 1)
 												{
 													Result = IWTypes.TIWBrowser.brNetscape4;
 												}

@@ -371,7 +371,7 @@ namespace IWServer
 				InException.EInException.IfTrue(IWException.EIWException.MetaEIWException.Instance, vInstance == 0, SysUtils.Format(IWResourceStrings.Units.IWResourceStrings.RSCantFindInternalFile, new object[] {AResName}));
 				var vR = new TResourceStream(vInstance, AResName, 10);
 				IWServer.Units.IWServer.GInternalFiles.set_Values(AResName, AFileName);
-				IWServer.Units.IWServer.GInternalFiles.set_Objects(IWServer.Units.IWServer.GInternalFiles.IndexOf(AResName + @" ; " + AFileName), vR);
+				IWServer.Units.IWServer.GInternalFiles.set_Objects(IWServer.Units.IWServer.GInternalFiles.IndexOf(AResName + @"=" + AFileName), vR);
 			}
 		}
 

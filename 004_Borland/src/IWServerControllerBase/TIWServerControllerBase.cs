@@ -143,7 +143,7 @@ public partial class TIWServerControllerBase : IWVCLComponent.TIWVCLDataModule {
         }
         FCacheDirTemp.FCacheDir = result;
         this.FHasOwnCacheDir = string.CompareOrdinal(Borland.Vcl.Units.SysUtils.UpperCase(FCacheDirTemp.FCacheDir), Borland.Vcl.Units.SysUtils.UpperCase(string.Concat(SWSystem.Units.SWSystem.IncludeTrailingPathDelim(this.FInternalFilesDir), "cache", "/"))) != 0;
-        this.FCacheURL = string.Concat(IWUtils.Units.IWUtils.IncludeURLPathDelimiter(this.InternalFilesURL), "//");
+        this.FCacheURL = string.Concat(IWUtils.Units.IWUtils.IncludeURLPathDelimiter(this.InternalFilesURL), "cache/");
       }
       if (this.FCachePurgeThread != null) {
         this.FCachePurgeThread.CacheDir = FCacheDirTemp.FCacheDir;
@@ -198,7 +198,7 @@ public partial class TIWServerControllerBase : IWVCLComponent.TIWVCLDataModule {
         }
         this.FFilesDir = Temp;
         this.FHasOwnFilesDir = string.CompareOrdinal(Borland.Vcl.Units.SysUtils.UpperCase(this.FFilesDir), Borland.Vcl.Units.SysUtils.UpperCase(string.Concat(SWSystem.Units.SWSystem.IncludeTrailingPathDelim(this.FInternalFilesDir), "files", "/"))) != 0;
-        this.FFilesURL = string.Concat(IWUtils.Units.IWUtils.IncludeURLPathDelimiter(this.InternalFilesURL), "//");
+        this.FFilesURL = string.Concat(IWUtils.Units.IWUtils.IncludeURLPathDelimiter(this.InternalFilesURL), "files/");
       }
     } else {
       Temp = Value;

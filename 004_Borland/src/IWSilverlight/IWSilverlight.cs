@@ -180,7 +180,7 @@ public partial class TIWSilverlightVideo : TIWBaseSilverlight
         }
        if ( FVolume != 5 )
         {
-          str.Add("Volume=\"" + SysUtils.IntToStr(FVolume)+StringLiteral5);
+          str.Add("Volume=\"" + (FVolume / 10.0).ToString(System.Globalization.CultureInfo.InvariantCulture)+StringLiteral5);
         }
        switch (FStretch)
         {

@@ -249,7 +249,7 @@ namespace IWStandAloneServer {
             sTemp = "http";
           }
           if(WStrCmp(GServerController.BoundIP, "") != 0) {
-            iTemp = Pos(string.Intern("0.0.0.0"), GServerController.BoundIP);
+            iTemp = Pos(string.Intern(","), GServerController.BoundIP);
             if(iTemp > 0) {
               sTemp = sTemp + "://" + Copy(GServerController.BoundIP, 1, iTemp - 1);
             }

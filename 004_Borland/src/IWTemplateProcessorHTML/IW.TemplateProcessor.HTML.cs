@@ -209,7 +209,7 @@ namespace IWTemplateProcessorHTML
             string language = APageContext.WebApplication.Request.GetFieldByName("Accept-Language");
             language = SWStrings.Fetch(ref language, ",", true, true);
             language = SWStrings.Fetch(ref language, ";", true, true);
-            string localizedFileName = SWStrings.Fetch(ref fileName, ".", true, true) + "." + language + "http" + fileName;
+            string localizedFileName = SWStrings.Fetch(ref fileName, ".", true, true) + "." + language + "." + fileName;
             if (IsLanguageTag(language) && SysUtils.FileExists(localizedFileName))
             {
                 fileName = localizedFileName;

@@ -38,7 +38,7 @@ namespace IWServer.Units
 
     internal static Borland.Delphi.TDateTime GetTimeZoneOffset()
     {
-      int iOffset = checked(TimeZone.CurrentTimeZone.GetUtcOffset(DateTime.Now).Hours * 60 * -1);
+      int iOffset = checked((int) TimeZone.CurrentTimeZone.GetUtcOffset(DateTime.Now).TotalMinutes * -1);
 
       TDateTime TimePart;
       {
