@@ -85,6 +85,15 @@ namespace Tests
         }
 
         [Fact]
+        public void ApplicationModePostLongerThan32KReachesTheForm()
+        {
+            string LURL = Serve("application");
+            OpenSession(LURL, out string LID);
+            string LText = new string('a', 40000);
+            Assert.Equal(LText, Label(Send(LURL + "EXEC/1/" + LID, "IWBUTTON1=&IW_MainPageSubmitControl=IWBUTTON1&IW_FormId_=TIWForm1&IW_TrackID_=1&IW_SessionID_=" + LID + "&IWEDIT1=" + LText)));
+        }
+
+        [Fact]
         public void PageModeFormRendersPostsAndServesItsScripts()
         {
             string LURL = Serve("page");

@@ -471,6 +471,41 @@ namespace Tests
         }
 
         [Fact]
+        public void Other_Html32ListsWithValuesSelectTheItemOfTheStoredValue()
+        {
+            var form = new TIWAppForm32(NewSession()) { Name = "Values32Form" };
+            var ds = People(form);
+            var src = Source(form, ds);
+            var list = new TIWDBListbox32(form) { Name = "DBList1", Parent = form, DataSource = src, DataField = "Name", ItemsHaveValues = true };
+            var combo = new TIWDBComboBox32(form) { Name = "DBCombo1", Parent = form, DataSource = src, DataField = "Name", ItemsHaveValues = true, Top = 40 };
+            foreach (var items in new[] { list.Items, combo.Items })
+            {
+                items.Add("Annie=Ann");
+                items.Add("Bobby=Bob");
+            }
+            ds.Next();
+
+            Render(form);
+
+            Assert.Equal(1, list.ItemIndex);
+            Assert.Equal(1, combo.ItemIndex);
+        }
+
+        [Fact]
+        public void LookupListBox_DestroyingItLeavesNoLinkOnTheDataSource()
+        {
+            var form = new TIWAppForm(NewSession()) { Name = "LookupListForm" };
+            var src = Source(form, People(form));
+            var list = new TIWDBLookupListBox(form) { Name = "DBLookupList1", Parent = form, DataSource = src };
+
+            list.Destroy();
+
+            var links = (System.Collections.ICollection)typeof(TDataSource).GetField("FLinks",
+                System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(src);
+            Assert.Equal(0, links.Count);
+        }
+
+        [Fact]
         public void ClientSide_TheDataSetLinkSendsTheRecordsToTheBrowser()
         {
             var form = new TIWAppForm(NewSession()) { Name = "ClientForm" };

@@ -159,6 +159,20 @@ namespace Tests
             Assert.Equal(2, TTabForm.GTabs.ActivePage);
         }
 
+        public class TAsyncTabForm : TTabForm
+        {
+            public TAsyncTabForm(Component AOwner) : base(AOwner) => GTabs.set_OnAsyncChange((S, P) => { });
+        }
+
+        [Fact]
+        public void TabControlAsyncChangeMapsThePositionToItsPage()
+        {
+            string LPage = Http.OpenSession(out string LSessionID, typeof(TAsyncTabForm));
+            string LTrack = Regex.Match(LPage, "/EXEC/(\\d+)/").Groups[1].Value;
+            Http.Send(Http.URL("/CALLBACK/" + LTrack + "/" + LSessionID), "IWTABCONTROL1_input=1&callback=IWTABCONTROL1.DoOnAsyncChange&page=1&IW_FormId_=TAsyncTabForm&IW_TrackID_=" + LTrack + "&IW_SessionID_=" + LSessionID);
+            Assert.Equal(2, TTabForm.GTabs.ActivePage);
+        }
+
         [Fact]
         public void OrderedListboxScriptIsServed()
         {
@@ -220,6 +234,27 @@ namespace Tests
         public void URLWindowAddressWithAQuoteStaysOneScriptString()
         {
             Assert.Contains("frames['IWURLWINDOW1'].location.href='page.html?name=O\\'Brien';", Http.OpenSession(out string LSessionID, typeof(TURLWindowForm)));
+        }
+
+        /// <summary>A dynamic image whose picture loses its graphic in an async event.</summary>
+        public class TAsyncImageForm : TIWAppForm
+        {
+            public TAsyncImageForm(Component AOwner) : base(AOwner)
+            {
+                var LImage = new IWExtCtrls.TIWDynamicImage(this) { Name = "IWDynamicImage1", Parent = this, Left = 8, Top = 8 };
+                LImage.Picture.Bitmap = new TBitmap(4, 4);
+                new TIWMemo(this) { Name = "IWMemo1", Parent = this, Left = 8, Top = 72 }.OnAsyncChange += (S, P) => LImage.Picture.Graphic = null;
+            }
+        }
+
+        [Fact]
+        public void AsyncImageThatFailsToRenderIsNotDroppedFromTheAnswerSilently()
+        {
+            string LPage = Http.OpenSession(out string LSessionID, typeof(TAsyncImageForm));
+            string LTrack = Regex.Match(LPage, "/EXEC/(\\d+)/").Groups[1].Value;
+            string LAnswer = Http.Send(Http.URL("/CALLBACK/" + LTrack + "/" + LSessionID), "IWMEMO1=x&callback=IWMEMO1.DoOnAsyncChange&IW_FormId_=TAsyncImageForm&IW_TrackID_=" + LTrack + "&IW_SessionID_=" + LSessionID);
+            // The render's failure is reported, not answered with an update that leaves the image out.
+            Assert.DoesNotContain("<update>", LAnswer);
         }
     }
 }

@@ -192,6 +192,30 @@ namespace Tests
         }
 
         [Fact]
+        public void TreeViewReadsAnOldStreamWhoseItemHasSeveralSubItems()
+        {
+            // Items: R with the old SubItems collection [A with SubItems [x, y]].
+            var LBytes = new System.Collections.Generic.List<byte>();
+            void Name(string S) { LBytes.Add((byte)S.Length); LBytes.AddRange(System.Text.Encoding.ASCII.GetBytes(S)); }
+            void Caption(string S) { Name("Caption"); LBytes.Add((byte)TValueType.vaString); Name(S); }
+            Name("Items"); LBytes.Add((byte)TValueType.vaCollection);
+            LBytes.Add((byte)TValueType.vaList); Caption("R"); Name("SubItems"); LBytes.Add((byte)TValueType.vaCollection);
+            LBytes.Add((byte)TValueType.vaList); Caption("A"); Name("SubItems"); LBytes.Add((byte)TValueType.vaCollection);
+            foreach (string S in new[] { "x", "y" }) { LBytes.Add((byte)TValueType.vaList); Caption(S); LBytes.AddRange(new byte[2]); }
+            LBytes.AddRange(new byte[8]); // ends A's SubItems, A (properties and item), R's SubItems, R, Items, the tree
+            var LStream = new TMemoryStream();
+            LStream.Write(LBytes.ToArray(), LBytes.Count);
+            LStream.Position = 0;
+            var LTree = new TIWTreeView(null);
+            new TReader(LStream, 4096).ReadProperties(LTree);
+            Assert.Equal(4, LTree.Items.Count);
+            Assert.Equal("A", LTree.Items[1].Caption);
+            Assert.Same(LTree.Items[1], LTree.Items[2].ParentItem);
+            Assert.Same(LTree.Items[1], LTree.Items[3].ParentItem);
+            Assert.Equal("x", ((TIWTreeViewItem)LTree.Items[1].SubItems.get_Items(0)).Caption);
+        }
+
+        [Fact]
         public void MenuRendersItsItemsAndAnEnabledItemsClickRunsItsOnClick()
         {
             string LPage = Http.OpenSession(out string LID, typeof(MenuForm));

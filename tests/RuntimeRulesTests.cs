@@ -471,5 +471,22 @@ namespace Tests
                 IWGlobal.Units.IWGlobal.GServerController = LController;
             }
         }
+
+        /// <summary>An internal routine of the internet date parser (InDotNetGlobal), called by name.</summary>
+        static object InternetDateRoutine(string AName, params object[] AArgs) =>
+            typeof(InDotNetGlobal.Units.InDotNetGlobal).GetMethod(AName, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, AArgs);
+
+        [Fact]
+        public void InternetDate_ADayNumberIsNeitherMonthNorWeekday()
+        {
+            Assert.Equal((byte)0, InternetDateRoutine("StrToMonth", "06"));
+            Assert.Equal((byte)0, InternetDateRoutine("StrToDay", "06"));
+        }
+
+        [Fact]
+        public void InternetDate_OffsetFromUTCIsTheMachinesOwn()
+        {
+            Assert.Equal(TimeZoneInfo.Local.GetUtcOffset(DateTime.Now).TotalDays, (double)(Borland.Delphi.TDateTime)InternetDateRoutine("OffsetFromUTC"), 6);
+        }
     }
 }

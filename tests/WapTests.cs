@@ -49,6 +49,15 @@ namespace Tests
         }
     }
 
+    /// <summary>The WAP form laid out by a template processor with no template named: it takes the template named after the form.</summary>
+    public class TWapNamedTemplateForm : TWapForm
+    {
+        public TWapNamedTemplateForm(Component AOwner) : base(AOwner)
+        {
+            LayoutMgr = new IWTemplateProcessorWAP.TIWTemplateProcessorWAP(this);
+        }
+    }
+
     /// <summary>A WAP form whose combo and list box hold items with values, and a button that shows both choices.</summary>
     public class TWapValuesForm : TIWAppFormWAP
     {
@@ -142,6 +151,14 @@ namespace Tests
         }
 
         [Fact]
+        public void XhtmlMpLabelBreaksItsLinesAtLineFeeds()
+        {
+            Open("XHTML MP", typeof(TWapForm), out string LAction);
+            string LPage = Http.Send(Http.URL(LAction), "Edit1=a%0Ab%2310c&Button1=Go", "XHTML MP");
+            Assert.Contains("<span class=\"Label1_Wrapper\">[a<br/>b#10c|", LPage);
+        }
+
+        [Fact]
         public void WmlFormPostsEmptiedEditListChoicesAndRadio()
         {
             string LPage = Open("WML", typeof(TWapForm), out string LAction);
@@ -222,6 +239,28 @@ namespace Tests
                 LPage = Http.Send(Http.URL(LAction), "IW_Action=Button1&Edit1=Zoe", "WML");
                 Assert.Matches("Hello \\[Zoe\\|-1\\|False\\]<br/>\\s*<input name=\"Edit1\" emptyok=\"true\" value=\"Zoe\"", LPage);
             }
+            finally { File.Delete(LFile); }
+        }
+
+        [Fact]
+        public void WmlTemplateNamedAfterTheFormIsUsedWithoutADefault()
+        {
+            _ = Http.StartURL; // the server's start creates the controller
+            string LFile = IWGlobal.Units.IWGlobal.GServerController.TemplateDir + "WapNamedTemplateForm_WML.thtml";
+            Directory.CreateDirectory(Path.GetDirectoryName(LFile));
+            File.WriteAllText(LFile, "<?xml version=\"1.0\"?>\n<wml>\n<card id=\"main\">\n<p>Named {%Label1%} {%Button1%}</p>\n</card>\n</wml>\n");
+            try { Assert.Matches("<p>Named\\s+start", Open("WML", typeof(TWapNamedTemplateForm), out _)); }
+            finally { File.Delete(LFile); }
+        }
+
+        [Fact]
+        public void WmlTemplateCardKeepsTheSpacesOfAQuotedTitle()
+        {
+            _ = Http.StartURL; // the server's start creates the controller
+            string LFile = IWGlobal.Units.IWGlobal.GServerController.TemplateDir + "WapTests_WML.thtml";
+            Directory.CreateDirectory(Path.GetDirectoryName(LFile));
+            File.WriteAllText(LFile, "<?xml version=\"1.0\"?>\n<wml>\n<card id=\"main\" title=\"My Tpl\">\n<p>{%Label1%} {%Button1%}</p>\n</card>\n</wml>\n");
+            try { Assert.Contains("<card id=\"main\" title=\"My Tpl\">", Open("WML", typeof(TWapTemplateForm), out _)); }
             finally { File.Delete(LFile); }
         }
 

@@ -292,13 +292,20 @@ namespace IWCompTabControl
 			// be cleared later, so it is checked again here.
 			if ((object)get_OnAsyncChange() != null)
 			{
-				// Unlike SetValue, the "page" parameter here is stored straight into ActivePage
-				// with no mapping through Pages, and only when it parses to 0 or more; a missing
-				// or non-numeric value leaves ActivePage as it was.
+				// As in SetValue, the "page" parameter is a position among the visible pages and
+				// is mapped through Pages to that page's TabOrder; a missing or non-numeric value,
+				// or one outside the visible pages, leaves ActivePage as it was.
 				I = Borland.Vcl.Units.SysUtils.StrToIntDef(AParams.get_Values("page"), -1);
-				if (I > -1)
+				for (int K = 0; K <= I && K < Pages.Count; K ++)
 				{
-					ActivePage = I;
+					if (!((IWRegion.TIWCustomRegion) (Pages.get_Items(K) as TIWTabPage)).Visible)
+					{
+						I ++;
+					}
+				}
+				if ((I > -1) && (I < Pages.Count))
+				{
+					ActivePage = (int) (Pages.get_Items(I) as TIWTabPage).TabOrder;
 				}
 				// The handler runs even when no valid page index was posted, so it must cope with
 				// ActivePage being unchanged.

@@ -598,7 +598,7 @@ namespace IWExtCtrls {
         
         /// <summary>
         /// Writes a new cache file on every async render. On any failure the tag is freed and the
-        /// exception is cleared rather than rethrown, so the caller receives null.
+        /// exception is rethrown, so the caller never receives a half-built tag.
         /// </summary>
         protected internal override IWXMLTag.TIWXMLTag RenderAsync(IWRenderContext.TIWBaseHTMLComponentContext AContext) {
             IWXMLTag.TIWXMLTag Result = new IWXMLTag.TIWXMLTag("control", null, 0);
@@ -653,7 +653,7 @@ namespace IWExtCtrls {
                 Borland.Vcl.Units.SysUtils.FreeAndNil(ref tempO59);
                 
                 Result = ((IWXMLTag.TIWXMLTag)(tempO59));
-                Borland.Delphi.Units.System.ExceptObject = null;
+                throw;
             }
             return Result;
         }

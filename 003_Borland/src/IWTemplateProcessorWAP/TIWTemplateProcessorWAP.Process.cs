@@ -279,7 +279,7 @@ namespace IWTemplateProcessorWAP
                                     SWStrings.Units.SWStrings.Fetch(ref b2, "\"", true, true);
                                     if (SysUtils.AnsiPos("\"", b2) == 0)
                                     {
-                                        text2 = b2 + text2;
+                                        text2 = b2 + " " + text2;
                                         b2 = SWStrings.Units.SWStrings.Fetch(ref text2, "\"", true, true);
                                     }
                                     else
@@ -293,7 +293,7 @@ namespace IWTemplateProcessorWAP
                                     flag = true;
                                     if (SysUtils.AnsiPos("'", b2) == 0)
                                     {
-                                        text2 = b2 + text2;
+                                        text2 = b2 + " " + text2;
                                         b2 = SWStrings.Units.SWStrings.Fetch(ref text2, "'", true, true);
                                     }
                                     else
@@ -443,7 +443,7 @@ namespace IWTemplateProcessorWAP
                     {
                         IWGlobal.Units.IWGlobal.GServerController.TemplateDir,
                         text,
-                        "_WAP.thtml"
+                        "_WML.thtml"
                     })))
                     {
                         FTemplates.DefaultWML = text + "_WML.thtml";

@@ -191,7 +191,7 @@ using IWMarkupLanguageTag;
 							{
 								do
 								{
-									object tmpObject = FSubItems1[i].SubItems.get_Items(index);
+									object tmpObject = FSubItems1[i].SubItems.get_Items(0);
 									(tmpObject as TIWTreeViewItem).ParentItem = item;
 									index++;
 								}

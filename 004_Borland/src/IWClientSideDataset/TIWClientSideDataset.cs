@@ -119,7 +119,7 @@ namespace IWClientSideDataset
         for (i = 0; i <= lastIndex; i++)
         {
             if (!string.IsNullOrEmpty(this.Data.get_Strings(i)))
-                result = result + ",\"[] = new Array(" + this.Data.get_Strings(i) + ")" + SWSystem.Units.SWSystem.iif((i < (this.Data.Count - 1)), ";", "");
+                result = result + ",\"" + AArrayName + "[" + SysUtils.IntToStr(i) + "] = new Array(" + this.Data.get_Strings(i) + ")" + SWSystem.Units.SWSystem.iif((i < (this.Data.Count - 1)), ";", "") + "\"";
         }
         result = result + ", \"return " + "; \" ).join( \"\")";
 		return result;

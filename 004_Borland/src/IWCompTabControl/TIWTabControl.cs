@@ -278,9 +278,17 @@ namespace IWCompTabControl
 			if (get_OnAsyncChange() != null)
 			{
 				var LIndex = Borland.Vcl.Units.SysUtils.StrToIntDef((AParams).get_Values("page"), -1);
-				if (LIndex > -1)
+				// The posted position counts only visible pages
+				for (int K = 0; K <= LIndex && K < Pages.Count; K ++)
 				{
-					ActivePage = LIndex;
+					if (!(Pages[K] as TIWTabPage).Visible)
+					{
+						LIndex ++;
+					}
+				}
+				if ((LIndex > -1) && (LIndex < Pages.Count))
+				{
+					ActivePage = (int)(Pages[LIndex] as TIWTabPage).TabOrder;
 				}
 				get_OnAsyncChange()(this, AParams);
 			}

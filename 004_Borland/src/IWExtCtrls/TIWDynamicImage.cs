@@ -60,7 +60,7 @@ namespace IWExtCtrls
 					IWGIF.Units.IWGIF.ToGifFile(this.FPicture.Graphic, url, this.TransparentColor);
 					break;
 				}
-				urlTag = result.Contents.AddTag(string.Intern("url"), false);
+				urlTag = result.Contents.AddTag(string.Intern("src"), false);
 				urlTag.Contents.AddText(string.Concat(AContext.WebApplication.ApplicationURL, IWGlobal.Units.IWGlobal.GServerController.UserCacheURL, Borland.Vcl.Units.SysUtils.ExtractFileName(url)), false);
 				base.RenderAsyncCommonProperties(AContext, result, IWControl.TIWAsyncCommonPropToRender.acpEnabled | IWControl.TIWAsyncCommonPropToRender.acpCSS | IWControl.TIWAsyncCommonPropToRender.acpVisible | IWControl.TIWAsyncCommonPropToRender.acpLeft | IWControl.TIWAsyncCommonPropToRender.acpTop | IWControl.TIWAsyncCommonPropToRender.acpHeight | IWControl.TIWAsyncCommonPropToRender.acpWidth | IWControl.TIWAsyncCommonPropToRender.acpZIndex | IWControl.TIWAsyncCommonPropToRender.acpHint | IWControl.TIWAsyncCommonPropToRender.acpFont | IWControl.TIWAsyncCommonPropToRender.acpAlignment);
 			}
@@ -69,6 +69,7 @@ namespace IWExtCtrls
 				object local2 = result;
 				Borland.Vcl.Units.SysUtils.FreeAndNil(ref local2);
 				result = (IWXMLTag.TIWXMLTag)local2;
+				throw;
 			}
 			return result;
 		}

@@ -261,7 +261,7 @@ namespace IWTemplateProcessorHTML32 {
                                 else {
                                     pTagName = pCopyParser.TokenString();
                                     pTagName += pCopyParser.SkipToToken('>');
-                                    zPos = Borland.Delphi.Units.System.Pos(" BASE", pTagName);
+                                    zPos = Borland.Delphi.Units.System.Pos(" ", pTagName);
                                     if (zPos > 0) {
                                         strTemp = pTagName.Substring(zPos);
                                         pTagName = pTagName.Substring(0, zPos - 1);

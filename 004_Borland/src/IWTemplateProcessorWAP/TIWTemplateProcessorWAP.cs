@@ -379,7 +379,7 @@ namespace IWTemplateProcessorWAP
 							{
 								LStr = LCopyParser.TokenString();
 								LStr += LCopyParser.SkipToToken('>');
-								LPos = Borland.Delphi.Units.System.Pos("a ", LStr);
+								LPos = Borland.Delphi.Units.System.Pos(" ", LStr);
 								if (LPos > 0)
 								{
 									LTagParam = Borland.Delphi.Units.System.Copy(LStr, LPos + 1, int.MaxValue);
@@ -404,8 +404,8 @@ namespace IWTemplateProcessorWAP
 											SWStrings.Units.SWStrings.Fetch(ref LStr1, "'", true, true);
 											if (Borland.Vcl.Units.SysUtils.AnsiPos("'", LStr1) == 0)
 											{
-												LTagParam = LStr1 + LTagParam;
-												LStr1 = SWStrings.Units.SWStrings.Fetch(ref LTagParam, " ", true, true);
+												LTagParam = LStr1 + " " + LTagParam;
+												LStr1 = SWStrings.Units.SWStrings.Fetch(ref LTagParam, "'", true, true);
 											}
 											else
 											{
@@ -414,12 +414,12 @@ namespace IWTemplateProcessorWAP
 										}
 										else if (Borland.Vcl.Units.SysUtils.AnsiPos("\"", LStr1) > 0)
 										{
-											SWStrings.Units.SWStrings.Fetch(ref LStr1, "\'", true, true);
+											SWStrings.Units.SWStrings.Fetch(ref LStr1, "\"", true, true);
 											LHasValue = true;
 											if (Borland.Vcl.Units.SysUtils.AnsiPos("\"", LStr1) == 0)
 											{
-												LTagParam = LStr1 + LTagParam;
-												LStr1 = SWStrings.Units.SWStrings.Fetch(ref LTagParam, " ", true, true);
+												LTagParam = LStr1 + " " + LTagParam;
+												LStr1 = SWStrings.Units.SWStrings.Fetch(ref LTagParam, "\"", true, true);
 											}
 											else
 											{

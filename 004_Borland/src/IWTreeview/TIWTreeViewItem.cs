@@ -100,9 +100,9 @@ namespace IWTreeview
 						{
 							item = ((TIWTreeViewItems)GetOwner()).Add(null);
 							item.Assign(oldItems[pos]);
-							for (int iSubItem = 0; iSubItem <= oldItems[pos].SubItems.Count - 1; iSubItem++)
+							for (int iSubItem = oldItems[pos].SubItems.Count - 1; iSubItem >= 0; iSubItem--)
 							{
-								((TIWTreeViewItem)oldItems[pos].SubItems[iSubItem]).ParentItem = item;
+								((TIWTreeViewItem)oldItems[pos].SubItems[0]).ParentItem = item;
 							}
 							if (item.ParentItem == null)
 							{
@@ -555,7 +555,7 @@ namespace IWTreeview
 			TIWTreeViewItem aItem = this;
 			do
 			{
-				MarshalByRefObject owner = aItem.GetOwner();
+				MarshalByRefObject owner = ((TIWTreeViewItems) ((TPersistent)aItem.Collection)).GetOwner();
 				if (owner is TIWTreeView)
 				{
 					TreeView = ((TIWTreeView)owner);

@@ -310,7 +310,7 @@ namespace IWVCLBaseContainer
 										found = true;
 										if ( ( (TIWBaseContainer) ((TWinControl)( (TFrame) this.get_Controls(i) ) ).get_Controls(j) ).Align == TAlign.alClient )
 										{
-											( (TIWBaseContainer) ((TWinControl)( (TFrame) this.get_Controls(i) ) ).get_Controls(j) ).SetBounds ( ((TWinControl)( (TFrame) this.get_Controls(i) ) ).Left, ((TWinControl)( (TFrame) this.get_Controls(i) ) ).Top, ((TWinControl)( (TFrame) this.get_Controls(i) ) ).Width, ((TWinControl)( (TFrame) this.get_Controls(i) ) ).Height );
+											( (TIWBaseContainer) ((TWinControl)( (TFrame) this.get_Controls(i) ) ).get_Controls(j) ).SetBounds ( 0, 0, ((TWinControl)( (TFrame) this.get_Controls(i) ) ).Width, ((TWinControl)( (TFrame) this.get_Controls(i) ) ).Height );
                                         }
 										( (TIWBaseContainer) ((TWinControl)( (TFrame) this.get_Controls(i) ) ).get_Controls(j) ).ForceAlign();
 									}

@@ -386,11 +386,11 @@ namespace IWWAPControls
           if (TerminateApp)
           {
             string LFURL = FURL ?? "";
-            if (SysUtils.AnsiSameText(LFURL.Substring(0, System.Math.Min(7, LFURL.Length)), "www."))
-              LFURL = LFURL.Substring(System.Math.Min(7, LFURL.Length));
-            else if (SysUtils.AnsiSameText(LFURL.Substring(0, System.Math.Min(8, LFURL.Length)), "http://"))
+            if (SysUtils.AnsiSameText(LFURL.Substring(0, System.Math.Min(4, LFURL.Length)), "www."))
+              LFURL = LFURL.Substring(System.Math.Min(4, LFURL.Length));
+            else if (SysUtils.AnsiSameText(LFURL.Substring(0, System.Math.Min(7, LFURL.Length)), "http://"))
             {
-              LFURL = LFURL.Substring(System.Math.Min(8, LFURL.Length));
+              LFURL = LFURL.Substring(System.Math.Min(7, LFURL.Length));
               LFURL = "http--" + LFURL;
             }
             Result.AddStringParam("href", "http://" + AContext.WebApplication.AppID + ".terminate?" + LFURL);

@@ -279,15 +279,16 @@ namespace IWDBStdCtrls
         }
 
         /// <summary>
-        ///  Frees the key list.
+        ///  Frees the data link and the key list.
         /// </summary>
         public override void Destroy()
         {
             if (!Disposed_)
             {
-                System.Object TMP_TempObj = FKeyItems;
-                // Only the key list is freed here, while the data link is not released in this
-                // method.
+                System.Object TMP_TempObj = FDataLink;
+                Borland.Vcl.Units.SysUtils.FreeAndNil(ref TMP_TempObj);
+                this.FDataLink = TMP_TempObj as TIWDataLink;
+                TMP_TempObj = FKeyItems;
                 Borland.Vcl.Units.SysUtils.FreeAndNil(ref TMP_TempObj);
                 this.FKeyItems = TMP_TempObj as Borland.Vcl.TStrings;
                 base.Destroy();

@@ -258,9 +258,19 @@ namespace IWDBStdCtrls32
 			TField TempField = default(TField);
 			if (IWDBCommon.Units.IWDBCommon.CheckDataSource(FDataSource, DataField, ref TempField))
 			{
-				// Matches the field text against the whole item strings. With name=value items the
-				// stored value may therefore find no match and give -1.
 				FItemIndex = Items.IndexOf(IWDBCommon.Units.IWDBCommon.GetFieldText(TempField));
+				if (ItemsHaveValues)
+				{
+					// SetValue stores the value part of a name=value item, so that part is matched.
+					FItemIndex = -1;
+					for (int i = 0; (i < Items.Count) && (FItemIndex == -1); i++)
+					{
+						if (Items.get_Values(Items.get_Names(i)) == IWDBCommon.Units.IWDBCommon.GetFieldText(TempField))
+						{
+							FItemIndex = i;
+						}
+					}
+				}
 				if (AutoEditable)
 				{
 					Editable = IWDBCommon.Units.IWDBCommon.InEditMode(FDataSource.DataSet);
@@ -672,8 +682,9 @@ namespace IWDBStdCtrls32
 		}
 		
 		/// <summary>
-		/// Selects the item whose text equals the field text, or none (-1) when unbound. With
-		/// AutoEditable the list is editable only while the dataset is being edited.
+		/// Selects the item whose text (with values, whose value part) equals the field text, or
+		/// none (-1) when unbound. With AutoEditable the list is editable only while the dataset is
+		/// being edited.
 		/// </summary>
 		public override TIWHTMLTag RenderHTML(TIWBaseHTMLComponentContext AContext)
 		{
@@ -682,6 +693,18 @@ namespace IWDBStdCtrls32
 			if (IWDBCommon.Units.IWDBCommon.CheckDataSource(FDataSource, DataField, ref TempField))
 			{
 				FItemIndex = Items.IndexOf(IWDBCommon.Units.IWDBCommon.GetFieldText(TempField));
+				if (ItemsHaveValues)
+				{
+					// SetValue stores the value part of a name=value item, so that part is matched.
+					FItemIndex = -1;
+					for (int i = 0; (i < Items.Count) && (FItemIndex == -1); i++)
+					{
+						if (Items.get_Values(Items.get_Names(i)) == IWDBCommon.Units.IWDBCommon.GetFieldText(TempField))
+						{
+							FItemIndex = i;
+						}
+					}
+				}
 				if (AutoEditable)
 				{
 					Editable = IWDBCommon.Units.IWDBCommon.InEditMode(FDataSource.DataSet);

@@ -435,7 +435,7 @@ namespace IWCSStdCtrls
 				AState.DBNavButtonNames[(int)ABtn]+"', '"+
 				LEnabledURL+"', '"+
 				ANavigator.HTMLName+".Navigator."+
-				AState.DBNavButtonNames[(int)ABtn]+"_1.src, "+
+				AState.DBNavButtonNames[(int)ABtn]+"_1.src', '"+
 				LDisabledURL+"');");
 			LImgTag = new TIWHTMLTag("IMG", null, 0);
 			try{

@@ -92,7 +92,7 @@ namespace IWClientSideDatasetDBLink
             int fieldIndex;
             Borland.Vcl.TField field;
             int fieldLimit;
-            string result = System.String.Concat(System.String.Intern(""), AArrayName, System.String.Intern("['"), System.String.Intern("'] = [\r\n"));
+            string result = System.String.Concat(System.String.Intern("var "), AArrayName, System.String.Intern(" = new Array();"), System.String.Intern("\r\n"));
             if (this.Able())
             {
                 int rowIndex = 0;
@@ -128,7 +128,7 @@ namespace IWClientSideDatasetDBLink
                                     case Borland.Vcl.TFieldType.ftDateTime:
                                     case Borland.Vcl.TFieldType.ftFixedChar:
                                     case Borland.Vcl.TFieldType.ftWideString:
-                                        result = System.String.Concat(result, System.String.Intern("\'"), EscapeScriptString(field.DisplayText), System.String.Intern("\'\0"));
+                                        result = System.String.Concat(result, System.String.Intern("\'"), EscapeScriptString(field.DisplayText), System.String.Intern("\'"));
                                         break;
                                     case Borland.Vcl.TFieldType.ftSmallint:
                                     case Borland.Vcl.TFieldType.ftInteger:
@@ -140,7 +140,7 @@ namespace IWClientSideDatasetDBLink
                                     case Borland.Vcl.TFieldType.ftFMTBcd:
                                         if (this.UseDisplayFormat)
                                         {
-                                            result = System.String.Concat(result, System.String.Intern("\'"), EscapeScriptString(field.DisplayText), System.String.Intern("\'\0"));
+                                            result = System.String.Concat(result, System.String.Intern("\'"), EscapeScriptString(field.DisplayText), System.String.Intern("\'"));
                                         }
                                         else
                                         {
@@ -149,7 +149,7 @@ namespace IWClientSideDatasetDBLink
                                         break;
                                     case Borland.Vcl.TFieldType.ftCurrency:
                                         string currencyText = Borland.Vcl.Units.SysUtils.StringReplace(field.DisplayText, System.String.Intern("\' \0"), System.String.Intern("\0"), Borland.Vcl.TReplaceFlags.rfReplaceAll);
-                                        result = System.String.Concat(result, System.String.Intern("\'"), EscapeScriptString(Borland.Vcl.Units.SysUtils.StringReplace(currencyText, System.String.Intern(".\0"), System.String.Intern("\0"), Borland.Vcl.TReplaceFlags.rfReplaceAll)), System.String.Intern("\'\0"));
+                                        result = System.String.Concat(result, System.String.Intern("\'"), EscapeScriptString(Borland.Vcl.Units.SysUtils.StringReplace(currencyText, System.String.Intern(".\0"), System.String.Intern("\0"), Borland.Vcl.TReplaceFlags.rfReplaceAll)), System.String.Intern("\'"));
                                         break;
                                     case Borland.Vcl.TFieldType.ftUnknown:
                                     case Borland.Vcl.TFieldType.ftBytes:
@@ -174,7 +174,7 @@ namespace IWClientSideDatasetDBLink
                                     default:
                                         throw new System.Exception(IWResourceStrings.Units.IWResourceStrings.RSUnsupportedFieldType);
                                 }
-                                result = (result + SWSystem.Units.SWSystem.iif((fieldIndex < (checked(this.FDataset.FieldCount - 1))), System.String.Intern("\r\n"), System.String.Intern("\r\n")));
+                                result = (result + SWSystem.Units.SWSystem.iif((fieldIndex < (checked(this.FDataset.FieldCount - 1))), System.String.Intern(","), System.String.Intern("];\r\n")));
                                 fieldIndex = (fieldIndex + 1);
                             }
                             while ((fieldIndex != fieldLimit));

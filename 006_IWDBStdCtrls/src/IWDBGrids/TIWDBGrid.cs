@@ -119,7 +119,7 @@ namespace IWDBGrids
 					col.OnTitleClick(col);
 			}
 			else {
-				col = Columns[Borland.Vcl.Units.SysUtils.StrToInt(SWStrings.Units.SWStrings.Fetch(ref submitValue, "*", true, true))] as TIWDBGridColumn;
+				col = Columns[Borland.Vcl.Units.SysUtils.StrToInt(SWStrings.Units.SWStrings.Fetch(ref submitValue, "^", true, true))] as TIWDBGridColumn;
 				if (col.OnClick != null)
 					col.OnClick(col, submitValue);
 			}
@@ -466,7 +466,7 @@ namespace IWDBGrids
 												columnData.Text = IWBaseHTMLControl.TIWBaseHTMLControl.TextToHTML(HTMLControlClass, CurrentField.DisplayText, true, false);
 												if (!DesignMode)
 												{
-													rowTag.AddStringParam(@"onMouseClick", @"submitRow(this,'" + this.HTMLName + @"','" + Borland.Vcl.Units.SysUtils.IntToStr(colIndex) + @"#" + JavaScriptStringValue(DataSet.FieldByName(column.LinkField).AsString) + @"')");
+													rowTag.AddStringParam(@"onMouseClick", @"submitRow(this,'" + this.HTMLName + @"','" + Borland.Vcl.Units.SysUtils.IntToStr(colIndex) + @"^" + JavaScriptStringValue(DataSet.FieldByName(column.LinkField).AsString) + @"')");
 												}
 												rowTag.AddStringParam(@"style", @"cursor:hand; cursor:pointer");
 											}

@@ -1024,7 +1024,10 @@ namespace IWDBStdCtrls
 		{
 			if (!Disposed_)
 			{
-				object obj = FKeyItems;
+				object obj = FDataLink;
+				SysUtils.FreeAndNil(ref obj);
+				FDataLink = (obj as TIWDataLink);
+				obj = FKeyItems;
 				SysUtils.FreeAndNil(ref obj);
 				FKeyItems = (obj as TStrings);
 				base.Destroy();

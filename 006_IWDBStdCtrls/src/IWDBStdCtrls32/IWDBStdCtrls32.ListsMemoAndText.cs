@@ -72,6 +72,18 @@ namespace IWDBStdCtrls32
             if (IWDBCommon.Units.IWDBCommon.CheckDataSource(FDataSource, DataField, ref xfield))
             {
                 FItemIndex = Items.IndexOf(IWDBCommon.Units.IWDBCommon.GetFieldText(xfield));
+                if (ItemsHaveValues)
+                {
+                    // SetValue stores the value part of a name=value item, so that part is matched.
+                    FItemIndex = -1;
+                    for (int i = 0; (i < Items.Count) && (FItemIndex == -1); i++)
+                    {
+                        if (string.CompareOrdinal(((TStrings)Items).get_Values(((TStrings)Items).get_Names(i)), IWDBCommon.Units.IWDBCommon.GetFieldText(xfield)) == 0)
+                        {
+                            FItemIndex = i;
+                        }
+                    }
+                }
                 if (AutoEditable)
                 {
                     base.Editable = IWDBCommon.Units.IWDBCommon.InEditMode(FDataSource.DataSet);

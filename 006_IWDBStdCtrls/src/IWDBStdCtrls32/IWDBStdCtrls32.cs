@@ -296,6 +296,18 @@ namespace IWDBStdCtrls32
             if (IWDBCommon.Units.IWDBCommon.CheckDataSource(this.FDataSource, this.DataField, ref field))
             {
                 this.FItemIndex = this.Items.IndexOf(IWDBCommon.Units.IWDBCommon.GetFieldText(field));
+                if (this.ItemsHaveValues)
+                {
+                    // SetValue stores the value part of a name=value item, so that part is matched.
+                    this.FItemIndex = -1;
+                    for (int i = 0; (i < this.Items.Count) && (this.FItemIndex == -1); i++)
+                    {
+                        if (string.CompareOrdinal(this.Items.get_Values(this.Items.get_Names(i)), IWDBCommon.Units.IWDBCommon.GetFieldText(field)) == 0)
+                        {
+                            this.FItemIndex = i;
+                        }
+                    }
+                }
                 if (this.AutoEditable)
                 {
                     this.Editable = IWDBCommon.Units.IWDBCommon.InEditMode(this.FDataSource.DataSet);

@@ -72,15 +72,17 @@ namespace Borland.Vcl {
                 }
                 case 25:
                 {
-                    // Index 25 yields the request body as text, but only its first 32768 bytes: a
-                    // single Read call fills at most the buffer, so longer bodies are cut short,
-                    // and a body with no declared length gives null rather than an empty string.
+                    // Index 25 yields the request body as text: reads go on until the declared
+                    // length has come or the stream ends, and a body with no declared length
+                    // gives null rather than an empty string.
                     if (HTTPRequest.ContentLength > 0) {
                         {
-                            Buffer = new System.Byte[32768];
+                            Buffer = new System.Byte[HTTPRequest.ContentLength];
                             // Read may return fewer bytes than asked, so only ReadCount bytes are
                             // decoded, not the whole buffer.
-                            ReadCount = HTTPRequest.InputStream.Read(Buffer, 0, Buffer == null ? 0 : Buffer.Length);
+                            System.Int32 ReadNow;
+                            while (ReadCount < Buffer.Length && (ReadNow = HTTPRequest.InputStream.Read(Buffer, ReadCount, Buffer.Length - ReadCount)) > 0)
+                                ReadCount = ReadCount + ReadNow;
                             Result = IWNETFileParser.Units.IWNETFileParser.DecodeASCII8(Buffer, ReadCount);
                         }
                     }

@@ -78,13 +78,16 @@ namespace Borland.Vcl
 					Result = this.GetFieldByName(Borland.Vcl.Units.NETHandlerHTTP.ServerVariables[Index]).TrimEnd('/');
 					break;
 				case 25:
-					// The body is read only when the request declares a length. At most 32768
-					// bytes are read in one call, and only the bytes actually read are decoded.
-					// With no body the result stays null rather than "".
+					// The body is read only when the request declares a length. Reads go on until
+					// that many bytes have come or the stream ends, and only the bytes actually
+					// read are decoded. With no body the result stays null rather than "".
 					if (this.HTTPRequest.ContentLength > 0)
 					{
-						Buffer = new byte[32768];
-						TBLoc = this.HTTPRequest.InputStream.Read(Buffer, 0, (Buffer != null) ? Buffer.Length : 0);
+						Buffer = new byte[this.HTTPRequest.ContentLength];
+						TBLoc = 0;
+						int ReadNow;
+						while (TBLoc < Buffer.Length && (ReadNow = this.HTTPRequest.InputStream.Read(Buffer, TBLoc, Buffer.Length - TBLoc)) > 0)
+							TBLoc = TBLoc + ReadNow;
 						Result = IWNETFileParser.Units.IWNETFileParser.DecodeASCII8(Buffer, TBLoc);
 					}
 					break;

@@ -40,7 +40,11 @@ public class TWebModuleList : TAbstractWebModuleList, System.IDisposable
         }
         finally
         {if (FInitLevel == 0)
-            Borland.Vcl.Units.WebReq.cbj = null;}
+            {
+            Borland.Vcl.Units.Classes.UnRegisterFindGlobalComponentProc(new TFindGlobalComponent(Borland.Vcl.Units.WebReq.cbl));
+            Borland.Vcl.Units.Classes.IsUniqueGlobalComponentNameProc = FSaveIsUniqueGlobalComponentName;
+            Borland.Vcl.Units.WebReq.cbj = null;
+            }}
     }
     
     internal void BeginModuleInit()

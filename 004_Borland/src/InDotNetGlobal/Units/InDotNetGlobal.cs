@@ -98,14 +98,14 @@ namespace InDotNetGlobal.Units
     }
     internal static byte StrToMonth([In] string AMonth) {
     byte result;
-    int index = Array.IndexOf(InDotNetGlobal.monthKeys, Borland.Vcl.Units.SysUtils.UpperCase(AMonth));
+    int index = Array.IndexOf(InDotNetGlobal.monthKeys, Borland.Vcl.Units.SysUtils.UpperCase(AMonth)) + 1;
     if ((uint)index > 255) { throw (Exception)Borland.Delphi.Units.System.__na1153d6ed83f190856326b55(); }
     result = unchecked((byte)index);
     return result;
     }
     internal static byte StrToDay([In] string ADay) {
     byte result;
-    int index = Array.IndexOf(InDotNetGlobal.dayKeys, Borland.Vcl.Units.SysUtils.UpperCase(ADay));
+    int index = Array.IndexOf(InDotNetGlobal.dayKeys, Borland.Vcl.Units.SysUtils.UpperCase(ADay)) + 1;
     if ((uint)index > 255) { throw (Exception)Borland.Delphi.Units.System.__na1153d6ed83f190856326b55(); }
     result = unchecked((byte)index);
     return result;
@@ -221,7 +221,7 @@ namespace InDotNetGlobal.Units
 			return result;
     }
     internal static Borland.Delphi.TDateTime OffsetFromUTC() {
-			int DTOffset = 120;
+			int DTOffset = -(int)TimeZoneInfo.Local.GetUtcOffset(DateTime.Now).TotalMinutes;
 			int hoursValue = Math.Abs(DTOffset) / 60;
     if ((uint)hoursValue > 65535) { throw (Exception)Borland.Delphi.Units.System.__na1153d6ed83f190856326b55(); }
     int H = hoursValue;
